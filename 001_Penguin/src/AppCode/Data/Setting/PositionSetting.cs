@@ -1,0 +1,33 @@
+using Penguin.AppCode.Data.Setting.Chart;
+
+namespace Penguin.AppCode.Data.Setting
+{
+    public static class PositionSetting
+    {
+        /// <summary>
+        /// Refreshes one-click mode on both position screens in every workspace. Screens with
+        /// FormState 2 are skipped.
+        /// </summary>
+        public static void UpdateOneClick()
+        {
+            for (int i = 0; i < Workspace.Workspaces.Count;i++ )
+            {
+                Workspace workspace = Workspace.Workspaces[i];
+                if (workspace.HRSFX02300 != null)
+                {
+                    if (workspace.HRSFX02300.FormState != 2)
+                    {
+                        workspace.HRSFX02300.processOneClick();
+                    }
+                }
+                if (workspace.HRSFX02400 != null)
+                {
+                    if (workspace.HRSFX02400.FormState != 2)
+                    {
+                        workspace.HRSFX02400.processOneClick();
+                    }
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,104 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using Cytara.AppCode;
+
+namespace Cytara.Controls.HRSFX067000
+{
+	public class CurrencyPairName : Button
+	{
+		private bool enableBorder = true;
+
+		private Color _selectedColor = Color.Blue;
+
+		private Color _backgroundColor = Color.Transparent;
+
+		private Color _borderRight = Color.Transparent;
+
+		private float ratio_button;
+
+		private int originalHeight;
+
+		private bool _selected;
+
+		private bool _enable3D;
+
+		private System.ComponentModel.IContainer components;
+
+		public CurrencyPairName()
+		{
+			InitializeComponent();
+			BackColor = Color.White;
+			FlatStyle = FlatStyle.Flat;
+			Margin = new Padding(3, 3, 3, 3);
+			FlatAppearance.BorderSize = 2;
+			FlatAppearance.BorderColor = Color.FromArgb(0, 255, 0, 0);
+			Width = 100;
+			GotFocus += CurrencyPairName_GotFocus;
+			LostFocus += CurrencyPairName_LostFocus;
+		}
+
+		private void CurrencyPairName_LostFocus(object sender, EventArgs e)
+		{
+			_selected = false;
+		}
+
+		public Size UpdateButtonSize(float heightRatio)
+		{
+			if (ratio_button == 0f)
+			{
+				ratio_button = (float)Width / (float)Height;
+				originalHeight = Height;
+			}
+			int num = (int)((float)originalHeight * heightRatio);
+			Size = new Size((int)((float)num * ratio_button), num);
+			return new Size(Size.Width, Size.Height);
+		}
+
+		private void CurrencyPairName_GotFocus(object sender, EventArgs e)
+		{
+			_selected = true;
+		}
+
+		protected override void OnPaint(PaintEventArgs pevent)
+		{
+			Graphics graphics = pevent.Graphics;
+			Rectangle displayRectangle = DisplayRectangle;
+			if (_selected)
+			{
+				graphics.FillRectangle(new SolidBrush(_selectedColor), displayRectangle);
+				graphics.DrawLine(new Pen(Color.FromArgb(0, 43, 66), 1f), displayRectangle.Width, displayRectangle.Height, displayRectangle.Width, 1);
+				graphics.DrawLine(new Pen(Color.FromArgb(0, 43, 66), 1f), 0, 0, displayRectangle.Width, 0);
+			}
+			else
+			{
+				graphics.FillRectangle(new SolidBrush(BackColor), displayRectangle);
+			}
+			enableBorder = true;
+			if (enableBorder)
+			{
+				_ = AscxUI.Singelton().cca;
+				Color ccb = AscxUI.Singelton().ccb;
+				graphics.DrawLine(new Pen(ccb, 1f), 0, 0, 0, displayRectangle.Height - 1);
+				graphics.DrawLine(new Pen(ccb, 2f), 0, displayRectangle.Height, displayRectangle.Width - 2, displayRectangle.Height);
+				graphics.DrawLine(new Pen(ccb, 1f), 1, 0, displayRectangle.Width - 2, 0);
+				graphics.DrawLine(new Pen(ccb, 1f), displayRectangle.Width - 2, displayRectangle.Height, displayRectangle.Width - 2, 0);
+			}
+			base.OnPaint(pevent);
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && components != null)
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		private void InitializeComponent()
+		{
+			components = new System.ComponentModel.Container();
+		}
+	}
+}

@@ -1,0 +1,64 @@
+using static Cytara.AppCode.QuickOrderCommon;
+using Cytara.AppCode;
+using Cytara.AppCode.Collection;
+using Cytara.AppCode.Core;
+using Cytara.AppCode.Data;
+using Cytara.AppCode.Data.Collection;
+using Cytara.AppCode.Data.Json;
+using Cytara.AppCode.Data.Json.Collection;
+using Cytara.AppCode.Data.Json.Delivery;
+using Cytara.AppCode.Data.Json.Feature;
+using Cytara.AppCode.Data.Json.Notice;
+using Cytara.AppCode.Data.Json.OrderReq;
+using Cytara.AppCode.Data.Json.Sign;
+using Cytara.AppCode.Data.Json.SignSelect;
+using Cytara.AppCode.Extend;
+using Cytara.AppCode.gm;
+using Cytara.AppCode.Interface;
+using Cytara.AppCode.Rest;
+using Cytara.AppCode.Socket;
+using System;
+using System.IO.Compression;
+using System.Windows.Forms;
+
+namespace Cytara.Forms
+{
+    public partial class HRSFX067001 : OrderForm, IQuickOrder
+    {
+        /// <summary>
+        /// Each member is a distinct bit, so panels combine with | and are tested with &amp;. A new
+        /// panel needs the next power of two (128), or it would overlap an existing one.
+        /// </summary>
+        [Flags]
+		public enum SetVisiblebPanel
+		{
+			Panel1 = 1,
+			Panel2 = 2,
+			Panel3 = 4,
+			Panel4 = 8,
+			Panel5 = 16,
+			Panel6 = 32,
+			PanelDoten = 64
+		}
+		/// <summary>
+		/// The fields are edges, not a size: width is Right minus Left, and height is Bottom minus
+		/// Top.
+		/// </summary>
+		private struct RECT
+		{
+			public int Left;
+			public int Top;
+			public int Right;
+			public int Bottom;
+		}
+		private delegate void ProgressData(bool firscall, bool _effect);
+		/// <summary>
+		/// Pairs are matched by SymbolCode alone, so two CURRENCYPAIR instances with the same code
+		/// count as the current symbol.
+		/// </summary>
+		private bool IsCurrentSymbol(CURRENCYPAIR curTemp)
+		{
+			return curTemp.SymbolCode == m_SymbolCode;
+		}
+    }
+}

@@ -1,0 +1,975 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using Penguin.AppCode;
+using Penguin.AppCode.Data.Collection;
+using Penguin.AppCode.Data.Constant;
+using Penguin.AppCode.Data.Setting;
+using Penguin.AppCode.Interface;
+using Penguin.AppCode.Manager;
+using Penguin.AppCode.Parser;
+using Penguin.AppCode.Util;
+using Penguin.Controls;
+using Penguin.Dialogs;
+using System.Globalization;
+using Penguin.AppCode.Struct;
+using Penguin.Codes;
+using System.Resources;
+using Penguin.Languages;
+using Penguin.AppCode.Component;
+
+namespace Penguin.Forms {
+    public partial class HRSFX067000 : OrderForm, IQuickOrder {
+
+        /// <summary>
+        /// Builds the summary grid. The table places each cell in the order it is added, so moving
+        /// any Controls.Add block moves that cell to another position in the grid.
+        /// </summary>
+        private void InitGridLayout() {
+            // The grid is split into 3 columns and 5 rows. For example, a 300 x 150 table gives
+            // cells of 100 x 30.
+            int width = this.tlGrid.Width / 3;
+            int height = this.tlGrid.Height / 5;
+
+            Label lbHeader;
+            MyPanelBar container;
+
+            // Sell column header. It is the first cell added, so it takes the top-left position.
+            lbHeader = new Label();
+            lbHeader.Dock = DockStyle.Fill;
+            lbHeader.TextAlign = ContentAlignment.MiddleCenter;
+            lbHeader.BackColor = Color.Transparent;
+            lbHeader.ForeColor = FormDesignTheme.Instance().GlobalHeaderForeColor;
+            lbHeader.Text = rmForm67000.GetString(ScreenElements.SELL, _culInfo);
+            container = new MyPanelBar(true, false, new Size(width, height), FormDesignTheme.Instance().GlobalHeaderBackColor, new Point(0, 0));
+            container.Margin = new Padding(0);
+            container.Dock = DockStyle.Fill;
+            container.Controls.Add(lbHeader);
+            this.tlGrid.Controls.Add(container);
+
+            // This header is kept in a field and created hidden, so it can be shown later without
+            // changing the layout. It still takes up its cell from the start.
+            lbSummaryWithoutLockHeader = new Label();
+            lbSummaryWithoutLockHeader.Name = ScreenElements.WITHOUT_LOCK;
+            lbSummaryWithoutLockHeader.Dock = DockStyle.Fill;
+            lbSummaryWithoutLockHeader.TextAlign = ContentAlignment.MiddleCenter;
+            lbSummaryWithoutLockHeader.BackColor = Color.Transparent;
+            lbSummaryWithoutLockHeader.ForeColor = FormDesignTheme.Instance().GlobalHeaderForeColor;
+            lbSummaryWithoutLockHeader.Text = rmForm67000.GetString(ScreenElements.WITHOUT_LOCK, _culInfo);
+            container = new MyPanelBar(true, false, new Size(width, height), FormDesignTheme.Instance().GlobalHeaderBackColor, new Point(0, 0));
+            // Hiding the label leaves its container in the grid, so the cell's position does not
+            // depend on this flag.
+            lbSummaryWithoutLockHeader.Visible = false;
+            container.Margin = new Padding(0);
+            container.Dock = DockStyle.Fill;
+            container.Controls.Add(lbSummaryWithoutLockHeader);
+            this.tlGrid.Controls.Add(container);
+
+            // Header cell
+            lbHeader = new Label();
+            lbHeader.Dock = DockStyle.Fill;
+            lbHeader.TextAlign = ContentAlignment.MiddleCenter;
+            lbHeader.BackColor = Color.Transparent;
+            lbHeader.ForeColor = FormDesignTheme.Instance().GlobalHeaderForeColor;
+            lbHeader.Text = rmForm67000.GetString(ScreenElements.PIECE, _culInfo);
+            container = new MyPanelBar(true, false, new Size(width, height), FormDesignTheme.Instance().GlobalHeaderBackColor, new Point(0, 0));
+            container.Margin = new Padding(0);
+            container.Dock = DockStyle.Fill;
+            container.Controls.Add(lbHeader);
+            this.tlGrid.Controls.Add(container);
+
+            // Piece, sell cell
+            lbSellLot = new Label();
+            // The lot labels get names from ScreenElements so they can be found by name. Their
+            // text carries a sign prefix that the close buttons strip off before parsing.
+            lbSellLot.Name = ScreenElements.SELL;
+            lbSellLot.Dock = DockStyle.Fill;
+            lbSellLot.TextAlign = ContentAlignment.MiddleRight;
+            lbSellLot.ForeColor = commonTextColor;
+            lbSellLot.BackColor = Color.Transparent;
+            container = new MyPanelBar(false, false, new Size(width, height), FormDesignTheme.Instance().GlobalControlBackColor, new Point(0, 0));
+            container.Dock = DockStyle.Fill;
+            container.Margin = new Padding(0);
+            container.Controls.Add(lbSellLot);
+            this.tlGrid.Controls.Add(container);
+
+            // Piece, header cell
+            lbHeader = new Label();
+            lbHeader.Dock = DockStyle.Fill;
+            lbHeader.TextAlign = ContentAlignment.MiddleCenter;
+            lbHeader.ForeColor = FormDesignTheme.Instance().GlobalHeaderForeColor;
+            lbHeader.BackColor = Color.Transparent;
+            lbHeader.Text = rmForm67000.GetString(ScreenElements.BUY, _culInfo);
+            // Buy-side header cells are one pixel taller than the others.
+            container = new MyPanelBar(true, false, new Size(width, height + 1), FormDesignTheme.Instance().GlobalHeaderBackColor, new Point(0, 0));
+            container.Margin = new Padding(0);
+            container.Dock = DockStyle.Fill;
+            container.Controls.Add(lbHeader);
+            this.tlGrid.Controls.Add(container);
+
+            // Piece, buy cell
+            lbBuyLot = new Label();
+            lbBuyLot.Dock = DockStyle.Fill;
+            lbBuyLot.Name = ScreenElements.BUY;
+            lbBuyLot.TextAlign = ContentAlignment.MiddleRight;
+            lbBuyLot.ForeColor = commonTextColor;
+            lbBuyLot.BackColor = Color.Transparent;
+            // Buy-side value cells are one pixel narrower than the others.
+            container = new MyPanelBar(false, false, new Size(width - 1, height), FormDesignTheme.Instance().GlobalControlBackColor, new Point(0, 0));
+            container.Dock = DockStyle.Fill;
+            container.Margin = new Padding(0);
+            container.Controls.Add(lbBuyLot);
+            this.tlGrid.Controls.Add(container);
+
+            // Average, sell cell
+            lbSellAverage = new Label();
+            lbSellAverage.Dock = DockStyle.Fill;
+            lbSellAverage.TextAlign = ContentAlignment.MiddleRight;
+            lbSellAverage.ForeColor = commonTextColor;
+            lbSellAverage.BackColor = Color.Transparent;
+            // Average and gains rows use the lower-part back colour, so the rows alternate with
+            // the lot and pip rows.
+            container = new MyPanelBar(false, false, new Size(width, height), FormDesignTheme.Instance().GlobalControlLowerPartBackColor, new Point(0, 0));
+            container.Margin = new Padding(0);
+            container.Dock = DockStyle.Fill;
+            container.Controls.Add(lbSellAverage);
+            this.tlGrid.Controls.Add(container);
+
+            // Average, header cell
+            lbHeader = new Label();
+            lbHeader.Dock = DockStyle.Fill;
+            lbHeader.TextAlign = ContentAlignment.MiddleCenter;
+            lbHeader.ForeColor = FormDesignTheme.Instance().GlobalHeaderForeColor;
+            lbHeader.BackColor = Color.Transparent;
+            lbHeader.Text = rmForm67000.GetString(ScreenElements.AVERAGE, _culInfo);
+            container = new MyPanelBar(true, false, new Size(width, height + 1), FormDesignTheme.Instance().GlobalHeaderBackColor, new Point(0, 0));
+            container.Margin = new Padding(0);
+            container.Dock = DockStyle.Fill;
+            container.Controls.Add(lbHeader);
+            this.tlGrid.Controls.Add(container);
+
+            // Average, buy cell
+            lbBuyAverage = new Label();
+            lbBuyAverage.Dock = DockStyle.Fill;
+            lbBuyAverage.TextAlign = ContentAlignment.MiddleRight;
+            lbBuyAverage.ForeColor = commonTextColor;
+            lbBuyAverage.BackColor = Color.Transparent;
+            container = new MyPanelBar(false, false, new Size(width - 1, height), FormDesignTheme.Instance().GlobalControlLowerPartBackColor, new Point(0, 0));
+            container.Margin = new Padding(0);
+            container.Dock = DockStyle.Fill;
+            container.Controls.Add(lbBuyAverage);
+            this.tlGrid.Controls.Add(container);
+
+            // Difference, sell cell
+            lbSellPip = new Label();
+            lbSellPip.Dock = DockStyle.Fill;
+            lbSellPip.TextAlign = ContentAlignment.MiddleRight;
+            lbSellPip.ForeColor = FormDesignTheme.Instance().GlobalHeaderForeColor;
+            lbSellPip.BackColor = Color.Transparent;
+            container = new MyPanelBar(false, false, new Size(width, height), FormDesignTheme.Instance().GlobalControlBackColor, new Point(0, 0));
+            container.Dock = DockStyle.Fill;
+            container.Margin = new Padding(0);
+            container.Controls.Add(lbSellPip);
+            this.tlGrid.Controls.Add(container);
+
+            // Difference, header cell
+            lbHeader = new Label();
+            lbHeader.Dock = DockStyle.Fill;
+            lbHeader.TextAlign = ContentAlignment.MiddleCenter;
+            lbHeader.ForeColor = FormDesignTheme.Instance().GlobalHeaderForeColor;
+            lbHeader.BackColor = Color.Transparent;
+            lbHeader.Text = rmForm67000.GetString(ScreenElements.DIFFERENCE, _culInfo);
+            container = new MyPanelBar(true, false, new Size(width, height + 1), FormDesignTheme.Instance().GlobalHeaderBackColor, new Point(0, 0));
+            container.Dock = DockStyle.Fill;
+            container.Margin = new Padding(0);
+            container.Controls.Add(lbHeader);
+            this.tlGrid.Controls.Add(container);
+
+            // Difference, buy cell
+            lbBuyPip = new Label();
+            lbBuyPip.Dock = DockStyle.Fill;
+            lbBuyPip.TextAlign = ContentAlignment.MiddleRight;
+            lbBuyPip.ForeColor = FormDesignTheme.Instance().GlobalHeaderForeColor;
+            lbBuyPip.BackColor = Color.Transparent;
+            container = new MyPanelBar(false, false, new Size(width - 1, height), FormDesignTheme.Instance().GlobalControlBackColor, new Point(0, 0));
+            container.Dock = DockStyle.Fill;
+            container.Margin = new Padding(0);
+            container.Controls.Add(lbBuyPip);
+            this.tlGrid.Controls.Add(container);
+
+            // Gains, sell cell
+            lbSellProfitOrLoss = new Label();
+            lbSellProfitOrLoss.Dock = DockStyle.Fill;
+            lbSellProfitOrLoss.TextAlign = ContentAlignment.MiddleRight;
+            lbSellProfitOrLoss.ForeColor = FormDesignTheme.Instance().GlobalHeaderForeColor;
+            lbSellProfitOrLoss.BackColor = Color.Transparent;
+            container = new MyPanelBar(false, false, new Size(width, height), FormDesignTheme.Instance().GlobalControlLowerPartBackColor, new Point(0, 0));
+            container.Margin = new Padding(0);
+            container.Dock = DockStyle.Fill;
+            container.Controls.Add(lbSellProfitOrLoss);
+            this.tlGrid.Controls.Add(container);
+
+            // Gains, header cell
+            lbHeader = new Label();
+            lbHeader.Dock = DockStyle.Fill;
+            lbHeader.TextAlign = ContentAlignment.MiddleCenter;
+            lbHeader.ForeColor = FormDesignTheme.Instance().GlobalHeaderForeColor;
+            lbHeader.BackColor = Color.Transparent;
+            lbHeader.Text = rmForm67000.GetString(ScreenElements.EARNINGS, _culInfo);
+            container = new MyPanelBar(true, false, new Size(width, height + 1), FormDesignTheme.Instance().GlobalHeaderBackColor, new Point(0, 0));
+            container.Margin = new Padding(0);
+            container.Dock = DockStyle.Fill;
+            container.Controls.Add(lbHeader);
+            this.tlGrid.Controls.Add(container);
+
+            // Gains, buy cell
+            lbBuyProfitOrLoss = new Label();
+            lbBuyProfitOrLoss.Dock = DockStyle.Fill;
+            lbBuyProfitOrLoss.TextAlign = ContentAlignment.MiddleRight;
+            lbBuyProfitOrLoss.ForeColor = FormDesignTheme.Instance().GlobalHeaderForeColor;
+            lbBuyProfitOrLoss.BackColor = Color.Transparent;
+            container = new MyPanelBar(false, false, new Size(width - 1, height), FormDesignTheme.Instance().GlobalControlLowerPartBackColor, new Point(0, 0));
+            container.Margin = new Padding(0);
+            container.Dock = DockStyle.Fill;
+            container.Controls.Add(lbBuyProfitOrLoss);
+            this.tlGrid.Controls.Add(container);
+            // All value labels start empty, so the grid shows blanks until the first position push
+            // arrives.
+            lbBuyAverage.Text = "";
+            lbBuyLot.Text = "";
+            lbBuyPip.Text = "";
+            lbBuyProfitOrLoss.Text = "";
+            lbSellAverage.Text = "";
+            lbSellLot.Text = "";
+            lbSellPip.Text = "";
+            lbSellProfitOrLoss.Text = "";
+        }
+
+        /// <summary>
+        /// Rate pushes are passed straight on to UpdatePanelRatePush. Thread handling for them is
+        /// left to that method.
+        /// </summary>
+        private void PushPositionThread_UpdatePositionRate(object sender, PushPositionThread.UpdatePositionRateEventArgs e) {
+            UpdatePanelRatePush(e.Data);
+        }
+
+        /// <summary>
+        /// The colour settings are reloaded before they are applied, so the refresh uses the values
+        /// just saved.
+        /// </summary>
+        private void SettingsSavingEventHandler(object _sender, System.EventArgs _event) {
+            InitColorSetting();
+            updateColorSetting();
+        }
+
+        /// <summary>
+        /// Position pushes can arrive off the UI thread. The whole update is queued with
+        /// BeginInvoke, so the labels are changed on the thread that owns them and the push thread
+        /// does not wait for the update.
+        /// </summary>
+        private void PushPositionThread_UpdatePosition(object sender, PushPositionThread.UpdatePositionEventArgs e) {
+            BeginInvoke(new MethodInvoker(delegate () {
+                // When the data or its position list is null, nothing is changed and the labels
+                // keep their last values.
+                if (e.Data != null) {
+                    if (e.Data != null && e.Data.position != null) {
+                        //withlock
+                        if (e.Data.position.Count > 0) {
+                            // sell
+                            double y = 0;
+                            double q = 0;
+                            double n = 0;
+                            double r = 0;
+                            Double average = 0;
+                            for (int j = 0; j < e.Data.position.Count; j++) {
+                                // Side "2" counts as sell. Side "1", in the buy loop, counts as
+                                // buy. Any other value is ignored by both loops.
+                                if (e.Data.position[j].Side == "2") {
+                                    // for [ gains ]
+                                    try {
+                                        y = y + e.Data.position[j].ValuationPl;
+                                    } catch (Exception ex) {
+                                        Logger.LogError("Invalid ValuationPl:" + e.Data.position[j].ValuationPl + ex.Message + ex.StackTrace);
+                                        y = y + 0;
+                                    }
+
+                                    // Each position is split into units of MinOrderLot, and the
+                                    // loop runs once per unit. For example, Lot 30000 with
+                                    // MinOrderLot 10000 runs three times. The number of units, not
+                                    // the raw lot, is what the lot label shows. MinOrderLot is
+                                    // converted to int first, so it must be at least 1.
+                                    for (int i = 0; i <= (e.Data.position[j].Lot / Decimal.ToInt32(MinOrderLot)) - 1; i++) {
+                                        // for itemcount
+                                        q = q + 1;
+                                        // for pip
+                                        double m = 0;
+                                        double p = 0;
+                                        // OpenRate is added once per unit, so the average is
+                                        // weighted by size. For example, 2 units at 100.00 and 1
+                                        // unit at 101.00 give r = 301.00 and q = 3, so the average
+                                        // is 100.33.
+                                        r = r + e.Data.position[j].OpenRate;
+                                        if (e.Data.position[j].ConvUsedFlag == "1") {
+                                            Double tppso;
+                                            Double tppsc;
+
+                                            // TryParse sets the value to 0 when the text is
+                                            // missing or not a number. Unparsable text is then
+                                            // treated the same as an absent value.
+                                            Double.TryParse(e.Data.position[j].TestPipsProfitSubOrderss, out tppso);
+                                            Double.TryParse(e.Data.position[j].ConvertedClosePrice, out tppsc);
+
+                                            // A non-zero parsed TestPipsProfitSubOrderss is used
+                                            // directly as the pip value.
+                                            if (tppso != 0.0 && tppso != default(double)) {
+                                                m = tppso;
+                                            } else {
+                                                if (tppsc != 0.0 && tppsc != default(double)) {
+                                                    // Pips are (ConversionRate - averageRate) * 100,
+                                                    // rounded away from zero to DecimalDegits places.
+                                                    // For example, 100.25 - 100.00 with DecimalDegits 1
+                                                    // gives 25 * 10 = 250, and 250 / 10 = 25.0.
+                                                    m = Math.Round((((e.Data.position[j].ConversionRate - averageRate) * 100) * Math.Pow(10, DecimalDegits)), MidpointRounding.AwayFromZero) / Math.Pow(10, DecimalDegits);
+
+                                                    p = ((Penguin.AppCode.Entity.EntityUtil.LongToDouble(e.Data.position[j].ValuationPl)) / (e.Data.position[j].Lot / Decimal.ToInt32(MinOrderLot)));
+                                                } else {
+                                                    m = 0;
+                                                    p = 0;
+                                                }
+                                            }
+                                        } else {
+                                            Double closePrice;
+                                            Double.TryParse(e.Data.position[j].ConvertedClosePrice, out closePrice);
+                                            // With no usable close price, the unit adds 0 pips
+                                            // rather than a value based on an empty rate.
+                                            if (closePrice != 0) {
+                                                m = Math.Round((((e.Data.position[j].ConversionRate - averageRate) * 100) * Math.Pow(10, DecimalDegits)), MidpointRounding.AwayFromZero) / Math.Pow(10, DecimalDegits);
+                                                p = ((Penguin.AppCode.Entity.EntityUtil.LongToDouble(e.Data.position[j].ValuationPl)) / (e.Data.position[j].Lot / Decimal.ToInt32(MinOrderLot)));
+                                            } else {
+                                                m = 0;
+                                                p = 0;
+                                            }
+                                        }
+
+                                        if (lbSellPip.InvokeRequired) {
+                                            // n grows once per unit, so a position adds its
+                                            // per-unit pip value once for every unit it holds. The
+                                            // label is rewritten after each unit and ends with the
+                                            // total.
+                                            n = n + m;
+                                            if (isShowPip) {
+                                                // When the pip column is turned off, the label is
+                                                // blanked instead of showing the running total.
+                                                this.BeginInvoke(new MethodInvoker(delegate () { lbSellPip.Text = n.ToString("#0.0"); }));
+                                            } else {
+                                                this.BeginInvoke(new MethodInvoker(delegate () { lbSellPip.Text = ""; }));
+                                            }
+                                        } else {
+                                            n = n + m;
+                                            if (isShowPip) {
+                                                lbSellPip.Text = n.ToString("#0.0");
+                                            } else {
+                                                lbSellPip.Text = "";
+                                            }
+                                        }
+                                    }
+                                }
+                            }
+
+                            //average
+                            if (q > 0) {
+                                // The average is rounded to DecimalDegits places, away from zero
+                                // at the midpoint.
+                                average = Math.Round(r / q, DecimalDegits, MidpointRounding.AwayFromZero);
+                                // An average of zero or below is shown as blank, not as 0.0.
+                                if (average > 0) {
+                                    if (lbSellAverage.InvokeRequired) {
+                                        // PriceDecimalDigit "1" shows one decimal place. Any other
+                                        // value shows two.
+                                        this.BeginInvoke(new MethodInvoker(delegate () { lbSellAverage.Text = average.ToString(PenguinApplicationSetting.Instance().AppSetting.PriceDecimalDigit == "1" ? "0.0" : "0.00"); }));
+                                    } else {
+                                        lbSellAverage.Text = average.ToString(PenguinApplicationSetting.Instance().AppSetting.PriceDecimalDigit == "1" ? "0.0" : "0.00");
+                                    }
+
+                                } else {
+                                    if (lbSellAverage.InvokeRequired) {
+                                        this.BeginInvoke(new MethodInvoker(delegate () { lbSellAverage.Text = ""; }));
+                                    } else {
+                                        lbSellAverage.Text = "";
+                                    }
+
+                                }
+                            } else {
+                                if (lbSellAverage.InvokeRequired) {
+                                    this.BeginInvoke(new MethodInvoker(delegate () { lbSellAverage.Text = ""; }));
+                                } else {
+                                    lbSellAverage.Text = "";
+                                }
+                            }
+
+                            //piece
+                            if (q > 0) {
+                                if (lbSellLot.InvokeRequired) {
+                                    // The sell count is shown with a leading "-". The sell close
+                                    // handler removes it before int.Parse, so both places must use
+                                    // the same format.
+                                    this.BeginInvoke(new MethodInvoker(delegate () { lbSellLot.Text = "-" + q.ToString(); }));
+                                } else {
+                                    lbSellLot.Text = "-" + q.ToString();
+                                }
+                            } else {
+                                if (lbSellLot.InvokeRequired) {
+                                    this.BeginInvoke(new MethodInvoker(delegate () { lbSellLot.Text = ""; }));
+                                } else {
+                                    lbSellLot.Text = "";
+                                }
+
+                            }
+                        } else {
+                            //表示クリア
+                            if (lbBuyProfitOrLoss.InvokeRequired) {
+                                this.BeginInvoke(new MethodInvoker(delegate () { lbBuyProfitOrLoss.Text = ""; }));
+                            } else {
+                                lbBuyProfitOrLoss.Text = "";
+                            }
+                            if (lbBuyPip.InvokeRequired) {
+                                this.BeginInvoke(new MethodInvoker(delegate () { lbBuyPip.Text = ""; }));
+                            } else {
+                                lbBuyPip.Text = "";
+                            }
+                            if (lbBuyAverage.InvokeRequired) {
+                                this.BeginInvoke(new MethodInvoker(delegate () { lbBuyAverage.Text = ""; }));
+                            } else {
+                                lbBuyAverage.Text = "";
+                            }
+                            if (lbBuyLot.InvokeRequired) {
+                                this.BeginInvoke(new MethodInvoker(delegate () { lbBuyLot.Text = ""; }));
+                            } else {
+                                lbBuyLot.Text = "";
+                            }
+                            if (lbSellProfitOrLoss.InvokeRequired) {
+                                this.BeginInvoke(new MethodInvoker(delegate () { lbSellProfitOrLoss.Text = ""; }));
+                            } else {
+                                lbSellProfitOrLoss.Text = "";
+                            }
+                            if (lbSellPip.InvokeRequired) {
+                                this.BeginInvoke(new MethodInvoker(delegate () { lbSellPip.Text = ""; }));
+                            } else {
+                                lbSellPip.Text = "";
+                            }
+                            if (lbSellAverage.InvokeRequired) {
+                                this.BeginInvoke(new MethodInvoker(delegate () { lbSellAverage.Text = ""; }));
+                            } else {
+                                lbSellAverage.Text = "";
+                            }
+                            if (lbSellLot.InvokeRequired) {
+                                this.BeginInvoke(new MethodInvoker(delegate () { lbSellLot.Text = ""; }));
+                            } else {
+                                lbSellLot.Text = "";
+                            }
+                        }
+
+                        if (e.Data.position.Count > 0) {
+                            // buy
+                            Double x = 0;
+                            Double p = 0;
+                            Double m = 0;
+                            Double r = 0;
+                            Double average = 0;
+
+                            for (int j = 0; j < e.Data.position.Count; j++) {
+                                if (e.Data.position[j].Side == "1") {
+                                    // for [ gains ]
+                                    try {
+                                        x = x + e.Data.position[j].ValuationPl;
+                                    } catch (Exception ex) {
+                                        Logger.LogError("Invalid ValuationPl:" + e.Data.position[j].ValuationPl + ex.Message + ex.StackTrace);
+                                        x = x + 0;
+                                    }
+
+                                    // Same unit expansion as the sell side. p is the buy unit
+                                    // count that the lot label shows.
+                                    for (int i = 0; i <= (e.Data.position[j].Lot / Decimal.ToInt32(MinOrderLot)) - 1; i++) {
+                                        // for itemcount
+                                        p = p + 1;
+                                        // for pip
+                                        Double n = 0;
+                                        Double o = 0;
+                                        r = r + e.Data.position[j].OpenRate;
+                                        if (e.Data.position[j].ConvUsedFlag == "1") {
+
+                                            Double tppso;
+                                            Double tppsc;
+
+                                            Double.TryParse(e.Data.position[j].TestPipsProfitSubOrderss, out tppso);
+                                            Double.TryParse(e.Data.position[j].ConvertedClosePrice, out tppsc);
+
+                                            // Same pip choice as the sell side: the direct value
+                                            // first, then the computed value when a close price
+                                            // exists, otherwise 0.
+                                            if (tppso != 0.0 && tppso != default(double)) {
+                                                n = tppso;
+                                            } else if (tppsc != 0.0 && tppsc != default(double)) {
+                                                n = Math.Round((((e.Data.position[j].ConversionRate - averageRate) * 100) * Math.Pow(10, DecimalDegits)), MidpointRounding.AwayFromZero) / Math.Pow(10, DecimalDegits);
+                                                o = ((Penguin.AppCode.Entity.EntityUtil.LongToDouble(e.Data.position[j].ValuationPl)) / (e.Data.position[j].Lot / Decimal.ToInt32(MinOrderLot)));
+                                            } else {
+                                                n = 0;
+                                                o = 0;
+                                            }
+                                        } else {
+                                            Double closePrice;
+                                            Double.TryParse(e.Data.position[j].ConvertedClosePrice, out closePrice);
+                                            if (closePrice != 0) {
+                                                n = Math.Round((((e.Data.position[j].ConversionRate - averageRate) * 100) * Math.Pow(10, DecimalDegits)), MidpointRounding.AwayFromZero) / Math.Pow(10, DecimalDegits);
+
+                                                o = ((Penguin.AppCode.Entity.EntityUtil.LongToDouble(e.Data.position[j].ValuationPl)) / (e.Data.position[j].Lot / Decimal.ToInt32(MinOrderLot)));
+                                            } else {
+                                                n = 0;
+                                                o = 0;
+                                            }
+                                        }
+
+                                        if (lbBuyPip.InvokeRequired) {
+                                            // m is the running buy pip total, which grows once per
+                                            // unit.
+                                            m = m + n;
+                                            if (isShowPip) {
+                                                this.BeginInvoke(new MethodInvoker(delegate () { lbBuyPip.Text = m.ToString("#0.0"); }));
+                                            } else {
+                                                this.BeginInvoke(new MethodInvoker(delegate () { lbBuyPip.Text = ""; }));
+                                            }
+                                        } else {
+                                            m = m + n;
+                                            if (isShowPip) {
+                                                lbBuyPip.Text = m.ToString("#0.0");
+                                            } else {
+                                                lbBuyPip.Text = "";
+                                            }
+                                        }
+                                    }
+                                }
+                            }
+
+
+                            //average
+                            if (p > 0) {
+                                // Unit-weighted buy average, rounded the same way as the sell
+                                // side.
+                                average = Math.Round(r / p, DecimalDegits, MidpointRounding.AwayFromZero);
+                                if (average > 0) {
+                                    if (lbBuyAverage.InvokeRequired) {
+                                        this.BeginInvoke(new MethodInvoker(delegate () { lbBuyAverage.Text = average.ToString(PenguinApplicationSetting.Instance().AppSetting.PriceDecimalDigit == "1" ? "0.0" : "0.00"); }));
+                                    } else {
+                                        lbBuyAverage.Text = average.ToString(PenguinApplicationSetting.Instance().AppSetting.PriceDecimalDigit == "1" ? "0.0" : "0.00");
+                                    }
+
+                                } else {
+                                    if (lbBuyAverage.InvokeRequired) {
+                                        this.BeginInvoke(new MethodInvoker(delegate () { lbBuyAverage.Text = ""; }));
+                                    } else {
+                                        lbBuyAverage.Text = "";
+                                    }
+
+                                }
+                            } else {
+                                if (lbBuyAverage.InvokeRequired) {
+                                    this.BeginInvoke(new MethodInvoker(delegate () { lbBuyAverage.Text = ""; }));
+                                } else {
+                                    lbBuyAverage.Text = "";
+                                }
+                            }
+
+                            //piece
+                            if (p > 0) {
+                                if (lbBuyLot.InvokeRequired) {
+                                    // The buy count is shown with a leading "+". The buy and
+                                    // all-close handlers remove it before int.Parse.
+                                    this.BeginInvoke(new MethodInvoker(delegate () { lbBuyLot.Text = "+" + p.ToString(); }));
+                                } else {
+                                    lbBuyLot.Text = "+" + p.ToString();
+                                }
+                            } else {
+                                if (lbBuyLot.InvokeRequired) {
+                                    this.BeginInvoke(new MethodInvoker(delegate () { lbBuyLot.Text = ""; }));
+                                } else {
+                                    lbBuyLot.Text = "";
+                                }
+
+                            }
+                        }
+                    }
+                }
+            }));
+        }
+
+        /// <summary>
+        /// Closes the sell side. _isRunDeleteOrder blocks repeat clicks while a close is in
+        /// progress.
+        /// </summary>
+        private void btnSellSettleOrder_Click(object sender, EventArgs e) {
+            if (!_isRunDeleteOrder) {
+                // The flag is set before the dialog opens, so a second click during the
+                // confirmation is ignored. This method only clears it when the trader cancels.
+                _isRunDeleteOrder = true;
+                // The dialog is created even when no confirmation will be shown, so the Dispose
+                // call at the end always has an object to dispose.
+                HRSFX031003 dialog = new HRSFX031003();
+                dialog.Font = FormDesignTheme.Instance().GlobalTextFont;
+                // With the confirmation box unchecked, the close goes ahead without asking.
+                if (confirmCurrencyDisplayedCheckBox.Checked) {
+                    dialog.Text = rmForm67000.GetString(ScreenElements.ONE_PAIR_CLOSING, _culInfo);
+                    dialog.TextContent = rmForm67000.GetString(ScreenElements.THE_SELL_POSITION_SUMMARY_PART_OF_THE_THROUGH_SHALL_BE_CLOSED, _culInfo) 
+                        .Replace(Messages.TAB_WITH_CARRIAGE_RETURN, System.Environment.NewLine);
+                    dialog.TextButtonOK = rmForm67000.GetString(ScreenElements.CLOSE_POSITION, _culInfo);
+                    dialog.TextButtonCancel = rmForm67000.GetString(ScreenElements.DONT_CLOSE_POSITION, _culInfo);
+                    dialog.FocusButton(false);
+                    dialog.StartPosition = FormStartPosition.Manual;
+                    dialog.Location = FormUtil.GetParentFormLocation(this, dialog.Bounds);
+                    HRSFX002000.MakeValidFormLocation(dialog);
+                    dialog.ShowDialog(FormUtil.GetParentForm(this));
+                    if (dialog.DialogResult == DialogResult.OK) {
+                        if (m_isShowComplete) {
+                            ExportLogInformation(ScreenElements.MAKE_ORDER_SELL);
+                        }
+                        // iSellBuyLot holds the unit count that ValidateInputtedInfor checks
+                        // against the maximum lot in the doten path. A blank label counts as 0.
+                        iSellBuyLot = 0;
+                        if (lbSellLot.Text != "") {
+                            // The label holds "-" followed by the count. Any other text makes
+                            // int.Parse throw.
+                            iSellBuyLot = int.Parse(lbSellLot.Text.Replace("-", ""));
+                        }
+                        m_Side = ((int)SIDE.SELL).ToString();
+
+                        // SetOrderSubID decides between closing all positions and a doten order.
+                        // Any other value sends no order.
+                        if (QuickOrderSetting.Instance().SetOrderSubID == (int)SUBORDER.ALL_POSI_SETTLEMENT) {
+                            MakeAllCloseOrder(((int)SIDE.SELL).ToString());
+                        } else if (QuickOrderSetting.Instance().SetOrderSubID == (int)SUBORDER.PIECE_CLEARAN) {
+                            MakeDotenOrder(((int)SIDE.SELL).ToString(), 1);
+                        }
+                    } else {
+                        _isRunDeleteOrder = false;
+                    }
+                } else {
+                    if (m_isShowComplete) {
+                        ExportLogInformation(ScreenElements.MAKE_ORDER_SELL);
+                    }
+                    iSellBuyLot = 0;
+                    if (lbSellLot.Text != "") {
+                        iSellBuyLot = int.Parse(lbSellLot.Text.Replace("-", ""));
+                    }
+                    m_Side = ((int)SIDE.SELL).ToString();
+
+                    if (QuickOrderSetting.Instance().SetOrderSubID == (int)SUBORDER.ALL_POSI_SETTLEMENT) {
+                        MakeAllCloseOrder(((int)SIDE.SELL).ToString());
+                    } else if (QuickOrderSetting.Instance().SetOrderSubID == (int)SUBORDER.PIECE_CLEARAN) {
+                        MakeDotenOrder(((int)SIDE.SELL).ToString(), 1);
+                    }
+                }
+                dialog.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// Closes the buy side. It uses the same flag, dialog and settings switch as the sell
+        /// handler.
+        /// </summary>
+        private void btnBuySettleOrder_Click(object sender, EventArgs e) {
+            if (!_isRunDeleteOrder) {
+                _isRunDeleteOrder = true;
+                HRSFX031003 dialog = new HRSFX031003();
+                dialog.Font = FormDesignTheme.Instance().GlobalTextFont;
+                if (confirmCurrencyDisplayedCheckBox.Checked) {
+                    dialog.Text = rmForm67000.GetString(ScreenElements.POSITION_CLOSURE, _culInfo);
+                    dialog.TextContent = rmForm67000.GetString(ScreenElements.THE_TOTAL_OF_THE_BUY_POSITION_SHALL_CLOSE_THE_POSITION, _culInfo).Replace(Messages.TAB_WITH_CARRIAGE_RETURN,
+                        System.Environment.NewLine);
+                    dialog.TextButtonOK = rmForm67000.GetString(ScreenElements.CLOSE_POSITION, _culInfo);
+                    dialog.TextButtonCancel = rmForm67000.GetString(ScreenElements.DONT_CLOSE_POSITION, _culInfo);
+                    dialog.FocusButton(false);
+                    dialog.StartPosition = FormStartPosition.Manual;
+                    dialog.Location = FormUtil.GetParentFormLocation(this, dialog.Bounds);
+                    HRSFX002000.MakeValidFormLocation(dialog);
+                    dialog.ShowDialog(FormUtil.GetParentForm(this));
+                    if (dialog.DialogResult == DialogResult.OK) {
+                        if (m_isShowComplete) {
+                            ExportLogInformation(ScreenElements.MAKE_ORDER_BUY);
+                        }
+                        iSellBuyLot = 0;
+                        if (lbBuyLot.Text != "") {
+                            // The label holds "+" followed by the count.
+                            iSellBuyLot = int.Parse(lbBuyLot.Text.Replace("+", ""));
+                        } else {
+                            iSellBuyLot = 0;
+                        }
+                        m_Side = ((int)SIDE.BUY).ToString();
+                        if (QuickOrderSetting.Instance().SetOrderSubID == (int)SUBORDER.ALL_POSI_SETTLEMENT) {
+                            MakeAllCloseOrder(((int)SIDE.BUY).ToString());
+                        } else if (QuickOrderSetting.Instance().SetOrderSubID == (int)SUBORDER.PIECE_CLEARAN) {
+                            MakeDotenOrder(((int)SIDE.BUY).ToString(), 1);
+                        }
+                    } else {
+                        _isRunDeleteOrder = false;
+                    }
+                } else {
+                    if (m_isShowComplete) {
+                        ExportLogInformation(ScreenElements.MAKE_ORDER_BUY);
+                    }
+                    iSellBuyLot = 0;
+                    if (lbBuyLot.Text != "") {
+                        iSellBuyLot = int.Parse(lbBuyLot.Text.Replace("+", ""));
+                    }
+                    m_Side = ((int)SIDE.BUY).ToString();
+                    if (QuickOrderSetting.Instance().SetOrderSubID == (int)SUBORDER.ALL_POSI_SETTLEMENT) {
+                        MakeAllCloseOrder(((int)SIDE.BUY).ToString());
+                    } else if (QuickOrderSetting.Instance().SetOrderSubID == (int)SUBORDER.PIECE_CLEARAN) {
+                        MakeDotenOrder(((int)SIDE.BUY).ToString(), 1);
+                    }
+                }
+                dialog.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// Closes both sides. An empty side string is passed, and iSellBuyLot is set to the larger
+        /// of the two counts.
+        /// </summary>
+        private void btnAllSettleOrder_Click(object sender, EventArgs e) {
+            if (!_isRunDeleteOrder) {
+                _isRunDeleteOrder = true;
+                HRSFX031003 dialog = new HRSFX031003();
+                dialog.Font = FormDesignTheme.Instance().GlobalTextFont;
+                if (confirmCurrencyDisplayedCheckBox.Checked) {
+                    dialog.Text = rmForm67000.GetString(ScreenElements.CLOSE_POSITION_COMFIRMATION, _culInfo);
+                    dialog.TextContent = rmForm67000.GetString(ScreenElements.THE_POSITION_SUMMARY_AND_BUY_OF_YOUR_TOTAL_CURRENCY_PAIR, _culInfo).Replace(Messages.TAB_WITH_CARRIAGE_RETURN, System.Environment.NewLine);
+                    dialog.TextButtonOK = rmForm67000.GetString(ScreenElements.CLOSE_POSITION, _culInfo);
+                    dialog.TextButtonCancel = rmForm67000.GetString(ScreenElements.DONT_CLOSE_POSITION, _culInfo);
+                    dialog.FocusButton(false);
+                    dialog.StartPosition = FormStartPosition.Manual;
+                    dialog.Location = FormUtil.GetParentFormLocation(this, dialog.Bounds);
+                    HRSFX002000.MakeValidFormLocation(dialog);
+                    dialog.ShowDialog(FormUtil.GetParentForm(this));
+                    if (dialog.DialogResult == DialogResult.OK) {
+                        if (m_isShowComplete) {
+                            ExportLogInformation(ScreenElements.MAKE_ALL_SETTLE_ORDER);
+                        }
+                        int buyNo = 0, sellNo = 0;
+                        if (lbSellLot.Text != "") {
+                            sellNo = int.Parse(lbSellLot.Text.Replace("-", ""));
+                        }
+                        if (lbBuyLot.Text != "") {
+                            buyNo = int.Parse(lbBuyLot.Text.Replace("+", ""));
+                        }
+
+                        // When the counts are equal, the buy count is used, which is the same
+                        // number.
+                        if (sellNo > buyNo) {
+                            iSellBuyLot = sellNo;
+                        } else {
+                            iSellBuyLot = buyNo;
+                        }
+                       
+                        MakeAllCloseOrder("");
+                    } else {
+                        _isRunDeleteOrder = false;
+                    }
+                } else {
+                    if (m_isShowComplete) {
+                        ExportLogInformation(ScreenElements.MAKE_ALL_SETTLE_ORDER);
+                    }
+                    int buyNo = 0, sellNo = 0;
+                    if (lbSellLot.Text != "") {
+                        sellNo = int.Parse(lbSellLot.Text.Replace("-", ""));
+                    }
+                    if (lbBuyLot.Text != "") {
+                        buyNo = int.Parse(lbBuyLot.Text.Replace("+", ""));
+                    }
+
+                    if (sellNo > buyNo) {
+                        iSellBuyLot = sellNo;
+                    } else {
+                        iSellBuyLot = buyNo;
+                    }
+                    MakeAllCloseOrder("");
+                }
+                dialog.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// ValidateInputtedInfor
+        /// </summary>
+        public Boolean ValidateInputtedInfor(Boolean isDoten) {
+            // Checks run in a fixed order, and the first failure shows its message and returns
+            // false. Nothing after that failure is checked.
+            ResourceManager rmOrderMessages = new ResourceManager(typeof(OrderMessages));
+            CultureInfo culInfo = this.Culture;
+
+            // Temporary variables.
+            string title = rmOrderMessages.GetString(Messages.WARNING, culInfo);
+            string message = "";
+
+            // The lot text is skipped for doten orders, whose size comes from iSellBuyLot instead.
+            if (!isDoten) {
+                // Controls[1] is the text box inside the NumericUpDown. The typed text is checked
+                // because Value can still hold an older number while the box is blank or "0".
+                if (this.lotNumberNUpDown.Controls[1].Text.Equals(string.Empty)
+                    || this.lotNumberNUpDown.Controls[1].Text.Equals(Messages.ZERO)) {
+                    message = rmOrderMessages.GetString(Messages.INPUT_LOT_SIZE_WARNING, culInfo);
+                    FormUtil.ShowException(title, Messages.QUICK_ORDER, message, this);
+                    return false;
+                }
+            }
+
+
+            // Get max lot.
+            int maxLot = 0;
+            for (int i = 0; i < CurencyPairs.Instance().Master.Count; i++) {
+                if (this.m_SymbolCode.Equals(CurencyPairs.Instance().Master[i].SymbolCode)) {
+                    maxLot = int.Parse(CurencyPairs.Instance().Master[i].MarketCondition.OrderMaxlot);
+                    break;
+                }
+            }
+
+            if (!isDoten) {
+                if (this.lotNumberNUpDown.Value > maxLot) {
+                    message = string.Format(rmOrderMessages.GetString(Messages.MAXIMUM_LOT_SIZE_WARNING, culInfo), maxLot, System.Environment.NewLine);
+                    FormUtil.ShowException(title, Messages.QUICK_ORDER, message, this);
+                    return false;
+                }
+            } else {
+                // For doten orders, the position's unit count is compared with the maximum lot.
+                if (iSellBuyLot > maxLot) {
+                    title = rmOrderMessages.GetString(Messages.WARNING, culInfo);
+                    message = string.Format(rmOrderMessages.GetString(Messages.CLOSE_ORDER_MAXIMUM_LOT_SIZE_WARNING, Culture), maxLot);
+                    FormUtil.ShowException(title, Messages.QUICK_ORDER, message, this);
+                    return false;
+                }
+            }
+
+            // An empty slippage box fails even though the control still holds a Value.
+            if (string.IsNullOrEmpty(this.allowedSlipNUpDown.Controls[1].Text)) {
+                message = rmOrderMessages.GetString(Messages.INPUT_PERMISSABLE_SLIPPAGE_WARNING, culInfo);
+                FormUtil.ShowException(title, Messages.QUICK_ORDER, message, this);
+                return false;
+            }
+
+            // 999 is both the upper limit and the number shown in the message.
+            if (allowedSlipNUpDown.Value > 999) {
+                message = string.Format(rmOrderMessages.GetString(Messages.PERMISSIBLE_SLIPPAGE_WARNING, culInfo), 999, System.Environment.NewLine);
+                FormUtil.ShowException(title, Messages.QUICK_ORDER, message, this);
+                return false;
+            }
+
+            // The spread checks run only when the accepted-spread field is shown.
+            if (isShowAcceptSpread) {
+                if (this.nudAcceptSpread.Value > 999) {
+                    message = rmOrderMessages.GetString(Messages.ACCEPTABLE_PRICE_WIDTH_WARNING, culInfo);
+                    FormUtil.ShowException(title, Messages.QUICK_ORDER, message, this);
+                    return false;
+                }
+
+                if (this.txtAcceptSpread.Text != string.Empty) {
+                    // The live spread is converted to pips by scaling it by 10^m_DecimalDegit. For
+                    // example, ask 110.125 and bid 110.120 with 3 digits give 0.005 * 1000 = 5.
+                    Decimal difference = System.Math.Abs((decimal)ctr_Streaming.AskRate - (decimal)ctr_Streaming.BidRate) * (decimal)System.Math.Pow(10, this.m_DecimalDegit);
+
+                    // The order is blocked when the accepted spread is below the live spread,
+                    // unless ShowSpreadErrorSetting is on. In that case the check is skipped here.
+                    if (nudAcceptSpread.Value < difference && !PenguinApplicationSetting.Instance().AppSetting.ShowSpreadErrorSetting) {
+                        //Show warning message and not allow to order
+                        FormUtil.ShowMessageDialog(rmOrderMessages.GetString(Messages.ACCEPT_SPREAD_TEXT_LESS_TRAIL_TEXT_WARNING, culInfo),
+                            null,
+                            rmOrderMessages.GetString(ScreenElements.THE_DESIRED_SPREAD_YOU_HAVE_SPECIFIED_IS_LESS_THAN_THE_EFFECTIVE_SPREAD_THEREFORE_THE_ORDER_WILL_NOT_BE_PLACED, culInfo),
+                            rmOrderMessages.GetString(ScreenElements.CLOSE, culInfo),
+                            this,
+                            new HRSFX031005.OnCloseDelegateDelegate(this.OnCloseDialog),
+                            false);
+                        return false;
+                    }
+                }
+            }
+
+            if (this.limitCheckBox.Checked) {
+                if (this.limitNumbericUpDown.Controls[1].Text.Equals(string.Empty)) {
+                    message = rmOrderMessages.GetString(Messages.INPUT_LIMIT_PRICE_WARNING, culInfo);
+                    FormUtil.ShowException(title, Messages.QUICK_ORDER, message, this);
+                    return false;
+                }
+
+                // 30 is used when the pair has no effectiveCloseLimitRange of its own.
+                // decimal.Parse throws if the master value is not numeric.
+                decimal minLimitRange = 30;
+                var currencyPair = CurencyPairs.GetMasterCurrencyPair(this.m_SymbolCode);
+                if (currencyPair != null && !string.IsNullOrEmpty(currencyPair.MarketCondition.effectiveCloseLimitRange)) {
+                    // レートに設定"指値幅有効下限"
+                    minLimitRange = decimal.Parse(currencyPair.MarketCondition.effectiveCloseLimitRange);
+                }
+                // The limit width must be at least the minimum. A width equal to the minimum is
+                // accepted.
+                if (minLimitRange > this.limitNumbericUpDown.Value) {
+                    message = string.Format(rmOrderMessages.GetString(Messages.MINIMUM_LIMIT_WIDTH_AMOUNT, culInfo), minLimitRange);
+                    FormUtil.ShowException(title, Messages.QUICK_ORDER, message, this);
+                    return false;
+                }
+            }
+
+            if (this.stop_trailCheckBox.Checked) {
+                // The stop and bid/ask stop modes share the same minimum width as the limit.
+                if (this.stopLossRadButton.Checked || this.radBidAskStop.Checked) {
+                    if (this.stoplossNumbericUpDown.Controls[1].Text.Equals(string.Empty)) {
+                        message = rmOrderMessages.GetString(Messages.INPUT_STOP_PRICE_WARNING, culInfo);
+                        FormUtil.ShowException(title, Messages.QUICK_ORDER, message, this);
+                        return false;
+                    }
+
+                    decimal minLimitRange = 30;
+                    var currencyPair = CurencyPairs.GetMasterCurrencyPair(this.m_SymbolCode);
+                    if (currencyPair != null && !string.IsNullOrEmpty(currencyPair.MarketCondition.effectiveCloseLimitRange)) {
+                        minLimitRange = decimal.Parse(currencyPair.MarketCondition.effectiveCloseLimitRange);
+                    }
+                    if (minLimitRange > this.stoplossNumbericUpDown.Value) {
+                        message = string.Format(rmOrderMessages.GetString(Messages.MINIMUM_LIMIT_WIDTH_AMOUNT, culInfo), minLimitRange);
+                        FormUtil.ShowException(title, Messages.QUICK_ORDER, message, this);
+                        return false;
+                    }
+                }
+
+                if (this.trailRadButton.Checked) {
+                    if (this.trailNumbericUpDown.Controls[1].Text.Equals(string.Empty)) {
+                        message = rmOrderMessages.GetString(Messages.INPUT_TRAIL_WIDTH_WARNING, culInfo);
+                        FormUtil.ShowException(title, Messages.QUICK_ORDER, message, this);
+                        return false;
+                    }
+
+                    // The trail minimum is moved into price units by scaling with
+                    // 10^-m_DecimalDegit. For example, 30 with 3 digits gives 0.030, which is then
+                    // compared with the trail control's Value.
+                    decimal minTrailAmt = 0;
+                    var currencyPair = CurencyPairs.GetMasterCurrencyPair(this.m_SymbolCode);
+                    if (currencyPair != null && !string.IsNullOrEmpty(currencyPair.MarketCondition.effectiveCloseLimitRange)) {
+                        // レートに設定"指値幅有効下限"
+                        minTrailAmt = decimal.Parse(currencyPair.MarketCondition.effectiveCloseLimitRange) * (decimal) System.Math.Pow(10, -this.m_DecimalDegit);
+                    } else {
+                        minTrailAmt = 30 *(decimal)System.Math.Pow(10, -this.m_DecimalDegit);
+                    }
+                    if (minTrailAmt > this.trailNumbericUpDown.Value) {
+                        // The trail size is the same in both cases. Only the wording of the
+                        // message depends on whether a limit is also set.
+                        if(! this.limitCheckBox.Checked) {
+                            message = string.Format(rmOrderMessages.GetString(Messages.MINIMUM_LIMIT_WIDTH_AMOUNT_PIPS, culInfo), minTrailAmt);
+                            FormUtil.ShowException(title, Messages.QUICK_ORDER, message, this);
+                            return false;
+                        }
+                        message = string.Format(rmOrderMessages.GetString(Messages.MINIMUM_TRAILING_WIDTH_AMOUNT_PIPS, culInfo), minTrailAmt);
+                        FormUtil.ShowException(title, Messages.QUICK_ORDER, message, this);
+                        return false;
+                    }
+                }
+            }
+
+            // Reaching this line means every enabled check passed.
+            return true;
+        }
+    }
+}
