@@ -20,8 +20,6 @@ using Penguin.Core;
 using Penguin.Core.HTTP;
 using Penguin.Core.Security;
 using Penguin.Forms;
-using Penguin.AppCode.Setting;
-using Penguin.AppCode.CommonFunctions;
 
 namespace Penguin
 {

@@ -13,9 +13,9 @@ using System.Resources;
 using System.Security.Cryptography;
 using System.Web;
 using System.Security.Principal;
-using Penguin.Data.Objects;
 using Penguin.Languages;
 using System.Threading;
+using MainProgram = Penguin.AppCode.hy;
 
 namespace Penguin.AppCode
 {

@@ -11,6 +11,16 @@ namespace Penguin.AppCode
     // Common.UI.cs                         : functions update UI
     public partial class Common
     {
-       
+        /// <summary>
+        /// The current theme (ThemeManager), under the names the screens read it by.
+        /// </summary>
+        public static ThemeManager Theme => ThemeManager.GetInstance();
+
+        public static ThemeManager themeDefault => ThemeManager.GetInstance();
+
+        public static ThemeManager getCommonDisplayColor()
+        {
+            return ThemeManager.GetInstance();
+        }
     }
 }

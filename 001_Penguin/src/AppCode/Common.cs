@@ -862,6 +862,16 @@ namespace Penguin.AppCode
             SearchingClose = 4,
         }
 
+        /// <summary>
+        /// Whether the order being changed opens or closes a position, as the openClose code of
+        /// the order data.
+        /// </summary>
+        public enum CHANGE_ORDER_TYPE
+        {
+            CHANGE_OPEN = 1,
+            CHANGE_CLOSE = 2
+        }
+
         public enum Channel
         {
             Web = 1,
@@ -1063,6 +1073,23 @@ namespace Penguin.AppCode
             MarketStatus = 10
         }
 
+        /// <summary>
+        /// Execution condition codes as the order screens send them; the number in each name is
+        /// its value, the same codes as OrderType. _None means no condition was chosen.
+        /// </summary>
+        public enum ExeCondition
+        {
+            _None = 0,
+            _1Normal = 1,
+            _2OpenPositionHigher = 2,
+            _3OpenPositionLower = 3,
+            _9Trail = 9,
+            _10SpecTimeLimit = 10,
+            _11SpecTimeMarket = 11,
+            _12SpecTimeStopLoss = 12,
+            _17BidAskStop = 17
+        }
+
         public enum Expiration
         {
             Day = 1,
@@ -1247,6 +1274,20 @@ namespace Penguin.AppCode
             Streamming = 5,
             OneClick = 6,
             NormalSpecifiedTime = 7,
+        }
+
+        /// <summary>
+        /// The order methods of the order change screen, with the values of OrderMethod;
+        /// DIFFCUSTODY is the order at a specified time (NormalSpecifiedTime).
+        /// </summary>
+        public enum ORDER_METHODS
+        {
+            NORMAL = OrderMethod.Normal,
+            OCO = OrderMethod.OCO,
+            IFD = OrderMethod.IF_DONE,
+            IFO = OrderMethod.IF_OCO,
+            STRIMMING = OrderMethod.Streamming,
+            DIFFCUSTODY = OrderMethod.NormalSpecifiedTime
         }
 
         public enum OrderMethodRateEnum

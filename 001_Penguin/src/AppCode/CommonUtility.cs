@@ -1,9 +1,9 @@
-using Common;
 using Microsoft.Win32;
 using Penguin.AppCode.Data;
 using Penguin.AppCode.Data.Collection;
 using Penguin.AppCode.Data.Setting;
 using Penguin.AppCode.Interface;
+using SettlementOrderType = Penguin.AppCode.Common.SettlementOrderType;
 using Penguin.Controls;
 using Penguin.Controls.Components;
 using Penguin.Dialogs;

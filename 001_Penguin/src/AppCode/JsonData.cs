@@ -599,7 +599,7 @@ namespace Penguin.AppCode
             {
                 // A failed parse or any other exception in the loop is logged and reported as
                 // false with execPrice 0.
-                Utility.WriteMessage(e.StackTrace, CallerInfo.GetMyParentInfo().MethodName);
+                CommonUtility.WriteLog(e.StackTrace, hy.axr().cbc);
                 execPrice = 0;
                 return false;
             }

@@ -1,4 +1,3 @@
-using Penguin.AppCode.UtilFunc;
 using Penguin.Forms;
 using System;
 using System.Collections.Generic;

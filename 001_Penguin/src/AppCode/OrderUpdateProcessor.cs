@@ -1,10 +1,8 @@
 using Penguin.AppCode.Data;
 using Penguin.AppCode.Data.Collection;
-using Penguin.Configuration;
 using Penguin.AppCode.Data.Setting;
 using Penguin.Core;
 using Penguin.Core.Data;
-using Penguin.Core.GUI.Database;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -18,7 +16,6 @@ using System.ComponentModel;
 using System.Security.Cryptography;
 using System.Web;
 using System.Security.Principal;
-using Penguin.Data.Objects;
 using Penguin.Languages;
 
 namespace Penguin.AppCode

@@ -152,7 +152,7 @@ namespace Penguin.AppCode
                 {
                     // Positions whose symbol code equals that StringTable entry are never queued.
                     // A null array throws before signal.Set.
-                    if (position.SymbolCode != StringTable.Get(283238))
+                    if (position.SymbolCode != js.bta(283238))
                         queue.Enqueue(position);
                 }
             }
@@ -182,8 +182,8 @@ namespace Penguin.AppCode
         /// </summary>
         private void Worker_DoWork(object sender, DoWorkEventArgs e)
         {
-            Thread.CurrentThread.CurrentCulture = new CultureInfo(StringTable.Get(283243));
-            Thread.CurrentThread.CurrentUICulture = new CultureInfo(StringTable.Get(283243));
+            Thread.CurrentThread.CurrentCulture = new CultureInfo(js.bta(283243));
+            Thread.CurrentThread.CurrentUICulture = new CultureInfo(js.bta(283243));
             while (!worker.CancellationPending)
             {
                 // The 100 ms timeout lets the loop see CancellationPending even when nothing is
@@ -459,9 +459,9 @@ namespace Penguin.AppCode
             }
 
             //円転通貨ペアはpipUplineSymbolCode
-            if (!pipUplineText.Contains(StringTable.Get(283197)) && pipUplineText != "")
+            if (!pipUplineText.Contains(js.bta(283197)) && pipUplineText != "")
             {
-                pipUplineSymbolCode = pipUplineText.Split('/')[1] + StringTable.Get(283157);
+                pipUplineSymbolCode = pipUplineText.Split('/')[1] + js.bta(283157);
                 var convertSymbolCode = "";
 
                 cp = CurencyPairs.Instance().GetCurrencyPairWithMasterIndexSortedList(pipUplineSymbolCode);
@@ -613,15 +613,15 @@ namespace Penguin.AppCode
                 // the pair's digit count.
                 if (positionSearch.Side == 2.ToString())
                 {
-                    cePoisitionSummaryDto.sellExecPrice = string.Format(StringTable.Get(282709) + decimalDigit + StringTable.Get(284655), positionSearch.ExecPrice);
-                    cePoisitionSummaryDto.sellExitPossibleQty = string.IsNullOrEmpty(positionSearch.PositionQty) ? StringTable.Get(284598) : positionSearch.PositionQty;
-                    cePoisitionSummaryDto.buyExitpossibleQty = StringTable.Get(284598);
+                    cePoisitionSummaryDto.sellExecPrice = string.Format(js.bta(282709) + decimalDigit + js.bta(284655), positionSearch.ExecPrice);
+                    cePoisitionSummaryDto.sellExitPossibleQty = string.IsNullOrEmpty(positionSearch.PositionQty) ? js.bta(284598) : positionSearch.PositionQty;
+                    cePoisitionSummaryDto.buyExitpossibleQty = js.bta(284598);
                 }
                 else
                 {
-                    cePoisitionSummaryDto.buyExecPrice = string.Format(StringTable.Get(282709) + decimalDigit + StringTable.Get(284655), positionSearch.ExecPrice);
-                    cePoisitionSummaryDto.buyExitpossibleQty = string.IsNullOrEmpty(positionSearch.PositionQty) ? StringTable.Get(284598) : positionSearch.PositionQty;
-                    cePoisitionSummaryDto.sellExitPossibleQty = StringTable.Get(284598);
+                    cePoisitionSummaryDto.buyExecPrice = string.Format(js.bta(282709) + decimalDigit + js.bta(284655), positionSearch.ExecPrice);
+                    cePoisitionSummaryDto.buyExitpossibleQty = string.IsNullOrEmpty(positionSearch.PositionQty) ? js.bta(284598) : positionSearch.PositionQty;
+                    cePoisitionSummaryDto.sellExitPossibleQty = js.bta(284598);
                 }
 
                 //
@@ -639,7 +639,7 @@ namespace Penguin.AppCode
                     // otherwise throw.
                     if (cePoisitionSummaryDto.sellExitPossibleQty == "")
                     {
-                        cePoisitionSummaryDto.sellExitPossibleQty = StringTable.Get(284598);
+                        cePoisitionSummaryDto.sellExitPossibleQty = js.bta(284598);
                     }
                     // Quantities are summed as int. A PositionQty that is not an integer throws
                     // and ends the batch.
@@ -650,7 +650,7 @@ namespace Penguin.AppCode
                 {
                     if (cePoisitionSummaryDto.buyExitpossibleQty == "")
                     {
-                        cePoisitionSummaryDto.buyExitpossibleQty = StringTable.Get(284598);
+                        cePoisitionSummaryDto.buyExitpossibleQty = js.bta(284598);
                     }
                     cePoisitionSummaryDto.buyExitpossibleQty = (int.Parse(cePoisitionSummaryDto.buyExitpossibleQty) + int.Parse(positionSearch.PositionQty)).ToString();
                 }
@@ -700,7 +700,7 @@ namespace Penguin.AppCode
                 // When both sides equal that StringTable value, the summary is removed. Its symbol
                 // is dropped from the recalculation list so it is reported only as removed, not
                 // also as updated.
-                if (cePoisitionSummaryDto.sellExitPossibleQty.Equals(StringTable.Get(284249)) && cePoisitionSummaryDto.buyExitpossibleQty.Equals(StringTable.Get(284249)))
+                if (cePoisitionSummaryDto.sellExitPossibleQty.Equals(js.bta(284249)) && cePoisitionSummaryDto.buyExitpossibleQty.Equals(js.bta(284249)))
                 {
                     // RemoveAt uses the counter, so the entry's position must not change between
                     // the Find and this call.

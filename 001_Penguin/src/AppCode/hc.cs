@@ -6,7 +6,6 @@ using System.Threading;
 using System.Web.Security;
 using System.Windows.Forms;
 using Penguin.AppCode.Data;
-using Penguin.AppCode.Keyboard;
 using Penguin.Core;
 using Penguin.Core.HTTP;
 using Penguin.Data;
@@ -433,7 +432,7 @@ namespace Penguin.AppCode
             }
             catch (Exception e)
             {
-                ic.bkr(e.Message + Environment.NewLine + e.StackTrace, hy.axr().cbc);
+                CommonUtility.WriteLog(e.Message + Environment.NewLine + e.StackTrace, hy.axr().cbc);
             }
         }
 

@@ -1,3 +1,5 @@
+using Strings = Penguin.js;
+
 namespace Penguin.AppCode
 {
 	using Penguin.Properties;
@@ -293,7 +295,7 @@ namespace Penguin.AppCode
 			// The status flag is worked out once from the current date and time when the theme is
 			// applied. It is not re-checked later unless axs() runs again or the bzg setter is
 			// used.
-			arb.avq = ic.biy(DateTime.Now);
+			arb.avq = CommonUtility.IsSummerTime(DateTime.Now);
 			arb.avn = new Size(140, 25);
 			arb.avo = new Size(180, 25);
 			arb.avp = 20;
@@ -654,7 +656,7 @@ namespace Penguin.AppCode
 		}
 
 		/// <summary>
-		/// Set by axs() from ic.biy for the current date. The setter lets callers override that
+		/// Set by axs() from CommonUtility.IsSummerTime for the current date. The setter lets callers override that
 		/// result until the next axs() call.
 		/// </summary>
 		public bool bzg

@@ -151,7 +151,7 @@ namespace Penguin.Controls
                 PColorDialog colorDialog = new PColorDialog();
                 // The control must be hosted on a MasterForm. The direct cast throws otherwise,
                 // and a null ParentForm fails on Location.
-                Point newpoint = Helpers.AdjustDialogWithParentForm((MasterForm)ParentForm, new Rectangle(this.ParentForm.Location, new Size(226, 328)));                
+                Point newpoint = CommonUtility.GetDialogLocation((MasterForm)ParentForm, new Rectangle(this.ParentForm.Location, new Size(226, 328)), true);                
                 // Cancelling the dialog leaves the selection unchanged.
                 if (colorDialog.ShowOnTopDialog(newpoint) == DialogResult.OK) {                    
                     selectedColor = colorDialog.Color;

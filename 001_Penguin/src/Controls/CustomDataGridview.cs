@@ -11,6 +11,7 @@ using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
+using ThemeSetting = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.Controls
 {
@@ -529,7 +530,7 @@ namespace Penguin.Controls
             sb.AppendLine();
             sb.Append(ex.HelpLink);
 
-            LogWriter.WriteLog(sb.ToString(), ThemeSetting.Instance().ErrorLogFileName);
+            CommonUtility.WriteLog(sb.ToString(), ThemeSetting.Instance().ErrorLogFileName);
 
             if (_parentForm != null && _parentForm is HRSFX023000)
             {
@@ -539,7 +540,7 @@ namespace Penguin.Controls
                 PositionListUSerTemplateSetting.Instance().LocationWhenError = _parentForm.Location;
                 PositionListUSerTemplateSetting.Instance().IsOpenOneClickButton = ((HRSFX023000)_parentForm).IsOpenOneClickButton();
                 _parentForm.Close();
-                ((HRSFX002000)Workspace.Parent).PositionList();
+                ((Penguin.Forms.HRSFX002000)Workspace.Parent).PositionList();
             }
         }
 
@@ -725,7 +726,7 @@ namespace Penguin.Controls
                     var index = hitInfo.ColumnIndex;
                     dragItemIndex = index;
                     dragItemDisplayIndex = this.Columns[hitInfo.ColumnIndex].DisplayIndex;
-                    dragImage = (Bitmap)DatagridDragDropHelper.ScreenImage.GetScreenshot(Handle, dragRec.Location, dragRec.Size);
+                    dragImage = (Bitmap)AppCode.DatagridDragDropHelper.ScreenImage.GetScreenshot(Handle, dragRec.Location, dragRec.Size);
                     Workspace.Parent.Invoke(new MethodInvoker(() =>
                     {
                         var data = new DragDropLib.DataObject();

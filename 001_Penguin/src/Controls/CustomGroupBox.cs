@@ -2,6 +2,7 @@ using Penguin.AppCode;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using Theme = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.Controls
 {

@@ -114,7 +114,7 @@ namespace Penguin.Controls
             // becomes 136.
             dataGridView.Height = m_DisplayRowsNumber * dataGridView.RowTemplate.Height + dataGridView.Top + dataGridView.ColumnHeadersHeight;
             this.Height = dataGridView.Height + 2;
-            dataGridView.RowsDefaultCellStyle = GenerateStyles.GeneratesRowDefaultCellStyle(DataGridViewContentAlignment.NotSet, AppCode.Configs.CurrentConfig.GridLinesColor, new Font(AppCode.Configs.CurrentConfig.DataGridFont.FontFamily, AppCode.Configs.CurrentConfig.DataGridFont.Size, FontStyle.Regular, GraphicsUnit.Point, ((byte)(128))), AppCode.Configs.CurrentConfig.ForeColor);
+            dataGridView.RowsDefaultCellStyle = CommonUtility.CreateCellStyle(DataGridViewContentAlignment.NotSet, AppCode.Configs.CurrentConfig.GridLinesColor, new Font(AppCode.Configs.CurrentConfig.DataGridFont.FontFamily, AppCode.Configs.CurrentConfig.DataGridFont.Size, FontStyle.Regular, GraphicsUnit.Point, ((byte)(128))), AppCode.Configs.CurrentConfig.ForeColor);
             dataGridView.AlternatingRowsDefaultCellStyle.BackColor = AppCode.Configs.CurrentConfig.AlternativeRowColor;
             dataGridView.BackgroundColor = Configs.CurrentConfig.GridColor;
 

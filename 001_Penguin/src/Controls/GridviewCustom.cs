@@ -187,8 +187,8 @@ namespace Penguin.Controls
             base.ApplyTheme(theme);
             // Character set 128 is passed so that the font keeps the same charset as the designer
             // fonts.
-            this.customDataGridview.RowsDefaultCellStyle = ic.bkq(DataGridViewContentAlignment.NotSet, hy.axr().cap, new System.Drawing.Font(hy.axr().bzm.FontFamily, hy.axr().bzm.Size, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128), hy.axr().cak);
-            this.customDataGridview.ColumnHeadersDefaultCellStyle = ic.bkq(DataGridViewContentAlignment.NotSet, hy.axr().can, new System.Drawing.Font(hy.axr().bzm.FontFamily, hy.axr().bzm.Size, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128), hy.axr().cak);
+            this.customDataGridview.RowsDefaultCellStyle = CommonUtility.CreateCellStyle(DataGridViewContentAlignment.NotSet, hy.axr().cap, new System.Drawing.Font(hy.axr().bzm.FontFamily, hy.axr().bzm.Size, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128), hy.axr().cak);
+            this.customDataGridview.ColumnHeadersDefaultCellStyle = CommonUtility.CreateCellStyle(DataGridViewContentAlignment.NotSet, hy.axr().can, new System.Drawing.Font(hy.axr().bzm.FontFamily, hy.axr().bzm.Size, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128), hy.axr().cak);
             this.customDataGridview.RowsDefaultCellStyle.SelectionForeColor = hy.axr().cac;
             this.customDataGridview.RowsDefaultCellStyle.SelectionBackColor = hy.axr().car;
             this.customDataGridview.AlternatingRowsDefaultCellStyle.BackColor = hy.axr().caq;

@@ -417,7 +417,7 @@ namespace Penguin.Controls
             errMessage.AppendLine();
             errMessage.Append(ex.HelpLink);
 
-            MessageProcess.ExportErroLog(errMessage.ToString(), Consts.Instance().ERROR_COLOR);
+            CommonUtility.WriteLog(errMessage.ToString(), Consts.Instance().ERROR_COLOR);
 
             // This runs from paint handlers, so closing the form here also stops the same painting
             // error from repeating.
@@ -429,7 +429,7 @@ namespace Penguin.Controls
                 position.IsOpenOneClickButton = ((HRSFX023000)_parentForm).IsOpenOneClickButton();
 
                 _parentForm.Close();
-                ((HRSFX002000)Workspace.Parent).PositionList();
+                ((Penguin.Forms.HRSFX002000)Workspace.Parent).PositionList();
             }
         }
 

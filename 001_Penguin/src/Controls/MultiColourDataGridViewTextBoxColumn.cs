@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Collections;
 using Penguin.AppCode;
 using Penguin.AppCode.Data.Setting;
+using GlobalClass = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.Controls
 {

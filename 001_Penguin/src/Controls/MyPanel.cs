@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using Penguin.Controls.Components;
 using Penguin.AppCode;
+using GlobalClass = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.Controls
 {

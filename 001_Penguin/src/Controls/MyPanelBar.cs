@@ -1,6 +1,7 @@
 using System.Drawing;
 using System.Windows.Forms;
 using Penguin.AppCode;
+using GlobalClass = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.Controls
 {

@@ -10,9 +10,9 @@ namespace Penguin.Controls
 {
     /// <summary>
     /// Draws TextDraw, not Text, in the locked colour when disabled. Text itself is still drawn by
-    /// the base control.
+    /// the base control, CustomRadiobutton, in its DisableForeColor when disabled.
     /// </summary>
-    public class PCRadioButton : RadioButton
+    public class PCRadioButton : CustomRadiobutton
     {
         #region Properties
 

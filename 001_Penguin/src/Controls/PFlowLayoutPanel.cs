@@ -2,6 +2,7 @@ using System.Windows.Forms;
 using Penguin.AppCode;
 using System.Drawing;
 using System.ComponentModel;
+using GlobalClass = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.Controls
 {

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Penguin.Controls.Components;
 using Penguin.Controls.CustomControl;
 using Penguin.AppCode;
+using GlobalClass = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.Controls
 {

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using Penguin.AppCode;
 using Penguin.Controls.Components;
+using GlobalClass = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.Controls
 {

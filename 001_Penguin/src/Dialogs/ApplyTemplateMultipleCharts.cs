@@ -5,7 +5,7 @@ using Penguin.AppCode.Data.Setting;
 using Penguin.Controls;
 using Penguin.Forms;
 using Penguin.Languages;
-using Penguin.Menus;
+using SYLENEX032000 = Penguin.Forms.SYLENEX032000;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -15,6 +15,7 @@ using System.Drawing;
 using System.Linq;
 using System.Resources;
 using System.Windows.Forms;
+using CommonStyle = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.Dialogs
 {
@@ -350,7 +351,7 @@ namespace Penguin.Dialogs
                         e.CellStyle.ForeColor = currencyPairsTextColor;
                         // Under theme 2 the selected symbol text uses BlkBgColor instead of the
                         // pair colour.
-                        e.CellStyle.SelectionForeColor = ThemeState.ThemeDefine != 2 ? currencyPairsTextColor : CommonStyle.GetInstance().BlkBgColor;
+                        e.CellStyle.SelectionForeColor = fi.acr != 2 ? currencyPairsTextColor : CommonStyle.GetInstance().BlkBgColor;
                     }
                     if (cur.IsChangeBackgroundColor)
                     {
@@ -370,13 +371,13 @@ namespace Penguin.Dialogs
                 else
                 {
                     e.CellStyle.ForeColor = currencyPairsTextColor;
-                    e.CellStyle.SelectionForeColor = ThemeState.ThemeDefine != 2 ? currencyPairsTextColor : CommonStyle.GetInstance().BlkBgColor;
+                    e.CellStyle.SelectionForeColor = fi.acr != 2 ? currencyPairsTextColor : CommonStyle.GetInstance().BlkBgColor;
                 }
             }
             else
             {
                 e.CellStyle.ForeColor = commonTextColor;
-                if (ThemeState.ThemeDefine != 2)
+                if (fi.acr != 2)
                 {
                     e.CellStyle.SelectionForeColor = e.CellStyle.ForeColor;
                 }

@@ -58,7 +58,7 @@ namespace Penguin.Dialogs
 
         private void PnContent_Paint(object sender, PaintEventArgs e)
         {
-            ic.bkh(sender, e);
+            CommonUtility.DrawBorder(sender, e);
         }
 
         protected override void setupControlsEN()

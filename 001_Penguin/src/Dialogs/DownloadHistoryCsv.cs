@@ -14,6 +14,7 @@ using Penguin.AppCode.Data.Collection;
 using Penguin.Core.HTTP;
 using Penguin.Data;
 using Penguin.Languages;
+using SYLENEX002000 = Penguin.Forms.SYLENEX002000;
 using Penguin.Controls.Components;
 using Penguin.Forms;
 
@@ -363,8 +364,8 @@ namespace Penguin.Dialogs
                 }
                 catch (Exception ex)
                 {
-                    GUtil.WriteErrorLog(ex.StackTrace, SystemSetting.Instance().LogLevel);
-                    GUtil.DisplayMessageErrorOK(_culInfo, Name, "SYLENEX050201_UnDefined_ErrorMessage", this);
+                    CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
+                    CommonUtility.ShowErrorCodeMessage(_culInfo, Name, "SYLENEX050201_UnDefined_ErrorMessage", this);
                     return;
                 }
 
@@ -376,7 +377,7 @@ namespace Penguin.Dialogs
                 dateTimeToTime.CustomFormat = "HH:mm:ss";
                 // If the reference date is earlier than the lower bound, both pickers are pinned
                 // to that single date so that MinDate never exceeds MaxDate.
-                if (dtServerDate < DateTime.Parse("1/1/2008", DateUtil.TradeServerCI))
+                if (dtServerDate < DateTime.Parse("1/1/2008", fn.afg))
                 {
                     dateTimeFromDate.MinDate = dtServerDate;
                     dateTimeFromDate.MaxDate = dtServerDate;
@@ -386,18 +387,18 @@ namespace Penguin.Dialogs
                 }
                 else
                 {
-                    dateTimeFromDate.MinDate = DateTime.Parse("1/1/2008", DateUtil.TradeServerCI);
+                    dateTimeFromDate.MinDate = DateTime.Parse("1/1/2008", fn.afg);
                     dateTimeFromDate.MaxDate = dtServerDate;
                     dateTimeFromDate.SelectedDayValue = dtServerDate;
 
-                    dateTimeToDate.MinDate = DateTime.Parse("1/1/2008", DateUtil.TradeServerCI);
+                    dateTimeToDate.MinDate = DateTime.Parse("1/1/2008", fn.afg);
                     dateTimeToDate.MaxDate = dtServerDate;
                     dateTimeToDate.SelectedDayValue = dtServerDate;
                 }
 
 
-                dateTimeFromTime.Value = DateTime.Parse("00:00:00", DateUtil.TradeServerCI);
-                dateTimeToTime.Value = DateTime.Parse("23:59:59", DateUtil.TradeServerCI);
+                dateTimeFromTime.Value = DateTime.Parse("00:00:00", fn.afg);
+                dateTimeToTime.Value = DateTime.Parse("23:59:59", fn.afg);
 
 
                 dateTimeFromDate.setEnableWeekend(true);
@@ -410,15 +411,15 @@ namespace Penguin.Dialogs
                 // Seed format is "1,<from>,<to>", with each part written as date, a space, then
                 // HH:mm:ss.
                 strChosenConditionDealingHistory = "1,"                                                                           +
-                    DateUtil.ConvertDateToString(dateTimeFromDate.SelectedDayValue)          + " "                                   + 
+                    fn.afp(dateTimeFromDate.SelectedDayValue)          + " "                                   + 
                     dateTimeFromTime.Value.ToString("HH:mm:ss").Split(new char[] { ' ' })[0] + ","                                    + 
-                    DateUtil.ConvertDateToString(dateTimeToDate.SelectedDayValue)            + " "                                   + 
+                    fn.afp(dateTimeToDate.SelectedDayValue)            + " "                                   + 
                     dateTimeToTime.Value.ToString("HH:mm:ss").Split(new char[] { ' ' })[0];
 
                 strChosenConditionOrderHistory = "1,"                                                                         +
-                    DateUtil.ConvertDateToString(dateTimeFromDate.SelectedDayValue)        + " "                                     +
+                    fn.afp(dateTimeFromDate.SelectedDayValue)        + " "                                     +
                     dateTimeFromTime.Value.ToString("HH:mm:ss").Split(new char[] { ' ' })[0] + ","                                    +
-                    DateUtil.ConvertDateToString(dateTimeToDate.SelectedDayValue)          + " "                                     +
+                    fn.afp(dateTimeToDate.SelectedDayValue)          + " "                                     +
                     dateTimeToTime.Value.ToString("HH:mm:ss").Split(new char[] { ' ' })[0];
             }
                 #region Catch
@@ -532,9 +533,9 @@ namespace Penguin.Dialogs
                     strChosenConditionDealingHistory = cboCurrencyPair.SelectedIndex.ToString() + "," +
                                                    cboDealType.SelectedIndex.ToString() + "," +
                                                    cboSellBuyType.SelectedIndex.ToString() + "," +
-                                                   DateUtil.ConvertDateToString(dateTimeFromDate.SelectedDayValue) + " " +
+                                                   fn.afp(dateTimeFromDate.SelectedDayValue) + " " +
                                                    dateTimeFromTime.Value.ToString("HH:mm:ss").Split(new char[] { ' ' })[0] + "," +
-                                                   DateUtil.ConvertDateToString(dateTimeToDate.SelectedDayValue) + " " +
+                                                   fn.afp(dateTimeToDate.SelectedDayValue) + " " +
                                                    dateTimeToTime.Value.ToString("HH:mm:ss").Split(new char[] { ' ' })[0];
                 }
                 else if (iSearchHistoryType == FORM_ORDER_HISTORY_VALUE)
@@ -542,9 +543,9 @@ namespace Penguin.Dialogs
                     strChosenConditionOrderHistory = cboCurrencyPair.SelectedIndex.ToString() + "," +
                                                    cboDealType.SelectedIndex.ToString() + "," +
                                                    cboSellBuyType.SelectedIndex.ToString() + "," +
-                                                   DateUtil.ConvertDateToString(dateTimeFromDate.SelectedDayValue) + " " +
+                                                   fn.afp(dateTimeFromDate.SelectedDayValue) + " " +
                                                    dateTimeFromTime.Value.ToString("HH:mm:ss").Split(new char[] { ' ' })[0] + "," +
-                                                   DateUtil.ConvertDateToString(dateTimeToDate.SelectedDayValue) + " " +
+                                                   fn.afp(dateTimeToDate.SelectedDayValue) + " " +
                                                    dateTimeToTime.Value.ToString("HH:mm:ss").Split(new char[] { ' ' })[0];
 
                 }
@@ -588,10 +589,10 @@ namespace Penguin.Dialogs
                         // time picker.
                         if (dealingHistoryCondition.Length > 4)
                         {
-                            dateTimeFromDate.SelectedDayValue = DateUtil.ConvertStringToDate(dealingHistoryCondition[3]);
-                            dateTimeFromTime.Value = DateUtil.ConvertStringToDate(dealingHistoryCondition[3]);
-                            dateTimeToDate.SelectedDayValue = DateUtil.ConvertStringToDate(dealingHistoryCondition[4]);
-                            dateTimeToTime.Value = DateUtil.ConvertStringToDate(dealingHistoryCondition[4]);
+                            dateTimeFromDate.SelectedDayValue = fn.afj(dealingHistoryCondition[3]);
+                            dateTimeFromTime.Value = fn.afj(dealingHistoryCondition[3]);
+                            dateTimeToDate.SelectedDayValue = fn.afj(dealingHistoryCondition[4]);
+                            dateTimeToTime.Value = fn.afj(dealingHistoryCondition[4]);
                         }
 
                     }
@@ -608,10 +609,10 @@ namespace Penguin.Dialogs
                         cboSellBuyType.SelectedIndex = int.Parse(dealingHistoryCondition[2]);
                         if (dealingHistoryCondition.Length > 4)
                         {
-                            dateTimeFromDate.SelectedDayValue = DateUtil.ConvertStringToDate(dealingHistoryCondition[3]);
-                            dateTimeFromTime.Value = DateUtil.ConvertStringToDate(dealingHistoryCondition[3]);
-                            dateTimeToDate.SelectedDayValue = DateUtil.ConvertStringToDate(dealingHistoryCondition[4]);
-                            dateTimeToTime.Value = DateUtil.ConvertStringToDate(dealingHistoryCondition[4]);
+                            dateTimeFromDate.SelectedDayValue = fn.afj(dealingHistoryCondition[3]);
+                            dateTimeFromTime.Value = fn.afj(dealingHistoryCondition[3]);
+                            dateTimeToDate.SelectedDayValue = fn.afj(dealingHistoryCondition[4]);
+                            dateTimeToTime.Value = fn.afj(dealingHistoryCondition[4]);
                         }
 
                     }
@@ -638,10 +639,10 @@ namespace Penguin.Dialogs
                         cboSellBuyType.SelectedIndex = int.Parse(orderHistoryCondition[2]);
                         if (orderHistoryCondition.Length > 4)
                         {
-                            dateTimeFromDate.SelectedDayValue = DateUtil.ConvertStringToDate(orderHistoryCondition[3]);
-                            dateTimeFromTime.Value = DateUtil.ConvertStringToDate(orderHistoryCondition[3]);
-                            dateTimeToDate.SelectedDayValue = DateUtil.ConvertStringToDate(orderHistoryCondition[4]);
-                            dateTimeToTime.Value = DateUtil.ConvertStringToDate(orderHistoryCondition[4]);
+                            dateTimeFromDate.SelectedDayValue = fn.afj(orderHistoryCondition[3]);
+                            dateTimeFromTime.Value = fn.afj(orderHistoryCondition[3]);
+                            dateTimeToDate.SelectedDayValue = fn.afj(orderHistoryCondition[4]);
+                            dateTimeToTime.Value = fn.afj(orderHistoryCondition[4]);
                         }
 
                     }
@@ -759,11 +760,11 @@ namespace Penguin.Dialogs
             SearchHistoryParas service_param = new SearchHistoryParas();
             service_param.Duration = cboDuration.SelectedText;
             service_param.Duration_Code = cboDuration.SelectedValue.ToString();
-            // Format: the day from DateUtil.ConvertDateToString, a space, then HH:mm:ss. Split('
+            // Format: the day from fn.afp, a space, then HH:mm:ss. Split('
             // ')[0] keeps only the first space-separated token of the time text.
-            service_param.DateTimeFrom = DateUtil.ConvertDateToString(dateTimeFromDate.SelectedDayValue) + " " +
+            service_param.DateTimeFrom = fn.afp(dateTimeFromDate.SelectedDayValue) + " " +
                 dateTimeFromTime.Value.ToString("HH:mm:ss").Split(new char[] { ' ' })[0];
-            service_param.DateTimeTo = DateUtil.ConvertDateToString(dateTimeToDate.SelectedDayValue) + " " +
+            service_param.DateTimeTo = fn.afp(dateTimeToDate.SelectedDayValue) + " " +
                 dateTimeToTime.Value.ToString("HH:mm:ss").Split(new char[] { ' ' })[0];
             //FORM_DEALING_HISTORY_VALUE
             if (int.Parse(cboSearchHistory.SelectedValue.ToString()) == FORM_DEALING_HISTORY_VALUE)
@@ -800,15 +801,15 @@ namespace Penguin.Dialogs
             // done here.
             if (dateTimeFromDate.Enabled == true)
             {
-                string dtstrFrom = dateTimeFromDate.SelectedDayValue.ToString("yyyy/MM/dd", DateUtil.TradeServerCI) + " " +
+                string dtstrFrom = dateTimeFromDate.SelectedDayValue.ToString("yyyy/MM/dd", fn.afg) + " " +
                     dateTimeFromTime.Value.ToString("HH:mm:ss").Split(new char[] { ' ' })[0];
-                string dtstrTo = dateTimeToDate.SelectedDayValue.ToString("yyyy/MM/dd", DateUtil.TradeServerCI) + " " +
+                string dtstrTo = dateTimeToDate.SelectedDayValue.ToString("yyyy/MM/dd", fn.afg) + " " +
                     dateTimeToTime.Value.ToString("HH:mm:ss").Split(new char[] { ' ' })[0];
                 // The strings are re-parsed with the trade-server culture so that the comparison
                 // is of date-times rather than text. A from value equal to to is accepted.
-                if (DateTime.Parse(dtstrFrom, DateUtil.TradeServerCI).CompareTo(DateTime.Parse(dtstrTo, DateUtil.TradeServerCI)) > 0)
+                if (DateTime.Parse(dtstrFrom, fn.afg).CompareTo(DateTime.Parse(dtstrTo, fn.afg)) > 0)
                 {
-                    GUtil.DisplayMessageErrorOK(rm.GetString("SYLENEX050201_InvalidDate_Text1", _culInfo), "Error", rm.GetString("SYLENEX050201_InvalidDate_Text2", _culInfo), this);
+                    CommonUtility.ShowMessage(rm.GetString("SYLENEX050201_InvalidDate_Text1", _culInfo), "Error", rm.GetString("SYLENEX050201_InvalidDate_Text2", _culInfo), this);
                     return null;
                 }
             }
@@ -851,7 +852,7 @@ namespace Penguin.Dialogs
 
             // The from and to values may be rewritten according to Duration_Code before they are
             // sent.
-            GUtil.CalculateTradingDate(service_params.Duration_Code, ref real_dtfrom, ref real_dtto);
+            CommonUtility.GetChartPeriodRange(service_params.Duration_Code, ref real_dtfrom, ref real_dtto);
 
             orderSearchCondition.OrderReceivedDateTimeFrom = real_dtfrom;
             orderSearchCondition.OrderReceivedDateTimeTo = real_dtto;
@@ -923,10 +924,10 @@ namespace Penguin.Dialogs
                     }
                     catch (Exception ex)
                     {
-                        GUtil.WriteErrorLog(ex.StackTrace, SystemSetting.Instance().LogLevel);
+                        CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
                         this.BeginInvoke((MethodInvoker) delegate ()
                         {
-                            GUtil.DisplayMessageErrorOK(_culInfo, Name, "SYLENEX050201_UnDefined_Error", this);
+                            CommonUtility.ShowErrorCodeMessage(_culInfo, Name, "SYLENEX050201_UnDefined_Error", this);
 
                         });
                     }
@@ -977,7 +978,7 @@ namespace Penguin.Dialogs
             string real_dtfrom = service_params.DateTimeFrom;
             string real_dtto = service_params.DateTimeTo;
 
-            GUtil.CalculateTradingDate(service_params.Duration_Code, ref real_dtfrom, ref real_dtto);
+            CommonUtility.GetChartPeriodRange(service_params.Duration_Code, ref real_dtfrom, ref real_dtto);
 
             contractSearchCondition.execDateTimeFrom = real_dtfrom;
             contractSearchCondition.execDateTimeTo = real_dtto;
@@ -1052,7 +1053,7 @@ namespace Penguin.Dialogs
                     }
                     catch (Exception ex)
                     {
-                        GUtil.WriteErrorLog(ex.StackTrace, SystemSetting.Instance().LogLevel);
+                        CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
                     }
                 }
             }
@@ -1219,7 +1220,7 @@ namespace Penguin.Dialogs
         /// </summary>
         private void ShowError(string message)
         {
-            GUtil.DisplayMessageErrorOK(rm.GetString("SYLENEX050201_Data_ErrorMessage", _culInfo), "Error", message, this);
+            CommonUtility.ShowMessage(rm.GetString("SYLENEX050201_Data_ErrorMessage", _culInfo), "Error", message, this);
             ShowHideItem(true);
         }
         /// <summary>

@@ -7,6 +7,7 @@ using System.Threading;
 using System.Windows.Forms;
 using Penguin.AppCode;
 using Penguin.Languages;
+using HRSFX002000 = Penguin.Forms.HRSFX002000;
 using Penguin.Dialogs;
 using Penguin.Forms;
 using Penguin.Controls.Components;

@@ -1,3 +1,4 @@
+using ThemesColor = Penguin.AppCode.ThemeManager;
 namespace Penguin.Dialogs
 {
     using System;
@@ -13,6 +14,7 @@ namespace Penguin.Dialogs
     using Penguin.Controls.CustomControl;
     using Penguin.Forms;
     using Penguin.Languages;
+    using HRSFX002000 = Penguin.Forms.HRSFX002000;
     using Penguin.Properties;
 
     /// <summary>

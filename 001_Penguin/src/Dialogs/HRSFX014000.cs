@@ -12,6 +12,7 @@ using Penguin.Data;
 using Penguin.Controls;
 using Penguin.Controls.Components;
 using Penguin.Languages;
+using HRSFX002000 = Penguin.Forms.HRSFX002000;
 
 using System.Resources;
 using Penguin.Forms;
@@ -363,12 +364,12 @@ namespace Penguin.Dialogs
             }
             else if (result.code == js.bta(167275))
             {
-                AppCode.ic.bll(_culInfo, result, this);
+                AppCode.CommonUtility.ShowResponseError(_culInfo, result, this);
             }
             else
             {
                 ResourceManager rmCMMSG = new ResourceManager(typeof(Languages.CMMSG));
-                AppCode.ic.bmp(rmCMMSG.GetString(js.bta(167236), _culInfo), null, result.message, this);
+                AppCode.CommonUtility.ShowMessage(rmCMMSG.GetString(js.bta(167236), _culInfo), null, result.message, this);
             }
 
             DataTable dt = new DataTable();
@@ -568,7 +569,7 @@ namespace Penguin.Dialogs
             // 正常時
             if (result.code == js.bta(178618))
             {
-                AppCode.ic.bmp(rm.GetString(js.bta(179648), _culInfo), null, rm.GetString(js.bta(179661), _culInfo), this);
+                AppCode.CommonUtility.ShowMessage(rm.GetString(js.bta(179648), _culInfo), null, rm.GetString(js.bta(179661), _culInfo), this);
 
                 BackgroundWorker bgwMail = new BackgroundWorker();
                 bgwMail.DoWork += new DoWorkEventHandler(bgwMail_DoWork);
@@ -579,14 +580,14 @@ namespace Penguin.Dialogs
             // Session切れ
             else if (result.code == js.bta(179624))
             {
-                AppCode.ic.bll(_culInfo, result, this);
+                AppCode.CommonUtility.ShowResponseError(_culInfo, result, this);
                 isClickable = true;
             }
             //　予期せぬ異常、もしくは確認ダイアログ、その他リソースで置き換えできるエラーのため、一括出力とする
             else if (!result.code.Equals(string.Empty))
             {
                 ResourceManager rmCMMSG = new ResourceManager(typeof(Languages.CMMSG));
-                AppCode.ic.bmp(rm.GetString(js.bta(179648), _culInfo), null, result.message, this);
+                AppCode.CommonUtility.ShowMessage(rm.GetString(js.bta(179648), _culInfo), null, result.message, this);
 
                 BackgroundWorker bgwMail = new BackgroundWorker();
                 bgwMail.DoWork += new DoWorkEventHandler(bgwMail_DoWork);
@@ -645,19 +646,19 @@ namespace Penguin.Dialogs
                     else
                     {
                         ResourceManager rm = new ResourceManager(typeof(Penguin.Languages.HRSFX014000));
-                        AppCode.ic.bmp(this.Text, null, rm.GetString(js.bta(179279), _culInfo), this);
+                        AppCode.CommonUtility.ShowMessage(this.Text, null, rm.GetString(js.bta(179279), _culInfo), this);
                         isClickable = true;
                     }
                 }
                 else if (httpResult.code.Equals(js.bta(179260)))
                 {
-                    AppCode.ic.bll(_culInfo, httpResult, this);
+                    AppCode.CommonUtility.ShowResponseError(_culInfo, httpResult, this);
                     isClickable = true;
                 }
                 //　予期せぬ異常、もしくは確認ダイアログ、その他リソースで置き換えできるエラーのため、一括出力とする
                 else if (!string.IsNullOrEmpty(httpResult.code))
                 {
-                    AppCode.ic.bmp(this.Text, js.bta(179302), httpResult.message, this);
+                    AppCode.CommonUtility.ShowMessage(this.Text, js.bta(179302), httpResult.message, this);
                     isClickable = true;
                 }
             }

@@ -7,6 +7,8 @@ using Penguin.AppCode.Data;
 using Penguin.Controls;
 using Penguin.Forms;
 using Penguin.Languages;
+using HRSFX015000 = Penguin.Languages.HRSFX015000;
+using HRSFX002000 = Penguin.Forms.HRSFX002000;
 
 namespace Penguin.Dialogs
 {

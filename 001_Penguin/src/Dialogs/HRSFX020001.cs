@@ -11,9 +11,8 @@ using Penguin.Controls.Components;
 using Penguin.AppCode;
 using Penguin.Forms;
 using Penguin.Languages;
-using Penguin.AppCode.Comm.Setting;
+using HRSFX002000 = Penguin.Forms.HRSFX002000;
 using Penguin.AppCode.Data;
-using Penguin.AppCode.Comm.User;
 
 namespace Penguin.Dialogs
 {

@@ -12,6 +12,7 @@ using Penguin.Controls.Components;
 using Penguin.Controls.CustomControl;
 using Penguin.Forms;
 using Penguin.Languages;
+using HRSFX002000 = Penguin.Forms.HRSFX002000;
 
 namespace Penguin.Dialogs
 {
@@ -356,10 +357,10 @@ namespace Penguin.Dialogs
 
         protected override void setupControlsEN()
         {
-            label1.ForeColor = Theme.Color.Base;
-            label2.ForeColor = Theme.Color.Base;
-            groupBox1.TextColor = Theme.Color.Base;
-            checkBox1.ForeColor = Theme.Color.Base;
+            label1.ForeColor = ThemeManager.Color.Base;
+            label2.ForeColor = ThemeManager.Color.Base;
+            groupBox1.TextColor = ThemeManager.Color.Base;
+            checkBox1.ForeColor = ThemeManager.Color.Base;
             this.Text = rm.GetString(COL_NON_DISPLAY, _culInfo);
             groupBox1.Text = rm.GetString(COL_DISPLAY, _culInfo);
             label1.Text = rm.GetString(DISPLAY, _culInfo);
@@ -810,7 +811,7 @@ namespace Penguin.Dialogs
             e.DrawBackground();
             e.DrawFocusRectangle();
             if ((e.State & DrawItemState.Selected) == DrawItemState.Selected)
-                e.Graphics.FillRectangle(new SolidBrush(Theme.Color.listboxSelected), e.Bounds);
+                e.Graphics.FillRectangle(new SolidBrush(ThemeManager.Color.listboxSelected), e.Bounds);
             else
                 e.Graphics.FillRectangle(System.Drawing.Brushes.White, e.Bounds);
             e.Graphics.DrawString(item, e.Font, myBrush, new Point(e.Bounds.X, e.Bounds.Y + 5));
@@ -826,7 +827,7 @@ namespace Penguin.Dialogs
             e.DrawBackground();
             e.DrawFocusRectangle();
             if ((e.State & DrawItemState.Selected) == DrawItemState.Selected)
-                e.Graphics.FillRectangle(new SolidBrush(Theme.Color.listboxSelected), e.Bounds);
+                e.Graphics.FillRectangle(new SolidBrush(ThemeManager.Color.listboxSelected), e.Bounds);
             else
                 e.Graphics.FillRectangle(System.Drawing.Brushes.White, e.Bounds);
             // Locked columns are drawn in gray so the user can see they cannot be hidden.
@@ -835,7 +836,7 @@ namespace Penguin.Dialogs
             {
                 myBrush = Brushes.Gray;
             }
-            e.Graphics.DrawString(item, Theme.Color.DefaultFont, myBrush, new Point(e.Bounds.X, e.Bounds.Y + 5));
+            e.Graphics.DrawString(item, ThemeManager.Color.DefaultFont, myBrush, new Point(e.Bounds.X, e.Bounds.Y + 5));
         }
 
         private void listBox2_MouseMove(object sender, MouseEventArgs e)

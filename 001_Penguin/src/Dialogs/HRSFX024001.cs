@@ -9,6 +9,8 @@ using Penguin.Forms;
 using Penguin.Dialogs;
 using Penguin.Data;
 using Penguin.Languages;
+using HRSFX024000 = Penguin.Languages.HRSFX024000;
+using HRSFX002000 = Penguin.Forms.HRSFX002000;
 using Penguin.Core.Data;
 using System.Resources;
 
@@ -83,7 +85,7 @@ namespace Penguin.Dialogs
 
             setupControlsEN();
 
-            CommonHRSFX.SetFontDialog(this, Penguin.AppCode.StyleInfo.Instance().FontDialog);
+            CommonUtility.ChangeFont(this, Penguin.AppCode.StyleInfo.Instance().FontDialog);
 
             rdEffectmargin.CheckedChanged += rdEffectmargin_CheckedChanged;
             rdEvaluationprofitandloss.CheckedChanged += rdEffectmargin_CheckedChanged;
@@ -680,7 +682,7 @@ namespace Penguin.Dialogs
                     // by the last value without commas.
                     if (double.TryParse(((TextBox)sender).Text.Replace(",", ""), out parsedValue))
                     {
-                        double txtLots = Convert.ToDouble(CommonHRSFX.RemoveSeparator(((TextBox)sender).Text));
+                        double txtLots = Convert.ToDouble(CommonUtility.RemoveCommas(((TextBox)sender).Text));
                         if (txtLots != 0)
                         {
                             //Replace comma
@@ -689,7 +691,7 @@ namespace Penguin.Dialogs
 
                             ((TextBox)sender).Text = txtLots.ToString("#,0", System.Globalization.CultureInfo.InvariantCulture);
 
-                            textLowerWithoutcomma = CommonHRSFX.RemoveSeparator(((TextBox)sender).Text);
+                            textLowerWithoutcomma = CommonUtility.RemoveCommas(((TextBox)sender).Text);
                             textLowerWithcomma = ((TextBox)sender).Text;
 
 
@@ -766,7 +768,7 @@ namespace Penguin.Dialogs
                     double parsedValue;
                     if (double.TryParse(((TextBox)sender).Text.Replace(",", ""), out parsedValue))
                     {
-                        double txtLots = Convert.ToDouble(CommonHRSFX.RemoveSeparator(((TextBox)sender).Text));
+                        double txtLots = Convert.ToDouble(CommonUtility.RemoveCommas(((TextBox)sender).Text));
 
                         // Zero is stored as "0", and repeated zeros collapse to a single "0".
                         if (txtLots == 0)
@@ -787,7 +789,7 @@ namespace Penguin.Dialogs
                             int CursorPosint = ((TextBox)sender).SelectionStart;
                             ((TextBox)sender).Text = txtLots.ToString("#,0", System.Globalization.CultureInfo.InvariantCulture);
 
-                            textUpperWithoutcomma = CommonHRSFX.RemoveSeparator(((TextBox)sender).Text);
+                            textUpperWithoutcomma = CommonUtility.RemoveCommas(((TextBox)sender).Text);
                             textUpperWithcomma = ((TextBox)sender).Text;
 
                             if (((TextBox)sender).Text.Length == CommaNum + 1)
@@ -846,7 +848,7 @@ namespace Penguin.Dialogs
             // too. This check runs even when the confirm box is unchecked.
             if (chkSetTimeText.Checked && !rdRepeat_None.Checked && pkDateSpecified.SelectedDayValue >= dtpRepeatEndDate.SelectedDayValue)
             {
-                CommonHRSFX.showMessage(rm.GetString("sbMsg025440", _culInfo), "sbMsg025700", rm.GetString("sbMsg025658", _culInfo), this);
+                CommonUtility.ShowMessage(rm.GetString("sbMsg025440", _culInfo), "sbMsg025700", rm.GetString("sbMsg025658", _culInfo), this);
                 canSignEntry = false;
             }
             else if (chkConfirm.Checked)
@@ -952,7 +954,7 @@ namespace Penguin.Dialogs
                     specifiedTimeContent, orderDeleteOptionTimeContent, includeLockContent, repeatIntervalContent, strRepeatEndDate);
 
                 setOrderDialog3.StartPosition = FormStartPosition.Manual;
-                setOrderDialog3.Location = CommonHRSFX.getCenterPoint(this, setOrderDialog3.Bounds);
+                setOrderDialog3.Location = CommonUtility.GetCenterLocation(this, setOrderDialog3.Bounds);
                 HRSFX002000.MakeValidFormLocation(setOrderDialog3);
                 setOrderDialog3.DisableIcon();
                 setOrderDialog3.ShowDialog(this);
@@ -1131,15 +1133,15 @@ namespace Penguin.Dialogs
                 CommonHRSFX.ProcessShowErrorCd(_culInfo, CommonHRSFX.GetException(result), this);
                 // The dialog was hidden before the request was sent, so on an API exception it is
                 // shown modally again to let the user correct the input and retry.
-                this.ShowDialog(CommonHRSFX.GetParentForm(Workspace.Parent));
+                this.ShowDialog(CommonUtility.GetTopMostForm(Workspace.Parent));
             }
             else
             {
                 System.Resources.ResourceManager rmOrder = new System.Resources.ResourceManager(typeof(OrderMessages));
-                CommonHRSFX.showMessage(rmOrder.GetString("sbMsg032000", _culInfo), null, result.ReturnMessage, this);
+                CommonUtility.ShowMessage(rmOrder.GetString("sbMsg032000", _culInfo), null, result.ReturnMessage, this);
                 // Same as the exception branch: re-show the hidden dialog after reporting the
                 // server's return message.
-                this.ShowDialog(CommonHRSFX.GetParentForm(Workspace.Parent));
+                this.ShowDialog(CommonUtility.GetTopMostForm(Workspace.Parent));
             }
             // Resetting after the re-shown modal returns keeps a failed save from closing the
             // dialog; on success this runs after OK was set, so it overrides that OK as well.
@@ -1153,7 +1155,7 @@ namespace Penguin.Dialogs
             if (OperationSetting.Instance().ShowDealAcceptanceMsg == 1)
             {
                 System.Resources.ResourceManager rm = new System.Resources.ResourceManager(typeof(HRSFX024000));
-                CommonHRSFX.showMessage(rm.GetString("sbTitle024000", _culInfo), null, rm.GetString("sbMsg024000", _culInfo), this);
+                CommonUtility.ShowMessage(rm.GetString("sbTitle024000", _culInfo), null, rm.GetString("sbMsg024000", _culInfo), this);
             }
         }
 

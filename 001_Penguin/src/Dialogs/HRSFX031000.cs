@@ -5,6 +5,7 @@ using Penguin.AppCode.SettingTemplate;
 using Penguin.Controls.Components;
 using Penguin.Forms;
 using Penguin.Languages;
+using HRSFX002000 = Penguin.Forms.HRSFX002000;
 using Penguin.Properties;
 using System;
 using System.Collections.Generic;

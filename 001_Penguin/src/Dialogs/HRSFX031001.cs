@@ -3,6 +3,7 @@ using Penguin.AppCode.SettingTemplate;
 using Penguin.Controls.Components;
 using Penguin.Forms;
 using Penguin.Languages;
+using HRSFX002000 = Penguin.Forms.HRSFX002000;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -14,6 +14,7 @@ using Penguin.Controls.Components;
 using Penguin.Controls.HRSFX002000;
 using Penguin.Forms;
 using Penguin.Languages;
+using HRSFX032000 = Penguin.Forms.HRSFX032000;
 #endregion Using Directives
 
 namespace Penguin.Dialogs

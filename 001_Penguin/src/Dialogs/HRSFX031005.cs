@@ -6,6 +6,7 @@ using Penguin.Controls.Components;
 using Penguin.AppCode;
 using Penguin.Forms;
 using Penguin.Languages;
+using HRSFX002000 = Penguin.Forms.HRSFX002000;
 
 
 namespace Penguin.Dialogs

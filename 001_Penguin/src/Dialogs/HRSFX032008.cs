@@ -9,6 +9,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
+using ThemeResources = Penguin.AppCode.ThemeManager;
 
 #endregion
 

@@ -10,6 +10,7 @@ using Penguin.AppCode;
 using Penguin;
 using Penguin.AppCode.SettingTemplate;
 using Penguin.Forms;
+using LibEnumHolder = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.Dialogs
 {

@@ -8,6 +8,8 @@ namespace Penguin.Dialogs
   using global::Penguin.AppCode;
   using global::Penguin.Controls.Components;
   using global::Penguin.Languages;
+  using HRSFX002000 = global::Penguin.Forms.HRSFX002000;
+  using HRSFX032000 = global::Penguin.Forms.HRSFX032000;
   using Penguin;
 
   /// <summary>

@@ -15,6 +15,7 @@ using System.Data;
 using System.Drawing;
 using System.Resources;
 using System.Windows.Forms;
+using FontDefine = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.Dialogs
 {
@@ -513,7 +514,7 @@ namespace Penguin.Dialogs
             }
 
             // Rows and header get the current text height plus 10 px of padding.
-            int iFormHeight = StringHandle.GetStringHeight();
+            int iFormHeight = CommonUtility.GetFontHeight();
 
             if (this.ursDtViewCustom1.dataGridview.Rows.Count > 0)
             {
@@ -726,15 +727,15 @@ namespace Penguin.Dialogs
             if (_dgv.RowCount > 0)
             {
                 // Each row is sized to the text height plus 10, matching FontSize.
-                _dgv.ColumnHeadersHeight = StringHandle.GetStringHeight() + 10;
+                _dgv.ColumnHeadersHeight = CommonUtility.GetFontHeight() + 10;
                 for (int rowCount = 0; rowCount < _dgv.Rows.Count; rowCount++)
                 {
-                    _dgv.Rows[rowCount].Height = StringHandle.GetStringHeight() + 10;
+                    _dgv.Rows[rowCount].Height = CommonUtility.GetFontHeight() + 10;
                 }
             }
             else
             {
-                _dgv.ColumnHeadersHeight = StringHandle.GetStringHeight() + 10;
+                _dgv.ColumnHeadersHeight = CommonUtility.GetFontHeight() + 10;
             }
 
             _dgv.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
@@ -816,9 +817,9 @@ namespace Penguin.Dialogs
             HRSFX042000 hrsFX041000 = new HRSFX042000(paymentPossibleAmount, priceValue);
             hrsFX041000.ShowInTaskbar = false;
             hrsFX041000.StartPosition = FormStartPosition.Manual;
-            hrsFX041000.Location = StringHandle.GetFormLocation(this, hrsFX041000.Bounds);
+            hrsFX041000.Location = CommonUtility.GetCenterLocation(this, hrsFX041000.Bounds);
             HRSFX002000.MakeValidFormLocation(hrsFX041000);
-            hrsFX041000.ShowDialog(StringHandle.GetHRSFMainForm(this));
+            hrsFX041000.ShowDialog(CommonUtility.GetTopMostForm(this));
             if (hrsFX041000.DialogResult == DialogResult.OK)
             {
                 valueTextBox = hrsFX041000.ValueTextBox;
@@ -896,7 +897,7 @@ namespace Penguin.Dialogs
                         if (long.Parse(_confirmBondTransfer.BondTransferDto.PaymentPossibleAmount.Replace(",", "")) < long.Parse(this.valueTextBox))
                         {
                             String title = rm.GetString(Const.HRSFX050020_HRSFX042000_title, _culInfo);
-                            if (StringHandle.ShowMessageDialog(title, null, string.Format(rm.GetString(Const.HRSFX050020_HRSFX042000_text1, _culInfo), Environment.NewLine), this) == DialogResult.OK)
+                            if (CommonUtility.ShowMessage(title, null, string.Format(rm.GetString(Const.HRSFX050020_HRSFX042000_text1, _culInfo), Environment.NewLine), this) == DialogResult.OK)
                             {
                                 this.button3.Enabled = true;
                                 processBusiness(valueTextBox);
@@ -928,13 +929,13 @@ namespace Penguin.Dialogs
                                 confirmScreen = new HRSFX042001(_confirmBondTransfer.BondTransferDto, isDisplayPinAuthen, isDisplay2FactorAuthen);
                                 confirmScreen.ShowInTaskbar = false;
                                 confirmScreen.StartPosition = FormStartPosition.Manual;
-                                confirmScreen.Location = StringHandle.GetFormLocation(this, confirmScreen.Bounds);
+                                confirmScreen.Location = CommonUtility.GetCenterLocation(this, confirmScreen.Bounds);
                                 HRSFX002000.MakeValidFormLocation(confirmScreen);
                                 // The screen raises CallWebAPIEvent to execute and CancelEvent to
                                 // go back. Every path that drops the screen unhooks both.
                                 confirmScreen.CallWebAPIEvent += new HRSFX042001.CallWebAPI(ExecuteBondtransferAPI);
                                 confirmScreen.CancelEvent += new HRSFX042001.CancelHandler(CancelConfirm);
-                                confirmScreen.ShowDialog(StringHandle.GetHRSFMainForm(this));
+                                confirmScreen.ShowDialog(CommonUtility.GetTopMostForm(this));
                             }
                             else
                             {
@@ -971,7 +972,7 @@ namespace Penguin.Dialogs
                 confirmPinCodeOnMailScreen.TextButtonOK = rm.GetString(Const.HRSFX050020_HRSFX031003_button1, _culInfo);
                 confirmPinCodeOnMailScreen.StartPosition = FormStartPosition.CenterParent;
                 confirmPinCodeOnMailScreen.SetOKButtonWidth(85);
-                confirmPinCodeOnMailScreen.ShowDialog(StringHandle.GetHRSFMainForm(this));
+                confirmPinCodeOnMailScreen.ShowDialog(CommonUtility.GetTopMostForm(this));
                 if (confirmPinCodeOnMailScreen.DialogResult != DialogResult.OK)
                 {
                     this.transfering = false;
@@ -980,7 +981,7 @@ namespace Penguin.Dialogs
                 {
                     PinRegistration_Withdraw pinRegistrationWithdraw = new PinRegistration_Withdraw();
                     pinRegistrationWithdraw.StartPosition = FormStartPosition.CenterScreen;
-                    pinRegistrationWithdraw.ShowDialog(StringHandle.GetHRSFMainForm(this));
+                    pinRegistrationWithdraw.ShowDialog(CommonUtility.GetTopMostForm(this));
                     this.transfering = false;
                 }
             }
@@ -1012,15 +1013,15 @@ namespace Penguin.Dialogs
                 // shows no notice but still opens the screen.
                 if (VersionMobile.VersionCode == 1)
                 {
-                    StringHandle.ShowMessageDialog(rm.GetString(Const.HRSFX050020_mfaPinCodeRequest_title_2, _culInfo), null, string.Format(rm.GetString(Const.HRSFX050020_mfaPinCodeRequest_text_en, _culInfo), Environment.NewLine, rm.GetString(Const.HRSFX050020_mfaPinCodeRequest_text_2, _culInfo)), this);
+                    CommonUtility.ShowMessage(rm.GetString(Const.HRSFX050020_mfaPinCodeRequest_title_2, _culInfo), null, string.Format(rm.GetString(Const.HRSFX050020_mfaPinCodeRequest_text_en, _culInfo), Environment.NewLine, rm.GetString(Const.HRSFX050020_mfaPinCodeRequest_text_2, _culInfo)), this);
                 }
                 else if (VersionMobile.VersionCode == 2)
                 {
-                    StringHandle.ShowMessageDialog(rm.GetString(Const.HRSFX050020_mfaPinCodeRequest_title_2, _culInfo), null, string.Format(rm.GetString(Const.HRSFX050020_mfaPinCodeRequest_text_eng, _culInfo), Environment.NewLine, rm.GetString(Const.HRSFX050020_mfaPinCodeRequest_text_mail_eng, _culInfo)), this);
+                    CommonUtility.ShowMessage(rm.GetString(Const.HRSFX050020_mfaPinCodeRequest_title_2, _culInfo), null, string.Format(rm.GetString(Const.HRSFX050020_mfaPinCodeRequest_text_eng, _culInfo), Environment.NewLine, rm.GetString(Const.HRSFX050020_mfaPinCodeRequest_text_mail_eng, _culInfo)), this);
                 }
                 else if (VersionMobile.VersionCode == 3)
                 {
-                    StringHandle.ShowMessageDialog(rm.GetString(Const.HRSFX050020_mfaPinCodeRequest_title_2, _culInfo), null, string.Format(rm.GetString(Const.HRSFX050020_mfaPinCodeRequest_text_en, _culInfo), Environment.NewLine, rm.GetString(Const.HRSFX050020_mfaPinCodeRequest_text_cp_en, _culInfo)), this);
+                    CommonUtility.ShowMessage(rm.GetString(Const.HRSFX050020_mfaPinCodeRequest_title_2, _culInfo), null, string.Format(rm.GetString(Const.HRSFX050020_mfaPinCodeRequest_text_en, _culInfo), Environment.NewLine, rm.GetString(Const.HRSFX050020_mfaPinCodeRequest_text_cp_en, _culInfo)), this);
                 }
 
                 isDisplay2FactorAuthen = true;
@@ -1031,11 +1032,11 @@ namespace Penguin.Dialogs
                 confirmScreen = new HRSFX042001(_confirmBondTransfer.BondTransferDto, isDisplay2FactorAuthen, isDisplayPinAuthen);
                 confirmScreen.ShowInTaskbar = false;
                 confirmScreen.StartPosition = FormStartPosition.Manual;
-                confirmScreen.Location = StringHandle.GetFormLocation(this, confirmScreen.Bounds);
+                confirmScreen.Location = CommonUtility.GetCenterLocation(this, confirmScreen.Bounds);
                 HRSFX002000.MakeValidFormLocation(confirmScreen);
                 confirmScreen.CallWebAPIEvent += new HRSFX042001.CallWebAPI(ExecuteBondtransferAPI);
                 confirmScreen.CancelEvent += new HRSFX042001.CancelHandler(CancelConfirm);
-                confirmScreen.ShowDialog(StringHandle.GetHRSFMainForm(this));
+                confirmScreen.ShowDialog(CommonUtility.GetTopMostForm(this));
 
             }
             else if (result.ErrCode == Const.HRSFX050020_WTK010)
@@ -1044,7 +1045,7 @@ namespace Penguin.Dialogs
             }
             else
             {
-                StringHandle.ShowMessageDialog(this.rm.GetString(Const.HRSFX050020_mfaPinCodeRequest_title_2, _culInfo), null, result.ErrMessage, this);
+                CommonUtility.ShowMessage(this.rm.GetString(Const.HRSFX050020_mfaPinCodeRequest_title_2, _culInfo), null, result.ErrMessage, this);
             }
         }
 
@@ -1167,7 +1168,7 @@ namespace Penguin.Dialogs
                         // ID of the new transfer, shown to the user.
                         string key = _executeBondTransfer.BondTransferDto.CashFlowId;
                         // Display message.
-                        StringHandle.ShowMessageDialog(rm.GetString(Const.HRSFX050020_HRSFX042001_title, _culInfo), null, string.Format(rm.GetString(Const.HRSFX050020_HRSFX042001_text, _culInfo), Environment.NewLine, key), this);
+                        CommonUtility.ShowMessage(rm.GetString(Const.HRSFX050020_HRSFX042001_title, _culInfo), null, string.Format(rm.GetString(Const.HRSFX050020_HRSFX042001_text, _culInfo), Environment.NewLine, key), this);
 
                         // Get cash flow history again.
                         getCancelPaymentInfo();
@@ -1231,7 +1232,7 @@ namespace Penguin.Dialogs
         {
             if (errCode == Const.HRSFX050020_errCode_HPS002)
             {
-                StringHandle.ShowErrorDialog(_culInfo, message, this);
+                CommonUtility.ShowErrorDialog(_culInfo, message, this);
                 return;
             }
             else if (!errCode.Equals(string.Empty))
@@ -1241,7 +1242,7 @@ namespace Penguin.Dialogs
                 {
                     title = rm.GetString(Const.HRSFX050020_errCode_title_1, _culInfo);
                 }
-                StringHandle.ShowMessageDialog(title, null, message, this);
+                CommonUtility.ShowMessage(title, null, message, this);
             }
         }
 
@@ -1349,11 +1350,11 @@ namespace Penguin.Dialogs
 
             HRSFX043000 hrsFX043000 = new HRSFX043000(cancelPayment);
             hrsFX043000.StartPosition = FormStartPosition.Manual;
-            hrsFX043000.Location = StringHandle.GetFormLocation(this, hrsFX043000.Bounds);
+            hrsFX043000.Location = CommonUtility.GetCenterLocation(this, hrsFX043000.Bounds);
 
             HRSFX002000.MakeValidFormLocation(hrsFX043000);
             hrsFX043000.ShowInTaskbar = false;
-            hrsFX043000.ShowDialog(StringHandle.GetHRSFMainForm(this));
+            hrsFX043000.ShowDialog(CommonUtility.GetTopMostForm(this));
             if (hrsFX043000.DialogResult == DialogResult.OK)
             {
                 this.ActiveControl = button5;
@@ -1423,7 +1424,7 @@ namespace Penguin.Dialogs
 
                 // Result Screen.
                 ResourceManager rm = new ResourceManager(typeof(Languages.HRSFX043000));
-                if (StringHandle.ShowMessageDialog(rm.GetString("88265", _culInfo), null, string.Format(rm.GetString("88248", _culInfo), Environment.NewLine), this) == DialogResult.OK)
+                if (CommonUtility.ShowMessage(rm.GetString("88265", _culInfo), null, string.Format(rm.GetString("88248", _culInfo), Environment.NewLine), this) == DialogResult.OK)
                 {
                     this.getCancelPaymentInfo();
                 }

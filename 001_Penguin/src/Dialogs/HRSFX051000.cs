@@ -6,6 +6,7 @@ using Penguin.Core.HTTP;
 using Penguin.Data;
 using Penguin.Forms;
 using Penguin.Languages;
+using HRSFX002000 = Penguin.Forms.HRSFX002000;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -194,17 +195,17 @@ namespace Penguin.Dialogs
 				}
 				catch (Exception ex)
 				{
-					CommonFunction.WriteErrorLog(ex.StackTrace, AppSettings.Instance().LogFilePath);
-					CommonFunction.ShowExceptionMessage(this._culInfo, base.Name, "00000002", this);
+					CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
+					CommonUtility.ShowErrorCodeMessage(this._culInfo, base.Name, "00000002", this);
 				}
 			}
 			else if (this.strResult.Equals("00000005"))
 			{
-				CommonFunction.ShowSessionErrorMessage(this._culInfo, this.strMessage, this);
+				CommonUtility.ShowErrorDialog(this._culInfo, this.strMessage, this);
 			}
 			else if (!string.IsNullOrEmpty(this.strResult))
 			{
-				CommonFunction.ShowErrorMessage(new ResourceManager(typeof(CMMSG)).GetString("MessageSE", this._culInfo), "00000002", this.strMessage, this);
+				CommonUtility.ShowMessage(new ResourceManager(typeof(CMMSG)).GetString("MessageSE", this._culInfo), "00000002", this.strMessage, this);
 			}
 			// Clears the request flag and shows the image again whatever the result, so the
 			// calendar can start a new fetch.
@@ -231,11 +232,11 @@ namespace Penguin.Dialogs
 			}
 			else if (this.strResultOneTime.Equals("00000004"))
 			{
-				CommonFunction.ShowSessionErrorMessage(this._culInfo, this.strMessageOneTime, this);
+				CommonUtility.ShowErrorDialog(this._culInfo, this.strMessageOneTime, this);
 			}
 			else
 			{
-				CommonFunction.ShowErrorMessage(new ResourceManager(typeof(CMMSG)).GetString("MessageNE", this._culInfo), "00000001", this.strMessageOneTime, this);
+				CommonUtility.ShowMessage(new ResourceManager(typeof(CMMSG)).GetString("MessageNE", this._culInfo), "00000001", this.strMessageOneTime, this);
 			}
 			// Reopens the request gate only after the result has been handled.
 			this.bIsClick = true;
@@ -280,7 +281,7 @@ namespace Penguin.Dialogs
 				oneTimeUrlTradeReport.SessionId = PDBase.Instance().SessionId;
 				// The trade report date comes from SelectedDayObj, which is the day the user
 				// clicked on the calendar.
-				oneTimeUrlTradeReport.Date = DateUtil.FormatDate(this.pimMonthCalendar1.SelectedDayObj.Day);
+				oneTimeUrlTradeReport.Date = fn.afp(this.pimMonthCalendar1.SelectedDayObj.Day);
 				string data = oneTimeUrlTradeReport.ToJson(false);
 				HTTPResultObject hTTPResultObject = penguinHttpRequest.PostPenguinDataToServer(data, url);
 				this.strResultOneTime = hTTPResultObject.ResultCode;
@@ -399,7 +400,7 @@ namespace Penguin.Dialogs
 			for (int i = 0; i < this.ReportDays.Count; i++)
 			{
 				// Report days come in yyyyMMdd form, for example 20120831.
-				list.Add(DateUtil.ParseDate(this.ReportDays[i], "yyyyMMdd"));
+				list.Add(fn.afi(this.ReportDays[i], "yyyyMMdd"));
 			}
 			this.pimMonthCalendar1.ListDateShowPdfFile = list;
 		}
@@ -636,7 +637,7 @@ namespace Penguin.Dialogs
 			if (num4 > 0 && num4 >= num)
 			{
 				ResourceManager resourceManager = new ResourceManager(typeof(Penguin.Languages.HRSFX051000));
-				CommonFunction.ShowErrorMessage(resourceManager.GetString("MessageNE_B", this._culInfo), "btnDisplayProfitLossStatement_Text", resourceManager.GetString("MessageBusinessDurationOver", this._culInfo), this);
+				CommonUtility.ShowMessage(resourceManager.GetString("MessageNE_B", this._culInfo), "btnDisplayProfitLossStatement_Text", resourceManager.GetString("MessageBusinessDurationOver", this._culInfo), this);
 				// Every early return must set bIsClick back to true. Otherwise every later request
 				// would be ignored.
 				this.bIsClick = true;
@@ -647,7 +648,7 @@ namespace Penguin.Dialogs
 			if (num3 < num2)
 			{
 				ResourceManager resourceManager2 = new ResourceManager(typeof(Penguin.Languages.HRSFX051000));
-				CommonFunction.ShowErrorMessage(resourceManager2.GetString("MessageNE_B", this._culInfo), "btnDisplayProfitLossStatement_Text", resourceManager2.GetString("MessageChangeDate", this._culInfo), this);
+				CommonUtility.ShowMessage(resourceManager2.GetString("MessageNE_B", this._culInfo), "btnDisplayProfitLossStatement_Text", resourceManager2.GetString("MessageChangeDate", this._culInfo), this);
 				this.bIsClick = true;
 				return;
 			}

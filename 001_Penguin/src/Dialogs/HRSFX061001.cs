@@ -1,9 +1,9 @@
+using ColorSchema = Penguin.AppCode.ThemeManager;
 namespace Penguin.Dialogs
 {
     using Penguin.AppCode;
     using Penguin.AppCode.Data;
     using Penguin.AppCode.Data.Setting;
-    using Penguin.AppCode.Push;
     using Penguin.Controls.HRSFX061001;
     using Penguin.Forms;
     using System;
@@ -220,7 +220,7 @@ namespace Penguin.Dialogs
                 }
                 catch (Exception exception)
                 {
-                    CommonUtility.RecordLog(exception.StackTrace, ColorSchema.GetCurrentFrameColorSchema().ErrorLogSetting);
+                    CommonUtility.WriteLog(exception.StackTrace, hy.axr().cbc);
                     // Any failed lookup stops AddControls before a detail panel is embedded; the
                     // finally block still writes text2, so the cross-order label ends up empty
                     // rather than keeping its designer text.
@@ -385,7 +385,7 @@ namespace Penguin.Dialogs
         {
             ResourceManager resourceManager = new ResourceManager(typeof(Penguin.Languages.OrderMessages));
 
-            CommonUtility.ShowMessageDialog(resourceManager.GetString("E10007", this._culInfo), "Order_005", resourceManager.GetString("E10007_Button", this._culInfo), this);
+            CommonUtility.ShowMessage(resourceManager.GetString("E10007", this._culInfo), "Order_005", resourceManager.GetString("E10007_Button", this._culInfo), this);
             this.DialogResult = DialogResult.Cancel;
             base.Close();
         }

@@ -1,5 +1,6 @@
 using Penguin.Controls;
 using Penguin.Languages;
+using HRSFX002000 = Penguin.Forms.HRSFX002000;
 
 using System;
 using System.Drawing;

@@ -13,6 +13,7 @@ using Penguin.Controls;
 using Penguin.Controls.Components;
 using Penguin.Forms;
 using Penguin.Languages;
+using HRSFX002000 = Penguin.Forms.HRSFX002000;
 using Penguin.Properties;
 
 namespace Penguin.Dialogs
@@ -95,6 +96,22 @@ namespace Penguin.Dialogs
 
             // 約定日時 / Dealing DateTime
             cw_DealingDateTime = 103
+        }
+
+        /// <summary>
+        /// Column indexes, in the AddRange order of InitCloseOrderList and the Rows.Add order of
+        /// ReadListCloseOrder.
+        /// </summary>
+        public enum GridViewColumnIndex
+        {
+            PositionID = 0,
+            CurrencyPair,
+            SellBuy,
+            RemainLot,
+            CloseLot,
+            DealtPrice,
+            TradeUnit,
+            DealingDateTime
         }
 
         #endregion Enum
@@ -322,8 +339,8 @@ namespace Penguin.Dialogs
                 }
                 catch (Exception exception)
                 {
-                    CommonFunction.WriteToErrorLog(exception.StackTrace, Consts.ERROR_FILE_FX);
-                    CommonFunction.PcDialog(_culInfo, this.Name, Consts.MESSAGE_INVALID_TIME_CHANGE, this);
+                    CommonUtility.WriteLog(exception.StackTrace, hy.axr().cbc);
+                    CommonUtility.ShowErrorCodeMessage(_culInfo, this.Name, Consts.MESSAGE_INVALID_TIME_CHANGE, this);
                     // This break stops the loop, so positions after the failing one get no row.
                     break;
                 }
@@ -337,9 +354,9 @@ namespace Penguin.Dialogs
                     orderTypeImg, //売買
                     m_listCloseOrder[i].remainedLOT,
                     m_listCloseOrder[i].closedLOT,
-                    CommonFunction.RawRateConvert(CommonFunction.GetDisplayRate(m_listCloseOrder[i].dealtPrice, m_listCloseOrder[i].currencyPairText)),
+                    CommonUtility.FormatPrice(CommonUtility.FormatTextBySymbol(m_listCloseOrder[i].dealtPrice, m_listCloseOrder[i].currencyPairText)),
                     m_listCloseOrder[i].tradeUnit,
-                    DateTimeUtility.DateTimeToString(dealingDateTime, DEFINE.DEFAULT_DATETIME_INPUT_FORMAT_TO_SERVER));
+                    dealingDateTime.ToString(DEFINE.DEFAULT_DATETIME_INPUT_FORMAT_TO_SERVER, fn.afg));
 
             }
         }

@@ -9,7 +9,7 @@ using Penguin.Controls;
 using Penguin.AppCode.Data;
 using Penguin.AppCode.Data.Setting;
 using Penguin.Controls.SYLENEX063001;
-using Penguin.Gui.CoreFX;
+using ThemeSetting = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.Dialogs
 {
@@ -314,8 +314,8 @@ namespace Penguin.Dialogs
             {
                 // Any failure while building the layout is logged and reported to the user, and
                 // the dialog still opens with whatever was filled in so far.
-                Utility.WriteLog(ex.StackTrace, ThemeSetting.GetInstance().LogSetting);
-                Utility.MsgboxKokyakuAlert(_culInfo, this.Name, "W_C_OSK40_PNL_LOAD_CLOSE_ORDER", this);
+                CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
+                CommonUtility.ShowErrorCodeMessage(_culInfo, this.Name, "W_C_OSK40_PNL_LOAD_CLOSE_ORDER", this);
             }
         }
 
@@ -341,8 +341,8 @@ namespace Penguin.Dialogs
             {
                 // This has its own catch, so a bad position field reports its own message and does
                 // not stop the order-method layout from being built.
-                Utility.WriteLog(ex.StackTrace, ThemeSetting.GetInstance().LogSetting);
-                Utility.MsgboxKokyakuAlert(_culInfo, this.Name, "W_C_A006001_INIT_POSITION_PANEL", this);
+                CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
+                CommonUtility.ShowErrorCodeMessage(_culInfo, this.Name, "W_C_A006001_INIT_POSITION_PANEL", this);
             }
         }
         

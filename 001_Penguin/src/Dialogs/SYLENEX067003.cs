@@ -6,7 +6,7 @@ using Penguin.Controls;
 using Penguin.AppCode;
 using Penguin.Forms;
 using Penguin.Languages;
-using Penguin.Forms.SYLENEX002001;
+using SYLENEX002000 = Penguin.Forms.SYLENEX002000;
 
 namespace Penguin.Dialogs
 {

@@ -12,6 +12,7 @@ using Penguin.Controls;
 using Penguin.Controls.Components;
 using Penguin.Forms;
 using Penguin.Languages;
+using SYLENEX002000 = Penguin.Forms.SYLENEX002000;
 
 namespace Penguin.Dialogs
 {

@@ -53,7 +53,7 @@ namespace Penguin.Forms
     }
 
     /// <summary>
-    /// Filters typed text through ic.biv. If nothing survives the filter, the field reverts to the
+    /// Filters typed text through CommonUtility.StripSymbol. If nothing survives the filter, the field reverts to the
     /// last accepted value. Assigning Text raises this event again, so the reassigned value passes
     /// through the filter a second time.
     /// </summary>
@@ -62,7 +62,7 @@ namespace Penguin.Forms
       string text = ((Control) sender).Text;
       if (!text.Equals(string.Empty))
       {
-        string filtered = ic.biv(text);
+        string filtered = CommonUtility.StripSymbol(text);
         if (filtered.Length > 0)
         {
           ((Control) sender).Text = filtered;
@@ -85,7 +85,7 @@ namespace Penguin.Forms
       string text = ((Control) sender).Text;
       if (!text.Equals(string.Empty))
       {
-        string filtered = ic.biv(text);
+        string filtered = CommonUtility.StripSymbol(text);
         if (filtered.Length > 0)
         {
           ((Control) sender).Text = filtered;
@@ -107,7 +107,7 @@ namespace Penguin.Forms
       string text = ((Control) sender).Text;
       if (!text.Equals(string.Empty))
       {
-        string filtered = ic.biv(text);
+        string filtered = CommonUtility.StripSymbol(text);
         if (filtered.Length > 0)
         {
           ((Control) sender).Text = filtered;
@@ -197,14 +197,14 @@ namespace Penguin.Forms
       __n02b12c6625d8eb937a299901 result = e.Result as __n02b12c6625d8eb937a299901;
       if (result.__n9c9f2ae96c0bbc0f4f78bd46 == js.bta(51950))
       {
-        ic.bmp(this.rm.GetString(js.bta(51921), this._culInfo), (Exception) null, this.rm.GetString(js.bta(51896), this._culInfo), (Form) this);
+        CommonUtility.ShowMessage(this.rm.GetString(js.bta(51921), this._culInfo), (Exception) null, this.rm.GetString(js.bta(51896), this._culInfo), (Form) this);
         // Success closes the dialog. The other outcomes leave it open so the user can retry.
         this.DialogResult = DialogResult.OK;
       }
       else if (result.__n9c9f2ae96c0bbc0f4f78bd46 == js.bta(51858))
-        ic.bll(this._culInfo, result, (Form) this);
+        CommonUtility.ShowResponseError(this._culInfo, result, (Form) this);
       else
-        ic.bmp(this.rm.GetString(js.bta(51864), this._culInfo), (Exception) null, result.__nbc07fdc0d074166add6118ab, (Form) this);
+        CommonUtility.ShowMessage(this.rm.GetString(js.bta(51864), this._culInfo), (Exception) null, result.__nbc07fdc0d074166add6118ab, (Form) this);
     }
 
     /// <summary>
@@ -221,7 +221,7 @@ namespace Penguin.Forms
         bw.RunWorkerAsync();
       }
       else
-        ic.bmp(this.messageTitle, (Exception) null, this.message, (Form) this);
+        CommonUtility.ShowMessage(this.messageTitle, (Exception) null, this.message, (Form) this);
     }
 
     /// <summary>

@@ -175,7 +175,7 @@ namespace Penguin.Forms
 					// Message strings are looked up under the base type's full name rather than
 					// this form's own resource set.
 					ResourceManager resourceManager = new ResourceManager(this.GetType().BaseType.FullName, Assembly.GetExecutingAssembly());
-					ic.bmp(resourceManager.GetString("chkNation", this._culInfo), null, resourceManager.GetString("msgLimitMin", this._culInfo), this);
+					CommonUtility.ShowMessage(resourceManager.GetString("chkNation", this._culInfo), null, resourceManager.GetString("msgLimitMin", this._culInfo), this);
 					((CustomCheckbox)sender).Checked = true;
 					this.iNumberOfChecked_Nation = 1;
 				}
@@ -319,7 +319,7 @@ namespace Penguin.Forms
 			if (this.iNumberOfChecked_Importance == 0)
 			{
 				ResourceManager resourceManager = new ResourceManager("Penguin.Resources.STR_MSG_Event_33", Assembly.GetExecutingAssembly());
-				ic.bmp(resourceManager.GetString("gbImportance", this._culInfo), null, resourceManager.GetString("msgLimitMin", this._culInfo), this);
+				CommonUtility.ShowMessage(resourceManager.GetString("gbImportance", this._culInfo), null, resourceManager.GetString("msgLimitMin", this._culInfo), this);
 				((CustomCheckbox)sender).Checked = true;
 				this.iNumberOfChecked_Importance = 1;
 			}
@@ -525,16 +525,16 @@ namespace Penguin.Forms
 			this.gbEconomicIndicatorSource = new Penguin.Controls.CustomGroupBox();
 			this.gbImportance = new Penguin.Controls.CustomGroupBox();
 			this.chkImportanceSuperHot = new Penguin.Controls.CustomCheckbox();
-			this.rdEcoSource_Sylenex24 = new Penguin.Controls.dg();
-			this.rdEcoSource_ThompsonReuters = new Penguin.Controls.dg();
+			this.rdEcoSource_Sylenex24 = new Penguin.Controls.CustomRadiobutton();
+			this.rdEcoSource_ThompsonReuters = new Penguin.Controls.CustomRadiobutton();
 			this.chkImportanceHot = new Penguin.Controls.CustomCheckbox();
 			this.chkImportanceHeat = new Penguin.Controls.CustomCheckbox();
 			this.chkImportanceAll = new Penguin.Controls.CustomCheckbox();
 			this.gbNation = new Penguin.Controls.CustomGroupBox();
 			this.btnReverse = new Penguin.Controls.Components.PCButton();
-			this.rdNationSelection = new Penguin.Controls.dg();
-			this.rdMyCurrency = new Penguin.Controls.dg();
-			this.rdNationAll = new Penguin.Controls.dg();
+			this.rdNationSelection = new Penguin.Controls.CustomRadiobutton();
+			this.rdMyCurrency = new Penguin.Controls.CustomRadiobutton();
+			this.rdNationAll = new Penguin.Controls.CustomRadiobutton();
 			this.pnNationSelection = new System.Windows.Forms.Panel();
 			this.picBRL = new System.Windows.Forms.PictureBox();
 			this.picHUF = new System.Windows.Forms.PictureBox();
@@ -1344,11 +1344,11 @@ namespace Penguin.Forms
 
 		private CustomGroupBox gbNation;
 
-		private dg rdNationSelection;
+		private CustomRadiobutton rdNationSelection;
 
-		private dg rdMyCurrency;
+		private CustomRadiobutton rdMyCurrency;
 
-		private dg rdNationAll;
+		private CustomRadiobutton rdNationAll;
 
 		private Panel pnNationSelection;
 
@@ -1470,9 +1470,9 @@ namespace Penguin.Forms
 
 		private Panel pnButtonsArea;
 
-		private dg rdEcoSource_ThompsonReuters;
+		private CustomRadiobutton rdEcoSource_ThompsonReuters;
 
-		private dg rdEcoSource_Sylenex24;
+		private CustomRadiobutton rdEcoSource_Sylenex24;
 
 		/// <summary>
 		/// Member order gives the integer values stored in EcoSource: 0 for ThompsonReuter and 1

@@ -617,7 +617,7 @@ namespace Penguin.Forms
             //Skin
             try
             {
-                CommonSkinUI.ChangeTheme(_theme);
+                hy.axs(_theme);
             }
             catch (Exception)
             {
@@ -802,7 +802,7 @@ namespace Penguin.Forms
 
                     if (Directory.Exists(dirPath))
                     {
-                        CommonUtility.DeleteDirectoryContents(dirPath);
+                        CommonUtility.ClearDirectory(dirPath);
                     }
 
                     //backupSettingを消去する
@@ -810,7 +810,7 @@ namespace Penguin.Forms
 
                     if (Directory.Exists(backdirPath))
                     {
-                        CommonUtility.DeleteDirectoryContents(backdirPath);
+                        CommonUtility.ClearDirectory(backdirPath);
                     }
 
                     PenguinApplicationSetting.Instance().ResetData();
@@ -1006,7 +1006,7 @@ namespace Penguin.Forms
 
             if (Login.LoginInstance().AgreementDto.DeadlineFlag == HRSFX001001_Resource.THREE)
             {
-                if (CommonUtility.IsPinRequired(int.Parse(Login.LoginInstance().PasswordInfoDto.requireWithdrawalPasswordSetting),
+                if (CommonUtility.LoadPinSetting(int.Parse(Login.LoginInstance().PasswordInfoDto.requireWithdrawalPasswordSetting),
                     int.Parse(Login.LoginInstance().PasswordInfoDto.withdrawalPasswordRegistStatus)))
                 {
                     if (queryStringNameValue == null)

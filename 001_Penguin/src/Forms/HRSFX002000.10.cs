@@ -1,4 +1,3 @@
-using AutoUpdaterDotNET;
 using Penguin.AppCode;
 using Penguin.AppCode.Data;
 using Penguin.Controls.HRSFX002000;

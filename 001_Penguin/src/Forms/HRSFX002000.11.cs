@@ -5,17 +5,14 @@ using System.Configuration;
 using System.IO;
 using System.Resources;
 using System.Windows.Forms;
-using AutoUpdaterDotNET;
 using Penguin.AppCode;
 using Penguin.AppCode.Data;
 using Penguin.AppCode.Data.Collection;
-using Penguin.AppCode.Data.Communication;
 using Penguin.AppCode.Data.Setting;
 using Penguin.AppCode.Data.Setting.Constants;
 using Penguin.AppCode.Language;
 using Penguin.Controls;
 using Penguin.Dialogs;
-using Penguin.Directives;
 using Penguin.Properties;
 using System.Diagnostics;
 using System.Security.Principal;
@@ -25,11 +22,8 @@ using System.Web;
 
 namespace Penguin.Forms
 {
-    public class HRSFX002000 : MasterForm
+    public partial class HRSFX002000 : MasterForm
     {
-        private bool showDlg;
-        private ResourceManager rmMsg, rmTxt;
-
         /// <summary>
         /// Writes every persisted piece of the client state in one pass: window state, sounds,
         /// workspace layout, order windows, news, currency pairs, list templates, look and feel.
@@ -110,7 +104,7 @@ namespace Penguin.Forms
             catch (Exception ex)
             {
                 // The log records the stack trace only, not the exception message.
-                Tools.WriteErrorLog(Constants.C_ERR006 + ex.StackTrace, LanguageSetting.Instance().CurrentCulture);
+                CommonUtility.WriteLog(Constants.C_ERR006 + ex.StackTrace, hy.axr().cbc);
             }
         }
         /// <summary>
@@ -546,7 +540,7 @@ namespace Penguin.Forms
                 }
                 catch (Exception ex)
                 {
-                    Tools.WriteErrorLog(ex.StackTrace, LanguageSetting.Instance().CurrentCulture);
+                    CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
                 }
             }
             catch (Exception)
@@ -578,7 +572,7 @@ namespace Penguin.Forms
                 TextContent = rmMsg.GetString("C_ERR031", _culInfo)
             };
 
-            Tools.WriteErrorLog("HeartBeatError:" + rmMsg.GetString("C_ERR031", _culInfo), LanguageSetting.Instance().CurrentCulture);
+            CommonUtility.WriteLog("HeartBeatError:" + rmMsg.GetString("C_ERR031", _culInfo), hy.axr().cbc);
 
             dialog.TextButtonCancel = rmTxt.GetString("C_DLGBUTTON_ERR031_CANCEL", _culInfo);
             dialog.TextButtonOK = rmTxt.GetString("C_DLGBUTTON_ERR031_OK", _culInfo);
@@ -590,11 +584,11 @@ namespace Penguin.Forms
             dialog.StartPosition = FormStartPosition.Manual;
             // The dialog is centered on this window. MakeValidFormLocation then moves it back onto
             // a screen if that center falls outside.
-            dialog.Location = Tools.GetRelativeCenter(this, dialog.Bounds);
+            dialog.Location = CommonUtility.GetCenterLocation(this, dialog.Bounds);
 
             MakeValidFormLocation(dialog);
 
-            dialog.ShowDialog(Tools.GetFocusedWindow(this));
+            dialog.ShowDialog(CommonUtility.GetTopMostForm(this));
             // Saving happens only after the user answers. The form is hidden first, so the user
             // does not see the workspace while it is being saved.
             Hide();
@@ -652,7 +646,7 @@ namespace Penguin.Forms
                 TextContent = rmMsg.GetString("C_ERR014", _culInfo)
             };
 
-            Tools.WriteErrorLog("HeartBeatError:" + rmMsg.GetString("C_ERR014", _culInfo), LanguageSetting.Instance().CurrentCulture);
+            CommonUtility.WriteLog("HeartBeatError:" + rmMsg.GetString("C_ERR014", _culInfo), hy.axr().cbc);
 
             dialog.TextButtonCancel = rmTxt.GetString("C_DLGBUTTON_ERR014_CANCEL", _culInfo);
             dialog.TextButtonOK = rmTxt.GetString("C_DLGBUTTON_ERR014_OK", _culInfo);
@@ -660,11 +654,11 @@ namespace Penguin.Forms
 
             //make dialog location
             dialog.StartPosition = FormStartPosition.Manual;
-            dialog.Location = Tools.GetRelativeCenter(this, dialog.Bounds);
+            dialog.Location = CommonUtility.GetCenterLocation(this, dialog.Bounds);
 
             MakeValidFormLocation(dialog);
 
-            dialog.ShowDialog(Tools.GetFocusedWindow(this));
+            dialog.ShowDialog(CommonUtility.GetTopMostForm(this));
             Hide();
             SaveSetting();
 
@@ -715,7 +709,7 @@ namespace Penguin.Forms
             DoCloseAllWorkSpaces();
             AppCode.Data.PSound.DisponseSound();
 
-            Tools.ShowDlgStop(rmTxt.GetString("C_MSGBOX010_MSGBOX010_HALFERR001", _culInfo), "MSGBOX010", rmTxt.GetString("C_MSGBOX_HALT_TEXT_MSGBOX010", _culInfo), this);
+            CommonUtility.ShowMessage(rmTxt.GetString("C_MSGBOX010_MSGBOX010_HALFERR001", _culInfo), "MSGBOX010", rmTxt.GetString("C_MSGBOX_HALT_TEXT_MSGBOX010", _culInfo), this);
 
             Hide();
 
@@ -763,7 +757,7 @@ namespace Penguin.Forms
             // Here the save happens after the stop dialog, but still before the workspaces are
             // closed, so order-window positions are still available.
             showDlg = true;
-            Tools.ShowDlgStop(rmMsg.GetString("C_CBANNER_ERR120MSG", _culInfo), "MSGBOX008", msg, this);
+            CommonUtility.ShowMessage(rmMsg.GetString("C_CBANNER_ERR120MSG", _culInfo), "MSGBOX008", msg, this);
             SaveSetting();
             DoCloseAllWorkSpaces();
             var currentPath = Tools.GetCurrentProcessPath();

@@ -8,9 +8,6 @@ using Penguin.AppCode;
 using Penguin.AppCode.Data;
 using Penguin.AppCode.Data.Collection;
 using Penguin.AppCode.Data.Setting;
-using Penguin.AppCode.Settings;
-using Penguin.AppCode.UserChartServices;
-using Penguin.AppCode.WebServices.Web_Ref2;
 using Penguin.Data;
 using Penguin.Dialogs;
 using Penguin.Controls;
@@ -37,7 +34,7 @@ namespace Penguin.Forms
         /// </summary>
         private void ShowErrorPush(Penguin.Data.ErrorNotification message)
         {
-            if (this._state == (int)Penguin.AppCode.Data.Forms.MasterForm.ProcessSatus.FN_Exit)
+            if (this._state == (int)Penguin.Forms.MasterForm.ProcessSatus.FN_Exit)
                 return;
             if (this.showDlg)
                 return;
@@ -47,21 +44,21 @@ namespace Penguin.Forms
 
             // Only this kind of error offers a choice (OK or Cancel). Every other kind shows a
             // plain message box and always logs out.
-            if (((message.kind != null) && message.kind.Equals(StringTable.Get(131061))))
+            if (((message.kind != null) && message.kind.Equals(js.bta(131061))))
             {
                 HRSFX031003 hRSFX031003 = new HRSFX031003();
-                hRSFX031003.Text = this.rmMsg.GetString(StringTable.Get(130185), this._culInfo);
+                hRSFX031003.Text = this.rmMsg.GetString(js.bta(130185), this._culInfo);
                 hRSFX031003.StartPosition = FormStartPosition.CenterScreen;
-                hRSFX031003.TextContent = (message.message + StringTable.Get(127850)) + this.rmMsg.GetString(StringTable.Get(127852), this._culInfo);
-                hRSFX031003.TextButtonCancel = this.rmTxt.GetString(StringTable.Get(127796), this._culInfo);
-                hRSFX031003.TextButtonOK = this.rmTxt.GetString(StringTable.Get(126801), this._culInfo);
+                hRSFX031003.TextContent = (message.message + js.bta(127850)) + this.rmMsg.GetString(js.bta(127852), this._culInfo);
+                hRSFX031003.TextButtonCancel = this.rmTxt.GetString(js.bta(127796), this._culInfo);
+                hRSFX031003.TextButtonOK = this.rmTxt.GetString(js.bta(126801), this._culInfo);
                 // Set before ShowDialog so that a push arriving while the dialog is modal hits the
                 // guard above.
                 this.showDlg = true;
                 hRSFX031003.StartPosition = FormStartPosition.Manual;
                 hRSFX031003.Location = CommonUtility.GetCenterLocation(this, hRSFX031003.Bounds);
                 this.MakeValidFormLocation(hRSFX031003);
-                var result32 = hRSFX031003.ShowDialog(CommonUtility.GetOwnerWindow(this));
+                var result32 = hRSFX031003.ShowDialog(CommonUtility.GetTopMostForm(this));
                 // Settings are saved once the dialog closes, whichever button was pressed, so both
                 // branches below start from saved state.
                 this.SaveSetting();
@@ -69,7 +66,7 @@ namespace Penguin.Forms
                 {
                     // The state moves to FN_LogOut before anything is torn down, so the WM_CLOSE
                     // handler in WndProc will not run its own close sequence on top of this one.
-                    this._state = (int)Penguin.AppCode.Data.Forms.MasterForm.ProcessSatus.FN_LogOut;
+                    this._state = (int)Penguin.Forms.MasterForm.ProcessSatus.FN_LogOut;
                     PSound.DisponseSound();
                     this.Hide();
                     this.DoCloseAllWorkSpaces();
@@ -84,9 +81,9 @@ namespace Penguin.Forms
                     // neither settings file exists.
                     this.Logout();
                     // create new setting when the setting files are not found
-                    string strFilePath = CommonUtility.GetSettingFolderPath();
-                    if ((!File.Exists((strFilePath + StringTable.Get(126769)))
-                                && !File.Exists((strFilePath + StringTable.Get(126783)))))
+                    string strFilePath = CommonUtility.GetAppDataPath();
+                    if ((!File.Exists((strFilePath + js.bta(126769)))
+                                && !File.Exists((strFilePath + js.bta(126783)))))
                     {
                         this.CreateNotFoundSetting();
                     }
@@ -99,16 +96,16 @@ namespace Penguin.Forms
             {
                 this.showDlg = true;
                 // The message format receives a newline as {0} and the server text as {1}.
-                CommonUtility.ShowMessageBox(this.rmMsg.GetString(StringTable.Get(130185), this._culInfo), StringTable.Get(126723), string.Format(this.rmMsg.GetString(StringTable.Get(126959), this._culInfo), Environment.NewLine, message.message), this);
+                CommonUtility.ShowMessage(this.rmMsg.GetString(js.bta(130185), this._culInfo), js.bta(126723), string.Format(this.rmMsg.GetString(js.bta(126959), this._culInfo), Environment.NewLine, message.message), this);
                 this.SaveSetting();
                 this.DoCloseAllWorkSpaces();
 
                 // create new setting when the setting files are not found
-                string strFilePath = CommonUtility.GetSettingFolderPath();
+                string strFilePath = CommonUtility.GetAppDataPath();
                 // A default setting file is written only when both expected files are absent. If
                 // either one exists, nothing is created.
-                if ((!File.Exists((strFilePath + StringTable.Get(126769)))
-                            && !File.Exists((strFilePath + StringTable.Get(126783)))))
+                if ((!File.Exists((strFilePath + js.bta(126769)))
+                            && !File.Exists((strFilePath + js.bta(126783)))))
                 {
                     this.CreateNotFoundSetting();
                 }
@@ -228,14 +225,14 @@ namespace Penguin.Forms
                 // Runs the full shutdown only if logout has not already begun. If
                 // ClosingApplication returns false, the method returns without calling
                 // base.WndProc, so the close is cancelled.
-                if (this._state != (int)Penguin.AppCode.Data.Forms.MasterForm.ProcessSatus.FN_LogOut)
+                if (this._state != (int)Penguin.Forms.MasterForm.ProcessSatus.FN_LogOut)
                 {
                     if (!this.ClosingApplication((byte)(AppCode.Emergency.AppStaus.CloseByScreen)))
                     {
                         return;
                     }
                     this.IsClosing = true;
-                    this._state = (int) Penguin.AppCode.Data.Forms.MasterForm.ProcessSatus.FN_LogOut;
+                    this._state = (int) Penguin.Forms.MasterForm.ProcessSatus.FN_LogOut;
                     PSound.DisponseSound();
                     this.DoCloseAllWorkSpaces();
                     this.LogoutService();
@@ -611,7 +608,7 @@ namespace Penguin.Forms
         internal void OpenOrderList()
         {
             if (((Workspace.HRSFX68000 == null)
-                        || (Workspace.HRSFX68000.FormState == (byte)Penguin.AppCode.Data.Forms.MasterForm.FormStatus.Closed)))
+                        || (Workspace.HRSFX68000.FormState == (byte)Penguin.Forms.MasterForm.FormStatus.Closed)))
             {
                 HRSFX068000 frm = new HRSFX068000();
                 frm.Tooltip(Workspace.TooltipVisible);

@@ -8,19 +8,11 @@ using Penguin.Controls.HRSFX002000;
 using Penguin.AppCode;
 using Penguin.AppCode.Data;
 using Penguin.AppCode.Data.Setting;
-using Penguin.AppCode.Data.User;
-using Penguin.AppCode.std2004;
 using Penguin.AppCode.SettingTemplate;
-using Penguin.DAC.Chart.DealingCustomInformation;
-using Penguin.DAC.Chart;
-using Penguin.DAC.Chart.ChartList;
 using System.Resources;
 using Penguin.Core;
-using AutoUpdaterDotNET;
-using Penguin.AppCode.Updater;
 using Penguin.Forms;
 
-using Penguin.Security;
 
 namespace Penguin.Forms
 {
@@ -239,7 +231,7 @@ namespace Penguin.Forms
                                 // loading they have none of these.
                                 if (!defaultLoading)
                                 {
-                                    DebugLogger.WriteLine(profilePath + item.GetLogPath(), LogSetting.Instance().LogEnabled);
+                                    Penguin.Core.Log.Instance.send(profilePath + item.GetLogPath(), string.Empty, !Program.PreventLog);
                                     item.LoadSetting();
                                     item.MenuItem = new ToolStripMenuItem();
                                     item.MenuItem.Text = item.Text;
@@ -284,7 +276,7 @@ namespace Penguin.Forms
                                 item.Location = Workspace.Current.LocationPoint;
                                 if (!defaultLoading)
                                 {
-                                    DebugLogger.WriteLine(profilePath + item.GetLogPath(), LogSetting.Instance().LogEnabled);
+                                    Penguin.Core.Log.Instance.send(profilePath + item.GetLogPath(), string.Empty, !Program.PreventLog);
                                     item.LoadSetting();
                                     item.Activated += new EventHandler(Workspaces[i].Workspace_Activated);
                                 }
@@ -315,7 +307,7 @@ namespace Penguin.Forms
                         item.Activated += new EventHandler(Workspaces[i].Workspace_Activated);
                         if (!defaultLoading)
                         {
-                            DebugLogger.WriteLine(profilePath + item.GetLogPath(), LogSetting.Instance().LogEnabled);
+                            Penguin.Core.Log.Instance.send(profilePath + item.GetLogPath(), string.Empty, !Program.PreventLog);
                             item.LoadSetting();
                         }
                         item.Update_Beta(i, Workspaces[i].Form020000);
@@ -333,7 +325,7 @@ namespace Penguin.Forms
                         item.Activated += new EventHandler(Workspaces[i].Workspace_Activated);
                         if (!defaultLoading)
                         {
-                            DebugLogger.WriteLine(profilePath + item.GetLogPath(), LogSetting.Instance().LogEnabled);
+                            Penguin.Core.Log.Instance.send(profilePath + item.GetLogPath(), string.Empty, !Program.PreventLog);
                             item.LoadSetting();
                         }
                         item.Update_Beta(i, Workspaces[i].Form021000);
@@ -353,7 +345,7 @@ namespace Penguin.Forms
                             item.Activated += new EventHandler(Workspaces[i].Workspace_Activated);
                             if (!defaultLoading)
                             {
-                                DebugLogger.WriteLine(profilePath + item.GetLogPath(), LogSetting.Instance().LogEnabled);
+                                Penguin.Core.Log.Instance.send(profilePath + item.GetLogPath(), string.Empty, !Program.PreventLog);
                                 item.LoadSetting();
                             }
                             item.Update_Beta(i, Workspaces[i].Form022000);
@@ -396,7 +388,7 @@ namespace Penguin.Forms
                             item.Activated += new EventHandler(Workspaces[i].Workspace_Activated);
                             if (!defaultLoading)
                             {
-                                DebugLogger.WriteLine(profilePath + item.GetLogPath(), LogSetting.Instance().LogEnabled);
+                                Penguin.Core.Log.Instance.send(profilePath + item.GetLogPath(), string.Empty, !Program.PreventLog);
                                 item.LoadSetting();
                             }
                             item.Update_Beta(i, Workspaces[i].Form024000);
@@ -418,7 +410,7 @@ namespace Penguin.Forms
                             item.Workspace = Workspaces[i];
                             if (!defaultLoading)
                             {
-                                DebugLogger.WriteLine(profilePath + item.GetLogPath(), LogSetting.Instance().LogEnabled);
+                                Penguin.Core.Log.Instance.send(profilePath + item.GetLogPath(), string.Empty, !Program.PreventLog);
                                 item.LoadSetting();
                             }
                             item.Update_Beta(i, Workspaces[i].Form025000);
@@ -440,7 +432,7 @@ namespace Penguin.Forms
                             item.Workspace = Workspaces[i];
                             if (!defaultLoading)
                             {
-                                DebugLogger.WriteLine(profilePath + item.GetLogPath(), LogSetting.Instance().LogEnabled);
+                                Penguin.Core.Log.Instance.send(profilePath + item.GetLogPath(), string.Empty, !Program.PreventLog);
                                 item.LoadSetting();
                             }
                             item.Update_Beta(i, Workspaces[i].Form026000);
@@ -462,7 +454,7 @@ namespace Penguin.Forms
                             item.Activated += new EventHandler(Workspaces[i].Workspace_Activated);
                             if (!defaultLoading)
                             {
-                                DebugLogger.WriteLine(profilePath + item.GetLogPath(), LogSetting.Instance().LogEnabled);
+                                Penguin.Core.Log.Instance.send(profilePath + item.GetLogPath(), string.Empty, !Program.PreventLog);
                                 item.LoadSetting();
                             }
                             item.Update_Beta(i, Workspaces[i].Form028000);
@@ -485,7 +477,7 @@ namespace Penguin.Forms
                             item.Workspace = Workspaces[i];
                             if (!defaultLoading)
                             {
-                                DebugLogger.WriteLine(profilePath + item.GetLogPath(), LogSetting.Instance().LogEnabled);
+                                Penguin.Core.Log.Instance.send(profilePath + item.GetLogPath(), string.Empty, !Program.PreventLog);
                                 item.LoadSetting();
                             }
                             item.Update_Beta(i, Workspaces[i].Form029000);
@@ -516,7 +508,7 @@ namespace Penguin.Forms
                     Workspace.HRSFX06500 = hrsfx;
                     if (!defaultLoading)
                     {
-                        DebugLogger.WriteLine(profilePath + hrsfx.GetLogPath(), LogSetting.Instance().LogEnabled);
+                        Penguin.Core.Log.Instance.send(profilePath + hrsfx.GetLogPath(), string.Empty, !Program.PreventLog);
                         hrsfx.LoadSetting();
                     }
                     // Update is called here rather than Update_Beta; workspace-level windows take
@@ -561,7 +553,7 @@ namespace Penguin.Forms
                             orderIndex++;
                             if (!defaultLoading)
                             {
-                                DebugLogger.WriteLine(profilePath + hrsfx.GetLogPath(), LogSetting.Instance().LogEnabled);
+                                Penguin.Core.Log.Instance.send(profilePath + hrsfx.GetLogPath(), string.Empty, !Program.PreventLog);
                                 hrsfx.LoadSetting();
                             }
                             hrsfx.Update(Workspace.FormHRSFX060000Collection[j]);
@@ -601,7 +593,7 @@ namespace Penguin.Forms
                             orderIndex++;
                             if (!defaultLoading)
                             {
-                                DebugLogger.WriteLine(profilePath + hrsfx.GetLogPath(), LogSetting.Instance().LogEnabled);
+                                Penguin.Core.Log.Instance.send(profilePath + hrsfx.GetLogPath(), string.Empty, !Program.PreventLog);
                                 hrsfx.LoadSetting();
                             }
                             hrsfx.Update(Workspace.FormHRSFX069000Collection[j]);
@@ -639,7 +631,7 @@ namespace Penguin.Forms
                             hRSFX.Location = new Point(-1000, -1000);
                             if (!defaultLoading)
                             {
-                                DebugLogger.WriteLine(profilePath + hRSFX.GetLogPath(), LogSetting.Instance().LogEnabled);
+                                Penguin.Core.Log.Instance.send(profilePath + hRSFX.GetLogPath(), string.Empty, !Program.PreventLog);
                                 hRSFX.LoadSetting();
                             }
                             // Update runs before the menu items are built, because their text uses
@@ -695,7 +687,7 @@ namespace Penguin.Forms
                             hRSFX.Location = new Point(-1000, -1000);
                             if (!defaultLoading)
                             {
-                                DebugLogger.WriteLine(profilePath + hRSFX.GetLogPath(), LogSetting.Instance().LogEnabled);
+                                Penguin.Core.Log.Instance.send(profilePath + hRSFX.GetLogPath(), string.Empty, !Program.PreventLog);
                                 hRSFX.LoadSetting();
                             }
                             hRSFX.Update(Workspace.FormHRSFX067001Collection[j]);
@@ -744,7 +736,7 @@ namespace Penguin.Forms
                             hRSFX.Location = new Point(-1000, -1000);
                             if (!defaultLoading)
                             {
-                                DebugLogger.WriteLine(profilePath + hRSFX.GetLogPath(), LogSetting.Instance().LogEnabled);
+                                Penguin.Core.Log.Instance.send(profilePath + hRSFX.GetLogPath(), string.Empty, !Program.PreventLog);
                                 hRSFX.LoadSetting();
                             }
                             hRSFX.Update(Workspace.FormHRSFX067002Collection[j]);
@@ -785,7 +777,7 @@ namespace Penguin.Forms
                         hRSFX.Update(Workspace.HRSFX068000Info);
                         if (!defaultLoading)
                         {
-                            DebugLogger.WriteLine(profilePath + hRSFX.GetLogPath(), LogSetting.Instance().LogEnabled);
+                            Penguin.Core.Log.Instance.send(profilePath + hRSFX.GetLogPath(), string.Empty, !Program.PreventLog);
                             hRSFX.LoadSetting();
                         }
                     }

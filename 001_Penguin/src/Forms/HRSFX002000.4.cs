@@ -9,7 +9,6 @@ using System.Runtime;
 using Penguin.Data;
 using Penguin.AppCode;
 using Penguin.AppCode.Data;
-using Penguin.AppCode.Transaction;
 using System.Security.Permissions;
 using Penguin.Languages;
 using Penguin.AppCode.Chart;
@@ -20,7 +19,7 @@ namespace Penguin.Forms
 	{
 		protected override void setupControlsEN()
 		{
-			this.Text = AppCode.js.bta(69115);
+			this.Text = js.bta(69115);
 			titleBar1.ApplyTheme(_theme);
 			titleBar1.ApplyLanguage(_culInfo);
 			displayBar1.ApplyTheme(_theme);
@@ -34,11 +33,11 @@ namespace Penguin.Forms
 			newsBar1.VisibleChanged += new EventHandler(Bar_VisibleChanged);
 
 			mnuBar.Font = hy.axr().bzm;
-            if (_theme == Theme.Theme1)
+            if (_theme == ThemeManager.Theme1)
 			{
 				mnuBar.BackColor = Color.FromArgb(242,247,252);
 			}
-			else if (_theme == Theme.Theme2)
+			else if (_theme == ThemeManager.Theme2)
 			{
 				mnuBar.BackColor = Color.FromArgb(247,247,247);
             }

@@ -4,7 +4,6 @@ using System.Configuration.Install;
 using System.ComponentModel;
 using System.Drawing;
 using System.Data;
-using System.Deployment.Application;
 using System.Diagnostics;
 using System.Drawing.Drawing2D;
 using System.IO;
@@ -15,22 +14,18 @@ using System.Security.Principal;
 using System.Text;
 using System.Web;
 using System.Windows.Forms;
-using AutoUpdaterDotNET;
 using Penguin;
 using Penguin.AppCode;
 using Penguin.AppCode.Data;
 using Penguin.AppCode.Data.Collection;
 using Penguin.AppCode.Data.Setting;
-using Penguin.AppCode.Data.Update;
 using Penguin.AppCode.HelpLibrary.ServicesIpConfig;
 using Penguin.AppCode.UserControls;
 using Penguin.Controls.HRSFX002000;
 using Penguin.Core.HTTP;
 using Penguin.CrossLib;
 using Penguin.CrossLib.APIServices;
-using Penguin.CrossLib.Encryption;
 using Penguin.Dialogs;
-using Penguin.Skins;
 using Properties = Penguin.Properties;
 using Penguin.DataModel;
 using Microsoft.Win32;
@@ -81,17 +76,17 @@ namespace Penguin.Forms
                 f2.Text = rm.GetString("TITLE003", cultureInfo);
 
                 f2.StartPosition = FormStartPosition.Manual;
-                f2.Location = AppCode.InternalCode.GetLocationToShowFormInternal(this, f2.Bounds);
+                f2.Location = AppCode.CommonUtility.GetCenterLocation(this, f2.Bounds);
 
                 // MakeValidFormLocation runs after the computed location is set and can move the
                 // dialog, so it must stay after that assignment.
                 MakeValidFormLocation(f2);
-                f2.ShowDialog(AppCode.InternalCode.GetForm(this));
+                f2.ShowDialog(AppCode.CommonUtility.GetTopMostForm(this));
                 if (f2.DialogResult == DialogResult.OK)
                 {
                     SaveSetting();
                     Program.Backup();
-                    AppCode.InternalCode.ShowMessageBox(rm.GetString("TITLE003", cultureInfo),
+                    AppCode.CommonUtility.ShowMessage(rm.GetString("TITLE003", cultureInfo),
                         rmTxt.GetString("TXT014", cultureInfo),
                         string.Format(rm.GetString("BODY005", cultureInfo), Environment.NewLine), this);
                 }
@@ -131,7 +126,7 @@ namespace Penguin.Forms
                         // silent. Exceptions are only written to the event log, not shown.
                         if (!response.StatusText.Equals(string.Empty))
                         {
-                            AppCode.InternalCode.ShowMessageBox(new ResourceManager(typeof(Languages.CMMSG)).GetString("MSG00003", cultureInfo), Penguin.CrossLib.APIServices.APIConstants.Response.Success, response.StatusMessage, this);
+                            AppCode.CommonUtility.ShowMessage(new ResourceManager(typeof(Languages.CMMSG)).GetString("MSG00003", cultureInfo), Penguin.CrossLib.APIServices.APIConstants.Response.Success, response.StatusMessage, this);
                         }
                     }                     
                 }
@@ -168,10 +163,10 @@ namespace Penguin.Forms
                 f2.Text = rmMsg.GetString("MSG00024", cultureInfo);
 
                 f2.StartPosition = FormStartPosition.Manual;
-                f2.Location = AppCode.InternalCode.GetLocationToShowFormInternal(this, f2.Bounds);
+                f2.Location = AppCode.CommonUtility.GetCenterLocation(this, f2.Bounds);
 
                 MakeValidFormLocation(f2);
-                f2.ShowDialog(AppCode.InternalCode.GetForm(this));
+                f2.ShowDialog(AppCode.CommonUtility.GetTopMostForm(this));
                 if (f2.DialogResult == DialogResult.OK)
                 {
                     // Default_Loading is set and the active workspace index reset to 0 before
@@ -256,7 +251,7 @@ namespace Penguin.Forms
                     f2.TextCancelButton = rm2.GetString("CFM002", cultureInfo);
                     f2.StartPosition = FormStartPosition.CenterScreen;
 
-                    f2.ShowDialog(AppCode.InternalCode.GetForm(this));
+                    f2.ShowDialog(AppCode.CommonUtility.GetTopMostForm(this));
                     if (f2.DialogResult == DialogResult.OK)
                     {
                         if (f2.IsCheck)
@@ -490,7 +485,7 @@ namespace Penguin.Forms
                     ResourceManager rm = new ResourceManager(typeof(Languages.CMMSG));
                     ResourceManager rmTxt = new ResourceManager(typeof(Languages.CMTXT));
 
-                    AppCode.InternalCode.ShowMessageBox(rm.GetString("MSG00069", cultureInfo),
+                    AppCode.CommonUtility.ShowMessage(rm.GetString("MSG00069", cultureInfo),
                         rmTxt.GetString("TXT014", cultureInfo),
                         string.Format(rm.GetString("MSG00067", cultureInfo), Environment.NewLine), this);
                 }
@@ -668,10 +663,10 @@ namespace Penguin.Forms
                     f4.FontSize(Workspace.FontSize);
                     f4.ShowInTaskbar = false;
                     f4.StartPosition = FormStartPosition.Manual;
-                    f4.Location = AppCode.InternalCode.GetLocationToShowFormInternal(this, f4.Bounds);
+                    f4.Location = AppCode.CommonUtility.GetCenterLocation(this, f4.Bounds);
 
                     MakeValidFormLocation(f4);
-                    f4.ShowDialog(AppCode.InternalCode.GetForm(this));
+                    f4.ShowDialog(AppCode.CommonUtility.GetTopMostForm(this));
                     f4.Dispose();
                 }
                 catch (Exception)
@@ -705,7 +700,7 @@ namespace Penguin.Forms
                     {
                         if (!response.StatusText.Equals(string.Empty))
                         {
-                            AppCode.InternalCode.ShowMessageBox(new ResourceManager(typeof(Languages.CMMSG)).GetString("MSG00003", cultureInfo), Penguin.CrossLib.APIServices.APIConstants.Response.Success, response.StatusMessage, this);
+                            AppCode.CommonUtility.ShowMessage(new ResourceManager(typeof(Languages.CMMSG)).GetString("MSG00003", cultureInfo), Penguin.CrossLib.APIServices.APIConstants.Response.Success, response.StatusMessage, this);
                         }
                     }  
                  
@@ -740,7 +735,7 @@ namespace Penguin.Forms
                     {
                         if (!response.StatusText.Equals(string.Empty))
                         {
-                            AppCode.InternalCode.ShowMessageBox(new ResourceManager(typeof(Languages.CMMSG)).GetString("MSG00003", cultureInfo), Penguin.CrossLib.APIServices.APIConstants.Response.Success, response.StatusMessage, this);
+                            AppCode.CommonUtility.ShowMessage(new ResourceManager(typeof(Languages.CMMSG)).GetString("MSG00003", cultureInfo), Penguin.CrossLib.APIServices.APIConstants.Response.Success, response.StatusMessage, this);
                         }
                     }
                     
@@ -900,7 +895,7 @@ namespace Penguin.Forms
                         f2.TextCancelButton = rm.GetString("CFM002", cultureInfo);
                         f2.StartPosition = FormStartPosition.CenterScreen;
 
-                        f2.ShowDialog(AppCode.InternalCode.GetForm(this));
+                        f2.ShowDialog(AppCode.CommonUtility.GetTopMostForm(this));
 
                         if (f2.DialogResult == DialogResult.OK)
                         {
@@ -924,7 +919,7 @@ namespace Penguin.Forms
                     ResourceManager rm = new ResourceManager(typeof(Languages.CMMSG));
                     ResourceManager rmTxt = new ResourceManager(typeof(Languages.CMTXT));
 
-                    AppCode.InternalCode.ShowMessageBox(rm.GetString("MSG00069", cultureInfo),
+                    AppCode.CommonUtility.ShowMessage(rm.GetString("MSG00069", cultureInfo),
                         rmTxt.GetString("TXT014", cultureInfo),
                         string.Format(rm.GetString("EST03166", cultureInfo), Environment.NewLine), this);
                 }

@@ -1,4 +1,3 @@
-using AutoUpdaterDotNET;
 using Penguin.Forms;
 using System;
 using System.Drawing;
@@ -6,7 +5,7 @@ using System.Windows.Forms;
 using Penguin.Dialogs;
 using System.Reflection;
 using Penguin.Data;
-using Penguin.AppCode.Common;
+using static Penguin.AppCode.Common;
 using Penguin.AppCode;
 using Penguin.AppCode.Data;
 using Penguin.AppCode.SettingTemplate;
@@ -32,20 +31,20 @@ namespace Penguin.Forms
                 OneTimeUrlBankAccount _mode = new OneTimeUrlBankAccount();
                 _mode.ParseJson(param.OutputMessage);
 
-                if (param.ErrorCode == UStrResource.Decode(0x1B4CB))
+                if (param.ErrorCode == js.bta(0x1B4CB))
                 {
                     if (_mode != null)
                     {
                         this.OpenWebWithDefaultBrowser(_mode.OneTimeURL);
                     }
                 }
-                else if (param.ErrorCode == UStrResource.Decode(0x1B4CE))
+                else if (param.ErrorCode == js.bta(0x1B4CE))
                 {
                     CommonUtils.HandleApiError(_culInfo, param, this);
                 }
                 else if (!param.ErrorCode.Equals(String.Empty))
                 {
-                    CommonUtils.ShowMessage(new System.Resources.ResourceManager(typeof(Penguin.Languages.CMMSG)).GetString(UStrResource.Decode(0x1A9BC), _culInfo), UStrResource.Decode(0x1B4CB), param.ErrorMessage, this);
+                    CommonUtility.ShowMessage(new System.Resources.ResourceManager(typeof(Penguin.Languages.CMMSG)).GetString(js.bta(0x1A9BC), _culInfo), js.bta(0x1B4CB), param.ErrorMessage, this);
                 }
             }
             catch (Exception ex)
@@ -56,7 +55,7 @@ namespace Penguin.Forms
 
         private void CreateSettingFile()
         {
-            string folderName = UStrResource.Decode(0x1A98B) + Assembly.GetEntryAssembly().GetName().Name;
+            string folderName = js.bta(0x1A98B) + Assembly.GetEntryAssembly().GetName().Name;
             string appDataPath = System.IO.Directory.GetParent(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData)).FullName;
             string userPath = System.IO.Directory.GetParent(appDataPath).FullName;
             string pathFolder = string.Empty;
@@ -75,7 +74,7 @@ namespace Penguin.Forms
                 System.IO.Directory.CreateDirectory(pathFolder);
             }
 
-            PATH = pathFolder + UStrResource.Decode(0x1A87A);
+            PATH = pathFolder + js.bta(0x1A87A);
 
             string credential = string.Empty;
 
@@ -87,21 +86,21 @@ namespace Penguin.Forms
                 credential += _mode.LoginInfoDto.UserId;
 
                 //Password
-                credential += UStrResource.Decode(0x1A85B) + _mode.LoginInfoDto.Password;
+                credential += js.bta(0x1A85B) + _mode.LoginInfoDto.Password;
                 //APIKey
-                credential += UStrResource.Decode(0x1A85B) +_mode.ApiKey;
+                credential += js.bta(0x1A85B) +_mode.ApiKey;
                 //Channel
-                credential += UStrResource.Decode(0x1A85B) + _mode.Channel;
+                credential += js.bta(0x1A85B) + _mode.Channel;
                 //CompanyId
-                credential += UStrResource.Decode(0x1A85B) +_mode.CompanyId;
+                credential += js.bta(0x1A85B) +_mode.CompanyId;
                 //CheckAppliVer
-                credential += UStrResource.Decode(0x1A85B) + _mode.CheckAppliVer;
+                credential += js.bta(0x1A85B) + _mode.CheckAppliVer;
                 //AppliVer
-                credential += UStrResource.Decode(0x1A85B) + _mode.AppliVer;
+                credential += js.bta(0x1A85B) + _mode.AppliVer;
                 //Locale
-                credential += UStrResource.Decode(0x1A85B) + _mode.Locale;
+                credential += js.bta(0x1A85B) + _mode.Locale;
                  //ReLoginFlag 
-                credential += UStrResource.Decode(0x1A85B) + _mode.ReLoginFlag;
+                credential += js.bta(0x1A85B) + _mode.ReLoginFlag;
             }
             using (System.IO.TextWriter tw = new System.IO.StreamWriter(PATH))
             {
@@ -113,7 +112,7 @@ namespace Penguin.Forms
         private void CreateNotFoundSetting()
         {
             string _str = "";
-            using (System.IO.TextWriter tw = new System.IO.StreamWriter(CommonUtils.GetSettingFolder() + UStrResource.Decode(0x1A8F1)))
+            using (System.IO.TextWriter tw = new System.IO.StreamWriter(CommonUtility.GetAppDataPath() + js.bta(0x1A8F1)))
             {
                 tw.WriteLine(_str);   
                 tw.WriteLine(HRSFX001000.Login.LoginInfoDto.UserId);
@@ -129,7 +128,7 @@ namespace Penguin.Forms
         /// <returns></returns>
         private bool ClosingApplication(int titleId)
         {
-            SettingTemplateXMLParsers.DeleteUserTemplate(UStrResource.Decode(0x1AC6D));
+            SettingTemplateXMLParsers.DeleteUserTemplate(js.bta(0x1AC6D));
             if (DialogSettings.Instance().ConfirmCompletedDialog)
             {
                 HRSFX003000 _form = new HRSFX003000();
@@ -140,11 +139,11 @@ namespace Penguin.Forms
                 _form.ShowInTaskbar = false;
 
                 _form.StartPosition = FormStartPosition.Manual;
-                _form.Location = CommonUtils.GetCenteredLocation(this, _form.Bounds);
+                _form.Location = CommonUtility.GetCenterLocation(this, _form.Bounds);
 
                 MakeValidFormLocation(_form);
 
-                _form.ShowDialog(CommonUtils.GetOwnerWindow(this));
+                _form.ShowDialog(CommonUtility.GetTopMostForm(this));
                 if (_form.DialogResult == DialogResult.OK)
                 {
                     this.IsClosing = true;
@@ -444,13 +443,13 @@ namespace Penguin.Forms
 
                 ShowQuickOrderForm(_form, owner);
                 _form.MenuItem = new ToolStripMenuItem();
-                _form.MenuItem.Text = _form.Text + UStrResource.Decode(0x1AC01) + _form.CurrencyPair;
-                _form.MenuItem.Name = UStrResource.Decode(0x1ACF7) + orderIndex.ToString() + UStrResource.Decode(0x1ACE4) + _form.FormId;
+                _form.MenuItem.Text = _form.Text + js.bta(0x1AC01) + _form.CurrencyPair;
+                _form.MenuItem.Name = js.bta(0x1ACF7) + orderIndex.ToString() + js.bta(0x1ACE4) + _form.FormId;
                 _form.MenuItem.Click += new EventHandler(itemQuickOrder_Click);
 
                 _form.MenuItemWindowManagement = new ToolStripMenuItem();
-                _form.MenuItemWindowManagement.Text = _form.Text + UStrResource.Decode(0x1AC01) + _form.CurrencyPair;
-                _form.MenuItemWindowManagement.Name = UStrResource.Decode(0x1ACF7) + orderIndex.ToString() + UStrResource.Decode(0x1ACE4) + _form.FormId;
+                _form.MenuItemWindowManagement.Text = _form.Text + js.bta(0x1AC01) + _form.CurrencyPair;
+                _form.MenuItemWindowManagement.Name = js.bta(0x1ACF7) + orderIndex.ToString() + js.bta(0x1ACE4) + _form.FormId;
                 _form.MenuItemWindowManagement.Click += new EventHandler(itemQuickOrder_Click);
 
                 CreateSubFormMenu(_form.MenuItem);
@@ -560,13 +559,13 @@ namespace Penguin.Forms
 
                 ShowQuickOrderForm(_form, owner);
                 _form.MenuItem = new ToolStripMenuItem();
-                _form.MenuItem.Text = _form.Text + UStrResource.Decode(0x1ACCF) + _form.CurrencyPair;
-                _form.MenuItem.Name = UStrResource.Decode(0x1AC86) + orderIndex.ToString() + UStrResource.Decode(0x1A373) + _form.FormId;
+                _form.MenuItem.Text = _form.Text + js.bta(0x1ACCF) + _form.CurrencyPair;
+                _form.MenuItem.Name = js.bta(0x1AC86) + orderIndex.ToString() + js.bta(0x1A373) + _form.FormId;
                 _form.MenuItem.Click += new EventHandler(itemQuickOrder_Click);
 
                 _form.MenuItemWindowManagement = new ToolStripMenuItem();
-                _form.MenuItemWindowManagement.Text = _form.Text + UStrResource.Decode(0x1ACCF) + _form.CurrencyPair;
-                _form.MenuItemWindowManagement.Name = UStrResource.Decode(0x1AC86) + orderIndex.ToString() + UStrResource.Decode(0x1A373) + _form.FormId;
+                _form.MenuItemWindowManagement.Text = _form.Text + js.bta(0x1ACCF) + _form.CurrencyPair;
+                _form.MenuItemWindowManagement.Name = js.bta(0x1AC86) + orderIndex.ToString() + js.bta(0x1A373) + _form.FormId;
                 _form.MenuItemWindowManagement.Click += new EventHandler(itemQuickOrder_Click);
 
                 CreateSubFormMenu(_form.MenuItem);
@@ -628,7 +627,7 @@ namespace Penguin.Forms
             }
             else
             {
-                CommonUtils.ShowMessage(rmMsg.GetString(UStrResource.Decode(0x1A35B), _culInfo), rmTxt.GetString(UStrResource.Decode(0x1A349), _culInfo), string.Format(rmMsg.GetString(UStrResource.Decode(0x1A327), _culInfo), Environment.NewLine), this);
+                CommonUtility.ShowMessage(rmMsg.GetString(js.bta(0x1A35B), _culInfo), rmTxt.GetString(js.bta(0x1A349), _culInfo), string.Format(rmMsg.GetString(js.bta(0x1A327), _culInfo), Environment.NewLine), this);
                 return false;
             }
         }
@@ -652,13 +651,13 @@ namespace Penguin.Forms
 
                 ShowQuickOrderForm(_form, owner);
                 _form.MenuItem = new ToolStripMenuItem();
-                _form.MenuItem.Text = _form.Text + UStrResource.Decode(0x1A3A4) + _form.CurrencyPair;
-                _form.MenuItem.Name = UStrResource.Decode(0x1A394) + orderIndex.ToString() + UStrResource.Decode(0x1A276) + _form.FormId;
+                _form.MenuItem.Text = _form.Text + js.bta(0x1A3A4) + _form.CurrencyPair;
+                _form.MenuItem.Name = js.bta(0x1A394) + orderIndex.ToString() + js.bta(0x1A276) + _form.FormId;
                 _form.MenuItem.Click += new EventHandler(itemQuickOrder_Click);
 
                 _form.MenuItemWindowManagement = new ToolStripMenuItem();
-                _form.MenuItemWindowManagement.Text = _form.Text + UStrResource.Decode(0x1A3A4) + _form.CurrencyPair;
-                _form.MenuItemWindowManagement.Name = UStrResource.Decode(0x1A394) + orderIndex.ToString() + UStrResource.Decode(0x1A276) + _form.FormId;
+                _form.MenuItemWindowManagement.Text = _form.Text + js.bta(0x1A3A4) + _form.CurrencyPair;
+                _form.MenuItemWindowManagement.Name = js.bta(0x1A394) + orderIndex.ToString() + js.bta(0x1A276) + _form.FormId;
                 _form.MenuItemWindowManagement.Click += new EventHandler(itemQuickOrder_Click);
 
                 CreateSubFormMenu(_form.MenuItem);
@@ -718,14 +717,14 @@ namespace Penguin.Forms
             System.Resources.ResourceManager _culOrderMsgRm = new System.Resources.ResourceManager(typeof(Penguin.Languages.Order));
             HRSFX031006 _form = new HRSFX031006(isWarning: true)
             {
-                Text = _culOrderMsgRm.GetString(UStrResource.Decode(0x1A266), _culInfo),
-                TextCheckBox = _culOrderMsgRm.GetString(UStrResource.Decode(0x1A24E), _culInfo),
-                TextContent = string.Format(_culOrderMsgRm.GetString(UStrResource.Decode(0x1A219), _culInfo), Environment.NewLine),
-                TextOKButton = _culOrderMsgRm.GetString(UStrResource.Decode(0x1A2FD), _culInfo),
-                TextCancelButton = _culOrderMsgRm.GetString(UStrResource.Decode(0x1A2D1), _culInfo),
+                Text = _culOrderMsgRm.GetString(js.bta(0x1A266), _culInfo),
+                TextCheckBox = _culOrderMsgRm.GetString(js.bta(0x1A24E), _culInfo),
+                TextContent = string.Format(_culOrderMsgRm.GetString(js.bta(0x1A219), _culInfo), Environment.NewLine),
+                TextOKButton = _culOrderMsgRm.GetString(js.bta(0x1A2FD), _culInfo),
+                TextCancelButton = _culOrderMsgRm.GetString(js.bta(0x1A2D1), _culInfo),
                 StartPosition = FormStartPosition.CenterScreen
             };
-            _form.ShowDialog(CommonUtils.GetOwnerWindow(this));
+            _form.ShowDialog(CommonUtility.GetTopMostForm(this));
 
             return _form;
         }
@@ -759,7 +758,7 @@ namespace Penguin.Forms
                     break;
 
                 case 2:
-                    CommonUtils.ShowMessage(rmMsg.GetString(UStrResource.Decode(0x1A2C9), _culInfo), rmTxt.GetString(UStrResource.Decode(0x1A2B8), _culInfo), string.Format(rmMsg.GetString(UStrResource.Decode(0x1A2AD), _culInfo), Environment.NewLine), this);
+                    CommonUtility.ShowMessage(rmMsg.GetString(js.bta(0x1A2C9), _culInfo), rmTxt.GetString(js.bta(0x1A2B8), _culInfo), string.Format(rmMsg.GetString(js.bta(0x1A2AD), _culInfo), Environment.NewLine), this);
                     break;
 
                 default:
@@ -794,7 +793,7 @@ namespace Penguin.Forms
                     break;
 
                 case 2:
-                    CommonUtils.ShowMessage(rmMsg.GetString(UStrResource.Decode(0x1A17F), _culInfo), rmTxt.GetString(UStrResource.Decode(0x1A101), _culInfo), string.Format(rmMsg.GetString(UStrResource.Decode(0x1A0A0), _culInfo), Environment.NewLine), this);
+                    CommonUtility.ShowMessage(rmMsg.GetString(js.bta(0x1A17F), _culInfo), rmTxt.GetString(js.bta(0x1A101), _culInfo), string.Format(rmMsg.GetString(js.bta(0x1A0A0), _culInfo), Environment.NewLine), this);
                     break;
 
                 default:
@@ -832,7 +831,7 @@ namespace Penguin.Forms
                     break;
 
                 case 2:
-                    CommonUtils.ShowMessage(rmMsg.GetString(UStrResource.Decode(0x1A7BE), _culInfo), rmTxt.GetString(UStrResource.Decode(0x1A795), _culInfo), string.Format(rmMsg.GetString(UStrResource.Decode(0x1A79F), _culInfo), Environment.NewLine), this);
+                    CommonUtility.ShowMessage(rmMsg.GetString(js.bta(0x1A7BE), _culInfo), rmTxt.GetString(js.bta(0x1A795), _culInfo), string.Format(rmMsg.GetString(js.bta(0x1A79F), _culInfo), Environment.NewLine), this);
                     break;
 
                 default:

@@ -3,23 +3,17 @@ using Penguin.AppCode;
 using Penguin.AppCode.Data;
 using Penguin.AppCode.Data.Collection;
 using Penguin.AppCode.Data.Setting;
-using Penguin.AppCode.FXExplorer2008;
 using Penguin.Controls;
 using Penguin.Controls.HRSFX002000;
 using Penguin.Data;
 using Penguin.Data.PasswordService;
-using Penguin.Data.UserManage;
 using Penguin.Dialogs;
 using Penguin.Properties;
 using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Penguin.Data.StreamingRates;
 using Penguin.Core;
-using Penguin.Data.CollectContact;
-using Penguin.AppCode.Data.Collection.Nda;
-using Penguin.Data.AssistanceService;
 #endregion
 namespace Penguin.Forms
 {
@@ -425,16 +419,16 @@ namespace Penguin.Forms
             // form. Otherwise the given owner is used.
             if (frmOwner == null)
             {
-                _zalneTix.Location = FormUtility.GetLocation(this, _zalneTix.Bounds);
+                _zalneTix.Location = CommonUtility.GetCenterLocation(this, _zalneTix.Bounds);
                 // The computed location is adjusted by MakeValidFormLocation before showing.
                 MakeValidFormLocation(_zalneTix);
-                _zalneTix.ShowDialog(FormUtility.GetMainForm(this));
+                _zalneTix.ShowDialog(CommonUtility.GetTopMostForm(this));
             }
             else
             {
-                _zalneTix.Location = FormUtility.GetLocation(frmOwner, _zalneTix.Bounds);
+                _zalneTix.Location = CommonUtility.GetCenterLocation(frmOwner, _zalneTix.Bounds);
                 MakeValidFormLocation(_zalneTix);
-                _zalneTix.ShowDialog(FormUtility.GetMainForm(frmOwner));
+                _zalneTix.ShowDialog(CommonUtility.GetTopMostForm(frmOwner));
             }
             // Only after OK are lot values reloaded for every master currency pair. One-click,
             // cross-order, display-bar and toolbar state are rebuilt afterwards, so they read the
@@ -465,9 +459,9 @@ namespace Penguin.Forms
             _hRSFX070000.FontSize(Workspace.FontSize);
             _hRSFX070000.ShowInTaskbar = false;
             _hRSFX070000.StartPosition = FormStartPosition.Manual;
-            _hRSFX070000.Location = FormUtility.GetLocation(this, _hRSFX070000.Bounds);
+            _hRSFX070000.Location = CommonUtility.GetCenterLocation(this, _hRSFX070000.Bounds);
             MakeValidFormLocation(_hRSFX070000);
-            _hRSFX070000.ShowDialog(FormUtility.GetMainForm(this));
+            _hRSFX070000.ShowDialog(CommonUtility.GetTopMostForm(this));
         }
         private void HRSFX032000_NotifyHandler(object _sender, EventArgs _event)
         {
@@ -490,9 +484,9 @@ namespace Penguin.Forms
             hrsfx011000.FontSize(Workspace.FontSize);
             hrsfx011000.ShowInTaskbar = false;
             hrsfx011000.StartPosition = FormStartPosition.Manual;
-            hrsfx011000.Location = FormUtility.GetLocation(this, hrsfx011000.Bounds);
+            hrsfx011000.Location = CommonUtility.GetCenterLocation(this, hrsfx011000.Bounds);
             MakeValidFormLocation(hrsfx011000);
-            hrsfx011000.ShowDialog(FormUtility.GetMainForm(this));
+            hrsfx011000.ShowDialog(CommonUtility.GetTopMostForm(this));
             if (hrsfx011000.DialogResult == DialogResult.OK)
             {
                 // Each collection may be null when no window of that kind was ever opened, so it
@@ -596,14 +590,14 @@ namespace Penguin.Forms
             _hRSFX015000.FontSize(Workspace.FontSize);
             _hRSFX015000.ShowInTaskbar = false;
             _hRSFX015000.StartPosition = FormStartPosition.Manual;
-            _hRSFX015000.Location = FormUtility.GetLocation(this, _hRSFX015000.Bounds);
+            _hRSFX015000.Location = CommonUtility.GetCenterLocation(this, _hRSFX015000.Bounds);
             MakeValidFormLocation(_hRSFX015000);
             if (_hRSFX015000.DialogResult == DialogResult.Cancel)
             {
                 _hRSFX015000.Dispose();
                 return;
             }
-            _hRSFX015000.ShowDialog(FormUtility.GetMainForm(this));
+            _hRSFX015000.ShowDialog(CommonUtility.GetTopMostForm(this));
         }
 
         /// <summary>
@@ -618,9 +612,9 @@ namespace Penguin.Forms
             hrsfx016000.FontSize(Workspace.FontSize);
             hrsfx016000.ShowInTaskbar = false;
             hrsfx016000.StartPosition = FormStartPosition.Manual;
-            hrsfx016000.Location = FormUtility.GetLocation(this, hrsfx016000.Bounds);
+            hrsfx016000.Location = CommonUtility.GetCenterLocation(this, hrsfx016000.Bounds);
             MakeValidFormLocation(hrsfx016000);
-            hrsfx016000.ShowDialog(FormUtility.GetMainForm(this));
+            hrsfx016000.ShowDialog(CommonUtility.GetTopMostForm(this));
             hrsfx016000.Dispose();
         }
         /// <summary>
@@ -634,9 +628,9 @@ namespace Penguin.Forms
             _ChangeRegisteredPIN.FontSize(Workspace.FontSize);
             _ChangeRegisteredPIN.ShowInTaskbar = false;
             _ChangeRegisteredPIN.StartPosition = FormStartPosition.Manual;
-            _ChangeRegisteredPIN.Location = FormUtility.GetLocation(this, _ChangeRegisteredPIN.Bounds);
+            _ChangeRegisteredPIN.Location = CommonUtility.GetCenterLocation(this, _ChangeRegisteredPIN.Bounds);
             MakeValidFormLocation(_ChangeRegisteredPIN);
-            _ChangeRegisteredPIN.ShowDialog(FormUtility.GetMainForm(this));
+            _ChangeRegisteredPIN.ShowDialog(CommonUtility.GetTopMostForm(this));
             _ChangeRegisteredPIN.Dispose();
         }
         /// <summary>
@@ -652,9 +646,9 @@ namespace Penguin.Forms
             _ChangePinSaveSetting.FontSize(Workspace.FontSize);
             _ChangePinSaveSetting.ShowInTaskbar = false;
             _ChangePinSaveSetting.StartPosition = FormStartPosition.Manual;
-            _ChangePinSaveSetting.Location = FormUtility.GetLocation(this, _ChangePinSaveSetting.Bounds);
+            _ChangePinSaveSetting.Location = CommonUtility.GetCenterLocation(this, _ChangePinSaveSetting.Bounds);
             MakeValidFormLocation(_ChangePinSaveSetting);
-            _ChangePinSaveSetting.ShowDialog(FormUtility.GetMainForm(this));
+            _ChangePinSaveSetting.ShowDialog(CommonUtility.GetTopMostForm(this));
             _ChangePinSaveSetting.Dispose();
         }
         /// <summary>
@@ -669,9 +663,9 @@ namespace Penguin.Forms
             _MFASecuritySetting.FontSize(Workspace.FontSize);
             _MFASecuritySetting.ShowInTaskbar = false;
             _MFASecuritySetting.StartPosition = FormStartPosition.Manual;
-            _MFASecuritySetting.Location = FormUtility.GetLocation(this, _MFASecuritySetting.Bounds);
+            _MFASecuritySetting.Location = CommonUtility.GetCenterLocation(this, _MFASecuritySetting.Bounds);
             MakeValidFormLocation(_MFASecuritySetting);
-            _MFASecuritySetting.ShowDialog(FormUtility.GetMainForm(this));
+            _MFASecuritySetting.ShowDialog(CommonUtility.GetTopMostForm(this));
             _MFASecuritySetting.Dispose();
         }
         /// <summary>
@@ -702,9 +696,9 @@ namespace Penguin.Forms
             _TwoFactorAuthenSetting.FontSize(Workspace.FontSize);
             _TwoFactorAuthenSetting.ShowInTaskbar = false;
             _TwoFactorAuthenSetting.StartPosition = FormStartPosition.Manual;
-            _TwoFactorAuthenSetting.Location = FormUtility.GetLocation(this, _TwoFactorAuthenSetting.Bounds);
+            _TwoFactorAuthenSetting.Location = CommonUtility.GetCenterLocation(this, _TwoFactorAuthenSetting.Bounds);
             MakeValidFormLocation(_TwoFactorAuthenSetting);
-            _TwoFactorAuthenSetting.ShowDialog(FormUtility.GetMainForm(this));
+            _TwoFactorAuthenSetting.ShowDialog(CommonUtility.GetTopMostForm(this));
             _TwoFactorAuthenSetting.Dispose();
             // The QR-code step is offered only when the setting dialog closes with OK. Its QRCode
             // and SecretKey values feed the next dialog.
@@ -716,9 +710,9 @@ namespace Penguin.Forms
                 _TwoFactorQRCodeAuthen.FontSize(Workspace.FontSize);
                 _TwoFactorQRCodeAuthen.ShowInTaskbar = false;
                 _TwoFactorQRCodeAuthen.StartPosition = FormStartPosition.Manual;
-                _TwoFactorQRCodeAuthen.Location = FormUtility.GetLocation(this, _TwoFactorQRCodeAuthen.Bounds);
+                _TwoFactorQRCodeAuthen.Location = CommonUtility.GetCenterLocation(this, _TwoFactorQRCodeAuthen.Bounds);
                 MakeValidFormLocation(_TwoFactorQRCodeAuthen);
-                _TwoFactorQRCodeAuthen.ShowDialog(FormUtility.GetMainForm(this));
+                _TwoFactorQRCodeAuthen.ShowDialog(CommonUtility.GetTopMostForm(this));
                 _TwoFactorQRCodeAuthen.Dispose();
                 if (_TwoFactorQRCodeAuthen.DialogResult == DialogResult.Cancel)
                 {

@@ -3,6 +3,9 @@ namespace Penguin.Forms
 	using AppCode;
 	using AppCode.Interface;
 	using Penguin.Languages;
+	using HRSFX032008 = Penguin.Dialogs.HRSFX032008;
+	using HRSFX012000 = Penguin.Dialogs.HRSFX012000;
+	using HRSFX014000 = Penguin.Dialogs.HRSFX014000;
 	using Dialogs;
 	using System;
 	using System.Collections.Generic;
@@ -11,9 +14,8 @@ namespace Penguin.Forms
 	using System.Drawing;
 	using System.Resources;
 	using System.Windows.Forms;
-	using AutoUpdaterDotNET;
-	using WMPLib;
 	using Penguin.AppCode.Data;
+	using Data = Penguin.AppCode.Data;
 	using Penguin.Core;
 
 
@@ -34,20 +36,20 @@ namespace Penguin.Forms
 
 			HTTP.__n02b12c6625d8eb937a299901 respone = client.__n5af0acca57065538ce20fc86(request.ToJson(true), _url);
 
-			// One status value is passed to ic.bll with the whole response. Another is ignored,
+			// One status value is passed to CommonUtility.ShowResponseError with the whole response. Another is ignored,
 			// and any other status shows the response message in a box.
 			if (respone.__n9c9f2ae96c0bbc0f4f78bd46 == js.bta(108064))
 			{
 				this.BeginInvoke(new MethodInvoker(() =>
 				{
-					ic.bll(_culInfo, respone, this);
+					CommonUtility.ShowResponseError(_culInfo, respone, this);
 				}));
 			}
 			else if (respone.__n9c9f2ae96c0bbc0f4f78bd46 != js.bta(107781))
 			{
 				this.BeginInvoke(new MethodInvoker(() =>
 				{
-					ic.bmp(rm.GetString(js.bta(45508), _culInfo),
+					CommonUtility.ShowMessage(rm.GetString(js.bta(45508), _culInfo),
 						null,
 						respone.__nbc07fdc0d074166add6118ab,
 						this);
@@ -79,9 +81,9 @@ namespace Penguin.Forms
 			// StartPosition must be Manual for the explicit Location to take effect; the
 			// CenterParent set above is overridden here.
 			form.StartPosition = FormStartPosition.Manual;
-			form.Location = ic.blp(this, form.Bounds);
+			form.Location = CommonUtility.GetCenterLocation(this, form.Bounds);
 			MakeValidFormLocation(form);
-			form.ShowDialog(ic.blg(this));
+			form.ShowDialog(CommonUtility.GetTopMostForm(this));
 			// A form shown with ShowDialog is not disposed when it closes, so it is disposed
 			// explicitly.
 			form.Dispose();
@@ -97,9 +99,9 @@ namespace Penguin.Forms
 			form.ShowInTaskbar = false;
 
 			form.StartPosition = FormStartPosition.Manual;
-			form.Location = ic.blp(this, form.Bounds);
+			form.Location = CommonUtility.GetCenterLocation(this, form.Bounds);
 			MakeValidFormLocation(form);
-			form.ShowDialog(ic.blg(this));
+			form.ShowDialog(CommonUtility.GetTopMostForm(this));
 			form.Dispose();
 		}
 
@@ -114,9 +116,9 @@ namespace Penguin.Forms
 			form.FontSize(Data.Workspace.FontSize);
 
 			form.StartPosition = FormStartPosition.Manual;
-			form.Location = ic.blp(this, form.Bounds);
+			form.Location = CommonUtility.GetCenterLocation(this, form.Bounds);
 			MakeValidFormLocation(form);
-			form.ShowDialog(ic.blg(this));
+			form.ShowDialog(CommonUtility.GetTopMostForm(this));
 			form.Dispose();
 		}
 		/// <summary>
@@ -148,7 +150,7 @@ namespace Penguin.Forms
 			catch (Exception exception)
 			{
 
-				ic.bkr(js.bta(121572) + exception, hy.axr().cbc);
+				CommonUtility.WriteLog(js.bta(121572) + exception, hy.axr().cbc);
 
 			}
 			
@@ -686,7 +688,7 @@ namespace Penguin.Forms
 		}
 		/// <summary>
 		/// Same as CreateChart, but the chart follows an unanchored parent: it is created
-		/// unattached, takes the parent's TopMost, and is placed by ic.blq.
+		/// unattached, takes the parent's TopMost, and is placed by CommonUtility.GetScreenCenterLocation.
 		/// </summary>
 		private HRSFX032000 CreateChartByRateScreen(string id, MDIForm parentForm = null)
 		{
@@ -775,7 +777,7 @@ namespace Penguin.Forms
 			if (parentForm != null && !parentForm.Attached)
 			{
 				// Placement next to the parent happens after ShowWd, once the chart has its size.
-				chart.Location = ic.blq(chart, parentForm);
+				chart.Location = CommonUtility.GetScreenCenterLocation(chart, parentForm);
 			}
 			else
 			{
@@ -891,7 +893,7 @@ namespace Penguin.Forms
 			// When the total limit is reached, a message is shown and false is returned.
 			if (_chartCountAll >= 64)
 			{
-				ic.bmp(string.Format(rmMsg.GetString(js.bta(122576), _culInfo), Environment.NewLine),
+				CommonUtility.ShowMessage(string.Format(rmMsg.GetString(js.bta(122576), _culInfo), Environment.NewLine),
 					rmTxt.GetString(js.bta(122567), _culInfo),
 						string.Format(rmMsg.GetString(js.bta(122545), _culInfo), Environment.NewLine),
 						this);
@@ -900,7 +902,7 @@ namespace Penguin.Forms
 			}
 			else if (_chartCountCurr >= 20)
 			{
-				ic.bmp(rmMsg.GetString(js.bta(122576), _culInfo),
+				CommonUtility.ShowMessage(rmMsg.GetString(js.bta(122576), _culInfo),
 					rmTxt.GetString(js.bta(122567), _culInfo), string.Format(rmMsg.GetString(js.bta(122540), _culInfo), Environment.NewLine),
 					this);
 			}
@@ -919,7 +921,7 @@ namespace Penguin.Forms
 				frm.TextCheckBox = rmMsg.GetString(js.bta(122176), _culInfo);
 
 				frm.StartPosition = FormStartPosition.CenterScreen;
-				frm.ShowDialog(ic.blg(this));
+				frm.ShowDialog(CommonUtility.GetTopMostForm(this));
 				frm.Dispose();
 
 				// Cancelling the 8-chart warning blocks creation. Confirming with the box checked
@@ -961,9 +963,9 @@ namespace Penguin.Forms
 			frm.FontSize(Data.Workspace.FontSize);
 
 			frm.StartPosition = FormStartPosition.Manual;
-			frm.Location = ic.blp(this, frm.Bounds);
+			frm.Location = CommonUtility.GetCenterLocation(this, frm.Bounds);
 			MakeValidFormLocation(frm);
-			frm.ShowDialog(ic.blg(this));
+			frm.ShowDialog(CommonUtility.GetTopMostForm(this));
 			frm.Dispose();
 
 			return false;

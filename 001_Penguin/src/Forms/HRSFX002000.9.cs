@@ -1,14 +1,9 @@
-using AutoUpdaterDotNET;
 using Penguin.AppCode;
 using Penguin.AppCode.Data;
-using Penguin.AppCode.Data.HRSFX02000;
 using Penguin.AppCode.Data.Setting;
-using Penguin.AppCode.Data.UserTemplate;
-using Penguin.AppCode.Data.UserTemplate.Setting;
 using Penguin.AppCode.Extensions;
 using Penguin.Controls.HRSFX002000;
 using Penguin.Dialogs;
-using Penguin.ReNetWork;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -20,22 +15,6 @@ namespace Penguin.Forms
 {
     public partial class HRSFX002000 : MasterForm
     {
-        private MdiClient _mdiClient;
-
-        private ResourceManager rm;
-
-        private ResourceManager rmMsg;
-
-        private ResourceManager rmTxt;
-
-        private TitleBar titleBar1;
-
-        private MenuStrip mnuBar;
-
-        private Penguin.Controls.HRSFX002000.TabBar tabBar1;
-
-        private Penguin.Controls.HRSFX002000.Toolbar toolbar1;
-
         private void CreateSubFormMenuWindowManagement(ToolStripMenuItem menuItemManagement)
         {
             ToolStripMenuItem toolStripMenuItem = new ToolStripMenuItem();

@@ -7,7 +7,6 @@ using System.Drawing;
 using System.Data;
 using System.Globalization;
 using System.Windows.Forms;
-using Penguin.Base;
 using System.Drawing.Drawing2D;
 using Microsoft.Win32;
 using System.Reflection;
@@ -19,11 +18,9 @@ using Penguin.Dialogs;
 using Penguin.Core;
 using Penguin.Core.Util;
 using System.Configuration.Install;
-using Penguin.Core.Constant;
 using Penguin.Core.Security;
 using Penguin.AppCode;
 using Penguin.AppCode.Data;
-using Penguin.Data.Enum;
 using Penguin.Controls;
 
 namespace Penguin.Forms
@@ -58,7 +55,6 @@ namespace Penguin.Forms
             }
         }
 
-        public delegate void ReadOnlyEventHandler(bool _readOnly);
         public static event ReadOnlyEventHandler ReadOnlyEvent;
 
         #endregion

@@ -10,8 +10,6 @@ using Penguin.AppCode.Chart;
 using Penguin.AppCode.Data.Setting;
 using Penguin.Controls.CustomControl;
 using Penguin.Controls;
-using Penguin.Data.Enumeration;
-using Penguin.Data.Setting;
 using Penguin.Dialogs;
 using Penguin.Languages;
 using Penguin.Data;

@@ -7,16 +7,10 @@ using System.Windows.Forms;
 using Penguin.AppCode;
 using Penguin.AppCode.Chart;
 using Penguin.AppCode.Data.Collection;
-using Penguin.AppCode.Data.DBAccess;
-using Penguin.AppCode.Data.Workspace;
+using static Penguin.AppCode.Data.Workspace;
 using Penguin.Controls;
-using Penguin.Data.Collection;
-using Penguin.Data.DBAccess;
 using Penguin.Dialogs;
 using Penguin.Languages;
-using Penguin.Data.Enumeration;
-using Penguin.Data.Setting;
-using Penguin.Resources;
 
 namespace Penguin.Forms
 {

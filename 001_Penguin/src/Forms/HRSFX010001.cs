@@ -2,22 +2,16 @@ using Penguin.Dialogs;
 using Penguin.Controls;
 using Penguin.Controls.Components;
 using Penguin.AppCode;
-using Penguin.Wcf;
 using System;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Penguin.Models;
 using System.Text;
 using System.Text.RegularExpressions;
-using Penguin.AppManagers;
 using System.Security.Cryptography;
-using ActiveFXWin2.Utility;
-using Penguin.Exceptions;
 
 using Penguin.Languages;
-using Penguin.ContractInfos;
 
 namespace Penguin.Forms
 {

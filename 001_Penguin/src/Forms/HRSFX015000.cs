@@ -362,7 +362,7 @@ namespace Penguin.Forms
                 }
                 else if (!string.IsNullOrEmpty(response.status))
                 {
-                    Ic.ShowMessage(new ResourceManager(typeof(CMMSGLanguage)).GetString("MessageId50736", _culInfo), rmTxt.GetString("ID_FORMINOT", _culInfo), response.message, null);
+                    CommonUtility.ShowMessage(new ResourceManager(typeof(CMMSGLanguage)).GetString("MessageId50736", _culInfo), rmTxt.GetString("ID_FORMINOT", _culInfo), response.message, null);
                 }
                 DialogResult = DialogResult.Cancel;
             }
@@ -779,7 +779,7 @@ namespace Penguin.Forms
             // with OK.
             if (response.status == CMMSGLanguage.MessageId61970)
             {
-                Ic.ShowMessage(rmItem.GetString("MessageId65121", _culInfo), rmTxt.GetString("ID_FORMCHANGE", _culInfo), rmItem.GetString("WARNING_MessageId62063", _culInfo), this);
+                CommonUtility.ShowMessage(rmItem.GetString("MessageId65121", _culInfo), rmTxt.GetString("ID_FORMCHANGE", _culInfo), rmItem.GetString("WARNING_MessageId62063", _culInfo), this);
             }
             else
             {
@@ -793,7 +793,7 @@ namespace Penguin.Forms
                 }
                 else if (!string.IsNullOrEmpty(response.status))
                 {
-                    Ic.ShowMessage(rmItem.GetString("MessageId65121", _culInfo), rmTxt.GetString("ID_FORMCHANGE", _culInfo), response.message, this);
+                    CommonUtility.ShowMessage(rmItem.GetString("MessageId65121", _culInfo), rmTxt.GetString("ID_FORMCHANGE", _culInfo), response.message, this);
                     Opacity = 100;
                     return;
                 }
@@ -810,9 +810,9 @@ namespace Penguin.Forms
             // 2 marks the address being added as the mobile one, matching _selected 2 elsewhere.
             frm.NumberEmail = 2;
             frm.ShowInTaskbar = false;
-            frm.Location = Ic.GetNewLocationFormForm(this, frm.Bounds);
+            frm.Location = CommonUtility.GetCenterLocation(this, frm.Bounds);
             HRSFX002000.MakeValidFormLocation(frm);
-            frm.ShowDialog(Ic.GetOwner(this));
+            frm.ShowDialog(CommonUtility.GetTopMostForm(this));
             if (frm.DialogResult == DialogResult.OK)
             {
                 // A newly added mobile address starts with every mobile flag set to SendAll,

@@ -440,13 +440,13 @@ namespace Penguin.Forms
         }
 
         /// <summary>
-        /// The colour comes from Extension.GetColor using the counter before it steps, and the
+        /// The colour comes from CommonUtility.GetGradientColor using the counter before it steps, and the
         /// stepped counter is returned to be stored. A counter of 6 is painted with the colour for
         /// 6 and saved as 5.
         /// </summary>
         private int ArrowColor(int arrow, Color backgroundColor, out Color color)
         {
-            color = Extension.GetColor(arrow,
+            color = CommonUtility.GetGradientColor(arrow,
                     backgroundColor,
                     _colorBgDown,
                     _colorBgUp);
@@ -1886,8 +1886,8 @@ namespace Penguin.Forms
             _hrsfx020001.ShowInTaskbar = false;
             // Manual placement with the computed location replaces the CenterScreen setting above.
             _hrsfx020001.StartPosition = FormStartPosition.Manual;
-            _hrsfx020001.Location = Extension.CalculateShowLocation(this, _hrsfx020001.Bounds);
-            _hrsfx020001.ShowDialog(Extension.TheMainWindow(this));
+            _hrsfx020001.Location = CommonUtility.GetCenterLocation(this, _hrsfx020001.Bounds);
+            _hrsfx020001.ShowDialog(CommonUtility.GetTopMostForm(this));
             // Cancel leaves the panel unchanged.
             if (_hrsfx020001.DialogResult != DialogResult.OK)
             {
@@ -2145,8 +2145,8 @@ namespace Penguin.Forms
             warningMsg.TextButtonOK = resourceManager.GetString("strBtn_Continue", _culInfo);
             warningMsg.TextButtonCancel = resourceManager.GetString("strBtn_Cancel", _culInfo);
             warningMsg.StartPosition = FormStartPosition.Manual;
-            warningMsg.Location = Extension.CalculateShowLocation(this, warningMsg.Bounds);
-            warningMsg.ShowDialog(Extension.TheMainWindow(this));
+            warningMsg.Location = CommonUtility.GetCenterLocation(this, warningMsg.Bounds);
+            warningMsg.ShowDialog(CommonUtility.GetTopMostForm(this));
 
             if (warningMsg.DialogResult == DialogResult.OK)
             {
@@ -2211,8 +2211,8 @@ namespace Penguin.Forms
             warningMsg.TextButtonOK = resourceManager.GetString("strBtn_ChangeSetting", _culInfo);
             warningMsg.TextButtonCancel = resourceManager.GetString("strBtn_Cancel_OrderSetting", _culInfo);
             warningMsg.StartPosition = FormStartPosition.Manual;
-            warningMsg.Location = Extension.CalculateShowLocation(this, warningMsg.Bounds);
-            warningMsg.ShowDialog(Extension.TheMainWindow(this));
+            warningMsg.Location = CommonUtility.GetCenterLocation(this, warningMsg.Bounds);
+            warningMsg.ShowDialog(CommonUtility.GetTopMostForm(this));
 
             if (warningMsg.DialogResult == DialogResult.OK)
             {
@@ -2278,8 +2278,8 @@ namespace Penguin.Forms
             warningMsg.TextButtonOK = resourceManager.GetString("strBtn_ChangeSetting_OrderSetting", _culInfo);
             warningMsg.TextButtonCancel = resourceManager.GetString("strBtn_Cancel_OrderSetting", _culInfo);
             warningMsg.StartPosition = FormStartPosition.Manual;
-            warningMsg.Location = Extension.CalculateShowLocation(this, warningMsg.Bounds);
-            warningMsg.ShowDialog(Extension.TheMainWindow(this));
+            warningMsg.Location = CommonUtility.GetCenterLocation(this, warningMsg.Bounds);
+            warningMsg.ShowDialog(CommonUtility.GetTopMostForm(this));
 
             if (warningMsg.DialogResult == DialogResult.OK)
             {
@@ -2344,8 +2344,8 @@ namespace Penguin.Forms
             warningMsg.TextButtonOK = resourceManager.GetString("strBtn_ChangeSetting_OrderSetting", _culInfo);
             warningMsg.TextButtonCancel = resourceManager.GetString("strBtn_Cancel_OrderSetting", _culInfo);
             warningMsg.StartPosition = FormStartPosition.Manual;
-            warningMsg.Location = Extension.CalculateShowLocation(this, warningMsg.Bounds);
-            warningMsg.ShowDialog(Extension.TheMainWindow(this));
+            warningMsg.Location = CommonUtility.GetCenterLocation(this, warningMsg.Bounds);
+            warningMsg.ShowDialog(CommonUtility.GetTopMostForm(this));
 
             if (warningMsg.DialogResult == DialogResult.OK)
             {
@@ -2410,8 +2410,8 @@ namespace Penguin.Forms
             warningMsg.TextButtonOK = resourceManager.GetString("strBtn_ChangeSetting_OrderSetting", _culInfo);
             warningMsg.TextButtonCancel = resourceManager.GetString("strBtn_Cancel_OrderSetting", _culInfo);
             warningMsg.StartPosition = FormStartPosition.Manual;
-            warningMsg.Location = Extension.CalculateShowLocation(this, warningMsg.Bounds);
-            warningMsg.ShowDialog(Extension.TheMainWindow(this));
+            warningMsg.Location = CommonUtility.GetCenterLocation(this, warningMsg.Bounds);
+            warningMsg.ShowDialog(CommonUtility.GetTopMostForm(this));
 
             if (warningMsg.DialogResult == DialogResult.OK)
             {
@@ -2477,8 +2477,8 @@ namespace Penguin.Forms
             warningMsg.TextButtonOK = resourceManager.GetString("strBtn_ChangeSetting_OrderSetting", _culInfo);
             warningMsg.TextButtonCancel = resourceManager.GetString("strBtn_Cancel_OrderSetting", _culInfo);
             warningMsg.StartPosition = FormStartPosition.Manual;
-            warningMsg.Location = Extension.CalculateShowLocation(this, warningMsg.Bounds);
-            warningMsg.ShowDialog(Extension.TheMainWindow(this));
+            warningMsg.Location = CommonUtility.GetCenterLocation(this, warningMsg.Bounds);
+            warningMsg.ShowDialog(CommonUtility.GetTopMostForm(this));
 
             if (warningMsg.DialogResult == DialogResult.OK)
             {
@@ -2534,9 +2534,9 @@ namespace Penguin.Forms
             commentSetting.DisableCommentTab();
             commentSetting.DisableButtonShowOnChart();
             commentSetting.StartPosition = FormStartPosition.Manual;
-            commentSetting.Location = Extension.CalculateShowLocation(this, commentSetting.Bounds);
+            commentSetting.Location = CommonUtility.GetCenterLocation(this, commentSetting.Bounds);
             HRSFX002000.MakeValidFormLocation(commentSetting);
-            commentSetting.ShowDialog(Extension.TheMainWindow(this));
+            commentSetting.ShowDialog(CommonUtility.GetTopMostForm(this));
             commentSetting.Dispose();
         }
         #endregion

@@ -412,7 +412,7 @@ namespace Penguin.Forms
 			// is removed in OnClosed, and the timer is stopped in the FormClosed handler.
 			Raw.UpdateRate += Raw_UpdateRate;
 			_animationTimer = new Timer();
-			_animationTimer.Interval = AppCode.ThemeResources.Current().AnimationInterval;
+			_animationTimer.Interval = AppCode.ThemeManager.Current().AnimationInterval;
 			_animationTimer.Tick += AnimationAction_Tick;
 			_animationTimer.Start();
 			_dgv.AllowDrop = true;
@@ -616,7 +616,7 @@ namespace Penguin.Forms
 			// The report is shown only when ShowDealAcceptanceMsg is 1.
 			if (OperationSetting.Instance().ShowDealAcceptanceMsg == 1)
 			{
-				CommonHelper.ShowOrderReport(report, _culInfo, this);
+				CommonUtility.ShowOrderResult(report, _culInfo, this);
 			}
 		}
 
@@ -627,7 +627,7 @@ namespace Penguin.Forms
 				ResourceManager resourceManager = new ResourceManager(typeof(Languages.OrderMessages));
 				if (!IsDisposed)
 				{
-					CommonHelper.ShowMessage(resourceManager.GetString("msg_02_095", _culInfo), null, resourceManager.GetString("msg_02_003", _culInfo), this);
+					CommonUtility.ShowMessage(resourceManager.GetString("msg_02_095", _culInfo), null, resourceManager.GetString("msg_02_003", _culInfo), this);
 				}
 			}
 		}
@@ -687,7 +687,7 @@ namespace Penguin.Forms
 			// colour before it is read below.
 			if (ColorSetting.CurrentThemeSetting.LSTickColor.Name == "0")
 			{
-				ColorModel colorModel = ThemeController.LoadTheme(AppCode.Data.Workspace.Parent.Theme);
+				ColorModel colorModel = ia.bii(AppCode.Data.Workspace.Parent.Theme);
 				ColorSetting.CurrentThemeSetting.LSTickColor = colorModel.LSTickColor;
 			}
 			TextColor = ColorSetting.CurrentThemeSetting.LSCommonTextColor;
@@ -730,12 +730,12 @@ namespace Penguin.Forms
 		{
 			if (arrow > 0)
 			{
-				cell.BackgroundColor = CommonHelper.GetFadeColor(arrow, backgroundColor, ColorBgDown, ColorBgUp);
+				cell.BackgroundColor = CommonUtility.GetGradientColor(arrow, backgroundColor, ColorBgDown, ColorBgUp);
 				arrow--;
 			}
 			else if (arrow < 0)
 			{
-				cell.BackgroundColor = CommonHelper.GetFadeColor(arrow, backgroundColor, ColorBgDown, ColorBgUp);
+				cell.BackgroundColor = CommonUtility.GetGradientColor(arrow, backgroundColor, ColorBgDown, ColorBgUp);
 				arrow++;
 			}
 			else
@@ -943,9 +943,9 @@ namespace Penguin.Forms
 		private void SetupTheme()
 		{
 			mainRateListDGV.ApplyTheme(_theme);
-			BackColor = AppCode.ThemeResources.Current().BackgroundColor;
-			_DefaultCellColor = AppCode.ThemeResources.Current().DefaultCellColor;
-			_AlternateRowColor = AppCode.ThemeResources.Current().AlternateRowColor;
+			BackColor = AppCode.ThemeManager.Current().BackgroundColor;
+			_DefaultCellColor = AppCode.ThemeManager.Current().DefaultCellColor;
+			_AlternateRowColor = AppCode.ThemeManager.Current().AlternateRowColor;
 		}
 
 		private void InitDefaultGridViewLayout()
@@ -1358,7 +1358,7 @@ namespace Penguin.Forms
 				_dgv.Rows.Clear();
 			}
 			PopulateDataGridViewRow(CPDisplayCount, CPs);
-			UpdateRowsHeight(CommonHelper.GetRowHeight() + 10);
+			UpdateRowsHeight(CommonUtility.GetFontHeight() + 10);
 		}
 
 		/// <summary>
@@ -1892,11 +1892,11 @@ namespace Penguin.Forms
 					// ratio leaves the cell empty.
 					if (!string.IsNullOrEmpty(priceAndQuotation.ChangeRatio) && double.Parse(priceAndQuotation.ChangeRatio) >= 0.0)
 					{
-						text3 = "+" + CommonHelper.FormatChange(priceAndQuotation.ChangeRatio, symbolText);
+						text3 = "+" + CommonUtility.FormatTextBySymbol(priceAndQuotation.ChangeRatio, symbolText);
 					}
 					else if (!string.IsNullOrEmpty(priceAndQuotation.ChangeRatio) && double.Parse(priceAndQuotation.ChangeRatio) < 0.0)
 					{
-						text3 = CommonHelper.FormatChange(priceAndQuotation.ChangeRatio, symbolText);
+						text3 = CommonUtility.FormatTextBySymbol(priceAndQuotation.ChangeRatio, symbolText);
 					}
 					string previousClosePrice = priceAndQuotation.PreviousClosePrice;
 					string text4 = CommonHelper.FormatTime(priceAndQuotation.CalcTime, false, "false");
@@ -2097,7 +2097,7 @@ namespace Penguin.Forms
 			{
 				if (cURRENCYPAIR.TrailPip.Equals(string.Empty))
 				{
-					CommonHelper.ShowMessage(_rm.GetString("CMERR06", _culInfo), "CMERR06", string.Format(_rm.GetString("DGV_CMERR06", _culInfo), Environment.NewLine), this);
+					CommonUtility.ShowMessage(_rm.GetString("CMERR06", _culInfo), "CMERR06", string.Format(_rm.GetString("DGV_CMERR06", _culInfo), Environment.NewLine), this);
 					return null;
 				}
 			}
@@ -2362,11 +2362,11 @@ namespace Penguin.Forms
 						double num4 = double.Parse(changeRatio);
 						if (num4 >= 0.0)
 						{
-							dGVCellMouseEffect3.Value = "+" + CommonHelper.FormatChange(changeRatio, row.Cells["Ratelist_0"].Value.ToString());
+							dGVCellMouseEffect3.Value = "+" + CommonUtility.FormatTextBySymbol(changeRatio, row.Cells["Ratelist_0"].Value.ToString());
 						}
 						else
 						{
-							dGVCellMouseEffect3.Value = CommonHelper.FormatChange(changeRatio, row.Cells["Ratelist_0"].Value.ToString());
+							dGVCellMouseEffect3.Value = CommonUtility.FormatTextBySymbol(changeRatio, row.Cells["Ratelist_0"].Value.ToString());
 						}
 						if (oldVal8 < num4)
 						{
@@ -2486,47 +2486,47 @@ namespace Penguin.Forms
 			{
 			case 0:
 			{
-				UpdateFont(AppCode.ThemeResources.Current().FontSmallest);
-				_dgv.Columns["Ratelist_1"].DefaultCellStyle.Font = new Font(AppCode.ThemeResources.Current().FontSmallest, FontStyle.Bold);
-				_dgv.Columns["Ratelist_2"].DefaultCellStyle.Font = new Font(AppCode.ThemeResources.Current().FontSmallest, FontStyle.Bold);
+				UpdateFont(AppCode.ThemeManager.Current().FontSmallest);
+				_dgv.Columns["Ratelist_1"].DefaultCellStyle.Font = new Font(AppCode.ThemeManager.Current().FontSmallest, FontStyle.Bold);
+				_dgv.Columns["Ratelist_2"].DefaultCellStyle.Font = new Font(AppCode.ThemeManager.Current().FontSmallest, FontStyle.Bold);
 				fRatio = 0.84f;
 				break;
 			}
 			case 1:
 			{
-				UpdateFont(AppCode.ThemeResources.Current().FontSmall);
-				_dgv.Columns["Ratelist_1"].DefaultCellStyle.Font = new Font(AppCode.ThemeResources.Current().FontSmall, FontStyle.Bold);
-				_dgv.Columns["Ratelist_2"].DefaultCellStyle.Font = new Font(AppCode.ThemeResources.Current().FontSmall, FontStyle.Bold);
+				UpdateFont(AppCode.ThemeManager.Current().FontSmall);
+				_dgv.Columns["Ratelist_1"].DefaultCellStyle.Font = new Font(AppCode.ThemeManager.Current().FontSmall, FontStyle.Bold);
+				_dgv.Columns["Ratelist_2"].DefaultCellStyle.Font = new Font(AppCode.ThemeManager.Current().FontSmall, FontStyle.Bold);
 				fRatio = 1f;
 				break;
 			}
 			case 2:
 			{
-				UpdateFont(AppCode.ThemeResources.Current().FontMedium);
-				_dgv.Columns["Ratelist_1"].DefaultCellStyle.Font = new Font(AppCode.ThemeResources.Current().FontMedium, FontStyle.Bold);
-				_dgv.Columns["Ratelist_2"].DefaultCellStyle.Font = new Font(AppCode.ThemeResources.Current().FontMedium, FontStyle.Bold);
+				UpdateFont(AppCode.ThemeManager.Current().FontMedium);
+				_dgv.Columns["Ratelist_1"].DefaultCellStyle.Font = new Font(AppCode.ThemeManager.Current().FontMedium, FontStyle.Bold);
+				_dgv.Columns["Ratelist_2"].DefaultCellStyle.Font = new Font(AppCode.ThemeManager.Current().FontMedium, FontStyle.Bold);
 				fRatio = 1.2f;
 				break;
 			}
 			case 3:
 			{
-				UpdateFont(AppCode.ThemeResources.Current().FontLarge);
-				_dgv.Columns["Ratelist_1"].DefaultCellStyle.Font = new Font(AppCode.ThemeResources.Current().FontLarge, FontStyle.Bold);
-				_dgv.Columns["Ratelist_2"].DefaultCellStyle.Font = new Font(AppCode.ThemeResources.Current().FontLarge, FontStyle.Bold);
+				UpdateFont(AppCode.ThemeManager.Current().FontLarge);
+				_dgv.Columns["Ratelist_1"].DefaultCellStyle.Font = new Font(AppCode.ThemeManager.Current().FontLarge, FontStyle.Bold);
+				_dgv.Columns["Ratelist_2"].DefaultCellStyle.Font = new Font(AppCode.ThemeManager.Current().FontLarge, FontStyle.Bold);
 				fRatio = 1.42f;
 				break;
 			}
 			case 4:
 			{
-				UpdateFont(AppCode.ThemeResources.Current().FontLargest);
-				_dgv.Columns["Ratelist_1"].DefaultCellStyle.Font = new Font(AppCode.ThemeResources.Current().FontLargest, FontStyle.Bold);
-				_dgv.Columns["Ratelist_2"].DefaultCellStyle.Font = new Font(AppCode.ThemeResources.Current().FontLargest, FontStyle.Bold);
+				UpdateFont(AppCode.ThemeManager.Current().FontLargest);
+				_dgv.Columns["Ratelist_1"].DefaultCellStyle.Font = new Font(AppCode.ThemeManager.Current().FontLargest, FontStyle.Bold);
+				_dgv.Columns["Ratelist_2"].DefaultCellStyle.Font = new Font(AppCode.ThemeManager.Current().FontLargest, FontStyle.Bold);
 				fRatio = 1.84f;
 				break;
 			}
 			}
 			// Header and row heights are absolute, GetRowHeight() + 10, not scaled by fRatio.
-			int num2 = (_dgv.ColumnHeadersHeight = CommonHelper.GetRowHeight() + 10);
+			int num2 = (_dgv.ColumnHeadersHeight = CommonUtility.GetFontHeight() + 10);
 			UpdateRowsHeight(num2);
 			try
 			{
@@ -2897,8 +2897,8 @@ namespace Penguin.Forms
 			_hrsfx020001.StartPosition = FormStartPosition.CenterScreen;
 			_hrsfx020001.ShowInTaskbar = false;
 			_hrsfx020001.StartPosition = FormStartPosition.Manual;
-			_hrsfx020001.Location = CommonHelper.GetDialogLocation(this, _hrsfx020001.Bounds);
-			if (_hrsfx020001.ShowDialog(CommonHelper.GetDialogOwner(this)) == DialogResult.OK)
+			_hrsfx020001.Location = CommonUtility.GetCenterLocation(this, _hrsfx020001.Bounds);
+			if (_hrsfx020001.ShowDialog(CommonUtility.GetTopMostForm(this)) == DialogResult.OK)
 			{
 				int displayCnt = _hrsfx020001.CurrencyPairDisplayCnt();
 				List<CURRENCYPAIR> sender2 = _hrsfx020001.AllCurrencyPair();
@@ -2975,8 +2975,8 @@ namespace Penguin.Forms
 				hRSFX031003.TextButtonOK = _rm.GetString("fx031003_003", _culInfo);
 				hRSFX031003.TextButtonCancel = _rm.GetString("fx031003_004", _culInfo);
 				hRSFX031003.StartPosition = FormStartPosition.Manual;
-				hRSFX031003.Location = CommonHelper.GetDialogLocation(this, hRSFX031003.Bounds);
-				if (hRSFX031003.ShowDialog(CommonHelper.GetDialogOwner(this)) == DialogResult.OK)
+				hRSFX031003.Location = CommonUtility.GetCenterLocation(this, hRSFX031003.Bounds);
+				if (hRSFX031003.ShowDialog(CommonUtility.GetTopMostForm(this)) == DialogResult.OK)
 				{
 					controlCheckedOrderMethod(quickOrder: false, normal: false, streaming: false, oneClick: true, oneClick_IfLmit: false, oneClick_IfStop: false, oneClick_IfTrail: false, oneClick_OcoStop: false, oneClick_OcoTrail: false);
 					OrderMethodRateSetting.Instance().RateListOrderMethod = 6;
@@ -3013,8 +3013,8 @@ namespace Penguin.Forms
 				hRSFX031003.TextButtonOK = _rm.GetString("fx031003_010", _culInfo);
 				hRSFX031003.TextButtonCancel = _rm.GetString("fx031003_011", _culInfo);
 				hRSFX031003.StartPosition = FormStartPosition.Manual;
-				hRSFX031003.Location = CommonHelper.GetDialogLocation(this, hRSFX031003.Bounds);
-				if (hRSFX031003.ShowDialog(CommonHelper.GetDialogOwner(this)) == DialogResult.OK)
+				hRSFX031003.Location = CommonUtility.GetCenterLocation(this, hRSFX031003.Bounds);
+				if (hRSFX031003.ShowDialog(CommonUtility.GetTopMostForm(this)) == DialogResult.OK)
 				{
 					controlCheckedOrderMethod(quickOrder: false, normal: false, streaming: false, oneClick: false, oneClick_IfLmit: false, oneClick_IfStop: false, oneClick_IfTrail: false, oneClick_OcoStop: false, oneClick_OcoTrail: true);
 					// Limit and trail flags together are read back at start-up as OCO trail.
@@ -3052,8 +3052,8 @@ namespace Penguin.Forms
 				hRSFX031003.TextButtonOK = _rm.GetString("fx031003_008", _culInfo);
 				hRSFX031003.TextButtonCancel = _rm.GetString("fx031003_013", _culInfo);
 				hRSFX031003.StartPosition = FormStartPosition.Manual;
-				hRSFX031003.Location = CommonHelper.GetDialogLocation(this, hRSFX031003.Bounds);
-				if (hRSFX031003.ShowDialog(CommonHelper.GetDialogOwner(this)) == DialogResult.OK)
+				hRSFX031003.Location = CommonUtility.GetCenterLocation(this, hRSFX031003.Bounds);
+				if (hRSFX031003.ShowDialog(CommonUtility.GetTopMostForm(this)) == DialogResult.OK)
 				{
 					controlCheckedOrderMethod(quickOrder: false, normal: false, streaming: false, oneClick: false, oneClick_IfLmit: false, oneClick_IfStop: false, oneClick_IfTrail: false, oneClick_OcoStop: true, oneClick_OcoTrail: false);
 					// Limit and stop flags together are read back at start-up as OCO stop.
@@ -3091,8 +3091,8 @@ namespace Penguin.Forms
 				hRSFX031003.TextButtonOK = _rm.GetString("fx031003_014", _culInfo);
 				hRSFX031003.TextButtonCancel = _rm.GetString("fx031003_015", _culInfo);
 				hRSFX031003.StartPosition = FormStartPosition.Manual;
-				hRSFX031003.Location = CommonHelper.GetDialogLocation(this, hRSFX031003.Bounds);
-				if (hRSFX031003.ShowDialog(CommonHelper.GetDialogOwner(this)) == DialogResult.OK)
+				hRSFX031003.Location = CommonUtility.GetCenterLocation(this, hRSFX031003.Bounds);
+				if (hRSFX031003.ShowDialog(CommonUtility.GetTopMostForm(this)) == DialogResult.OK)
 				{
 					controlCheckedOrderMethod(quickOrder: false, normal: false, streaming: false, oneClick: false, oneClick_IfLmit: false, oneClick_IfStop: false, oneClick_IfTrail: true, oneClick_OcoStop: false, oneClick_OcoTrail: false);
 					OrderMethodRateSetting.Instance().RateListOrderMethod = 6;
@@ -3129,8 +3129,8 @@ namespace Penguin.Forms
 				hRSFX031003.TextButtonOK = _rm.GetString("fx031003_012", _culInfo);
 				hRSFX031003.TextButtonCancel = _rm.GetString("fx031003_017", _culInfo);
 				hRSFX031003.StartPosition = FormStartPosition.Manual;
-				hRSFX031003.Location = CommonHelper.GetDialogLocation(this, hRSFX031003.Bounds);
-				if (hRSFX031003.ShowDialog(CommonHelper.GetDialogOwner(this)) == DialogResult.OK)
+				hRSFX031003.Location = CommonUtility.GetCenterLocation(this, hRSFX031003.Bounds);
+				if (hRSFX031003.ShowDialog(CommonUtility.GetTopMostForm(this)) == DialogResult.OK)
 				{
 					controlCheckedOrderMethod(quickOrder: false, normal: false, streaming: false, oneClick: false, oneClick_IfLmit: false, oneClick_IfStop: true, oneClick_IfTrail: false, oneClick_OcoStop: false, oneClick_OcoTrail: false);
 					OrderMethodRateSetting.Instance().RateListOrderMethod = 6;
@@ -3167,8 +3167,8 @@ namespace Penguin.Forms
 				hRSFX031003.TextButtonOK = _rm.GetString("fx031003_016", _culInfo);
 				hRSFX031003.TextButtonCancel = _rm.GetString("fx031003_019", _culInfo);
 				hRSFX031003.StartPosition = FormStartPosition.Manual;
-				hRSFX031003.Location = CommonHelper.GetDialogLocation(this, hRSFX031003.Bounds);
-				if (hRSFX031003.ShowDialog(CommonHelper.GetDialogOwner(this)) == DialogResult.OK)
+				hRSFX031003.Location = CommonUtility.GetCenterLocation(this, hRSFX031003.Bounds);
+				if (hRSFX031003.ShowDialog(CommonUtility.GetTopMostForm(this)) == DialogResult.OK)
 				{
 					controlCheckedOrderMethod(quickOrder: false, normal: false, streaming: false, oneClick: false, oneClick_IfLmit: true, oneClick_IfStop: false, oneClick_IfTrail: false, oneClick_OcoStop: false, oneClick_OcoTrail: false);
 					OrderMethodRateSetting.Instance().RateListOrderMethod = 6;
@@ -3270,9 +3270,9 @@ namespace Penguin.Forms
 			dialog.AlertSetObj = alertSetting;
 			dialog.Mode = HRSFX032006.MODES.Insert;
 			dialog.StartPosition = FormStartPosition.Manual;
-			dialog.Location = CommonHelper.GetDialogLocation(this, dialog.Bounds);
+			dialog.Location = CommonUtility.GetCenterLocation(this, dialog.Bounds);
 			HRSFX002000.MakeValidFormLocation(dialog);
-			dialog.ShowDialog(CommonHelper.GetDialogOwner(this));
+			dialog.ShowDialog(CommonUtility.GetTopMostForm(this));
 			dialog.Dispose();
 		}
 
@@ -3300,9 +3300,9 @@ namespace Penguin.Forms
 			hRSFX.DisableCommentTab();
 			hRSFX.DisableButtonShowOnChart();
 			hRSFX.StartPosition = FormStartPosition.Manual;
-			hRSFX.Location = CommonHelper.GetDialogLocation(this, hRSFX.Bounds);
+			hRSFX.Location = CommonUtility.GetCenterLocation(this, hRSFX.Bounds);
 			HRSFX002000.MakeValidFormLocation(hRSFX);
-			hRSFX.ShowDialog(CommonHelper.GetDialogOwner(this));
+			hRSFX.ShowDialog(CommonUtility.GetTopMostForm(this));
 			hRSFX.Dispose();
 		}
 
@@ -3362,8 +3362,8 @@ namespace Penguin.Forms
 					hRSFX.updateCols(_SimpleDisplayColCnt, _simpleColList, isChecked: false);
 				}
 				hRSFX.ShowInTaskbar = false;
-				hRSFX.Location = CommonHelper.GetDialogLocation(this, hRSFX.Bounds);
-				hRSFX.ShowDialog(CommonHelper.GetDialogOwner(this));
+				hRSFX.Location = CommonUtility.GetCenterLocation(this, hRSFX.Bounds);
+				hRSFX.ShowDialog(CommonUtility.GetTopMostForm(this));
 			}
 		}
 
@@ -3478,7 +3478,7 @@ namespace Penguin.Forms
 				}
 				if (flag)
 				{
-					CommonHelper.ShowMessage(_rm.GetString("CMERR05", _culInfo), "CMERR05", string.Format(_rm.GetString("DGV_CMERR05", _culInfo), Environment.NewLine), this);
+					CommonUtility.ShowMessage(_rm.GetString("CMERR05", _culInfo), "CMERR05", string.Format(_rm.GetString("DGV_CMERR05", _culInfo), Environment.NewLine), this);
 					if (text.Equals(string.Empty))
 					{
 						_dgv.Rows[e.RowIndex].Cells["Ratelist_3"].Value = string.Empty;
@@ -3561,13 +3561,13 @@ namespace Penguin.Forms
 			// key in both OrderMessages and CMTXT.
 			if (order._errorCode.Equals("RMERR01"))
 			{
-				CommonHelper.ShowRiskError(_culInfo, order._errMsg, this);
+				CommonUtility.ShowErrorDialog(_culInfo, order._errMsg, this);
 			}
 			else if (!string.IsNullOrEmpty(order._errorCode))
 			{
 				ResourceManager resourceManager = new ResourceManager(typeof(Languages.OrderMessages));
 				ResourceManager resourceManager2 = new ResourceManager(typeof(Languages.CMTXT));
-				CommonHelper.ShowMessage(resourceManager.GetString(order._errorCode, _culInfo), resourceManager2.GetString(order._errorCode, _culInfo), order._errMsg, this);
+				CommonUtility.ShowMessage(resourceManager.GetString(order._errorCode, _culInfo), resourceManager2.GetString(order._errorCode, _culInfo), order._errMsg, this);
 			}
 			order.resultNotifier.Finish();
 		}

@@ -8,7 +8,6 @@ using Penguin.AppCode;
 using Penguin.AppCode.Data;
 using Penguin.Controls;
 using Penguin.Controls.Components;
-using Penguin.Core.Shared;
 using Penguin.Data;
 using Penguin.Dialogs;
 
@@ -560,8 +559,8 @@ namespace Penguin.Forms
             {
                 ((HRSFX021001)HRSFX021001_Frm).updateCols(iDisplayColumn, strLst_collection, false);
             }
-            ((HRSFX021001)HRSFX021001_Frm).Location = ic.blp(this, ((HRSFX021001)HRSFX021001_Frm).Bounds);
-            ((HRSFX021001)HRSFX021001_Frm).ShowDialog(ic.blg(this));
+            ((HRSFX021001)HRSFX021001_Frm).Location = CommonUtility.GetCenterLocation(this, ((HRSFX021001)HRSFX021001_Frm).Bounds);
+            ((HRSFX021001)HRSFX021001_Frm).ShowDialog(CommonUtility.GetTopMostForm(this));
             ((HRSFX021001)HRSFX021001_Frm).Dispose();
         }
 
@@ -596,7 +595,7 @@ namespace Penguin.Forms
             }
             HRSFX062000_Frm.StartPosition = FormStartPosition.Manual;
             HRSFX062000_Frm.ShowInTaskbar = false;
-            HRSFX062000_Frm.Location = ic.blp(this, HRSFX062000_Frm.Bounds);
+            HRSFX062000_Frm.Location = CommonUtility.GetCenterLocation(this, HRSFX062000_Frm.Bounds);
             HRSFX062000.ShowInstance(HRSFX062000_Frm);
         }
         #endregion

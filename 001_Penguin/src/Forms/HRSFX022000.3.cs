@@ -4,7 +4,7 @@ using System;
 using System.Data;
 
 using Penguin.AppCode;
-using Penguin.AppCode.Common;
+using static Penguin.AppCode.Common;
 using Penguin.AppCode.Data.Collection;
 using Penguin.AppCode.Data.Setting;
 using Penguin.Data;
@@ -298,7 +298,7 @@ namespace Penguin.Forms
                         // the numeric value. For a stop-type condition the trigger price is shown
                         // instead of the order price. Commas are not stripped before float.Parse,
                         // so the raw TriggerPrice must contain none.
-                        tempRow["COL13"] = ConvUtil.Comma(ConvUtil.SpliteString(lstInsert[i].TriggerPrice, tempRow["COL6"].ToString()));//FTR020601
+                        tempRow["COL13"] = CommonUtility.FormatPrice(CommonUtility.FormatTextBySymbol(lstInsert[i].TriggerPrice, tempRow["COL6"].ToString()));//FTR020601
                         tempRow["COL13_1"] = float.Parse(lstInsert[i].TriggerPrice);//FTR020601
                     }
                     else
@@ -312,7 +312,7 @@ namespace Penguin.Forms
                 {
                     if (lstInsert[i].OrderPrice != null && lstInsert[i].OrderPrice != String.Empty)
                     {
-                        tempRow["COL13"] = ConvUtil.Comma(ConvUtil.SpliteString(lstInsert[i].OrderPrice, tempRow["COL6"].ToString()));//FTR020601
+                        tempRow["COL13"] = CommonUtility.FormatPrice(CommonUtility.FormatTextBySymbol(lstInsert[i].OrderPrice, tempRow["COL6"].ToString()));//FTR020601
                         // OrderPrice is parsed as is, so it must have no thousands separator.
                         tempRow["COL13_1"] = float.Parse(lstInsert[i].OrderPrice);
                     }
@@ -327,7 +327,7 @@ namespace Penguin.Forms
                 //Col14. 주문에 대한 Slippage정보...정정에 대한 가격정보 여기
                 if (lstInsert[i].AdjPrice != null && lstInsert[i].AdjPrice != String.Empty)
                 {
-                    tempRow["COL14"] = ConvUtil.Comma(ConvUtil.SpliteString(lstInsert[i].AdjPrice, tempRow["COL6"].ToString()));//FTR020601
+                    tempRow["COL14"] = CommonUtility.FormatPrice(CommonUtility.FormatTextBySymbol(lstInsert[i].AdjPrice, tempRow["COL6"].ToString()));//FTR020601
                     // Unlike the order price, commas are stripped here before parsing. For
                     // example, "1,234.5" becomes 1234.5.
                     tempRow["COL14_1"] = float.Parse(lstInsert[i].AdjPrice.Replace(",", ""));//FTR020601
@@ -369,7 +369,7 @@ namespace Penguin.Forms
                 {
                     // The display value goes through double but the numeric copy goes through int.
                     // Slippage must therefore be a whole number, or the next line throws.
-                    tempRow["COL18"] = ConvUtil.Comma(double.Parse(lstInsert[i].Slippage.Replace(",", "")).ToString());
+                    tempRow["COL18"] = CommonUtility.FormatPrice(double.Parse(lstInsert[i].Slippage.Replace(",", "")).ToString());
                     tempRow["COL18_1"] = int.Parse(lstInsert[i].Slippage.Replace(",", ""));
                 }
                 else
@@ -388,7 +388,7 @@ namespace Penguin.Forms
 
                 if (!string.IsNullOrEmpty(lstInsert[i].PipSpread))
                 {
-                    tempRow["COL21"] = ConvUtil.Comma(lstInsert[i].PipSpread);
+                    tempRow["COL21"] = CommonUtility.FormatPrice(lstInsert[i].PipSpread);
                     // PipSpread is parsed without stripping commas, so it must be plain digits. If
                     // it is empty, both columns are left unset.
                     tempRow["COL21_1"] = long.Parse(lstInsert[i].PipSpread);
@@ -400,7 +400,7 @@ namespace Penguin.Forms
                     // CloseSeq must be an integer string. The type text is derived from the same
                     // raw value.
                     tempRow["COL22"] = int.Parse(lstInsert[i].CloseSeq);
-                    tempRow["COL22_T"] = ConvUtil.CloseSequenceType(lstInsert[i].CloseSeq, rm);
+                    tempRow["COL22_T"] = CommonUtility.GetSettlementOrderText(lstInsert[i].CloseSeq, rm);
                 }
 
                 //Col23 - PL 정리 종류
@@ -414,9 +414,9 @@ namespace Penguin.Forms
                     // An activation price is formatted with the activation symbol's text when one
                     // is given. Otherwise it falls back to the order symbol's text in COL6.
                     if (!string.IsNullOrEmpty(lstInsert[i].ActivateSymbolCode))
-                        tempRow["ACT_COL26"] = ConvUtil.Comma(ConvUtil.SpliteString(lstInsert[i].ActivatePrice, tempRow["ACT_COL7"].ToString()));
+                        tempRow["ACT_COL26"] = CommonUtility.FormatPrice(CommonUtility.FormatTextBySymbol(lstInsert[i].ActivatePrice, tempRow["ACT_COL7"].ToString()));
                     else
-                        tempRow["ACT_COL26"] = ConvUtil.Comma(ConvUtil.SpliteString(lstInsert[i].ActivatePrice, tempRow["COL6"].ToString()));
+                        tempRow["ACT_COL26"] = CommonUtility.FormatPrice(CommonUtility.FormatTextBySymbol(lstInsert[i].ActivatePrice, tempRow["COL6"].ToString()));
                     tempRow["ACT_COL26_1"] = float.Parse(lstInsert[i].ActivatePrice.Replace(",", ""));
                 }
                 else
@@ -460,7 +460,7 @@ namespace Penguin.Forms
                 {
                     // As with slippage, AcceptSpread must be a whole number for the int parse
                     // below.
-                    tempRow["COL29"] = ConvUtil.Comma(double.Parse(lstInsert[i].AcceptSpread.Replace(",", "")).ToString());
+                    tempRow["COL29"] = CommonUtility.FormatPrice(double.Parse(lstInsert[i].AcceptSpread.Replace(",", "")).ToString());
                     tempRow["COL29_1"] = int.Parse(lstInsert[i].AcceptSpread.Replace(",", ""));
                 }
                 else

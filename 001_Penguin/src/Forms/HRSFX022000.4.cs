@@ -1,5 +1,5 @@
 using Penguin.AppCode;
-using Penguin.AppCode.Common;
+using static Penguin.AppCode.Common;
 using Penguin.AppCode.Data.Collection;
 using Penguin.AppCode.Data.Setting;
 using System.Configuration.Install;
@@ -349,7 +349,7 @@ namespace Penguin.Forms
 									// The price is formatted using the pair name already written
 									// to this row by the symbol lookup above. Moving the lookup
 									// below this point would format with the previous pair's name.
-									_dtTemp.Rows[si][Const_Penguin.dtTemp_Penguin_142_Index] = ic.bkw(ic.ble(lstUpdate[cnt].TriggerPrice, _dtTemp.Rows[si][Const_Penguin.dtTemp_SYMBOL_NAME_Index].ToString()));
+									_dtTemp.Rows[si][Const_Penguin.dtTemp_Penguin_142_Index] = CommonUtility.FormatLongValue(CommonUtility.FormatTextBySymbol(lstUpdate[cnt].TriggerPrice, _dtTemp.Rows[si][Const_Penguin.dtTemp_SYMBOL_NAME_Index].ToString()));
 									// The float sort value is parsed from the same text that was
 									// used for display.
 									_dtTemp.Rows[si][Const_Penguin.dtTemp_ORDER_PRICE_RATE_Index] = float.Parse(lstUpdate[cnt].TriggerPrice);
@@ -362,7 +362,7 @@ namespace Penguin.Forms
 							}
 							else if (lstUpdate[cnt].OrderPrice != null && lstUpdate[cnt].OrderPrice != string.Empty)
 							{
-								_dtTemp.Rows[si][Const_Penguin.dtTemp_Penguin_142_Index] = ic.bkw(ic.ble(lstUpdate[cnt].OrderPrice, _dtTemp.Rows[si][Const_Penguin.dtTemp_SYMBOL_NAME_Index].ToString()));
+								_dtTemp.Rows[si][Const_Penguin.dtTemp_Penguin_142_Index] = CommonUtility.FormatLongValue(CommonUtility.FormatTextBySymbol(lstUpdate[cnt].OrderPrice, _dtTemp.Rows[si][Const_Penguin.dtTemp_SYMBOL_NAME_Index].ToString()));
 								_dtTemp.Rows[si][Const_Penguin.dtTemp_ORDER_PRICE_RATE_Index] = float.Parse(lstUpdate[cnt].OrderPrice);
 							}
 							else
@@ -374,7 +374,7 @@ namespace Penguin.Forms
 							// rows sort together at zero.
 							if (lstUpdate[cnt].AdjPrice != null && lstUpdate[cnt].AdjPrice != string.Empty)
 							{
-								_dtTemp.Rows[si][Const_Penguin.dtTemp_Penguin_135_Index] = ic.bkw(ic.ble(lstUpdate[cnt].AdjPrice, _dtTemp.Rows[si][Const_Penguin.dtTemp_SYMBOL_NAME_Index].ToString()));
+								_dtTemp.Rows[si][Const_Penguin.dtTemp_Penguin_135_Index] = CommonUtility.FormatLongValue(CommonUtility.FormatTextBySymbol(lstUpdate[cnt].AdjPrice, _dtTemp.Rows[si][Const_Penguin.dtTemp_SYMBOL_NAME_Index].ToString()));
 								// The leading "+" is removed only for the numeric sort value. The
 								// display column is built from the raw text.
 								_dtTemp.Rows[si][Const_Penguin.dtTemp_Penguin_141_Index] = float.Parse(lstUpdate[cnt].AdjPrice.Replace("+", ""));
@@ -411,7 +411,7 @@ namespace Penguin.Forms
 								// The display text is parsed as a double and printed again, which
 								// normalises it, so "+05" becomes "5". The sort column needs
 								// integer text, such as "3", for int.Parse to succeed.
-								_dtTemp.Rows[si][Const_Penguin.dtTemp_Penguin_130_Index] = ic.bkw(double.Parse(lstUpdate[cnt].Slippage.Replace("+", "")).ToString());
+								_dtTemp.Rows[si][Const_Penguin.dtTemp_Penguin_130_Index] = CommonUtility.FormatLongValue(double.Parse(lstUpdate[cnt].Slippage.Replace("+", "")).ToString());
 								_dtTemp.Rows[si][Const_Penguin.dtTemp_Penguin_127_Index] = int.Parse(lstUpdate[cnt].Slippage.Replace("+", ""));
 							}
 							else
@@ -421,7 +421,7 @@ namespace Penguin.Forms
 							}
 							if (!string.IsNullOrEmpty(lstUpdate[cnt].AcceptSpread))
 							{
-								_dtTemp.Rows[si][Const_Penguin.dtTemp_Penguin_136_Index] = ic.bkw(double.Parse(lstUpdate[cnt].AcceptSpread.Replace("+", "")).ToString());
+								_dtTemp.Rows[si][Const_Penguin.dtTemp_Penguin_136_Index] = CommonUtility.FormatLongValue(double.Parse(lstUpdate[cnt].AcceptSpread.Replace("+", "")).ToString());
 								// The column here is addressed by the key that js.bta returns
 								// rather than by a Const_Penguin index. Both branches must use the
 								// same key.
@@ -440,7 +440,7 @@ namespace Penguin.Forms
 							_dtTemp.Rows[si][Const_Penguin.dtTemp_Penguin_155_Index] = lstUpdate[cnt].CorrectableFlag;
 							if (!string.IsNullOrEmpty(lstUpdate[cnt].PipSpread))
 							{
-								_dtTemp.Rows[si][Const_Penguin.dtTemp_Penguin_145_Index] = ic.bkw(lstUpdate[cnt].PipSpread);
+								_dtTemp.Rows[si][Const_Penguin.dtTemp_Penguin_145_Index] = CommonUtility.FormatLongValue(lstUpdate[cnt].PipSpread);
 								// An empty PipSpread leaves both spread columns with whatever they
 								// held before. They are not cleared.
 								_dtTemp.Rows[si][Const_Penguin.dtTemp_Penguin_144_Index] = long.Parse(lstUpdate[cnt].PipSpread);
@@ -453,11 +453,11 @@ namespace Penguin.Forms
 									// An activation price is formatted with the activation pair's
 									// name when an activation symbol is given. Otherwise the
 									// order's own pair name is used.
-									_dtTemp.Rows[si][Const_Penguin.dtTemp_ACTIVATE_PRICE_Index] = ic.bkw(ic.ble(lstUpdate[cnt].ActivatePrice, _dtTemp.Rows[si][Const_Penguin.dtTemp_ACTIVATE_SYMBOL_NAME_Index].ToString()));
+									_dtTemp.Rows[si][Const_Penguin.dtTemp_ACTIVATE_PRICE_Index] = CommonUtility.FormatLongValue(CommonUtility.FormatTextBySymbol(lstUpdate[cnt].ActivatePrice, _dtTemp.Rows[si][Const_Penguin.dtTemp_ACTIVATE_SYMBOL_NAME_Index].ToString()));
 								}
 								else
 								{
-									_dtTemp.Rows[si][Const_Penguin.dtTemp_ACTIVATE_PRICE_Index] = ic.bkw(ic.ble(lstUpdate[cnt].ActivatePrice, _dtTemp.Rows[si][Const_Penguin.dtTemp_SYMBOL_NAME_Index].ToString()));
+									_dtTemp.Rows[si][Const_Penguin.dtTemp_ACTIVATE_PRICE_Index] = CommonUtility.FormatLongValue(CommonUtility.FormatTextBySymbol(lstUpdate[cnt].ActivatePrice, _dtTemp.Rows[si][Const_Penguin.dtTemp_SYMBOL_NAME_Index].ToString()));
 								}
 								_dtTemp.Rows[si][Const_Penguin.dtTemp_Penguin_137_Index] = float.Parse(lstUpdate[cnt].ActivatePrice.Replace("+", ""));
 							}
@@ -531,7 +531,7 @@ namespace Penguin.Forms
 			gridviewCustom1.ApplyTheme(_theme);
 			// The font height is read after the theme is applied, so the sizes follow the themed
 			// font.
-			iFontHeight = ic.blf();
+			iFontHeight = CommonUtility.GetFontHeight();
 			if (gridviewCustom1.dataGridview.Rows.Count > 0)
 			{
 				// Headers and rows get the font height plus 10 pixels; a font height of 12 gives

@@ -8,9 +8,7 @@ using System.Text;
 using Penguin.AppCode;
 using Penguin.AppCode.Data.Collection;
 using Penguin.Forms;
-using Penguin.AppCode.ManageServer;
 using Penguin.Controls;
-using Penguin.Util;
 
 namespace Penguin.Forms
 {
@@ -313,7 +311,7 @@ namespace Penguin.Forms
       cbHeader.ToolTipText = rm.GetString(ComonConst.COMMON_KEY276, _culInfo);
       // Both the header height and the row height are iFontHeight plus 10 pixels. For example, a
       // value of 12 gives 22-pixel rows.
-      iFontHeight = ic.blf();
+      iFontHeight = CommonUtility.GetFontHeight();
       // With no rows yet, only the header height is set. Rows added later get their height
       // elsewhere.
       if (gridviewCustom1.dataGridview.Rows.Count > 0)

@@ -4,11 +4,11 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 
-using js = jp.co.obrelin.mds.framework.util.PenguinJsonUtility;
+using js = Penguin.js;
 
 namespace Penguin.Forms
 {
-    public partial class HRSFX022000 : Penguin.Controls.MDIForm
+    public partial class HRSFX022000 : MDIForm
     {
         /// <summary>
         /// 詳細データ取得
@@ -123,7 +123,7 @@ namespace Penguin.Forms
 
             // Row and header height track the current font height plus 10 pixels of padding, e.g.
             // a 12 pixel font gives 22 pixel rows.
-            iFontHeight = Penguin.AppCode.ic.blf();
+            iFontHeight = Penguin.AppCode.CommonUtility.GetFontHeight();
             //行が1行ない場合には一行に合わせて行の高さをセット
             if (gridviewCustom1.dataGridview.Rows.Count > 0)
             {

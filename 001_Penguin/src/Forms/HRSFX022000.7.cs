@@ -1,18 +1,10 @@
 using Penguin.AppCode;
-using Penguin.AppCode.CommunicationService.CommunicationData.MarginOrderInformation.Response;
-using Penguin.AppCode.CommunicationService.FXConnector.MarginOrder;
-using Penguin.AppCode.CommunicationService.FXConnector.Rateupdate;
-using Penguin.AppCode.CommunicationService.FXConnector.SystemNotice;
-using Penguin.AppCode.Config;
 using Penguin.AppCode.Data;
-using Penguin.AppCode.Data.API;
 using Penguin.AppCode.Data.Setting;
-using penguinJSON;
 using Penguin.Controls;
 using Penguin.Forms;
 using Penguin.Languages;
 using Penguin.Properties;
-using Penguin.Utility;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -21,6 +13,7 @@ using System.Drawing;
 using System.Drawing.Text;
 using System.Resources;
 using System.Windows.Forms;
+using ColorManager = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.Forms
 {
@@ -462,7 +455,7 @@ namespace Penguin.Forms
                 this.gridviewCustom1.dataGridview.Columns[0].Frozen = true;
 
                 this.gridviewCustom1.dataGridview.Columns[Code.CURRENCY_PAIR_NAME].CellTemplate.Style.ForeColor = this.currencyPairsTextColor;
-                this.gridviewCustom1.dataGridview.Columns[Code.CURRENCY_PAIR_NAME].CellTemplate.Style.SelectionForeColor = ColorManager.Instance.SellBuyType_1_Color;
+                this.gridviewCustom1.dataGridview.Columns[Code.CURRENCY_PAIR_NAME].CellTemplate.Style.SelectionForeColor = ColorManager.Instance().SellBuyType_1_Color;
                     
                 this.setCheckboxHeaderComment();
 
@@ -534,7 +527,7 @@ namespace Penguin.Forms
 
             btnCancelOrder.EnableFocus = true;
 
-            if (_theme == Theme.BLUE)
+            if (_theme == ThemeManager.BLUE)
             {
                 btnArrow.BackgroundImageNormal = Resources.button_bg_blue;
                 btnArrow.BackgroundImageClick = Resources.buttonClick_bg_blue;
@@ -549,7 +542,7 @@ namespace Penguin.Forms
                 btnArrow.ImageDisabled = Resources.down_disable_white;
             }
 
-            btnArrow.BorderColor = ColorManager.Instance.Seperate_Line_Color;
+            btnArrow.BorderColor = ColorManager.Instance().Seperate_Line_Color;
         }
         
         private void ProcessMouseEnterButton()
@@ -627,7 +620,7 @@ namespace Penguin.Forms
                 if (OperationSetting.Instance().BidAskStop == 2)
                 {
                     ResourceManager _rm = new ResourceManager(typeof(OrderMessages));
-                    CommonFunction.ShowError(_rm.GetString("API_BIDASK_OPERATION_SETTING", this.Culture), CommonFunction.TITLE_DIALOG_ERRORS, string.Format(_rm.GetString("API_BIDASK_OPERATION_SETTING_MSG", this.Culture), Environment.NewLine), this);
+                    CommonUtility.ShowMessage(_rm.GetString("API_BIDASK_OPERATION_SETTING", this.Culture), CommonFunction.TITLE_DIALOG_ERRORS, string.Format(_rm.GetString("API_BIDASK_OPERATION_SETTING_MSG", this.Culture), Environment.NewLine), this);
                     return;
                 }
             }
@@ -647,7 +640,7 @@ namespace Penguin.Forms
                     frmOrderOrder.Owner = this;
                 }
                 frmOrderOrder.StartPosition = FormStartPosition.Manual;
-                frmOrderOrder.Location = CommonFunction.SetWindowNoneBorderToCenterParentList(this, frmOrderOrder.Bounds);
+                frmOrderOrder.Location = CommonUtility.GetCenterLocation(this, frmOrderOrder.Bounds);
                 HRSFX061000.ShowInstance(frmOrderOrder);
             }
             else
@@ -662,7 +655,7 @@ namespace Penguin.Forms
                     frmOrderOrder.Owner = this;
                 }
                 frmOrderOrder.StartPosition = FormStartPosition.Manual;
-                frmOrderOrder.Location = CommonFunction.SetWindowNoneBorderToCenterParentList(this, frmOrderOrder.Bounds);
+                frmOrderOrder.Location = CommonUtility.GetCenterLocation(this, frmOrderOrder.Bounds);
                 HRSFX069000_Change.ShowInstance(frmOrderOrder);
             }
         }
@@ -706,7 +699,7 @@ namespace Penguin.Forms
             }
             frmOrderCancel.StartPosition = FormStartPosition.Manual;
             frmOrderCancel.ShowInTaskbar = false;
-            frmOrderCancel.Location = CommonFunction.SetWindowNoneBorderToCenterParentList(this, frmOrderCancel.Bounds);
+            frmOrderCancel.Location = CommonUtility.GetCenterLocation(this, frmOrderCancel.Bounds);
             HRSFX062000.ShowInstance(frmOrderCancel);
         }
 

@@ -1,3 +1,4 @@
+using AppStyles = Penguin.AppCode.ThemeManager;
 namespace Penguin.Forms
 {
     using System;
@@ -14,79 +15,12 @@ namespace Penguin.Forms
     using Penguin.AppCode.Data;
     using Penguin.AppCode.Data.Collection;
     using Penguin.AppCode.Data.Setting;
-    using Penguin.AppCode.Data.Workspace;
+    using static Penguin.AppCode.Data.Workspace;
     using Penguin.Controls;
     using Penguin.Controls.CustomControl;
 
     public partial class HRSFX022000 : MDIForm
     {
-        // Const value
-        private const int NUMBER_COLUMN = 25;
-
-        // Increase Font
-        private int iFontHeight;
-        private bool bShowToolTip = false;
-
-        // localization
-        private System.Resources.ResourceManager rm;
-        private DatagridViewCheckBoxHeaderCell cbHeader;
-
-        private DataTable dtData;
-        private DataTable dtTemp;
-        private DataTable dtCurrencyPair;
-
-        private System.Collections.ArrayList aLst_OrderIDList;
-        /// <summary>
-        /// This is a copy taken by KeepSelection and used by Restore_Selection to reselect rows.
-        /// </summary>
-        private System.Collections.ArrayList aLst_OrderIDList_Backup;
-
-        private System.Collections.Hashtable hLst_CurrencyList;
-        private System.Collections.Hashtable hLst_CurrencyList_Old;
-
-        /// <summary>
-        /// This holds column names in saved order, with the checkbox column under a sentinel
-        /// string. It is null until a setting or template is applied.
-        /// </summary>
-        private StringCollection strLst_collection;
-        private StringCollection strLst_OrderListTableSetting;
-
-        private System.Windows.Forms.Control ctrl_CurrentToolTipControl = null;
-
-        private System.ComponentModel.IContainer components = null;
-        private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
-        private System.Windows.Forms.ToolStripMenuItem toolStrip_PrintScreen;
-        private System.Windows.Forms.ToolTip HRSFX022000ToolTip;
-        private GridviewCustom gridviewCustom1;
-        private MDIControlPanel mdiControlPanel1;
-        private System.Windows.Forms.Panel panel1;
-        private MultipleColorTextCombobox cboCurrencyPair;
-        /// <summary>
-        /// This is the number of leading entries in strLst_collection that are shown.
-        /// </summary>
-        private int iDisplayColumn;
-        /// <summary>
-        /// This is the current font scale factor: 0.86, 1, 1.2, 1.45 or 1.84 for sizes 0 to 4.
-        /// </summary>
-        private float fRatio;
-        private bool bEnableToolTip;
-        /// <summary>
-        /// This mirrors the checkbox column's visibility and is saved on close.
-        /// </summary>
-        private bool bCheck;
-        /// <summary>
-        /// These are base widths at ratio 1, stored as strings. Element i belongs to grid column i
-        /// + 1.
-        /// </summary>
-        private System.Collections.ArrayList aLst_ColumnWidthOrigin;
-        /// <summary>
-        /// These are the widths as last applied by FontSize, with the same indexing as
-        /// aLst_ColumnWidthOrigin.
-        /// </summary>
-        private System.Collections.ArrayList aLst_ColumnWidthChange;
-        private RawPosition obj_Raw;
-        private RawOrderList obj_RawOrderList;
-
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
             base.OnFormClosing(e);
@@ -745,7 +679,7 @@ namespace Penguin.Forms
                 this.iDisplayColumn = OrderListUSerTemplateSetting.Instance().DisplayColumn;
                 this.bCheck = this.gridviewCustom1.dataGridview.Columns[0].Visible;
 
-                UpdateStateWithoutLocation(Workspaces.SelecedtIndex, OrderListUSerTemplateSetting.Instance().OrderListFormInfo);
+                UpdateStateWithoutLocation(Workspace.SelecedtIndex, OrderListUSerTemplateSetting.Instance().OrderListFormInfo);
             }
         }
 

@@ -5,13 +5,11 @@ using System.Data;
 using System.Windows.Forms;
 
 using Penguin.AppCode;
-using Penguin.AppCode.Common;
+using static Penguin.AppCode.Common;
 using Penguin.AppCode.Consts;
 using Penguin.AppCode.Data;
 using Penguin.AppCode.Data.Collection;
-using Penguin.AppCode.Data.Handler;
 using Penguin.AppCode.Data.Setting;
-using Penguin.AppCode.ViewModels.Common;
 using Penguin.AppCode.ViewModels.HRSFX022000;
 using Penguin.Controls;
 
@@ -265,11 +263,11 @@ namespace Penguin.Forms
                             string strExpDate = this.obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].OrderExpireDate + '.' + this.obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].OrderExpireTime;
                             if (strExpDate.Split('.').Length == 5)
                             {
-                                newRow[OrderList_DataGridView_Meta.EXPIRATION_INPUT] = fn.getJikonForDisplay(strExpDate, 0, StringConst.PERIOD);
+                                newRow[OrderList_DataGridView_Meta.EXPIRATION_INPUT] = fn.afm(strExpDate, 0, "yyyy/MM/dd HH:mm");
                             }
                             else if (strExpDate.Split('.').Length == 6)
                             {
-                                newRow[OrderList_DataGridView_Meta.EXPIRATION_INPUT] = fn.getDateDtForDisplay(strExpDate, StringConst.PERIOD);
+                                newRow[OrderList_DataGridView_Meta.EXPIRATION_INPUT] = fn.afq(strExpDate, "yyyy/MM/dd HH:mm:ss");
                             }
                             newRow[OrderList_DataGridView_Meta.EXPIRATION_TEXT] = string.Empty;
                         }
@@ -301,7 +299,7 @@ namespace Penguin.Forms
                                 & this.obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].OrderExpireDate != string.Empty)
                             {
                                 string strTime = this.obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].OrderExpireDate + '.' + this.obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].OrderExpireTime;
-                                newRow[OrderList_DataGridView_Meta.EXPIRATION_TEXT] = fn.getJikonForDisplay(strTime, 0, StringConst.PERIOD);
+                                newRow[OrderList_DataGridView_Meta.EXPIRATION_TEXT] = fn.afm(strTime, 0, "yyyy/MM/dd HH:mm");
                             }
                         }
                         //無期限
@@ -312,7 +310,7 @@ namespace Penguin.Forms
                             if (this.obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].OrderExpireDate != null
                                 & this.obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].OrderExpireDate != string.Empty)
                             {
-                                newRow[OrderList_DataGridView_Meta.EXPIRATION_TEXT] = fn.getJikonForDisplay(this.obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].OrderExpireDate, 2, StringConst.SLASH);
+                                newRow[OrderList_DataGridView_Meta.EXPIRATION_TEXT] = fn.afm(this.obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].OrderExpireDate, 2, "yyyy/MM/dd");
                             }
                         }
                     }
@@ -394,7 +392,7 @@ namespace Penguin.Forms
                             // The display text is formatted with the order's own pair text, filled
                             // earlier in this loop. The hidden column keeps the unformatted float
                             // for comparison.
-                            newRow[OrderList_DataGridView_Meta.EXECUTION_CONDITION_TRAIL_PRICE] = fn.formatValueForPrice(fn.convertPoint(this.obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].OrderPrice, newRow[OrderList_DataGridView_Meta.TR_SYMBOL_TEXT].ToString()));
+                            newRow[OrderList_DataGridView_Meta.EXECUTION_CONDITION_TRAIL_PRICE] = CommonUtility.FormatPrice(CommonUtility.FormatTextBySymbol(this.obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].OrderPrice, newRow[OrderList_DataGridView_Meta.TR_SYMBOL_TEXT].ToString()));
                             newRow[OrderList_DataGridView_Meta.HDN_EXECUTION_CONDITION_TRAIL_PRICE] = float.Parse(this.obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].OrderPrice);
                         }
                         else
@@ -410,7 +408,7 @@ namespace Penguin.Forms
                         if (this.obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].OrderPrice != null
                             && this.obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].OrderPrice != string.Empty)
                         {
-                            newRow[OrderList_DataGridView_Meta.EXECUTION_CONDITION_TRAIL_PRICE] = fn.formatValueForPrice(fn.convertPoint(this.obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].OrderPrice, newRow[OrderList_DataGridView_Meta.TR_SYMBOL_TEXT].ToString()));
+                            newRow[OrderList_DataGridView_Meta.EXECUTION_CONDITION_TRAIL_PRICE] = CommonUtility.FormatPrice(CommonUtility.FormatTextBySymbol(this.obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].OrderPrice, newRow[OrderList_DataGridView_Meta.TR_SYMBOL_TEXT].ToString()));
                             newRow[OrderList_DataGridView_Meta.HDN_EXECUTION_CONDITION_TRAIL_PRICE] = float.Parse(this.obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].OrderPrice);
                         }
                         else
@@ -424,7 +422,7 @@ namespace Penguin.Forms
                     if (this.obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].AdjPrice != null
                         && this.obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].AdjPrice != string.Empty)
                     {
-                        newRow[OrderList_DataGridView_Meta.CLOSE_PRICE] = fn.formatValueForPrice(fn.convertPoint(this.obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].AdjPrice, newRow[OrderList_DataGridView_Meta.TR_SYMBOL_TEXT].ToString()));
+                        newRow[OrderList_DataGridView_Meta.CLOSE_PRICE] = CommonUtility.FormatPrice(CommonUtility.FormatTextBySymbol(this.obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].AdjPrice, newRow[OrderList_DataGridView_Meta.TR_SYMBOL_TEXT].ToString()));
                         // Commas are stripped before parsing, so "1,234.5" becomes 1234.5f.
                         // float.Parse follows the current culture's decimal separator.
                         newRow[OrderList_DataGridView_Meta.HDN_CLOSE_PRICE] = float.Parse(this.obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].AdjPrice.Replace(StringConst.COMMA, ""));
@@ -455,7 +453,7 @@ namespace Penguin.Forms
                         && this.obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].OrderReceivedDate != string.Empty)
                     {
                         string[] splitRecDate = this.obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].OrderReceivedDate.Split('.');
-                        newRow[OrderList_DataGridView_Meta.ORDER_RECIEVED_DATE] = fn.getDateDtForDisplay(this.obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].OrderReceivedDate, StringConst.COLON);
+                        newRow[OrderList_DataGridView_Meta.ORDER_RECIEVED_DATE] = fn.afq(this.obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].OrderReceivedDate, "yyyy/MM/dd HH:mm:ss");
                     }
                     else
                     {
@@ -468,7 +466,7 @@ namespace Penguin.Forms
                         // Display goes through Double, so "1,500" shows as the formatted 1500. The
                         // hidden column uses int.Parse on the same stripped text, so slippage must
                         // be a whole number or this throws.
-                        newRow[OrderList_DataGridView_Meta.SLIPPAGE_PIP] = fn.formatValueForPrice(Double.Parse(this.obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].Slippage.Replace(StringConst.COMMA, "")).ToString());
+                        newRow[OrderList_DataGridView_Meta.SLIPPAGE_PIP] = CommonUtility.FormatPrice(Double.Parse(this.obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].Slippage.Replace(StringConst.COMMA, "")).ToString());
                         newRow[OrderList_DataGridView_Meta.HDN_SLIPPAGE_PIP] = int.Parse(this.obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].Slippage.Replace(StringConst.COMMA, ""));
                     }
                     else
@@ -492,7 +490,7 @@ namespace Penguin.Forms
                     //Spread
                     if (!string.IsNullOrEmpty(this.obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].PipSpread))
                     {
-                        newRow[OrderList_DataGridView_Meta.SPREAD_PIP] = fn.formatValueForPrice(this.obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].PipSpread);
+                        newRow[OrderList_DataGridView_Meta.SPREAD_PIP] = CommonUtility.FormatPrice(this.obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].PipSpread);
                         // When PipSpread is empty, both spread columns stay unset rather than
                         // being set to an empty string or 0. long.Parse means the value must be a
                         // whole number.
@@ -505,7 +503,7 @@ namespace Penguin.Forms
                         // CloseSeq must be numeric when present. The same raw text is also turned
                         // into the IFDOCO label.
                         newRow[OrderList_DataGridView_Meta.HDN_IFDOCO_COUNT] = int.Parse(this.obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].CloseSeq);
-                        newRow[OrderList_DataGridView_Meta.IFDOCO_INF] = fn.ConvertCloseNoToIFDOCOString(this.obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].CloseSeq, rm);
+                        newRow[OrderList_DataGridView_Meta.IFDOCO_INF] = CommonUtility.GetSettlementOrderText(this.obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].CloseSeq, rm);
                     }
 
                     //いちにち指値
@@ -520,11 +518,11 @@ namespace Penguin.Forms
                         ///ACTIVE用コード優先
                         if (!string.IsNullOrEmpty(this.obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].ActivateSymbolCode))
                         {
-                            newRow[OrderList_DataGridView_Meta.EXECUTION_CONDITION_PRICE] = fn.formatValueForPrice(fn.convertPoint(this.obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].ActivatePrice, newRow[OrderList_DataGridView_Meta.ACTIVATE_TR_SYMBOL_TEXT].ToString()));
+                            newRow[OrderList_DataGridView_Meta.EXECUTION_CONDITION_PRICE] = CommonUtility.FormatPrice(CommonUtility.FormatTextBySymbol(this.obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].ActivatePrice, newRow[OrderList_DataGridView_Meta.ACTIVATE_TR_SYMBOL_TEXT].ToString()));
                         }
                         else
                         {
-                            newRow[OrderList_DataGridView_Meta.EXECUTION_CONDITION_PRICE] = fn.formatValueForPrice(fn.convertPoint(this.obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].ActivatePrice, newRow[OrderList_DataGridView_Meta.TR_SYMBOL_TEXT].ToString()));
+                            newRow[OrderList_DataGridView_Meta.EXECUTION_CONDITION_PRICE] = CommonUtility.FormatPrice(CommonUtility.FormatTextBySymbol(this.obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].ActivatePrice, newRow[OrderList_DataGridView_Meta.TR_SYMBOL_TEXT].ToString()));
                         }
                         // The hidden target price strips commas before parsing, unlike the trail
                         // price above, which parses OrderPrice as it stands.
@@ -564,7 +562,7 @@ namespace Penguin.Forms
                         // stop the whole list.
                         try
                         {
-                            newRow[OrderList_DataGridView_Meta.ENFORCE_CONDITION] = fn.getDateDtForDisplay(this.obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].ActivateDateTime, StringConst.COLON);
+                            newRow[OrderList_DataGridView_Meta.ENFORCE_CONDITION] = fn.afq(this.obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].ActivateDateTime, "yyyy/MM/dd HH:mm:ss");
                         }
                         catch { }
                     }
@@ -577,7 +575,7 @@ namespace Penguin.Forms
                     if (this.obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].AcceptSpread != null
                         && this.obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].AcceptSpread != string.Empty)
                     {
-                        newRow[OrderList_DataGridView_Meta.ACCEPTABLE_SPREAD_PIP] = fn.formatValueForPrice(Double.Parse(this.obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].AcceptSpread.Replace(StringConst.COMMA, "")).ToString());
+                        newRow[OrderList_DataGridView_Meta.ACCEPTABLE_SPREAD_PIP] = CommonUtility.FormatPrice(Double.Parse(this.obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].AcceptSpread.Replace(StringConst.COMMA, "")).ToString());
                         // As with slippage, the display tolerates a decimal but the hidden
                         // int.Parse requires a whole number.
                         newRow[OrderList_DataGridView_Meta.HDN_ACCEPTABLE_SPREAD_PIP] = int.Parse(this.obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].AcceptSpread.Replace(StringConst.COMMA, ""));
@@ -592,7 +590,7 @@ namespace Penguin.Forms
                     if (this.obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].RepeatInteval == "2")
                     {
                         newRow[OrderList_DataGridView_Meta.REPEAT_CONDITION] = rm.GetString(CommonMultiLanguageConst.STR_CONDITIONAL_ACCEPT_REPITE_CONDITION_2, _culInfo);
-                        newRow[OrderList_DataGridView_Meta.HDN_REPEAT_CONDITION_DATE] = fn.getJikonForDisplay(this.obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].RepeatEndDate, 2, StringConst.SLASH);
+                        newRow[OrderList_DataGridView_Meta.HDN_REPEAT_CONDITION_DATE] = fn.afm(this.obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].RepeatEndDate, 2, "yyyy/MM/dd");
                     }
                     else
                     {

@@ -11,14 +11,11 @@ using System.Resources;
 using System.Windows.Forms;
 using Penguin.AppCode;
 using Penguin.AppCode.Data;
-using Penguin.AppCode.Data.API;
 using Penguin.AppCode.Data.Collection;
 using Penguin.AppCode.Data.Setting;
-using Penguin.AppCode.Model;
 using Penguin.Controls;
 using Penguin.Controls.Components;
 using Penguin.Controls.CustomControl;
-using Penguin.Controls.MDIWorkspace;
 
 namespace Penguin.Forms
 {
@@ -396,6 +393,9 @@ namespace Penguin.Forms
 
 		private const int NUMBER_COLUMN = 25;
 
+		/// <summary>
+		/// This is the number of leading entries in strLst_collection that are shown.
+		/// </summary>
 		private int iDisplayColumn = 20;
 
 		private int iHScrollOffset = 0;
@@ -428,6 +428,9 @@ namespace Penguin.Forms
 
 		private bool bShowToolTip = false;
 
+		/// <summary>
+		/// This is the current font scale factor: 0.86, 1, 1.2, 1.45 or 1.84 for sizes 0 to 4.
+		/// </summary>
 		private float fRatio = 1f;
 
 		private string strSortColumnName = string.Empty;
@@ -450,14 +453,25 @@ namespace Penguin.Forms
 
 		private bool bEnableToolTip = true;
 
+		/// <summary>
+		/// This mirrors the checkbox column's visibility and is saved on close.
+		/// </summary>
 		private bool bCheck = true;
 
 		private ResourceManager rm;
 
 		private DatagridViewCheckBoxHeaderCell cbHeader;
 
+		/// <summary>
+		/// These are base widths at ratio 1, stored as strings. Element i belongs to grid column i
+		/// + 1.
+		/// </summary>
 		private ArrayList aLst_ColumnWidthOrigin = new ArrayList();
 
+		/// <summary>
+		/// These are the widths as last applied by FontSize, with the same indexing as
+		/// aLst_ColumnWidthOrigin.
+		/// </summary>
 		private ArrayList aLst_ColumnWidthChange = new ArrayList();
 
 		private DataTable dtData;
@@ -468,6 +482,9 @@ namespace Penguin.Forms
 
 		private ArrayList aLst_OrderIDList;
 
+		/// <summary>
+		/// This is a copy taken by KeepSelection and used by Restore_Selection to reselect rows.
+		/// </summary>
 		private ArrayList aLst_OrderIDList_Backup;
 
 		private Hashtable hLst_CurrencyList;
@@ -486,6 +503,10 @@ namespace Penguin.Forms
 
 		private Color commonTextColor;
 
+		/// <summary>
+		/// This holds column names in saved order, with the checkbox column under a sentinel
+		/// string. It is null until a setting or template is applied.
+		/// </summary>
 		private StringCollection strLst_collection;
 
 		private StringCollection strLst_OrderListTableSetting;

@@ -1,15 +1,7 @@
 using Penguin.Data;
-using Penguin.Data.Collection;
-using Penguin.Data.Dto.Negotiate;
-using Penguin.Data.Dto.Position;
-using Penguin.Enum;
-using Penguin.Internet;
 using Penguin.AppCode;
 using Penguin.AppCode.Data.Collection;
-using Penguin.Exceptions;
-using Penguin.Models;
 using Penguin.Properties;
-using Penguin.Type;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -336,7 +328,7 @@ namespace Penguin.Forms
 							// formatted to the pair's digit count, and the _SORT column holds the
 							// parsed number so the grid sorts by value. double.Parse throws on
 							// text it cannot read, which stops the rest of the batch.
-							m_tableDGV2.Rows[index2][CN.ORDER_PRICE] = ic.bkw(ic.bla(lstUpdate[index1].OrderPrice, decimalDigit));
+							m_tableDGV2.Rows[index2][CN.ORDER_PRICE] = CommonUtility.FormatLongValue(CommonUtility.FormatDecimalText(lstUpdate[index1].OrderPrice, decimalDigit));
 							m_tableDGV2.Rows[index2][CN.ORDER_PRICE_SORT] = double.Parse(lstUpdate[index1].OrderPrice);
 						}
 						else
@@ -348,7 +340,7 @@ namespace Penguin.Forms
 						// set AdjPrice
 						if (!string.IsNullOrEmpty(lstUpdate[index1].AdjPrice))
 						{
-							m_tableDGV2.Rows[index2][CN.ADJUSTMENT_PRICE] = ic.bkw(ic.bla(lstUpdate[index1].AdjPrice, decimalDigit));
+							m_tableDGV2.Rows[index2][CN.ADJUSTMENT_PRICE] = CommonUtility.FormatLongValue(CommonUtility.FormatDecimalText(lstUpdate[index1].AdjPrice, decimalDigit));
 							m_tableDGV2.Rows[index2][CN.ADJUSTMENT_PRICE_SORT] = double.Parse(lstUpdate[index1].AdjPrice);
 						}
 						else
@@ -362,7 +354,7 @@ namespace Penguin.Forms
 						// set ActivatePrice
 						if (!string.IsNullOrEmpty(lstUpdate[index1].ActivatePrice))
 						{
-							m_tableDGV2.Rows[index2][CN.ACTIVATE_PRICE] = ic.bkw(ic.bla(lstUpdate[index1].ActivatePrice, decimalDigit));
+							m_tableDGV2.Rows[index2][CN.ACTIVATE_PRICE] = CommonUtility.FormatLongValue(CommonUtility.FormatDecimalText(lstUpdate[index1].ActivatePrice, decimalDigit));
 							m_tableDGV2.Rows[index2][CN.ACTIVATE_PRICE_SORT] = double.Parse(lstUpdate[index1].ActivatePrice);
 						}
 						else
@@ -460,7 +452,7 @@ namespace Penguin.Forms
 						{
 							// The pip spread is not scaled by the decimal digit count, unlike the
 							// accept spread below. Its sort key is parsed as a long.
-							m_tableDGV2.Rows[index2][CN.PIP_SPREAD] = ic.bkw(lstUpdate[index1].PipSpread);
+							m_tableDGV2.Rows[index2][CN.PIP_SPREAD] = CommonUtility.FormatLongValue(lstUpdate[index1].PipSpread);
 							m_tableDGV2.Rows[index2][CN.PIP_SPREAD_SORT] = long.Parse(lstUpdate[index1].PipSpread);
 						}
 						else
@@ -474,7 +466,7 @@ namespace Penguin.Forms
 						{
 							// The accept spread is parsed as an int for sorting, so a value
 							// containing a decimal point or comma throws here.
-							m_tableDGV2.Rows[index2][CN.ACCEPT_SPREAD] = ic.bkw(ic.bla(lstUpdate[index1].AcceptSpread, decimalDigit));
+							m_tableDGV2.Rows[index2][CN.ACCEPT_SPREAD] = CommonUtility.FormatLongValue(CommonUtility.FormatDecimalText(lstUpdate[index1].AcceptSpread, decimalDigit));
 							m_tableDGV2.Rows[index2][CN.ACCEPT_SPREAD_SORT] = int.Parse(lstUpdate[index1].AcceptSpread);
 						}
 						else
@@ -579,17 +571,17 @@ namespace Penguin.Forms
                     }
 
                     rows[3] = cachePosition.InitPositionSearchService.PositiontSearchDtos[index4].Side;
-					rows[4] = ic.blu(cachePosition.InitPositionSearchService.PositiontSearchDtos[index4].Side);
+					rows[4] = CommonUtility.GetBuySellImage(cachePosition.InitPositionSearchService.PositiontSearchDtos[index4].Side);
 
 					rows[5] = cachePosition.InitPositionSearchService.PositiontSearchDtos[index4].PositionQty;
 
 					rows[6] = cachePosition.InitPositionSearchService.PositiontSearchDtos[index4].ExitPossibleQty;
 
-					// ic.bkz formats the execution price and the evaluation price to the pair's
+					// CommonUtility.ParseAndTruncate formats the execution price and the evaluation price to the pair's
 					// digit count. The profit and loss values below are copied as received.
-					rows[7] = ic.bkz(cachePosition.InitPositionSearchService.PositiontSearchDtos[index4].ExecPrice, decimalDigit);
+					rows[7] = CommonUtility.ParseAndTruncate(cachePosition.InitPositionSearchService.PositiontSearchDtos[index4].ExecPrice, decimalDigit);
 
-					rows[8] = ic.bkz(cachePosition.InitPositionSearchService.PositiontSearchDtos[index4].EvaluationPrice, decimalDigit);
+					rows[8] = CommonUtility.ParseAndTruncate(cachePosition.InitPositionSearchService.PositiontSearchDtos[index4].EvaluationPrice, decimalDigit);
 
 					rows[9] = cachePosition.InitPositionSearchService.PositiontSearchDtos[index4].PipProfitLoss;
 
@@ -694,7 +686,7 @@ namespace Penguin.Forms
 				{
 					// Each price gets a leading "/". The TrimStart at the end removes only the
 					// first one, so "/a/b" becomes "a/b".
-					result += "/" + ic.bla(RawOrderList.Instance().InitOrderSearchService.OrderSearchDtos[index].OrderPrice, decimalDigit);
+					result += "/" + CommonUtility.FormatDecimalText(RawOrderList.Instance().InitOrderSearchService.OrderSearchDtos[index].OrderPrice, decimalDigit);
 					// The flags are added in the same order as the prices, one per price. A flag
 					// is true only for an order of type 14 that has no activation time yet, and
 					// callers use it to pick which prices to highlight.
@@ -744,7 +736,7 @@ namespace Penguin.Forms
 					 || cacheOrder.InitOrderSearchService.OrderSearchDtos[index].OrderType.Equals(12.ToString())
 					 || cacheOrder.InitOrderSearchService.OrderSearchDtos[index].OrderType.Equals(15.ToString())))
 				{
-					result += "/" + ic.bla(RawOrderList.Instance().InitOrderSearchService.OrderSearchDtos[index].OrderPrice, decimalDigit);
+					result += "/" + CommonUtility.FormatDecimalText(RawOrderList.Instance().InitOrderSearchService.OrderSearchDtos[index].OrderPrice, decimalDigit);
 					if (cacheOrder.InitOrderSearchService.OrderSearchDtos[index].OrderType.Equals(15.ToString())
 						&& string.IsNullOrEmpty(cacheOrder.InitOrderSearchService.OrderSearchDtos[index].ActivateDateTime))
 					{
@@ -789,7 +781,7 @@ namespace Penguin.Forms
 					 || cacheOrder.InitOrderSearchService.OrderSearchDtos[index].OrderType.Equals(16.ToString())))
 				{
 					// Trailing orders show the adjustment price rather than the order price.
-					result += "/" + ic.bla(RawOrderList.Instance().InitOrderSearchService.OrderSearchDtos[index].AdjPrice, decimalDigit);
+					result += "/" + CommonUtility.FormatDecimalText(RawOrderList.Instance().InitOrderSearchService.OrderSearchDtos[index].AdjPrice, decimalDigit);
 					if (cacheOrder.InitOrderSearchService.OrderSearchDtos[index].OrderType.Equals(16.ToString())
 						&& string.IsNullOrEmpty(cacheOrder.InitOrderSearchService.OrderSearchDtos[index].ActivateDateTime))
 					{
@@ -822,7 +814,7 @@ namespace Penguin.Forms
 				{
 					// The first match from the end starts the text. If its price is empty, the
 					// later matches each add a leading "/", which TrimStart removes at the end.
-					if (!string.IsNullOrEmpty(cacheOrder.InitOrderSearchService.OrderSearchDtos[index].ActivatePrice)) settlePrice = ic.bla(RawOrderList.Instance().InitOrderSearchService.OrderSearchDtos[index].ActivatePrice, decimalDigit);
+					if (!string.IsNullOrEmpty(cacheOrder.InitOrderSearchService.OrderSearchDtos[index].ActivatePrice)) settlePrice = CommonUtility.FormatDecimalText(RawOrderList.Instance().InitOrderSearchService.OrderSearchDtos[index].ActivatePrice, decimalDigit);
 					index--;
 					// The inner loop collects all remaining matches and leaves the index below
 					// zero, so the outer loop stops after the first match.
@@ -830,7 +822,7 @@ namespace Penguin.Forms
 					{
 						if (cacheOrder.InitOrderSearchService.OrderSearchDtos[index].PositionId.Equals(positionID))
 						{
-							if (!string.IsNullOrEmpty(cacheOrder.InitOrderSearchService.OrderSearchDtos[index].ActivatePrice)) settlePrice += "/" + ic.bla(RawOrderList.Instance().InitOrderSearchService.OrderSearchDtos[index].ActivatePrice, decimalDigit);
+							if (!string.IsNullOrEmpty(cacheOrder.InitOrderSearchService.OrderSearchDtos[index].ActivatePrice)) settlePrice += "/" + CommonUtility.FormatDecimalText(RawOrderList.Instance().InitOrderSearchService.OrderSearchDtos[index].ActivatePrice, decimalDigit);
 						}
 					}
 				}

@@ -1,13 +1,10 @@
 using Penguin.AppCode;
 using Penguin.AppCode.Data;
 using Penguin.AppCode.Data.Collection;
-using Penguin.AppCode.Data.Enum;
 using Penguin.AppCode.Data.Order;
-using Penguin.AppCode.Data.SystemInfo;
 using Penguin.Controls;
 using Penguin.Controls.Components;
 using Penguin.Controls.CustomControl;
-using Penguin.Controls.Extension;
 using Penguin.Data;
 using Penguin.Languages;
 using System;
@@ -66,11 +63,11 @@ namespace Penguin.Forms
                 dataRow["SymbolCode"] = lstInsert[i].SymbolCode;
                 dataRow["SymbolText"] = strSymbol;
                 dataRow["SideKBN"] = lstInsert[i].Side;
-                dataRow["SideText"] = ic.blu(lstInsert[i].Side);
+                dataRow["SideText"] = CommonUtility.GetBuySellImage(lstInsert[i].Side);
                 dataRow["PositionQty"] = lstInsert[i].PositionQty;
                 dataRow["ExitPossibleQty"] = lstInsert[i].ExitPossibleQty;
-                dataRow["ExecPrice"] = ic.bkz(lstInsert[i].ExecPrice, decimalDigit);
-                dataRow["EvaluationPrice"] = ic.bkz(lstInsert[i].EvaluationPrice, decimalDigit);
+                dataRow["ExecPrice"] = CommonUtility.ParseAndTruncate(lstInsert[i].ExecPrice, decimalDigit);
+                dataRow["EvaluationPrice"] = CommonUtility.ParseAndTruncate(lstInsert[i].EvaluationPrice, decimalDigit);
                 dataRow["PipGainLoss"] = lstInsert[i].PipProfitLoss;
                 dataRow["UnRealizedGourijyunsonYen"] = lstInsert[i].UnfixedYenProfitLoss;
                 dataRow["ManagementCharge"] = lstInsert[i].OpenSwapProfitLoss;
@@ -160,8 +157,8 @@ namespace Penguin.Forms
 
                         m_tbData.Rows[indexItem]["PositionQty"] = lstUpdate[i].PositionQty;
                         m_tbData.Rows[indexItem]["ExitPossibleQty"] = lstUpdate[i].ExitPossibleQty;
-                        m_tbData.Rows[indexItem]["ExecPrice"] = ic.bkz(lstUpdate[i].ExecPrice, decimalDigit);
-                        m_tbData.Rows[indexItem]["EvaluationPrice"] = ic.bkz(lstUpdate[i].EvaluationPrice, decimalDigit);
+                        m_tbData.Rows[indexItem]["ExecPrice"] = CommonUtility.ParseAndTruncate(lstUpdate[i].ExecPrice, decimalDigit);
+                        m_tbData.Rows[indexItem]["EvaluationPrice"] = CommonUtility.ParseAndTruncate(lstUpdate[i].EvaluationPrice, decimalDigit);
                         m_tbData.Rows[indexItem]["PipGainLoss"] = lstUpdate[i].PipProfitLoss;
                         m_tbData.Rows[indexItem]["UnRealizedGourijyunsonYen"] = lstUpdate[i].UnfixedYenProfitLoss;
                         m_tbData.Rows[indexItem]["ManagementCharge"] = lstUpdate[i].OpenSwapProfitLoss;
@@ -460,7 +457,7 @@ namespace Penguin.Forms
             }
             else if (res.cfm.Equals(((int)CommRecvCodeEOrderUC.commErrorOrder).ToString()))
             {   //応答値異常
-                ic.blj(_culInfo, res.cfn, this);
+                CommonUtility.ShowErrorDialog(_culInfo, res.cfn, this);
                 m_strOneClickPosition = string.Empty;
                 iRunningWS = false;
             }
@@ -469,7 +466,7 @@ namespace Penguin.Forms
                 if (!res.cfm.Equals(string.Empty))
                 {
                     //CM0017 A communication or a system error in a system has occurred.
-                    ic.bmp(new ResourceManager(typeof(CMMSG)).GetString("MC0017", _culInfo), null, res.cfn, this);
+                    CommonUtility.ShowMessage(new ResourceManager(typeof(CMMSG)).GetString("MC0017", _culInfo), null, res.cfn, this);
                     m_strOneClickPosition = string.Empty;
                     iRunningWS = false;
                 }
@@ -508,7 +505,7 @@ namespace Penguin.Forms
                 if (Penguin.AppCode.Data.Setting.OperationSetting.Instance().ShowDealAcceptanceMsg == 1)
                 {
                     //Pop up
-                    ic.bmu(report, _culInfo, this);
+                    CommonUtility.ShowOrderResult(report, _culInfo, this);
                 }
             }
             catch
@@ -554,12 +551,12 @@ namespace Penguin.Forms
             else if (res.cfm.Equals(((int)CommRecvCode.commErrorOrder).ToString()))
             {
                 //応答値異常
-                ic.blj(_culInfo, res.cfn, this);
+                CommonUtility.ShowErrorDialog(_culInfo, res.cfn, this);
             }
             else if (!string.IsNullOrEmpty(res.cfm))
             {
                 //CM0017 A communication or a system error in a system has occurred.
-                ic.bmp(new System.Resources.ResourceManager(typeof(OrderMessages)).GetString("MC0017", _culInfo), null, res.cfn, this);
+                CommonUtility.ShowMessage(new System.Resources.ResourceManager(typeof(OrderMessages)).GetString("MC0017", _culInfo), null, res.cfn, this);
             }
             res.cfq.ads();
         }

@@ -1,17 +1,11 @@
 using Penguin.AppCode;
 using Penguin.AppCode.Data;
-using Penguin.AppCode.Data.Receptions;
 using Penguin.AppCode.Data.Setting;
-using Penguin.AppCode.Communication.Adapter;
-using Penguin.AppCode.Data.KeepCollection;
 using Penguin.AppCode.Data.Collection;
-using Penguin.AppCode.Data.SocketPack;
-using Penguin.AppCode.Data.SocketPack.Transaction;
-using Penguin.AppCode.Utils;
 using Penguin.Controls;
 using Penguin.Dialogs;
 using Penguin.Languages;
-using Penguin.Resource;
+using HRSFX021001 = Penguin.Dialogs.HRSFX021001;
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
@@ -176,8 +170,8 @@ namespace Penguin.Forms
             dlg.updateCols(m_ColDisPlayCountUp, m_ColListFromTbSettingUp, m_Check);
             dlg.Tooltip(m_enableTooltip);
             dlg.ShowInTaskbar = false;
-            dlg.Location = Util.calculateFrmPosition(this, dlg.Bounds);
-            dlg.ShowDialog(Util.GetTopMostFrm(this));
+            dlg.Location = CommonUtility.GetCenterLocation(this, dlg.Bounds);
+            dlg.ShowDialog(CommonUtility.GetTopMostForm(this));
             // The dialog is modal, so it can be disposed as soon as ShowDialog returns.
             dlg.Dispose();
         }
@@ -193,8 +187,8 @@ namespace Penguin.Forms
             dlg.updateCols(m_ColDisPlayCountDown, m_ColListFromTbSettingDown, m_Check1);
             dlg.Tooltip(m_enableTooltip);
             dlg.ShowInTaskbar = false;
-            dlg.Location = Util.calculateFrmPosition(this, dlg.Bounds);
-            dlg.ShowDialog(Util.GetTopMostFrm(this));
+            dlg.Location = CommonUtility.GetCenterLocation(this, dlg.Bounds);
+            dlg.ShowDialog(CommonUtility.GetTopMostForm(this));
             dlg.Dispose();
         }
 
@@ -437,7 +431,7 @@ namespace Penguin.Forms
             else
                 frmChange.Owner = this;
             frmChange.StartPosition = FormStartPosition.Manual;
-            frmChange.Location = Util.calculateFrmPosition(this, frmChange.Bounds);
+            frmChange.Location = CommonUtility.GetCenterLocation(this, frmChange.Bounds);
             frmChange.ShowInTaskbar = false;
             HRSFX062000.ShowInstance(frmChange);
         }
@@ -452,7 +446,7 @@ namespace Penguin.Forms
             else
                 frmChange.Owner = this;
             frmChange.StartPosition = FormStartPosition.Manual;
-            frmChange.Location = Util.calculateFrmPosition(this, frmChange.Bounds);
+            frmChange.Location = CommonUtility.GetCenterLocation(this, frmChange.Bounds);
             frmChange.ShowInTaskbar = false;
             HRSFX062000.ShowInstance(frmChange);
         }
@@ -523,7 +517,7 @@ namespace Penguin.Forms
                     if (HRSFX066000.FormInstance != null && !HRSFX066000.FormInstance.IsDisposed)
                     {
                         ResourceManager rm = new ResourceManager(typeof(OrderMessages));
-                        Util.MessageDisplay(rm.GetString("GE_ORD_E2006", Culture), "3004", rm.GetString("NonameOrder", Culture), this);
+                        CommonUtility.ShowMessage(rm.GetString("GE_ORD_E2006", Culture), "3004", rm.GetString("NonameOrder", Culture), this);
                         return;
                     }
                     else
@@ -544,7 +538,7 @@ namespace Penguin.Forms
                             // computed position.
                             frmCloseOrder.Location = new Point(-1000, -1000);
                             frmCloseOrder.ShowInTaskbar = false;
-                            frmCloseOrder.Location = Util.calculateFrmPosition(this, frmCloseOrder.Bounds);
+                            frmCloseOrder.Location = CommonUtility.GetCenterLocation(this, frmCloseOrder.Bounds);
                             HRSFX063000.ShowInstance(frmCloseOrder);
                             frmCloseOrder.BringToFront();
                             frmCloseOrder.Activate();
@@ -560,7 +554,7 @@ namespace Penguin.Forms
                     if (HRSFX063000.FormInstance != null && !HRSFX063000.FormInstance.IsDisposed)
                     {
                         ResourceManager rm = new ResourceManager(typeof(OrderMessages));
-                        Util.MessageDisplay(rm.GetString("GE_ORD_E2006", Culture), "3004", rm.GetString("NonameOrder", Culture), this);
+                        CommonUtility.ShowMessage(rm.GetString("GE_ORD_E2006", Culture), "3004", rm.GetString("NonameOrder", Culture), this);
                         return;
                     }
                     else
@@ -575,7 +569,7 @@ namespace Penguin.Forms
                                 frmPkCloseOrder.Owner = this;
                             frmPkCloseOrder.StartPosition = FormStartPosition.Manual;
 
-                            frmPkCloseOrder.Location = Util.calculateFrmPosition(this, frmPkCloseOrder.Bounds);
+                            frmPkCloseOrder.Location = CommonUtility.GetCenterLocation(this, frmPkCloseOrder.Bounds);
                             frmPkCloseOrder.ShowInTaskbar = false;
                             HRSFX066000.ShowInstance(frmPkCloseOrder);
                             frmPkCloseOrder.BringToFront();
@@ -658,7 +652,7 @@ namespace Penguin.Forms
                 frmPkCloseOrder.StartPosition = FormStartPosition.Manual;
                 frmPkCloseOrder.Location = new Point(-1000, -1000);
                 frmPkCloseOrder.ShowInTaskbar = false;
-                frmPkCloseOrder.Location = Util.calculateFrmPosition(this, frmPkCloseOrder.Bounds);
+                frmPkCloseOrder.Location = CommonUtility.GetCenterLocation(this, frmPkCloseOrder.Bounds);
                 HRSFX064000.ShowInstance(frmPkCloseOrder);
             }
             else
@@ -693,7 +687,7 @@ namespace Penguin.Forms
                     posPara.dealingLotNumber = posPara.remainLotNumber;
                     // The display price is reformatted with the row's pip unit, which must parse
                     // as an int.
-                    posPara.dealingPrice = Util.convertToDisplayCurrencyFormat(this.gridviewCustom1.dataGridview.Rows[i].Cells[(int)SetHeaderDNamePositionManagement.avgDealingPrice4Display].Value.ToString(), int.Parse(this.gridviewCustom1.dataGridview.Rows[i].Cells[(int)SetHeaderDNamePositionManagement.pipUnit4Display].Value.ToString()));
+                    posPara.dealingPrice = CommonUtility.FormatTextBySymbol(this.gridviewCustom1.dataGridview.Rows[i].Cells[(int)SetHeaderDNamePositionManagement.avgDealingPrice4Display].Value.ToString(), int.Parse(this.gridviewCustom1.dataGridview.Rows[i].Cells[(int)SetHeaderDNamePositionManagement.pipUnit4Display].Value.ToString()));
                     posPara.appraisalRate = this.gridviewCustom1.dataGridview.Rows[i].Cells[(int)SetHeaderDNamePositionManagement.assessmentExchangeRate].Value.ToString();
                     posPara.pipProfitLoss = this.gridviewCustom1.dataGridview.Rows[i].Cells[(int)SetHeaderDNamePositionManagement.profitLossPips].Value.ToString();
                     posPara.positionProfitLoss = this.gridviewCustom1.dataGridview.Rows[i].Cells[(int)SetHeaderDNamePositionManagement.profitLossOfPosition].Value.ToString();
@@ -802,7 +796,7 @@ namespace Penguin.Forms
             else
                 frmChange.Owner = this;
             frmChange.StartPosition = FormStartPosition.Manual;
-            frmChange.Location = Util.calculateFrmPosition(this, frmChange.Bounds);
+            frmChange.Location = CommonUtility.GetCenterLocation(this, frmChange.Bounds);
             frmChange.ShowInTaskbar = false;
             HRSFX062000.ShowInstance(frmChange);
         }

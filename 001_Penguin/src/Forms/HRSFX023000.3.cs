@@ -1,4 +1,3 @@
-using AutoUpdaterDotNET;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -8,15 +7,11 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using Penguin.Encryption;
 using Penguin.AppCode;
 using Penguin.AppCode.Data;
 using Penguin.AppCode.Data.Collection;
-using Penguin.AppCode.SFCommon;
-using Penguin.Common;
 using Penguin.Controls;
 using Penguin.Data;
-using Penguin.PathConfig;
 
 namespace Penguin.Forms
 {

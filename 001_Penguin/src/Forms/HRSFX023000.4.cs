@@ -167,7 +167,7 @@ namespace Penguin.Forms
                     if (HRSFX063000.FormInstance != null && !HRSFX063000.FormInstance.IsDisposed)
                     {
                         ResourceManager rm = new ResourceManager(typeof(Penguin.Languages.OrderMessages));
-                        ic.bmp(rm.GetString(js.bta(126116), Culture), js.bta(123714), rm.GetString(js.bta(123717), Culture), this);
+                        CommonUtility.ShowMessage(rm.GetString(js.bta(126116), Culture), js.bta(123714), rm.GetString(js.bta(123717), Culture), this);
                     }
                     else
                     {
@@ -244,7 +244,7 @@ namespace Penguin.Forms
             if (HRSFX066000.FormInstance != null && !HRSFX066000.FormInstance.IsDisposed)
             {
                 ResourceManager rm = new ResourceManager(typeof(Penguin.Languages.OrderMessages));
-                ic.bmp(rm.GetString(js.bta(123881), Culture), js.bta(123863), rm.GetString(js.bta(123847), Culture), this);
+                CommonUtility.ShowMessage(rm.GetString(js.bta(123881), Culture), js.bta(123863), rm.GetString(js.bta(123847), Culture), this);
             }
             else
             {
@@ -411,7 +411,7 @@ namespace Penguin.Forms
                 HRSFX031003Dialog.TextButtonCancel = rm.GetString(js.bta(138987), _culInfo);
                 HRSFX031003Dialog.TextContent = string.Format(rm.GetString(js.bta(135889), _culInfo), Environment.NewLine);
                 HRSFX031003Dialog.Text = m_rm.GetString(js.bta(135884), _culInfo);
-                HRSFX031003Dialog.ShowDialog(ic.blg(this));
+                HRSFX031003Dialog.ShowDialog(CommonUtility.GetTopMostForm(this));
                 // Only Cancel stops the unlock. Any other dialog result goes on to send the
                 // request.
                 if (HRSFX031003Dialog.DialogResult != DialogResult.Cancel)
@@ -539,20 +539,20 @@ namespace Penguin.Forms
                 {
                     if (result.LockType == 1.ToString())
                     {
-                        ic.bmt(m_rm.GetString(js.bta(136833), _culInfo), null, rmCMMSG.GetString(js.bta(136545), _culInfo), this, 0, null);
+                        CommonUtility.ShowNoticeMessage(m_rm.GetString(js.bta(136833), _culInfo), null, rmCMMSG.GetString(js.bta(136545), _culInfo), this, 0, null);
                     }
                     else
                     {
-                        ic.bmt(m_rm.GetString(js.bta(136833), _culInfo), null, rmCMMSG.GetString(js.bta(136521), _culInfo), this, 0, null);
+                        CommonUtility.ShowNoticeMessage(m_rm.GetString(js.bta(136833), _culInfo), null, rmCMMSG.GetString(js.bta(136521), _culInfo), this, 0, null);
                     }
                 }
                 else if (result.Response.js == js.bta(136476))
                 {
-                    ic.bln(_culInfo, result.Response, this);
+                    CommonUtility.ShowResponseNotice(_culInfo, result.Response, this);
                 }
                 else if (result.Response.js != string.Empty)
                 {
-                    ic.bmt(m_rm.GetString(js.bta(136833), _culInfo), js.bta(135234), result.Response.jz, this, 0, null);
+                    CommonUtility.ShowNoticeMessage(m_rm.GetString(js.bta(136833), _culInfo), js.bta(135234), result.Response.jz, this, 0, null);
                 }
             }
         }

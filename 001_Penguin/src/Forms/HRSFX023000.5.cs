@@ -8,10 +8,6 @@ using System.Resources;
 using System.Text;
 using System.Windows.Forms;
 using Penguin.AppCode;
-using Penguin.AppCode.Config.Jbt;
-using Penguin.AppCode.Config.Jbt.InterfaceService;
-using Penguin.AppCode.Config.Trader;
-using Penguin.AppCode.DataDto;
 using Penguin.Controls;
 
 namespace Penguin.Forms

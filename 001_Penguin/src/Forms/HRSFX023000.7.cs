@@ -3,13 +3,8 @@ using
     Penguin.AppCode;
 using Penguin.AppCode.Data;
 using Penguin.AppCode.Data.Collection;
-using Penguin.AppCode.Data.Country;
-using Penguin.AppCode.Data.FXSystemAccess;
-using Penguin.AppCode.Data.OrderSoundFile;
 using Penguin.AppCode.Data.Setting;
-using Penguin.AppCode.Data.Workspace;
-using Penguin.AppCode.MPFX.Logic;
-using Penguin.AppCode.Util;
+using static Penguin.AppCode.Data.Workspace;
 using Penguin.Controls;
 using Penguin.Data;
 using Penguin.Forms;

@@ -12,21 +12,14 @@ using System.Security.Cryptography;
 using Penguin.Controls;
 using Penguin.Forms;
 using Penguin.Data;
-using Penguin.Paven;
 using Penguin.AppCode;
 using Penguin.AppCode.Data;
 using Penguin.AppCode.Data.Setting;
-using Penguin.AppCode.Facade;
 using Penguin.Controls.Components;
 using System.Drawing;
 using Penguin.Controls.CustomControl;
-using Penguin.AppCode.User;
 using static Penguin.AppCode.AfterInject.RequestDataGridView;
-using Penguin.AppCode.Dialogs;
 using System.Drawing.Imaging;
-using Penguin.AppCode.Permission;
-using Penguin.Forms.MessageAlert;
-using Penguin.AppCode.AfterInject;
 
 namespace Penguin.Forms
 {
@@ -421,7 +414,7 @@ namespace Penguin.Forms
         {
             _dgv.SuspendLayout();
 
-            int h = GlobalMethod.Get_DataGridView_RowHeight() + 10;
+            int h = CommonUtility.GetFontHeight() + 10;
 
             _dgv.ColumnHeadersHeight = _dgv.RowTemplate.Height = h;
 

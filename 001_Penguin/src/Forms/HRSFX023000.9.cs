@@ -3,20 +3,11 @@ using System.Data;
 using System.Resources;
 using System.Text;
 using System.Windows.Forms;
-using AxWMPLib;
 using Penguin.AppCode;
-using Penguin.AppCode.CommCode;
-using Penguin.AppCode.Const;
 using Penguin.AppCode.Data;
 using Penguin.AppCode.Data.Collection;
-using Penguin.AppCode.GridSetting;
-using Penguin.AppCode.GridSetting.Collections;
-using Penguin.AppCode.GridSetting.DefaultSettings.Collections;
-using Penguin.AppCode.GridSetting.Interfaces;
-using Penguin.AppCode.GridSetting.Json;
 using Penguin.AppCode.Interface;
 using Penguin.Data;
-using Penguin.Security;
 
 namespace Penguin.Forms
 {
@@ -157,7 +148,7 @@ namespace Penguin.Forms
                     if (array[i].BuySellType != null)
                     {
                         dataRow[js.bta(166798)] = array[i].BuySellType;
-                        dataRow[js.bta(166428)] = ic.blu(array[i].BuySellType);
+                        dataRow[js.bta(166428)] = CommonUtility.GetBuySellImage(array[i].BuySellType);
                     }
                     else
                     {
@@ -405,7 +396,7 @@ namespace Penguin.Forms
                     // will either parse wrongly or throw.
                     if (array[i].OrderPrice != null && array[i].OrderPrice != string.Empty)
                     {
-                        dataRow[js.bta(174965)] = ic.bkw(ic.bla(array[i].OrderPrice, num2));
+                        dataRow[js.bta(174965)] = CommonUtility.FormatLongValue(CommonUtility.FormatDecimalText(array[i].OrderPrice, num2));
                         dataRow[js.bta(174915)] = double.Parse(array[i].OrderPrice);
                     }
                     else
@@ -415,7 +406,7 @@ namespace Penguin.Forms
                     }
                     if (!string.IsNullOrEmpty(array[i].AdjPrice))
                     {
-                        dataRow[js.bta(175069)] = ic.bkw(ic.bla(array[i].AdjPrice, num2));
+                        dataRow[js.bta(175069)] = CommonUtility.FormatLongValue(CommonUtility.FormatDecimalText(array[i].AdjPrice, num2));
                         dataRow[js.bta(175027)] = double.Parse(array[i].AdjPrice);
                     }
                     else
@@ -465,7 +456,7 @@ namespace Penguin.Forms
                     dataRow[js.bta(174369)] = array[i].CorrectableFlag;
                     if (!string.IsNullOrEmpty(array[i].PipSpread))
                     {
-                        dataRow[js.bta(174353)] = ic.bkw(array[i].PipSpread);
+                        dataRow[js.bta(174353)] = CommonUtility.FormatLongValue(array[i].PipSpread);
                         // PipSpread is parsed as long, while prices are parsed as double. A
                         // fractional spread makes long.Parse throw.
                         dataRow[js.bta(174366)] = long.Parse(array[i].PipSpread);
@@ -480,7 +471,7 @@ namespace Penguin.Forms
                         // ActivatePrice and AcceptSpread are formatted against the pair's symbol
                         // text (value) rather than its digit count. An unknown pair therefore
                         // passes an empty string here.
-                        dataRow[js.bta(174582)] = ic.bkw(ic.ble(array[i].ActivatePrice, value));
+                        dataRow[js.bta(174582)] = CommonUtility.FormatLongValue(CommonUtility.FormatTextBySymbol(array[i].ActivatePrice, value));
                         dataRow[js.bta(174568)] = double.Parse(array[i].ActivatePrice);
                     }
                     else
@@ -490,7 +481,7 @@ namespace Penguin.Forms
                     }
                     if (!string.IsNullOrEmpty(array[i].AcceptSpread))
                     {
-                        dataRow[js.bta(174179)] = ic.bkw(ic.ble(array[i].AcceptSpread, value));
+                        dataRow[js.bta(174179)] = CommonUtility.FormatLongValue(CommonUtility.FormatTextBySymbol(array[i].AcceptSpread, value));
                         dataRow[js.bta(174168)] = double.Parse(array[i].AcceptSpread);
                     }
                     else

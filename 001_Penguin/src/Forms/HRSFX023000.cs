@@ -12,18 +12,13 @@ using Penguin.AppCode;
 using Penguin.AppCode.Data;
 using Penguin.AppCode.Data.Setting;
 
-using Penguin.Communicate;
 using Penguin.Controls;
 using Penguin.Controls.Components;
-using Penguin.Controls.Config;
 using Penguin.Controls.CustomControl;
 
 using Penguin.Data;
-using Penguin.Data.Before;
 
 using Penguin.Languages;
-using Penguin.Se;
-using Penguin.Utility;
 
 namespace Penguin.Forms
 {
@@ -224,7 +219,7 @@ namespace Penguin.Forms
         		swapForm.Location = new Point(-1000, -1000);
         		swapForm.ShowInTaskbar = false;
 
-        		swapForm.Location = Utilities.GetMdiChildLocation(this, swapForm.Bounds);
+        		swapForm.Location = CommonUtility.GetCenterLocation(this, swapForm.Bounds);
 
 				SwapPointTransfer.ShowInstance(swapForm);
 			}
@@ -533,7 +528,7 @@ namespace Penguin.Forms
                 if (OperationSetting.Instance().ShowDealAcceptanceMsg == 1)
                 {
                     ResourceManager rm = new ResourceManager(typeof(OrderMessages));
-                    Utilities.ShowInformationDialog(rm.GetString("strDealAcceptance", this._culInfo),
+                    CommonUtility.ShowMessage(rm.GetString("strDealAcceptance", this._culInfo),
                         null, rm.GetString("MSGH000601", this._culInfo), this);
                 }
             }

@@ -16,14 +16,9 @@ using Penguin.AppCode.Data.Setting;
 using Penguin.Controls;
 using Penguin.Controls.Components;
 using Penguin.Data;
-using Penguin.Data.OrderCancel;
-using Penguin.Data.RateDelivery;
 using Penguin.Dialogs;
-using Penguin.Forms.Authorize;
 using Penguin.Forms.Chart;
-using Penguin.Forms.Position;
 using Penguin.Languages;
-using Penguin.Logger;
 using Penguin.Properties;
 
 
@@ -239,7 +234,7 @@ namespace Penguin.Forms
 		{
 			if (OperationSetting.Instance().ShowDealAcceptanceMsg != 1) return;
 			
-			Miscellaneous.ShowOrderMessage(report, _culInfo, this);
+			CommonUtility.ShowOrderResult(report, _culInfo, this);
 			
 		}
 
@@ -248,7 +243,7 @@ namespace Penguin.Forms
 			if (OperationSetting.Instance().ShowDealAcceptanceMsg != 1) return;
 			
 			var orderMsg = new ResourceManager(typeof (Penguin.Languages.OrderMessages));
-			Miscellaneous.ShowErrorMessage(orderMsg.GetString("order_item_success", _culInfo), null, orderMsg.GetString("title_close_order_dialog", _culInfo), this);
+			CommonUtility.ShowMessage(orderMsg.GetString("order_item_success", _culInfo), null, orderMsg.GetString("title_close_order_dialog", _culInfo), this);
 		}
 		#endregion
 
@@ -366,7 +361,7 @@ namespace Penguin.Forms
 				}
 				
 				_newRow[1] = lstInsert[i].sellExitPossibleQty;
-				_newRow[2] = Miscellaneous.NumberFormatEveryThreeDigit(lstInsert[i].sellExecPrice);
+				_newRow[2] = CommonUtility.FormatPrice(lstInsert[i].sellExecPrice);
 				if (!string.IsNullOrEmpty(lstInsert[i].buyExitpossibleQty))
 				{
 					_newRow[3] = lstInsert[i].buyExitpossibleQty;
@@ -375,14 +370,14 @@ namespace Penguin.Forms
 				{
                     _newRow[3] = "0";
 				}
-				_newRow[4] = Miscellaneous.NumberFormatEveryThreeDigit(lstInsert[i].buyExecPrice);
-				_newRow[5] = Miscellaneous.NumberFormatEveryThreeDigit(lstInsert[i].orderRequiredMargin);
-				_newRow[6] = Miscellaneous.NumberFormatEveryThreeDigit(CalcProfitOrLoss(lstInsert[i].totalPositionProfitLoss, lstInsert[i].totalOpenSwapProfitLoss));
-				_newRow[7] = Miscellaneous.NumberFormatEveryThreeDigit(lstInsert[i].totalOpenSwapProfitLoss);
-				_newRow[8] = Miscellaneous.NumberFormatEveryThreeDigit(lstInsert[i].totalPositionProfitLoss);
+				_newRow[4] = CommonUtility.FormatPrice(lstInsert[i].buyExecPrice);
+				_newRow[5] = CommonUtility.FormatPrice(lstInsert[i].orderRequiredMargin);
+				_newRow[6] = CommonUtility.FormatPrice(CalcProfitOrLoss(lstInsert[i].totalPositionProfitLoss, lstInsert[i].totalOpenSwapProfitLoss));
+				_newRow[7] = CommonUtility.FormatPrice(lstInsert[i].totalOpenSwapProfitLoss);
+				_newRow[8] = CommonUtility.FormatPrice(lstInsert[i].totalPositionProfitLoss);
 				_newRow[9] = FormatNumber(lstInsert[i].sellPositionProfitLoss);
 				_newRow[10] = FormatNumber(lstInsert[i].buyPositionProfitLoss);
-				_newRow[11] = Miscellaneous.NumberFormatEveryThreeDigit(lstInsert[i].totalPositionProfitLossWithoutLockPosition);
+				_newRow[11] = CommonUtility.FormatPrice(lstInsert[i].totalPositionProfitLossWithoutLockPosition);
 				_newRow[12] = FormatNumber(lstInsert[i].sellPositionProfitLossWithoutLockPosition);
 				_newRow[13] = FormatNumber(lstInsert[i].buyPositionProfitLossWithoutLockPosition);
 				int j = 0;
@@ -423,7 +418,7 @@ namespace Penguin.Forms
 					if (m_tbData.Rows[j][TOTAL_NUMBER_COLUMN].ToString().Equals(lstUpdate[i].symbolCode))
 					{
 						m_tbData.Rows[j][1] = lstUpdate.ElementAt(i).sellExitPossibleQty;
-						m_tbData.Rows[j][2] = Miscellaneous.NumberFormatEveryThreeDigit(lstUpdate.ElementAt(i).sellExecPrice);
+						m_tbData.Rows[j][2] = CommonUtility.FormatPrice(lstUpdate.ElementAt(i).sellExecPrice);
 						if (!string.IsNullOrEmpty(lstUpdate.ElementAt(i).buyExitpossibleQty))
 						{
 							m_tbData.Rows[j][3] = lstUpdate.ElementAt(i).buyExitpossibleQty;
@@ -432,11 +427,11 @@ namespace Penguin.Forms
 						{
 							m_tbData.Rows[j][3] = "-";
 						}
-						m_tbData.Rows[j][4] = Miscellaneous.NumberFormatEveryThreeDigit(lstUpdate.ElementAt(i).buyExecPrice);
-						m_tbData.Rows[j][5] = Miscellaneous.NumberFormatEveryThreeDigit(lstUpdate.ElementAt(i).orderRequiredMargin);
-						m_tbData.Rows[j][6] = Miscellaneous.NumberFormatEveryThreeDigit(CalcProfitOrLoss(lstUpdate.ElementAt(i).totalPositionProfitLoss, lstUpdate.ElementAt(i).totalOpenSwapProfitLoss));
-						m_tbData.Rows[j][7] = Miscellaneous.NumberFormatEveryThreeDigit(lstUpdate.ElementAt(i).totalOpenSwapProfitLoss);
-						m_tbData.Rows[j][8] = Miscellaneous.NumberFormatEveryThreeDigit(lstUpdate.ElementAt(i).totalPositionProfitLoss);
+						m_tbData.Rows[j][4] = CommonUtility.FormatPrice(lstUpdate.ElementAt(i).buyExecPrice);
+						m_tbData.Rows[j][5] = CommonUtility.FormatPrice(lstUpdate.ElementAt(i).orderRequiredMargin);
+						m_tbData.Rows[j][6] = CommonUtility.FormatPrice(CalcProfitOrLoss(lstUpdate.ElementAt(i).totalPositionProfitLoss, lstUpdate.ElementAt(i).totalOpenSwapProfitLoss));
+						m_tbData.Rows[j][7] = CommonUtility.FormatPrice(lstUpdate.ElementAt(i).totalOpenSwapProfitLoss);
+						m_tbData.Rows[j][8] = CommonUtility.FormatPrice(lstUpdate.ElementAt(i).totalPositionProfitLoss);
 						m_tbData.Rows[j][9] = FormatNumber(lstUpdate.ElementAt(i).sellPositionProfitLoss);
 						m_tbData.Rows[j][10] = FormatNumber(lstUpdate.ElementAt(i).buyPositionProfitLoss);
 						m_tbData.Rows[j][11] = FormatNumber(lstUpdate.ElementAt(i).totalPositionProfitLossWithoutLockPosition);
@@ -864,12 +859,12 @@ namespace Penguin.Forms
 			{
 				if (_retVal.ErrorCode.Equals("0"))
 				{
-					Miscellaneous.ErrorPackageOrder(_culInfo, _retVal.ErrorMessage, this);
+					CommonUtility.ShowErrorDialog(_culInfo, _retVal.ErrorMessage, this);
 				}
 				else if (!string.IsNullOrEmpty(_retVal.ErrorCode))
 				{
 					var orderMsg = new ResourceManager(typeof(Penguin.Languages.OrderMessages));
-					Miscellaneous.ShowErrorMessage(orderMsg.GetString("get_package_data_fail", _culInfo), null,
+					CommonUtility.ShowMessage(orderMsg.GetString("get_package_data_fail", _culInfo), null,
 						_retVal.ErrorMessage, this);
 				}
 				_retVal._loopHandler.HideShowDelay();
@@ -1171,7 +1166,7 @@ namespace Penguin.Forms
 							_form.Location = new Point(-1000, -1000);
 
 							_form.ShowInTaskbar = false;
-							_form.Location = Miscellaneous.GetValidFormLocation(this, _form.Bounds);
+							_form.Location = CommonUtility.GetCenterLocation(this, _form.Bounds);
 							HRSFX064000.ShowInstance(_form);
                         }
 						else
@@ -1194,7 +1189,7 @@ namespace Penguin.Forms
 							_form.Location = new Point(-1000, -1000);
 
 							_form.ShowInTaskbar = false;
-							_form.Location = Miscellaneous.GetValidFormLocation(this, _form.Bounds);
+							_form.Location = CommonUtility.GetCenterLocation(this, _form.Bounds);
 							HRSFX064000.ShowInstance(_form);
                         }
 						else
@@ -1374,7 +1369,7 @@ namespace Penguin.Forms
 			if ((HRSFX063000.FormInstance != null) && (!HRSFX063000.FormInstance.IsDisposed))
 			{
 				ResourceManager msg = new ResourceManager(typeof(Penguin.Languages.OrderMessages));
-				Miscellaneous.ShowErrorMessage(msg.GetString("pkg_close_not_order", Culture), "", msg.GetString("00B1", Culture), this);
+				CommonUtility.ShowMessage(msg.GetString("pkg_close_not_order", Culture), "", msg.GetString("00B1", Culture), this);
 			}
 			else
 			{
@@ -1391,7 +1386,7 @@ namespace Penguin.Forms
 							frm.Owner = this;
 
 						frm.StartPosition = FormStartPosition.Manual;
-						frm.Location = Miscellaneous.GetValidFormLocation(this, frm.Bounds);
+						frm.Location = CommonUtility.GetCenterLocation(this, frm.Bounds);
 
 						frm.ShowInTaskbar = false;
 						HRSFX066000.ShowInstance(frm);
@@ -1454,7 +1449,7 @@ namespace Penguin.Forms
 							_form.StartPosition = FormStartPosition.Manual;
 							_form.Location = new Point(-1000, -1000);
 							_form.ShowInTaskbar = false;
-							_form.Location = Miscellaneous.GetValidFormLocation(this, _form.Bounds);
+							_form.Location = CommonUtility.GetCenterLocation(this, _form.Bounds);
 							HRSFX064000.ShowInstance(_form);
                         }
 						else
@@ -1476,7 +1471,7 @@ namespace Penguin.Forms
 							_form.StartPosition = FormStartPosition.Manual;
 							_form.Location = new Point(-1000, -1000);
 							_form.ShowInTaskbar = false;
-							_form.Location = Miscellaneous.GetValidFormLocation(this, _form.Bounds);
+							_form.Location = CommonUtility.GetCenterLocation(this, _form.Bounds);
 							HRSFX064000.ShowInstance(_form);
                        }
 						else
@@ -1529,8 +1524,8 @@ namespace Penguin.Forms
 			
 			_frm.ShowInTaskbar = false;
 			_frm.StartPosition = FormStartPosition.Manual;
-			_frm.Location = Miscellaneous.GetValidFormLocation(this, _frm.Bounds);
-			_frm.ShowDialog(Miscellaneous.GetSafeTopLevelControl(this));
+			_frm.Location = CommonUtility.GetCenterLocation(this, _frm.Bounds);
+			_frm.ShowDialog(CommonUtility.GetTopMostForm(this));
 			_frm.Dispose();
 		}
 		
@@ -2107,7 +2102,7 @@ namespace Penguin.Forms
 					_form.Owner = this;
 
 				_form.StartPosition = FormStartPosition.Manual;
-				_form.Location = Miscellaneous.GetValidFormLocation(this, _form.Bounds);
+				_form.Location = CommonUtility.GetCenterLocation(this, _form.Bounds);
 
 				_form.ShowInTaskbar = false;
 				HRSFX065000.ShowInstance(_form);
@@ -2128,7 +2123,7 @@ namespace Penguin.Forms
                 frm = new Penguin.Dialogs.HRSFX024001();
 
                 frm.StartPosition = FormStartPosition.Manual;
-                frm.Location = Miscellaneous.GetValidFormLocation(this, frm.Bounds);
+                frm.Location = CommonUtility.GetCenterLocation(this, frm.Bounds);
 
                 HRSFX002000.MakeValidFormLocation(frm);
             }
@@ -2137,7 +2132,7 @@ namespace Penguin.Forms
                 frm.LoadData();
             }
             
-            frm.ShowDialog(Miscellaneous.GetSafeTopLevelControl(this));
+            frm.ShowDialog(CommonUtility.GetTopMostForm(this));
         }
         /// <summary>
         /// Same as CallMarketClose, but ignored while a one-click request is running.
@@ -2149,7 +2144,7 @@ namespace Penguin.Forms
 				if ((HRSFX063000.FormInstance != null) && (!HRSFX063000.FormInstance.IsDisposed))
 				{
 				ResourceManager msg = new ResourceManager(typeof(Penguin.Languages.OrderMessages));
-				Miscellaneous.ShowErrorMessage(msg.GetString("pkg_close_not_order", Culture), "", msg.GetString("00B1", Culture), this);
+				CommonUtility.ShowMessage(msg.GetString("pkg_close_not_order", Culture), "", msg.GetString("00B1", Culture), this);
 				}
 				else
 				{
@@ -2166,7 +2161,7 @@ namespace Penguin.Forms
 							frm.Owner = this;
 
 						frm.StartPosition = FormStartPosition.Manual;
-						frm.Location = Miscellaneous.GetValidFormLocation(this, frm.Bounds);
+						frm.Location = CommonUtility.GetCenterLocation(this, frm.Bounds);
 						frm.ShowInTaskbar = false;
 						HRSFX066000.ShowInstance(frm);
 					}
@@ -2294,7 +2289,7 @@ namespace Penguin.Forms
 					_form.StartPosition = FormStartPosition.Manual;
 					_form.Location = new Point(-1000, -1000);
 					_form.ShowInTaskbar = false;
-					_form.Location = Miscellaneous.GetValidFormLocation(this, _form.Bounds);
+					_form.Location = CommonUtility.GetCenterLocation(this, _form.Bounds);
 					HRSFX064000.ShowInstance(_form);
                 }
 				else
@@ -2333,7 +2328,7 @@ namespace Penguin.Forms
 						item.sellBuyType = codeSellBuy;
 						item.remainLotNumber = _rawPos.InitPositionSearchService.PositiontSearchDtos[i].ExitPossibleQty;
 						item.dealingLotNumber = item.remainLotNumber;
-						item.dealingPrice = Miscellaneous.FormatDecimalWithDigitDecimal(_rawPos.InitPositionSearchService.PositiontSearchDtos[i].ExecPrice, decimalDigit);
+						item.dealingPrice = CommonUtility.FormatDecimalText(_rawPos.InitPositionSearchService.PositiontSearchDtos[i].ExecPrice, decimalDigit);
 						item.appraisalRate = _rawPos.InitPositionSearchService.PositiontSearchDtos[i].EvaluationPrice;
 						item.pipProfitLoss = _rawPos.InitPositionSearchService.PositiontSearchDtos[i].PipProfitLoss;
 						item.positionProfitLoss = _rawPos.InitPositionSearchService.PositiontSearchDtos[i].UnfixedYenProfitLoss;
@@ -2441,7 +2436,7 @@ namespace Penguin.Forms
 					_form.StartPosition = FormStartPosition.Manual;
 					_form.Location = new Point(-1000, -1000);
 					_form.ShowInTaskbar = false;
-					_form.Location = Miscellaneous.GetValidFormLocation(this, _form.Bounds);
+					_form.Location = CommonUtility.GetCenterLocation(this, _form.Bounds);
 					HRSFX064000.ShowInstance(_form);
                 }
 				else
@@ -2909,7 +2904,7 @@ namespace Penguin.Forms
 		{
 			_dgv.SuspendLayout();
 			
-			int fontHeight = Miscellaneous.CalcHeightOfFont() + 10;
+			int fontHeight = CommonUtility.GetFontHeight() + 10;
 			_dgv.ColumnHeadersHeight =  _dgv.RowTemplate.Height = fontHeight;
 			
 			for (int i = 0; i < _dgv.Rows.Count; i++)
@@ -3215,7 +3210,7 @@ namespace Penguin.Forms
 		{
 			if (!string.IsNullOrEmpty(value))
 			{
-				return Miscellaneous.NumberFormatEveryThreeDigit(value);
+				return CommonUtility.FormatPrice(value);
 			}
 			else return "-----";
 		}

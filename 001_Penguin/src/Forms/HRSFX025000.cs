@@ -8,8 +8,6 @@ using System.Windows.Forms;
 using Penguin.AppCode;
 using Penguin.AppCode.Data.Collection;
 using Penguin.AppCode.Data.Setting;
-using Penguin.AppCode.Request;
-using Penguin.AppCode.Request.Parameters;
 using Penguin.Controls;
 using Penguin.Controls.Components;
 using Penguin.Data;

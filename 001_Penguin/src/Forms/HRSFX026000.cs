@@ -16,9 +16,7 @@ using Penguin.Core.HTTP;
 using Penguin.AppCode;
 using Penguin.AppCode.Data;
 using Penguin.Controls.Components;
-using Penguin.SubData;
 using Penguin.Languages;
-using Penguin.Display;
 using Penguin.AppCode.Data.Setting;
 
 namespace Penguin.Forms {
@@ -604,7 +602,7 @@ namespace Penguin.Forms {
             gridViewDetail.dataGridview.Font = newFont;
             txtInfo.Font = newFont;
             // Header and row heights are the culture text height plus 10.
-            int heightOfCulture = ic.blf();
+            int heightOfCulture = CommonUtility.GetFontHeight();
 
             if (gridViewDetail.dataGridview.Rows.Count > 0) {
                 gridViewDetail.dataGridview.ColumnHeadersHeight = heightOfCulture + 10;
@@ -809,7 +807,7 @@ namespace Penguin.Forms {
                                 else {
                                     item_m_dt["date"] = "";
                                 }
-                                item_m_dt["vendor"] = ic.bmk(headLineDto.vendorId);
+                                item_m_dt["vendor"] = CommonUtility.GetCodeText(headLineDto.vendorId);
                                 item_m_dt["subject"] = headLineDto.headLine;
                                 item_m_dt["newsId"] = headLineDto.newsId;
                                 m_dtData.Rows.Add(item_m_dt);
@@ -861,10 +859,10 @@ namespace Penguin.Forms {
                 }
                 else if (respone.status == "INERROR") {
                     ResourceManager rm2 = new ResourceManager(typeof(CMMSG));
-                    ic.bkr("" + rm2.GetString(ResourceManagement.fetchResourceId(ResourceManagement.MESSAGE_TYPE_ST, ResourceManagement.FORM_ID_26000, ResourceManagement.RESOURCE_TYPE_TEXT, "0048"), _culInfo), hy.axr().cbc);
+                    CommonUtility.WriteLog("" + rm2.GetString(ResourceManagement.fetchResourceId(ResourceManagement.MESSAGE_TYPE_ST, ResourceManagement.FORM_ID_26000, ResourceManagement.RESOURCE_TYPE_TEXT, "0048"), _culInfo), hy.axr().cbc);
                 }
                 else if (!respone.status.Equals(string.Empty)) {
-                    ic.bmp(_rm2.GetString(ResourceManagement.fetchResourceId(ResourceManagement.MESSAGE_TYPE_ST, ResourceManagement.FORM_ID_26000, ResourceManagement.RESOURCE_TYPE_TEXT, "0047"), _culInfo), null, respone.UpdateDataTime, this);
+                    CommonUtility.ShowMessage(_rm2.GetString(ResourceManagement.fetchResourceId(ResourceManagement.MESSAGE_TYPE_ST, ResourceManagement.FORM_ID_26000, ResourceManagement.RESOURCE_TYPE_TEXT, "0047"), _culInfo), null, respone.UpdateDataTime, this);
                 }
 
                 // After a page change the detail text is cleared, because the selected article is

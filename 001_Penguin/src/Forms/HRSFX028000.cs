@@ -228,13 +228,13 @@ namespace Penguin.Forms
             string tmpServerDate = Login.LoginInstance().ServerDatetime;
             if (tmpServerDate != null && (!tmpServerDate.Equals("")))
             {
-                m_ServerDate = Penguin.AppCode.fn.ConvertStringtoDate(tmpServerDate);
+                m_ServerDate = Penguin.AppCode.fn.afj(tmpServerDate);
             }
 
             dtServerDate.MinDate = new DateTime(1998, 1, 1);
             // The latest selectable date is the server date, so no later date can be requested.
             dtServerDate.MaxDate = m_ServerDate;
-            dtServerDate.Text = m_ServerDate.ToString("yyyy/MM/dd", Penguin.AppCode.fn.fnaDateFormatForWS);
+            dtServerDate.Text = m_ServerDate.ToString("yyyy/MM/dd", Penguin.AppCode.fn.afg);
             dtServerDate.SelectedDayValue = m_ServerDate;
             //サーバー日付で土日も含むように
             dtServerDate.setEnableWeekend(true);
@@ -517,11 +517,11 @@ namespace Penguin.Forms
             }
             else if (data.__n9c9f2ae96c0bbc0f4f78bd46 == "ERR")
             {
-                Penguin.AppCode.ic.bll(_culInfo, data, this);
+                Penguin.AppCode.CommonUtility.ShowResponseError(_culInfo, data, this);
             }
             else if (!(data.__n9c9f2ae96c0bbc0f4f78bd46.Equals(String.Empty)))
             {
-                Penguin.AppCode.ic.bmp(_rm2.GetString("CMMSG0007", _culInfo), null, data.__nbc07fdc0d074166add6118ab, this);
+                Penguin.AppCode.CommonUtility.ShowMessage(_rm2.GetString("CMMSG0007", _culInfo), null, data.__nbc07fdc0d074166add6118ab, this);
             }
 
             lbDate.ForeColor = Penguin.AppCode.hy.axr().cak;
@@ -801,7 +801,7 @@ namespace Penguin.Forms
 
             gridViewOperationCalender.dataGridview.Font = font;
 
-            int maxHeight = Penguin.AppCode.ic.blf();
+            int maxHeight = Penguin.AppCode.CommonUtility.GetFontHeight();
 
             if (gridViewOperationCalender.dataGridview.Rows.Count > 0)
             {

@@ -266,10 +266,10 @@ namespace Penguin.Forms
          {
             DataRow dataRow = this.tbData.NewRow();
             dataRow[js.bta(71260) + 0.ToString()] = master[i].MarketCondition.SymbolText;
-            dataRow[js.bta(71260) + 1.ToString()] = Penguin.AppCode.ic.bkv(master[i].MarketCondition.LotAmount);
-            dataRow[js.bta(71260) + 2.ToString()] = Penguin.AppCode.ic.bkv(master[i].MarketCondition.NewOrderMinimumLimit);
-            dataRow[js.bta(71260) + 3.ToString()] = Penguin.AppCode.ic.bkv(master[i].MarketCondition.OrderMaxlot);
-            dataRow[js.bta(71260) + 4.ToString()] = Penguin.AppCode.ic.bkv(master[i].MarketCondition.PositionMaxLot);
+            dataRow[js.bta(71260) + 1.ToString()] = Penguin.AppCode.CommonUtility.FormatPrice(master[i].MarketCondition.LotAmount);
+            dataRow[js.bta(71260) + 2.ToString()] = Penguin.AppCode.CommonUtility.FormatPrice(master[i].MarketCondition.NewOrderMinimumLimit);
+            dataRow[js.bta(71260) + 3.ToString()] = Penguin.AppCode.CommonUtility.FormatPrice(master[i].MarketCondition.OrderMaxlot);
+            dataRow[js.bta(71260) + 4.ToString()] = Penguin.AppCode.CommonUtility.FormatPrice(master[i].MarketCondition.PositionMaxLot);
             if (Penguin.AppCode.Data.Collection.CurencyPairs.Instance().MarginCalculatingSystem == 2.ToString())
             {
                // MarginRate is read as a fraction. It is scaled to a percentage and truncated
@@ -283,8 +283,8 @@ namespace Penguin.Forms
             else
             {
                // In every other margin system, the sell and buy margins are shown separately.
-               dataRow[js.bta(71260) + 5.ToString()] = Penguin.AppCode.ic.bkv(master[i].MarketCondition.SellMargin);
-               dataRow[js.bta(71260) + 6.ToString()] = Penguin.AppCode.ic.bkv(master[i].MarketCondition.BuyMargin);
+               dataRow[js.bta(71260) + 5.ToString()] = Penguin.AppCode.CommonUtility.FormatPrice(master[i].MarketCondition.SellMargin);
+               dataRow[js.bta(71260) + 6.ToString()] = Penguin.AppCode.CommonUtility.FormatPrice(master[i].MarketCondition.BuyMargin);
             }
             this.tbData.Rows.Add(dataRow);
          }
@@ -503,14 +503,14 @@ namespace Penguin.Forms
          // come from the same value plus 10.
          if (_dgv.RowCount > 0)
          {
-            _dgv.ColumnHeadersHeight = Penguin.AppCode.ic.blf() + 10;
+            _dgv.ColumnHeadersHeight = Penguin.AppCode.CommonUtility.GetFontHeight() + 10;
             for (int i = 0; i < _dgv.Rows.Count; i++)
             {
-               _dgv.Rows[i].Height = Penguin.AppCode.ic.blf() + 10;
+               _dgv.Rows[i].Height = Penguin.AppCode.CommonUtility.GetFontHeight() + 10;
             }
             return;
          }
-         _dgv.ColumnHeadersHeight = Penguin.AppCode.ic.blf() + 10;
+         _dgv.ColumnHeadersHeight = Penguin.AppCode.CommonUtility.GetFontHeight() + 10;
       }
 
       protected override void OnResize(EventArgs e)

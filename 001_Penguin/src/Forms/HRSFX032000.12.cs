@@ -1,4 +1,3 @@
-using Penguin.Controls.Message;
 #region
 
 using Penguin.Controls.Chart;
@@ -15,10 +14,8 @@ using Penguin.AppCode;
 using Penguin.AppCode.Chart;
 using Penguin.AppCode.Chart.ChartSetting;
 using Penguin.AppCode.Data;
-using Penguin.AppCode.Data.Nogle_News;
 using Penguin.AppCode.Data.Setting;
 using Penguin.AppCode.SettingTemplate;
-using Penguin.CodeStyle;
 using Penguin.Controls;
 
 #endregion
@@ -397,7 +394,7 @@ namespace Penguin.Forms
             // An empty start date disables the date picker and the up-to-date button.
             if (!chartOtherSetting.StartDate.Equals(""))
             {
-                dtpdatesel.SelectedDayValue = fn.GetDaysSince121967(chartOtherSetting.StartDate, "yyyyMMdd");
+                dtpdatesel.SelectedDayValue = fn.afi(chartOtherSetting.StartDate, "yyyyMMdd");
                 dtpdatesel.Tag = chartOtherSetting.StartDateClicked;
                 dtpdatesel.Enabled = true;
                 dtpdatesel.Enable = true;

@@ -9,18 +9,14 @@ using System.Resources;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using AutoUpdaterDotNET;
 using Penguin.AppCode;
 using Penguin.AppCode.Chart;
 using Penguin.AppCode.Chart.ChartSetting;
-using Penguin.AppCode.Common;
+using static Penguin.AppCode.Common;
 using Penguin.AppCode.Data.Collection;
 using Penguin.AppCode.Data.Setting;
 using Penguin.AppCode.Data.Setting.Chart;
-using Penguin.AppCode.Debugging;
-using Penguin.AppCode.Loader;
 using Penguin.AppCode.SettingTemplate;
-using Penguin.AppCode.TechChart.LineType.Arrow;
 using Penguin.Controls;
 using Penguin.Controls.Chart;
 using Penguin.Controls.Components;
@@ -39,160 +35,6 @@ namespace Penguin.Forms
 {
     public partial class HRSFX032000 : MDIForm, IPDateTimePickerDelegate
     {
-        private const int TIMER_UPDATE_DATA_FOR_CHART = 500;
-        private bool _isHideAllTechChart;
-
-        private Dictionary<string, string> CurrentcyLut;
-
-        private static Dictionary<string, string> IntervalLut;
-
-        private static Dictionary<string, string> BidLut;
-
-        private static Dictionary<string, string> AskLut;
-
-        private static Dictionary<string, string> TickBidLut;
-
-        private static Dictionary<string, string> TickAskLut;
-
-        private bool _isShowCrossLine;
-
-        /// <summary>
-        ///    Biến phụ
-        /// </summary>
-        public OtherChartSetting OtherChartSetting;
-
-        /// <summary>
-        ///    Tỷ giá ở Setting có thiết lập min/max.
-        /// </summary>
-        public bool IsSetMinMax;
-
-        public bool IsSetPipMinMax;
-
-        public bool IsFixedScaleWidth;
-        public double FixedScaleWidth;
-        private int _currencyIndex;
-        private int _basicChartIndex;
-
-        /// <summary>
-        ///    Biến nhận dữ liệu để trả về cho form chính.
-        /// </summary>
-        private cDataThread _dataThread;
-
-        private double[] _stdMinMax;
-
-        private bool isMagnet;
-
-        private bool isScrollLock;
-        private bool isTrendLineToolOpen;
-        private const int OneLineHeight15 = 15;
-        private const int TwoLineHeight30 = 30;
-        private bool _isFormResizing;
-        private TrendLineSetting frmEditorLine;
-
-        public bool[] _showStd;
-        public bool[] _showTech1;
-        public bool[] _showTech2;
-        public bool[] _showTech3;
-        public bool[] _showTech4;
-        public bool[] _showTech5;
-        public bool[] _showTech6;
-        public bool[] _showTech7;
-        public bool[] _showTech8;
-
-        private object selectedCurrencyPair;
-
-        private ComboBox cbbtimeunit;
-
-        private ComboBox cbbtrade;
-
-        private PDateTimePicker dtpdatesel;
-
-        private HScrollBar hsbchartmove;
-
-        private ComboBox cbbchartzoom;
-        public MultipleColorTextCombobox cbbcurrentpair;
-
-        private int moveMode;
-        private PCNumericUpDown thicknessNumbericUD;
-        private ComboBox lineTypeComboBox;
-
-        private ColorPanel colorPanel1;
-        LinkCombobox cbCPLink;
-        LinkCombobox cbAshiLink;
-        LinkCombobox cbNumberCandleLink;
-        LinkCombobox cbTradeLink;
-        public double[] StdFixMinMax;
-        public double[] StdFixPipMinMax;
-        private ArrayList _displayCurList;
-        private ResourceManager _rm32000;
-        private int trendLineIndex;
-
-        private string _timeUnitSelectedKey;
-
-        private string _timeUnitSelectedText;
-
-        #region External indicator
-
-        private bool[] mShowTechArray;
-        private chartspliter[] mPanelTechChartArray;
-
-        /// <summary>
-        ///    Tỷ lệ chiều cao của chart Bollinger Bands trên panel cha. Dùng để tính và cập nhật tỷ lệ chiều cao giữa 2 chart
-        ///    Std và chart tech.
-        /// </summary>
-        private double[] mRatioSpliterArray;
-
-        /// <summary>
-        ///    Mảng chứa tỷ lệ chiều cao của các chart DRAD, SRAD, MACD,....
-        /// </summary>
-        private int[] _chartAreaHeightArray;
-
-        /// <summary>
-        ///    Mảng lưu trữ trạng thái ẩn/hiện phần text trong chart.
-        /// </summary>
-        private bool[] _isColapseChartHeaderTexArray;
-
-        #endregion
-
-        #region Contructor
-
-        private bool IsMagnet
-        {
-            get => btnMagnet.Checked;
-        }
-
-        private Color SelectedColor
-        {
-            get
-            {
-                switch (colorPanel1.SelectedColorIndex)
-                {
-                    case -1: return Color.Black;
-                    default: return colorPanel1.SelectedColor;
-                }
-            }
-        }
-
-        private int SelectedLineType
-        {
-            get
-            {
-                if (lineTypeComboBox.SelectedIndex != -1) return lineTypeComboBox.SelectedIndex;
-                return ENUM_LINE_TYPE.SEGMENTLINE;
-            }
-        }
-
-        private int SelectedLineThickness
-        {
-            get
-            {
-                if (thicknessNumbericUD.Value != 0) return (int)thicknessNumbericUD.Value;
-                return 2;
-            }
-        }
-
-        #endregion
-
         public ChartOtherSetting GetTemplateData()
         {
             var chartOtherSetting = new ChartOtherSetting();
@@ -690,11 +532,6 @@ namespace Penguin.Forms
             _currencyIndex = cbbcurrentpair.SelectedIndex;
             cbbcurrentpair.SelectedIndexChanged += cbbcurrentpair_SelectedIndexChanged;
         }
-
-        /// <summary>
-        ///    Dictionary for display interval type
-        /// </summary>
-        private Dictionary<int, int> dictionaryIntervalType = new Dictionary<int, int>();
 
         /// <summary>
         ///    hàm load combosux cho phép chọn đơn vị thời gian

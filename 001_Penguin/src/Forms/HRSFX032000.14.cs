@@ -1,23 +1,8 @@
 using Penguin.AppCode.Chart;
-using Penguin.AppCode.Chart.Controller;
-using Penguin.AppCode.Chart.Indicator;
-using Penguin.AppCode.CurrencyService.Datafeeds;
 using Penguin.AppCode.Data;
 using Penguin.AppCode.Data.Collection;
-using Penguin.AppCode.Data.Container;
-using Penguin.AppCode.Data.Container.Chart;
-using Penguin.AppCode.Data.Container.CurrenciesPairs;
-using Penguin.AppCode.Data.Container.Message.DFR;
-using Penguin.AppCode.Data.Container.TechnicalChart;
-using Penguin.AppCode.Data.Container.TechnicalChart.Analytics;
-using Penguin.AppCode.Data.Container.TechnicalChart.Indicator;
-using Penguin.AppCode.Data.Container.TechnicalChart.ParabolicSar;
-using Penguin.AppCode.Data.Container.TechnicalChart.PivotPoints;
-using Penguin.AppCode.Service;
-using Penguin.AppCode.Service.Sockets;
 using Penguin.Controls.Chart;
 using Penguin.Controls.Components;
-using Penguin.Controls.Components.Pdfviewer;
 using Penguin.Dialogs;
 using System;
 using System.Drawing;
@@ -25,7 +10,6 @@ using System.Drawing.Imaging;
 using System.Drawing.Printing;
 using System.Media;
 using System.Windows.Forms;
-using Penguin.Locale;
 using Penguin.Properties;
 
 namespace Penguin.Forms

@@ -10,13 +10,9 @@ using System.Text;
 using System.Windows.Forms;
 
 using Penguin.AppCode.Chart;
-using Penguin.AppCode.Communication;
 using Penguin.AppCode.Data;
-using Penguin.AppCode.Name;
 using Penguin.AppCode.SettingTemplate;
-using Penguin.AppCode.Utility;
 using Penguin.Controls;
-using Penguin.Controls.ChartElement;
 using Penguin.Controls.Components;
 using Penguin.Core;
 namespace Penguin.Forms

@@ -1,12 +1,8 @@
-using DigitalPrimative.Forms;
 using Penguin.AppCode.Chart;
 using Penguin.AppCode.Chart.Trenline;
+using Penguin.AppCode.Consts;
 using Penguin.Controls;
 using Penguin.Controls.Components;
-using Penguin.Controls.UserControl;
-using Penguin.CustomControl;
-using Penguin.Entities;
-using Penguin.Utility;
 using System;
 using System.Data;
 using System.Drawing;
@@ -21,8 +17,6 @@ using System.Web.Script.Serialization;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using Timer = System.Windows.Forms.Timer;
-using WMPLib;
-using AutoUpdaterDotNET;
 
 namespace Penguin.Forms
 {

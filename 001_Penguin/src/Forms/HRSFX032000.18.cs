@@ -8,19 +8,9 @@ using Penguin.AppCode;
 using Penguin.AppCode.Chart;
 using Penguin.AppCode.Chart.Trenline;
 using Penguin.AppCode.Data.Setting;
-using Penguin.AppCode.Data.WinAppXmlFile;
-using Penguin.AppCode.Data.WinAppXmlFile.cCommon.Models;
-using Penguin.ASPXWS.TimeConvert;
 using Penguin.Controls.Components;
-using Penguin.Controls.Mt4xmlRpc;
 using Penguin.Dialogs;
-using Penguin.Forms.Login;
 using Penguin.Properties;
-using Penguin.Services.Host;
-using AppCommon;
-using AutoUpdaterDotNET;
-using Penguin.DataManager;
-using WMPLib;
 using System.Collections.Concurrent;
 
 namespace Penguin.Forms

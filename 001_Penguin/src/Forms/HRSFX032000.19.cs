@@ -804,9 +804,9 @@ namespace Penguin.Forms
 				commentAlertForm.StartPosition = FormStartPosition.Manual;
 				// Places the dialog relative to this form, then pulls it back onto a visible
 				// screen area.
-				commentAlertForm.Location = Penguin.AppCode.ic.blp(this, commentAlertForm.Bounds);
+				commentAlertForm.Location = Penguin.AppCode.CommonUtility.GetCenterLocation(this, commentAlertForm.Bounds);
 				HRSFX002000.MakeValidFormLocation(commentAlertForm);
-				commentAlertForm.ShowDialog(Penguin.AppCode.ic.blg(this));
+				commentAlertForm.ShowDialog(Penguin.AppCode.CommonUtility.GetTopMostForm(this));
 				// Redundant with the using block, but disposing twice is harmless for forms.
 				commentAlertForm.Dispose();
 			}
@@ -830,7 +830,7 @@ namespace Penguin.Forms
 				}
 				else if (this.IsSetPipMinMax)
 				{
-					Penguin.AppCode.ic.bmp(this._rm32000.GetString("FC_chart_message_pip_minmax", this.Culture), "FXON3010", this._rm32000.GetString("FC_msg_label_information", this.Culture), this);
+					Penguin.AppCode.CommonUtility.ShowMessage(this._rm32000.GetString("FC_chart_message_pip_minmax", this.Culture), "FXON3010", this._rm32000.GetString("FC_msg_label_information", this.Culture), this);
 					this.btnactmove.IsClicked = true;
 					this.btnactmove.Refresh();
 				}

@@ -8,9 +8,7 @@ using System.Collections.Generic;
 using Penguin.Controls;
 using Penguin.Controls.CustomControl;
 using Penguin.Controls.Chart;
-using Penguin.Controls.Billiger;
 using Penguin.Properties;
-using Penguin.Resources;
 using Penguin.Controls.Components;
 
 namespace Penguin.Forms

@@ -1,13 +1,8 @@
 using Penguin.AppCode;
 using Penguin.AppCode.Chart;
 using Penguin.AppCode.Chart.TechChart;
-using Penguin.AppCode.Connection;
-using Penguin.AppCode.Constant;
-using Penguin.Class;
 using Penguin.Controls;
 using Penguin.Controls.Components;
-using Penguin.Controls.DataControl;
-using Penguin.Forms.ASPPG;
 using System;
 using System.Windows.Forms;
 

@@ -8,18 +8,16 @@ using System.Linq;
 
 using Penguin.AppCode;
 using Penguin.AppCode.Chart;
-using Penguin.AppCode.Chart.Design;
 using Penguin.AppCode.Data;
 using Penguin.AppCode.Data.Collection;
-using Penguin.AppCode.Delegate;
 using Penguin.AppCode.SettingTemplate;
-using Penguin.Common;
-using Penguin.Customized;
-using Penguin.Customized.Controls;
-using Penguin.Customized.Controls.Chart;
 using Penguin.Data;
 using Penguin.Dialogs;
 using Penguin.Languages;
+using HRSFX033000 = Penguin.Dialogs.HRSFX033000;
+using HRSFX032008 = Penguin.Dialogs.HRSFX032008;
+using HRSFX031000 = Penguin.Languages.HRSFX031000;
+using HRSFX014001 = Penguin.Languages.HRSFX014001;
 
 
 using Penguin.AppCode.Chart.Trenline;
@@ -30,7 +28,6 @@ using Penguin.Core;
 using Penguin.Core.HTTP;
 using Penguin.Core.HTTP.Request;
 using Penguin.Core.HTTP.Response;
-using Penguin.Data.Dtos;
 
 namespace Penguin.Forms
 {
@@ -88,7 +85,7 @@ namespace Penguin.Forms
                     // not-registered message at the end.
                     this.BeginInvoke(new MethodInvoker(delegate
                     {
-                        utilityc.showErrMsg(new ResourceManager(typeof(HRSFX014001)).GetString(ERRORCODE_001, _culInfo), null, response.ErrorMessage, this);
+                        CommonUtility.ShowMessage(new ResourceManager(typeof(HRSFX014001)).GetString(ERRORCODE_001, _culInfo), null, response.ErrorMessage, this);
                     }
                     ));
                     return;
@@ -145,7 +142,7 @@ namespace Penguin.Forms
                         // The resource text is used as a format string: {0} receives a line break
                         // and {1} receives the remaining count.
                         messageContent = string.Format(messageTitle, Environment.NewLine, remainEmails);
-                        utilityc.showErrMsg(rm.GetString(ERRORCODE_060, _culInfo), null, messageContent, this);
+                        CommonUtility.ShowMessage(rm.GetString(ERRORCODE_060, _culInfo), null, messageContent, this);
                     }
                     ));
                     return;
@@ -166,7 +163,7 @@ namespace Penguin.Forms
                     // from the one used when the mail setting lookup fails.
                     this.BeginInvoke(new MethodInvoker(delegate
                     {
-                        utilityc.showErrMsg(new ResourceManager(typeof(HRSFX014001)).GetString(ERRORCODE_009, _culInfo),
+                        CommonUtility.ShowMessage(new ResourceManager(typeof(HRSFX014001)).GetString(ERRORCODE_009, _culInfo),
                         null, confirmandUpdate.ErrorMessage, this);
                     }
                     ));
@@ -179,7 +176,7 @@ namespace Penguin.Forms
                 this.BeginInvoke(new MethodInvoker(delegate
                 {
                     ResourceManager rm = new ResourceManager(typeof(HRSFX014001));
-                    utilityc.showErrMsg(rm.GetString(ERRORCODE_056, _culInfo), null,
+                    CommonUtility.ShowMessage(rm.GetString(ERRORCODE_056, _culInfo), null,
                         rm.GetString(ERRORCODE_005, _culInfo), this);
                 }));
             }
@@ -314,9 +311,9 @@ namespace Penguin.Forms
         {
             HRSFX032008 frmx = new HRSFX032008(this);
             frmx.StartPosition = FormStartPosition.Manual;
-            frmx.Location = utilityc.GetPositionAppearCenterScreen(this, frmx.Bounds);
+            frmx.Location = CommonUtility.GetCenterLocation(this, frmx.Bounds);
             HRSFX002000.MakeValidFormLocation(frmx);
-            frmx.ShowDialog(utilityc.GetMainWin32WindowsObject(this));
+            frmx.ShowDialog(CommonUtility.GetTopMostForm(this));
             frmx.Dispose();
             this.Focus();
         }
@@ -325,9 +322,9 @@ namespace Penguin.Forms
         {
             HRSFX032009 frmx = new HRSFX032009(this);
             frmx.StartPosition = FormStartPosition.Manual;
-            frmx.Location = utilityc.GetPositionAppearCenterScreen(this, frmx.Bounds);
+            frmx.Location = CommonUtility.GetCenterLocation(this, frmx.Bounds);
             HRSFX002000.MakeValidFormLocation(frmx);
-            frmx.ShowDialog(utilityc.GetMainWin32WindowsObject(this));
+            frmx.ShowDialog(CommonUtility.GetTopMostForm(this));
             frmx.Dispose();
             this.Focus();
         }
@@ -354,10 +351,10 @@ namespace Penguin.Forms
             _frmChartSetting.ReloadObjects();
 
             _frmChartSetting.StartPosition = FormStartPosition.Manual;
-            _frmChartSetting.Location = utilityc.GetPositionAppearCenterScreen(this, _frmChartSetting.Bounds);
+            _frmChartSetting.Location = CommonUtility.GetCenterLocation(this, _frmChartSetting.Bounds);
 
             HRSFX002000.MakeValidFormLocation(_frmChartSetting);
-            _frmChartSetting.ShowDialog(utilityc.GetMainWin32WindowsObject(this));
+            _frmChartSetting.ShowDialog(CommonUtility.GetTopMostForm(this));
             this.Focus();
 
         }
@@ -366,7 +363,7 @@ namespace Penguin.Forms
         {
             // This assumes the chart settings form has already been created, since it is only
             // created in the chart-setting handlers.
-            _frmChartSetting.ShowDesignSetting(utilityc.GetMainWin32WindowsObject(this), this);
+            _frmChartSetting.ShowDesignSetting(CommonUtility.GetTopMostForm(this), this);
             this.Focus();
         }
 
@@ -377,9 +374,9 @@ namespace Penguin.Forms
             DoGetAlign(false, false);
             HRSFX032003 frmx = new HRSFX032003(this, _stdMinMax, StdFixMinMax, StdFixPipMinMax);
             frmx.StartPosition = FormStartPosition.Manual;
-            frmx.Location = utilityc.GetPositionAppearCenterScreen(this, frmx.Bounds);
+            frmx.Location = CommonUtility.GetCenterLocation(this, frmx.Bounds);
             HRSFX002000.MakeValidFormLocation(frmx);
-            frmx.ShowDialog(utilityc.GetMainWin32WindowsObject(this));
+            frmx.ShowDialog(CommonUtility.GetTopMostForm(this));
             frmx.Dispose();
             // DialogResult can still be read after Dispose because it is a plain form property.
             if (frmx.DialogResult == DialogResult.OK)
@@ -408,9 +405,9 @@ namespace Penguin.Forms
         {
             HRSFX032005 frmx = new HRSFX032005(this);
             frmx.StartPosition = FormStartPosition.Manual;
-            frmx.Location = utilityc.GetPositionAppearCenterScreen(this, frmx.Bounds);
+            frmx.Location = CommonUtility.GetCenterLocation(this, frmx.Bounds);
             HRSFX002000.MakeValidFormLocation(frmx);
-            frmx.ShowDialog(utilityc.GetMainWin32WindowsObject(this));
+            frmx.ShowDialog(CommonUtility.GetTopMostForm(this));
             frmx.Dispose();
             this.Focus();
         }
@@ -458,16 +455,16 @@ namespace Penguin.Forms
             _frmChartSetting.ReloadObjects();
 
             _frmChartSetting.StartPosition = FormStartPosition.Manual;
-            _frmChartSetting.Location = utilityc.GetPositionAppearCenterScreen(this, _frmChartSetting.Bounds);
+            _frmChartSetting.Location = CommonUtility.GetCenterLocation(this, _frmChartSetting.Bounds);
 
             HRSFX002000.MakeValidFormLocation(_frmChartSetting);
-            _frmChartSetting.ShowDialog(utilityc.GetMainWin32WindowsObject(this));
+            _frmChartSetting.ShowDialog(CommonUtility.GetTopMostForm(this));
             this.Focus();
         }
 
         private void toolStripMenuItemChartDesignSetting_Click(object sender, EventArgs e)
         {
-            _frmChartSetting.ShowDesignSetting(utilityc.GetMainWin32WindowsObject(this), this);
+            _frmChartSetting.ShowDesignSetting(CommonUtility.GetTopMostForm(this), this);
             this.Focus();
         }
 
@@ -476,9 +473,9 @@ namespace Penguin.Forms
             DoGetAlign(false, false);
             HRSFX032003 frmx = new HRSFX032003(this, _stdMinMax, StdFixMinMax, StdFixPipMinMax);
             frmx.StartPosition = FormStartPosition.Manual;
-            frmx.Location = utilityc.GetPositionAppearCenterScreen(this, frmx.Bounds);
+            frmx.Location = CommonUtility.GetCenterLocation(this, frmx.Bounds);
             HRSFX002000.MakeValidFormLocation(frmx);
-            frmx.ShowDialog(utilityc.GetMainWin32WindowsObject(this));
+            frmx.ShowDialog(CommonUtility.GetTopMostForm(this));
             frmx.Dispose();
             if (frmx.DialogResult == DialogResult.OK)
             {
@@ -505,9 +502,9 @@ namespace Penguin.Forms
             // is shown modally.
             RegEventCommentAlert(frmx);
             frmx.StartPosition = FormStartPosition.Manual;
-            frmx.Location = utilityc.GetPositionAppearCenterScreen(this, frmx.Bounds);
+            frmx.Location = CommonUtility.GetCenterLocation(this, frmx.Bounds);
             HRSFX002000.MakeValidFormLocation(frmx);
-            frmx.ShowDialog(utilityc.GetMainWin32WindowsObject(this));
+            frmx.ShowDialog(CommonUtility.GetTopMostForm(this));
             frmx.Dispose();
             this.Focus();
         }
@@ -516,9 +513,9 @@ namespace Penguin.Forms
         {
             HRSFX032005 frmx = new HRSFX032005(this);
             frmx.StartPosition = FormStartPosition.Manual;
-            frmx.Location = utilityc.GetPositionAppearCenterScreen(this, frmx.Bounds);
+            frmx.Location = CommonUtility.GetCenterLocation(this, frmx.Bounds);
             HRSFX002000.MakeValidFormLocation(frmx);
-            frmx.ShowDialog(utilityc.GetMainWin32WindowsObject(this));
+            frmx.ShowDialog(CommonUtility.GetTopMostForm(this));
             frmx.Dispose();
             this.Focus();
         }
@@ -527,9 +524,9 @@ namespace Penguin.Forms
         {
             HRSFX032008 frmx = new HRSFX032008(this);
             frmx.StartPosition = FormStartPosition.Manual;
-            frmx.Location = utilityc.GetPositionAppearCenterScreen(this, frmx.Bounds);
+            frmx.Location = CommonUtility.GetCenterLocation(this, frmx.Bounds);
             HRSFX002000.MakeValidFormLocation(frmx);
-            frmx.ShowDialog(utilityc.GetMainWin32WindowsObject(this));
+            frmx.ShowDialog(CommonUtility.GetTopMostForm(this));
             frmx.Dispose();
             this.Focus();
         }
@@ -538,9 +535,9 @@ namespace Penguin.Forms
         {
             HRSFX032009 frmx = new HRSFX032009(this);
             frmx.StartPosition = FormStartPosition.Manual;
-            frmx.Location = utilityc.GetPositionAppearCenterScreen(this, frmx.Bounds);
+            frmx.Location = CommonUtility.GetCenterLocation(this, frmx.Bounds);
             HRSFX002000.MakeValidFormLocation(frmx);
-            frmx.ShowDialog(utilityc.GetMainWin32WindowsObject(this));
+            frmx.ShowDialog(CommonUtility.GetTopMostForm(this));
             frmx.Dispose();
             this.Focus();
         }
@@ -618,18 +615,18 @@ namespace Penguin.Forms
                 if (dialog.ShowDialog() == DialogResult.OK)
                 {
                     string messageData = "";
-                    TemplateSetting _template = utilityc.ImportTemplateSetting<TemplateSetting>(dialog.FileName, out messageData);
+                    TemplateSetting _template = CommonUtility.OpenZipFile<TemplateSetting>(dialog.FileName, out messageData);
                     // A template without a name counts as incomplete, and the importer's message
                     // explains why.
                     if (_template != null && !string.IsNullOrEmpty(_template.Name))
                     {
                         Dialogs.ApplyTemplateSetting frmIsApply = new Dialogs.ApplyTemplateSetting();
                         frmIsApply.StartPosition = FormStartPosition.Manual;
-                        frmIsApply.Location = utilityc.GetPositionAppearCenterScreen(this, frmIsApply.Bounds);
+                        frmIsApply.Location = CommonUtility.GetCenterLocation(this, frmIsApply.Bounds);
 
                         HRSFX002000.MakeValidFormLocation(frmIsApply);
 
-                        if (frmIsApply.ShowDialog(utilityc.GetMainWin32WindowsObject(this)) == DialogResult.OK)
+                        if (frmIsApply.ShowDialog(CommonUtility.GetTopMostForm(this)) == DialogResult.OK)
                         {
                             // The user can choose to keep this chart's currency pair and foot type
                             // instead of taking them from the imported file.
@@ -679,7 +676,7 @@ namespace Penguin.Forms
                 _template.Type = SettingTemplateXMLParsers.USER_TEMPLATE_TYPE;
                 _template.Name = fileName;
                 string messageData = "";
-                bool isSuccess = utilityc.ExportTemplateSetting(_template, dialog.FileName, out messageData);
+                bool isSuccess = CommonUtility.SaveZipFile(_template, dialog.FileName, out messageData);
                 if (!isSuccess)
                 {
                     string errorExportTemplateMessage = new ResourceManager(typeof(HRSFX031000)).GetString(EXPORT_TPL_ERROR_OUTPUT_STREAM, _culInfo);
@@ -814,8 +811,8 @@ namespace Penguin.Forms
             }
             catch (Exception ex)
             {
-                utilityc.createErrorLog(ex.StackTrace, AppConfig.Instance().ErrorLogsPath);
-                utilityc.ErrorMessageBoxShow(_culInfo, this.Name, LOAD_TEMPLATE_ERROR, this);
+                CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
+                CommonUtility.ShowErrorCodeMessage(_culInfo, this.Name, LOAD_TEMPLATE_ERROR, this);
             }
             LoadTemplateStartup();
             // Saved trend lines are loaded from settings once per application run; later windows

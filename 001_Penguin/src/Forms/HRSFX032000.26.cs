@@ -12,22 +12,9 @@ using System.Windows.Forms;
 
 using Penguin.AppCode;
 using Penguin.AppCode.Chart;
-using Penguin.AppCode.Chart.CPFunction;
-using Penguin.AppCode.Chart.TechFunction;
-using Penguin.AppCode.Chart.Plot;
-using Penguin.AppCode.Chart.Hint;
 using Penguin.AppCode.Chart.Trenline;
-using Penguin.AppCode.Chart.Trenline.CursorObject;
-using Penguin.AppCode.Chart.Framework;
-using Penguin.AppCode.Chart.UserFunction;
-using Penguin.AppCode.Chart.TorrafenAlert;
-using Penguin.AppCode.Chart.TorrafenOrders;
 using Penguin.AppCode.SettingTemplate;
-using Penguin.AppCode.TorrafenConnect;
-using Penguin.AppCode.Exceptions;
-using Penguin.Controls.Docking;
 using Penguin.Controls.Components;
-using Penguin.Controls.Dialog;
 
 using Penguin.Controls;
 using Penguin.Dialogs;

@@ -7,12 +7,8 @@ using System.Windows.Forms;
 using Resource = Penguin.Properties.Resources;
 
 using Penguin.AppCode.Chart;
-using Penguin.AppCode.Chart.Drawer;
 using Penguin.AppCode.Data;
 using Penguin.AppCode.Data.Collection;
-using Penguin.AppCode.Log;
-using Penguin.Constant.Config;
-using Penguin.Constant.Handy;
 
 #endregion
 

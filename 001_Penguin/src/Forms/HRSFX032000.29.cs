@@ -6,23 +6,12 @@ using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.Windows.Forms;
 using Penguin.Controls;
-using Penguin.Script;
-using Penguin.Picture;
 using Penguin.Forms;
 using Penguin.Data;
-using Penguin.Sorts;
 using Penguin.AppCode;
 using Penguin.AppCode.Data;
-using Penguin.ClientSocket;
 using Penguin.Controls.Components;
-using Penguin.AppCode.Data.Adapter.Trades;
-using Penguin.Controls.Helpers;
-using Penguin.AppCode.Data.Adapter;
-using Penguin.Controls.Net;
-using Penguin.AppCode.Data.GateInfo;
-using Penguin.UserSetting.Data;
 using Penguin.AppCode.Data.Collection;
-using Penguin.Resources.Utility.Inputs;
 
 namespace Penguin.Forms
 {

@@ -1,18 +1,12 @@
-using AutoUpdaterDotNET;
 using Penguin.AppCode;
 using Penguin.AppCode.Chart;
 using Penguin.AppCode.Chart.TechChart;
-using Penguin.AppCode.Setting;
-using Penguin.AppCode.Utility;
 using Penguin.Controls.Components;
 using Penguin.Controls.CustomControl;
-using Penguin.Logger;
-using Penguin.Messages;
 using Penguin.Properties;
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Deployment.Application;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.IO.Compression;
@@ -24,7 +18,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Windows.Forms;
-using WMPLib;
 
 namespace Penguin.Forms {
     public partial class HRSFX032000: MDIForm, IPDateTimePickerDelegate {
@@ -64,18 +57,6 @@ namespace Penguin.Forms {
         /// </summary>
         private cChartSetting[] _chartSetting;
         public MultipleColorTextCombobox cbbcurrentpair;
-
-        /// <summary>
-        /// Last mouse position over the tech chart. It stays (0, 0) until something assigns it, and
-        /// every newly built calculator is seeded with it.
-        /// </summary>
-        private PointF _lastMousePointOnTechChart;
-
-        /// <summary>
-        /// Key into IntervalLut. A null key makes the lookup throw ArgumentNullException, and an
-        /// unknown key throws KeyNotFoundException.
-        /// </summary>
-        private String _timeUnitSelectedKey;
 
         /// <summary>
         /// Builds, configures and runs the calculator for indicator index on pane 4, then stores it

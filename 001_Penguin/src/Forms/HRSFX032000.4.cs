@@ -7,10 +7,7 @@ using System.Windows.Input;
 
 using System.Windows.Forms;
 
-using CustomControl;
-using Controls;
 using Controls.Chart;
-using Penguin.AppCode.Chart.EventType;
 using Penguin.AppCode.Chart.ChartSetting;
 
 using Penguin.AppCode;
@@ -18,7 +15,6 @@ using Penguin.AppCode.Chart;
 using Penguin.AppCode.Chart.Trenline;
 using Penguin.Data;
 using Penguin.Data.Chart;
-using Penguin.Forms.HrsFx;
 
 using Control = System.Windows.Forms.Control;
 using System.Configuration;

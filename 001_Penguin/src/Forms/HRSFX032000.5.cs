@@ -7,27 +7,17 @@ using System.Drawing.Printing;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
-using Penguin.AppCode.Audio;
-using Penguin.AppCode.ChartData;
 using Penguin.AppCode.Data;
 using Penguin.AppCode.Data.Collection;
 using Penguin.AppCode.Data.Setting;
 using Penguin.AppCode.Data.Setting.Chart;
-using Penguin.AppCode.Input;
-using Penguin.AppCode.Log;
-using Penguin.AppCode.Sound;
-using Penguin.AppCode.System;
-using Penguin.AppCode.Utilities;
-using Penguin.AppCode.Websocket;
 using Penguin.Controls;
 using Penguin.Controls.Chart;
 using Penguin.Dialogs;
 using Penguin.Languages;
-using Penguin.Utilities;
+using HRSFX021001 = Penguin.Dialogs.HRSFX021001;
 using Penguin.AppCode.Chart;
-using Penguin.AppCode.Chart.cChartObj;
 using Penguin.AppCode.Chart.Trenline;
-using Penguin.AppCode.Chart.Trenline.Setting;
 using Penguin.Controls.Components;
 using Exception = System.Exception;
 using Point = System.Drawing.Point;
@@ -38,6 +28,9 @@ namespace Penguin.Forms {
     /// </summary>
     public partial class HRSFX032000 : MDIForm, IPDateTimePickerDelegate {
         //---サブデータセット変換するためのDict
+        /// <summary>
+        ///    Dictionary for display interval type
+        /// </summary>
         private Dictionary<int, int> dictionaryIntervalType = new Dictionary<int, int>();
 
         public HRSFX032000() {
@@ -567,6 +560,10 @@ namespace Penguin.Forms {
         private PointF _lastMousePointOnStdChart = PointF.Empty;
 
         /** <summary> チャートclickpoint 追加指標チャートの線を書き込むのために</summary> */
+        /// <summary>
+        /// Last mouse position over the tech chart. It stays (0, 0) until something assigns it, and
+        /// every newly built calculator is seeded with it.
+        /// </summary>
         private PointF _lastMousePointOnTechChart = PointF.Empty;
 
         private bool _isUpToDateTooltip = true;
@@ -651,6 +648,10 @@ namespace Penguin.Forms {
         //---ADD END [#463]----------
         private int oldTrendLineIndex = -1;
         private int trendLineIndex = 1;
+        /// <summary>
+        /// Key into IntervalLut. A null key makes the lookup throw ArgumentNullException, and an
+        /// unknown key throws KeyNotFoundException.
+        /// </summary>
         private string _timeUnitSelectedKey = "";
         private string _timeUnitSelectedText = "";
         private bool _selectedIndexChangedEvent = true;
@@ -672,12 +673,18 @@ namespace Penguin.Forms {
         private Penguin.Controls.Chart.chartspliter[] mPanelTechChartArray = new Penguin.Controls.Chart.chartspliter[8];
 
         /** <summary> テクニカル・チャート比率配列 </summary> */
+        //    Tỷ lệ chiều cao của chart Bollinger Bands trên panel cha. Dùng để tính và cập nhật tỷ lệ chiều cao giữa 2 chart
+        //    Std và chart tech.
         private double[] mRatioSpliterArray = new double[8];
 
+        /// <summary>
+        ///    Mảng chứa tỷ lệ chiều cao của các chart DRAD, SRAD, MACD,....
+        /// </summary>
         //---ソースNO1761
         private int[] _chartAreaHeightArray = new int[8];
 
         /// <summary>
+        ///    Mảng lưu trữ trạng thái ẩn/hiện phần text trong chart.
         /// Nine entries: the standard chart plus the eight technical charts.
         /// </summary>
         private bool[] _isColapseChartHeaderTexArray = new bool[9];

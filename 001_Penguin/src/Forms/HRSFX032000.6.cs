@@ -1,45 +1,14 @@
-using Penguin.Common;
 using Penguin.AppCode;
-using Penguin.AppCode.Ado;
-using Penguin.AppCode.Ado.MarketData;
-using Penguin.AppCode.Application.ExchangeAutoUpdater;
 using Penguin.AppCode.Chart;
-using Penguin.AppCode.Common;
-using Penguin.AppCode.CorpPresentation;
-using Penguin.AppCode.CurrencyALS;
+using static Penguin.AppCode.Common;
 using Penguin.AppCode.Data;
 using Penguin.AppCode.Data.Setting;
-using Penguin.AppCode.Data.WindowsConfig;
-using Penguin.AppCode.DataBinding;
-using Penguin.AppCode.DataLink;
-using Penguin.AppCode.News;
-using Penguin.AppCode.Platform.MT4;
-using Penguin.AppCode.Preferences.Skins;
-using Penguin.AppCode.PriceStreaming;
-using Penguin.AppCode.Security;
-using Penguin.AppCode.Services;
-using Penguin.AppCode.Widget;
-using Penguin.Chart;
 using Penguin.Controls;
-using Penguin.Controls.Authentication;
 using Penguin.Controls.Chart;
-using Penguin.Controls.ChartHistory;
 using Penguin.Controls.Components;
-using Penguin.Controls.FX;
-using Penguin.Controls.Main;
-using Penguin.Controls.MessageCMS;
-using Penguin.Controls.Preferences;
-using Penguin.Controls.Preferences.OrderSetting;
-using Penguin.Controls.WindowsTask;
-using Penguin.Controls.WindowsTask.Views;
 using Penguin.Dialogs;
-using Penguin.Event;
 using Penguin.Languages;
-using Penguin.Objects;
-using Penguin.Objects.Mt4Obj;
 using Penguin.Properties;
-using SConfiguration;
-using SFXWin05000Lib;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -58,7 +27,7 @@ using System.Web.Script.Serialization;
 using System.Windows.Forms;
 
 namespace Penguin.Forms {
-    public partial class HRSFX032000 : Penguin.Common.MDIForm, IPDateTimePickerDelegate {
+    public partial class HRSFX032000 : MDIForm, IPDateTimePickerDelegate {
 
         /// <summary>
         /// Builds the toolbar. The order of `buttons` and of each image list must match:
@@ -534,8 +503,8 @@ namespace Penguin.Forms {
                                 TextButtonCancel = _rm.GetString(Penguin.Languages.CMTXT.strCancel, _culInfo), 
                                 Text = _rm32033.GetString(Penguin.Languages.HRSFX033000.str_deletethisdrawing, _culInfo), 
                                 TextContent = String.Format(_rm32033.GetString(Penguin.Languages.HRSFX033000.str_deletethisdrawing2, _culInfo), Environment.NewLine), 
-                                Location = ApplicationHelper.CalculatePopupDialogLocation(this, new Rectangle(this.Location, this.Size), true) };
-                            frmAsk.ShowDialog(ApplicationHelper.GetParentForm(this));
+                                Location = CommonUtility.GetDialogLocation(this, new Rectangle(this.Location, this.Size), true) };
+                            frmAsk.ShowDialog(CommonUtility.GetTopMostForm(this));
                             if (frmAsk.DialogResult == DialogResult.OK)
                             {
                                 // This inner check repeats the outer condition, so with the dialog
@@ -606,7 +575,7 @@ namespace Penguin.Forms {
                                     DetachedSizeForShowDialog = new Size(this.Width, this.Height);
                                     LocationForShowDialog = new Point(Location.X, Location.Y);
                                     frmEditorLine.StartPosition = FormStartPosition.Manual;
-                                    frmEditorLine.Location = ApplicationHelper.CalculateLocation(this, frmEditorLine.Bounds, false);
+                                    frmEditorLine.Location = CommonUtility.GetDialogLocation(this, frmEditorLine.Bounds, false);
                                 }
                             }
                             if (isTrendLineToolOpen)
@@ -648,7 +617,7 @@ namespace Penguin.Forms {
                         // The detached dialog is a singleton, so it is repositioned next to this
                         // window each time.
                         Penguin.Dialogs.HRSFX033000.Instance().StartPosition = FormStartPosition.Manual;
-                        Penguin.Dialogs.HRSFX033000.Instance().Location = ApplicationHelper.CalculateLocation(this, Penguin.Dialogs.HRSFX033000.Instance().Bounds, false);
+                        Penguin.Dialogs.HRSFX033000.Instance().Location = CommonUtility.GetDialogLocation(this, Penguin.Dialogs.HRSFX033000.Instance().Bounds, false);
                         // When the editor is active, the detached dialog is given the tool
                         // remembered before the editor, so it starts with a drawing tool.
                         if (trendLineIndex == 11)

@@ -7,20 +7,11 @@ using System.Data.OleDb;
 using Penguin.Controls.Components;
 using Penguin.Controls.Chart;
 using Penguin.Dialogs;
-using Penguin.Collection;
 using Penguin.AppCode;
-using Penguin.AppCode.Util;
 using Penguin.AppCode.Data;
 using Penguin.AppCode.Data.Setting;
-using Penguin.AppCode.Portfolio;
-using Penguin.AppCode.Data.Chart;
-using Penguin.AppCode.Data.TradeAssist;
-using Penguin.AppCode.Data.Price;
-using Penguin.AppCode.Interface.Charting;
 using Penguin.AppCode.Chart;
 using Penguin.AppCode.Chart.Trenline;
-using Penguin.Controls.SplitWindow;
-using Penguin.Controls.Common;
 using System.Text;
 
 namespace Penguin.Forms
@@ -28,7 +19,7 @@ namespace Penguin.Forms
 	/// <summary>
 	/// chart form
 	/// </summary>
-	public partial class HRSFX032000 : Penguin.AppCode.MDIForm, Penguin.Controls.Components.IPDateTimePickerDelegate
+	public partial class HRSFX032000 : MDIForm, Penguin.Controls.Components.IPDateTimePickerDelegate
 	{
 		private void lineTypeComboBox_SelectedIndexChanged(object sender, EventArgs e)
 		{
@@ -156,7 +147,7 @@ namespace Penguin.Forms
 		{
 			if (e.ClickedItem.Name == "ItemSettingDipslay" && null != this._frmChartSetting)
 			{
-				this._frmChartSetting.ShowDesignSetting(ic.blg(this), this);
+				this._frmChartSetting.ShowDesignSetting(CommonUtility.GetTopMostForm(this), this);
 				if (null != this.mFocusedControl)
 				{
 					this.mFocusedControl.Focus();

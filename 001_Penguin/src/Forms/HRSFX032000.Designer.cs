@@ -9,18 +9,12 @@ using Penguin.Controls.CustomControl;
 using Penguin.AppCode;
 using Penguin.AppCode.Chart;
 using Penguin.AppCode.Chart.ChartSetting;
-using Penguin.AppCode.Chart.MCChart;
-using Penguin.AppCode.Client;
 using Penguin.AppCode.Data;
 using Penguin.AppCode.Data.Collection;
 using Penguin.AppCode.Data.Setting;
-using Penguin.AppCode.Utils.Net;
 using System.Drawing.Printing;
 using System.Resources;
-using Penguin.AppCode.Utils;
 using Penguin.Languages;
-using Penguin.Skin;
-using Penguin.Themes;
 
 namespace Penguin.Forms
 {

@@ -12,27 +12,19 @@ using Penguin;
 using Penguin.AppCode;
 using Penguin.AppCode.Chart;
 using Penguin.AppCode.Chart.ChartSetting;
-using Penguin.AppCode.Chart.Controller;
 using Penguin.AppCode.Chart.Data;
 using Penguin.AppCode.Chart.Setting;
 using Penguin.AppCode.Chart.Trenline;
-using Penguin.AppCode.Communication;
 using Penguin.AppCode.Data;
 using Penguin.AppCode.Data.Collection;
 using Penguin.AppCode.Data.Setting;
 using Penguin.AppCode.SettingTemplate;
-using Penguin.AppCode.UpdateManager;
-using Penguin.AppCode.Utilities;
-using Penguin.AppCode.Views.GALVOTO;
 using Penguin.Controls.Chart;
 using Penguin.Controls.Components;
 using Penguin.Controls.CustomControl;
 using Penguin.Data;
-using Penguin.Data.Utilities;
 using Penguin.Dialogs;
-using Penguin.Factories;
 using Penguin.Properties;
-using Penguin.Utilities;
 
 namespace Penguin.Forms
 {

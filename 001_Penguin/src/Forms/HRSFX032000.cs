@@ -3,79 +3,32 @@ using Penguin.AppCode.Chart;
 using Penguin.AppCode.Chart.ChartSetting;
 using Penguin.AppCode.Chart.Trenline;
 using Penguin.AppCode.Common.Utils;
-using Penguin.AppCode.con;
-using Penguin.Presentation.Enum;
 using Penguin.Data;
-using Penguin.AppCode.Data.DB;
-using Penguin.AppCode.Data.Model;
-using Controls.Common;
 using Penguin.AppCode.Data.Setting.Chart;
-using CoreModels;
-using Penguin.AppCode.Logic;
-using nrsfx.Inplementation;
-using nrsfx.Interface;
 using Penguin.AppCode.Data;
 using Penguin.Dialogs;
-using Config.PenguinDefine;
 using Penguin.AppCode.Common.Model;
 using Penguin.AppCode.Data.Setting;
-using Penguin.AppCode.Data.Show;
 using Penguin.Controls;
 using Penguin.Controls.Chart;
 using Penguin.Controls.Components;
 using Penguin.Controls.CustomControl;
-using Penguin.Presentation.Common;
-using Controls;
 using System;
 using System.Collections;
 using System.Drawing;
-using Penguin.Presentation;
 using System.Runtime.InteropServices;
 using System.Timers;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Threading;
 using System.Xml.Serialization;
-using PenguinLogic.Chart;
-using Penguin.Data.Model;
-using DBControllers.Controllers;
-using Config.PenguinDefine._2018;
 using System.Drawing.Printing;
-using Penguin.AppCode.Service;
-using Penguin.Communication;
 
 
 namespace Penguin.Forms
 {
     public partial class HRSFX032000 : MDIForm, IPDateTimePickerDelegate
     {
-
-        #region Nested Classes
-
-        /// <summary>
-        /// Stands in for an enum: each static field is a distinct instance, so values are compared
-        /// by reference. The class has no members of its own, and a new instance never equals any
-        /// of the three fields.
-        /// </summary>
-        private class QuickFunctionTrendlineEnum
-        {
-            /// <summary>
-            /// Mode in which the next trend line input creates a new line.
-            /// </summary>
-            public static HRSFX032000.QuickFunctionTrendlineEnum ADD_NEW_TRENDLINE = new HRSFX032000.QuickFunctionTrendlineEnum();
-
-            /// <summary>
-            /// Mode in which the next trend line input changes an existing line.
-            /// </summary>
-            public static HRSFX032000.QuickFunctionTrendlineEnum EDIT_TRENDLINE = new HRSFX032000.QuickFunctionTrendlineEnum();
-
-            /// <summary>
-            /// No quick trend line action is in progress.
-            /// </summary>
-            public static HRSFX032000.QuickFunctionTrendlineEnum NONE = new HRSFX032000.QuickFunctionTrendlineEnum();
-        }
-
-        #endregion Nested Classes
 
         /// <summary>
         /// Refresh period in milliseconds for pushing queued rate updates to the charts, so changes
@@ -324,8 +277,6 @@ namespace Penguin.Forms
         //Display Variable
         //######################################################
         //currency dictionary
-        private Dictionary<string, string> CurrentcyLut;
-        private static Dictionary<string, string> IntervalLut;
         private static Dictionary<string, string> BidLut;
         private static Dictionary<string, string> AskLut;
         private static Dictionary<string, string> TickBidLut;
@@ -392,7 +343,13 @@ namespace Penguin.Forms
         private bool _isShowCrossLine = false;
         #endregion
         #region declare
+        /// <summary>
+        ///    Biến phụ
+        /// </summary>
         public OtherChartSetting OtherChartSetting;
+        /// <summary>
+        ///    Tỷ giá ở Setting có thiết lập min/max.
+        /// </summary>
         public bool IsSetMinMax = false;
         public bool IsSetPipMinMax = false;
         public bool IsFixedScaleWidth = false;
@@ -415,9 +372,11 @@ namespace Penguin.Forms
 
         #region Variable
 
-        private int _currencyIndex;
         private int _basicChartIndex;
 
+        /// <summary>
+        ///    Biến nhận dữ liệu để trả về cho form chính.
+        /// </summary>
         private cDataThread _dataThread;
 
         private double[] _stdMinMax;
@@ -435,11 +394,6 @@ namespace Penguin.Forms
         public cChartCalc[] _techChartCalc1;
         public cChartCalc[] _techChartCalc2;
         public cChartCalc[] _techChartCalc3;
-        public cChartCalc[] _techChartCalc4;
-        public cChartCalc[] _techChartCalc5;
-        public cChartCalc[] _techChartCalc6;
-        public cChartCalc[] _techChartCalc7;
-        public cChartCalc[] _techChartCalc8;
 
         private int _numStdVisible;
 
@@ -465,7 +419,6 @@ namespace Penguin.Forms
         #endregion Variable
         private int _maxLength;
         private int _validId;
-        private cChartSetting[] _chartSetting;
         private int _dataType;
         private EventCentral _eventCentral;
 
@@ -606,7 +559,6 @@ namespace Penguin.Forms
         private   FlowLayoutPanel TopLineMenu;
         private   MDIControlPanel mdiControlPanel1;
          
-        public   Penguin.Controls.CustomControl.MultipleColorTextCombobox cbbcurrentpair;
 
         private   ToolTip tipFormChart;
         public   ContextMenuStrip ctmnPosition;

@@ -1,24 +1,12 @@
 using System.Collections;
 using System.Windows.Forms;
-using AutoUpdaterDotNET;
 using Penguin;
 using Penguin.AppCode;
-using Penguin.AppCode.ActiveFX;
 using Penguin.AppCode.Chart;
-using Penguin.AppCode.Crypto;
 using Penguin.AppCode.Data;
-using Penguin.AppCode.FXAccount;
-using Penguin.AppCode.Language;
-using Penguin.AppCode.Log;
 using Penguin.AppCode.SettingTemplate;
-using Penguin.AppCode.UpdateSoftware;
-using Penguin.Auto;
 using Penguin.Dialogs;
-using Penguin.ActiveFX;
 using Penguin.Controls;
-using Penguin.Core.ActiveFX;
-using Penguin.Error;
-using Penguin.Language;
 
 namespace Penguin.Forms
 {

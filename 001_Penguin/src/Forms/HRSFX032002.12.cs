@@ -6,9 +6,6 @@ using Penguin.AppCode;
 using Penguin.AppCode.Chart;
 using Penguin.Controls;
 using Penguin.Dialogs;
-using Penguin.AppCode.MasterData;
-using Penguin.AppCode.SurkitFX;
-using Penguin.AppCode.TableData;
 using Penguin.AppCode.SettingTemplate;
 using Penguin.Controls.Components;
 
@@ -459,7 +456,7 @@ namespace Penguin.Forms
             dialogColorSetting.StartPosition = FormStartPosition.Manual;
             // The dialog is centred first, and MakeValidFormLocation is then called with the
             // dialog already at that position. This order lets the call act on the final location.
-            dialogColorSetting.Location = FormExtensionMethods.GetCenteredLocation(chartForm, dialogColorSetting.Bounds);
+            dialogColorSetting.Location = CommonUtility.GetCenterLocation(chartForm, dialogColorSetting.Bounds);
             HRSFX002000.MakeValidFormLocation(dialogColorSetting);
             // ShowDialog blocks until the colour dialog closes. The instance stays in
             // dialogColorSetting afterwards, and it is not disposed here.
@@ -476,8 +473,8 @@ namespace Penguin.Forms
         {
             HRSFX032008 frm = new HRSFX032008(this);
             frm.StartPosition = FormStartPosition.Manual;
-            frm.Location = FormExtensionMethods.GetCenteredLocation(this, frm.Bounds);
-            frm.ShowDialog(FormExtensionMethods.GetOwnerWindow(this));
+            frm.Location = CommonUtility.GetCenterLocation(this, frm.Bounds);
+            frm.ShowDialog(CommonUtility.GetTopMostForm(this));
             // A form shown with ShowDialog is not disposed when it closes. This call releases it
             // once the modal loop returns.
             frm.Dispose();

@@ -3,9 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Penguin.Dialogs;
 using Penguin.Forms;
-using Penguin.Dialogs.CS;
-using Penguin.Forms.CS;
-using Penguin.Controls.CS;
 
 namespace Penguin.Forms
 {

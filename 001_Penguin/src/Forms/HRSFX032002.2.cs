@@ -5,10 +5,10 @@ using Penguin.AppCode;
 using Penguin.AppCode.Chart;
 using Penguin.AppCode.Data;
 using Penguin.AppCode.SettingTemplate;
-using Penguin.AppCode.Turnkey;
 using Penguin.Controls.Chart;
 using Penguin.Controls.Components;
 using Penguin.Dialogs;
+using ThemeColors = Penguin.AppCode.ThemeManager;
 
 
 namespace Penguin.Forms

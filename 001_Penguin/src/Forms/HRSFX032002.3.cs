@@ -1,4 +1,3 @@
-using ActiveForex44.Templates.Chart;
 using Microsoft.Win32;
 using Penguin.Dialogs;
 using System.Collections;

@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Penguin.Web;
-using Penguin.Utilities;
 using System.Drawing;
 using System.Configuration.Install;
 using System.Deployment;

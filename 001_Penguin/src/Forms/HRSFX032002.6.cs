@@ -1,10 +1,7 @@
 using Penguin.Controls;
 using Penguin.Dialogs;
 using System.Windows.Forms;
-using Penguin.Forms.ActiveFX_FX;
-using Penguin.DLL;
 using Penguin.Controls.Chart;
-using Penguin.Client.DataStructure;
 
 namespace Penguin.Forms
 {

@@ -1,14 +1,10 @@
 using System;
 using System.Windows.Forms;
-using Penguin.AppCode.Common;
+using static Penguin.AppCode.Common;
 using Penguin.AppCode.SettingTemplate;
-using Penguin.Common;
-using Penguin.Common.Forms;
 using Penguin.Controls;
 using Penguin.Controls.Chart;
 using Penguin.Dialogs;
-using Penguin.Controls.SetGrafixExtension;
-using Penguin.Controls.Chart.Properties;
 using Penguin.Controls.Components;
 using Resources = Penguin.Public.Properties.Resources;
 

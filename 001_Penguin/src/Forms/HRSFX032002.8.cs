@@ -5,23 +5,10 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Penguin.Models;
 using Penguin.Dialogs;
-using Penguin.Security;
-using Penguin.Connections.MySql;
-using Penguin.Configuration;
 using Penguin.Controls;
-using CenterCS;
-using com.SyvoTro.Charting.Model;
-using com.SyvoTro.Charting;
-using Penguin.Controls.DgvBase;
-using Penguin.Json;
 using System.Data.OleDb;
-using AutoUpdaterDotNET;
-using SyvoTro;
 
-using Penguin.IO;
-using evvalia.dataAccess;
 
 namespace Penguin.Forms
 {

@@ -3,11 +3,8 @@ using System.Windows.Forms;
 
 using Penguin.Controls;
 using Penguin.Controls.Chart;
-using Penguin.AppCode.Database;
-using Penguin.AppCode.Controls;
-using Penguin.AppCode.Resources;
-using Penguin.AppCode.Definitions;
 using Penguin.AppCode.SettingTemplate;
+using Penguin.AppCode;
 
 namespace Penguin.Forms
 {

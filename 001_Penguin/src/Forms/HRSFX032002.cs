@@ -271,8 +271,6 @@ namespace Penguin.Forms {
     private Label lblRootNode;
     private CheckBox chkHideTechCharts;
 
-    private Penguin.AppCode.SettingTemplate.TemplateSetting cChartTemplateSetting;
-
     /// <summary>
     /// These four properties pass straight through to cChartTemplateSetting. It must be set before
     /// any of them is read or written, or the access throws NullReferenceException. A setter swaps
@@ -321,129 +319,129 @@ namespace Penguin.Forms {
     /// they are still null.
     /// </summary>
     private void InitializeTechnicalCharts() {
-      chartDMI = new ChartDMI(StringPool.Get(65679));
-      chartDMI2 = new ChartDMI(StringPool.Get(67415));
-      chartDMI3 = new ChartDMI(StringPool.Get(67404));
+      chartDMI = new ChartDMI(js.bta(65679));
+      chartDMI2 = new ChartDMI(js.bta(67415));
+      chartDMI3 = new ChartDMI(js.bta(67404));
 
-      chartDMI4 = new ChartDMI(StringPool.Get(67350));
-      chartDMI5 = new ChartDMI(StringPool.Get(67340));
+      chartDMI4 = new ChartDMI(js.bta(67350));
+      chartDMI5 = new ChartDMI(js.bta(67340));
 
-      chartDMI6 = new ChartDMI(StringPool.Get(67493));
-      chartDMI7 = new ChartDMI(StringPool.Get(67459));
-      chartDMI8 = new ChartDMI(StringPool.Get(80846));
+      chartDMI6 = new ChartDMI(js.bta(67493));
+      chartDMI7 = new ChartDMI(js.bta(67459));
+      chartDMI8 = new ChartDMI(js.bta(80846));
 
-      chartHeikinAshi = new ChartHeikinAshi(StringPool.Get(80813));
-      chartHeikinAshi2 = new ChartHeikinAshi(StringPool.Get(80500));
-      chartHeikinAshi3 = new ChartHeikinAshi(StringPool.Get(80477));
+      chartHeikinAshi = new ChartHeikinAshi(js.bta(80813));
+      chartHeikinAshi2 = new ChartHeikinAshi(js.bta(80500));
+      chartHeikinAshi3 = new ChartHeikinAshi(js.bta(80477));
 
-      chartHeikinAshi4 = new ChartHeikinAshi(StringPool.Get(81466));
-      chartHeikinAshi5 = new ChartHeikinAshi(StringPool.Get(81451));
-      chartHeikinAshi6 = new ChartHeikinAshi(StringPool.Get(78233));
+      chartHeikinAshi4 = new ChartHeikinAshi(js.bta(81466));
+      chartHeikinAshi5 = new ChartHeikinAshi(js.bta(81451));
+      chartHeikinAshi6 = new ChartHeikinAshi(js.bta(78233));
 
-      chartHeikinAshi7 = new ChartHeikinAshi(StringPool.Get(79571));
-      chartHeikinAshi8 = new ChartHeikinAshi(StringPool.Get(79539));
-      chartMACD = new ChartMACD(StringPool.Get(79524));
+      chartHeikinAshi7 = new ChartHeikinAshi(js.bta(79571));
+      chartHeikinAshi8 = new ChartHeikinAshi(js.bta(79539));
+      chartMACD = new ChartMACD(js.bta(79524));
 
-      chartMACD2 = new ChartMACD(StringPool.Get(79511));
-      chartMACD3 = new ChartMACD(StringPool.Get(79219));
-      chartMACD4 = new ChartMACD(StringPool.Get(79165));
-      chartMACD5 = new ChartMACD(StringPool.Get(79356));
-      chartMACD6 = new ChartMACD(StringPool.Get(79315));
-      chartMACD7 = new ChartMACD(StringPool.Get(79233));
+      chartMACD2 = new ChartMACD(js.bta(79511));
+      chartMACD3 = new ChartMACD(js.bta(79219));
+      chartMACD4 = new ChartMACD(js.bta(79165));
+      chartMACD5 = new ChartMACD(js.bta(79356));
+      chartMACD6 = new ChartMACD(js.bta(79315));
+      chartMACD7 = new ChartMACD(js.bta(79233));
 
-      chartMACD8 = new ChartMACD(StringPool.Get(78946));
-      chartPsychological = new ChartPsychological(StringPool.Get(78938));
-      chartPsychological2 = new ChartPsychological(StringPool.Get(78909));
+      chartMACD8 = new ChartMACD(js.bta(78946));
+      chartPsychological = new ChartPsychological(js.bta(78938));
+      chartPsychological2 = new ChartPsychological(js.bta(78909));
 
-      chartPsychological3 = new ChartPsychological(StringPool.Get(78850));
-      chartPsychological4 = new ChartPsychological(StringPool.Get(79094));
-      chartPsychological5 = new ChartPsychological(StringPool.Get(79082));
+      chartPsychological3 = new ChartPsychological(js.bta(78850));
+      chartPsychological4 = new ChartPsychological(js.bta(79094));
+      chartPsychological5 = new ChartPsychological(js.bta(79082));
 
-      chartPsychological6 = new ChartPsychological(StringPool.Get(79052));
-      chartPsychological7 = new ChartPsychological(StringPool.Get(76665));
-      chartPsychological8 = new ChartPsychological(StringPool.Get(76609));
+      chartPsychological6 = new ChartPsychological(js.bta(79052));
+      chartPsychological7 = new ChartPsychological(js.bta(76665));
+      chartPsychological8 = new ChartPsychological(js.bta(76609));
 
-      chartRateOfDeviation = new ChartRateOfDeviation(StringPool.Get(76743));
-      chartRateOfDeviation2 = new ChartRateOfDeviation(StringPool.Get(76693));
-      chartRateOfDeviation3 = new ChartRateOfDeviation(StringPool.Get(76384));
+      chartRateOfDeviation = new ChartRateOfDeviation(js.bta(76743));
+      chartRateOfDeviation2 = new ChartRateOfDeviation(js.bta(76693));
+      chartRateOfDeviation3 = new ChartRateOfDeviation(js.bta(76384));
 
-      chartRateOfDeviation4 = new ChartRateOfDeviation(StringPool.Get(76206));
-      chartRateOfDeviation5 = new ChartRateOfDeviation(StringPool.Get(76164));
-      chartRateOfDeviation6 = new ChartRateOfDeviation(StringPool.Get(75898));
-      chartRateOfDeviation7 = new ChartRateOfDeviation(StringPool.Get(75868));
+      chartRateOfDeviation4 = new ChartRateOfDeviation(js.bta(76206));
+      chartRateOfDeviation5 = new ChartRateOfDeviation(js.bta(76164));
+      chartRateOfDeviation6 = new ChartRateOfDeviation(js.bta(75898));
+      chartRateOfDeviation7 = new ChartRateOfDeviation(js.bta(75868));
 
-      chartRateOfDeviation8 = new ChartRateOfDeviation(StringPool.Get(75826));
-      chartRCI = new ChartRankCorrelationIndex(StringPool.Get(75816));
-      chartRCI2 = new ChartRankCorrelationIndex(StringPool.Get(75778));
-      chartRCI3 = new ChartRankCorrelationIndex(StringPool.Get(76031));
+      chartRateOfDeviation8 = new ChartRateOfDeviation(js.bta(75826));
+      chartRCI = new ChartRankCorrelationIndex(js.bta(75816));
+      chartRCI2 = new ChartRankCorrelationIndex(js.bta(75778));
+      chartRCI3 = new ChartRankCorrelationIndex(js.bta(76031));
 
-      chartRCI4 = new ChartRankCorrelationIndex(StringPool.Get(75994));
-      chartRCI5 = new ChartRankCorrelationIndex(StringPool.Get(75957));
-      chartRCI6 = new ChartRankCorrelationIndex(StringPool.Get(74117));
-      chartRCI7 = new ChartRankCorrelationIndex(StringPool.Get(75589));
+      chartRCI4 = new ChartRankCorrelationIndex(js.bta(75994));
+      chartRCI5 = new ChartRankCorrelationIndex(js.bta(75957));
+      chartRCI6 = new ChartRankCorrelationIndex(js.bta(74117));
+      chartRCI7 = new ChartRankCorrelationIndex(js.bta(75589));
 
-      chartRCI8 = new ChartRankCorrelationIndex(StringPool.Get(75538));
-      chartROC = new ChartROC(StringPool.Get(75295));
-      chartROC2 = new ChartROC(StringPool.Get(75272)); chartROC3 = new ChartROC(StringPool.Get(75518));
+      chartRCI8 = new ChartRankCorrelationIndex(js.bta(75538));
+      chartROC = new ChartROC(js.bta(75295));
+      chartROC2 = new ChartROC(js.bta(75272)); chartROC3 = new ChartROC(js.bta(75518));
 
-      chartROC4 = new ChartROC(StringPool.Get(75245));
-      chartROC5 = new ChartROC(StringPool.Get(75204));
-      chartROC6 = new ChartROC(StringPool.Get(75160));
-      chartROC7 = new ChartROC(StringPool.Get(74824));
+      chartROC4 = new ChartROC(js.bta(75245));
+      chartROC5 = new ChartROC(js.bta(75204));
+      chartROC6 = new ChartROC(js.bta(75160));
+      chartROC7 = new ChartROC(js.bta(74824));
 
-      chartROC8 = new ChartROC(StringPool.Get(74783));
+      chartROC8 = new ChartROC(js.bta(74783));
 
-      chartRelativeStrengthIndex = new ChartRSI(StringPool.Get(74761));
+      chartRelativeStrengthIndex = new ChartRSI(js.bta(74761));
 
-      chartRelativeStrengthIndex2 = new ChartRSI(StringPool.Get(74994));
-      chartRelativeStrengthIndex3 = new ChartRSI(StringPool.Get(75004));
+      chartRelativeStrengthIndex2 = new ChartRSI(js.bta(74994));
+      chartRelativeStrengthIndex3 = new ChartRSI(js.bta(75004));
 
-      chartRelativeStrengthIndex4 = new ChartRSI(StringPool.Get(74982));
+      chartRelativeStrengthIndex4 = new ChartRSI(js.bta(74982));
 
-      chartRelativeStrengthIndex5 = new ChartRSI(StringPool.Get(74960));
+      chartRelativeStrengthIndex5 = new ChartRSI(js.bta(74960));
 
-      chartRelativeStrengthIndex6 = new ChartRSI(StringPool.Get(88861));
-      chartRelativeStrengthIndex7 = new ChartRSI(StringPool.Get(89080));
-      chartRelativeStrengthIndex8 = new ChartRSI(StringPool.Get(89061));
+      chartRelativeStrengthIndex6 = new ChartRSI(js.bta(88861));
+      chartRelativeStrengthIndex7 = new ChartRSI(js.bta(89080));
+      chartRelativeStrengthIndex8 = new ChartRSI(js.bta(89061));
 
-      chartRVI = new ChartRVI(StringPool.Get(89055));
-      chartRVI2 = new ChartRVI(StringPool.Get(89032));
-      chartRVI3 = new ChartRVI(StringPool.Get(88994));
-      chartRVI4 = new ChartRVI(StringPool.Get(89004));
-      chartRVI5 = new ChartRVI(StringPool.Get(88626));
-      chartRVI6 = new ChartRVI(StringPool.Get(88361));
-      chartRVI7 = new ChartRVI(StringPool.Get(88095));
-      chartRVI8 = new ChartRVI(StringPool.Get(88309));
+      chartRVI = new ChartRVI(js.bta(89055));
+      chartRVI2 = new ChartRVI(js.bta(89032));
+      chartRVI3 = new ChartRVI(js.bta(88994));
+      chartRVI4 = new ChartRVI(js.bta(89004));
+      chartRVI5 = new ChartRVI(js.bta(88626));
+      chartRVI6 = new ChartRVI(js.bta(88361));
+      chartRVI7 = new ChartRVI(js.bta(88095));
+      chartRVI8 = new ChartRVI(js.bta(88309));
 
-      chartStochastic = new ChartStochastic(StringPool.Get(88279));
+      chartStochastic = new ChartStochastic(js.bta(88279));
 
-      chartStochastic2 = new ChartStochastic(StringPool.Get(88243));
+      chartStochastic2 = new ChartStochastic(js.bta(88243));
 
-      chartStochastic3 = new ChartStochastic(StringPool.Get(88228));
-      chartStochastic4 = new ChartStochastic(StringPool.Get(88213));
-      chartStochastic5 = new ChartStochastic(StringPool.Get(88198));
-      chartStochastic6 = new ChartStochastic(StringPool.Get(89975));
-      chartStochastic7 = new ChartStochastic(StringPool.Get(89960));
-      chartStochastic8 = new ChartStochastic(StringPool.Get(89945));
+      chartStochastic3 = new ChartStochastic(js.bta(88228));
+      chartStochastic4 = new ChartStochastic(js.bta(88213));
+      chartStochastic5 = new ChartStochastic(js.bta(88198));
+      chartStochastic6 = new ChartStochastic(js.bta(89975));
+      chartStochastic7 = new ChartStochastic(js.bta(89960));
+      chartStochastic8 = new ChartStochastic(js.bta(89945));
 
-      chartUltimateOscillator = new ChartUltimateOscillator(StringPool.Get(89930));
-      chartUltimateOscillator2 = new ChartUltimateOscillator(StringPool.Get(89890));
-      chartUltimateOscillator3 = new ChartUltimateOscillator(StringPool.Get(89883));
-      chartUltimateOscillator4 = new ChartUltimateOscillator(StringPool.Get(90100));
+      chartUltimateOscillator = new ChartUltimateOscillator(js.bta(89930));
+      chartUltimateOscillator2 = new ChartUltimateOscillator(js.bta(89890));
+      chartUltimateOscillator3 = new ChartUltimateOscillator(js.bta(89883));
+      chartUltimateOscillator4 = new ChartUltimateOscillator(js.bta(90100));
 
-      chartUltimateOscillator5 = new ChartUltimateOscillator(StringPool.Get(90093));
-      chartUltimateOscillator6 = new ChartUltimateOscillator(StringPool.Get(90054));
-      chartUltimateOscillator7 = new ChartUltimateOscillator(StringPool.Get(90047));
-      chartUltimateOscillator8 = new ChartUltimateOscillator(StringPool.Get(89723));
+      chartUltimateOscillator5 = new ChartUltimateOscillator(js.bta(90093));
+      chartUltimateOscillator6 = new ChartUltimateOscillator(js.bta(90054));
+      chartUltimateOscillator7 = new ChartUltimateOscillator(js.bta(90047));
+      chartUltimateOscillator8 = new ChartUltimateOscillator(js.bta(89723));
 
-      chartWilliam = new ChartWilliam(StringPool.Get(89656));
-      chartWilliam2 = new ChartWilliam(StringPool.Get(86809));
-      chartWilliam3 = new ChartWilliam(StringPool.Get(86107));
-      chartWilliam4 = new ChartWilliam(StringPool.Get(86234));
-      chartWilliam5 = new ChartWilliam(StringPool.Get(86218));
-      chartWilliam6 = new ChartWilliam(StringPool.Get(87919));
-      chartWilliam7 = new ChartWilliam(StringPool.Get(87824));
-      chartWilliam8 = new ChartWilliam(StringPool.Get(88000));
+      chartWilliam = new ChartWilliam(js.bta(89656));
+      chartWilliam2 = new ChartWilliam(js.bta(86809));
+      chartWilliam3 = new ChartWilliam(js.bta(86107));
+      chartWilliam4 = new ChartWilliam(js.bta(86234));
+      chartWilliam5 = new ChartWilliam(js.bta(86218));
+      chartWilliam6 = new ChartWilliam(js.bta(87919));
+      chartWilliam7 = new ChartWilliam(js.bta(87824));
+      chartWilliam8 = new ChartWilliam(js.bta(88000));
     }
   }
 }

@@ -1,4 +1,3 @@
-using Penguin.Controls.Chart.CDX.GraphicalWindow;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -6,19 +5,17 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using System.Resources;
-using Penguin.Parameter;
 using Penguin.Languages;
 using System.Security.AccessControl;
 using System.Linq;
 using Penguin.Controls;
 using Penguin.Controls.Components;
 using Penguin.Forms;
-using AutoUpdaterDotNET;
 using Penguin.AppCode.Chart;
 using Penguin.AppCode.Data;
-using Penguin.FileCache;
 using Penguin.Controls.Chart;
 using Penguin.AppCode;
+using ThemeStyle = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.Forms
 {

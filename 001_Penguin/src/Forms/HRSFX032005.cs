@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using Penguin.Languages;
 using Penguin.Controls;
-using Penguin.AppCode.Draw;
 
 namespace Penguin.Forms
 {
@@ -74,7 +73,7 @@ namespace Penguin.Forms
 
         private void SetTextStyle()
         {
-            Font font = hy.HRSFXInfo().textFont;
+            Font font = ThemeManager.GetInstance().textFont;
 
             // Only top-level controls are set. Controls inside gbMainContent and its panels take
             // the font through Windows Forms font inheritance unless they set their own.
@@ -91,8 +90,8 @@ namespace Penguin.Forms
         {
             base.setupControlsEN();
 
-            gbMainContent.ForeColor = hy.HRSFXInfo().textColor; //文字色
-            BackColor = hy.HRSFXInfo().backColor;
+            gbMainContent.ForeColor = ThemeManager.GetInstance().textColor; //文字色
+            BackColor = ThemeManager.GetInstance().backColor;
         }
 
         void HRSFX037000_Load(object sender, EventArgs e)

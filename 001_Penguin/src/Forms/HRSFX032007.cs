@@ -377,8 +377,8 @@ namespace Penguin.Forms
             }
             catch (Exception exe)
             {
-                CommonUtility.LogError(exe.StackTrace, ConfigManager.GetLoadedConfig().AppEnvPath);
-                CommonUtility.ShowMessage(this._culInfo, this.Name, "E001", this);
+                CommonUtility.WriteLog(exe.StackTrace, hy.axr().cbc);
+                CommonUtility.ShowErrorCodeMessage(this._culInfo, this.Name, "E001", this);
             }
         }
 

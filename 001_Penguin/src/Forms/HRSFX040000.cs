@@ -157,18 +157,18 @@ namespace Penguin.Forms
                     }
                     // Shown modally only after the data is in, so the user never sees empty limit
                     // fields.
-                    this.ShowDialog(ic.blg(Workspace.Parent));
+                    this.ShowDialog(CommonUtility.GetTopMostForm(Workspace.Parent));
                 }
                 else if (result.ErrorCode == "Error")
                 {
                     this.m_GetBondTransfer = null;
-                    ic.blj(this._culInfo, ic.biu(result), this);
+                    CommonUtility.ShowErrorDialog(this._culInfo, CommonUtility.FormatErrorMessage(result), this);
                     this.Close();
                 }
                 else if (!result.ErrorCode.Equals(string.Empty))
                 {
                     this.m_GetBondTransfer = null;
-                    ic.bmp(this.m_ResourceManager.GetString("HRSFX040000.MESSAGEBOX.CAPTION", this._culInfo),
+                    CommonUtility.ShowMessage(this.m_ResourceManager.GetString("HRSFX040000.MESSAGEBOX.CAPTION", this._culInfo),
                         this.m_ResourceManager.GetString("HRSFX040000.MESSAGEBOX.TITLE", this._culInfo),
                         result.ErrorMessage, this);
                     this.Close();
@@ -352,14 +352,14 @@ namespace Penguin.Forms
 
         /// <summary>
         /// The owner is chosen by visibility. The message is parented to this form when it is
-        /// shown; otherwise to the owner via ic.blg, or to Workspace.Parent when there is no owner.
+        /// shown; otherwise to the owner via CommonUtility.GetTopMostForm, or to Workspace.Parent when there is no owner.
         /// </summary>
         private void showMessage(string textButton, string textContentCode, string titleCode)
         {
-            ic.bmp(this.m_ResourceManager.GetString(titleCode, this._culInfo),
+            CommonUtility.ShowMessage(this.m_ResourceManager.GetString(titleCode, this._culInfo),
                 this.m_ResourceManager.GetString(js.bta(48360), this._culInfo),
                 this.m_ResourceManager.GetString(textContentCode, this._culInfo),
-                this.Visible ? this : (this.Owner != null ? ic.blg(this) : Workspace.Parent));
+                this.Visible ? this : (this.Owner != null ? CommonUtility.GetTopMostForm(this) : Workspace.Parent));
         }
 
         private void HRSFX040000_Load(object sender, EventArgs e)
@@ -418,7 +418,7 @@ namespace Penguin.Forms
                     dialog.TextContent = string.Format(this.m_ResourceManager.GetString(js.bta(46951), this._culInfo), Environment.NewLine);
                     dialog.Text = this.m_ResourceManager.GetString(js.bta(46943), this._culInfo);
                     dialog.StartPosition = FormStartPosition.Manual;
-                    dialog.Location = ic.blp(this, dialog.Bounds);
+                    dialog.Location = CommonUtility.GetCenterLocation(this, dialog.Bounds);
                     HRSFX002000.MakeValidFormLocation(dialog);
                     // OK sends the request with type 4. Cancel shows this dialog again with the
                     // amount kept.
@@ -517,14 +517,14 @@ namespace Penguin.Forms
                             form.Tooltip(Workspace.TooltipVisible);
                             form.ShowInTaskbar = false;
                             form.StartPosition = FormStartPosition.Manual;
-                            form.Location = ic.blp(this, form.Bounds);
+                            form.Location = CommonUtility.GetCenterLocation(this, form.Bounds);
                             HRSFX002000.MakeValidFormLocation(form);
-                            form.ShowDialog(ic.blg(this));
+                            form.ShowDialog(CommonUtility.GetTopMostForm(this));
                             // Cancel on the next step returns to this dialog. Any other result
                             // ends the flow and disposes this form.
                             if (form.DialogResult == DialogResult.Cancel)
                             {
-                                this.ShowDialog(ic.blg(this));
+                                this.ShowDialog(CommonUtility.GetTopMostForm(this));
                             }
                             else
                             {
@@ -546,14 +546,14 @@ namespace Penguin.Forms
             }
             else if (result.ErrorCode == js.bta(41125))
             {
-                ic.blj(this._culInfo, ic.biu(result), this);
-                this.ShowDialog(ic.blg(this));
+                CommonUtility.ShowErrorDialog(this._culInfo, CommonUtility.FormatErrorMessage(result), this);
+                this.ShowDialog(CommonUtility.GetTopMostForm(this));
             }
             else if (!result.ErrorCode.Equals(string.Empty))
             {
                 if (result.ErrorCode == js.bta(41129))
                 {
-                    ic.bmp(this.m_ResourceManager.GetString(js.bta(41115), this._culInfo), this.m_ResourceManager.GetString(js.bta(41194), this._culInfo), result.ErrorMessage, this);
+                    CommonUtility.ShowMessage(this.m_ResourceManager.GetString(js.bta(41115), this._culInfo), this.m_ResourceManager.GetString(js.bta(41194), this._culInfo), result.ErrorMessage, this);
                     this.Close();
                 }
                 else if (result.ErrorCode == js.bta(41092))
@@ -566,22 +566,22 @@ namespace Penguin.Forms
                     dialog.TextButtonOK = this.m_ResourceManager.GetString(js.bta(56129), this._culInfo);
                     dialog.StartPosition = FormStartPosition.CenterParent;
                     dialog.SetOKButtonWidth(85);
-                    dialog.ShowDialog(ic.blg(this));
+                    dialog.ShowDialog(CommonUtility.GetTopMostForm(this));
                     if (dialog.DialogResult != DialogResult.OK)
                     {
-                        this.ShowDialog(ic.blg(this));
+                        this.ShowDialog(CommonUtility.GetTopMostForm(this));
                     }
                     else
                     {
                         // After PIN registration the user is returned here to submit again; the
                         // request is not resent automatically.
-                        new PinRegistration_Withdraw { StartPosition = FormStartPosition.CenterScreen }.ShowDialog(ic.blg(this));
-                        this.ShowDialog(ic.blg(this));
+                        new PinRegistration_Withdraw { StartPosition = FormStartPosition.CenterScreen }.ShowDialog(CommonUtility.GetTopMostForm(this));
+                        this.ShowDialog(CommonUtility.GetTopMostForm(this));
                     }
                 }
-                else if (ic.bmp(this.m_ResourceManager.GetString(js.bta(41115), this._culInfo), this.m_ResourceManager.GetString(js.bta(41194), this._culInfo), result.ErrorMessage, this) == DialogResult.OK)
+                else if (CommonUtility.ShowMessage(this.m_ResourceManager.GetString(js.bta(41115), this._culInfo), this.m_ResourceManager.GetString(js.bta(41194), this._culInfo), result.ErrorMessage, this) == DialogResult.OK)
                 {
-                    this.ShowDialog(ic.blg(this));
+                    this.ShowDialog(CommonUtility.GetTopMostForm(this));
                 }
                 // Cleared after every non-empty error code that does not close the form.
                 this.m_ConfirmBondTransfer = null;
@@ -604,26 +604,26 @@ namespace Penguin.Forms
             {
                 if (fi.acr == 1)
                 {
-                    ic.bmp(this.m_ResourceManager.GetString(js.bta(55909), this._culInfo), null, string.Format(this.m_ResourceManager.GetString(js.bta(55891), this._culInfo), Environment.NewLine, this.m_ResourceManager.GetString(js.bta(55879), this._culInfo)), this);
+                    CommonUtility.ShowMessage(this.m_ResourceManager.GetString(js.bta(55909), this._culInfo), null, string.Format(this.m_ResourceManager.GetString(js.bta(55891), this._culInfo), Environment.NewLine, this.m_ResourceManager.GetString(js.bta(55879), this._culInfo)), this);
                 }
                 else if (fi.acr == 2)
                 {
-                    ic.bmp(this.m_ResourceManager.GetString(js.bta(55909), this._culInfo), null, string.Format(this.m_ResourceManager.GetString(js.bta(55861), this._culInfo), Environment.NewLine, this.m_ResourceManager.GetString(js.bta(55853), this._culInfo)), this);
+                    CommonUtility.ShowMessage(this.m_ResourceManager.GetString(js.bta(55909), this._culInfo), null, string.Format(this.m_ResourceManager.GetString(js.bta(55861), this._culInfo), Environment.NewLine, this.m_ResourceManager.GetString(js.bta(55853), this._culInfo)), this);
                 }
                 else if (fi.acr == 3)
                 {
-                    ic.bmp(this.m_ResourceManager.GetString(js.bta(55909), this._culInfo), null, string.Format(this.m_ResourceManager.GetString(js.bta(55891), this._culInfo), Environment.NewLine, this.m_ResourceManager.GetString(js.bta(55838), this._culInfo)), this);
+                    CommonUtility.ShowMessage(this.m_ResourceManager.GetString(js.bta(55909), this._culInfo), null, string.Format(this.m_ResourceManager.GetString(js.bta(55891), this._culInfo), Environment.NewLine, this.m_ResourceManager.GetString(js.bta(55838), this._culInfo)), this);
                 }
                 HRSFX040001 form = new HRSFX040001(this.m_CashFlowType, this.m_PaymentPossibleAmount, this.m_ValidRatio, this.m_TransferAmount, this.m_RegistFinancial, true, true);
                 form.Tooltip(Workspace.TooltipVisible);
                 form.ShowInTaskbar = false;
                 form.StartPosition = FormStartPosition.Manual;
-                form.Location = ic.blp(this, form.Bounds);
+                form.Location = CommonUtility.GetCenterLocation(this, form.Bounds);
                 HRSFX002000.MakeValidFormLocation(form);
-                form.ShowDialog(ic.blg(this));
+                form.ShowDialog(CommonUtility.GetTopMostForm(this));
                 if (form.DialogResult == DialogResult.Cancel)
                 {
-                    this.ShowDialog(ic.blg(this));
+                    this.ShowDialog(CommonUtility.GetTopMostForm(this));
                     return;
                 }
                 base.Dispose();
@@ -631,10 +631,10 @@ namespace Penguin.Forms
             }
             if (result.ErrorCode == js.bta(55815))
             {
-                ic.bll(this._culInfo, result, this);
+                CommonUtility.ShowResponseError(this._culInfo, result, this);
                 return;
             }
-            ic.bmp(this.m_ResourceManager.GetString(js.bta(55909), this._culInfo), null, result.ErrorMessage, this);
+            CommonUtility.ShowMessage(this.m_ResourceManager.GetString(js.bta(55909), this._culInfo), null, result.ErrorMessage, this);
         }
 
         /// <summary>

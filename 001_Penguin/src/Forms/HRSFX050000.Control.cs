@@ -191,7 +191,7 @@ namespace Penguin.Forms
             InitDealType();
 
             //　言語・テーマ設定
-            AppCode.ic.ApplyLanguageTheme(this, Workspace.Instance().Theme);
+            setupControlsEN();
 
             this.Text = rm.GetString(FORM_TITLE, _culInfo);
             btnCancel.EnableFocus = true;
@@ -228,9 +228,9 @@ namespace Penguin.Forms
                         strChosenConditionDealingHistory = cboCurrencyPair.SelectedIndex.ToString() + ","
                                                          + cboDealType.SelectedIndex.ToString() + ","
                                                          + cboSellBuyType.SelectedIndex.ToString() + ","
-                                                         + AppCode.fn.FormatDate(dateTimeFromDate.SelectedDayValue) + " "
+                                                         + AppCode.fn.afp(dateTimeFromDate.SelectedDayValue) + " "
                                                          + this.dateTimeFromTime.Value.ToString(FORMAT_TIME_COLON).Split(' ')[0] + ","
-                                                         + AppCode.fn.FormatDate(dateTimeToDate.SelectedDayValue) + " "
+                                                         + AppCode.fn.afp(dateTimeToDate.SelectedDayValue) + " "
                                                          + this.dateTimeToTime.Value.ToString(FORMAT_TIME_COLON).Split(' ')[0];
                     }
                     else if (iSearchHistoryType == (int)SearchHistoryType.OrderHistory)
@@ -238,9 +238,9 @@ namespace Penguin.Forms
                         strChosenConditionOrderHistory = cboCurrencyPair.SelectedIndex.ToString() + ","
                                                         + cboDealType.SelectedIndex.ToString() + ","
                                                         + cboSellBuyType.SelectedIndex.ToString() + ","
-                                                        + AppCode.fn.FormatDate(dateTimeFromDate.SelectedDayValue) + " "
+                                                        + AppCode.fn.afp(dateTimeFromDate.SelectedDayValue) + " "
                                                         + this.dateTimeFromTime.Value.ToString(FORMAT_TIME_COLON).Split(' ')[0] + ","
-                                                        + AppCode.fn.FormatDate(dateTimeToDate.SelectedDayValue) + " "
+                                                        + AppCode.fn.afp(dateTimeToDate.SelectedDayValue) + " "
                                                         + this.dateTimeToTime.Value.ToString(FORMAT_TIME_COLON).Split(' ')[0];
                     }
                     else if (iSearchHistoryType == (int)SearchHistoryType.ReceiptTransferHistory)
@@ -248,9 +248,9 @@ namespace Penguin.Forms
                         strChosenConditionReceiptTransferHistory = cboCurrencyPair.SelectedIndex.ToString() + ","
                                                          + cboDealType.SelectedIndex.ToString() + ","
                                                          + cboSellBuyType.SelectedIndex.ToString() + ","
-                                                         + AppCode.fn.FormatDate(dateTimeFromDate.SelectedDayValue) + " "
+                                                         + AppCode.fn.afp(dateTimeFromDate.SelectedDayValue) + " "
                                                          + this.dateTimeFromTime.Value.ToString(FORMAT_TIME_COLON).Split(' ')[0] + ","
-                                                         + AppCode.fn.FormatDate(dateTimeToDate.SelectedDayValue) + " "
+                                                         + AppCode.fn.afp(dateTimeToDate.SelectedDayValue) + " "
                                                          + this.dateTimeToTime.Value.ToString(FORMAT_TIME_COLON).Split(' ')[0];
 
                     }
@@ -295,10 +295,10 @@ namespace Penguin.Forms
                             // set dates alone.
                             if (arrConditions.Length > 4)
                             {
-                                dateTimeFromDate.SelectedDayValue = AppCode.fn.SplitToDate(arrConditions[3]);
-                                dateTimeFromTime.Value = AppCode.fn.SplitToDate(arrConditions[3]);
-                                dateTimeToDate.SelectedDayValue = AppCode.fn.SplitToDate(arrConditions[4]);
-                                dateTimeToTime.Value = AppCode.fn.SplitToDate(arrConditions[4]);
+                                dateTimeFromDate.SelectedDayValue = AppCode.fn.afj(arrConditions[3]);
+                                dateTimeFromTime.Value = AppCode.fn.afj(arrConditions[3]);
+                                dateTimeToDate.SelectedDayValue = AppCode.fn.afj(arrConditions[4]);
+                                dateTimeToTime.Value = AppCode.fn.afj(arrConditions[4]);
                             }
                         }
                         this.HRSFX050000_ToolTip.SetToolTip(cboCurrencyPair, rm.GetString(CURRENCY_PAIR_TOOLTIP, _culInfo));
@@ -324,10 +324,10 @@ namespace Penguin.Forms
                             cboSellBuyType.SelectedIndex = int.Parse(arrConditions[2]);
                             if (arrConditions.Length > 4)
                             {
-                                dateTimeFromDate.SelectedDayValue = AppCode.fn.SplitToDate(arrConditions[3]);
-                                dateTimeFromTime.Value = AppCode.fn.SplitToDate(arrConditions[3]);
-                                dateTimeToDate.SelectedDayValue = AppCode.fn.SplitToDate(arrConditions[4]);
-                                dateTimeToTime.Value = AppCode.fn.SplitToDate(arrConditions[4]);
+                                dateTimeFromDate.SelectedDayValue = AppCode.fn.afj(arrConditions[3]);
+                                dateTimeFromTime.Value = AppCode.fn.afj(arrConditions[3]);
+                                dateTimeToDate.SelectedDayValue = AppCode.fn.afj(arrConditions[4]);
+                                dateTimeToTime.Value = AppCode.fn.afj(arrConditions[4]);
                             }
 
                         }
@@ -354,10 +354,10 @@ namespace Penguin.Forms
                             cboSellBuyType.SelectedIndex = int.Parse(arrConditions[2]);
                             if (arrConditions.Length > 4)
                             {
-                                dateTimeFromDate.SelectedDayValue = AppCode.fn.SplitToDate(arrConditions[3]);
-                                dateTimeFromTime.Value = AppCode.fn.SplitToDate(arrConditions[3]);
-                                dateTimeToDate.SelectedDayValue = AppCode.fn.SplitToDate(arrConditions[4]);
-                                dateTimeToTime.Value = AppCode.fn.SplitToDate(arrConditions[4]);
+                                dateTimeFromDate.SelectedDayValue = AppCode.fn.afj(arrConditions[3]);
+                                dateTimeFromTime.Value = AppCode.fn.afj(arrConditions[3]);
+                                dateTimeToDate.SelectedDayValue = AppCode.fn.afj(arrConditions[4]);
+                                dateTimeToTime.Value = AppCode.fn.afj(arrConditions[4]);
                             }
                         }
                         this.HRSFX050000_ToolTip.SetToolTip(cboCurrencyPair, rm.GetString(RECEIPT_TRANSFER_TOOLTIP, _culInfo));
@@ -393,10 +393,10 @@ namespace Penguin.Forms
 
             // The date and time pickers are combined into one string. The date part comes from the
             // date picker and the time-of-day part from the time picker.
-            obj_SearchHistory.DateTimeFrom = AppCode.fn.FormatDate(dateTimeFromDate.SelectedDayValue) + " " +
+            obj_SearchHistory.DateTimeFrom = AppCode.fn.afp(dateTimeFromDate.SelectedDayValue) + " " +
                                               this.dateTimeFromTime.Value.ToString(FORMAT_TIME_COLON).Split(' ')[0];
                                               
-            obj_SearchHistory.DateTimeTo = AppCode.fn.FormatDate(dateTimeToDate.SelectedDayValue) + " " +
+            obj_SearchHistory.DateTimeTo = AppCode.fn.afp(dateTimeToDate.SelectedDayValue) + " " +
                                             this.dateTimeToTime.Value.ToString(FORMAT_TIME_COLON).Split(' ')[0];
 
             if (int.Parse(cboSearchHistory.SelectedValue.ToString()) == (int)SearchHistoryType.DealingHistory)
@@ -441,18 +441,18 @@ namespace Penguin.Forms
                 // Both sides are formatted with the same culture and pattern and parsed back, so
                 // the comparison covers date and time together. Example: from 2015/03/02 10:00:00
                 // to 2015/03/02 09:59:59 is rejected, while equal values are accepted.
-                string fromDateCompare = this.dateTimeFromDate.SelectedDayValue.ToString("yyyy/MM/dd", AppCode.fn.DateCulture) + " " + this.dateTimeFromTime.Value.ToString("HH:mm:ss").Split(' ')[0];
-                string toDateCompare = this.dateTimeToDate.SelectedDayValue.ToString("yyyy/MM/dd", AppCode.fn.DateCulture) + " " + this.dateTimeToTime.Value.ToString("HH:mm:ss").Split(' ')[0];
+                string fromDateCompare = this.dateTimeFromDate.SelectedDayValue.ToString("yyyy/MM/dd", AppCode.fn.afg) + " " + this.dateTimeFromTime.Value.ToString("HH:mm:ss").Split(' ')[0];
+                string toDateCompare = this.dateTimeToDate.SelectedDayValue.ToString("yyyy/MM/dd", AppCode.fn.afg) + " " + this.dateTimeToTime.Value.ToString("HH:mm:ss").Split(' ')[0];
 
-                if (System.DateTime.Parse(fromDateCompare, AppCode.fn.DateCulture).CompareTo(System.DateTime.Parse(toDateCompare, AppCode.fn.DateCulture)) <= 0)
+                if (System.DateTime.Parse(fromDateCompare, AppCode.fn.afg).CompareTo(System.DateTime.Parse(toDateCompare, AppCode.fn.afg)) <= 0)
                 {
                     this.DialogResult = DialogResult.OK;
                 }
                 else
                 {
-                        AppCode.ic.ShowMessage(rm.GetString(INVALID_DATE_TEXT1, _culInfo),
-                            rm.GetString(INVALID_DATE_TITLE, _culInfo),
-                            rm.GetString(DECIDE_BUTTON_TEXT, _culInfo), this);
+                        AppCode.CommonUtility.ShowMessage(rm.GetString(INVALID_DATE_TITLE, _culInfo),
+                            rm.GetString(DECIDE_BUTTON_TEXT, _culInfo),
+                            rm.GetString(INVALID_DATE_TEXT1, _culInfo), this);
                 }
             }
             else
@@ -622,8 +622,8 @@ namespace Penguin.Forms
                 }
                 catch (Exception e)
                 {
-                    AppCode.ic.ErrorHandler(e.StackTrace, Workspace.Instance().ERROR);
-                    AppCode.ic.InformationHandler(_culInfo, Name, DISPLAY_MESSAGE, this);
+                    AppCode.CommonUtility.WriteLog(e.StackTrace, Workspace.Instance().ERROR);
+                    AppCode.CommonUtility.ShowErrorCodeMessage(_culInfo, Name, DISPLAY_MESSAGE, this);
                     return;
                 }
 
@@ -634,7 +634,7 @@ namespace Penguin.Forms
 
                 // If the clock reads earlier than 1/1/2008, both pickers are pinned to that single
                 // day. Otherwise the range runs from 1/1/2008 to today.
-                if (dtServerDate < System.DateTime.Parse("1/1/2008", AppCode.fn.DateCulture))
+                if (dtServerDate < System.DateTime.Parse("1/1/2008", AppCode.fn.afg))
                 {
                     //if out of range must set from cur date
                     dateTimeFromDate.MinDate = dtServerDate;
@@ -644,10 +644,10 @@ namespace Penguin.Forms
                 }
                 else
                 {
-                    dateTimeFromDate.MinDate = System.DateTime.Parse(BEGIN_DATETIME, AppCode.fn.DateCulture);
+                    dateTimeFromDate.MinDate = System.DateTime.Parse(BEGIN_DATETIME, AppCode.fn.afg);
                     dateTimeFromDate.MaxDate = dtServerDate;
                     dateTimeFromDate.SelectedDayValue = dtServerDate;
-                    dateTimeToDate.MinDate = System.DateTime.Parse(BEGIN_DATETIME, AppCode.fn.DateCulture);
+                    dateTimeToDate.MinDate = System.DateTime.Parse(BEGIN_DATETIME, AppCode.fn.afg);
                     dateTimeToDate.MaxDate = dtServerDate;
                     dateTimeToDate.SelectedDayValue = dtServerDate;    
                 }
@@ -656,10 +656,10 @@ namespace Penguin.Forms
                 // Otherwise the default range covers the whole day, 00:00:00 to 23:59:59.
                 if (this.SearchPara != null)
                 {
-                    dateTimeFromDate.SelectedDayValue = AppCode.fn.SplitToDate(SearchPara.DateTimeFrom);
-                    dateTimeFromTime.Value = AppCode.fn.SplitToDate(SearchPara.DateTimeFrom);
-                    dateTimeToDate.SelectedDayValue = AppCode.fn.SplitToDate(SearchPara.DateTimeTo);
-                    dateTimeToTime.Value = AppCode.fn.SplitToDate(SearchPara.DateTimeTo);
+                    dateTimeFromDate.SelectedDayValue = AppCode.fn.afj(SearchPara.DateTimeFrom);
+                    dateTimeFromTime.Value = AppCode.fn.afj(SearchPara.DateTimeFrom);
+                    dateTimeToDate.SelectedDayValue = AppCode.fn.afj(SearchPara.DateTimeTo);
+                    dateTimeToTime.Value = AppCode.fn.afj(SearchPara.DateTimeTo);
                     // The one-day allowance for dealing and order history must be reapplied here
                     // because the limits above were just reset to today.
                     if (iSearchHistoryType == (int)SearchHistoryType.DealingHistory || iSearchHistoryType == (int)SearchHistoryType.OrderHistory)
@@ -669,8 +669,8 @@ namespace Penguin.Forms
                 }
                 else 
                 {
-                    dateTimeFromTime.Value = DateTime.Parse(BEGIN_TIME_COLON, AppCode.fn.DateCulture);
-                    dateTimeToTime.Value = DateTime.Parse(END_TIME_COLON, AppCode.fn.DateCulture);
+                    dateTimeFromTime.Value = DateTime.Parse(BEGIN_TIME_COLON, AppCode.fn.afg);
+                    dateTimeToTime.Value = DateTime.Parse(END_TIME_COLON, AppCode.fn.afg);
                 }
 
                 HRSFX050000_ToolTip.SetToolTip(dateTimeFromDate, rm.GetString(DATE_FROM_TOOLTIP, _culInfo));
@@ -684,9 +684,9 @@ namespace Penguin.Forms
                 // order strings are built after, so they start with tomorrow. Moving this block
                 // would change those defaults.
                 this.strChosenConditionReceiptTransferHistory = "0," + "0," + "0," 
-                    + AppCode.fn.FormatDate(this.dateTimeFromDate.SelectedDayValue) + " "
+                    + AppCode.fn.afp(this.dateTimeFromDate.SelectedDayValue) + " "
                     + this.dateTimeFromTime.Value.ToString(FORMAT_TIME_COLON).Split(' ')[0] + ","
-                    + AppCode.fn.FormatDate(this.dateTimeToDate.SelectedDayValue) + " "
+                    + AppCode.fn.afp(this.dateTimeToDate.SelectedDayValue) + " "
                     + this.dateTimeToTime.Value.ToString(FORMAT_TIME_COLON).Split(' ')[0];
 
                 if (SearchPara == null)
@@ -705,15 +705,15 @@ namespace Penguin.Forms
                 // Seeds all indexes to 0, the first item of each combo, so switching type before
                 // any save still restores a full five-field string.
                 this.strChosenConditionDealingHistory = "0," + "0," + "0," 
-                    + AppCode.fn.FormatDate(this.dateTimeFromDate.SelectedDayValue) + " "
+                    + AppCode.fn.afp(this.dateTimeFromDate.SelectedDayValue) + " "
                     + this.dateTimeFromTime.Value.ToString(FORMAT_TIME_COLON).Split(' ')[0] + ","
-                    + AppCode.fn.FormatDate(this.dateTimeToDate.SelectedDayValue) + " "
+                    + AppCode.fn.afp(this.dateTimeToDate.SelectedDayValue) + " "
                     + this.dateTimeToTime.Value.ToString(FORMAT_TIME_COLON).Split(' ')[0];
 
                 this.strChosenConditionOrderHistory = "0," + "0," + "0," 
-                    + AppCode.fn.FormatDate(this.dateTimeFromDate.SelectedDayValue) + " "
+                    + AppCode.fn.afp(this.dateTimeFromDate.SelectedDayValue) + " "
                     + this.dateTimeFromTime.Value.ToString(FORMAT_TIME_COLON).Split(' ')[0] + ","
-                    + AppCode.fn.FormatDate(this.dateTimeToDate.SelectedDayValue) + " "
+                    + AppCode.fn.afp(this.dateTimeToDate.SelectedDayValue) + " "
                     + this.dateTimeToTime.Value.ToString(FORMAT_TIME_COLON).Split(' ')[0];
             }
             catch

@@ -20,8 +20,8 @@ using PC = Penguin.Controls;
 using Penguin.Data;
 using PCPDB = Penguin.Data.PDBase;
 using Penguin.AppCode.Data;
-using Penguin.Config;
-using Penguin.AppCode.Common;
+using static Penguin.AppCode.Common;
+using ColorTheme = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.Forms
 {
@@ -300,7 +300,7 @@ namespace Penguin.Forms
         private void SettingsSavingEventHandler(object _sender, EventArgs _event)
         {
             InitColorSetting();
-            if (ColorTheme.currentThemeIndex != (int)Theme.Dark_Mode)
+            if (fi.acr != (int)Common.VERSION.MATRIX)
             {
                 _dgv.RowsDefaultCellStyle.SelectionForeColor = this.commonTextColor;
             }
@@ -313,7 +313,7 @@ namespace Penguin.Forms
 
                 //Currency Pair
                 _dgv.Rows[i].Cells[DGV_COL3_NAME].Style.ForeColor = this.currencyPairsTextColor;
-                _dgv.Rows[i].Cells[DGV_COL3_NAME].Style.SelectionForeColor = ColorTheme.currentThemeIndex != (int)Theme.Dark_Mode ? this.currencyPairsTextColor : PCPDB.Instance().SettlementTextColor;
+                _dgv.Rows[i].Cells[DGV_COL3_NAME].Style.SelectionForeColor = fi.acr != (int)Common.VERSION.MATRIX ? this.currencyPairsTextColor : PCPDB.Instance().SettlementTextColor;
 
                 //Sell/Buy
                 if (arrSellBuyCode != null && arrSellBuyCode.Count > i)
@@ -414,7 +414,7 @@ namespace Penguin.Forms
 
             _dgv.RowsDefaultCellStyle.ForeColor = this.commonTextColor;
 
-            if (ColorTheme.currentThemeIndex != (int)Theme.Dark_Mode)
+            if (fi.acr != (int)Common.VERSION.MATRIX)
             {
                 _dgv.RowsDefaultCellStyle.SelectionForeColor = this.commonTextColor;
             }
@@ -1367,7 +1367,7 @@ namespace Penguin.Forms
 
             // The dates in _searchParams are only the starting values. For preset durations this
             // call may replace them through the ref parameters.
-            DateTimeHelper.GetDateFromToFromDuration(_searchParams.Duration_Code, ref fromDate, ref toDate);
+            CommonUtility.GetChartPeriodRange(_searchParams.Duration_Code, ref fromDate, ref toDate);
 
             if (_searchParams.Duration_Code == "0")
             {
@@ -2634,7 +2634,7 @@ namespace Penguin.Forms
             {
                 //Set color Currency Pair                
                 row.Cells[DGV_COL3_NAME].Style.ForeColor = this.currencyPairsTextColor;
-                row.Cells[DGV_COL3_NAME].Style.SelectionForeColor = ColorTheme.currentThemeIndex != (int)Theme.Dark_Mode ? this.currencyPairsTextColor : PCPDB.Instance().SettlementTextColor;
+                row.Cells[DGV_COL3_NAME].Style.SelectionForeColor = fi.acr != (int)Common.VERSION.MATRIX ? this.currencyPairsTextColor : PCPDB.Instance().SettlementTextColor;
 
                 //Set color Profit Loss, Swap Profit Loss, Settles Profit Loss, Pip Profit Loss
                 if (!string.IsNullOrEmpty(row.Cells[DGV_COL16_NAME].Value.ToString()))
@@ -2650,7 +2650,7 @@ namespace Penguin.Forms
 
                     // In dark mode the selection color is left to the theme. In other themes,
                     // selected cells keep the sign color.
-                    if (ColorTheme.currentThemeIndex != (int)Theme.Dark_Mode)
+                    if (fi.acr != (int)Common.VERSION.MATRIX)
                     {
                         row.Cells[DGV_COL16_NAME].Style.SelectionForeColor = row.Cells[DGV_COL16_NAME].Style.ForeColor;
                     }
@@ -2665,7 +2665,7 @@ namespace Penguin.Forms
                     else
                         row.Cells[DGV_COL19_NAME].Style.ForeColor = this.plusValueTextColor;
 
-                    if (ColorTheme.currentThemeIndex != (int)Theme.Dark_Mode)
+                    if (fi.acr != (int)Common.VERSION.MATRIX)
                     {
                         row.Cells[DGV_COL19_NAME].Style.SelectionForeColor = row.Cells[DGV_COL19_NAME].Style.ForeColor;
                     }
@@ -2679,7 +2679,7 @@ namespace Penguin.Forms
                         row.Cells[DGV_COL18_NAME].Style.ForeColor = this.zeroValueTextColor;
                     else
                         row.Cells[DGV_COL18_NAME].Style.ForeColor = this.plusValueTextColor;
-                    if (ColorTheme.currentThemeIndex != (int)Theme.Dark_Mode)
+                    if (fi.acr != (int)Common.VERSION.MATRIX)
                     {
                         row.Cells[DGV_COL18_NAME].Style.SelectionForeColor = row.Cells[DGV_COL18_NAME].Style.ForeColor;
                     }
@@ -2695,7 +2695,7 @@ namespace Penguin.Forms
                         row.Cells[DGV_COL14_NAME].Style.ForeColor = this.plusValueTextColor;
 
 
-                    if (ColorTheme.currentThemeIndex != (int)Theme.Dark_Mode)
+                    if (fi.acr != (int)Common.VERSION.MATRIX)
                     {
                         row.Cells[DGV_COL14_NAME].Style.SelectionForeColor = row.Cells[DGV_COL14_NAME].Style.ForeColor;
                     }

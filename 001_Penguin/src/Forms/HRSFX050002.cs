@@ -405,7 +405,7 @@ namespace Penguin.Forms
 			InitGridviewComponent();
 			InitToolTip();
 			defaultColTbSetting();
-			PublicClass.SetFont(this, StaticObjects.Instance().CurrentFont);
+			CommonUtility.ChangeFont(this, StaticObjects.Instance().CurrentFont);
 			ExtensionMethods.DoubleBuffered(panel1, true);
 			// Base widths at ratio 1, which FontSize multiplies. They are captured after
 			// InitGridviewComponent has set the designed widths.
@@ -512,7 +512,7 @@ namespace Penguin.Forms
 		private void InitDefaultModeWhenLoadSettingFailed()
 		{
 			ResourceManager rm = new ResourceManager(typeof(Penguin.Languages.HRSFX050000));
-			string strDateTime = DateTimeUtil.GetFormatDate(Login.LoginInstance().ServerDatetime, "yyyy/MM/dd-HH:mm:ss");
+			string strDateTime = fn.afq(Login.LoginInstance().ServerDatetime, "yyyy/MM/dd-HH:mm:ss");
 			SearchPara = new SearchHistoryParas();
 			SearchHistoryParas obj = new SearchHistoryParas();
 			obj.Duration = rm.GetString("Duration_Variable0", _culInfo);
@@ -684,9 +684,9 @@ namespace Penguin.Forms
 			}
 			catch (Exception exc)
 			{
-				PublicClass.Log(exc.StackTrace, StaticObjects.Instance().LogFolderPath);
+				CommonUtility.WriteLog(exc.StackTrace, hy.axr().cbc);
 				InitDefaultModeWhenLoadSettingFailed();
-				PublicClass.ShowMsgBox(_culInfo, Name, "E140004", this);
+				CommonUtility.ShowErrorCodeMessage(_culInfo, Name, "E140004", this);
 			}
 		}
 
@@ -782,9 +782,9 @@ namespace Penguin.Forms
 			}
 			catch (Exception exc)
 			{
-				PublicClass.Log(exc.StackTrace, StaticObjects.Instance().LogFolderPath);
+				CommonUtility.WriteLog(exc.StackTrace, hy.axr().cbc);
 				InitDefaultModeWhenLoadSettingFailed();
-				PublicClass.ShowMsgBox(_culInfo, Name, "E140004", this);
+				CommonUtility.ShowErrorCodeMessage(_culInfo, Name, "E140004", this);
 			}
 		}
 
@@ -954,13 +954,13 @@ namespace Penguin.Forms
 			string endDateTime = SearchPara.DateTimeTo;
 			// Works on local copies, so SearchPara keeps its stored range. The helper may replace
 			// both ends based on Duration_Code.
-			PublicClass.CalculateSearchTimeBeginAndEnd(SearchPara.Duration_Code, ref startDateTime, ref endDateTime);
+			CommonUtility.GetChartPeriodRange(SearchPara.Duration_Code, ref startDateTime, ref endDateTime);
 
 			osc.OrderReceivedDateTimeFrom = startDateTime;
 			osc.OrderReceivedDateTimeTo = endDateTime;
 			osc.OrderStatus = "--";
 			Penguin.Data.TableResultCondition tableResultCondition = new Penguin.Data.TableResultCondition();
-			tableResultCondition.Sortorder = PublicClass.GetSortOrder(gridviewCustom1.dataGridview.SortOrderColumn);
+			tableResultCondition.Sortorder = CommonUtility.GetSortOrderText(gridviewCustom1.dataGridview.SortOrderColumn);
 			// A sort name is sent only when a sort order is set.
 			if (tableResultCondition.Sortorder != String.Empty)
 			{
@@ -1090,7 +1090,7 @@ namespace Penguin.Forms
 				}
 				else if (!result.StatusCode.Equals(""))
 				{
-					PublicClass.ShowWarningMsgBox(new ResourceManager(typeof(CMMSG)).GetString("E140003", _culInfo), "200", result.ErrorMessage, this);
+					CommonUtility.ShowMessage(new ResourceManager(typeof(CMMSG)).GetString("E140003", _culInfo), "200", result.ErrorMessage, this);
 					ActiveControls("");
 				}
 				// After any failure, the grid is unbound and the page combo falls back to the
@@ -1125,7 +1125,7 @@ namespace Penguin.Forms
 			}
 			else
 			{
-				lblTimeNow.Text = DateTimeUtil.GetNowDateTime();
+				lblTimeNow.Text = fn.afr();
 				lblCurrentInfo.Text = rm.GetString("loading", _culInfo);
 				lblCurrentInfo.Visible = true;
 			}
@@ -1138,7 +1138,7 @@ namespace Penguin.Forms
 			cboNumberRecord.Visible = true;
 			gridviewCustom1.imagebutton.Enabled = true;
 			// Row and header height is the font height plus 10 px.
-			iFontHeight = PublicClass.CalculatorGridHeight();
+			iFontHeight = CommonUtility.GetFontHeight();
 			if (gridviewCustom1.dataGridview.Rows.Count > 0)
 			{
 				gridviewCustom1.dataGridview.ColumnHeadersHeight = iFontHeight + 10;
@@ -1483,7 +1483,7 @@ namespace Penguin.Forms
 				gridviewCustom1.dataGridview.Columns[ii].SortMode = DataGridViewColumnSortMode.Programmatic;
 			}
 			// GRID VIEW HIEGHT
-			gridviewCustom1.dataGridview.ColumnHeadersHeight = PublicClass.CalculatorGridHeight() + 10;
+			gridviewCustom1.dataGridview.ColumnHeadersHeight = CommonUtility.GetFontHeight() + 10;
 		}
 
 		private void InitButton()
@@ -1535,12 +1535,12 @@ namespace Penguin.Forms
 				// Only Duration_Code "*" shows the from and to times.
 				if (SearchPara.Duration_Code == "*")
 				{
-					string strFrom = DateTimeUtil.GetFormatDate(SearchPara.DateTimeFrom, "yyyy/MM/dd HH:mm:ss");
-					string strTo = DateTimeUtil.GetFormatDate(SearchPara.DateTimeTo, "yyyy/MM/dd HH:mm:ss");
+					string strFrom = fn.afq(SearchPara.DateTimeFrom, "yyyy/MM/dd HH:mm:ss");
+					string strTo = fn.afq(SearchPara.DateTimeTo, "yyyy/MM/dd HH:mm:ss");
 					lblSearchInfo.Text = lblSearchInfo.Text + "  " + strFrom + rm.GetString("Tilde", _culInfo) + strTo;
 				}
 				lblSearchInfo.Text = lblSearchInfo.Text + "  " + rm.GetString(CURRENCY_LABEL, _culInfo) + rm.GetString("Colon", _culInfo) + SearchPara.Currency + "  " + rm.GetString(SELLBUYTYPE_LABEL, _culInfo) + rm.GetString("Colon", _culInfo) + SearchPara.SellBuyType;
-				lblTimeNow.Text = DateTimeUtil.GetNowDateTime();
+				lblTimeNow.Text = fn.afr();
 				lblCurrentInfo.Text = rm.GetString(CURRENT_INFO_LABEL, _culInfo);
 			}
 		}
@@ -1713,7 +1713,7 @@ namespace Penguin.Forms
 
 						if (m_OrderSearchData[ord].OrderReceivedDate != string.Empty)
 						{
-							row[OrderGridConstants.STR_COLUMN_ACCEPTANCE_DATETIME] = DateTimeUtil.GetFormatDate(m_OrderSearchData[ord].OrderReceivedDate, "yyyy/MM/dd-HH:mm:ss");
+							row[OrderGridConstants.STR_COLUMN_ACCEPTANCE_DATETIME] = fn.afq(m_OrderSearchData[ord].OrderReceivedDate, "yyyy/MM/dd-HH:mm:ss");
 						}
 						if (m_OrderSearchData[ord].OrderStatus == ORDER_STATUS_1_VALUE)
 						{
@@ -1944,25 +1944,25 @@ namespace Penguin.Forms
 						{
 							if (m_OrderSearchData[ord].TriggerPrice != null && m_OrderSearchData[ord].TriggerPrice != string.Empty)
 							{
-								row[OrderGridConstants.STR_COLUMN_ORDER_PRICE] = PublicClass.FormatPrice(m_OrderSearchData[ord].TriggerPrice);
+								row[OrderGridConstants.STR_COLUMN_ORDER_PRICE] = CommonUtility.FormatPrice(m_OrderSearchData[ord].TriggerPrice);
 							}
 						}
 						else
 						{
 							if (m_OrderSearchData[ord].TriggerPrice != null && m_OrderSearchData[ord].TriggerPrice != string.Empty)
 							{
-								row[OrderGridConstants.STR_COLUMN_ORDER_PRICE] = PublicClass.FormatPrice(m_OrderSearchData[ord].TriggerPrice);
+								row[OrderGridConstants.STR_COLUMN_ORDER_PRICE] = CommonUtility.FormatPrice(m_OrderSearchData[ord].TriggerPrice);
 							}
 							else if (m_OrderSearchData[ord].OrderPrice != null && m_OrderSearchData[ord].OrderPrice != string.Empty)
 							{
-								row[OrderGridConstants.STR_COLUMN_ORDER_PRICE] = PublicClass.FormatPrice(m_OrderSearchData[ord].OrderPrice);
+								row[OrderGridConstants.STR_COLUMN_ORDER_PRICE] = CommonUtility.FormatPrice(m_OrderSearchData[ord].OrderPrice);
 							}
 						}
 						if (!string.IsNullOrEmpty(m_OrderSearchData[ord].PipSpread))
 						{
-							row[OrderGridConstants.STR_COLUMN_PIP_SPREAD] = PublicClass.FormatPrice(m_OrderSearchData[ord].PipSpread);
+							row[OrderGridConstants.STR_COLUMN_PIP_SPREAD] = CommonUtility.FormatPrice(m_OrderSearchData[ord].PipSpread);
 						}
-						row[OrderGridConstants.STR_COLUMN_EXEC_PRICE] = PublicClass.FormatPrice(PublicClass.ConvertPriceCurrency(m_OrderSearchData[ord].ExecPrice, row[OrderGridConstants.STR_COLUMN_SYMBOL_TEXT].ToString()));
+						row[OrderGridConstants.STR_COLUMN_EXEC_PRICE] = CommonUtility.FormatPrice(CommonUtility.FormatTextBySymbol(m_OrderSearchData[ord].ExecPrice, row[OrderGridConstants.STR_COLUMN_SYMBOL_TEXT].ToString()));
 						row[OrderGridConstants.STR_COLUMN_SIDE_TEXT] = m_OrderSearchData[ord].Straddle;
 						if (m_OrderSearchData[ord].Straddle == CROSS_ORDER_1_VALUE)
 						{
@@ -1982,7 +1982,7 @@ namespace Penguin.Forms
 							if (m_OrderSearchData[ord].OrderExpireDate != null && m_OrderSearchData[ord].OrderExpireDate != string.Empty)
 							{
 								string strDate = m_OrderSearchData[ord].OrderExpireDate + " " + m_OrderSearchData[ord].OrderExpireTime;
-								row[OrderGridConstants.STR_COLUMN_START_TIME] = DateTimeUtil.FormatDateByType(strDate, 0, "yyyy/MM/dd-HH:mm");
+								row[OrderGridConstants.STR_COLUMN_START_TIME] = fn.afm(strDate, 0, "yyyy/MM/dd-HH:mm");
 								row[OrderGridConstants.STR_COLUMN_TIME_IN_FORCE] = string.Empty;
 							}
 						}
@@ -2005,32 +2005,32 @@ namespace Penguin.Forms
 								if (m_OrderSearchData[ord].OrderExpireDate != null && m_OrderSearchData[ord].OrderExpireDate != string.Empty && m_OrderSearchData[ord].OrderExpireTime != null && m_OrderSearchData[ord].OrderExpireTime != string.Empty)
 								{
 									string strDate = m_OrderSearchData[ord].OrderExpireDate + " " + m_OrderSearchData[ord].OrderExpireTime;
-									row[OrderGridConstants.STR_COLUMN_TIME_IN_FORCE] = DateTimeUtil.FormatDateByType(strDate, 0, "yyyy/MM/dd-HH:mm");
+									row[OrderGridConstants.STR_COLUMN_TIME_IN_FORCE] = fn.afm(strDate, 0, "yyyy/MM/dd-HH:mm");
 								}
 							}
 							else if (m_OrderSearchData[ord].OrderExpireType == EXPIRATION_4_VALUE)
 							{
 								if ((m_OrderSearchData[ord].OrderExpireDate != null) && m_OrderSearchData[ord].OrderExpireDate != string.Empty)
 								{
-									row[OrderGridConstants.STR_COLUMN_TIME_IN_FORCE] = DateTimeUtil.FormatDateByType(m_OrderSearchData[ord].OrderExpireDate, 2, "yyyy/MM/dd");
+									row[OrderGridConstants.STR_COLUMN_TIME_IN_FORCE] = fn.afm(m_OrderSearchData[ord].OrderExpireDate, 2, "yyyy/MM/dd");
 								}
 							}
 						}
 						// Cancel time takes priority over execution time when both are present.
 						if (m_OrderSearchData[ord].OrderCancelDateTime != string.Empty)
 						{
-							row[OrderGridConstants.STR_COLUMN_EXEC_CANCEL_DATETIME] = DateTimeUtil.GetFormatDate(m_OrderSearchData[ord].OrderCancelDateTime, "yyyy/MM/dd-HH:mm:ss");
+							row[OrderGridConstants.STR_COLUMN_EXEC_CANCEL_DATETIME] = fn.afq(m_OrderSearchData[ord].OrderCancelDateTime, "yyyy/MM/dd-HH:mm:ss");
 						}
 						else if (m_OrderSearchData[ord].ExecuteDate != string.Empty)
 						{
-							row[OrderGridConstants.STR_COLUMN_EXEC_CANCEL_DATETIME] = DateTimeUtil.GetFormatDate(m_OrderSearchData[ord].ExecuteDate, "yyyy/MM/dd-HH:mm:ss");
+							row[OrderGridConstants.STR_COLUMN_EXEC_CANCEL_DATETIME] = fn.afq(m_OrderSearchData[ord].ExecuteDate, "yyyy/MM/dd-HH:mm:ss");
 						}
-						row[OrderGridConstants.STR_COLUMN_ADJ_PRICE] = PublicClass.FormatPrice(PublicClass.ConvertPriceCurrency(m_OrderSearchData[ord].AdjPrice, row[OrderGridConstants.STR_COLUMN_SYMBOL_TEXT].ToString()));
+						row[OrderGridConstants.STR_COLUMN_ADJ_PRICE] = CommonUtility.FormatPrice(CommonUtility.FormatTextBySymbol(m_OrderSearchData[ord].AdjPrice, row[OrderGridConstants.STR_COLUMN_SYMBOL_TEXT].ToString()));
 						row[OrderGridConstants.STR_COLUMN_SLIPPAGE] = m_OrderSearchData[ord].Slippage;
 						row[OrderGridConstants.STR_COLUMN_ACCEPT_SPREAD] = m_OrderSearchData[ord].AcceptSpread;
 						if (!string.IsNullOrEmpty(m_OrderSearchData[ord].CloseSeq))
 						{
-							row[OrderGridConstants.STR_COLUMN_FIFO] = PublicClass.GetCloseSeqText(m_OrderSearchData[ord].CloseSeq, rm);
+							row[OrderGridConstants.STR_COLUMN_FIFO] = CommonUtility.GetSettlementOrderText(m_OrderSearchData[ord].CloseSeq, rm);
 						}
 						// Only close option "2" shows a label; any other value leaves the cell
 						// empty.
@@ -2044,11 +2044,11 @@ namespace Penguin.Forms
 						{
 							if (!string.IsNullOrEmpty(m_OrderSearchData[ord].ActivateSymbolCode))
 							{
-								row[OrderGridConstants.STR_COLUMN_ACTIVATE_PRICE] = PublicClass.FormatPrice(PublicClass.ConvertPriceCurrency(m_OrderSearchData[ord].ActivatePrice, row[OrderGridConstants.STR_COLUMN_ACTIVE_SYMBOLTEXT].ToString()));
+								row[OrderGridConstants.STR_COLUMN_ACTIVATE_PRICE] = CommonUtility.FormatPrice(CommonUtility.FormatTextBySymbol(m_OrderSearchData[ord].ActivatePrice, row[OrderGridConstants.STR_COLUMN_ACTIVE_SYMBOLTEXT].ToString()));
 							}
 							else
 							{
-								row[OrderGridConstants.STR_COLUMN_ACTIVATE_PRICE] = PublicClass.FormatPrice(PublicClass.ConvertPriceCurrency(m_OrderSearchData[ord].ActivatePrice, row[OrderGridConstants.STR_COLUMN_SYMBOL_TEXT].ToString()));
+								row[OrderGridConstants.STR_COLUMN_ACTIVATE_PRICE] = CommonUtility.FormatPrice(CommonUtility.FormatTextBySymbol(m_OrderSearchData[ord].ActivatePrice, row[OrderGridConstants.STR_COLUMN_SYMBOL_TEXT].ToString()));
 							}
 						}
 						else
@@ -2072,7 +2072,7 @@ namespace Penguin.Forms
 
 						if (!string.IsNullOrEmpty(m_OrderSearchData[ord].ActivateDateTime))
 						{
-							row[OrderGridConstants.STR_COLUMN_ACTIVATE_DATETIME] = DateTimeUtil.GetFormatDate(m_OrderSearchData[ord].ActivateDateTime, "yyyy/MM/dd-HH:mm:ss");
+							row[OrderGridConstants.STR_COLUMN_ACTIVATE_DATETIME] = fn.afq(m_OrderSearchData[ord].ActivateDateTime, "yyyy/MM/dd-HH:mm:ss");
 						}
 						else
 						{
@@ -2083,7 +2083,7 @@ namespace Penguin.Forms
 						if (m_OrderSearchData[ord].RepeatInteval == CommonConstants.ODQ00025_REPEATINTEVAL_YES)
 						{
 							row[OrderGridConstants.STR_COLUMN_REPEAT_INTEVAL] = rm.GetString("REPEATINTEVAL", _culInfo);
-							row[OrderGridConstants.STR_COLUMN_REPEAT_ENDDATE] = DateTimeUtil.FormatDateByType(m_OrderSearchData[ord].RepeatEndDate, 2, "yyyy/MM/dd");
+							row[OrderGridConstants.STR_COLUMN_REPEAT_ENDDATE] = fn.afm(m_OrderSearchData[ord].RepeatEndDate, 2, "yyyy/MM/dd");
 						}
 						else
 						{
@@ -2096,8 +2096,8 @@ namespace Penguin.Forms
 			}
 			catch (Exception exc)
 			{
-				PublicClass.Log(exc.StackTrace, StaticObjects.Instance().LogFolderPath);
-				PublicClass.ShowMsgBox(_culInfo, Name, "I140005", this);
+				CommonUtility.WriteLog(exc.StackTrace, hy.axr().cbc);
+				CommonUtility.ShowErrorCodeMessage(_culInfo, Name, "I140005", this);
 			}
 			return table;
 		}
@@ -2624,8 +2624,8 @@ namespace Penguin.Forms
 			dlg050000.SearchPara = this.SearchPara;
 			dlg050000.StartPosition = FormStartPosition.Manual;
 			dlg050000.ShowInTaskbar = false;
-			dlg050000.Location = PublicClass.GetDisplayTopLeft(this, dlg050000.Bounds);
-			dlg050000.ShowDialog(PublicClass.GetParentWindow(this));
+			dlg050000.Location = CommonUtility.GetCenterLocation(this, dlg050000.Bounds);
+			dlg050000.ShowDialog(CommonUtility.GetTopMostForm(this));
 			if (dlg050000.DialogResult == DialogResult.OK)
 			{
 				// Assigning SearchPara refreshes the labels and disables the controls before the
@@ -2663,8 +2663,8 @@ namespace Penguin.Forms
 			dlg021001.ShowInTaskbar = false;
 			dlg021001.Tooltip(bEnableToolTip);
 			dlg021001.updateCols(iDisplayColumn, strLst_Collection, true);
-			dlg021001.Location = PublicClass.GetDisplayTopLeft(this, dlg021001.Bounds);
-			dlg021001.ShowDialog(PublicClass.GetParentWindow(this));
+			dlg021001.Location = CommonUtility.GetCenterLocation(this, dlg021001.Bounds);
+			dlg021001.ShowDialog(CommonUtility.GetTopMostForm(this));
 			dlg021001.Dispose();
 		}
 		#endregion btnImageButton_Click
@@ -2688,8 +2688,8 @@ namespace Penguin.Forms
 			HRSFX050004 dlg050004 = new HRSFX050004(strOrderId, strOrderStatus);
 			dlg050004.StartPosition = FormStartPosition.Manual;
 			dlg050004.ShowInTaskbar = false;
-			dlg050004.Location = PublicClass.GetDisplayTopLeft(this, dlg050004.Bounds);
-			dlg050004.ShowDialog(PublicClass.GetParentWindow(this));
+			dlg050004.Location = CommonUtility.GetCenterLocation(this, dlg050004.Bounds);
+			dlg050004.ShowDialog(CommonUtility.GetTopMostForm(this));
 			dlg050004.Dispose();
 		}
 		#endregion btnChangeHistory_Click
@@ -2964,7 +2964,7 @@ namespace Penguin.Forms
 		#region *** OnStyleChanged ***
 		protected override void OnStyleChanged(EventArgs e)
 		{
-			iFontHeight = PublicClass.CalculatorGridHeight();
+			iFontHeight = CommonUtility.GetFontHeight();
 
 			if (gridviewCustom1.dataGridview.Rows.Count > 0)
 			{
@@ -3112,7 +3112,7 @@ namespace Penguin.Forms
 				// with "hh", a 12-hour clock, so 15:00 is written as 03:00.
 				if (SearchPara.Duration_Code.Equals("*"))
 				{
-					strLine = SearchPara.Duration + "," + DateTimeUtil.GetFormatDate(SearchPara.DateTimeFrom, "yyyy/MM/dd hh:mm:ss") + "," + DateTimeUtil.GetFormatDate(SearchPara.DateTimeTo, "yyyy/MM/dd hh:mm:ss") + "," + SearchPara.Currency + "," + SearchPara.SellBuyType;
+					strLine = SearchPara.Duration + "," + fn.afq(SearchPara.DateTimeFrom, "yyyy/MM/dd hh:mm:ss") + "," + fn.afq(SearchPara.DateTimeTo, "yyyy/MM/dd hh:mm:ss") + "," + SearchPara.Currency + "," + SearchPara.SellBuyType;
 				}
 				else
 				{
@@ -3210,8 +3210,8 @@ namespace Penguin.Forms
 			}
 			catch (Exception ex)
 			{
-				PublicClass.Log(ex.StackTrace, StaticObjects.Instance().LogFolderPath);
-				PublicClass.ShowMsgBox(_culInfo, Name, "E150005", this);
+				CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
+				CommonUtility.ShowErrorCodeMessage(_culInfo, Name, "E150005", this);
 			}
 			finally
 			{
@@ -3365,7 +3365,7 @@ namespace Penguin.Forms
 					{
 						gridviewCustom1.dataGridview.ColumnHeadersDefaultCellStyle.ForeColor = Color.Black;
 					}
-					iFontHeight = PublicClass.CalculatorGridHeight();
+					iFontHeight = CommonUtility.GetFontHeight();
 
 					if (gridviewCustom1.dataGridview.Rows.Count > 0)
 					{

@@ -2,12 +2,10 @@
 
 using Penguin.AppCode;
 using Penguin.AppCode.Data;
-using Penguin.AppCode.Data.Customize;
 using Penguin.AppCode.Data.Setting;
 using Penguin.Controls;
 using Penguin.Controls.Components;
 using Penguin.Core.HTTP;
-using Penguin.Core.Messaging;
 using Penguin.Data;
 using Penguin.Dialogs;
 using Penguin.Languages;
@@ -292,7 +290,7 @@ namespace Penguin.Forms
             _dgv.MouseUp += new MouseEventHandler(_dgv_MouseUp);
             _dgv.Scroll += new ScrollEventHandler(_dgv_Scroll);
             // Update Font
-            CommonFunction.SetFontForControl(panel1, SystemSetting.Instance().FormMenuFont);
+            CommonUtility.ChangeFont(panel1, SystemSetting.Instance().FormMenuFont);
         }
 
         private void SetupTheme()
@@ -372,7 +370,7 @@ namespace Penguin.Forms
         	_dgv.MultiSelect = true;
         	// Header height is the font's header height plus 10, the same value used for row
         	// height.
-        	_dgv.ColumnHeadersHeight = CommonFunction.GetColumnHeadersHeight() + 10;
+        	_dgv.ColumnHeadersHeight = CommonUtility.GetFontHeight() + 10;
             _dgv.ColumnHeadersBorderStyle = DataGridViewHeaderBorderStyle.Single;
             // Add Columns to DataGridView
             // Column[0]: 入出金ID
@@ -546,8 +544,8 @@ namespace Penguin.Forms
             }
             catch (Exception ex)
             {
-                CommonFunction.WriteLog(ex.StackTrace, SystemSetting.Instance().ErrorLogLevel);
-                CommonFunction.ShowMessage(_culInfo, Name, "CMMSG_007", this);
+                CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
+                CommonUtility.ShowErrorCodeMessage(_culInfo, Name, "CMMSG_007", this);
             }
             finally
             {
@@ -749,7 +747,7 @@ namespace Penguin.Forms
                     // Add boundary amount here because it can be NULL value
                     string bookDepositAmount = String.Empty;
                     // Only this amount is parsed locally. Empty or null leaves the cell blank, and
-                    // the other amounts are formatted by CommonFunction.
+                    // the other amounts are formatted by CommonUtility.
                     if (!String.IsNullOrEmpty(data[i].bookDepositAmount))
                     {
                         try
@@ -760,11 +758,11 @@ namespace Penguin.Forms
                         }
                         catch (Exception ex)
                         {
-                            CommonFunction.WriteLog(ex.StackTrace, SystemSetting.Instance().ErrorLogLevel);
+                            CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
                             // A bad amount abandons the whole page. _dataTable has already been
                             // cleared, and ProcessPagingResult(0) unbinds the grid.
                             ProcessWhenInvalidateCaseOrServerError(string.Empty);
-                            CommonFunction.ShowMessage(_culInfo, Name, "CMMSG_004", this);
+                            CommonUtility.ShowErrorCodeMessage(_culInfo, Name, "CMMSG_004", this);
                             iEnterMouseClick = 0;
                             data = null;
                             return;
@@ -776,9 +774,9 @@ namespace Penguin.Forms
                     dr1[DGV_COL1_NAME] = CommonFunction.ConvertToDateFormat(data[i].cashFlowAcceptDateTime);
                     dr1[DGV_COL2_NAME] = CommonFunction.ConvertToDateFormat(data[i].valueDate); // 適用日付
                     dr1[DGV_COL3_NAME] = GetTransferSubjectText(data[i].cashFlowDivision,_culInfo); // 取引科目
-                    dr1[DGV_COL4_NAME] = CommonFunction.ConvertNumberToMoney(data[i].foundAmount); // 出金額
+                    dr1[DGV_COL4_NAME] = CommonUtility.FormatPrice(data[i].foundAmount); // 出金額
                     dr1[DGV_COL5_NAME] = bookDepositAmount; // 入金確定額
-                    dr1[DGV_COL6_NAME] = CommonFunction.ConvertNumberToMoney(data[i].depositAmount); // 入金額
+                    dr1[DGV_COL6_NAME] = CommonUtility.FormatPrice(data[i].depositAmount); // 入金額
                     dr1[DGV_COL7_NAME] = GetStatusText(data[i].cashFlowStatus,_culInfo); // 状態
                     dr1[DGV_COL8_NAME] = GetTransferTypeText(data[i].cashFlowType,_culInfo); // 入出金種別
                     _dataTable.Rows.Add(dr1);
@@ -789,7 +787,7 @@ namespace Penguin.Forms
                 _dgv.DataSource = _dataTable;
                 _dgv.ClearSelection();
                 // Defines row height
-                int rowHeightDelta = CommonFunction.GetColumnHeadersHeight() + 10;
+                int rowHeightDelta = CommonUtility.GetFontHeight() + 10;
                 // Rows take the same height as the column header row, so both follow the current
                 // font size.
                 UpdateRowsHeight(rowHeightDelta);
@@ -797,9 +795,9 @@ namespace Penguin.Forms
                 // Update PageRow and CSV Output Combobox with total found count
                 ProcessPagingResult(totalCount);
                 // Update Amount on DisplayingInfoBar
-                string fundAmountText = CommonFunction.ConvertAmountToMoney(_service.TotalFoundAmount);
-                string depositAmountText = CommonFunction.ConvertAmountToMoney(_service.TotalDepositAmount);
-                string netAmountText = CommonFunction.ConvertAmountToMoney(_service.TotalNetAmount);
+                string fundAmountText = CommonUtility.FormatPrice(_service.TotalFoundAmount);
+                string depositAmountText = CommonUtility.FormatPrice(_service.TotalDepositAmount);
+                string netAmountText = CommonUtility.FormatPrice(_service.TotalNetAmount);
                 displayingInfoBar1.UpdateData(fundAmountText, depositAmountText, netAmountText);
                 // 検索完了フラグON
                 _isWSCompleted = true;
@@ -939,9 +937,9 @@ namespace Penguin.Forms
                 }
                 catch (Exception ex)
                 {
-                    CommonFunction.WriteLog(ex.StackTrace, SystemSetting.Instance().ErrorLogLevel);
+                    CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
                     ProcessWhenInvalidateCaseOrServerError(string.Empty);
-                    CommonFunction.ShowMessage(_culInfo, Name, "CMMSG_004", this);
+                    CommonUtility.ShowErrorCodeMessage(_culInfo, Name, "CMMSG_004", this);
                     return;
                 }
                 // check if there is any result
@@ -1011,7 +1009,7 @@ namespace Penguin.Forms
             string dateFrom = _searchParams.DateTimeFrom;
             string dateTo = _searchParams.DateTimeTo;            
             // Duration_Code may rewrite dateFrom and dateTo, since both are passed by reference.
-            CommonFunction.ConvertSearchString(_searchParams.Duration_Code, ref dateFrom, ref dateTo);           
+            CommonUtility.GetChartPeriodRange(_searchParams.Duration_Code, ref dateFrom, ref dateTo);           
 
             _condition.cashFlowAcceptDateFrom = dateFrom;
             _condition.cashFlowAcceptDateTo = dateTo;
@@ -1040,7 +1038,7 @@ namespace Penguin.Forms
             _tableResultCondition.Sortname = _sortName;
             // The direction sent comes from the grid's SortOrderColumn, not from iChange.
             // _sortName carries the Tag of the clicked column, or "" when there is no sort.
-            _tableResultCondition.Sortorder = CommonFunction.ConvertSortOrder(customDataGrid.dataGridview.SortOrderColumn);
+            _tableResultCondition.Sortorder = CommonUtility.GetSortOrderText(customDataGrid.dataGridview.SortOrderColumn);
             _condition.tableResultConditionDto = _tableResultCondition;
 
             _service.CashFlowSearchConditionDto = _condition;
@@ -1370,7 +1368,7 @@ namespace Penguin.Forms
                         break;
                     }
             }
-            int iTemp = CommonFunction.GetColumnHeadersHeight() + 10;
+            int iTemp = CommonUtility.GetFontHeight() + 10;
             if (_dgv.RowCount > 0)
             {
                 _dgv.ColumnHeadersHeight = iTemp;
@@ -1795,7 +1793,7 @@ namespace Penguin.Forms
                 panel1.Size = new System.Drawing.Size(Width - 6, Height - 25);
             }
             // Defines row height            
-            UpdateRowsHeight(CommonFunction.GetColumnHeadersHeight() + 10);
+            UpdateRowsHeight(CommonUtility.GetFontHeight() + 10);
 
             // Re-queries only when no request is running, so two workers never overlap.
             if (_isWSCompleted)
@@ -1813,9 +1811,9 @@ namespace Penguin.Forms
             _hrsfx021001.updateCols(_totalColumnCnt, _totalColList, true);
             _hrsfx021001.PassCtrl = new Dialogs.HRSFX021001.PassControl(GetDisplayColList);
             _hrsfx021001.StartPosition = FormStartPosition.Manual;
-            _hrsfx021001.Location = CommonFunction.SetDialogPositionInFormScreen(this, _hrsfx021001.Bounds);
+            _hrsfx021001.Location = CommonUtility.GetCenterLocation(this, _hrsfx021001.Bounds);
             _hrsfx021001.ShowInTaskbar = false;
-            _hrsfx021001.ShowDialog(CommonFunction.GetMainForm(this));
+            _hrsfx021001.ShowDialog(CommonUtility.GetTopMostForm(this));
         }
 
         /// <summary>
@@ -1830,9 +1828,9 @@ namespace Penguin.Forms
                 _hrsfx050000.SearchPara = _searchParams;
                 _hrsfx050000.StartPosition = FormStartPosition.Manual;
                 _hrsfx050000.ShowInTaskbar = false;
-                _hrsfx050000.Location = CommonFunction.SetDialogPositionInFormScreen(this, _hrsfx050000.Bounds);
+                _hrsfx050000.Location = CommonUtility.GetCenterLocation(this, _hrsfx050000.Bounds);
 
-                if (_hrsfx050000.ShowDialog(CommonFunction.GetMainForm(this)) == DialogResult.OK)
+                if (_hrsfx050000.ShowDialog(CommonUtility.GetTopMostForm(this)) == DialogResult.OK)
                 {
                     _searchParams = _hrsfx050000.SearchPara;
                     // Update Labels text with data still

@@ -10,13 +10,13 @@ using Penguin.AppCode.Data.Collection;
 using Penguin.AppCode.Data.Setting;
 using Penguin.Controls;
 using Penguin.Controls.Components;
-using Penguin.Controls.Panels;
 using Penguin.Core;
 using Penguin.Data;
 using Penguin.Dialogs;
 using System.Resources;
 using System;
 using Penguin.Languages;
+using HRSFX021001 = Penguin.Dialogs.HRSFX021001;
 
 namespace Penguin.Forms
 {
@@ -270,14 +270,14 @@ namespace Penguin.Forms
             }
             else if (resultReceive.__n9c9f2ae96c0bbc0f4f78bd46.Equals(js.bta(32377)))
             {
-                ic.bll(_culInfo, resultReceive, this);
+                CommonUtility.ShowResponseError(_culInfo, resultReceive, this);
             }
             else
             {
                 if (!resultReceive.__n9c9f2ae96c0bbc0f4f78bd46.Equals(string.Empty))
                 {
                     ResourceManager _res = new ResourceManager(typeof(CMMSG));
-                    ic.bmp(_res.GetString(js.bta(32366), _culInfo), js.bta(32665), resultReceive.__nbc07fdc0d074166add6118ab, this);
+                    CommonUtility.ShowMessage(_res.GetString(js.bta(32366), _culInfo), js.bta(32665), resultReceive.__nbc07fdc0d074166add6118ab, this);
                 }
             }
         }
@@ -392,9 +392,9 @@ namespace Penguin.Forms
 			dlg021001.StartPosition = FormStartPosition.Manual;
 			dlg021001.ShowInTaskbar = false;
 			dlg021001.updateCols(displayColumn, collection, false);
-			dlg021001.Location = ic.blp(this, dlg021001.Bounds);
+			dlg021001.Location = CommonUtility.GetCenterLocation(this, dlg021001.Bounds);
 			HRSFX002000.MakeValidFormLocation(dlg021001);
-			dlg021001.ShowDialog(ic.blg(this));
+			dlg021001.ShowDialog(CommonUtility.GetTopMostForm(this));
 		}
 
 		public override void FontSize(int size)
@@ -1055,24 +1055,24 @@ namespace Penguin.Forms
 							}
 							if (orderservice.OrderSearchDtos[i].TriggerPrice != null && orderservice.OrderSearchDtos[i].TriggerPrice != string.Empty)
 							{
-								row[js.bta(33779)] = ic.bkw(ic.ble(orderservice.OrderSearchDtos[i].TriggerPrice,lblValueOfCurrencyPair.Text));
+								row[js.bta(33779)] = CommonUtility.FormatLongValue(CommonUtility.FormatTextBySymbol(orderservice.OrderSearchDtos[i].TriggerPrice,lblValueOfCurrencyPair.Text));
 							}
 							else if (orderservice.OrderSearchDtos[i].OrderPrice != null && orderservice.OrderSearchDtos[i].OrderPrice != string.Empty)
 							{
-								row[js.bta(33779)] = ic.bkw(ic.ble(orderservice.OrderSearchDtos[i].OrderPrice, lblValueOfCurrencyPair.Text));
+								row[js.bta(33779)] = CommonUtility.FormatLongValue(CommonUtility.FormatTextBySymbol(orderservice.OrderSearchDtos[i].OrderPrice, lblValueOfCurrencyPair.Text));
 
 							}
 
 							if (!String.IsNullOrEmpty(orderservice.OrderSearchDtos[i].PipSpread))
 							{
-								row[js.bta(48069)] = ic.bkw(orderservice.OrderSearchDtos[i].PipSpread) ;
+								row[js.bta(48069)] = CommonUtility.FormatLongValue(orderservice.OrderSearchDtos[i].PipSpread) ;
 							}
 							else
 							{
 								row[js.bta(48069)] = string.Empty;
 							}
 
-							row[js.bta(47772)] = ic.bkw(ic.ble(orderservice.OrderSearchDtos[i].AdjPrice,lblValueOfCurrencyPair.Text));
+							row[js.bta(47772)] = CommonUtility.FormatLongValue(CommonUtility.FormatTextBySymbol(orderservice.OrderSearchDtos[i].AdjPrice,lblValueOfCurrencyPair.Text));
 							if (orderservice.OrderSearchDtos[i].OrderExpireType == EXPIRATION_1_VALUE)
 							{
 								row[js.bta(47416)] = rm.GetString(js.bta(42519), _culInfo);
@@ -1115,8 +1115,8 @@ namespace Penguin.Forms
 								}
 								catch (Exception e)
 								{
-									ic.bkr(e.StackTrace, hy.axr().cbc);
-									ic.bli(_culInfo, this.Name, js.bta(42282), this);
+									CommonUtility.WriteLog(e.StackTrace, hy.axr().cbc);
+									CommonUtility.ShowErrorCodeMessage(_culInfo, this.Name, js.bta(42282), this);
 								}
 
 							}
@@ -1131,7 +1131,7 @@ namespace Penguin.Forms
 							}
 							if (!String.IsNullOrEmpty(orderservice.OrderSearchDtos[i].CloseSeq))
 							{
-								row[js.bta(35914)] = ic.bmn(orderservice.OrderSearchDtos[i].CloseSeq, rm);
+								row[js.bta(35914)] = CommonUtility.GetSettlementOrderText(orderservice.OrderSearchDtos[i].CloseSeq, rm);
 							}
 
 							if (orderservice.OrderSearchDtos[i].CloseOption.Equals("2"))
@@ -1141,7 +1141,7 @@ namespace Penguin.Forms
 
 							if (!String.IsNullOrEmpty(orderservice.OrderSearchDtos[i].ActivatePrice))
 							{
-								row[js.bta(47476)] = ic.bkw(ic.ble(orderservice.OrderSearchDtos[i].ActivatePrice, lblValueOfCurrencyPair.Text));
+								row[js.bta(47476)] = CommonUtility.FormatLongValue(CommonUtility.FormatTextBySymbol(orderservice.OrderSearchDtos[i].ActivatePrice, lblValueOfCurrencyPair.Text));
 							}
 							else
 							{

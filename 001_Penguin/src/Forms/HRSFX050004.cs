@@ -7,7 +7,6 @@ using Penguin.AppCode.Data.Collection;
 using Penguin.AppCode.Data.Setting;
 using Penguin.Controls;
 using Penguin.Controls.Components;
-using Penguin.Controls.Panels;
 using Penguin.Core;
 using Penguin.Data;
 using Penguin.Languages;

@@ -12,9 +12,11 @@ using System.Text;
 using System.Windows.Forms;
 using Penguin.Data;
 using Penguin.AppCode;
+using Penguin.AppCode.Data;
 using Penguin.Controls;
 using Penguin.AppCode.Data.Collection;
 using Penguin.AppCode.Data.Setting;
+using DesignSetting = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.Forms
 {
@@ -260,9 +262,9 @@ namespace Penguin.Forms
                     else
                     {
                         e.CellStyle.ForeColor = _currencyPairsTextColor;
-                        e.CellStyle.SelectionForeColor = ThemeIndex != (int)Penguin.AppCode.emTheme.Gia
+                        e.CellStyle.SelectionForeColor = fi.acr != (int)Common.VERSION.MATRIX
                             ? _currencyPairsTextColor
-                            : Theme.GiaTheme.GiaThemeStatic.TableSelectionTextColor;
+                            : ThemeManager.GetInstance().TableSelectionTextColor;
                     }
 
                     if (search.IsChangeBackgroundColor)
@@ -285,9 +287,9 @@ namespace Penguin.Forms
                 else
                 {
                     e.CellStyle.ForeColor = _currencyPairsTextColor;
-                    e.CellStyle.SelectionForeColor = ThemeIndex != (int)Penguin.AppCode.emTheme.Gia
+                    e.CellStyle.SelectionForeColor = fi.acr != (int)Common.VERSION.MATRIX
                         ? _currencyPairsTextColor
-                        : Theme.GiaTheme.GiaThemeStatic.TableSelectionTextColor;
+                        : ThemeManager.GetInstance().TableSelectionTextColor;
                 }
             }
             else if (colName == "Dealing_history_16" || colName == "Dealing_history_18" ||
@@ -317,7 +319,7 @@ namespace Penguin.Forms
                 }
 
                 // Under the Gia theme the selection colour is left to the theme.
-                if (ThemeIndex != (int)Penguin.AppCode.emTheme.Gia)
+                if (fi.acr != (int)Common.VERSION.MATRIX)
                 {
                     e.CellStyle.SelectionForeColor = e.CellStyle.ForeColor;
                 }
@@ -425,7 +427,7 @@ namespace Penguin.Forms
             InitColorSetting();
 
             // Update grid foreground
-            if (ThemeIndex != (int)Penguin.AppCode.emTheme.Gia)
+            if (fi.acr != (int)Common.VERSION.MATRIX)
             {
                 // Under the Gia theme the selection foreground comes from the theme and is not
                 // overwritten.
@@ -437,9 +439,9 @@ namespace Penguin.Forms
             {
                 UpdatePipProfitValueColor(_dgv.Rows[i]);
                 _dgv.Rows[i].Cells[DgvCol0Name].Style.ForeColor = _currencyPairsTextColor;
-                _dgv.Rows[i].Cells[DgvCol0Name].Style.SelectionForeColor = ThemeIndex != (int)Penguin.AppCode.emTheme.Gia
+                _dgv.Rows[i].Cells[DgvCol0Name].Style.SelectionForeColor = fi.acr != (int)Common.VERSION.MATRIX
                     ? _currencyPairsTextColor
-                    : Theme.GiaTheme.GiaThemeStatic.TableSelectionTextColor;
+                    : ThemeManager.GetInstance().TableSelectionTextColor;
                 // Icons are rebuilt only for rows that have a stored side code. Row i is paired
                 // with entry i.
                 if (_arrSellBuyCode != null && _arrSellBuyCode.Count > i)
@@ -473,7 +475,7 @@ namespace Penguin.Forms
             _plusValueTextColor = ColorSetting.CurrentThemeSetting.LSPlusValueTextColor;
             if (ColorSetting.CurrentThemeSetting.LSAutoDealingSummaryTextColor.Name == "Color [A=255, R=77, G=76, B=78]")
             {
-                ColorModel model = ColorSetting.NotGiaColorModel(Workspace.Parent.Theme);
+                ColorModel model = ia.bii(Workspace.Parent.Theme);
                 _summaryTextColor = model.LSAutoDealingSummaryTextColor;
                 _summaryMinusValueTextColor = model.LSAutoDealingSummaryNegativePriceTextColor;
                 _summaryZeroValueTextColor = model.LSAutoDealingSummaryZeroPriceTextColor;
@@ -621,7 +623,7 @@ namespace Penguin.Forms
             ChangeSummaryForeColor();
             _dgv.RowsDefaultCellStyle.ForeColor = _commonTextColor;
 
-            if (ThemeIndex != (int)Penguin.AppCode.emTheme.Gia)
+            if (fi.acr != (int)Common.VERSION.MATRIX)
             {
                 _dgv.RowsDefaultCellStyle.SelectionForeColor = _commonTextColor;
             }
@@ -1887,9 +1889,9 @@ namespace Penguin.Forms
             try
             {
                 row.Cells["Dealing_history_16"].Style.ForeColor = _currencyPairsTextColor;
-                row.Cells["Dealing_history_16"].Style.SelectionForeColor = ThemeIndex != (int)Penguin.AppCode.emTheme.Gia
+                row.Cells["Dealing_history_16"].Style.SelectionForeColor = fi.acr != (int)Common.VERSION.MATRIX
                                             ? _currencyPairsTextColor
-                                            : Theme.GiaTheme.GiaThemeStatic.TableSelectionTextColor;
+                                            : ThemeManager.GetInstance().TableSelectionTextColor;
             }
             catch (Exception ex)
             {
@@ -2091,7 +2093,7 @@ namespace Penguin.Forms
             con.cashFlowType = "";
             con.cashFlowDivision = "";
 
-            DateTime serverTime = Common.String2Time(Login.LoginInstance().ServerDatetime, 1);
+            DateTime serverTime = fn.afh(Login.LoginInstance().ServerDatetime, 1);
 
             int year = serverTime.Year;
             int month = serverTime.Month;
@@ -2166,7 +2168,7 @@ namespace Penguin.Forms
                 else
                 {
                     DateTime businessDate =
-                        Common.String2Time(
+                        fn.afh(
                             Login.LoginInstance().BusinessDays[0],
                             2
                         );
@@ -2483,7 +2485,7 @@ namespace Penguin.Forms
             }
             // The range start comes from the server clock. The early-morning test below uses the
             // local clock.
-            DateTime currentServerTime = Common.String2Time(Login.LoginInstance().ServerDatetime, 1);
+            DateTime currentServerTime = fn.afh(Login.LoginInstance().ServerDatetime, 1);
             if (PenguinAppConfig.Instance().IsUsedInJapan)
             {
                 if (DateTime.Now.Hour < 6)
@@ -2533,7 +2535,7 @@ namespace Penguin.Forms
                 else
                 {
                     DateTime businessDate =
-                        Common.String2Time(
+                        fn.afh(
                             Login.LoginInstance().BusinessDays[0],
                             2
                         );

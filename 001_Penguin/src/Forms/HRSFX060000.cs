@@ -3150,8 +3150,8 @@ namespace Penguin.Forms
             this.lblCrossOrder = new System.Windows.Forms.Label();
             this.cbbCurrencyPair = new Penguin.Controls.CustomControl.MultipleColorTextCombobox();
             this.btnOrder = new Penguin.Controls.Components.PCButton();
-            this.chbDisplayConfirm = new Penguin.Controls.PCCheckBox();
-            this.chbRemainOrder = new Penguin.Controls.PCCheckBox();
+            this.chbDisplayConfirm = new Penguin.Controls.CustomCheckbox();
+            this.chbRemainOrder = new Penguin.Controls.CustomCheckbox();
             this.panelCurrencyPairBox = new System.Windows.Forms.Panel();
             this.orderMethodsTabHeader = new Penguin.Controls.TabHeaderControl();
             this.flPanelTop = new Penguin.Controls.PFlowLayoutPanel();
@@ -3182,7 +3182,7 @@ namespace Penguin.Forms
             this.btnTriggerPriceValue_3 = new Penguin.Controls.Components.PCButton();
             this.btnTriggerPriceValue_extend = new Penguin.Controls.Components.PCCircleButton();
             this.nudTriggerPrice = new Penguin.Controls.Components.PCNumericUpDown();
-            this.chkTriggerPrice = new Penguin.Controls.PCCheckBox();
+            this.chkTriggerPrice = new Penguin.Controls.CustomCheckbox();
             this.panelContainer = new System.Windows.Forms.Panel();
             this.panelBottom = new System.Windows.Forms.Panel();
             this.btnCancel = new Penguin.Controls.Components.PCButton();
@@ -3752,8 +3752,8 @@ namespace Penguin.Forms
 
         private Penguin.Controls.CustomControl.MultipleColorTextCombobox cbbCurrencyPair;
         private Label lblCrossOrder;
-        private Penguin.Controls.PCCheckBox chbDisplayConfirm;
-        private Penguin.Controls.PCCheckBox chbRemainOrder;
+        private Penguin.Controls.CustomCheckbox chbDisplayConfirm;
+        private Penguin.Controls.CustomCheckbox chbRemainOrder;
         private PFlowLayoutPanel flPanelTop;
         private Panel panelContainer;
         private Panel panelCurrencyPairBox;
@@ -3783,7 +3783,7 @@ namespace Penguin.Forms
         private Penguin.Controls.PCRadioButton rdbBuy;
         private Penguin.Controls.PCRadioButton rdbSell;
         private Penguin.Controls.CustomControl.CustomPanel pnlTriggerPrice;
-        private Penguin.Controls.PCCheckBox chkTriggerPrice;
+        private Penguin.Controls.CustomCheckbox chkTriggerPrice;
         private PCButton btnTriggerPriceValue_1;
         private PCButton btnTriggerPriceValue_2;
         private PCButton btnTriggerPriceValue_3;

@@ -17,6 +17,8 @@ using System.Globalization;
 using System.Resources;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using PCCheckBox = Penguin.Controls.CustomCheckbox;
+using DesignSetting = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.Forms
 {
@@ -241,7 +243,7 @@ namespace Penguin.Forms
                 if (isCheckOrder)
                 {
                     var rm = new ResourceManager(typeof(OrderMessages));
-                    AppHelper.ShowMessageErrorForOrder(rm.GetString("EXS10010", formInstance.Culture), "EXS10010",
+                    CommonUtility.ShowMessage(rm.GetString("EXS10010", formInstance.Culture), "EXS10010",
                                                        rm.GetString("EXS10007", formInstance.Culture), form);
                 }
                 else
@@ -278,7 +280,7 @@ namespace Penguin.Forms
 
             setupControlsEN();
 
-            AppHelper.InitTriggerPriceButtons(btnTriggerPriceValue_1, btnTriggerPriceValue_2, btnTriggerPriceValue_3, btnTriggerPriceValue_extend,
+            CommonUtility.SetupRateButtons(btnTriggerPriceValue_1, btnTriggerPriceValue_2, btnTriggerPriceValue_3, btnTriggerPriceValue_extend,
                 ctmnsTriggerPriceList, _culInfo);
 
             Collection.Raw.UpdateRate += Raw_UpdateRate;
@@ -591,9 +593,9 @@ namespace Penguin.Forms
             }
             catch (Exception error)
             {
-                AppHelper.WriteLog(error.StackTrace, DesignSetting.Instance().LogPath);
+                CommonUtility.WriteLog(error.StackTrace, hy.axr().cbc);
                 var rm = new ResourceManager(typeof(Penguin.Languages.CMMSG));
-                AppHelper.ShowErrorMessage(_culInfo, this.Name, "EXS90003", this);
+                CommonUtility.ShowErrorCodeMessage(_culInfo, this.Name, "EXS90003", this);
                 Close();
             }
         }
@@ -641,7 +643,7 @@ namespace Penguin.Forms
         /// </summary>
         private string CalculatePosibleLot()
         {
-            return AppHelper.CalculatePosibleLot(AppHelper.GetMargin(strSymbolCode).ToString());
+            return CommonUtility.FormatPrice(CommonUtility.GetPossibleOrderVolume(strSymbolCode).ToString());
         }
 
         private void BtnPossibleLot_Click(object sender, EventArgs e)
@@ -1464,7 +1466,7 @@ namespace Penguin.Forms
                 HRSFX061001 confrimForm = new HRSFX061001(isChange, m_OrderDataAfterEdit);
                 confrimForm.StartPosition = FormStartPosition.Manual;
 
-                confrimForm.Location = AppHelper.GetDialogLocation(this, confrimForm.Bounds);
+                confrimForm.Location = CommonUtility.GetCenterLocation(this, confrimForm.Bounds);
 
                 HRSFX002000.MakeValidFormLocation(confrimForm);
                 // The prices shown in the confirmation dialog are stored here. GetInuputOrderData
@@ -1493,7 +1495,7 @@ namespace Penguin.Forms
 
                 // The order is sent only when the confirmation dialog returns OK. Any other result
                 // keeps this dialog open and unchanged.
-                if (confrimForm.ShowDialog(AppHelper.GetOwnerWindow(this)) == DialogResult.OK)
+                if (confrimForm.ShowDialog(CommonUtility.GetTopMostForm(this)) == DialogResult.OK)
                 {
                     SendOrder();
                 }
@@ -1506,7 +1508,7 @@ namespace Penguin.Forms
                 if (!isChange)
                 {
                     ResourceManager rm = new ResourceManager(typeof(OrderMessages));
-                    AppHelper.ShowMessageErrorForOrder(rm.GetString("EXS10076", _culInfo), "EXS10076",
+                    CommonUtility.ShowMessage(rm.GetString("EXS10076", _culInfo), "EXS10076",
                                                rm.GetString("EXS10057", _culInfo), this);
                 }
                 else
@@ -1572,13 +1574,13 @@ namespace Penguin.Forms
             }
             else if (param.ResultStatus.Equals("406"))
             {
-                AppHelper.ShowOrderErrorMessage(_culInfo, param.ResultText, this);
+                CommonUtility.ShowErrorDialog(_culInfo, param.ResultText, this);
                 base.Show();
             }
             else if (!string.IsNullOrEmpty(param.ResultStatus))
             {
                 ResourceManager rm = new ResourceManager(typeof(OrderMessages));
-                AppHelper.ShowMessageErrorForOrder(rm.GetString("EXS40122", _culInfo), null, param.ResultText, this);
+                CommonUtility.ShowMessage(rm.GetString("EXS40122", _culInfo), null, param.ResultText, this);
                 base.Show();
             }
         }
@@ -1809,7 +1811,7 @@ namespace Penguin.Forms
             if (OperationSetting.Instance().ShowDealAcceptanceMsg == (int)Common.USE.ON)
             {
                 ResourceManager rm = new ResourceManager(typeof(OrderMessages));
-                AppHelper.ShowMessageErrorForOrder(rm.GetString("MHS60070", _culInfo),
+                CommonUtility.ShowMessage(rm.GetString("MHS60070", _culInfo),
                                           null,
                                           rm.GetString("MHS60050", this._culInfo),
                                           this);
@@ -1827,7 +1829,7 @@ namespace Penguin.Forms
             var searchData = new Penguin.Data.OrderSearch();
             searchData.OrderId = orderData.OrderID;
             searchData.OrderSubId = orderData.orderMethod.ToString();
-            searchData.OpenClose = (AppHelper.GetIEC061SettlementFlag(this.CrossOrder, orderData.orderMethod)).ToString();
+            searchData.OpenClose = (CommonUtility.GetOrderKind(this.CrossOrder, orderData.orderMethod)).ToString();
             searchData.OrderQty = orderData.lotNumber;
             if (orderData.executionCondition == (int)Common.ORDER_TYPE.IFO ||
                 orderData.executionCondition == (int)Common.ORDER_TYPE.OCO ||
@@ -1967,14 +1969,14 @@ namespace Penguin.Forms
                         }
                         catch (Exception ex)
                         {
-                            AppHelper.WriteLog(ex.StackTrace, DesignSetting.Instance().LogPath);
+                            CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
                             expDate = null;
-                            AppHelper.ShowErrorMessage(_culInfo, this.Name, "EXS40130", this);
+                            CommonUtility.ShowErrorCodeMessage(_culInfo, this.Name, "EXS40130", this);
                         }
 
                         if (expDate.HasValue)
                         {
-                            searchData.OrderExpireDate = DateUtility.ToDateString(expDate.Value);
+                            searchData.OrderExpireDate = expDate.Value.ToString("yyyyMMdd", fn.afg);
                         }
                     }
                     else if (orderData.expirationType == (int)Common.ORDER_TIME_TYPE.DATE_TIME)
@@ -1994,14 +1996,14 @@ namespace Penguin.Forms
                         }
                         catch (Exception ex)
                         {
-                            AppHelper.WriteLog(ex.StackTrace, DesignSetting.Instance().LogPath);
+                            CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
                             expDate = null;
-                            AppHelper.ShowErrorMessage(_culInfo, this.Name, "EXS40130", this);
+                            CommonUtility.ShowErrorCodeMessage(_culInfo, this.Name, "EXS40130", this);
                         }
 
                         if (expDate.HasValue)
                         {
-                            searchData.OrderExpireDate = DateUtility.ToDateString(expDate.Value);
+                            searchData.OrderExpireDate = expDate.Value.ToString("yyyyMMdd", fn.afg);
                             searchData.OrderExpireTime = stringonlyTime.Split(':')[0] + "" + stringonlyTime.Split(':')[1];
                         }
                     }
@@ -2024,13 +2026,13 @@ namespace Penguin.Forms
                 }
                 catch (Exception ex)
                 {
-                    AppHelper.WriteLog(ex.StackTrace, DesignSetting.Instance().LogPath);
+                    CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
                     expDate = null;
-                    AppHelper.ShowErrorMessage(_culInfo, this.Name, "EXS40130", this);
+                    CommonUtility.ShowErrorCodeMessage(_culInfo, this.Name, "EXS40130", this);
                 }
                 if (expDate.HasValue)
                 {
-                    searchData.OrderExpireDate = DateUtility.ToDateString(expDate.Value);
+                    searchData.OrderExpireDate = expDate.Value.ToString("yyyyMMdd", fn.afg);
                     searchData.OrderExpireTime = expDate.Value.ToString("HHmm");
                 }
             }
@@ -2422,7 +2424,7 @@ namespace Penguin.Forms
         private void ctmnsTriggerPriceList_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
             int pip = 0;
-            if (AppHelper.TryParsePip(e.ClickedItem.Text, ref pip))
+            if (CommonUtility.TryParseInt(e.ClickedItem.Text, ref pip))
             {
                 // The step is one unit in the last shown decimal. For example, DecimalPlaceFormat
                 // 3 gives 0.001, so 10 pips adds 0.010. The result is clamped to Maximum, so it
@@ -2451,7 +2453,7 @@ namespace Penguin.Forms
         private void btnTriggerPriceValue_Click(object sender, EventArgs e)
         {
             int pip = 0;
-            if (AppHelper.TryParsePip(((PCButton)sender).Text, ref pip))
+            if (CommonUtility.TryParseInt(((PCButton)sender).Text, ref pip))
             {
                 decimal digitValue = (decimal)Math.Pow(10, -nudTriggerPrice.DecimalPlaceFormat);   //計算結果が１×１０═４なので　　-4へ
                 if (nudTriggerPrice.Maximum < (nudTriggerPrice.Value + pip * digitValue))
@@ -2489,7 +2491,7 @@ namespace Penguin.Forms
 
         public void InitRateList()
         {
-            AppHelper.InitTriggerPriceButtons(btnTriggerPriceValue_1, btnTriggerPriceValue_2, btnTriggerPriceValue_3, btnTriggerPriceValue_extend, ctmnsTriggerPriceList, _culInfo);
+            CommonUtility.SetupRateButtons(btnTriggerPriceValue_1, btnTriggerPriceValue_2, btnTriggerPriceValue_3, btnTriggerPriceValue_extend, ctmnsTriggerPriceList, _culInfo);
 
             ctrlCommon = GetCommonControl(iOrderMethod);
             if (ctrlCommon != null)

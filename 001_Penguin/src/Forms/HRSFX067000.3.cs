@@ -3,20 +3,14 @@ using System.Drawing;
 using System.Windows.Forms;
 using Penguin.AppCode;
 using Penguin.AppCode.Data.Collection;
-using Penguin.AppCode.Data.Constant;
 using Penguin.AppCode.Data.Setting;
 using Penguin.AppCode.Interface;
-using Penguin.AppCode.Manager;
-using Penguin.AppCode.Parser;
-using Penguin.AppCode.Util;
 using Penguin.Controls;
 using Penguin.Dialogs;
 using System.Globalization;
-using Penguin.AppCode.Struct;
-using Penguin.Codes;
 using System.Resources;
 using Penguin.Languages;
-using Penguin.AppCode.Component;
+using FormDesignTheme = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.Forms {
     public partial class HRSFX067000 : OrderForm, IQuickOrder {
@@ -289,7 +283,7 @@ namespace Penguin.Forms {
                                     try {
                                         y = y + e.Data.position[j].ValuationPl;
                                     } catch (Exception ex) {
-                                        Logger.LogError("Invalid ValuationPl:" + e.Data.position[j].ValuationPl + ex.Message + ex.StackTrace);
+                                        CommonUtility.WriteLog("Invalid ValuationPl:" + e.Data.position[j].ValuationPl + ex.Message + ex.StackTrace, hy.axr().cbc);
                                         y = y + 0;
                                     }
 
@@ -483,7 +477,7 @@ namespace Penguin.Forms {
                                     try {
                                         x = x + e.Data.position[j].ValuationPl;
                                     } catch (Exception ex) {
-                                        Logger.LogError("Invalid ValuationPl:" + e.Data.position[j].ValuationPl + ex.Message + ex.StackTrace);
+                                        CommonUtility.WriteLog("Invalid ValuationPl:" + e.Data.position[j].ValuationPl + ex.Message + ex.StackTrace, hy.axr().cbc);
                                         x = x + 0;
                                     }
 
@@ -624,9 +618,9 @@ namespace Penguin.Forms {
                     dialog.TextButtonCancel = rmForm67000.GetString(ScreenElements.DONT_CLOSE_POSITION, _culInfo);
                     dialog.FocusButton(false);
                     dialog.StartPosition = FormStartPosition.Manual;
-                    dialog.Location = FormUtil.GetParentFormLocation(this, dialog.Bounds);
+                    dialog.Location = CommonUtility.GetCenterLocation(this, dialog.Bounds);
                     HRSFX002000.MakeValidFormLocation(dialog);
-                    dialog.ShowDialog(FormUtil.GetParentForm(this));
+                    dialog.ShowDialog(CommonUtility.GetTopMostForm(this));
                     if (dialog.DialogResult == DialogResult.OK) {
                         if (m_isShowComplete) {
                             ExportLogInformation(ScreenElements.MAKE_ORDER_SELL);
@@ -688,9 +682,9 @@ namespace Penguin.Forms {
                     dialog.TextButtonCancel = rmForm67000.GetString(ScreenElements.DONT_CLOSE_POSITION, _culInfo);
                     dialog.FocusButton(false);
                     dialog.StartPosition = FormStartPosition.Manual;
-                    dialog.Location = FormUtil.GetParentFormLocation(this, dialog.Bounds);
+                    dialog.Location = CommonUtility.GetCenterLocation(this, dialog.Bounds);
                     HRSFX002000.MakeValidFormLocation(dialog);
-                    dialog.ShowDialog(FormUtil.GetParentForm(this));
+                    dialog.ShowDialog(CommonUtility.GetTopMostForm(this));
                     if (dialog.DialogResult == DialogResult.OK) {
                         if (m_isShowComplete) {
                             ExportLogInformation(ScreenElements.MAKE_ORDER_BUY);
@@ -746,9 +740,9 @@ namespace Penguin.Forms {
                     dialog.TextButtonCancel = rmForm67000.GetString(ScreenElements.DONT_CLOSE_POSITION, _culInfo);
                     dialog.FocusButton(false);
                     dialog.StartPosition = FormStartPosition.Manual;
-                    dialog.Location = FormUtil.GetParentFormLocation(this, dialog.Bounds);
+                    dialog.Location = CommonUtility.GetCenterLocation(this, dialog.Bounds);
                     HRSFX002000.MakeValidFormLocation(dialog);
-                    dialog.ShowDialog(FormUtil.GetParentForm(this));
+                    dialog.ShowDialog(CommonUtility.GetTopMostForm(this));
                     if (dialog.DialogResult == DialogResult.OK) {
                         if (m_isShowComplete) {
                             ExportLogInformation(ScreenElements.MAKE_ALL_SETTLE_ORDER);
@@ -816,7 +810,7 @@ namespace Penguin.Forms {
                 if (this.lotNumberNUpDown.Controls[1].Text.Equals(string.Empty)
                     || this.lotNumberNUpDown.Controls[1].Text.Equals(Messages.ZERO)) {
                     message = rmOrderMessages.GetString(Messages.INPUT_LOT_SIZE_WARNING, culInfo);
-                    FormUtil.ShowException(title, Messages.QUICK_ORDER, message, this);
+                    CommonUtility.ShowMessage(title, Messages.QUICK_ORDER, message, this);
                     return false;
                 }
             }
@@ -834,7 +828,7 @@ namespace Penguin.Forms {
             if (!isDoten) {
                 if (this.lotNumberNUpDown.Value > maxLot) {
                     message = string.Format(rmOrderMessages.GetString(Messages.MAXIMUM_LOT_SIZE_WARNING, culInfo), maxLot, System.Environment.NewLine);
-                    FormUtil.ShowException(title, Messages.QUICK_ORDER, message, this);
+                    CommonUtility.ShowMessage(title, Messages.QUICK_ORDER, message, this);
                     return false;
                 }
             } else {
@@ -842,7 +836,7 @@ namespace Penguin.Forms {
                 if (iSellBuyLot > maxLot) {
                     title = rmOrderMessages.GetString(Messages.WARNING, culInfo);
                     message = string.Format(rmOrderMessages.GetString(Messages.CLOSE_ORDER_MAXIMUM_LOT_SIZE_WARNING, Culture), maxLot);
-                    FormUtil.ShowException(title, Messages.QUICK_ORDER, message, this);
+                    CommonUtility.ShowMessage(title, Messages.QUICK_ORDER, message, this);
                     return false;
                 }
             }
@@ -850,14 +844,14 @@ namespace Penguin.Forms {
             // An empty slippage box fails even though the control still holds a Value.
             if (string.IsNullOrEmpty(this.allowedSlipNUpDown.Controls[1].Text)) {
                 message = rmOrderMessages.GetString(Messages.INPUT_PERMISSABLE_SLIPPAGE_WARNING, culInfo);
-                FormUtil.ShowException(title, Messages.QUICK_ORDER, message, this);
+                CommonUtility.ShowMessage(title, Messages.QUICK_ORDER, message, this);
                 return false;
             }
 
             // 999 is both the upper limit and the number shown in the message.
             if (allowedSlipNUpDown.Value > 999) {
                 message = string.Format(rmOrderMessages.GetString(Messages.PERMISSIBLE_SLIPPAGE_WARNING, culInfo), 999, System.Environment.NewLine);
-                FormUtil.ShowException(title, Messages.QUICK_ORDER, message, this);
+                CommonUtility.ShowMessage(title, Messages.QUICK_ORDER, message, this);
                 return false;
             }
 
@@ -865,7 +859,7 @@ namespace Penguin.Forms {
             if (isShowAcceptSpread) {
                 if (this.nudAcceptSpread.Value > 999) {
                     message = rmOrderMessages.GetString(Messages.ACCEPTABLE_PRICE_WIDTH_WARNING, culInfo);
-                    FormUtil.ShowException(title, Messages.QUICK_ORDER, message, this);
+                    CommonUtility.ShowMessage(title, Messages.QUICK_ORDER, message, this);
                     return false;
                 }
 
@@ -878,7 +872,7 @@ namespace Penguin.Forms {
                     // unless ShowSpreadErrorSetting is on. In that case the check is skipped here.
                     if (nudAcceptSpread.Value < difference && !PenguinApplicationSetting.Instance().AppSetting.ShowSpreadErrorSetting) {
                         //Show warning message and not allow to order
-                        FormUtil.ShowMessageDialog(rmOrderMessages.GetString(Messages.ACCEPT_SPREAD_TEXT_LESS_TRAIL_TEXT_WARNING, culInfo),
+                        CommonUtility.ShowCheckMessage(rmOrderMessages.GetString(Messages.ACCEPT_SPREAD_TEXT_LESS_TRAIL_TEXT_WARNING, culInfo),
                             null,
                             rmOrderMessages.GetString(ScreenElements.THE_DESIRED_SPREAD_YOU_HAVE_SPECIFIED_IS_LESS_THAN_THE_EFFECTIVE_SPREAD_THEREFORE_THE_ORDER_WILL_NOT_BE_PLACED, culInfo),
                             rmOrderMessages.GetString(ScreenElements.CLOSE, culInfo),
@@ -893,7 +887,7 @@ namespace Penguin.Forms {
             if (this.limitCheckBox.Checked) {
                 if (this.limitNumbericUpDown.Controls[1].Text.Equals(string.Empty)) {
                     message = rmOrderMessages.GetString(Messages.INPUT_LIMIT_PRICE_WARNING, culInfo);
-                    FormUtil.ShowException(title, Messages.QUICK_ORDER, message, this);
+                    CommonUtility.ShowMessage(title, Messages.QUICK_ORDER, message, this);
                     return false;
                 }
 
@@ -909,7 +903,7 @@ namespace Penguin.Forms {
                 // accepted.
                 if (minLimitRange > this.limitNumbericUpDown.Value) {
                     message = string.Format(rmOrderMessages.GetString(Messages.MINIMUM_LIMIT_WIDTH_AMOUNT, culInfo), minLimitRange);
-                    FormUtil.ShowException(title, Messages.QUICK_ORDER, message, this);
+                    CommonUtility.ShowMessage(title, Messages.QUICK_ORDER, message, this);
                     return false;
                 }
             }
@@ -919,7 +913,7 @@ namespace Penguin.Forms {
                 if (this.stopLossRadButton.Checked || this.radBidAskStop.Checked) {
                     if (this.stoplossNumbericUpDown.Controls[1].Text.Equals(string.Empty)) {
                         message = rmOrderMessages.GetString(Messages.INPUT_STOP_PRICE_WARNING, culInfo);
-                        FormUtil.ShowException(title, Messages.QUICK_ORDER, message, this);
+                        CommonUtility.ShowMessage(title, Messages.QUICK_ORDER, message, this);
                         return false;
                     }
 
@@ -930,7 +924,7 @@ namespace Penguin.Forms {
                     }
                     if (minLimitRange > this.stoplossNumbericUpDown.Value) {
                         message = string.Format(rmOrderMessages.GetString(Messages.MINIMUM_LIMIT_WIDTH_AMOUNT, culInfo), minLimitRange);
-                        FormUtil.ShowException(title, Messages.QUICK_ORDER, message, this);
+                        CommonUtility.ShowMessage(title, Messages.QUICK_ORDER, message, this);
                         return false;
                     }
                 }
@@ -938,7 +932,7 @@ namespace Penguin.Forms {
                 if (this.trailRadButton.Checked) {
                     if (this.trailNumbericUpDown.Controls[1].Text.Equals(string.Empty)) {
                         message = rmOrderMessages.GetString(Messages.INPUT_TRAIL_WIDTH_WARNING, culInfo);
-                        FormUtil.ShowException(title, Messages.QUICK_ORDER, message, this);
+                        CommonUtility.ShowMessage(title, Messages.QUICK_ORDER, message, this);
                         return false;
                     }
 
@@ -958,11 +952,11 @@ namespace Penguin.Forms {
                         // message depends on whether a limit is also set.
                         if(! this.limitCheckBox.Checked) {
                             message = string.Format(rmOrderMessages.GetString(Messages.MINIMUM_LIMIT_WIDTH_AMOUNT_PIPS, culInfo), minTrailAmt);
-                            FormUtil.ShowException(title, Messages.QUICK_ORDER, message, this);
+                            CommonUtility.ShowMessage(title, Messages.QUICK_ORDER, message, this);
                             return false;
                         }
                         message = string.Format(rmOrderMessages.GetString(Messages.MINIMUM_TRAILING_WIDTH_AMOUNT_PIPS, culInfo), minTrailAmt);
-                        FormUtil.ShowException(title, Messages.QUICK_ORDER, message, this);
+                        CommonUtility.ShowMessage(title, Messages.QUICK_ORDER, message, this);
                         return false;
                     }
                 }

@@ -1,19 +1,12 @@
 using System;
 using System.Windows.Forms;
-using Penguin.Communication.Dto.ForexAccess.Action;
-using Penguin.Communication.Dto.ForexAccess.Common;
 using Penguin.Data;
-using Penguin.Utilities;
 using Penguin.AppCode;
 using Penguin.AppCode.Data.Collection;
 using System.Drawing;
 using Penguin.AppCode.Data;
 using System.Globalization;
-using Penguin.AppCode.Connection;
-using Penguin.Forms.Popup;
-using Penguin.Resources;
 using Penguin.AppCode.Data.Setting;
-using Penguin.Communication.Dto.GalvotoInformation.NoticeFunction;
 using Penguin.AppCode.Interface;
 
 namespace Penguin.Forms
@@ -45,8 +38,8 @@ namespace Penguin.Forms
 			int prefix = 9;
 			int postfix = 7;
 			// Rex Expression limit
-			this.strExpLimitWidth = StringDecoder.Decode(161826).Replace(StringDecoder.Decode(161795), prefix.ToString());
-			this.strExpStopWidth = StringDecoder.Decode(161826).Replace(StringDecoder.Decode(161795), prefix.ToString());
+			this.strExpLimitWidth = js.bta(161826).Replace(js.bta(161795), prefix.ToString());
+			this.strExpStopWidth = js.bta(161826).Replace(js.bta(161795), prefix.ToString());
 			
 			// These handlers blank the box when it is emptied, so a cleared field shows empty
 			// instead of a stale value. They log only after m_isShowComplete is set, which keeps
@@ -84,8 +77,8 @@ namespace Penguin.Forms
 				// length allowed in the trail-width pattern. Example: 3 digits leave 4. If no pair
 				// matches, strExpTrailWidth is not set here.
 				postfix = postfix - int.Parse(currencyPair.DecimalEffectiveDigit);
-				strExpTrailWidth = StringDecoder.Decode(161999).Replace(StringDecoder.Decode(161795), postfix.ToString());
-				strExpTrailWidth = strExpTrailWidth.Replace(StringDecoder.Decode(163698), currencyPair.DecimalEffectiveDigit);
+				strExpTrailWidth = js.bta(161999).Replace(js.bta(161795), postfix.ToString());
+				strExpTrailWidth = strExpTrailWidth.Replace(js.bta(163698), currencyPair.DecimalEffectiveDigit);
 			}
 
 			if (currencyPair != null)
@@ -185,7 +178,7 @@ namespace Penguin.Forms
 			}
 			if (m_isShowComplete)
 			{
-				this.ExportLogInformation(StringDecoder.Decode(163354));
+				this.ExportLogInformation(js.bta(163354));
 			}
 		}
 		#endregion
@@ -327,7 +320,7 @@ namespace Penguin.Forms
 			}
 			if (m_isShowComplete)
 			{
-				this.ExportLogInformation(StringDecoder.Decode(163541));
+				this.ExportLogInformation(js.bta(163541));
 			}
 		}
 
@@ -341,7 +334,7 @@ namespace Penguin.Forms
 			}
 			if (m_isShowComplete)
 			{
-				this.ExportLogInformation(StringDecoder.Decode(159957));
+				this.ExportLogInformation(js.bta(159957));
 			}
 		}
 
@@ -515,7 +508,7 @@ namespace Penguin.Forms
 			else if (orderData.ExeCondition == 10 || orderData.ExeCondition == 11 || orderData.ExeCondition == 12)
 			{
 				inputOrder.OrderExpireDate = orderData.SpecTime.Value.Jugdement80Year(); // Logic OrderSubID
-				inputOrder.OrderExpireTime = orderData.SpecTime.Value.ToString(StringDecoder.Decode(159890));
+				inputOrder.OrderExpireTime = orderData.SpecTime.Value.ToString(js.bta(159890));
 			}
 
 			inputOrder.Side = orderData.SellBuyType.ToString(); // Logic OrderSubID
@@ -561,7 +554,7 @@ namespace Penguin.Forms
 							// All position
 							lstPositionStore.Add(lstPosition[i]);
 							isSetControlValues = true;
-							if (lstPosition[i].Side == StringDecoder.Decode(161781))
+							if (lstPosition[i].Side == js.bta(161781))
 							{
 								// int.Parse throws on empty or fractional quantity or profit
 								// strings, which aborts the whole panel refresh.
@@ -585,7 +578,7 @@ namespace Penguin.Forms
 						{
 							lstPositionStore.Add(lstPosition[i]);
 							isSetControlValues = true;
-							if (lstPosition[i].Side == StringDecoder.Decode(161781))
+							if (lstPosition[i].Side == js.bta(161781))
 							{
 								buyTotalLotNumber = buyTotalLotNumber + int.Parse(lstPosition[i].ExitPossibleQty);
 								buyTotalOfPip = buyTotalOfPip + (int)(decimal.Parse(lstPosition[i].PipProfitLoss) * decimal.Parse(lstPosition[i].ExitPossibleQty));
@@ -626,7 +619,7 @@ namespace Penguin.Forms
 					/** Set values for Sell controls*/
 					if (sellTotalLotNumber != 0)
 					{
-						lbSellLot.Text = double.Parse(sellTotalLotNumber.ToString()).ToString(StringDecoder.Decode(161761), CultureInfo.InvariantCulture);
+						lbSellLot.Text = double.Parse(sellTotalLotNumber.ToString()).ToString(js.bta(161761), CultureInfo.InvariantCulture);
 					}
 					else
 					{
@@ -646,7 +639,7 @@ namespace Penguin.Forms
 					}
 					else
 					{
-						lbSellPip.Text = StringDecoder.Decode(161715);
+						lbSellPip.Text = js.bta(161715);
 					}
 					if (!string.IsNullOrEmpty(lbSellPip.Text))
 					{
@@ -669,7 +662,7 @@ namespace Penguin.Forms
 					}
 					if (sellTotalOfProfitAndLoss != 0)
 					{
-						lbSellProfitOrLoss.Text = double.Parse(sellTotalOfProfitAndLoss.ToString()).ToString(StringDecoder.Decode(161761), CultureInfo.InvariantCulture);
+						lbSellProfitOrLoss.Text = double.Parse(sellTotalOfProfitAndLoss.ToString()).ToString(js.bta(161761), CultureInfo.InvariantCulture);
 					}
 					else
 					{
@@ -691,7 +684,7 @@ namespace Penguin.Forms
 					/** Set values for Buy controls*/
 					if (buyTotalLotNumber != 0)
 					{
-						lbBuyLot.Text = double.Parse(buyTotalLotNumber.ToString()).ToString(StringDecoder.Decode(161761), CultureInfo.InvariantCulture);
+						lbBuyLot.Text = double.Parse(buyTotalLotNumber.ToString()).ToString(js.bta(161761), CultureInfo.InvariantCulture);
 					}
 					else
 					{
@@ -710,7 +703,7 @@ namespace Penguin.Forms
 					}
 					else
 					{
-						lbBuyPip.Text = StringDecoder.Decode(161715);
+						lbBuyPip.Text = js.bta(161715);
 					}
 					if (!string.IsNullOrEmpty(lbBuyPip.Text))
 					{
@@ -730,7 +723,7 @@ namespace Penguin.Forms
 					}
 					if (buyTotalOfProfitAndLoss != 0)
 					{
-						lbBuyProfitOrLoss.Text = double.Parse(buyTotalOfProfitAndLoss.ToString()).ToString(StringDecoder.Decode(161761), CultureInfo.InvariantCulture);
+						lbBuyProfitOrLoss.Text = double.Parse(buyTotalOfProfitAndLoss.ToString()).ToString(js.bta(161761), CultureInfo.InvariantCulture);
 					}
 					else
 					{
@@ -806,7 +799,7 @@ namespace Penguin.Forms
 
 			/** Set total label */
 			int totalLoss = sellTotalOfProfitAndLoss + buyTotalOfProfitAndLoss;
-			totalLabel.Text = string.Format(StringDecoder.Decode(161685), totalLoss);
+			totalLabel.Text = string.Format(js.bta(161685), totalLoss);
 			if (totalLoss < 0)
 			{
 				totalLabel.ForeColor = this.minusValueTextColor;
@@ -938,7 +931,7 @@ namespace Penguin.Forms
 					}
 					else
 					{
-						lbSellPip.Text = StringDecoder.Decode(157867);
+						lbSellPip.Text = js.bta(157867);
 					}
 					if (!string.IsNullOrEmpty(lbSellPip.Text))
 					{
@@ -984,7 +977,7 @@ namespace Penguin.Forms
 					}
 					else
 					{
-						lbBuyPip.Text = StringDecoder.Decode(157867);
+						lbBuyPip.Text = js.bta(157867);
 					}
 					if (!string.IsNullOrEmpty(lbBuyPip.Text))
 					{
@@ -1018,7 +1011,7 @@ namespace Penguin.Forms
 
 					/** Set total label */
 					int totalLoss = sellTotalOfProfitAndLoss + buyTotalOfProfitAndLoss;
-					totalLabel.Text = string.Format(StringDecoder.Decode(157869), totalLoss);
+					totalLabel.Text = string.Format(js.bta(157869), totalLoss);
 					if (totalLoss < 0)
 					{
 						totalLabel.ForeColor = this.minusValueTextColor;

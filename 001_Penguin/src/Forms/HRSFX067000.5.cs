@@ -1,20 +1,12 @@
 namespace Penguin.Forms
 {
     using Penguin.AppCode;
-    using Penguin.AppCode.ADO;
     using Penguin.AppCode.Chart;
-    using Penguin.AppCode.Chart.Base;
-    using Penguin.AppCode.ClientSocket;
-    using Penguin.AppCode.ClientSocket.Timer;
     using Penguin.AppCode.Data;
     using Penguin.AppCode.Data.Collection;
     using Penguin.AppCode.Data.Order;
     using Penguin.AppCode.Data.Setting;
-    using Penguin.AppCode.Define;
     using Penguin.AppCode.Interface;
-    using Penguin.AppCode.PenguinManager;
-    using Penguin.AppCode.Resource;
-    using Penguin.AppCode.Utility;
     using Penguin.Controls;
     using Penguin.Controls.Components;
     using Penguin.Controls.HRSFX067000;
@@ -271,10 +263,10 @@ namespace Penguin.Forms
                     }
 
                     // A zero lot count is shown as a plain "0" without going through
-                    // AppHelper.FormatNumber.
+                    // CommonUtility.FormatPrice.
                     if (sellAmount != 0)
                     {
-                        lbSellLot.Text = AppHelper.FormatNumber(sellAmount.ToString());
+                        lbSellLot.Text = CommonUtility.FormatPrice(sellAmount.ToString());
                     }
                     else
                     {
@@ -291,12 +283,12 @@ namespace Penguin.Forms
                             // 10^digits. For example, (110.200 - 110.150) * 1000 = 50. When
                             // ctr_Streaming is null, the label keeps its previous text.
                             var priceAskRate = Math.Round((sellAveragePrice - ctr_Streaming.AskRate) * Math.Pow(10, m_DecimalDegit));
-                            lbSellPip.Text = AppHelper.FormatNumber(priceAskRate.ToString());
+                            lbSellPip.Text = CommonUtility.FormatPrice(priceAskRate.ToString());
                         }
                     }
                     else
                     {
-                        lbSellPip.Text = EncodedStrings.Get(156293);
+                        lbSellPip.Text = js.bta(156293);
                     }
 
                     // The pip text is parsed back to pick its colour. This relies on FormatNumber
@@ -317,7 +309,7 @@ namespace Penguin.Forms
                     // weighting. The colour follows its sign.
                     if (sellTotalTotPLB != 0)
                     {
-                        lbSellProfitOrLoss.Text = AppHelper.FormatNumber(sellTotalTotPLB.ToString());
+                        lbSellProfitOrLoss.Text = CommonUtility.FormatPrice(sellTotalTotPLB.ToString());
                     }
                     else
                     {
@@ -333,7 +325,7 @@ namespace Penguin.Forms
 
                     if (buyAmount != 0)
                     {
-                        lbBuyLot.Text = AppHelper.FormatNumber(buyAmount.ToString());
+                        lbBuyLot.Text = CommonUtility.FormatPrice(buyAmount.ToString());
                     }
                     else
                     {
@@ -349,12 +341,12 @@ namespace Penguin.Forms
                             // that sit exactly on .5 downward. For example, with 3 digits,
                             // (110.2005 - 110.200 - 0.00001) * 1000 = 0.49, which rounds to 0.
                             var price = Math.Round((ctr_Streaming.BidRate - buyAveragePrice - .00001) * Math.Pow(10, m_DecimalDegit));
-                            lbBuyPip.Text = AppHelper.FormatNumber(price.ToString());
+                            lbBuyPip.Text = CommonUtility.FormatPrice(price.ToString());
                         }
                     }
                     else
                     {
-                        lbBuyPip.Text = EncodedStrings.Get(156293);
+                        lbBuyPip.Text = js.bta(156293);
                     }
 
                     if (!string.IsNullOrEmpty(lbBuyPip.Text))
@@ -369,7 +361,7 @@ namespace Penguin.Forms
                     }
                     if (buyTotalTotPLB != 0)
                     {
-                        lbBuyProfitOrLoss.Text = AppHelper.FormatNumber(buyTotalTotPLB.ToString());
+                        lbBuyProfitOrLoss.Text = CommonUtility.FormatPrice(buyTotalTotPLB.ToString());
                     }
                     else
                     {
@@ -429,7 +421,7 @@ namespace Penguin.Forms
                     // summed in int, so very large totals would overflow silently.
                     int totalProfitOrLoss = sellTotalTotPLB + buyTotalTotPLB;
 
-                    totalLabel.Text = string.Format(EncodedStrings.Get(156015), totalProfitOrLoss);
+                    totalLabel.Text = string.Format(js.bta(156015), totalProfitOrLoss);
 
                     if (totalProfitOrLoss < 0)
                         totalLabel.ForeColor = minusValueTextColor;
@@ -577,23 +569,23 @@ namespace Penguin.Forms
 
             // resultWS is null if DoWork threw, because e.Result is then not set, and this Equals
             // call would throw.
-            if (resultWS.Result.Equals(EncodedStrings.Get(168545)))
+            if (resultWS.Result.Equals(js.bta(168545)))
             {
-                AppHelper.ShowErrorMessage(_culInfo, resultWS.Message, this);
+                CommonUtility.ShowErrorDialog(_culInfo, resultWS.Message, this);
             }
-            else if (resultWS.Result.Equals(EncodedStrings.Get(168094)))
+            else if (resultWS.Result.Equals(js.bta(168094)))
             {
                 if (OperationSetting.Instance().ShowDealAcceptanceMsg == (int)eCheckStatus.Checked)
                 {
-                    AppHelper.ShowInformationMessage(rmForm67000.GetString(EncodedStrings.Get(169969), _culInfo),
-                    rmForm67000.GetString(EncodedStrings.Get(169955), _culInfo),
-                    rmForm67000.GetString(EncodedStrings.Get(169948), _culInfo).Replace(EncodedStrings.Get(169559), System.Environment.NewLine), this);
+                    CommonUtility.ShowMessage(rmForm67000.GetString(js.bta(169969), _culInfo),
+                    rmForm67000.GetString(js.bta(169955), _culInfo),
+                    rmForm67000.GetString(js.bta(169948), _culInfo).Replace(js.bta(169559), System.Environment.NewLine), this);
                 }
             }
             else if (!string.IsNullOrEmpty(resultWS.Result))
             {
-                AppHelper.ShowInformationMessage(rmForm67000.GetString(EncodedStrings.Get(169969), _culInfo),
-                    rmForm67000.GetString(EncodedStrings.Get(169955), _culInfo),
+                CommonUtility.ShowMessage(rmForm67000.GetString(js.bta(169969), _culInfo),
+                    rmForm67000.GetString(js.bta(169955), _culInfo),
                     resultWS.Message, this);
             }
 
@@ -612,18 +604,18 @@ namespace Penguin.Forms
 
         private void SetToolTipForControl()
         {
-            toolTip1.SetToolTip(currencyPairComboBox, rmForm67000.GetString(EncodedStrings.Get(169239), _culInfo));
-            toolTip1.SetToolTip(cbCPLinkWithImage, rmForm67000.GetString(EncodedStrings.Get(169456), _culInfo));
-            toolTip1.SetToolTip(btnAllSettleOrder, rmForm67000.GetString(EncodedStrings.Get(169435), _culInfo));
-            toolTip1.SetToolTip(btnSellSettleOrder, rmForm67000.GetString(EncodedStrings.Get(169399), _culInfo));
-            toolTip1.SetToolTip(btnBuySettleOrder, rmForm67000.GetString(EncodedStrings.Get(169364), _culInfo));
-            toolTip1.SetToolTip(isShowPipAreaCheckBox, rmForm67000.GetString(EncodedStrings.Get(169072), _culInfo));
-            toolTip1.SetToolTip(confirmCurrencyDisplayedCheckBox, rmForm67000.GetString(EncodedStrings.Get(169064), _culInfo));
+            toolTip1.SetToolTip(currencyPairComboBox, rmForm67000.GetString(js.bta(169239), _culInfo));
+            toolTip1.SetToolTip(cbCPLinkWithImage, rmForm67000.GetString(js.bta(169456), _culInfo));
+            toolTip1.SetToolTip(btnAllSettleOrder, rmForm67000.GetString(js.bta(169435), _culInfo));
+            toolTip1.SetToolTip(btnSellSettleOrder, rmForm67000.GetString(js.bta(169399), _culInfo));
+            toolTip1.SetToolTip(btnBuySettleOrder, rmForm67000.GetString(js.bta(169364), _culInfo));
+            toolTip1.SetToolTip(isShowPipAreaCheckBox, rmForm67000.GetString(js.bta(169072), _culInfo));
+            toolTip1.SetToolTip(confirmCurrencyDisplayedCheckBox, rmForm67000.GetString(js.bta(169064), _culInfo));
 
-            toolTip1.SetToolTip(limitCheckBox, rmOrderToolTip.GetString(EncodedStrings.Get(169008), _culInfo));
-            toolTip1.SetToolTip(stopLossRadButton, rmOrderToolTip.GetString(EncodedStrings.Get(169020), _culInfo));
-            toolTip1.SetToolTip(trailRadButton, rmOrderToolTip.GetString(EncodedStrings.Get(169003), _culInfo));
-            toolTip1.SetToolTip(btnPossibleLot, rmOrderToolTip.GetString(EncodedStrings.Get(168983), _culInfo));
+            toolTip1.SetToolTip(limitCheckBox, rmOrderToolTip.GetString(js.bta(169008), _culInfo));
+            toolTip1.SetToolTip(stopLossRadButton, rmOrderToolTip.GetString(js.bta(169020), _culInfo));
+            toolTip1.SetToolTip(trailRadButton, rmOrderToolTip.GetString(js.bta(169003), _culInfo));
+            toolTip1.SetToolTip(btnPossibleLot, rmOrderToolTip.GetString(js.bta(168983), _culInfo));
         }
 
         #endregion Tooltip
@@ -752,8 +744,8 @@ namespace Penguin.Forms
             CurrencyPair = currencyPairComboBox.Text;
             if (MenuItem != null)
             {
-                MenuItem.Text = this.Text + EncodedStrings.Get(169168) + m_CurrencyPair;
-                MenuItemWindowManagement.Text = this.Text + EncodedStrings.Get(169168) + m_CurrencyPair;
+                MenuItem.Text = this.Text + js.bta(169168) + m_CurrencyPair;
+                MenuItemWindowManagement.Text = this.Text + js.bta(169168) + m_CurrencyPair;
             }
 
             m_DecimalDegit = xutil.getDecimalEffectiveDigit(CurrencyPair, false);
@@ -775,8 +767,8 @@ namespace Penguin.Forms
                 int tricats = 7;
                 int decimalEffectiveDigit = int.TryParse(masterPair.DecimalEffectiveDigit, out decimalEffectiveDigit) ? decimalEffectiveDigit : 3;
                 tricats -= decimalEffectiveDigit;
-                strExpTrailWidth = EncodedStrings.Get(169179).Replace(EncodedStrings.Get(169125), tricats.ToString());
-                strExpTrailWidth = strExpTrailWidth.Replace(EncodedStrings.Get(169088), masterPair.DecimalEffectiveDigit);
+                strExpTrailWidth = js.bta(169179).Replace(js.bta(169125), tricats.ToString());
+                strExpTrailWidth = strExpTrailWidth.Replace(js.bta(169088), masterPair.DecimalEffectiveDigit);
 
                 InitDataControl();
                 InitPanel();
@@ -843,11 +835,11 @@ namespace Penguin.Forms
                     // shown with the second format instead.
                     try
                     {
-                        lotUnitLabel.Text = string.Format(EncodedStrings.Get(166486), int.Parse(masterPair.MarketCondition.LotAmount));
+                        lotUnitLabel.Text = string.Format(js.bta(166486), int.Parse(masterPair.MarketCondition.LotAmount));
                     }
                     catch
                     {
-                        lotUnitLabel.Text = string.Format(EncodedStrings.Get(166450), masterPair.MarketCondition.LotAmount);
+                        lotUnitLabel.Text = string.Format(js.bta(166450), masterPair.MarketCondition.LotAmount);
                     }
                 }
             }
@@ -872,12 +864,12 @@ namespace Penguin.Forms
             UpdatePossibleLotButton();
 
             if (m_isShowComplete)
-                ExportLogInformation(EncodedStrings.Get(166443));
+                ExportLogInformation(js.bta(166443));
         }
 
         private string CalculatePosibleLot()
         {
-            return AppHelper.FormatNumber(AppHelper.GetPossibleLot(m_SymbolCode).ToString());
+            return CommonUtility.FormatPrice(CommonUtility.GetPossibleOrderVolume(m_SymbolCode).ToString());
         }
 
         /// <summary>
@@ -1005,7 +997,7 @@ namespace Penguin.Forms
             ShowWarningWhenHidePipArea();
 
             if (m_isShowComplete)
-                ExportLogInformation(EncodedStrings.Get(166003));
+                ExportLogInformation(js.bta(166003));
         }
 
         private void ShowWarningWhenHidePipArea()
@@ -1015,8 +1007,8 @@ namespace Penguin.Forms
                 if (limitCheckBox.Checked || stop_trailCheckBox.Checked)
                 {
                     if (!IsDisposed)
-                        AppHelper.ShowInformationMessage(rmForm67000.GetString(EncodedStrings.Get(167011), _culInfo), null,
-                        rmForm67000.GetString(EncodedStrings.Get(164061), _culInfo), this);
+                        CommonUtility.ShowMessage(rmForm67000.GetString(js.bta(167011), _culInfo), null,
+                        rmForm67000.GetString(js.bta(164061), _culInfo), this);
                 }
             }
         }

@@ -1,8 +1,8 @@
+using PCCheckBox = Penguin.Controls.CustomCheckbox;
 namespace Penguin.Forms
 {
     using Penguin.AppCode;
     using Penguin.AppCode.Interface;
-    using Penguin.AppCode.Structure;
     using Penguin.Controls;
     using Penguin.Controls.Components;
     using System;

@@ -1,14 +1,6 @@
 using System;
 using System.Windows.Forms;
-using AddressBookCommonFX;
-using Penguin.AppCode.Class;
 using Penguin.AppCode.Data.Collection;
-using Penguin.AppCode.Data.DBHelper;
-using Penguin.AppCode.Data.Model;
-using Penguin.AppCode.Data.Model.Table;
-using Penguin.AppCode.Data.ViewModel.Static;
-using Penguin.AppCode.Function;
-using Penguin.AppCode.Function.AddressBookFunction;
 using Penguin.AppCode.Interface;
 using static Penguin.AppCode.Data.Collection.CommonCollection;
 using static Penguin.AppCode.Enum.enuZabbixList;

@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Penguin.AppCode;
 using Penguin.Controls;
+using FontParams = Penguin.AppCode.ThemeManager;
 namespace Penguin.Forms
 {
 

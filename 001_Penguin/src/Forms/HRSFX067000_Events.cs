@@ -8,44 +8,21 @@ using System.Resources;
 using System.Threading;
 using System.Windows.Forms;
 using Penguin.AppCode;
-using Penguin.AppCode.Acpt;
-using Penguin.AppCode.Auto;
 using Penguin.AppCode.Chart;
-using Penguin.AppCode.CheckNet;
-using Penguin.AppCode.Command;
-using Penguin.AppCode.Common;
+using static Penguin.AppCode.Common;
 using Penguin.AppCode.Common.Action;
-using Penguin.AppCode.Component;
 using Penguin.AppCode.Data;
 using Penguin.AppCode.Data.AcceptSpread;
 using Penguin.AppCode.Data.Order;
-using Penguin.AppCode.Data.PrintBill;
-using Penguin.AppCode.Data.Report.Position;
 using Penguin.AppCode.Data.Setting;
-using Penguin.AppCode.Data.Symbol;
-using Penguin.AppCode.Entity;
 using Penguin.AppCode.Interface;
-using Penguin.AppCode.IO;
-using Penguin.AppCode.Memory.Margin;
-using Penguin.AppCode.Model;
-using Penguin.AppCode.Network;
-using Penguin.AppCode.Network.Parameter;
 using Penguin.AppCode.Network.Result;
-using Penguin.AppCode.Util;
-using Penguin.Controls.HRSFX067000.CustomComboBox;
 using Penguin.Controls.Components;
 
 using Penguin.Dialogs.HRSFX031005;
 using Penguin.Dialogs.HRSFX031006;
-using Penguin.Dialogs.HRSFX067011;
-using Penguin.Dialogs.HRSFX078000_79000;
 using Penguin.Languages;
-using Penguin.AppCode.Data.OrderNo;
-using Penguin.AppCode.Draw.StreamList;
 using Penguin.Controls;
-using Penguin.AppCode.Data.Position;
-using Penguin.AppCode.Network.Parameter.Settlement;
-using Penguin.AppCode.Enum;
 
 namespace Penguin.Forms
 {
@@ -58,7 +35,7 @@ namespace Penguin.Forms
             DotenOrderData orderResult = e.Result as DotenOrderData;
             // The completed doten work is routed on its Command text; the first branch shows the
             // accept message, ends the pending state and stops any watcher.
-            if (orderResult.Command.Equals(StringTable.Get(131293)))
+            if (orderResult.Command.Equals(js.bta(131293)))
             {
                 FormHelper.ShowAcceptMessage(_culInfo, orderResult.Message, this);
                 _isRunDeleteOrder = false;
@@ -68,7 +45,7 @@ namespace Penguin.Forms
                 }
                 inputData = null;
             }
-            else if (orderResult.Command.Equals(StringTable.Get(131219)))
+            else if (orderResult.Command.Equals(js.bta(131219)))
             {
                 // A successful accept with an order number below 1, including text that does not
                 // parse, is treated as done right away and no watcher is started.
@@ -83,9 +60,9 @@ namespace Penguin.Forms
                         if (OperationSetting.Instance().ShowDealAcceptanceMsg == 1 && orderResult.AcceptResult == (int)EAcceptResult.Success)
                         {
                             FormHelper.ShowInformation(
-                                rmForm67000.GetString(StringTable.Get(131211), _culInfo),
-                                rmForm67000.GetString(StringTable.Get(132989), _culInfo),
-                                string.Format(rmForm67000.GetString(StringTable.Get(132532), _culInfo), Environment.NewLine), this);
+                                rmForm67000.GetString(js.bta(131211), _culInfo),
+                                rmForm67000.GetString(js.bta(132989), _culInfo),
+                                string.Format(rmForm67000.GetString(js.bta(132532), _culInfo), Environment.NewLine), this);
                         }
                         _isRunDeleteOrder = false;
                         return;
@@ -99,9 +76,9 @@ namespace Penguin.Forms
                     if (OperationSetting.Instance().ShowDealAcceptanceMsg == 1)
                     {
                         FormHelper.ShowInformation(
-                            rmForm67000.GetString(StringTable.Get(131211), _culInfo),
-                            rmForm67000.GetString(StringTable.Get(132989), _culInfo),
-                            rmForm67000.GetString(StringTable.Get(132526), _culInfo).Replace(StringTable.Get(132220), Environment.NewLine), this);
+                            rmForm67000.GetString(js.bta(131211), _culInfo),
+                            rmForm67000.GetString(js.bta(132989), _culInfo),
+                            rmForm67000.GetString(js.bta(132526), _culInfo).Replace(js.bta(132220), Environment.NewLine), this);
                     }
                     // On a failed accept the input is dropped and the pending flag cleared, so a
                     // new order can be placed.
@@ -114,16 +91,16 @@ namespace Penguin.Forms
                 // This command shows the spread error through a dialog with a "do not show again"
                 // option, unless the user has already turned it off; OnCloseDialog handles its
                 // close.
-                if (orderResult.Command.Equals(StringTable.Get(132179)))
+                if (orderResult.Command.Equals(js.bta(132179)))
                 {
                     if (!PenguinApplicationSetting.Instance().AppSetting.ShowSpreadErrorSetting)
                     {
                         ResourceManager orderResourceManager = new ResourceManager(typeof(Penguin.Languages.OrderMessages));
                         FormHelper.ShowNotShowAgainDialog(
-                            orderResourceManager.GetString(StringTable.Get(145854), _culInfo),
+                            orderResourceManager.GetString(js.bta(145854), _culInfo),
                             null,
-                            orderResourceManager.GetString(StringTable.Get(145801), _culInfo),
-                            orderResourceManager.GetString(StringTable.Get(145508), _culInfo),
+                            orderResourceManager.GetString(js.bta(145801), _culInfo),
+                            orderResourceManager.GetString(js.bta(145508), _culInfo),
                             this,
                             new Penguin.Dialogs.HRSFX031005.OnCloseDelegateDelegate(OnCloseDialog), false);
                     }
@@ -132,15 +109,15 @@ namespace Penguin.Forms
                 else if (orderResult.AcceptResult == (int)EAcceptResult.Success)
                 {
                     FormHelper.ShowInformation(
-                        rmForm67000.GetString(StringTable.Get(131211), _culInfo),
-                        rmForm67000.GetString(StringTable.Get(132989), _culInfo), orderResult.Message, this);
+                        rmForm67000.GetString(js.bta(131211), _culInfo),
+                        rmForm67000.GetString(js.bta(132989), _culInfo), orderResult.Message, this);
                 }
                 else if (OperationSetting.Instance().ShowDealAcceptanceMsg == 1)
                 {
                     FormHelper.ShowInformation(
-                        rmForm67000.GetString(StringTable.Get(131211), _culInfo),
-                        rmForm67000.GetString(StringTable.Get(132989), _culInfo),
-                        string.Format(rmForm67000.GetString(StringTable.Get(145499), _culInfo), Environment.NewLine), this);
+                        rmForm67000.GetString(js.bta(131211), _culInfo),
+                        rmForm67000.GetString(js.bta(132989), _culInfo),
+                        string.Format(rmForm67000.GetString(js.bta(145499), _culInfo), Environment.NewLine), this);
                 }
 
                 // Every other non-empty command ends here, so the watcher is stopped and the
@@ -412,7 +389,7 @@ namespace Penguin.Forms
         private void LoadPossibleLoadSetting(bool showPossibleLot)
         {
             System.Resources.ResourceManager durationResourceManager = new System.Resources.ResourceManager(typeof(Order));
-            lblPossibleLotExplain.Text = string.Format(durationResourceManager.GetString(StringTable.Get(147261), _culInfo), Environment.NewLine, OperationSetting.Instance().PossibleLotRatio);
+            lblPossibleLotExplain.Text = string.Format(durationResourceManager.GetString(js.bta(147261), _culInfo), Environment.NewLine, OperationSetting.Instance().PossibleLotRatio);
             if (showPossibleLot)
             {
                 btnPossibleLot.Text = CalculatePosibleLot();
@@ -423,7 +400,7 @@ namespace Penguin.Forms
             }
             else
             {
-                btnPossibleLot.Text = StringTable.Get(147214);
+                btnPossibleLot.Text = js.bta(147214);
                 tlPossibleLot.Visible = false;
             }
         }
@@ -442,7 +419,7 @@ namespace Penguin.Forms
             int lot = 0;
             // The unit suffix is stripped before parsing; text that does not parse gives 0, which
             // is still applied.
-            int.TryParse(btnPossibleLot.Text.Replace(StringTable.Get(147444), ""), out lot);
+            int.TryParse(btnPossibleLot.Text.Replace(js.bta(147444), ""), out lot);
             if (lot >= 0)
             {
                 lotNumberNUpDown.Value = lot;
@@ -476,7 +453,7 @@ namespace Penguin.Forms
         public void UpdatePossibleLot()
         {
             ResourceManager durationResourceManager = new ResourceManager(typeof(Penguin.Languages.Order));
-            lblPossibleLotExplain.Text = string.Format(durationResourceManager.GetString(StringTable.Get(147449), _culInfo), Environment.NewLine, OperationSetting.Instance().PossibleLotRatio);
+            lblPossibleLotExplain.Text = string.Format(durationResourceManager.GetString(js.bta(147449), _culInfo), Environment.NewLine, OperationSetting.Instance().PossibleLotRatio);
             UpdatePossibleLotButton();
         }
 
@@ -552,7 +529,7 @@ namespace Penguin.Forms
             // OnLoad does not fire them.
             this.cbCPLinkWithImage.SelectedIndexChanged += new System.EventHandler(this.cbCPLinkWithImage_SelectedIndexChanged);
 
-            ExportLogInformation(StringTable.Get(147407));
+            ExportLogInformation(js.bta(147407));
 
             this.confirmCurrencyDisplayedCheckBox.CheckedChanged += new System.EventHandler(this.confirmCurrencyDisplayedCheckBox_CheckedChanged);
             this.crossOrderYesRadButton.CheckedChanged += new System.EventHandler(this.CrossOrderYesRadButton_CheckedChanged);
@@ -641,11 +618,11 @@ namespace Penguin.Forms
                     ResourceManager orderMessagesResourceManager = new ResourceManager(typeof(Penguin.Languages.OrderMessages));
                     ResourceManager orderResourceManager = new ResourceManager(typeof(Penguin.Languages.Order));
                     FormHelper.ShowConfirmNotShowAgainDialog(
-                        orderSettingResourceManager.GetString(StringTable.Get(147125), _culInfo),
-                        orderResourceManager.GetString(StringTable.Get(147082), _culInfo),
-                        orderResourceManager.GetString(StringTable.Get(146773), _culInfo),
-                        orderMessagesResourceManager.GetString(StringTable.Get(146765), _culInfo),
-                        string.Format(orderSettingResourceManager.GetString(StringTable.Get(146700), _culInfo), Environment.NewLine),
+                        orderSettingResourceManager.GetString(js.bta(147125), _culInfo),
+                        orderResourceManager.GetString(js.bta(147082), _culInfo),
+                        orderResourceManager.GetString(js.bta(146773), _culInfo),
+                        orderMessagesResourceManager.GetString(js.bta(146765), _culInfo),
+                        string.Format(orderSettingResourceManager.GetString(js.bta(146700), _culInfo), Environment.NewLine),
                         this,
                         new Penguin.Dialogs.HRSFX031006.OnCloseDelegateDelegate(OnCloseCrossOrderWarningDialog),
                         true);

@@ -15,14 +15,10 @@ using Penguin.AppCode.Data;
 using Penguin.AppCode.Data.Collection;
 using Penguin.AppCode.Data.Order;
 using Penguin.AppCode.Data.Setting;
-using Penguin.AppCode.Data.Task;
 using Penguin.AppCode.SettingTemplate;
 using Penguin.Controls;
 using Penguin.Dialogs;
 using Penguin.Languages;
-using Penguin.AppCode.Data.RateInformation;
-using Penguin.AppCode.Data.RateInformationForFx;
-using AutoUpdaterDotNET;
 using Penguin.AppCode.Interface;
 using System.Linq;
 using Penguin.AppCode.FixDll.Order;
@@ -137,9 +133,9 @@ namespace Penguin.Forms
 			alertDialog.AlertSetObj = alertSetting;
 			alertDialog.Mode = HRSFX032006.MODES.Insert;
 			alertDialog.StartPosition = FormStartPosition.Manual;
-			alertDialog.Location = AppHelper.GetLocationPosition(Workspace.Parent, alertDialog.Bounds);
+			alertDialog.Location = CommonUtility.GetCenterLocation(Workspace.Parent, alertDialog.Bounds);
 			HRSFX002000.MakeValidFormLocation(alertDialog);
-			alertDialog.ShowDialog(AppHelper.GetWin32Window(Workspace.Parent));
+			alertDialog.ShowDialog(CommonUtility.GetTopMostForm(Workspace.Parent));
 			alertDialog.Dispose();
 		}
 
@@ -163,9 +159,9 @@ namespace Penguin.Forms
 					confirmDialog.TextButtonCancel = this.rmForm67000.GetString("DISPLAYDOTENMESGBOX_NGBTN", this._culInfo);
 					confirmDialog.FocusButton(false);
 					confirmDialog.StartPosition = FormStartPosition.Manual;
-					confirmDialog.Location = AppHelper.GetLocationPosition(this, confirmDialog.Bounds);
+					confirmDialog.Location = CommonUtility.GetCenterLocation(this, confirmDialog.Bounds);
 					HRSFX002000.MakeValidFormLocation(confirmDialog);
-					confirmDialog.ShowDialog(AppHelper.GetWin32Window(this));
+					confirmDialog.ShowDialog(CommonUtility.GetTopMostForm(this));
 					// Cancelling clears the guard, and no order is built.
 					if (confirmDialog.DialogResult != DialogResult.OK)
 					{
@@ -233,9 +229,9 @@ namespace Penguin.Forms
 					confirmDialog.TextButtonCancel = this.rmForm67000.GetString("DISPLAYDOTENMESGBOX_NGBTN", this._culInfo);
 					confirmDialog.FocusButton(false);
 					confirmDialog.StartPosition = FormStartPosition.Manual;
-					confirmDialog.Location = AppHelper.GetLocationPosition(this, confirmDialog.Bounds);
+					confirmDialog.Location = CommonUtility.GetCenterLocation(this, confirmDialog.Bounds);
 					HRSFX002000.MakeValidFormLocation(confirmDialog);
-					confirmDialog.ShowDialog(AppHelper.GetWin32Window(this));
+					confirmDialog.ShowDialog(CommonUtility.GetTopMostForm(this));
 					if (confirmDialog.DialogResult != DialogResult.OK)
 					{
 						this._isRunDeleteOrder = false;
@@ -315,11 +311,11 @@ namespace Penguin.Forms
 					// the last ask.
 					if (sellBuyType != "1")
 					{
-						this.inputData.Price = AppHelper.FormatRate(ctr_Streaming.LastAskRate, ctr_Streaming.GetMarketCondtion().SymbolText);
+						this.inputData.Price = CommonUtility.FormatBySymbol(ctr_Streaming.LastAskRate, ctr_Streaming.GetMarketCondtion().SymbolText);
 					}
 					else
 					{
-						this.inputData.Price = AppHelper.FormatRate(ctr_Streaming.LastBidRate, ctr_Streaming.GetMarketCondtion().SymbolText);
+						this.inputData.Price = CommonUtility.FormatBySymbol(ctr_Streaming.LastBidRate, ctr_Streaming.GetMarketCondtion().SymbolText);
 					}
 					// The price, sequence number and calc time sent with the order are kept, so
 					// later handling can refer to the quote the order used.
@@ -372,7 +368,7 @@ namespace Penguin.Forms
 			Penguin.AppCode.Data.Order.OrderRequestData argument = e.Result as Penguin.AppCode.Data.Order.OrderRequestData;
 			if (argument.ResultCode.Equals("01"))
 			{
-				AppHelper.ShowOrderResultError(this._culInfo, argument.ResultMessage, this);
+				CommonUtility.ShowErrorDialog(this._culInfo, argument.ResultMessage, this);
 				this._isRunDeleteOrder = false;
 				if (argument.ExecutionMonitor != null)
 				{
@@ -388,7 +384,7 @@ namespace Penguin.Forms
 				{
 					if (Penguin.AppCode.Data.Setting.OperationSetting.Instance().ShowDealAcceptanceMsg == 1)
 					{
-						AppHelper.ShowMessageDialog(rmForm67000.GetString("APP_TITLE_ORDER1", this._culInfo), rmForm67000.GetString("ORDERMESGBOX_HEADERTEXT", this._culInfo), rmForm67000.GetString("DISPLAYDOTENMESSAGE", this._culInfo).Replace("\\n", Environment.NewLine), this);
+						CommonUtility.ShowMessage(rmForm67000.GetString("APP_TITLE_ORDER1", this._culInfo), rmForm67000.GetString("ORDERMESGBOX_HEADERTEXT", this._culInfo), rmForm67000.GetString("DISPLAYDOTENMESSAGE", this._culInfo).Replace("\\n", Environment.NewLine), this);
 					}
 					this.inputData = null;
 					this._isRunDeleteOrder = false;
@@ -409,7 +405,7 @@ namespace Penguin.Forms
 						// finishes right away.
 						if (Penguin.AppCode.Data.Setting.OperationSetting.Instance().ShowDealAcceptanceMsg == 1 && argument.ButtonType == 0)
 						{
-							AppHelper.ShowMessageDialog(rmForm67000.GetString("APP_TITLE_ORDER1", this._culInfo), rmForm67000.GetString("ORDERMESGBOX_HEADERTEXT", this._culInfo), string.Format(rmForm67000.GetString("DISPLAYORDERMESSAGE", this._culInfo), Environment.NewLine), this);
+							CommonUtility.ShowMessage(rmForm67000.GetString("APP_TITLE_ORDER1", this._culInfo), rmForm67000.GetString("ORDERMESGBOX_HEADERTEXT", this._culInfo), string.Format(rmForm67000.GetString("DISPLAYORDERMESSAGE", this._culInfo), Environment.NewLine), this);
 						}
 						this._isRunDeleteOrder = false;
 					}
@@ -423,11 +419,11 @@ namespace Penguin.Forms
 				{
 					if (argument.ButtonType == 0)
 					{
-						AppHelper.ShowMessageDialog(rmForm67000.GetString("APP_TITLE_ORDER1", this._culInfo), rmForm67000.GetString("ORDERMESGBOX_HEADERTEXT", this._culInfo), argument.ResultMessage, this);
+						CommonUtility.ShowMessage(rmForm67000.GetString("APP_TITLE_ORDER1", this._culInfo), rmForm67000.GetString("ORDERMESGBOX_HEADERTEXT", this._culInfo), argument.ResultMessage, this);
 					}
 					else if (Penguin.AppCode.Data.Setting.OperationSetting.Instance().ShowDealAcceptanceMsg == 1)
 					{
-						AppHelper.ShowMessageDialog(rmForm67000.GetString("APP_TITLE_ORDER1", this._culInfo), rmForm67000.GetString("ORDERMESGBOX_HEADERTEXT", this._culInfo), string.Format(rmForm67000.GetString("ORDERSUCCESSFULLMESGBOX_MESSAGE", this._culInfo), Environment.NewLine), this);
+						CommonUtility.ShowMessage(rmForm67000.GetString("APP_TITLE_ORDER1", this._culInfo), rmForm67000.GetString("ORDERMESGBOX_HEADERTEXT", this._culInfo), string.Format(rmForm67000.GetString("ORDERSUCCESSFULLMESGBOX_MESSAGE", this._culInfo), Environment.NewLine), this);
 					}
 				}
 				else
@@ -437,7 +433,7 @@ namespace Penguin.Forms
 					if (PenguinApplicationSetting.Instance().AppSetting.ShowSpreadErrorSetting == false)
 					{
 						ResourceManager resourceManager = new ResourceManager(typeof(OrderMessages));
-						AppHelper.ShowCheckMessageDialog(resourceManager.GetString("DISPLAYSPREADERROR_MESSAGE", this._culInfo), null, resourceManager.GetString("DISPLAYSPREADERROR_CHECKBOXMESSAGE", this._culInfo), resourceManager.GetString("DISPLAYSPREADERROR_OKBTN", this._culInfo), this, new HRSFX031005.OnCloseDelegateDelegate(this.OnCloseDialog), false);
+						CommonUtility.ShowCheckMessage(resourceManager.GetString("DISPLAYSPREADERROR_MESSAGE", this._culInfo), null, resourceManager.GetString("DISPLAYSPREADERROR_CHECKBOXMESSAGE", this._culInfo), resourceManager.GetString("DISPLAYSPREADERROR_OKBTN", this._culInfo), this, new HRSFX031005.OnCloseDelegateDelegate(this.OnCloseDialog), false);
 					}
 				}
 				// Every non-empty code that reaches this branch stops the monitor and frees the
@@ -485,9 +481,9 @@ namespace Penguin.Forms
 					confirmDialog.TextButtonCancel = this.rmForm67000.GetString("DISPLAYPAIRCURRENCY_NGBTN", this._culInfo);
 					confirmDialog.FocusButton(false);
 					confirmDialog.StartPosition = FormStartPosition.Manual;
-					confirmDialog.Location = AppHelper.GetLocationPosition(this, confirmDialog.Bounds);
+					confirmDialog.Location = CommonUtility.GetCenterLocation(this, confirmDialog.Bounds);
 					HRSFX002000.MakeValidFormLocation(confirmDialog);
-					confirmDialog.ShowDialog(AppHelper.GetWin32Window(this));
+					confirmDialog.ShowDialog(CommonUtility.GetTopMostForm(this));
 					if (confirmDialog.DialogResult != DialogResult.OK)
 					{
 						this._isRunDeleteOrder = false;
@@ -560,9 +556,9 @@ namespace Penguin.Forms
 					confirmDialog.TextButtonCancel = this.rmForm67000.GetString("DISPLAYPAIRCURRENCY_NGBTN_OFFSET", this._culInfo);
 					confirmDialog.FocusButton(false);
 					confirmDialog.StartPosition = FormStartPosition.Manual;
-					confirmDialog.Location = AppHelper.GetLocationPosition(this, confirmDialog.Bounds);
+					confirmDialog.Location = CommonUtility.GetCenterLocation(this, confirmDialog.Bounds);
 					HRSFX002000.MakeValidFormLocation(confirmDialog);
-					confirmDialog.ShowDialog(AppHelper.GetWin32Window(this));
+					confirmDialog.ShowDialog(CommonUtility.GetTopMostForm(this));
 					if (confirmDialog.DialogResult != DialogResult.OK)
 					{
 						this._isRunDeleteOrder = false;
@@ -845,7 +841,7 @@ namespace Penguin.Forms
 
         private string CalculatePosibleLot()
         {
-            return AppHelper.FormatLot(AppHelper.GetPossibleLot(m_SymbolCode).ToString());
+            return CommonUtility.FormatPrice(CommonUtility.GetPossibleOrderVolume(m_SymbolCode).ToString());
         }
 
         private void ResetFormRatio(bool isShowPossibleLot)

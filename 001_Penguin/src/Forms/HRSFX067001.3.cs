@@ -8,19 +8,15 @@ using Penguin.AppCode.Chart;
 using Penguin.AppCode.Data.Setting;
 using Penguin.AppCode.Data.Order;
 using Penguin.AppCode.Data;
-using Penguin.AppCode.Setting;
 using Penguin.AppCode.Interface;
-using Penguin.AppCode.Formula;
 using System.Resources;
-using Penguin.AppCode.Data.Common;
-using Penguin.AppCode.Data.Setting.Customer;
 using System.Drawing;
-using AutoUpdaterDotNET;
 using System.Collections.Generic;
 
 using System.ComponentModel;
 using System.Data;
 using Penguin.Controls.Components;
+using QuickOrderDesign = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.Forms
 {
@@ -133,11 +129,11 @@ namespace Penguin.Forms
                             List<OrderData> tmpServerRequest;
                             if (m_Side == ((int)GlobalVar.BuySell.SELL).ToString())
                             {
-                                tmpServerRequest = GetOrderData((int)GlobalVar.BuySell.SELL, iSellBuyLot, FormUtil.ToRate(m_PriceForDotenOrder, this.ctr_Streaming.GetMarketCondtion().SymbolText), m_SeqNumberForDotenOrder, m_CalcTimeForDotenOrder);
+                                tmpServerRequest = GetOrderData((int)GlobalVar.BuySell.SELL, iSellBuyLot, CommonUtility.FormatTextBySymbol(m_PriceForDotenOrder, this.ctr_Streaming.GetMarketCondtion().SymbolText), m_SeqNumberForDotenOrder, m_CalcTimeForDotenOrder);
                             }
                             else
                             {
-                                tmpServerRequest = GetOrderData((int)GlobalVar.BuySell.BUY, iSellBuyLot, FormUtil.ToRate(m_PriceForDotenOrder, this.ctr_Streaming.GetMarketCondtion().SymbolText), m_SeqNumberForDotenOrder, m_CalcTimeForDotenOrder);
+                                tmpServerRequest = GetOrderData((int)GlobalVar.BuySell.BUY, iSellBuyLot, CommonUtility.FormatTextBySymbol(m_PriceForDotenOrder, this.ctr_Streaming.GetMarketCondtion().SymbolText), m_SeqNumberForDotenOrder, m_CalcTimeForDotenOrder);
                             }
                             // GetOrderData may return null, in which case nothing is sent.
                             if (tmpServerRequest != null)
@@ -158,8 +154,7 @@ namespace Penguin.Forms
                                 if (!this.IsDisposed)
                                 {
                                     //注文受付確認メッセージを表示
-                                    Penguin.AppCode.FormUtil.ShowMessage
-                                        (rmForm67000.GetString("FSCR10008W", _culInfo)
+                                    Penguin.AppCode.CommonUtility.ShowMessage(rmForm67000.GetString("FSCR10008W", _culInfo)
                                         , rmForm67000.GetString("FS067000_9", _culInfo)
                                         , rmForm67000.GetString("FSCR10008IF", _culInfo).Replace("{0}", Environment.NewLine)
                                         , this);
@@ -180,8 +175,7 @@ namespace Penguin.Forms
                             // run after the window has been closed.
                             if (!this.IsDisposed)
                             {
-                            FormUtil.ShowMessage
-                                       (rmForm67000.GetString("FSCR10008W", _culInfo)
+                            CommonUtility.ShowMessage(rmForm67000.GetString("FSCR10008W", _culInfo)
                                        , rmForm67000.GetString("FS067000_9", _culInfo)
                                        , String.Format(rmForm67000.GetString("FSCR10013IF", _culInfo), Environment.NewLine)
                                        , this);
@@ -196,8 +190,7 @@ namespace Penguin.Forms
                         {
                             if (!this.IsDisposed)
                             {
-                            FormUtil.ShowMessage
-                                       (rmForm67000.GetString("FSCR10008W", _culInfo)
+                            CommonUtility.ShowMessage(rmForm67000.GetString("FSCR10008W", _culInfo)
                                        , rmForm67000.GetString("FS067000_9", _culInfo)
                                        , String.Format(rmForm67000.GetString("FSCR10017IF", _culInfo), Environment.NewLine)
                                        , this);
@@ -215,7 +208,7 @@ namespace Penguin.Forms
                 {
                     if (!this.IsDisposed)
                     {
-                    FormUtil.ShowReportMessage(report, _culInfo, this);
+                    CommonUtility.ShowOrderResult(report, _culInfo, this);
                 }
                 }
                 //即時注文が実行中であるフラグをオフ
@@ -256,8 +249,7 @@ namespace Penguin.Forms
                         {
                             if (!this.IsDisposed)
                             {
-                                FormUtil.ShowMessage
-                                    (rmForm67000.GetString("FSCR10035W", _culInfo)
+                                CommonUtility.ShowMessage(rmForm67000.GetString("FSCR10035W", _culInfo)
                                     , rmForm67000.GetString("FS067000_18", _culInfo)
                                 , String.Format(rmForm67000.GetString("FSCR10035IF", _culInfo), Environment.NewLine)
                                     , this);
@@ -265,8 +257,7 @@ namespace Penguin.Forms
                         }
                         else
                         {
-                            FormUtil.ShowMessage
-                                (rmForm67000.GetString("FSCR10035W", _culInfo)
+                            CommonUtility.ShowMessage(rmForm67000.GetString("FSCR10035W", _culInfo)
                                 , rmForm67000.GetString("FS067000_18", _culInfo)
                             , String.Format(rmForm67000.GetString("FSCR10035IF", _culInfo), Environment.NewLine)
                                 , this);
@@ -279,8 +270,7 @@ namespace Penguin.Forms
                     this.inputData = null;
 
                     //注文正常終了応答電文を受信した場合、注文受付確認メッセージを表示する
-                    FormUtil.ShowMessage
-                        (rmForm67000.GetString("FSCR10035W", _culInfo)
+                    CommonUtility.ShowMessage(rmForm67000.GetString("FSCR10035W", _culInfo)
                         , rmForm67000.GetString("FS067000_18", _culInfo)
                     , String.Format(rmForm67000.GetString("FSCR10035IF", _culInfo), Environment.NewLine)
                         , this);
@@ -297,8 +287,7 @@ namespace Penguin.Forms
                     //メッセージ変更
                     if (!this.IsDisposed)
                     {
-                    FormUtil.ShowMessage
-                        (res.GetString("FQCIFO00002W", _culInfo)
+                    CommonUtility.ShowMessage(res.GetString("FQCIFO00002W", _culInfo)
                         , null
                         , res.GetString("FQCIFO00002IF", _culInfo)
                         , this);

@@ -785,12 +785,12 @@ namespace Penguin.Forms
                 //specifying time
                 if (orderData.ExpirationType == 8)
                 {
-                    inputOrder.OrderExpireDate = DateFormatter.ToDateString(orderData.ExpirationDate.Value);
+                    inputOrder.OrderExpireDate = orderData.ExpirationDate.Value.ToString("yyyyMMdd", fn.afg);
                 }
             }
             else if (orderData.ExeCondition == 10 || orderData.ExeCondition == WM_SETREDRAW || orderData.ExeCondition == 12)
             {
-                inputOrder.OrderExpireDate = DateFormatter.ToDateString(orderData.SpecTime.Value);
+                inputOrder.OrderExpireDate = orderData.SpecTime.Value.ToString("yyyyMMdd", fn.afg);
                 inputOrder.OrderExpireTime = orderData.SpecTime.Value.ToString("HH:mm");
             }
 

@@ -4,7 +4,6 @@ namespace Penguin.Forms
     using Penguin.AppCode.Data.Collection;
     using Penguin.AppCode.Data.Setting;
     using Penguin.AppCode.Interface;
-    using Penguin.AppCode.Services;
     using Penguin.Controls;
     using Penguin.Controls.HRSFX067000;
     using Penguin.Data;

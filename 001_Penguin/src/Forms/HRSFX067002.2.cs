@@ -1,4 +1,3 @@
-using AutoUpdaterDotNET;
 
 using Penguin.AppCode;
 using Penguin.AppCode.Data.Order;
@@ -7,9 +6,7 @@ using Penguin.AppCode.Interface;
 using Penguin.Controls;
 using Penguin.Controls.Components;
 using Penguin.Controls.CustomControl;
-using Penguin.Controls.HRSFX067000.CustomComboBox;
 using Penguin.Data;
-using Penguin.Data.Response;
 using Penguin.DataRequest;
 using Penguin.Dialogs.HRSFX031005;
 using Penguin.Languages;
@@ -49,7 +46,7 @@ namespace Penguin.Forms
             // were.
             if (result.ERROR.Equals("remoting"))
             {
-                AppCode.CommonFunction.OnRemotingExceptionHandle(_culInfo, result.exMsg, this);
+                AppCode.CommonUtility.ShowErrorDialog(_culInfo, result.exMsg, this);
                 // Clearing _isRunDeleteOrder on every failure path lets the next close-all or
                 // reversal order start; any branch that forgets it leaves the window refusing
                 // further orders.
@@ -82,7 +79,7 @@ namespace Penguin.Forms
                             // whether the dialog appears.
                             if (OperationSetting.Instance().ShowDealAcceptanceMsg == 1 && result.require_confirm == 0)
                             {
-                                AppCode.CommonFunction.OpenCommonDialog(rmForm67000.GetString("LBL_TITLE_NORMALFX031003", _culInfo),
+                                AppCode.CommonUtility.ShowMessage(rmForm67000.GetString("LBL_TITLE_NORMALFX031003", _culInfo),
                                     rmForm67000.GetString("LBL_DIALOG_TITLE_DETAILFX032002", _culInfo),
                                     string.Format(rmForm67000.GetString("LBL_MSGFX032002_15", _culInfo), Environment.NewLine), this);
                             }
@@ -101,7 +98,7 @@ namespace Penguin.Forms
                     {
                         if (OperationSetting.Instance().ShowDealAcceptanceMsg == 1)
                         {
-                            AppCode.CommonFunction.OpenCommonDialog(rmForm67000.GetString("LBL_TITLE_NORMALFX031003", _culInfo),
+                            AppCode.CommonUtility.ShowMessage(rmForm67000.GetString("LBL_TITLE_NORMALFX031003", _culInfo),
                                 rmForm67000.GetString("LBL_DIALOG_TITLE_DETAILFX032002", _culInfo),
                                 rmForm67000.GetString("LBL_MSGFX032002_09", _culInfo).Replace("{0}", Environment.NewLine), this);
                         }
@@ -119,7 +116,7 @@ namespace Penguin.Forms
                         if (!PenguinApplicationSetting.Instance().AppSetting.ShowSpreadErrorSetting)
                         {
                             ResourceManager rm2 = new System.Resources.ResourceManager(typeof(Languages.OrderMessages));
-                            AppCode.CommonFunction.OpenCommonDialog(rm2.GetString("LBL_TITLE_NORMALFX031003", _culInfo),
+                            AppCode.CommonUtility.ShowCheckMessage(rm2.GetString("LBL_TITLE_NORMALFX031003", _culInfo),
                                                     null,
                                                     rm2.GetString("MSGXXX004021", _culInfo),
                                                     rm2.GetString("BTN_DIALOG_OK", _culInfo), this, new OnCloseDelegateDelegate(OnCloseDialog), false);
@@ -129,13 +126,13 @@ namespace Penguin.Forms
                     {
                         // With no confirmation required, the server's own exMsg is shown as the
                         // dialog body.
-                        AppCode.CommonFunction.OpenCommonDialog(rmForm67000.GetString("LBL_TITLE_NORMALFX031003", _culInfo),
+                        AppCode.CommonUtility.ShowMessage(rmForm67000.GetString("LBL_TITLE_NORMALFX031003", _culInfo),
                                                     rmForm67000.GetString("LBL_DIALOG_TITLE_DETAILFX032002", _culInfo),
                                                     result.exMsg, this);
                     }
                     else if (OperationSetting.Instance().ShowDealAcceptanceMsg == 1)
                     {
-                        AppCode.CommonFunction.OpenCommonDialog(rmForm67000.GetString("LBL_TITLE_NORMALFX031003", _culInfo),
+                        AppCode.CommonUtility.ShowMessage(rmForm67000.GetString("LBL_TITLE_NORMALFX031003", _culInfo),
                                             rmForm67000.GetString("LBL_DIALOG_TITLE_DETAILFX032002", _culInfo),
                                             string.Format(rmForm67000.GetString("LBL_MSGFX032002_11", _culInfo), Environment.NewLine), this);
                     }
@@ -389,7 +386,7 @@ namespace Penguin.Forms
 
         private string CalculatePosibleLot()
         {
-            return Penguin.AppCode.CommonFunction.calculatePossibleLot(Penguin.AppCode.CommonFunction.getProfitOrLost(m_SymbolCode).ToString());
+            return Penguin.AppCode.CommonUtility.FormatPrice(Penguin.AppCode.CommonUtility.GetPossibleOrderVolume(m_SymbolCode).ToString());
         }
 
         private void BtnPossibleLot_Click(object sender, EventArgs e)
@@ -595,7 +592,7 @@ namespace Penguin.Forms
                     ResourceManager rm = new System.Resources.ResourceManager(typeof(Languages.OrderSetting));
                     ResourceManager rm1 = new System.Resources.ResourceManager(typeof(Languages.OrderMessages));
                     ResourceManager rm2 = new System.Resources.ResourceManager(typeof(Languages.Order));
-                    AppCode.CommonFunction.OpenCheckBoxHintDialog(rm.GetString("LBL_TITLE_NORMALFX031006", _culInfo),
+                    AppCode.CommonUtility.ShowConfirmMessage(rm.GetString("LBL_TITLE_NORMALFX031006", _culInfo),
                     rm2.GetString("BTN_CROSS_NORMAL_CLOSE", _culInfo),
                         rm2.GetString("LBL_DIALOG_TITLE_QUICKORDERFX033504", _culInfo),
                         rm1.GetString("LBL_DIALOG_MSG000", _culInfo),

@@ -1,7 +1,5 @@
 using Penguin.AppCode;
-using Penguin.AppCode.Constant;
 using Penguin.AppCode.Interface;
-using Penguin.AppCode.Util;
 using Penguin.Controls;
 using Penguin.Controls.Components;
 using System;

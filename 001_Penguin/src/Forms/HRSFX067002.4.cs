@@ -1,12 +1,9 @@
 using Penguin.AppCode;
 using Penguin.AppCode.Chart;
-using Penguin.AppCode.Core;
 using Penguin.AppCode.Data;
-using Penguin.AppCode.Data.Source;
 using Penguin.AppCode.Interface;
 using Penguin.Controls;
 using Penguin.Controls.Components;
-using Penguin.Mfc;
 
 using System;
 using System.Configuration;
@@ -427,11 +424,11 @@ namespace Penguin.Forms
           // Focus goes to OK, so Enter confirms the order straight away.
           f.FocusButton(false);//OKにフォーカス当てる
           f.StartPosition = FormStartPosition.Manual;
-          f.Location = ic.blp(this, f.Bounds);
+          f.Location = CommonUtility.GetCenterLocation(this, f.Bounds);
           // Keep the dialog on screen: it is placed relative to this form, then moved back inside
           // the visible area if it would fall off.
           HRSFX002000.MakeValidFormLocation(f); //家主が大きすぎて、戸建てが見えなくならないように家主の位置を調整する
-          f.ShowDialog(ic.blg(this));
+          f.ShowDialog(CommonUtility.GetTopMostForm(this));
           if (f.DialogResult == DialogResult.OK)
           {
             if (m_isShowComplete)
@@ -524,9 +521,9 @@ namespace Penguin.Forms
 
           f.FocusButton(false);//OKにフォーカス当てる
           f.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
-          f.Location = ic.blp(this, f.Bounds);
+          f.Location = CommonUtility.GetCenterLocation(this, f.Bounds);
           HRSFX002000.MakeValidFormLocation(f); //家主が大きすぎて、戸建てが見えなくならないように家主の位置を調整する
-          f.ShowDialog(ic.blg(this));
+          f.ShowDialog(CommonUtility.GetTopMostForm(this));
           if (f.DialogResult == DialogResult.OK)
           {
             //現在表示中のロット数を取る
@@ -621,9 +618,9 @@ namespace Penguin.Forms
 
           f.FocusButton(false);//OKにフォーカス当てる
           f.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
-          f.Location = ic.blp(this, f.Bounds);
+          f.Location = CommonUtility.GetCenterLocation(this, f.Bounds);
           HRSFX002000.MakeValidFormLocation(f); //家主が大きすぎて、戸建てが見えなくならないように家主の位置を調整する
-          f.ShowDialog(ic.blg(this));
+          f.ShowDialog(CommonUtility.GetTopMostForm(this));
           if (f.DialogResult == DialogResult.OK)
           {
             //現在表示中のロット数を取る

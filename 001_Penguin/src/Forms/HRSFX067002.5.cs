@@ -15,10 +15,10 @@ using Penguin.AppCode.Interface;
 using Penguin.Controls;
 using Penguin.Controls.Components;
 using Penguin.Controls.HRSFX067000;
-using Penguin.Controls.HRSFX067000.CustomComboBox;
 using Penguin.Data;
 using Penguin.Dialogs.HRSFX031005;
 using Penguin.Languages;
+using OrderData = Penguin.AppCode.Data.OrderData;
 
 namespace Penguin.Forms
 {
@@ -43,7 +43,7 @@ namespace Penguin.Forms
 				if (((TextBox)this.lotNumberNUpDown.Controls[1]).Text.Equals(string.Empty) || ((TextBox)this.lotNumberNUpDown.Controls[1]).Text.Equals("1"))
 				{
 					empty = manager.GetString("M0055", culture);
-					ic.bmp(str, "M0048", empty, this);
+					CommonUtility.ShowMessage(str, "M0048", empty, this);
 					return false;
 				}
 			}
@@ -64,7 +64,7 @@ namespace Penguin.Forms
 				if (this.lotNumberNUpDown.Value > orderMaxlot)
 				{
 					empty = string.Format(manager.GetString("M0058", culture), orderMaxlot, Environment.NewLine);
-					ic.bmp(str, "M0048", empty, this);
+					CommonUtility.ShowMessage(str, "M0048", empty, this);
 					return false;
 				}
 			}
@@ -72,19 +72,19 @@ namespace Penguin.Forms
 			{
 				string caption = manager.GetString("ERR_00074", Culture);
 				string message = string.Format(manager.GetString("M0194", Culture), orderMaxlot);
-				ic.bmp(caption, "M0048", message, this);
+				CommonUtility.ShowMessage(caption, "M0048", message, this);
 				return false;
 			}
 			if (string.IsNullOrEmpty(((TextBox)this.allowedSlipNUpDown.Controls[1]).Text))
 			{
 				empty = manager.GetString("M0184", culture);
-				ic.bmp(str, "M0048", empty, this);
+				CommonUtility.ShowMessage(str, "M0048", empty, this);
 				return false;
 			}
 			if (this.allowedSlipNUpDown.Value > 999)
 			{
 				empty = string.Format(manager.GetString("M0166", culture), 999, Environment.NewLine);
-				ic.bmp(str, "M0048", empty, this);
+				CommonUtility.ShowMessage(str, "M0048", empty, this);
 				return false;
 			}
 			if (this.isShowAcceptSpread)
@@ -92,7 +92,7 @@ namespace Penguin.Forms
 				if (this.nudAcceptSpread.Value > 999)
 				{
 					empty = manager.GetString("M0156", culture);
-					ic.bmp(str, "M0048", empty, this);
+					CommonUtility.ShowMessage(str, "M0048", empty, this);
 					return false;
 				}
 				if (this.txtAcceptSpread.Text != string.Empty)
@@ -106,7 +106,7 @@ namespace Penguin.Forms
 					// here.
 					if ((this.nudAcceptSpread.Value < num3) && (!PenguinApplicationSetting.Instance().AppSetting.ShowSpreadErrorSetting))
 					{
-						ic.bmq(manager.GetString("M0154", culture), null, manager.GetString("M0153", culture), manager.GetString("M0151", culture), this, new OnCloseDelegateDelegate(this.OnCloseDialog), false);
+						CommonUtility.ShowCheckMessage(manager.GetString("M0154", culture), null, manager.GetString("M0153", culture), manager.GetString("M0151", culture), this, new OnCloseDelegateDelegate(this.OnCloseDialog), false);
 						return false;
 					}
 				}
@@ -116,7 +116,7 @@ namespace Penguin.Forms
 				if (((TextBox)this.limitNumbericUpDown.Controls[1]).Text.Equals(string.Empty))
 				{
 					empty = manager.GetString("M0057", culture);
-					ic.bmp(str, "M0048", empty, this);
+					CommonUtility.ShowMessage(str, "M0048", empty, this);
 					return false;
 				}
 				// If the pair has no effectiveCloseLimitRange, the minimum distance defaults to
@@ -130,7 +130,7 @@ namespace Penguin.Forms
 				if (num4 > this.limitNumbericUpDown.Value)
 				{
 					empty = string.Format(manager.GetString("M0203", culture), num4);
-					ic.bmp(str, "M0048", empty, this);
+					CommonUtility.ShowMessage(str, "M0048", empty, this);
 					return false;
 				}
 			}
@@ -141,7 +141,7 @@ namespace Penguin.Forms
 					if (((TextBox)this.stoplossNumbericUpDown.Controls[1]).Text.Equals(string.Empty))
 					{
 						empty = manager.GetString("M0171", culture);
-						ic.bmp(str, "M0048", empty, this);
+						CommonUtility.ShowMessage(str, "M0048", empty, this);
 						return false;
 					}
 					// The stop-loss and bid/ask stop use the same minimum-distance rule as the
@@ -155,7 +155,7 @@ namespace Penguin.Forms
 					if (num5 > this.stoplossNumbericUpDown.Value)
 					{
 						empty = string.Format(manager.GetString("M0203", culture), num5);
-						ic.bmp(str, "M0048", empty, this);
+						CommonUtility.ShowMessage(str, "M0048", empty, this);
 						return false;
 					}
 				}
@@ -164,7 +164,7 @@ namespace Penguin.Forms
 					if (((TextBox)this.trailNumbericUpDown.Controls[1]).Text.Equals(string.Empty))
 					{
 						empty = manager.GetString("M0124", culture);
-						ic.bmp(str, "M0048", empty, this);
+						CommonUtility.ShowMessage(str, "M0048", empty, this);
 						return false;
 					}
 					decimal num6;
@@ -187,11 +187,11 @@ namespace Penguin.Forms
 						if (!this.limitCheckBox.Checked)
 						{
 							empty = string.Format(manager.GetString("M0239", culture), num6);
-							ic.bmp(str, "M0048", empty, this);
+							CommonUtility.ShowMessage(str, "M0048", empty, this);
 							return false;
 						}
 						empty = string.Format(manager.GetString("M0192", culture), num6);
-						ic.bmp(str, "M0048", empty, this);
+						CommonUtility.ShowMessage(str, "M0048", empty, this);
 						return false;
 					}
 				}
@@ -767,11 +767,11 @@ namespace Penguin.Forms
 						// saved for the reverse order.
 						if (this.m_Side == 1.ToString())
 						{
-							orderData = this.GetOrderData(1, this.iSellBuyLot, ic.ble(this.m_PriceForDotenOrder, this.ctr_Streaming.GetMarketCondtion().SymbolText), this.m_SeqNumberForDotenOrder, this.m_CalcTimeForDotenOrder);
+							orderData = this.GetOrderData(1, this.iSellBuyLot, CommonUtility.FormatTextBySymbol(this.m_PriceForDotenOrder, this.ctr_Streaming.GetMarketCondtion().SymbolText), this.m_SeqNumberForDotenOrder, this.m_CalcTimeForDotenOrder);
 						}
 						else
 						{
-							orderData = this.GetOrderData(2, this.iSellBuyLot, ic.ble(this.m_PriceForDotenOrder, this.ctr_Streaming.GetMarketCondtion().SymbolText), this.m_SeqNumberForDotenOrder, this.m_CalcTimeForDotenOrder);
+							orderData = this.GetOrderData(2, this.iSellBuyLot, CommonUtility.FormatTextBySymbol(this.m_PriceForDotenOrder, this.ctr_Streaming.GetMarketCondtion().SymbolText), this.m_SeqNumberForDotenOrder, this.m_CalcTimeForDotenOrder);
 						}
 						if (orderData != null)
 						{
@@ -783,7 +783,7 @@ namespace Penguin.Forms
 						this._isRunDeleteOrder = false;
 						if (Penguin.AppCode.Data.Setting.OperationSetting.Instance().ShowDealAcceptanceMsg == 1 && !this.IsDisposed)
 						{
-							ic.bmp(this.rmForm67000.GetString("M0032", this._culInfo), this.rmForm67000.GetString("M0039", this._culInfo), this.rmForm67000.GetString("M0025", this._culInfo).Replace("\r\n", Environment.NewLine), this);
+							CommonUtility.ShowMessage(this.rmForm67000.GetString("M0032", this._culInfo), this.rmForm67000.GetString("M0039", this._culInfo), this.rmForm67000.GetString("M0025", this._culInfo).Replace("\r\n", Environment.NewLine), this);
 						}
 					}
 				}
@@ -793,11 +793,11 @@ namespace Penguin.Forms
 					{
 						if (orderKind == 0)
 						{
-							ic.bmp(this.rmForm67000.GetString("M0032", this._culInfo), this.rmForm67000.GetString("M0039", this._culInfo), string.Format(this.rmForm67000.GetString("M0027", this._culInfo), Environment.NewLine), this);
+							CommonUtility.ShowMessage(this.rmForm67000.GetString("M0032", this._culInfo), this.rmForm67000.GetString("M0039", this._culInfo), string.Format(this.rmForm67000.GetString("M0027", this._culInfo), Environment.NewLine), this);
 						}
 						else
 						{
-							ic.bmp(this.rmForm67000.GetString("M0032", this._culInfo), this.rmForm67000.GetString("M0039", this._culInfo), string.Format(this.rmForm67000.GetString("M0024", this._culInfo), Environment.NewLine), this);
+							CommonUtility.ShowMessage(this.rmForm67000.GetString("M0032", this._culInfo), this.rmForm67000.GetString("M0039", this._culInfo), string.Format(this.rmForm67000.GetString("M0024", this._culInfo), Environment.NewLine), this);
 						}
 					}
 					this._isRunDeleteOrder = false;
@@ -807,7 +807,7 @@ namespace Penguin.Forms
 			{
 				if (Penguin.AppCode.Data.Setting.OperationSetting.Instance().ShowDealAcceptanceMsg == 1 && !this.IsDisposed)
 				{
-					ic.bmu(report, this._culInfo, this);
+					CommonUtility.ShowOrderResult(report, this._culInfo, this);
 				}
 				this._isRunDeleteOrder = false;
 			}
@@ -835,19 +835,19 @@ namespace Penguin.Forms
 						{
 							if (!this.IsDisposed)
 							{
-								ic.bmp(this.rmForm67000.GetString("M0206", this._culInfo), this.rmForm67000.GetString("M0208", this._culInfo), string.Format(this.rmForm67000.GetString("M0211", this._culInfo), Environment.NewLine), this);
+								CommonUtility.ShowMessage(this.rmForm67000.GetString("M0206", this._culInfo), this.rmForm67000.GetString("M0208", this._culInfo), string.Format(this.rmForm67000.GetString("M0211", this._culInfo), Environment.NewLine), this);
 							}
 						}
 						else
 						{
-							ic.bmp(this.rmForm67000.GetString("M0206", this._culInfo), this.rmForm67000.GetString("M0208", this._culInfo), string.Format(this.rmForm67000.GetString("M0210", this._culInfo), Environment.NewLine), this);
+							CommonUtility.ShowMessage(this.rmForm67000.GetString("M0206", this._culInfo), this.rmForm67000.GetString("M0208", this._culInfo), string.Format(this.rmForm67000.GetString("M0210", this._culInfo), Environment.NewLine), this);
 						}
 					}
 				}
 				else
 				{
 					this.inputData = null;
-					ic.bmp(this.rmForm67000.GetString("M0206", this._culInfo), this.rmForm67000.GetString("M0208", this._culInfo), string.Format(this.rmForm67000.GetString("M0210", this._culInfo), Environment.NewLine), this);
+					CommonUtility.ShowMessage(this.rmForm67000.GetString("M0206", this._culInfo), this.rmForm67000.GetString("M0208", this._culInfo), string.Format(this.rmForm67000.GetString("M0210", this._culInfo), Environment.NewLine), this);
 				}
 			}
 			else if (Penguin.AppCode.Data.Setting.OperationSetting.Instance().ShowDealAcceptanceMsg == 1)
@@ -855,7 +855,7 @@ namespace Penguin.Forms
 				ResourceManager manager = new ResourceManager(typeof(OrderMessages));
 				if (!this.IsDisposed)
 				{
-					ic.bmp(manager.GetString("ERR_00052", this._culInfo), null, manager.GetString("M0023", this._culInfo), this);
+					CommonUtility.ShowMessage(manager.GetString("ERR_00052", this._culInfo), null, manager.GetString("M0023", this._culInfo), this);
 				}
 			}
 			// Clearing the flag lets SendOrder() accept new orders again.

@@ -16,8 +16,7 @@ using Penguin.AppCode.Data.Setting;
 using Penguin.AppCode.Chart;
 using Penguin.AppCode.Data.Order;
 using System.Runtime.InteropServices;
-using Penguin.AppCode.Data.Price;
-using js;
+using js = Penguin.js;
 using Penguin.AppCode.Data;
 using Penguin.Data;
 
@@ -101,20 +100,20 @@ namespace Penguin.Forms
             // shows the service message under the acceptance caption.
             if (result.Result.Equals("202"))
             {
-                ic.blj(this._culInfo, result.Message, this);
+                CommonUtility.ShowErrorDialog(this._culInfo, result.Message, this);
             }
             else if (result.Result.Equals("201"))
             {
                 if (OperationSetting.Instance().ShowDealAcceptanceMsg == 1)
                 {
                     // "@" in the resource body marks a line break.
-                    ic.bmp(rmForm67000.GetString("FmSSFX_CapAcceptOrder", this._culInfo), rmForm67000.GetString("FmSSFX_InfoAcceptOrder", this._culInfo), rmForm67000.GetString("FmSSFX_InfoBodyAcceptOrder", this._culInfo).Replace("@", Environment.NewLine), this);
+                    CommonUtility.ShowMessage(rmForm67000.GetString("FmSSFX_CapAcceptOrder", this._culInfo), rmForm67000.GetString("FmSSFX_InfoAcceptOrder", this._culInfo), rmForm67000.GetString("FmSSFX_InfoBodyAcceptOrder", this._culInfo).Replace("@", Environment.NewLine), this);
                 }
 
             }
             else if (!string.IsNullOrEmpty(result.Result))
             {
-                ic.bmp(rmForm67000.GetString("FmSSFX_CapAcceptOrder", this._culInfo),rmForm67000.GetString("FmSSFX_InfoAcceptOrder", this._culInfo), result.Message,this);
+                CommonUtility.ShowMessage(rmForm67000.GetString("FmSSFX_CapAcceptOrder", this._culInfo),rmForm67000.GetString("FmSSFX_InfoAcceptOrder", this._culInfo), result.Message,this);
             }
 
             // The flag is reset on every completion, whatever the result, so another cancellation
@@ -496,7 +495,7 @@ namespace Penguin.Forms
                 {
                     if (IsDisposed == false)
                     {
-                        ic.bmp(this.rmForm67000.GetString("OT67000_WarningOccurredText", this._culInfo), null, this.rmForm67000.GetString("OTSFX_WarningWhenNotDisplayPipArea", this._culInfo), this);
+                        CommonUtility.ShowMessage(this.rmForm67000.GetString("OT67000_WarningOccurredText", this._culInfo), null, this.rmForm67000.GetString("OTSFX_WarningWhenNotDisplayPipArea", this._culInfo), this);
                     }
                 }
             }
@@ -763,18 +762,18 @@ namespace Penguin.Forms
             {
                 // Only checked toggles and up-down edits are logged, and only after the form is
                 // shown, so changes made during setup are not logged.
-                if (sender is Penguin.Controls.df)
+                if (sender is Penguin.Controls.CustomCheckbox)
                 {
-                    if (((df)sender).Checked)
+                    if (((CustomCheckbox)sender).Checked)
                     {
-                        ExportLogInformation(((df)sender).Name + "006-C001-C23-D11");
+                        ExportLogInformation(((CustomCheckbox)sender).Name + "006-C001-C23-D11");
                     }
                 }
-                else if (sender is Penguin.Controls.dg)
+                else if (sender is Penguin.Controls.CustomRadiobutton)
                 {
-                    if (((dg)sender).Checked)
+                    if (((CustomRadiobutton)sender).Checked)
                     {
-                        ExportLogInformation(((dg)sender).Name + "006-C001-C23-D11");
+                        ExportLogInformation(((CustomRadiobutton)sender).Name + "006-C001-C23-D11");
                     }
                 }
                 else if (sender is PCNumericUpDown)
@@ -795,12 +794,8 @@ namespace Penguin.Forms
         }
 
         #region WM_SIZING
-        const int WMSZ_LEFT = 1;
-        const int WMSZ_RIGHT = 2;
-        const int WMSZ_TOP = 3;
         const int WMSZ_TOPLEFT = 4;
         const int WMSZ_TOPRIGHT = 5;
-        const int WMSZ_BOTTOM = 6;
         const int WMSZ_BOTTOMLEFT = 7;
         const int WMSZ_BOTTOMRIGHT = 8;
         const int WS_EX_COMPOSITED = 0x02000000;

@@ -12,18 +12,13 @@ using Penguin.Controls;
 using Penguin.Controls.Components;
 using Penguin.Dialogs;
 using Penguin.Controls.HRSFX067000;
-using Penguin.Controls.HRSFX067000.CustomComboBox;
 using Penguin.AppCode;
-using Penguin.AppCode.Controller;
 using Penguin.AppCode.Data;
 using Penguin.AppCode.Data.Setting;
 using Penguin.AppCode.Data.Collection;
 using Penguin.Data;
-using Penguin.AppCode.Common;
+using static Penguin.AppCode.Common;
 using Penguin.AppCode.Interface;
-using Penguin.AppCode.Implement;
-using Penguin.Controls.CustomView;
-using Penguin.AppCode.Data.CustomCollection;
 using Penguin.Controls.CustomControl;
 
 namespace Penguin.Forms
@@ -443,14 +438,14 @@ namespace Penguin.Forms
 
 		public void InitInputSetting()
 		{
-			// One array is reused for both button groups. The limit buttons go to ic.bmi first,
+			// One array is reused for both button groups. The limit buttons go to CommonUtility.SetupTrailButtonArray first,
 			// then the slots are overwritten with the stop/trail buttons for the second call.
 			Button[] btns = { limitClearButton, limitAddButton, limitSubButton };
-			ic.bmi(btns, _culInfo);
+			CommonUtility.SetupTrailButtonArray(btns, _culInfo);
 			btns[0] = stop_trailClearButton;
 			btns[1] = trailAddButton;
 			btns[2] = trailSubButton;
-			ic.bmi(btns, _culInfo);
+			CommonUtility.SetupTrailButtonArray(btns, _culInfo);
 		}
 
 		private void btnValue_Click(object sender, EventArgs e)
@@ -463,7 +458,7 @@ namespace Penguin.Forms
 				// When the button text parses as a number, it is added to the limit width, capped
 				// at Maximum. Text that does not parse, such as the clear button, resets the width
 				// to 0.
-				if (ic.bld(((ResizablePCButton)sender).Text, ref limitResult))
+				if (CommonUtility.TryParseInt(((ResizablePCButton)sender).Text, ref limitResult))
 				{
 					if (limitNumbericUpDown.Maximum < limitNumbericUpDown.Value + limitResult)
 					{
@@ -481,7 +476,7 @@ namespace Penguin.Forms
 			else
 			{
 				int valBtn = 0;
-				if (ic.bld(((ResizablePCButton)sender).Text, ref valBtn))
+				if (CommonUtility.TryParseInt(((ResizablePCButton)sender).Text, ref valBtn))
 				{
 					if (trailRadButton.Checked)
 					{
@@ -535,10 +530,10 @@ namespace Penguin.Forms
 			frm.AlertSetObj = alertSetObj;
 			frm.Mode = HRSFX032006.MODES.Insert;
 			frm.StartPosition = FormStartPosition.Manual;
-            frm.Location = Penguin.AppCode.ic.blp(Penguin.AppCode.Data.Workspace.Parent, frm.Bounds);
+            frm.Location = Penguin.AppCode.CommonUtility.GetCenterLocation(Penguin.AppCode.Data.Workspace.Parent, frm.Bounds);
 			HRSFX002000.MakeValidFormLocation(frm);
 
-			frm.ShowDialog((IWin32Window)Penguin.AppCode.ic.blg(Penguin.AppCode.Data.Workspace.Parent));
+			frm.ShowDialog((IWin32Window)Penguin.AppCode.CommonUtility.GetTopMostForm(Penguin.AppCode.Data.Workspace.Parent));
 			// A form shown with ShowDialog is not disposed on close, so it is disposed here
 			// explicitly.
 			frm.Dispose();
@@ -561,10 +556,10 @@ namespace Penguin.Forms
 					formOrderConfirm.TextButtonCancel = rmForm67000.GetString("QO_Cancel", _culInfo);
 					formOrderConfirm.FocusButton(false);
 					formOrderConfirm.StartPosition = FormStartPosition.Manual;
-					formOrderConfirm.Location = Penguin.AppCode.ic.blp(this, formOrderConfirm.Bounds);
+					formOrderConfirm.Location = Penguin.AppCode.CommonUtility.GetCenterLocation(this, formOrderConfirm.Bounds);
 					HRSFX002000.MakeValidFormLocation(formOrderConfirm);
 
-					formOrderConfirm.ShowDialog((IWin32Window)Penguin.AppCode.ic.blg(this));
+					formOrderConfirm.ShowDialog((IWin32Window)Penguin.AppCode.CommonUtility.GetTopMostForm(this));
 
 					if (formOrderConfirm.DialogResult == DialogResult.OK)
 					{
@@ -638,10 +633,10 @@ namespace Penguin.Forms
 					formOrderConfirm.TextButtonCancel = rmForm67000.GetString("QO_Cancel", _culInfo);
 					formOrderConfirm.FocusButton(false);
 					formOrderConfirm.StartPosition = FormStartPosition.Manual;
-					formOrderConfirm.Location = Penguin.AppCode.ic.blp(this, formOrderConfirm.Bounds);
+					formOrderConfirm.Location = Penguin.AppCode.CommonUtility.GetCenterLocation(this, formOrderConfirm.Bounds);
 					HRSFX002000.MakeValidFormLocation(formOrderConfirm);
 
-					formOrderConfirm.ShowDialog((IWin32Window)Penguin.AppCode.ic.blg(this));
+					formOrderConfirm.ShowDialog((IWin32Window)Penguin.AppCode.CommonUtility.GetTopMostForm(this));
 
 					if (formOrderConfirm.DialogResult == DialogResult.OK)
 					{
@@ -730,11 +725,11 @@ namespace Penguin.Forms
 			// ask rate. The rate is formatted for the pair's symbol text.
 			if (sellBuyType == "1")
 			{
-				inputData.cgb = ic.blc(ctr_Streaming.LastBidRate, symbolText);
+				inputData.cgb = CommonUtility.FormatBySymbol(ctr_Streaming.LastBidRate, symbolText);
 			}
 			else
 			{
-				inputData.cgb = ic.blc(ctr_Streaming.LastAskRate, symbolText);
+				inputData.cgb = CommonUtility.FormatBySymbol(ctr_Streaming.LastAskRate, symbolText);
 			}
 
 			inputData.cgc = allowedSlipNUpDown.Value.ToString();
@@ -773,8 +768,8 @@ namespace Penguin.Forms
 		private LinkCombobox cbCPLinkWithImage;
 		private Penguin.Controls.HRSFX067000.CustomComboBox.CustomComboBox currencyPairComboBox;
 		private Label lbCrossOrder;
-		private Penguin.Controls.dg crossOrderYesRadButton;
-		private Penguin.Controls.dg crossOrderNoneRadButton;
+		private Penguin.Controls.CustomRadiobutton crossOrderYesRadButton;
+		private Penguin.Controls.CustomRadiobutton crossOrderNoneRadButton;
 		private TableLayoutPanel tlLotCross;
 		private TableLayoutPanel tlLotLabel;
 		private Label lbLotNumber;
@@ -803,30 +798,30 @@ namespace Penguin.Forms
 		private Label totalLabel;
 		private Penguin.Controls.MyPanelBar evaluatedProfitLossPanelBar;
 		private Label evaluatedProfitLossLabel;
-		private Penguin.Controls.df chxShowConfirmDoten;
+		private Penguin.Controls.CustomCheckbox chxShowConfirmDoten;
 		private TableLayoutPanel tlDoten;
 		private CustomButton_Doten btnBuyDoten;
 		private CustomButton_Doten btnSellDoten;
-		private Penguin.Controls.df confirmCurrencyDisplayedCheckBox;
+		private Penguin.Controls.CustomCheckbox confirmCurrencyDisplayedCheckBox;
 		private TableLayoutPanel tlCloseOrder;
 		private ResizablePCButton btnBuySettleOrder;
 		private ResizablePCButton btnAllSettleOrder;
 		private ResizablePCButton btnSellSettleOrder;
-		private Penguin.Controls.df isShowPipAreaCheckBox;
+		private Penguin.Controls.CustomCheckbox isShowPipAreaCheckBox;
 		private CustomPanel stopTrailNumGroup;
 		private CustomPanel limitNumGroup;
 		private FlowLayoutPanel limitGroupBox;
-		private Penguin.Controls.df limitCheckBox;
+		private Penguin.Controls.CustomCheckbox limitCheckBox;
 		private TableLayoutPanel limitNumClear;
 		private ResizablePCButton limitClearButton;
 		private PCNumericUpDown limitNumbericUpDown;
 		private TableLayoutPanel tlPipArea;
 		private FlowLayoutPanel stop_trailGroupBox;
-		private Penguin.Controls.df stop_trailCheckBox;
+		private Penguin.Controls.CustomCheckbox stop_trailCheckBox;
 		private FlowLayoutPanel flStopTrail;
 		private FlowLayoutPanel flEmtpLimit;
-		private Penguin.Controls.dg stopLossRadButton;
-		private Penguin.Controls.dg trailRadButton;
+		private Penguin.Controls.CustomRadiobutton stopLossRadButton;
+		private Penguin.Controls.CustomRadiobutton trailRadButton;
 		private RadioButton radBidAskStop;
 		private PCNumericUpDown trailNumbericUpDown;
 		private PCNumericUpDown stoplossNumbericUpDown;

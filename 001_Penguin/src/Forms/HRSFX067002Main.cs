@@ -434,7 +434,7 @@ namespace Penguin.Forms
 		{
 			if (m_isShowComplete)
 			{
-				ExportLogInformation(EncodedStrings.Decode(146653));
+				ExportLogInformation(js.bta(146653));
 			}
 		}
 
@@ -444,7 +444,7 @@ namespace Penguin.Forms
 		/// </summary>
 		public void ExportLogInformation(string eventLog)
 		{
-			FXDebug.WriteLog(string.Format(rmForm67000.GetString(EncodedStrings.Decode(144252), _culInfo), new object[]
+			FXDebug.WriteLog(string.Format(rmForm67000.GetString(js.bta(144252), _culInfo), new object[]
 			{
 				m_CurrencyPair,
 				crossOrderYesRadButton.Checked ? crossOrderYesRadButton.Text : crossOrderNoneRadButton.Text,

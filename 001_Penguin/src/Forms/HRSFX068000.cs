@@ -3,13 +3,13 @@ using Penguin.AppCode.Data;
 using Penguin.AppCode.Data.Collection;
 using Penguin.AppCode.Data.Order;
 using Penguin.AppCode.Data.Setting;
-using Penguin.AppCode.Log;
 using Penguin.Controls;
 using Penguin.Controls.Components;
 using Penguin.Controls.CustomControl;
 using Penguin.Data;
 using Penguin.Dialogs;
 using Penguin.Languages;
+using OrderData = Penguin.AppCode.Data.OrderData;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -18,6 +18,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
+using ThemeResource = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.Forms
 {
@@ -330,12 +331,12 @@ namespace Penguin.Forms
         {
             if (arrow > 0)
             {
-                cell.Style.BackColor = CommonHelper.GetColorWithMergedColor(arrow, backgroundColor, _colorBgDown, _colorBgUp);
+                cell.Style.BackColor = CommonUtility.GetGradientColor(arrow, backgroundColor, _colorBgDown, _colorBgUp);
                 arrow--;
             }
             else if (arrow < 0)
             {
-                cell.Style.BackColor = CommonHelper.GetColorWithMergedColor(arrow, backgroundColor, _colorBgDown, _colorBgUp);
+                cell.Style.BackColor = CommonUtility.GetGradientColor(arrow, backgroundColor, _colorBgDown, _colorBgUp);
                 arrow++;
             }
 
@@ -420,17 +421,17 @@ namespace Penguin.Forms
 
                 // On an accepted result, the returned order id is watched for up to 3000 on the UI
                 // thread, where the watcher lives.
-                if (result == StringTable.Get(146640))
+                if (result == js.bta(146640))
                 {
                     data.OrderIds.Add(orderId);
                     this.Invoke(new MethodInvoker(() => WaitOrder(data)));
                 }
-                else if (result == StringTable.Get(144248) || result == string.Empty)
+                else if (result == js.bta(144248) || result == string.Empty)
                 {
                     this.Invoke(new MethodInvoker(() => data.Watcher.Stop()));
-                    if (result == StringTable.Get(144248))
+                    if (result == js.bta(144248))
                     {
-                        this.BeginInvoke(new MethodInvoker(() => CommonHelper.ShowOrderResultError(_culInfo, data.Message, this)));
+                        this.BeginInvoke(new MethodInvoker(() => CommonUtility.ShowErrorDialog(_culInfo, data.Message, this)));
                     }
                     // Leaving the loop here means rows after this one are never submitted.
                     break;
@@ -449,7 +450,7 @@ namespace Penguin.Forms
             {
                 for (int i = 0; i < lstData.Count; i++)
                 {
-                    if (lstData[i].Result == StringTable.Get(141928) && !lstData[i].Watcher.IsFinished)
+                    if (lstData[i].Result == js.bta(141928) && !lstData[i].Watcher.IsFinished)
                     {
                         break;
                     }
@@ -477,7 +478,7 @@ namespace Penguin.Forms
         private void ShowErrorDialog(string message)
         {
             System.Resources.ResourceManager messageResource = new System.Resources.ResourceManager(typeof(Penguin.Languages.OrderMessages));
-            CommonHelper.MessageShow(messageResource.GetString(StringTable.Get(144230), _culInfo), null, message, Penguin.AppCode.Data.Workspace.Parent);
+            CommonUtility.ShowMessage(messageResource.GetString(js.bta(144230), _culInfo), null, message, Penguin.AppCode.Data.Workspace.Parent);
         }
 
         /// <summary>
@@ -498,14 +499,14 @@ namespace Penguin.Forms
         {
             InputOrder order = new InputOrder();
             order.OrderSubId = 1.ToString();
-            order.OrderQty = orderRow[StringTable.Get(144215)].ToString();
+            order.OrderQty = orderRow[js.bta(144215)].ToString();
             order.OrderType = 1.ToString();
-            order.SymbolCode = CurencyPairs.Instance().GetSysmbolCodeFromTextWithMasterIndexSortedList(orderRow[StringTable.Get(144200)].ToString());
-            order.Straddle = orderRow[StringTable.Get(144162)].ToString();
+            order.SymbolCode = CurencyPairs.Instance().GetSysmbolCodeFromTextWithMasterIndexSortedList(orderRow[js.bta(144200)].ToString());
+            order.Straddle = orderRow[js.bta(144162)].ToString();
             // The open/close value is derived from the straddle value together with the fixed
             // sub-id of 1 set above.
-            order.OpenClose = CommonHelper.GetOpenClose(int.Parse(orderRow[StringTable.Get(144162)].ToString()), int.Parse(order.OrderSubId)).ToString();
-            order.Side = ((Bitmap)orderRow[StringTable.Get(144369)]).Tag.ToString();
+            order.OpenClose = CommonUtility.GetOrderKind(int.Parse(orderRow[js.bta(144162)].ToString()), int.Parse(order.OrderSubId)).ToString();
+            order.Side = ((Bitmap)orderRow[js.bta(144369)]).Tag.ToString();
             return order;
         }
 
@@ -514,7 +515,7 @@ namespace Penguin.Forms
             if (OperationSetting.Instance().ShowDealAcceptanceMsgListOrder == 1)
             {
                 System.Resources.ResourceManager messageResource = new System.Resources.ResourceManager(typeof(Penguin.Languages.OrderMessages));
-                CommonHelper.MessageShow(messageResource.GetString(StringTable.Get(145282), _culInfo), null, messageResource.GetString(StringTable.Get(145006), _culInfo), Penguin.AppCode.Data.Workspace.Parent);
+                CommonUtility.ShowMessage(messageResource.GetString(js.bta(145282), _culInfo), null, messageResource.GetString(js.bta(145006), _culInfo), Penguin.AppCode.Data.Workspace.Parent);
             }
         }
 
@@ -522,7 +523,7 @@ namespace Penguin.Forms
         {
             if (OperationSetting.Instance().ShowDealAcceptanceMsgListOrder == 1)
             {
-                CommonHelper.ShowExecutionReport(report, _culInfo, Penguin.AppCode.Data.Workspace.Parent);
+                CommonUtility.ShowOrderResult(report, _culInfo, Penguin.AppCode.Data.Workspace.Parent);
             }
         }
 
@@ -575,13 +576,13 @@ namespace Penguin.Forms
             LoadData();
             foreach (DataGridViewRow row in grdOrderList.dataGridview.Rows)
             {
-                if (row.Cells[StringTable.Get(145137)].Value.Equals(e.Rate.MarketCondition.SymbolCode))
+                if (row.Cells[js.bta(145137)].Value.Equals(e.Rate.MarketCondition.SymbolCode))
                 {
-                    row.Cells[StringTable.Get(144765)].Value = e.Rate.PriceQuotation.BidRate;
-                    row.Cells[StringTable.Get(144721)].Value = e.Rate.PriceQuotation.AskRate;
+                    row.Cells[js.bta(144765)].Value = e.Rate.PriceQuotation.BidRate;
+                    row.Cells[js.bta(144721)].Value = e.Rate.PriceQuotation.AskRate;
                     double spread = CalculateSpread(e.Rate.PriceQuotation, e.Rate.MarketCondition.DecimalEffectDigit);
-                    row.Cells[StringTable.Get(144706)].Value = spread.ToString(StringTable.Get(144702));
-                    row.Cells[StringTable.Get(144889)].Value = CommonHelper.FormatNumber(e.Rate.MarketCondition.LotAmount);
+                    row.Cells[js.bta(144706)].Value = spread.ToString(js.bta(144702));
+                    row.Cells[js.bta(144889)].Value = CommonUtility.FormatPrice(e.Rate.MarketCondition.LotAmount);
                 }
             }
         }
@@ -625,16 +626,16 @@ namespace Penguin.Forms
         private void InitTable()
         {
             _table = new DataTable();
-            _table.Columns.Add(StringTable.Get(141658), typeof(string));
-            _table.Columns.Add(StringTable.Get(142784), typeof(bool));
-            _table.Columns.Add(StringTable.Get(142512), typeof(string));
-            _table.Columns.Add(StringTable.Get(142506), typeof(string));
-            _table.Columns.Add(StringTable.Get(142468), typeof(string));
-            _table.Columns.Add(StringTable.Get(140149), typeof(string));
-            _table.Columns.Add(StringTable.Get(140137), typeof(string));
-            _table.Columns.Add(StringTable.Get(140122), typeof(string));
-            _table.Columns.Add(StringTable.Get(140072), typeof(int));
-            _table.Columns.Add(StringTable.Get(140062), typeof(int));
+            _table.Columns.Add(js.bta(141658), typeof(string));
+            _table.Columns.Add(js.bta(142784), typeof(bool));
+            _table.Columns.Add(js.bta(142512), typeof(string));
+            _table.Columns.Add(js.bta(142506), typeof(string));
+            _table.Columns.Add(js.bta(142468), typeof(string));
+            _table.Columns.Add(js.bta(140149), typeof(string));
+            _table.Columns.Add(js.bta(140137), typeof(string));
+            _table.Columns.Add(js.bta(140122), typeof(string));
+            _table.Columns.Add(js.bta(140072), typeof(int));
+            _table.Columns.Add(js.bta(140062), typeof(int));
 
             DataGridView grid = grdOrderList.dataGridview;
             grid.AutoGenerateColumns = false;
@@ -664,44 +665,44 @@ namespace Penguin.Forms
             Color selectionBackColor = grdOrderList.dataGridview.Columns[0].CellTemplate.Style.BackColor;
 
             DataGridViewColumn bidColumn = grdOrderList.dataGridview.Columns[0];
-            bidColumn.DataPropertyName = StringTable.Get(140193);
+            bidColumn.DataPropertyName = js.bta(140193);
             bidColumn.CellTemplate.Style.SelectionBackColor = selectionBackColor;
             bidColumn.Width = 58;
-            bidColumn.HeaderText = columnResource.GetString(StringTable.Get(140193), _culInfo);
-            bidColumn.Name = StringTable.Get(140193);
+            bidColumn.HeaderText = columnResource.GetString(js.bta(140193), _culInfo);
+            bidColumn.Name = js.bta(140193);
             bidColumn.ReadOnly = true;
             bidColumn.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             bidColumn.SortMode = DataGridViewColumnSortMode.NotSortable;
             bidColumn.DefaultCellStyle.ForeColor = _commonTextColor;
 
             DataGridViewColumn askColumn = grdOrderList.dataGridview.Columns[1];
-            askColumn.DataPropertyName = StringTable.Get(140187);
+            askColumn.DataPropertyName = js.bta(140187);
             askColumn.CellTemplate.Style.SelectionBackColor = grdOrderList.dataGridview.Columns[0].CellTemplate.Style.BackColor;
             askColumn.Width = 58;
-            askColumn.HeaderText = columnResource.GetString(StringTable.Get(140187), _culInfo);
-            askColumn.Name = StringTable.Get(140187);
+            askColumn.HeaderText = columnResource.GetString(js.bta(140187), _culInfo);
+            askColumn.Name = js.bta(140187);
             askColumn.ReadOnly = true;
             askColumn.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             askColumn.SortMode = DataGridViewColumnSortMode.NotSortable;
             askColumn.DefaultCellStyle.ForeColor = _commonTextColor;
 
             DataGridViewColumn spreadColumn = grdOrderList.dataGridview.Columns[2];
-            spreadColumn.DataPropertyName = StringTable.Get(139871);
+            spreadColumn.DataPropertyName = js.bta(139871);
             spreadColumn.CellTemplate.Style.SelectionBackColor = grdOrderList.dataGridview.Columns[0].CellTemplate.Style.BackColor;
             spreadColumn.Width = 70;
-            spreadColumn.HeaderText = columnResource.GetString(StringTable.Get(139871), _culInfo);
-            spreadColumn.Name = StringTable.Get(139871);
+            spreadColumn.HeaderText = columnResource.GetString(js.bta(139871), _culInfo);
+            spreadColumn.Name = js.bta(139871);
             spreadColumn.DefaultCellStyle.ForeColor = _commonTextColor;
             spreadColumn.ReadOnly = true;
             spreadColumn.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             spreadColumn.SortMode = DataGridViewColumnSortMode.NotSortable;
 
             DataGridViewColumn tradeUnitColumn = grdOrderList.dataGridview.Columns[3];
-            tradeUnitColumn.DataPropertyName = StringTable.Get(139812);
+            tradeUnitColumn.DataPropertyName = js.bta(139812);
             tradeUnitColumn.CellTemplate.Style.SelectionBackColor = grdOrderList.dataGridview.Columns[0].CellTemplate.Style.BackColor;
             tradeUnitColumn.Width = 90;
-            tradeUnitColumn.HeaderText = columnResource.GetString(StringTable.Get(139812), _culInfo);
-            tradeUnitColumn.Name = StringTable.Get(139812);
+            tradeUnitColumn.HeaderText = columnResource.GetString(js.bta(139812), _culInfo);
+            tradeUnitColumn.Name = js.bta(139812);
             tradeUnitColumn.DefaultCellStyle.ForeColor = _commonTextColor;
             tradeUnitColumn.ReadOnly = true;
             tradeUnitColumn.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
@@ -763,12 +764,12 @@ namespace Penguin.Forms
 
             DataGridView grid = grdOrderList.dataGridview;
 
-            if (grid.Columns[StringTable.Get(139590)] != null && grid.Columns[StringTable.Get(139590)].Index == e.ColumnIndex && e.RowIndex >= 0)
+            if (grid.Columns[js.bta(139590)] != null && grid.Columns[js.bta(139590)].Index == e.ColumnIndex && e.RowIndex >= 0)
             {
                 // The pair lists are rebuilt before editing, so the dropdown omits pairs already
                 // used in other rows.
                 UpdateGridDataSource();
-                CustomDatagridviewMultiColorComboBoxCell currencyCell = grid.Rows[e.RowIndex].Cells[StringTable.Get(139590)] as CustomDatagridviewMultiColorComboBoxCell;
+                CustomDatagridviewMultiColorComboBoxCell currencyCell = grid.Rows[e.RowIndex].Cells[js.bta(139590)] as CustomDatagridviewMultiColorComboBoxCell;
                 grid.BeginEdit(true);
                 MultipleColorTextDataGridViewCombobox editor = grid.EditingControl as MultipleColorTextDataGridViewCombobox;
                 if (editor != null)
@@ -779,9 +780,9 @@ namespace Penguin.Forms
                 return;
             }
 
-            if (grid.Columns[StringTable.Get(139539)] != null && grid.Columns[StringTable.Get(139539)].Index == e.ColumnIndex)
+            if (grid.Columns[js.bta(139539)] != null && grid.Columns[js.bta(139539)].Index == e.ColumnIndex)
             {
-                DataGridViewComboBoxCell comboCell = grid.Rows[e.RowIndex].Cells[StringTable.Get(139539)] as DataGridViewComboBoxCell;
+                DataGridViewComboBoxCell comboCell = grid.Rows[e.RowIndex].Cells[js.bta(139539)] as DataGridViewComboBoxCell;
                 grid.BeginEdit(true);
                 ComboBox editor = grid.EditingControl as ComboBox;
                 if (editor != null)
@@ -797,9 +798,9 @@ namespace Penguin.Forms
                 return;
             }
 
-            if (grid.Columns[StringTable.Get(139764)] != null && grid.Columns[StringTable.Get(139764)].Index == e.ColumnIndex)
+            if (grid.Columns[js.bta(139764)] != null && grid.Columns[js.bta(139764)].Index == e.ColumnIndex)
             {
-                DataGridViewComboBoxCell comboCell = grid.Rows[e.RowIndex].Cells[StringTable.Get(139764)] as DataGridViewComboBoxCell;
+                DataGridViewComboBoxCell comboCell = grid.Rows[e.RowIndex].Cells[js.bta(139764)] as DataGridViewComboBoxCell;
                 grid.BeginEdit(true);
                 ComboBox editor = grid.EditingControl as ComboBox;
                 if (editor != null)
@@ -829,7 +830,7 @@ namespace Penguin.Forms
             comboBox.ForeColor = SystemColors.ControlText;
             comboBox.DropDown += comboBox_DropDown;
             comboBox.DropDownClosed += comboBox_DropDownClosed;
-            SendKeys.Send(StringTable.Get(141032));
+            SendKeys.Send(js.bta(141032));
         }
 
         private void SetComboboxStyle(MultipleColorTextDataGridViewCombobox comboBox)
@@ -838,7 +839,7 @@ namespace Penguin.Forms
             comboBox.ForeColor = SystemColors.ControlText;
             comboBox.DropDownClosed += multiColorComboBox_DropDownClosed;
             comboBox.SelectedIndexChanged += ComboBox_SelectedIndexChanged;
-            SendKeys.Send(StringTable.Get(140992));
+            SendKeys.Send(js.bta(140992));
         }
 
         /// <summary>
@@ -861,15 +862,15 @@ namespace Penguin.Forms
             grdOrderList.SuspendLayout();
             EnableRow(grdOrderList.dataGridview.CurrentCell.RowIndex, true);
             int firstDisplayed = grdOrderList.dataGridview.FirstDisplayedScrollingRowIndex;
-            grdOrderList.dataGridview.CurrentCell = grdOrderList.dataGridview.Rows[grdOrderList.dataGridview.CurrentCell.RowIndex].Cells[StringTable.Get(140983)];
+            grdOrderList.dataGridview.CurrentCell = grdOrderList.dataGridview.Rows[grdOrderList.dataGridview.CurrentCell.RowIndex].Cells[js.bta(140983)];
             // The pair is written to the row recorded on mouse down (rowCurrencyIndex), and the
             // committed value is then accepted. The standard lot is written only when the pair
             // defines one.
-            _table.Rows[rowCurrencyIndex][StringTable.Get(140963)] = selectedPair.SymbolCode;
+            _table.Rows[rowCurrencyIndex][js.bta(140963)] = selectedPair.SymbolCode;
             _table.AcceptChanges();
             if (!string.IsNullOrEmpty(selectedPair.StardardLotNumber))
             {
-                _table.Rows[grdOrderList.dataGridview.CurrentCell.RowIndex][StringTable.Get(140957)] = selectedPair.StardardLotNumber;
+                _table.Rows[grdOrderList.dataGridview.CurrentCell.RowIndex][js.bta(140957)] = selectedPair.StardardLotNumber;
             }
             if (firstDisplayed >= 0)
             {
@@ -919,7 +920,7 @@ namespace Penguin.Forms
 
         private void comboBox_DropDownClosed(object sender, EventArgs e)
         {
-            SendKeys.Send(StringTable.Get(140942));
+            SendKeys.Send(js.bta(140942));
             rowIndexFromMouseDown = -1;
             (sender as ComboBox).DropDownClosed -= comboBox_DropDownClosed;
         }
@@ -934,12 +935,12 @@ namespace Penguin.Forms
         /// </summary>
         private void dataGridview_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            DataGridViewColumn checkColumn = grdOrderList.dataGridview.Columns[StringTable.Get(140661)];
+            DataGridViewColumn checkColumn = grdOrderList.dataGridview.Columns[js.bta(140661)];
             if (checkColumn != null && checkColumn.Index == e.ColumnIndex)
             {
                 foreach (DataRow row in _table.Rows)
                 {
-                    if ((bool)row[StringTable.Get(140661)])
+                    if ((bool)row[js.bta(140661)])
                     {
                         _cbHeader.Checked = true;
                         return;
@@ -990,16 +991,16 @@ namespace Penguin.Forms
             // resets the value to -1.
             rowIndexFromMouseDown = -2;
             _table.Rows.InsertAt(movedRow, rowIndexOfItemUnderMouseToDrop);
-            grdOrderList.dataGridview.CurrentCell = grdOrderList.dataGridview.Rows[rowIndexOfItemUnderMouseToDrop].Cells[StringTable.Get(140444)];
+            grdOrderList.dataGridview.CurrentCell = grdOrderList.dataGridview.Rows[rowIndexOfItemUnderMouseToDrop].Cells[js.bta(140444)];
             // A dropped empty row is cleared in its new place. A row with a pair gets its price,
             // lot and combo cells rebuilt with its previous check state.
-            if (string.IsNullOrEmpty(movedRow[StringTable.Get(154467)].ToString()))
+            if (string.IsNullOrEmpty(movedRow[js.bta(154467)].ToString()))
             {
                 ClearRow(rowIndexOfItemUnderMouseToDrop);
             }
             else
             {
-                EnableRow(rowIndexOfItemUnderMouseToDrop, (bool)movedRow[StringTable.Get(154434)]);
+                EnableRow(rowIndexOfItemUnderMouseToDrop, (bool)movedRow[js.bta(154434)]);
             }
             grdOrderList.dataGridview.Rows[rowIndexOfItemUnderMouseToDrop].Selected = true;
             _table.EndLoadData();
@@ -1090,18 +1091,18 @@ namespace Penguin.Forms
 
             DataGridView grid = grdOrderList.dataGridview;
 
-            if (grid.Columns[StringTable.Get(154012)] != null && e.ColumnIndex == grid.Columns[StringTable.Get(154012)].Index)
+            if (grid.Columns[js.bta(154012)] != null && e.ColumnIndex == grid.Columns[js.bta(154012)].Index)
             {
                 grid.CurrentCell = grid.Rows[e.RowIndex].Cells[e.ColumnIndex];
                 DeleteRow(e.RowIndex);
                 return;
             }
 
-            if (grid.Columns[StringTable.Get(153990)] != null && e.RowIndex >= 0 && e.ColumnIndex == grid.Columns[StringTable.Get(153990)].Index)
+            if (grid.Columns[js.bta(153990)] != null && e.RowIndex >= 0 && e.ColumnIndex == grid.Columns[js.bta(153990)].Index)
             {
                 DataGridViewCell checkCell = grid.Rows[e.RowIndex].Cells[e.ColumnIndex];
                 // Rows without a pair are forced unchecked, so they can never be sent.
-                if (string.IsNullOrEmpty(_table.Rows[e.RowIndex][StringTable.Get(153714)].ToString()))
+                if (string.IsNullOrEmpty(_table.Rows[e.RowIndex][js.bta(153714)].ToString()))
                 {
                     checkCell.Value = false;
                 }
@@ -1128,8 +1129,8 @@ namespace Penguin.Forms
             m_PreCrossOrder.RemoveAt(rowIndex);
 
             DataRow emptyRow = _table.NewRow();
-            emptyRow[StringTable.Get(153663)] = _currentResource.GetString(StringTable.Get(154697), _culInfo);
-            emptyRow[StringTable.Get(154678)] = false;
+            emptyRow[js.bta(153663)] = _currentResource.GetString(js.bta(154697), _culInfo);
+            emptyRow[js.bta(154678)] = false;
             _table.Rows.Add(emptyRow);
             arrowAsk.Add(0);
             arrowBid.Add(0);
@@ -1146,36 +1147,36 @@ namespace Penguin.Forms
 
             // A dirty state that comes from the column pressed with the mouse is left alone, so
             // the handling below does not fire for it.
-            if (grid.Columns[StringTable.Get(154663)] != null && columnIndexFromMouseDown == grid.Columns[StringTable.Get(154663)].Index)
+            if (grid.Columns[js.bta(154663)] != null && columnIndexFromMouseDown == grid.Columns[js.bta(154663)].Index)
             {
                 return;
             }
 
-            if (grid.Columns[StringTable.Get(154631)] != null && grid.CurrentCell.ColumnIndex == grid.Columns[StringTable.Get(154631)].Index)
+            if (grid.Columns[js.bta(154631)] != null && grid.CurrentCell.ColumnIndex == grid.Columns[js.bta(154631)].Index)
             {
-                grid.CurrentCell = grid.Rows[grid.CurrentCell.RowIndex].Cells[StringTable.Get(154861)];
+                grid.CurrentCell = grid.Rows[grid.CurrentCell.RowIndex].Cells[js.bta(154861)];
                 return;
             }
 
-            if (grid.Columns[StringTable.Get(154839)] != null && grid.CurrentCell.ColumnIndex == grid.Columns[StringTable.Get(154839)].Index)
+            if (grid.Columns[js.bta(154839)] != null && grid.CurrentCell.ColumnIndex == grid.Columns[js.bta(154839)].Index)
             {
                 int currentRow = grid.CurrentCell.RowIndex;
                 // Switching the straddle to 2 from a recorded 1 raises the cross-order warning,
                 // unless the user turned it off. The recorded value is left as it was, so a cancel
                 // can revert to it.
-                if ((int)grid.Rows[currentRow].Cells[StringTable.Get(154839)].Value == 2 && (int)m_PreCrossOrder[currentRow] == 1)
+                if ((int)grid.Rows[currentRow].Cells[js.bta(154839)].Value == 2 && (int)m_PreCrossOrder[currentRow] == 1)
                 {
                     if (!PenguinApplicationSetting.Instance().AppSetting.NotShowCrossOrderWarningSetting)
                     {
                         System.Resources.ResourceManager settingResource = new System.Resources.ResourceManager(typeof(Penguin.Languages.OrderSetting));
                         System.Resources.ResourceManager messageResource = new System.Resources.ResourceManager(typeof(Penguin.Languages.OrderMessages));
                         System.Resources.ResourceManager orderResource = new System.Resources.ResourceManager(typeof(Penguin.Languages.Order));
-                        CommonHelper.ShowCrossOrderWarning(
-                            settingResource.GetString(StringTable.Get(154829), _culInfo),
-                            orderResource.GetString(StringTable.Get(154791), _culInfo),
-                            orderResource.GetString(StringTable.Get(152422), _culInfo),
-                            messageResource.GetString(StringTable.Get(152153), _culInfo),
-                            string.Format(settingResource.GetString(StringTable.Get(152116), _culInfo), Environment.NewLine),
+                        CommonUtility.ShowConfirmMessage(
+                            settingResource.GetString(js.bta(154829), _culInfo),
+                            orderResource.GetString(js.bta(154791), _culInfo),
+                            orderResource.GetString(js.bta(152422), _culInfo),
+                            messageResource.GetString(js.bta(152153), _culInfo),
+                            string.Format(settingResource.GetString(js.bta(152116), _culInfo), Environment.NewLine),
                             this,
                             new Penguin.Dialogs.HRSFX031006.OnCloseDelegateDelegate(OnCloseCrossOrderWarningDialog),
                             true);
@@ -1184,9 +1185,9 @@ namespace Penguin.Forms
                 else
                 {
                     // Any other change is accepted directly as the new recorded straddle value.
-                    m_PreCrossOrder[currentRow] = (int)grid.Rows[currentRow].Cells[StringTable.Get(154839)].Value;
+                    m_PreCrossOrder[currentRow] = (int)grid.Rows[currentRow].Cells[js.bta(154839)].Value;
                 }
-                grid.CurrentCell = grid.Rows[grid.CurrentCell.RowIndex].Cells[StringTable.Get(154861)];
+                grid.CurrentCell = grid.Rows[grid.CurrentCell.RowIndex].Cells[js.bta(154861)];
                 return;
             }
 
@@ -1211,7 +1212,7 @@ namespace Penguin.Forms
                 }
                 for (int i = 0; i < grid.Rows.Count; i++)
                 {
-                    DataGridViewCell straddleCell = grid.Rows[i].Cells[StringTable.Get(152301)];
+                    DataGridViewCell straddleCell = grid.Rows[i].Cells[js.bta(152301)];
                     if (straddleCell.Value != null && straddleCell.Value.ToString() != "")
                     {
                         m_PreCrossOrder[i] = (int)straddleCell.Value;
@@ -1222,7 +1223,7 @@ namespace Penguin.Forms
 
             for (int i = 0; i < grid.Rows.Count; i++)
             {
-                DataGridViewCell straddleCell = grid.Rows[i].Cells[StringTable.Get(152301)];
+                DataGridViewCell straddleCell = grid.Rows[i].Cells[js.bta(152301)];
                 if (straddleCell.Value != null && straddleCell.Value.ToString() != "")
                 {
                     straddleCell.Value = (int)m_PreCrossOrder[i];
@@ -1267,10 +1268,10 @@ namespace Penguin.Forms
         /// </summary>
         private void UpdateCurrencyPairStyle(DataGridViewRow row)
         {
-            string symbolCode = row.Cells[StringTable.Get(151836)].Value.ToString();
+            string symbolCode = row.Cells[js.bta(151836)].Value.ToString();
             if (string.IsNullOrEmpty(symbolCode))
             {
-                symbolCode = CurencyPairs.Instance().GetSysmbolCodeFromTextWithMasterIndexSortedList(row.Cells[StringTable.Get(151836)].EditedFormattedValue.ToString());
+                symbolCode = CurencyPairs.Instance().GetSysmbolCodeFromTextWithMasterIndexSortedList(row.Cells[js.bta(151836)].EditedFormattedValue.ToString());
                 if (string.IsNullOrEmpty(symbolCode))
                 {
                     return;
@@ -1278,7 +1279,7 @@ namespace Penguin.Forms
             }
 
             CURRENCYPAIR cp = CurencyPairs.Instance().GetCurrencyPairWithMasterIndexSortedList(symbolCode);
-            CustomDatagridviewMultiColorComboBoxCell currencyCell = (CustomDatagridviewMultiColorComboBoxCell)row.Cells[StringTable.Get(151836)];
+            CustomDatagridviewMultiColorComboBoxCell currencyCell = (CustomDatagridviewMultiColorComboBoxCell)row.Cells[js.bta(151836)];
             currencyCell.Text = cp.SymbolText;
             Font font = ThemeResource.Instance().ApplicationNormalFont;
 
@@ -1305,10 +1306,10 @@ namespace Penguin.Forms
         private void EnableRow(int rowIndex, bool isCheck)
         {
             DataGridViewRow row = grdOrderList.dataGridview.Rows[rowIndex];
-            string symbolCode = row.Cells[StringTable.Get(151645)].Value.ToString();
+            string symbolCode = row.Cells[js.bta(151645)].Value.ToString();
             if (string.IsNullOrEmpty(symbolCode))
             {
-                symbolCode = CurencyPairs.Instance().GetSysmbolCodeFromTextWithMasterIndexSortedList(row.Cells[StringTable.Get(151645)].EditedFormattedValue.ToString());
+                symbolCode = CurencyPairs.Instance().GetSysmbolCodeFromTextWithMasterIndexSortedList(row.Cells[js.bta(151645)].EditedFormattedValue.ToString());
                 if (string.IsNullOrEmpty(symbolCode))
                 {
                     return;
@@ -1317,9 +1318,9 @@ namespace Penguin.Forms
 
             CURRENCYPAIR cp = CurencyPairs.Instance().GetCurrencyPairWithMasterIndexSortedList(symbolCode);
             PriceAndQuotation price = GetPriceAndQuotation(symbolCode);
-            DataGridViewCellCustomRight checkCell = row.Cells[StringTable.Get(151792)] as DataGridViewCellCustomRight;
+            DataGridViewCellCustomRight checkCell = row.Cells[js.bta(151792)] as DataGridViewCellCustomRight;
 
-            CustomDatagridviewMultiColorComboBoxCell currencyCell = (CustomDatagridviewMultiColorComboBoxCell)row.Cells[StringTable.Get(151645)];
+            CustomDatagridviewMultiColorComboBoxCell currencyCell = (CustomDatagridviewMultiColorComboBoxCell)row.Cells[js.bta(151645)];
             currencyCell.Text = cp.SymbolText;
             Font font = ThemeResource.Instance().ApplicationNormalFont;
             if (cp.IsChangeTextColor)
@@ -1342,13 +1343,13 @@ namespace Penguin.Forms
             currencyCell.Font = new Font(font.FontFamily, font.Size, style, GraphicsUnit.Pixel);
 
             checkCell.Enable = true;
-            row.Cells[StringTable.Get(151792)].Value = isCheck;
-            row.Cells[StringTable.Get(151784)].Value = price.BidRate;
-            row.Cells[StringTable.Get(149648)].Value = price.AskRate;
+            row.Cells[js.bta(151792)].Value = isCheck;
+            row.Cells[js.bta(151784)].Value = price.BidRate;
+            row.Cells[js.bta(149648)].Value = price.AskRate;
             double spread = CalculateSpread(price, cp.MarketCondition.DecimalEffectDigit);
-            row.Cells[StringTable.Get(151414)].Value = spread.ToString(StringTable.Get(151402));
+            row.Cells[js.bta(151414)].Value = spread.ToString(js.bta(151402));
 
-            DataGridViewCell lotCell = row.Cells[StringTable.Get(151405)];
+            DataGridViewCell lotCell = row.Cells[js.bta(151405)];
             if (string.IsNullOrEmpty(lotCell.Value.ToString()) && !string.IsNullOrEmpty(cp.StardardLotNumber))
             {
                 lotCell.Value = cp.StardardLotNumber;
@@ -1356,45 +1357,45 @@ namespace Penguin.Forms
             lotCell.ReadOnly = false;
             lotCell.Style.Padding = new Padding(1);
 
-            row.Cells[StringTable.Get(151345)].Value = CommonHelper.FormatNumber(cp.MarketCondition.LotAmount);
+            row.Cells[js.bta(151345)].Value = CommonUtility.FormatPrice(cp.MarketCondition.LotAmount);
 
             // Each row gets its own cloned combo cell with a fresh data source. ClearRow replaces
             // these cells with read-only text cells, so they have to be rebuilt every time a row
             // is enabled.
-            DataGridViewComboBoxCell straddleCell = grdOrderList.dataGridview.Columns[StringTable.Get(151336)].CellTemplate.Clone() as DataGridViewComboBoxCell;
+            DataGridViewComboBoxCell straddleCell = grdOrderList.dataGridview.Columns[js.bta(151336)].CellTemplate.Clone() as DataGridViewComboBoxCell;
             straddleCell.DataSource = CreateSellBuyData<Penguin.AppCode.Common.CrossOrder>();
             SetColorComboBoxCell(straddleCell);
             straddleCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
             straddleCell.AutoComplete = false;
-            straddleCell.DisplayMember = StringTable.Get(151538);
-            straddleCell.ValueMember = StringTable.Get(151544);
+            straddleCell.DisplayMember = js.bta(151538);
+            straddleCell.ValueMember = js.bta(151544);
             straddleCell.Style.Padding = new Padding(1);
-            row.Cells[StringTable.Get(151336)] = straddleCell;
+            row.Cells[js.bta(151336)] = straddleCell;
             // The initial straddle value is stored in m_PreCrossOrder as well, so the first change
             // is compared with the value actually shown.
-            if (string.IsNullOrEmpty(row.Cells[StringTable.Get(151336)].Value.ToString()))
+            if (string.IsNullOrEmpty(row.Cells[js.bta(151336)].Value.ToString()))
             {
-                row.Cells[StringTable.Get(151336)].Value = InitValueSetting.Instance().CrossOrder;
+                row.Cells[js.bta(151336)].Value = InitValueSetting.Instance().CrossOrder;
                 m_PreCrossOrder[rowIndex] = InitValueSetting.Instance().CrossOrder;
             }
-            row.Cells[StringTable.Get(151336)].ReadOnly = false;
+            row.Cells[js.bta(151336)].ReadOnly = false;
 
             // The side cell is cloned from the straddle column's template and then given the
             // sell/buy list.
-            DataGridViewComboBoxCell sellBuyCell = grdOrderList.dataGridview.Columns[StringTable.Get(151336)].CellTemplate.Clone() as DataGridViewComboBoxCell;
+            DataGridViewComboBoxCell sellBuyCell = grdOrderList.dataGridview.Columns[js.bta(151336)].CellTemplate.Clone() as DataGridViewComboBoxCell;
             SetColorComboBoxCell(sellBuyCell);
             sellBuyCell.Style.Padding = new Padding(1);
             sellBuyCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
             sellBuyCell.DataSource = CreateSellBuyData<Penguin.AppCode.Common.SellBuyType>();
             sellBuyCell.AutoComplete = false;
-            sellBuyCell.DisplayMember = StringTable.Get(151538);
-            sellBuyCell.ValueMember = StringTable.Get(151544);
-            row.Cells[StringTable.Get(151548)] = sellBuyCell;
-            if (string.IsNullOrEmpty(row.Cells[StringTable.Get(151548)].Value.ToString()))
+            sellBuyCell.DisplayMember = js.bta(151538);
+            sellBuyCell.ValueMember = js.bta(151544);
+            row.Cells[js.bta(151548)] = sellBuyCell;
+            if (string.IsNullOrEmpty(row.Cells[js.bta(151548)].Value.ToString()))
             {
-                row.Cells[StringTable.Get(151548)].Value = Penguin.AppCode.Common.SellBuyType.Sell;
+                row.Cells[js.bta(151548)].Value = Penguin.AppCode.Common.SellBuyType.Sell;
             }
-            row.Cells[StringTable.Get(151548)].ReadOnly = false;
+            row.Cells[js.bta(151548)].ReadOnly = false;
         }
 
         /// <summary>
@@ -1408,27 +1409,27 @@ namespace Penguin.Forms
             arrowBid[rowIndex] = 0;
 
             DataGridViewRow row = grdOrderList.dataGridview.Rows[rowIndex];
-            row.Cells[StringTable.Get(151253)].Value = false;
-            row.Cells[StringTable.Get(151191)].Value = emptyRow[StringTable.Get(151191)];
-            row.Cells[StringTable.Get(150897)].Value = emptyRow[StringTable.Get(150897)];
-            row.Cells[StringTable.Get(150882)].Value = emptyRow[StringTable.Get(150882)];
-            row.Cells[StringTable.Get(150867)].Value = emptyRow[StringTable.Get(150867)];
-            row.Cells[StringTable.Get(150855)].Value = emptyRow[StringTable.Get(150855)];
-            row.Cells[StringTable.Get(150824)].Value = emptyRow[StringTable.Get(150824)];
-            row.Cells[StringTable.Get(150950)].Value = emptyRow[StringTable.Get(150950)];
+            row.Cells[js.bta(151253)].Value = false;
+            row.Cells[js.bta(151191)].Value = emptyRow[js.bta(151191)];
+            row.Cells[js.bta(150897)].Value = emptyRow[js.bta(150897)];
+            row.Cells[js.bta(150882)].Value = emptyRow[js.bta(150882)];
+            row.Cells[js.bta(150867)].Value = emptyRow[js.bta(150867)];
+            row.Cells[js.bta(150855)].Value = emptyRow[js.bta(150855)];
+            row.Cells[js.bta(150824)].Value = emptyRow[js.bta(150824)];
+            row.Cells[js.bta(150950)].Value = emptyRow[js.bta(150950)];
             m_PreCrossOrder[rowIndex] = -1;
-            row.Cells[StringTable.Get(147732)].Value = emptyRow[StringTable.Get(147732)];
+            row.Cells[js.bta(147732)].Value = emptyRow[js.bta(147732)];
 
             // A top padding of 30 pushes the cell content below the visible area, which hides it
             // on empty rows.
             Padding hiddenPadding = new Padding();
             hiddenPadding.Top = 30;
-            row.Cells[StringTable.Get(150855)].Style.Padding = hiddenPadding;
-            row.Cells[StringTable.Get(150855)].ReadOnly = true;
-            row.Cells[StringTable.Get(150950)] = new DataGridViewTextBoxCell();
-            row.Cells[StringTable.Get(150950)].ReadOnly = true;
-            row.Cells[StringTable.Get(147732)] = new DataGridViewTextBoxCell();
-            row.Cells[StringTable.Get(147732)].ReadOnly = true;
+            row.Cells[js.bta(150855)].Style.Padding = hiddenPadding;
+            row.Cells[js.bta(150855)].ReadOnly = true;
+            row.Cells[js.bta(150950)] = new DataGridViewTextBoxCell();
+            row.Cells[js.bta(150950)].ReadOnly = true;
+            row.Cells[js.bta(147732)] = new DataGridViewTextBoxCell();
+            row.Cells[js.bta(147732)].ReadOnly = true;
 
             foreach (DataGridViewCell cell in row.Cells)
             {
@@ -1453,8 +1454,8 @@ namespace Penguin.Forms
                 dlgColumns.updateCols(_numberColumn, _columnsList, false);
                 dlgColumns.ShowInTaskbar = false;
                 dlgColumns.StartPosition = FormStartPosition.Manual;
-                dlgColumns.Location = CommonHelper.GetLocationDlg(this, dlgColumns.Bounds);
-                dlgColumns.ShowDialog(CommonHelper.GetForm(this));
+                dlgColumns.Location = CommonUtility.GetCenterLocation(this, dlgColumns.Bounds);
+                dlgColumns.ShowDialog(CommonUtility.GetTopMostForm(this));
             }
         }
 
@@ -1507,15 +1508,15 @@ namespace Penguin.Forms
                     row.Cells[0].Value = _table.Rows[e.RowIndex + i].ItemArray[0];
                     row.DefaultCellStyle.ForeColor = _commonTextColor;
 
-                    if (string.IsNullOrEmpty(row.Cells[StringTable.Get(147519)].Value.ToString()))
+                    if (string.IsNullOrEmpty(row.Cells[js.bta(147519)].Value.ToString()))
                     {
                         Padding hiddenPadding = new Padding();
                         hiddenPadding.Top = 30;
-                        row.Cells[StringTable.Get(149418)].Style.Padding = hiddenPadding;
-                        row.Cells[StringTable.Get(149403)] = new DataGridViewTextBoxCell();
-                        row.Cells[StringTable.Get(149403)].ReadOnly = true;
-                        row.Cells[StringTable.Get(149105)] = new DataGridViewTextBoxCell();
-                        row.Cells[StringTable.Get(149105)].ReadOnly = true;
+                        row.Cells[js.bta(149418)].Style.Padding = hiddenPadding;
+                        row.Cells[js.bta(149403)] = new DataGridViewTextBoxCell();
+                        row.Cells[js.bta(149403)].ReadOnly = true;
+                        row.Cells[js.bta(149105)] = new DataGridViewTextBoxCell();
+                        row.Cells[js.bta(149105)].ReadOnly = true;
                     }
                     else if (grdOrderList.dataGridview.InvokeRequired)
                     {
@@ -1528,10 +1529,10 @@ namespace Penguin.Forms
                         EnableRow(e.RowIndex + i, (bool)row.Cells[1].Value);
                     }
 
-                    CustomDatagridviewMultiColorComboBoxCell currencyCell = row.Cells[StringTable.Get(147519)] as CustomDatagridviewMultiColorComboBoxCell;
-                    currencyCell.DataSource = CreateCurrencyPairList(row.Cells[StringTable.Get(147519)].Value == null ? string.Empty : row.Cells[StringTable.Get(147519)].Value.ToString());
-                    currencyCell.DisplayMember = StringTable.Get(148803);
-                    currencyCell.ValueMember = StringTable.Get(148642);
+                    CustomDatagridviewMultiColorComboBoxCell currencyCell = row.Cells[js.bta(147519)] as CustomDatagridviewMultiColorComboBoxCell;
+                    currencyCell.DataSource = CreateCurrencyPairList(row.Cells[js.bta(147519)].Value == null ? string.Empty : row.Cells[js.bta(147519)].Value.ToString());
+                    currencyCell.DisplayMember = js.bta(148803);
+                    currencyCell.ValueMember = js.bta(148642);
 
                     foreach (DataGridViewCell cell in row.Cells)
                     {
@@ -1559,16 +1560,16 @@ namespace Penguin.Forms
             System.Resources.ResourceManager columnResource = new System.Resources.ResourceManager(typeof(Penguin.Languages.HRSFX021001));
             // Builds the lot input pattern from a string-table template with 9 substituted in,
             // matching the nine-digit maximum below.
-            string lotExpression = StringTable.Get(162011).Replace(StringTable.Get(163083), 9.ToString());
+            string lotExpression = js.bta(162011).Replace(js.bta(163083), 9.ToString());
 
             DataGridViewButtonColumn deleteColumn = new DataGridViewButtonColumn();
             DataGridViewButtonCellForPackageOrder deleteCell = new DataGridViewButtonCellForPackageOrder(_theme);
             deleteColumn.CellTemplate = deleteCell;
             deleteColumn.CellTemplate.Style.Padding = new Padding(10);
             deleteColumn.CellTemplate.Style.SelectionBackColor = ThemeResource.Instance().LSSelectedBackgroundColor;
-            deleteColumn.DataPropertyName = StringTable.Get(163304);
+            deleteColumn.DataPropertyName = js.bta(163304);
             deleteColumn.HeaderText = string.Empty;
-            deleteColumn.Name = StringTable.Get(163304);
+            deleteColumn.Name = js.bta(163304);
             deleteColumn.ValueType = typeof(string);
             deleteColumn.CellTemplate.Style.Padding = new Padding(10);
             deleteColumn.Resizable = DataGridViewTriState.False;
@@ -1576,8 +1577,8 @@ namespace Penguin.Forms
             grdOrderList.dataGridview.Columns.Insert(0, deleteColumn);
 
             DataGridViewCheckBoxColumn checkColumn = new DataGridViewCheckBoxColumn();
-            checkColumn.Name = StringTable.Get(162920);
-            checkColumn.DataPropertyName = StringTable.Get(162920);
+            checkColumn.Name = js.bta(162920);
+            checkColumn.DataPropertyName = js.bta(162920);
             _cbHeader = new Penguin.Controls.DatagridViewCheckBoxHeaderCell();
             checkColumn.Resizable = DataGridViewTriState.False;
             checkColumn.HeaderCell = _cbHeader;
@@ -1597,22 +1598,22 @@ namespace Penguin.Forms
             currencyPairColumn.AutoComplete = false;
             SetColorComboBoxCell(currencyPairColumn.CellTemplate as CustomDatagridviewMultiColorComboBoxCell);
             currencyPairColumn.CellTemplate.Style.Padding = new Padding(1);
-            currencyPairColumn.Name = StringTable.Get(160384);
-            currencyPairColumn.HeaderText = columnResource.GetString(StringTable.Get(160384), _culInfo);
-            currencyPairColumn.DataPropertyName = StringTable.Get(160384);
+            currencyPairColumn.Name = js.bta(160384);
+            currencyPairColumn.HeaderText = columnResource.GetString(js.bta(160384), _culInfo);
+            currencyPairColumn.DataPropertyName = js.bta(160384);
             currencyPairColumn.CellTemplate.Style.SelectionBackColor = currencyPairColumn.CellTemplate.Style.BackColor;
             grdOrderList.dataGridview.Columns.Insert(2, currencyPairColumn);
 
             Color selectionBackColor = currencyPairColumn.CellTemplate.Style.BackColor;
 
             CusDataGridViewNumericUpDownColumn lotColumn = new CusDataGridViewNumericUpDownColumn();
-            lotColumn.Name = StringTable.Get(160122);
+            lotColumn.Name = js.bta(160122);
             lotColumn.Width = 76;
             lotColumn.Maximum = 999999999m;
-            lotColumn.HeaderText = columnResource.GetString(StringTable.Get(160122), _culInfo);
+            lotColumn.HeaderText = columnResource.GetString(js.bta(160122), _culInfo);
             lotColumn.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             lotColumn.SortMode = DataGridViewColumnSortMode.NotSortable;
-            lotColumn.DataPropertyName = StringTable.Get(160122);
+            lotColumn.DataPropertyName = js.bta(160122);
             lotColumn.MinimumWidth = 15;
             lotColumn.ReadOnly = true;
             lotColumn.ExpressionRegular = lotExpression;
@@ -1620,29 +1621,29 @@ namespace Penguin.Forms
             grdOrderList.dataGridview.Columns.Insert(6, lotColumn);
 
             DataGridViewComboBoxColumn straddleColumn = new DataGridViewComboBoxColumn();
-            straddleColumn.Name = StringTable.Get(160082);
+            straddleColumn.Name = js.bta(160082);
             straddleColumn.Width = 49;
             SetColorComboBoxCell(straddleColumn.CellTemplate as DataGridViewComboBoxCell);
-            straddleColumn.HeaderText = columnResource.GetString(StringTable.Get(160082), _culInfo);
+            straddleColumn.HeaderText = columnResource.GetString(js.bta(160082), _culInfo);
             straddleColumn.DataSource = CreateSellBuyData<Penguin.AppCode.Common.CrossOrder>();
             straddleColumn.AutoComplete = false;
-            straddleColumn.DisplayMember = StringTable.Get(160053);
-            straddleColumn.ValueMember = StringTable.Get(160209);
-            straddleColumn.DataPropertyName = StringTable.Get(160082);
+            straddleColumn.DisplayMember = js.bta(160053);
+            straddleColumn.ValueMember = js.bta(160209);
+            straddleColumn.DataPropertyName = js.bta(160082);
             straddleColumn.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
             straddleColumn.CellTemplate.Style.SelectionBackColor = selectionBackColor;
             grdOrderList.dataGridview.Columns.Add(straddleColumn);
 
             DataGridViewComboBoxColumn sellBuyColumn = new DataGridViewComboBoxColumn();
             sellBuyColumn.Width = 49;
-            sellBuyColumn.Name = StringTable.Get(160213);
-            sellBuyColumn.HeaderText = columnResource.GetString(StringTable.Get(160213), _culInfo);
+            sellBuyColumn.Name = js.bta(160213);
+            sellBuyColumn.HeaderText = columnResource.GetString(js.bta(160213), _culInfo);
             SetColorComboBoxCell(sellBuyColumn.CellTemplate as DataGridViewComboBoxCell);
             sellBuyColumn.DataSource = CreateSellBuyData<Penguin.AppCode.Common.SellBuyType>();
             sellBuyColumn.AutoComplete = false;
-            sellBuyColumn.DisplayMember = StringTable.Get(160053);
-            sellBuyColumn.ValueMember = StringTable.Get(160209);
-            sellBuyColumn.DataPropertyName = StringTable.Get(160213);
+            sellBuyColumn.DisplayMember = js.bta(160053);
+            sellBuyColumn.ValueMember = js.bta(160209);
+            sellBuyColumn.DataPropertyName = js.bta(160213);
             sellBuyColumn.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
             sellBuyColumn.CellTemplate.Style.SelectionBackColor = selectionBackColor;
             grdOrderList.dataGridview.Columns.Add(sellBuyColumn);
@@ -1706,9 +1707,9 @@ namespace Penguin.Forms
             bool hasRow = false;
             foreach (DataRow row in _table.Rows)
             {
-                if (!string.IsNullOrEmpty(row[StringTable.Get(161611)].ToString()))
+                if (!string.IsNullOrEmpty(row[js.bta(161611)].ToString()))
                 {
-                    row[StringTable.Get(161553)] = state;
+                    row[js.bta(161553)] = state;
                     hasRow = true;
                 }
             }
@@ -1733,8 +1734,8 @@ namespace Penguin.Forms
             for (int i = 0; i < ROW_NUMBER; i++)
             {
                 DataRow row = _table.NewRow();
-                row[StringTable.Get(161783)] = _currentResource.GetString(StringTable.Get(161745), _culInfo);
-                row[StringTable.Get(161735)] = false;
+                row[js.bta(161783)] = _currentResource.GetString(js.bta(161745), _culInfo);
+                row[js.bta(161735)] = false;
                 _table.Rows.Add(row);
                 arrowAsk.Add(0);
                 arrowBid.Add(0);
@@ -1745,14 +1746,14 @@ namespace Penguin.Forms
         protected override void setupControlsEN()
         {
             base.setupControlsEN();
-            this.Text = _currentResource.GetString(StringTable.Get(161665), _culInfo);
-            lblAlert.Text = _currentResource.GetString(StringTable.Get(158582), _culInfo);
-            chkConfirmMessage.Text = _currentResource.GetString(StringTable.Get(158548), _culInfo);
+            this.Text = _currentResource.GetString(js.bta(161665), _culInfo);
+            lblAlert.Text = _currentResource.GetString(js.bta(158582), _culInfo);
+            chkConfirmMessage.Text = _currentResource.GetString(js.bta(158548), _culInfo);
             chkConfirmMessage.Checked = OperationSetting.Instance().ShowConfirmOrderScreen == 1;
             Penguin.AppCode.Common.setTextBtnOrder(btnOrder, toolTip1, chkConfirmMessage.Checked, _culInfo);
-            btnCancel.Text = _currentResource.GetString(StringTable.Get(158517), _culInfo);
-            btnClearAll.Text = _currentResource.GetString(StringTable.Get(158498), _culInfo);
-            btnChangeAll.Text = _currentResource.GetString(StringTable.Get(158485), _culInfo);
+            btnCancel.Text = _currentResource.GetString(js.bta(158517), _culInfo);
+            btnClearAll.Text = _currentResource.GetString(js.bta(158498), _culInfo);
+            btnChangeAll.Text = _currentResource.GetString(js.bta(158485), _culInfo);
             lblAlert.ForeColor = chkConfirmMessage.ForeColor = ThemeResource.Instance().LabelTextColor;
             this.BackColor = ThemeResource.Instance().FormBackgroundColor;
 
@@ -1761,11 +1762,11 @@ namespace Penguin.Forms
             grdOrderList.dataGridview.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.None;
             grdOrderList.ApplyTheme(_theme);
 
-            toolTip1.SetToolTip(grdOrderList.imagebutton, _currentResource.GetString(StringTable.Get(158710), _culInfo));
-            toolTip1.SetToolTip(btnClearAll, _currentResource.GetString(StringTable.Get(158173), _culInfo));
-            toolTip1.SetToolTip(btnChangeAll, _currentResource.GetString(StringTable.Get(158157), _culInfo));
-            toolTip1.SetToolTip(chkConfirmMessage, _currentResource.GetString(StringTable.Get(158113), _culInfo));
-            toolTip1.SetToolTip(btnCancel, _currentResource.GetString(StringTable.Get(158103), _culInfo));
+            toolTip1.SetToolTip(grdOrderList.imagebutton, _currentResource.GetString(js.bta(158710), _culInfo));
+            toolTip1.SetToolTip(btnClearAll, _currentResource.GetString(js.bta(158173), _culInfo));
+            toolTip1.SetToolTip(btnChangeAll, _currentResource.GetString(js.bta(158157), _culInfo));
+            toolTip1.SetToolTip(chkConfirmMessage, _currentResource.GetString(js.bta(158113), _culInfo));
+            toolTip1.SetToolTip(btnCancel, _currentResource.GetString(js.bta(158103), _culInfo));
         }
 
         public override void Tooltip(bool enable)
@@ -2010,15 +2011,15 @@ namespace Penguin.Forms
 
             var straddle = 2.ToString();
 
-            var sellBuy = StringTable.Get(159665);
+            var sellBuy = js.bta(159665);
 
             using (HRSFX068001 dlgChange = new HRSFX068001(lot, straddle.ToString(), sellBuy))
             {
                 dlgChange.ShowInTaskbar = false;
-                dlgChange.Location = CommonHelper.GetLocationDlg(this, dlgChange.Bounds);
+                dlgChange.Location = CommonUtility.GetCenterLocation(this, dlgChange.Bounds);
                 HRSFX002000.MakeValidFormLocation(dlgChange);
 
-                if (dlgChange.ShowDialog(CommonHelper.GetForm(this)) != DialogResult.Cancel)
+                if (dlgChange.ShowDialog(CommonUtility.GetTopMostForm(this)) != DialogResult.Cancel)
                 {
                     UpdateData(dlgChange.Lot, int.Parse(dlgChange.Straddel), dlgChange.SellBuy);
                 }
@@ -2042,19 +2043,19 @@ namespace Penguin.Forms
                 if (_tableOrder.Rows.Count == 0)
                 {
                     message = _currentResource.GetString("messageAlertNoOrder", _culInfo);
-                    CommonHelper.MessageShow(title, null, message, this);
+                    CommonUtility.ShowMessage(title, null, message, this);
                     return;
                 }
                 else if (zeroLot)
                 {
                     message = _currentResource.GetString("messageAmountZero", _culInfo);
-                    CommonHelper.MessageShow(title, null, message, this);
+                    CommonUtility.ShowMessage(title, null, message, this);
                     return;
                 }
                 else if (maxLot > 0)
                 {
                     message = string.Format(_currentResource.GetString("messageAmountExtends", _culInfo), maxLot);
-                    CommonHelper.MessageShow(title, null, message, this);
+                    CommonUtility.ShowMessage(title, null, message, this);
                     return;
                 }
                 DialogResult dlgResult = DialogResult.OK;
@@ -2063,7 +2064,7 @@ namespace Penguin.Forms
                     using (HRSFX068002 confirmDlg = new HRSFX068002(_tableOrder))
                     {
                         confirmDlg.ShowInTaskbar = false;
-                        confirmDlg.Location = CommonHelper.GetLocationDlg(this, confirmDlg.Bounds);
+                        confirmDlg.Location = CommonUtility.GetCenterLocation(this, confirmDlg.Bounds);
                         HRSFX002000.MakeValidFormLocation(confirmDlg);
                         // With confirmation on, sending starts from the dialog's close event, and
                         // only if it was not cancelled.
@@ -2081,7 +2082,7 @@ namespace Penguin.Forms
                                 Penguin.AppCode.Data.Workspace.Parent.BringToFront();
                             }
                         };
-                        dlgResult = confirmDlg.ShowDialog(CommonHelper.GetForm(this));
+                        dlgResult = confirmDlg.ShowDialog(CommonUtility.GetTopMostForm(this));
                     }
                 }
                 else if (dlgResult != DialogResult.Cancel)
@@ -2299,7 +2300,7 @@ namespace Penguin.Forms
             //
             // mdidlg
             //
-            mdidlg.BackgroundImage = (Image)resources.GetObject(StringTable.Get(155818));
+            mdidlg.BackgroundImage = (Image)resources.GetObject(js.bta(155818));
             mdidlg.Size = new Size(643, 20);
             //
             // panel1
@@ -2311,7 +2312,7 @@ namespace Penguin.Forms
             panel1.Controls.Add(lblAlert);
             panel1.BorderColor = Color.Black;
             panel1.Location = new Point(9, 30);
-            panel1.Name = StringTable.Get(155789);
+            panel1.Name = js.bta(155789);
             panel1.Size = new Size(683, 283);
             panel1.TabIndex = 1;
             //
@@ -2321,11 +2322,11 @@ namespace Penguin.Forms
             btnClearAll.BackColor = Color.Transparent;
             btnClearAll.Location = new Point(507, 253);
             btnClearAll.MinimumSize = new Size(75, 23);
-            btnClearAll.Name = StringTable.Get(157556);
+            btnClearAll.Name = js.bta(157556);
             btnClearAll.ReadOnly = false;
             btnClearAll.Size = new Size(75, 23);
             btnClearAll.TabIndex = 3;
-            btnClearAll.Text = StringTable.Get(157534);
+            btnClearAll.Text = js.bta(157534);
             btnClearAll.UseVisualStyleBackColor = true;
             btnClearAll.Click += btnClearAll_Click;
             //
@@ -2335,11 +2336,11 @@ namespace Penguin.Forms
             btnChangeAll.BackColor = Color.Transparent;
             btnChangeAll.Location = new Point(588, 253);
             btnChangeAll.MinimumSize = new Size(75, 23);
-            btnChangeAll.Name = StringTable.Get(157476);
+            btnChangeAll.Name = js.bta(157476);
             btnChangeAll.ReadOnly = false;
             btnChangeAll.Size = new Size(75, 23);
             btnChangeAll.TabIndex = 2;
-            btnChangeAll.Text = StringTable.Get(157534);
+            btnChangeAll.Text = js.bta(157534);
             btnChangeAll.UseVisualStyleBackColor = true;
             btnChangeAll.Click += btnChangeAll_Click;
             //
@@ -2347,7 +2348,7 @@ namespace Penguin.Forms
             //
             grdOrderList.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             grdOrderList.Location = new Point(5, 25);
-            grdOrderList.Name = StringTable.Get(157457);
+            grdOrderList.Name = js.bta(157457);
             grdOrderList.PreventUpdate = false;
             grdOrderList.Size = new Size(671, 222);
             grdOrderList.SortFlag = 1;
@@ -2358,10 +2359,10 @@ namespace Penguin.Forms
             //
             lblAlert.AutoSize = true;
             lblAlert.Location = new Point(6, 10);
-            lblAlert.Name = StringTable.Get(157470);
+            lblAlert.Name = js.bta(157470);
             lblAlert.Size = new Size(35, 12);
             lblAlert.TabIndex = 0;
-            lblAlert.Text = StringTable.Get(157447);
+            lblAlert.Text = js.bta(157447);
             //
             // chkConfirmMessage
             //
@@ -2371,10 +2372,10 @@ namespace Penguin.Forms
             chkConfirmMessage.CheckState = CheckState.Checked;
             chkConfirmMessage.DisableForeColor = Color.Empty;
             chkConfirmMessage.Location = new Point(9, 319);
-            chkConfirmMessage.Name = StringTable.Get(157454);
+            chkConfirmMessage.Name = js.bta(157454);
             chkConfirmMessage.Size = new Size(117, 16);
             chkConfirmMessage.TabIndex = 2;
-            chkConfirmMessage.Text = StringTable.Get(157664);
+            chkConfirmMessage.Text = js.bta(157664);
             chkConfirmMessage.UseVisualStyleBackColor = true;
             chkConfirmMessage.CheckedChanged += chkConfirmMessage_CheckedChanged;
             //
@@ -2387,7 +2388,7 @@ namespace Penguin.Forms
             tableLayoutPanel1.Controls.Add(btnCancel, 1, 0);
             tableLayoutPanel1.Dock = DockStyle.Bottom;
             tableLayoutPanel1.Location = new Point(0, 338);
-            tableLayoutPanel1.Name = StringTable.Get(157648);
+            tableLayoutPanel1.Name = js.bta(157648);
             tableLayoutPanel1.RowCount = 1;
             tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Percent, 50f));
             tableLayoutPanel1.Size = new Size(643, 29);
@@ -2399,11 +2400,11 @@ namespace Penguin.Forms
             btnOrder.Dock = DockStyle.Right;
             btnOrder.Location = new Point(243, 3);
             btnOrder.MinimumSize = new Size(73, 23);
-            btnOrder.Name = StringTable.Get(157634);
+            btnOrder.Name = js.bta(157634);
             btnOrder.ReadOnly = false;
             btnOrder.Size = new Size(73, 23);
             btnOrder.TabIndex = 0;
-            btnOrder.Text = StringTable.Get(157643);
+            btnOrder.Text = js.bta(157643);
             btnOrder.UseVisualStyleBackColor = true;
             btnOrder.Click += btnOrder_Click;
             //
@@ -2413,11 +2414,11 @@ namespace Penguin.Forms
             btnCancel.Location = new Point(324, 3);
             btnCancel.MinimumSize = new Size(75, 23);
             btnCancel.Dock = DockStyle.Left;
-            btnCancel.Name = StringTable.Get(157621);
+            btnCancel.Name = js.bta(157621);
             btnCancel.ReadOnly = false;
             btnCancel.Size = new Size(75, 23);
             btnCancel.TabIndex = 1;
-            btnCancel.Text = StringTable.Get(157534);
+            btnCancel.Text = js.bta(157534);
             btnCancel.UseVisualStyleBackColor = true;
             btnCancel.Click += btnCancel_Click;
             //
@@ -2430,8 +2431,8 @@ namespace Penguin.Forms
             Controls.Add(tableLayoutPanel1);
             Controls.Add(panel1);
             Controls.Add(chkConfirmMessage);
-            Name = StringTable.Get(157631);
-            Text = StringTable.Get(157631);
+            Name = js.bta(157631);
+            Text = js.bta(157631);
             Controls.SetChildIndex(chkConfirmMessage, 0);
             Controls.SetChildIndex(panel1, 0);
             Controls.SetChildIndex(tableLayoutPanel1, 0);

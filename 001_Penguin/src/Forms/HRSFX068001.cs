@@ -8,19 +8,15 @@ using System.Text;
 using System.Windows.Forms;
 using System.Resources;
 using Penguin.AppCode;
-using Penguin.DataAccess;
 using Penguin.Controls;
 using Penguin.Controls.Components;
 using Penguin.Dialogs;
 
 using System.Web.Configuration;
-using Penguin.AppCode.Resource;
-using Penguin.AppCode.Common;
-using Penguin.Controls.PCToolTip;
+using static Penguin.AppCode.Common;
 using Penguin.AppCode.Setting.Theme;
-using Penguin.AppCode.Setting;
 using System.Text.RegularExpressions;
-using Penguin.TimeTool;
+using ThemeSetting = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.Forms
 {
@@ -251,18 +247,18 @@ namespace Penguin.Forms
 		private void SetThemes()
 		{
 			//Form
-			this.BackColor = ThemeSetting.Instance.CurrentTheme.DialogBackgroundColor;
+			this.BackColor = ThemeSetting.CurrentTheme.DialogBackgroundColor;
 
 			//panelMain
-			panelMain.BackColor = ThemeSetting.Instance.CurrentTheme.DialogBackgroundColor;
+			panelMain.BackColor = ThemeSetting.CurrentTheme.DialogBackgroundColor;
 
 			//各ラベル
-			lblStraddle.ForeColor = ThemeSetting.Instance.CurrentTheme.DialogTextColor;
-			lblSellBuy.ForeColor = ThemeSetting.Instance.CurrentTheme.DialogTextColor;
-			lblLot.ForeColor = ThemeSetting.Instance.CurrentTheme.DialogTextColor;
+			lblStraddle.ForeColor = ThemeSetting.CurrentTheme.DialogTextColor;
+			lblSellBuy.ForeColor = ThemeSetting.CurrentTheme.DialogTextColor;
+			lblLot.ForeColor = ThemeSetting.CurrentTheme.DialogTextColor;
 
 			//各枠外側
-			panelMain.BorderColor = ThemeSetting.Instance.CurrentTheme.DialogBorderColor;
+			panelMain.BorderColor = ThemeSetting.CurrentTheme.DialogBorderColor;
 		}
 		#endregion 
 

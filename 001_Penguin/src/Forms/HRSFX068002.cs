@@ -7,23 +7,18 @@ using System.Text;
 using System.Windows.Forms;
 using System.Resources;
 using Penguin.AppCode;
-using Penguin.DataAccess;
 using Penguin.Controls;
 using Penguin.Controls.Components;
 using Penguin.Dialogs;
 
 using System.Web.Configuration;
-using Penguin.AppCode.Resource;
-using Penguin.AppCode.Common;
-using Penguin.Controls.PCToolTip;
+using static Penguin.AppCode.Common;
 using Penguin.AppCode.Setting.Theme;
-using Penguin.AppCode.Setting;
-using Penguin.TimeTool;
 
 using System.Data;
 using Penguin.AppCode.Data.Setting;
-using Penguin.AppCode.DataAccess.Element;
 using Penguin.AppCode.Data;
+using ThemeSetting = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.Forms
 {
@@ -183,8 +178,8 @@ namespace Penguin.Forms
             // header
             // --------------------------------------------------//
             DataGridViewCellStyle headerStyle = new DataGridViewCellStyle();
-            headerStyle.BackColor = ThemeSetting.Instance.CurrentTheme.LSHeaderBackColor;
-            headerStyle.ForeColor = ThemeSetting.Instance.CurrentTheme.DialogTextColor;
+            headerStyle.BackColor = ThemeSetting.CurrentTheme.LSHeaderBackColor;
+            headerStyle.ForeColor = ThemeSetting.CurrentTheme.DialogTextColor;
             headerStyle.Padding = new Padding(0, 3, 0, 3);
             headerStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
 
@@ -248,7 +243,7 @@ namespace Penguin.Forms
         {
             base.setupControlsEN();
 
-            this.pnlMain.BackColor = ThemeSetting.Instance.CurrentTheme.DialogBackgroundColor;
+            this.pnlMain.BackColor = ThemeSetting.CurrentTheme.DialogBackgroundColor;
 
             ResourceManager rMgr = new ResourceManager(typeof(Penguin.Languages.HRSFX068000));
 			this.btnOk.Text = rMgr.GetString("HRS_OK", _culInfo);

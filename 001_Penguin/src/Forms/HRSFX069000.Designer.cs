@@ -36,7 +36,7 @@ namespace Penguin.Forms
             this.lblCrossOrder = new System.Windows.Forms.Label();
             this.cbbCurrencyPair = new Penguin.Controls.CustomControl.MultipleColorTextCombobox();
             this.btnOrder = new Penguin.Controls.Components.PCButton();
-            this.chbDisplayConfirm = new Penguin.Controls.df();
+            this.chbDisplayConfirm = new Penguin.Controls.CustomCheckbox();
             this.panelCurrencyPairBox = new System.Windows.Forms.Panel();
             this.pnPossibleLot = new System.Windows.Forms.Panel();
             this.lblPossibleLotTitle = new System.Windows.Forms.Label();
@@ -46,11 +46,11 @@ namespace Penguin.Forms
             this.flPanelTop = new Penguin.Controls.PFlowLayoutPanel();
             this.panelTop = new Penguin.Controls.PFlowLayoutPanel();
             this.sellBuyPanel = new System.Windows.Forms.Panel();
-            this.rdbBuy = new Penguin.Controls.dg();
-            this.rdbSell = new Penguin.Controls.dg();
+            this.rdbBuy = new Penguin.Controls.CustomRadiobutton();
+            this.rdbSell = new Penguin.Controls.CustomRadiobutton();
             this.crossOrderPanel = new System.Windows.Forms.Panel();
-            this.crossOrderNoneRadButton = new Penguin.Controls.dg();
-            this.crossOrderYesRadButton = new Penguin.Controls.dg();
+            this.crossOrderNoneRadButton = new Penguin.Controls.CustomRadiobutton();
+            this.crossOrderYesRadButton = new Penguin.Controls.CustomRadiobutton();
             this.lotNumberPanel = new System.Windows.Forms.Panel();
             this.lotUnitLabel = new System.Windows.Forms.Label();
             this.lblLotNumber = new System.Windows.Forms.Label();
@@ -76,18 +76,18 @@ namespace Penguin.Forms
             this.lblRepeatEndTime = new System.Windows.Forms.Label();
             this.pnlIFDoneOCO = new System.Windows.Forms.Panel();
             this.limitGroupBox = new Penguin.Controls.CustomGroupBox();
-            this.limitCheckBox = new Penguin.Controls.df();
+            this.limitCheckBox = new Penguin.Controls.CustomCheckbox();
             this.limitNumbericUpDown = new Penguin.Controls.Components.PCNumericUpDown();
             this.limitClearButton = new Penguin.Controls.Components.PCButton();
             this.limitAddButton = new Penguin.Controls.Components.PCButton();
             this.limitSubButton = new Penguin.Controls.Components.PCButton();
             this.stop_trailGroupBox = new Penguin.Controls.CustomGroupBox();
             this.flStopTrail = new System.Windows.Forms.FlowLayoutPanel();
-            this.stop_trailCheckBox = new Penguin.Controls.df();
+            this.stop_trailCheckBox = new Penguin.Controls.CustomCheckbox();
             this.flowLayoutPanel1 = new System.Windows.Forms.FlowLayoutPanel();
-            this.stopLossRadButton = new Penguin.Controls.dg();
-            this.trailRadButton = new Penguin.Controls.dg();
-            this.bidAskStopRadButton = new Penguin.Controls.dg();
+            this.stopLossRadButton = new Penguin.Controls.CustomRadiobutton();
+            this.trailRadButton = new Penguin.Controls.CustomRadiobutton();
+            this.bidAskStopRadButton = new Penguin.Controls.CustomRadiobutton();
             this.customPanel1 = new Penguin.Controls.CustomControl.CustomPanel();
             this.trailSubButton = new Penguin.Controls.Components.PCButton();
             this.trailNumbericUpDown = new Penguin.Controls.Components.PCNumericUpDown();
@@ -1045,7 +1045,7 @@ namespace Penguin.Forms
 
         private Penguin.Controls.CustomControl.MultipleColorTextCombobox cbbCurrencyPair;
 
-        private Penguin.Controls.df chbDisplayConfirm;
+        private Penguin.Controls.CustomCheckbox chbDisplayConfirm;
 
         private Penguin.Controls.PFlowLayoutPanel flPanelTop;
 
@@ -1069,25 +1069,25 @@ namespace Penguin.Forms
         private System.Windows.Forms.ContextMenuStrip contextMenuStripAlertSetting;
         private System.Windows.Forms.Panel lotNumberPanel;
         private Penguin.Controls.PFlowLayoutPanel panelTop;
-        private Penguin.Controls.dg crossOrderNoneRadButton;
-        private Penguin.Controls.dg crossOrderYesRadButton;
-        private Penguin.Controls.dg rdbBuy;
-        private Penguin.Controls.dg rdbSell;
+        private Penguin.Controls.CustomRadiobutton crossOrderNoneRadButton;
+        private Penguin.Controls.CustomRadiobutton crossOrderYesRadButton;
+        private Penguin.Controls.CustomRadiobutton rdbBuy;
+        private Penguin.Controls.CustomRadiobutton rdbSell;
         private System.Windows.Forms.ToolStripMenuItem cellToolStripMenuItemCreateAlert;
         private System.Windows.Forms.Panel pnlIFDoneOCO;
         private Penguin.Controls.CustomGroupBox limitGroupBox;
-        private Penguin.Controls.df limitCheckBox;
+        private Penguin.Controls.CustomCheckbox limitCheckBox;
         private Penguin.Controls.Components.PCNumericUpDown limitNumbericUpDown;
         private Penguin.Controls.Components.PCButton limitClearButton;
         private Penguin.Controls.Components.PCButton limitAddButton;
         private Penguin.Controls.Components.PCButton limitSubButton;
         private Penguin.Controls.CustomGroupBox stop_trailGroupBox;
         private System.Windows.Forms.FlowLayoutPanel flStopTrail;
-        private Penguin.Controls.df stop_trailCheckBox;
+        private Penguin.Controls.CustomCheckbox stop_trailCheckBox;
         private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel1;
-        private Penguin.Controls.dg stopLossRadButton;
-        private Penguin.Controls.dg trailRadButton;
-        private Penguin.Controls.dg bidAskStopRadButton;
+        private Penguin.Controls.CustomRadiobutton stopLossRadButton;
+        private Penguin.Controls.CustomRadiobutton trailRadButton;
+        private Penguin.Controls.CustomRadiobutton bidAskStopRadButton;
         private Penguin.Controls.CustomControl.CustomPanel customPanel1;
         private Penguin.Controls.Components.PCButton trailSubButton;
         private Penguin.Controls.Components.PCNumericUpDown trailNumbericUpDown;

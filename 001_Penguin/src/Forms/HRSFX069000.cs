@@ -272,11 +272,11 @@ namespace Penguin.Forms
             // One array is reused: after the limit buttons are set up, it is refilled with the
             // stop/trail buttons and passed in a second time.
             Button[] btnValues = { limitClearButton, limitAddButton, limitSubButton };
-            CommonUtility.AddValueForBtn(btnValues, _culInfo);
+            CommonUtility.SetupTrailButtonArray(btnValues, _culInfo);
             btnValues[0] = stop_trailClearButton;
             btnValues[1] = trailAddButton;
             btnValues[2] = trailSubButton;
-            CommonUtility.AddValueForBtn(btnValues, _culInfo);
+            CommonUtility.SetupTrailButtonArray(btnValues, _culInfo);
         }
         #endregion
 
@@ -299,7 +299,7 @@ namespace Penguin.Forms
                 int _lmtValue = 0;
                 // A button whose text parses as an integer adds that amount, clamped to Maximum. A
                 // text that does not parse (the clear button) resets the field to 0.
-                if (CommonUtility.TryParseIntFromString(((PCButton)sender).Text, ref _lmtValue))
+                if (CommonUtility.TryParseInt(((PCButton)sender).Text, ref _lmtValue))
                 {
                     if (limitNumbericUpDown.Maximum < limitNumbericUpDown.Value + _lmtValue)
                     {
@@ -318,7 +318,7 @@ namespace Penguin.Forms
             else //value |0 S/T
             {
                 int _sttValue = 0;
-                if (CommonUtility.TryParseIntFromString(((PCButton)sender).Text, ref _sttValue))
+                if (CommonUtility.TryParseInt(((PCButton)sender).Text, ref _sttValue))
                 {
                     if (trailRadButton.Checked)
                     {
@@ -623,14 +623,14 @@ namespace Penguin.Forms
                 // server time is empty, the bounds set in the designer stay in effect.
                 if (!String.IsNullOrEmpty(serverTime)) 
                 {
-                    dpRepeatStartTime.MinDate = DateTimeFormatUtility.GetServerDateTime(serverTime).Date;
+                    dpRepeatStartTime.MinDate = fn.afj(serverTime).Date;
                     dpRepeatStartTime.MaxDate = dpRepeatStartTime.MinDate.AddDays(100);
                 }
                 dpRepeatStartTime.setEnableWeekend(true);
 
                 if (!String.IsNullOrEmpty(serverTime))
                 {
-                    dpRepeatEndTime.MinDate = DateTimeFormatUtility.GetServerDateTime(serverTime).Date;
+                    dpRepeatEndTime.MinDate = fn.afj(serverTime).Date;
                     dpRepeatEndTime.MaxDate = dpRepeatEndTime.MinDate.AddDays(100);
                 }
                 dpRepeatEndTime.setEnableWeekend(true);
@@ -641,9 +641,9 @@ namespace Penguin.Forms
             {
                 // Any setup failure is logged, a message is shown and the form closes, so a
                 // half-built order screen is never left open.
-                CommonUtility.LogError(ex.StackTrace, ClientCache.Instance().ClientLogLevel);
+                CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
                 ResourceManager rm = new ResourceManager(typeof(Languages.CMMSG));
-                CommonUtility.showMessage(_culInfo, this.Name, "1000", this);
+                CommonUtility.ShowErrorCodeMessage(_culInfo, this.Name, "1000", this);
                 this.Close();
             }
         }
@@ -677,8 +677,8 @@ namespace Penguin.Forms
 
         private string CalculatePosibleLot()
         {
-            var possibilityLotService = CommonUtility.GetPossibilityLotService(strSymbolCode);
-            return CommonUtility.FormatPosibleLot(possibilityLotService.ToString());
+            var possibilityLotService = CommonUtility.GetPossibleOrderVolume(strSymbolCode);
+            return CommonUtility.FormatPrice(possibilityLotService.ToString());
         }
 
         private void BtnPossibleLot_Click(object sender, EventArgs e)
@@ -711,9 +711,9 @@ namespace Penguin.Forms
             frm.AlertSetObj = AlertSettingObj;
             frm.Mode = HRSFX032006.MODES.Insert;
             frm.StartPosition = FormStartPosition.Manual;
-            frm.Location = CommonUtility.GetPositionOfModalForm(Workspace.Parent, frm.Bounds);
+            frm.Location = CommonUtility.GetCenterLocation(Workspace.Parent, frm.Bounds);
             HRSFX002000.MakeValidFormLocation(frm);
-            frm.ShowDialog(CommonUtility.GetWin32Window(Workspace.Parent));
+            frm.ShowDialog(CommonUtility.GetTopMostForm(Workspace.Parent));
             frm.Dispose();
         }
 
@@ -821,7 +821,7 @@ namespace Penguin.Forms
                 if (nudLotNumber.Value == 0)
                 {
                     message = rmOrderMsg.GetString("lotnumbererror2", _culInfo);
-                    CommonUtility.showMessage(title, "警告", message, this);
+                    CommonUtility.ShowMessage(title, "警告", message, this);
                     return false;
                 }
                 // The upper limit comes from the price box for the current pair, so it changes
@@ -831,7 +831,7 @@ namespace Penguin.Forms
                 if (nudLotNumber.Value > maxLot)
                 {
                     message = String.Format(rmOrderMsg.GetString("LotNumberMaxError", _culInfo), maxLot, Environment.NewLine);
-                    CommonUtility.showMessage(title, "警告", message, this);
+                    CommonUtility.ShowMessage(title, "警告", message, this);
                     return false;
                 }
 
@@ -840,7 +840,7 @@ namespace Penguin.Forms
                     String.IsNullOrEmpty(txtHour.Text) || String.IsNullOrEmpty(txtMin.Text))
                 {
                     message = rmOrderMsg.GetString("ExpirationTimeError", _culInfo);
-                    CommonUtility.showMessage(title, "警告", message, this);
+                    CommonUtility.ShowMessage(title, "警告", message, this);
                     return false;
                 }
 
@@ -848,7 +848,7 @@ namespace Penguin.Forms
                 if (dpRepeatStartTime.SelectedDayValue >= dpRepeatEndTime.SelectedDayValue)
                 {
                     message = rmOrderMsg.GetString("ExpirationWarning", _culInfo);
-                    CommonUtility.showMessage(title, "警告", message, this);
+                    CommonUtility.ShowMessage(title, "警告", message, this);
                     return false;
                 }
 
@@ -859,7 +859,7 @@ namespace Penguin.Forms
                     if (((TextBox)(limitNumbericUpDown.Controls[1])).Text.Equals(String.Empty))
                     {
                         message = rmOrderMsg.GetString("LimitValueError", _culInfo);
-                        CommonUtility.showMessage(title, "警告", message, this);
+                        CommonUtility.ShowMessage(title, "警告", message, this);
                         return false;
                     }
                 }
@@ -872,7 +872,7 @@ namespace Penguin.Forms
                         if (((TextBox)(stoplossNumbericUpDown.Controls[1])).Text.Equals(String.Empty))
                         {
                             message = rmOrderMsg.GetString("StopValueError", _culInfo);
-                            CommonUtility.showMessage(title, "警告", message, this);
+                            CommonUtility.ShowMessage(title, "警告", message, this);
                             return false;
                         }
                     }
@@ -881,7 +881,7 @@ namespace Penguin.Forms
                         if (((TextBox)(trailNumbericUpDown.Controls[1])).Text.Equals(String.Empty))
                         {
                             message = rmOrderMsg.GetString("TrailValueError", _culInfo);
-                            CommonUtility.showMessage(title, "警告", message, this);
+                            CommonUtility.ShowMessage(title, "警告", message, this);
                             return false;
                         }
                     }
@@ -1324,8 +1324,8 @@ namespace Penguin.Forms
                 HRSFX060001.Size = new Size(267, 247);
                 HRSFX060001.StartPosition = FormStartPosition.Manual;
 
-                HRSFX060001.Location = CommonUtility.GetPositionOfModalForm(this, HRSFX060001.Bounds);
-                if (HRSFX060001.ShowDialog(CommonUtility.GetWin32Window(this)) == DialogResult.OK)
+                HRSFX060001.Location = CommonUtility.GetCenterLocation(this, HRSFX060001.Bounds);
+                if (HRSFX060001.ShowDialog(CommonUtility.GetTopMostForm(this)) == DialogResult.OK)
                 {
                     SendOrder();
                 }
@@ -1426,7 +1426,7 @@ namespace Penguin.Forms
 
                 if (actionThread.ErrorCode.Equals(ConstantUtility.STRING_COMMON_ERROR_ERRORCODE))
                 {
-                    CommonUtility.showMessage(_culInfo, actionThread.ErrorMessage,this);
+                    CommonUtility.ShowErrorDialog(_culInfo, actionThread.ErrorMessage,this);
                 }
                 else if (actionThread.ErrorCode.Equals(ConstantUtility.STRING_COMMON_SPREAD_ERRORCODE))
                 {
@@ -1434,7 +1434,7 @@ namespace Penguin.Forms
                     // OnCloseDialog sets it to true once the user asks not to see it again.
                     if (PenguinApplicationSetting.Instance().AppSetting.ShowSpreadErrorSetting == false) //only shown while the spread error is not suppressed
                     {
-                        CommonUtility.OpenConfirmModalDialog(
+                        CommonUtility.ShowCheckMessage(
                             rmOrderMsg.GetString("AlertMessageOrderSpeadError", _culInfo),
                            null,
                            rmOrderMsg.GetString("messageOrderSpeadError1", _culInfo),
@@ -1446,7 +1446,7 @@ namespace Penguin.Forms
                 else if (!String.IsNullOrEmpty(actionThread.ErrorCode))
                 {
                     ResourceManager rm = new ResourceManager(typeof(Penguin.Languages.OrderMessages));
-                    CommonUtility.showMessage(
+                    CommonUtility.ShowMessage(
                         rm.GetString("warningMessageOrderError", _culInfo), null,
                         actionThread.ErrorMessage, this);
                 }
@@ -1822,7 +1822,7 @@ namespace Penguin.Forms
             // Acceptance messages are shown only when ShowDealAcceptanceMsg is 1.
             if (OperationSetting.Instance().ShowDealAcceptanceMsg == 1)
             {
-                CommonUtility.showReportMessage(report, _culInfo, this);
+                CommonUtility.ShowOrderResult(report, _culInfo, this);
             }
         }
 
@@ -1831,7 +1831,7 @@ namespace Penguin.Forms
             if (OperationSetting.Instance().ShowDealAcceptanceMsg == 1)
             {
                 ResourceManager rm = new ResourceManager(typeof(Penguin.Languages.OrderMessages));
-                CommonUtility.showMessage(
+                CommonUtility.ShowMessage(
                     rm.GetString("infomationMessageOrderSuccess1", _culInfo),
                     null,
                     rm.GetString("infomationMessageOrderSuccess2", _culInfo),
@@ -1981,32 +1981,32 @@ namespace Penguin.Forms
                 if (orderData.ExpirationType == 6)
                 {
 
-                    inputObject.OrderExpireDate = DateTimeFormatUtility.ConvertDateTimeToStringFormatyyyyMMdd(orderData.ExpirationDate.Value);
+                    inputObject.OrderExpireDate = orderData.ExpirationDate.Value.ToString("yyyyMMdd", fn.afg);
                     inputObject.OrderExpireTime = orderData.ExpirationDate.Value.ToString("HH:mm:ss");
                 }
                 else if (orderData.ExpirationType == 8)
                 {
-                    inputObject.OrderExpireDate = DateTimeFormatUtility.ConvertDateTimeToStringFormatyyyyMMdd(orderData.ExpirationDate.Value);
+                    inputObject.OrderExpireDate = orderData.ExpirationDate.Value.ToString("yyyyMMdd", fn.afg);
                 }
             }
             else if (orderData.ExeCondition == 10 ||
                     orderData.ExeCondition == 11 ||
                     orderData.ExeCondition == 12)
             {
-                inputObject.OrderExpireDate = DateTimeFormatUtility.ConvertDateTimeToStringFormatyyyyMMdd(orderData.SpecTime.Value);
+                inputObject.OrderExpireDate = orderData.SpecTime.Value.ToString("yyyyMMdd", fn.afg);
                 inputObject.OrderExpireTime = orderData.SpecTime.Value.ToString("HH:mm:ss");
             }
             inputObject.repeatInterval = orderData.repeatInteval.ToString();
             // The repeat end date is sent only for interval 1, which GetOrderData always sets.
             if (orderData.repeatInteval == 1)
             {
-                inputObject.repeatEndDate = DateTimeFormatUtility.ConvertDateTimeToStringFormatyyyyMMdd(orderData.RepeatEndTime.Value);
+                inputObject.repeatEndDate = orderData.RepeatEndTime.Value.ToString("yyyyMMdd", fn.afg);
             }
 
             inputObject.activatePrice = orderData.activatePrice;
 
             // Open/close is worked out from the cross-order flag and this leg's sub ID.
-            inputObject.OpenClose = CommonUtility.ConvertOpenClose(CrossOrder, orderData.OrderSubID).ToString();
+            inputObject.OpenClose = CommonUtility.GetOrderKind(CrossOrder, orderData.OrderSubID).ToString();
             return inputObject;
         }
 
@@ -2219,7 +2219,7 @@ namespace Penguin.Forms
                     ResourceManager rmOrderMessages = new ResourceManager(typeof(Languages.OrderMessages));
                     ResourceManager rmOrder = new ResourceManager(typeof(Languages.Order));
 
-                    CommonUtility.OpenConfirmModalDialog(
+                    CommonUtility.ShowConfirmMessage(
                         rmOrderSetting.GetString("AlertChangePositionOrderSetting", _culInfo),
                         rmOrder.GetString("BasicOrderSettingTitle", _culInfo),
                         rmOrder.GetString("AlertSameTime", _culInfo),
@@ -2286,7 +2286,7 @@ namespace Penguin.Forms
             string content = rmOrder.GetString("RepeatOrderNote", _culInfo);
             string advice = String.Format(rmOrder.GetString("RepeatOrderAdvice", _culInfo), Environment.NewLine);
 
-            CommonUtility.showMessage(title, content, advice, this);
+            CommonUtility.ShowMessage(title, content, advice, this);
         }
         #endregion
 

@@ -18,6 +18,8 @@ using Penguin.Dialogs;
 using Penguin.Languages;
 using Order = Penguin.AppCode.Data.Order;
 using OrderData = Penguin.AppCode.Data.OrderData;
+using PRadioButton = Penguin.Controls.CustomRadiobutton;
+using PCheckBox = Penguin.Controls.CustomCheckbox;
 
 namespace Penguin.Forms
 {
@@ -677,14 +679,14 @@ namespace Penguin.Forms
                 {
                     // Both pickers allow from the server's date up to 100 days later. If the
                     // server time is empty, the designer's wide range stays.
-                    dpRepeatStartTime.MinDate = Common.ParseDateTime(serverDateTime).Date;
+                    dpRepeatStartTime.MinDate = fn.afj(serverDateTime).Date;
                     dpRepeatStartTime.MaxDate = dpRepeatStartTime.MinDate.AddDays(100);
                 }
                 dpRepeatStartTime.setEnableWeekend(true);
 
                 if (!string.IsNullOrEmpty(serverDateTime))
                 {
-                    dpRepeatEndTime.MinDate = Common.ParseDateTime(serverDateTime).Date;
+                    dpRepeatEndTime.MinDate = fn.afj(serverDateTime).Date;
                     dpRepeatEndTime.MaxDate = dpRepeatEndTime.MinDate.AddDays(100);
                 }
                 dpRepeatEndTime.setEnableWeekend(true);
@@ -695,7 +697,7 @@ namespace Penguin.Forms
                 // 指定時刻
                 if (!string.IsNullOrEmpty(m_ChangeOrderParas.ListOrderParas[0].specifyingTime))
                 {
-                    DateTime specifyingTime = Common.ConvertStringtoDate(m_ChangeOrderParas.ListOrderParas[0].specifyingTime, Common.C_FORMAT_DATE_TIME);
+                    DateTime specifyingTime = fn.afi(m_ChangeOrderParas.ListOrderParas[0].specifyingTime, Common.C_FORMAT_DATE_TIME);
                     dpRepeatStartTime.SelectedDayValue = specifyingTime.Date;
                     txtHour.Text = specifyingTime.Hour.ToString();
                     txtMin.Text = specifyingTime.Minute.ToString();
@@ -703,7 +705,7 @@ namespace Penguin.Forms
                 // リピート終了日
                 if (!string.IsNullOrEmpty(m_ChangeOrderParas.ListOrderParas[0].repeatEndDate))
                 {
-                    DateTime repeatEndDate = Common.ConvertStringtoDate(m_ChangeOrderParas.ListOrderParas[0].repeatEndDate, Common.C_FORMAT_DATE_TIME);
+                    DateTime repeatEndDate = fn.afi(m_ChangeOrderParas.ListOrderParas[0].repeatEndDate, Common.C_FORMAT_DATE_TIME);
                     dpRepeatEndTime.SelectedDayValue = repeatEndDate.Date;
                 }
             }
@@ -1271,8 +1273,8 @@ namespace Penguin.Forms
             // The stored time is parsed with C_FORMAT_DATS here. Init parses it with
             // C_FORMAT_DATE_TIME. Both formats must match the text the server sends, or the
             // comparison below sees a change on every press.
-            DateTime specifyingTime = Common.ConvertStringtoDate(m_ChangeOrderParas.ListOrderParas[0].specifyingTime, Common.C_FORMAT_DATS);
-            DateTime repeatEndDate = Common.ConvertStringtoDate(m_ChangeOrderParas.ListOrderParas[0].repeatEndDate, Common.C_FORMAT_DATE);
+            DateTime specifyingTime = fn.afi(m_ChangeOrderParas.ListOrderParas[0].specifyingTime, Common.C_FORMAT_DATS);
+            DateTime repeatEndDate = fn.afi(m_ChangeOrderParas.ListOrderParas[0].repeatEndDate, Common.C_FORMAT_DATE);
 
             //比較
             if (orderParas.ListOrderParas[0].lotNumber != this.nudLotNumber.Value.ToString())

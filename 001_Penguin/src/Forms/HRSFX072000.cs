@@ -13,12 +13,12 @@ using Penguin.AppCode.Chart;
 using Penguin.Controls.Chart;
 
 using Penguin.Controls.Components;
-using Penguin.AppCode.Data.Enums;
 using Penguin.AppCode;
 using Penguin.AppCode.SettingTemplate;
 using Penguin.Dialogs;
 
 using Penguin.AppCode.Data;
+using Themes = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.Forms
 {

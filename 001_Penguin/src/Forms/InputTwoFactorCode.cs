@@ -11,7 +11,7 @@ using Penguin.Core.HTTP;
 using Penguin.AppCode;
 using Penguin.Data.PasswordService;
 using Penguin.Data;
-using Penguin.Core.Message;
+using ProjectColor = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.Forms
 {

@@ -6,14 +6,9 @@ using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Penguin.AppCode;
-using Penguin.AppCode.Data.Settings;
-using Penguin.AppCode.FormControl;
-using Penguin.AppCode.Helper;
+using Penguin.AppCode.Data;
 using Penguin.Controls;
 using Penguin.Controls.Redevx8MDIFunctionControl;
-using Penguin.AppCode.Multilanguage.Classes;
-using Penguin.AppCode.Multilanguage.C_Editor;
-using Penguin.AppCode.Multilanguage.One;
 using FormInfo = Penguin.AppCode.Data.Workspace.FormInfo;
 #endregion
 
@@ -78,6 +73,11 @@ namespace Penguin.Forms
         protected bool _preventUpdate;
         protected String _formId = "";
         #endregion;
+
+        /// <summary>
+        /// Workspace (tab) that holds this form; the Workspace sets it when the form is assigned to it.
+        /// </summary>
+        public Workspace Workspace { get; set; }
 
         #region "Magnet function"
         /// <summary>

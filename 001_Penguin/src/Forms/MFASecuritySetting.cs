@@ -14,6 +14,7 @@ using Penguin.Data.MultiFactorAuthenticationService;
 using Penguin.Data.PasswordService;
 using Penguin.Dialogs;
 using Penguin.Languages;
+using ActiveFXThemeColor = Penguin.AppCode.ThemeManager;
 
 #region Penguin.Forms
 
@@ -111,7 +112,7 @@ namespace Penguin.Forms
             {
                 this.BeginInvoke(new MethodInvoker(delegate ()
                 {
-                    MessageBoxCommon.ShowOK(rm.GetString("PSE-08072-E", _culInfo), null, respone.Error, this);
+                    CommonUtility.ShowMessage(rm.GetString("PSE-08072-E", _culInfo), null, respone.Error, this);
                 }));
             }
 
@@ -168,7 +169,7 @@ namespace Penguin.Forms
             }
             else
             {
-                MessageBoxCommon.ShowOK(messageTitle, null, message, this);
+                CommonUtility.ShowMessage(messageTitle, null, message, this);
             }
         }
 
@@ -209,7 +210,7 @@ namespace Penguin.Forms
             // used for the settings fetch.
             if (responeData.Result == "true")
             {
-                MessageBoxCommon.ShowOK(rm.GetString("QR002-M-001", _culInfo), null, rm.GetString("QR002-M-001", _culInfo), this);
+                CommonUtility.ShowMessage(rm.GetString("QR002-M-001", _culInfo), null, rm.GetString("QR002-M-001", _culInfo), this);
                 DialogResult = DialogResult.OK;
             }
             else if (responeData.Result == "false")
@@ -228,17 +229,17 @@ namespace Penguin.Forms
                 // is centred on its parent.
                 confirmationDialog.StartPosition = FormStartPosition.CenterParent;
                 confirmationDialog.SetOKButtonWidth(85);
-                confirmationDialog.ShowDialog(MessageBoxCommon.CreateReferenceForm(this));
+                confirmationDialog.ShowDialog(CommonUtility.GetTopMostForm(this));
                 if (confirmationDialog.DialogResult == DialogResult.OK)
                 {
                     PinRegistration_Withdraw pin = new PinRegistration_Withdraw();
                     pin.StartPosition = FormStartPosition.CenterScreen;
-                    pin.ShowDialog(MessageBoxCommon.CreateReferenceForm(this));
+                    pin.ShowDialog(CommonUtility.GetTopMostForm(this));
                 }
             }
             else
             {
-                MessageBoxCommon.ShowOK(rm.GetString("QR002-E-019", _culInfo), null, responeData.Error, this);
+                CommonUtility.ShowMessage(rm.GetString("QR002-E-019", _culInfo), null, responeData.Error, this);
             }
         }
 

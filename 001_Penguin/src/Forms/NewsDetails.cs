@@ -6,6 +6,7 @@ using System.Text;
 using System.Windows.Forms;
 
 using Penguin.AppCode;
+using Penguin.AppCode.Data;
 using Penguin.AppCode.Data.Setting;
 using Penguin.Controls;
 using Penguin.Core;
@@ -94,7 +95,7 @@ namespace Penguin.Forms
             // workspace's theme model instead.
             if (ColorSetting.CurrentThemeSetting.LSNewsBackgroundColor.Name == Constants.Theme_System)
             {
-                ColorModel colorModelCache = ThemeColors.GetColorModel(Workspace.Parent.Theme);
+                ColorModel colorModelCache = ia.bii(Workspace.Parent.Theme);
                 this.rtxtDetails.ForeColor = colorModelCache.LSNewsTelopTextColor;
                 this.rtxtDetails.BackColor = colorModelCache.LSNewsTelopBackgroundColor;
             }

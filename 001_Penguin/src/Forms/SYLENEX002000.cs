@@ -9,12 +9,10 @@ using System.IO;
 using System.Web;
 using System.Resources;
 
-using AutoUpdaterDotNET;
 using Microsoft.Win32;
 using System.IO.Compression;
 
 using Penguin;
-using Penguin.Controls.MenuView;
 using Penguin.Controls;
 using Penguin.Dialogs;
 using Penguin.AppCode;
@@ -25,12 +23,19 @@ using Penguin.Core.HTTP;
 using Penguin.Data;
 using Penguin.Constants;
 using System.Linq;
-using Penguin.Core.SQL;
 
 namespace Penguin.Forms
 {
     public partial class SYLENEX002000 : MasterForm
     {
+        /// <summary>
+        /// The style of the main window, that is the current theme.
+        /// </summary>
+        public static ThemeManager GetSYLENEXStyle()
+        {
+            return ThemeManager.GetInstance();
+        }
+
         #region Private Methods
 
         #region Setting
@@ -45,8 +50,8 @@ namespace Penguin.Forms
 
             // Both variables come from the same call. Extraction writes to the first, while
             // backup, cleanup and checks use the second, so both name one folder.
-            string programDataApp = Utility.GetProgramDataPath();
-            string programDataDir = Utility.GetProgramDataPath();
+            string programDataApp = CommonUtility.GetAppDataPath();
+            string programDataDir = CommonUtility.GetAppDataPath();
             // The temp folder name is the temp path concatenated directly with the entry assembly
             // name, with no separator added here. Export uses the same folder, so an import and an
             // export must not overlap.
@@ -181,7 +186,7 @@ namespace Penguin.Forms
 
         void ExportSetting()
         {
-            string programDataDir = Utility.GetProgramDataPath();
+            string programDataDir = CommonUtility.GetAppDataPath();
             string programTempDir = Path.GetTempPath() + System.Reflection.Assembly.GetEntryAssembly().GetName().Name;
 
             try
@@ -930,7 +935,7 @@ namespace Penguin.Forms
                     {
                         ResourceManager msgrm = new ResourceManager(typeof(Penguin.Languages.CMMSG));
                         String txt = msgrm.GetString("noti_title_comtoal_sys_error", _culInfo);
-                        Utility.ShowCOMErrorMsgBox(txt, "200", httpResponse.bodyResponse, this);
+                        CommonUtility.ShowMessage(txt, "200", httpResponse.bodyResponse, this);
                     }
                 }
             }
@@ -1010,7 +1015,7 @@ namespace Penguin.Forms
                     {
                         ResourceManager msgrm = new ResourceManager(typeof(Penguin.Languages.CMMSG));
                         String txt = msgrm.GetString("noti_title_comtoal_sys_error", _culInfo);
-                        Utility.ShowCOMErrorMsgBox(txt, "200", httpResponse.bodyResponse, this);
+                        CommonUtility.ShowMessage(txt, "200", httpResponse.bodyResponse, this);
                     }
                 }
             }
@@ -1074,7 +1079,7 @@ namespace Penguin.Forms
                 {
                     ResourceManager msgrm = new ResourceManager(typeof(Penguin.Languages.CMMSG));
                     String txt = msgrm.GetString("noti_title_comtoal_sys_cannot_change_password", _culInfo);
-                    Utility.ShowCOMErrorMsgBox(txt, "200", httpResponse.bodyResponse, this);
+                    CommonUtility.ShowMessage(txt, "200", httpResponse.bodyResponse, this);
                 }
             }
             catch (Exception ex)
@@ -1126,7 +1131,7 @@ namespace Penguin.Forms
                 {
                     ResourceManager msgrm = new ResourceManager(typeof(Penguin.Languages.CMMSG));
                     String txt = msgrm.GetString("noti_title_comtoal_sys_error_cannot_inquiry", _culInfo);
-                    Utility.ShowCOMErrorMsgBox(txt, "200", httpResponse.bodyResponse, this);
+                    CommonUtility.ShowMessage(txt, "200", httpResponse.bodyResponse, this);
                 }
             }
             catch (Exception ex)

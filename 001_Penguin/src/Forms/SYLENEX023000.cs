@@ -4,7 +4,6 @@ using System.Text;
 using System.Windows.Forms;
 using Penguin.AppCode.Data;
 using Penguin.Data;
-using Penguin.Data.Response;
 using System.Data;
 using System.Drawing;
 using System.Collections;
@@ -12,14 +11,12 @@ using System.ComponentModel;
 using System.Linq;
 using System.Xml.Serialization;
 using Penguin.AppCode;
+using Penguin.Controls;
 using Penguin.AppCode.Data.Collection;
 using Penguin.AppCode.Data.Order;
 using Penguin.AppCode.Data.Setting;
 using Penguin.Properties;
-using Penguin.Common;
-using Penguin.Data.Setting;
-using Penguin.Data.Response.JsonResponse;
-using Penguin.Data.Request.JsonRequest;
+using ThemeColors = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.Forms
 {
@@ -276,7 +273,7 @@ namespace Penguin.Forms
             }
 
             f.StartPosition = FormStartPosition.Manual;
-            f.Location = CommonUtil.GetPopupLocation(this, f.Bounds);
+            f.Location = CommonUtility.GetCenterLocation(this, f.Bounds);
 
             f.ShowInTaskbar = false;
 
@@ -597,7 +594,7 @@ namespace Penguin.Forms
 
                 sb.AppendLine();
                 sb.Append(ex.HelpLink);
-                CommonUtil.ShowMessage(sb.ToString(), ThemeColors.Instance().ErrorCaption);
+                CommonUtility.ShowSimpleMessage(ThemeColors.Instance().ErrorCaption, sb.ToString());
                 // On failure the form saves its location and one-click state, closes, and asks the
                 // parent to reopen the position list so it can be rebuilt.
                 PositionListUSerTemplateSetting.Instance().IsDisplayByError = true;
@@ -895,7 +892,7 @@ namespace Penguin.Forms
             input.Straddle = ((int)Straddle.SET).ToString();
             // The open/close type is worked out from the close type and the sub-id ONE set above,
             // so OrderSubId has to be set before this line.
-            input.OpenClose = CommonUtil.GetOpenCloseType((int)OpenClsType.CLS, int.Parse(input.OrderSubId)).ToString();
+            input.OpenClose = CommonUtility.GetOrderKind((int)OpenClsType.CLS, int.Parse(input.OrderSubId)).ToString();
             // The counter order always takes the opposite side: a BUY position gives SELL, and any
             // other side value gives BUY.
             input.Side = positionSearch.Side == ((int)Side.BUY).ToString() ? ((int)Side.SELL).ToString() : ((int)Side.BUY).ToString();

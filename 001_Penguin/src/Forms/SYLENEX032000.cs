@@ -2,25 +2,11 @@ namespace Penguin.Forms {
 	using Microsoft.Win32;
 	using Penguin.AppCode;
 	using Penguin.AppCode.Chart;
-	using Penguin.AppCode.Chart.Indicator;
-	using Penguin.AppCode.Chart.Template;
 	using Penguin.AppCode.Chart.Trenline;
 	using Penguin.Controls;
-	using Penguin.Controls.PAlert;
 	using Penguin.Controls.Chart;
-	using AppConfiguration;
 	using Penguin.Controls.Components;
 	using Penguin.Data;
-	using Penguin.Data.Chart.ChartCalcBase;
-	using Penguin.Data.Communication;
-	using Penguin.Enums;
-	using Penguin.Forms.Functions;
-	using Penguin.Forms.SignUp;
-	using Penguin.Helpers;
-	using Penguin.Interface;
-	using Penguin.Messaging.Tcp.Client;
-	using Penguin.Messaging.Tcp.Messages;
-	using Penguin.Utility;
 	using System;
 	using System.Drawing;
 	using System.Drawing.Drawing2D;
@@ -29,9 +15,6 @@ namespace Penguin.Forms {
 	using System.Net.Sockets;
 	using System.Web;
 	using System.Windows.Forms;
-	using Penguin.Data.Chart;
-	using AutoUpdaterDotNET;
-	using WMPLib;
 
 	public partial class SYLENEX032000 : MDIForm, IPDateTimePickerDelegate {
 

@@ -1204,7 +1204,7 @@ namespace Penguin.Forms
             else if (inputOrd.AppStatus.Equals(ORDER_SEARCH_SERVICE.ToString()))
             {
                 // call function goto login
-                CommonUtilities.ConnectionError(this._culInfo, inputOrd.Message, this);
+                CommonUtility.ShowErrorDialog(this._culInfo, inputOrd.Message, this);
                 // The form was hidden in btnDelete_Click. Showing it again lets the user retry or
                 // cancel after the connection error.
                 this.Show();
@@ -1214,7 +1214,7 @@ namespace Penguin.Forms
                 // The server message is shown under the localized dialog text with "1" as the
                 // second argument. The form is then shown again, so a failed deletion never closes
                 // the dialog.
-                CommonUtilities.MessageShow(this.rm.GetString(DIALOG_TEXT, this._culInfo), ORDER_DELETE_SERVICE.ToString(), inputOrd.Message, this);
+                CommonUtility.ShowMessage(this.rm.GetString(DIALOG_TEXT, this._culInfo), ORDER_DELETE_SERVICE.ToString(), inputOrd.Message, this);
                 this.Show();
             }
             else
@@ -1238,7 +1238,7 @@ namespace Penguin.Forms
                 ResourceManager message = new ResourceManager(typeof(Penguin.Languages.OrderMessages));
                 // The text and the title both come from the OrderMessages resources in the form's
                 // culture.
-                CommonUtilities.MessageShow(message.GetString("HPW_ORDERMSG_0041", this._culInfo), null, message.GetString("GFW_FORMTITLE_0002", this._culInfo), this);
+                CommonUtility.ShowMessage(message.GetString("HPW_ORDERMSG_0041", this._culInfo), null, message.GetString("GFW_FORMTITLE_0002", this._culInfo), this);
             }
         }
 
@@ -1773,7 +1773,7 @@ namespace Penguin.Forms
                                 // Date and time are joined with one space before formatting. For
                                 // example, "2020/01/02" and "10:00:00" become "2020/01/02
                                 // 10:00:00" before FormatDateTime runs.
-                                dtRowHeart["Expiration_value"] = AppCode.DateTimeUtilities.FormatDateTime(string.Format("{0} {1}", ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderExpireDate, ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderExpireTime), "YYYY/MM/DD  hh:mm:ss");
+                                dtRowHeart["Expiration_value"] = AppCode.fn.afq(string.Format("{0} {1}", ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderExpireDate, ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderExpireTime), "yyyy/MM/dd  HH:mm:ss");
                                 dtRowHeart["col_RepeatEndDate"] = string.Empty;
                             }
                         }
@@ -1796,14 +1796,14 @@ namespace Penguin.Forms
                                     // missing the cell stays empty.
                                     if (!string.IsNullOrEmpty(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderExpireDate) && !string.IsNullOrEmpty(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderExpireTime))
                                     {
-                                        dtRowHeart["col_RepeatEndDate"] = AppCode.DateTimeUtilities.FormatDateTime(string.Format("{0} {1}", ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderExpireDate, ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderExpireTime), "YYYY/MM/DD  hh:mm:ss");
+                                        dtRowHeart["col_RepeatEndDate"] = AppCode.fn.afq(string.Format("{0} {1}", ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderExpireDate, ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderExpireTime), "yyyy/MM/dd  HH:mm:ss");
                                     }
 
                                     break;
                                 case "8":
                                     if (!string.IsNullOrEmpty(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderExpireDate))
                                     {
-                                        dtRowHeart["col_RepeatEndDate"] = AppCode.DateTimeUtilities.FormatDateTime(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderExpireDate, "YYYY/MM/DD");
+                                        dtRowHeart["col_RepeatEndDate"] = AppCode.fn.afq(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderExpireDate, "yyyy/MM/dd");
                                     }
 
                                     break;
@@ -1877,12 +1877,12 @@ namespace Penguin.Forms
                         {
                             // RoundRate uses PairText to decide the rounding, so PairText must be
                             // filled before this line. The symbol lookup above does that.
-                            dtRowHeart["Rate_Value"] = CommonUtilities.FormatRate(CommonUtilities.RoundRate(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].TriggerPrice, dtRowHeart["PairText"].ToString()));
+                            dtRowHeart["Rate_Value"] = CommonUtility.FormatPrice(CommonUtility.FormatTextBySymbol(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].TriggerPrice, dtRowHeart["PairText"].ToString()));
                             dtRowHeart["SortPriceTemp"] = float.Parse(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].TriggerPrice);
                         }
                         else if (ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderPrice != null && ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderPrice != string.Empty)
                         {
-                            dtRowHeart["Rate_Value"] = CommonUtilities.FormatRate(CommonUtilities.RoundRate(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderPrice, dtRowHeart["PairText"].ToString()));
+                            dtRowHeart["Rate_Value"] = CommonUtility.FormatPrice(CommonUtility.FormatTextBySymbol(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderPrice, dtRowHeart["PairText"].ToString()));
                             dtRowHeart["SortPriceTemp"] = float.Parse(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderPrice);
                         }
                         else
@@ -1895,7 +1895,7 @@ namespace Penguin.Forms
                         // SortAdjPriceTemp stay empty.
                         if (!string.IsNullOrEmpty(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].AdjPrice))
                         {
-                            dtRowHeart["Rate_ValueTemp"] = CommonUtilities.FormatRate(CommonUtilities.RoundRate(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].AdjPrice, dtRowHeart["PairText"].ToString()));
+                            dtRowHeart["Rate_ValueTemp"] = CommonUtility.FormatPrice(CommonUtility.FormatTextBySymbol(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].AdjPrice, dtRowHeart["PairText"].ToString()));
                             dtRowHeart["SortAdjPriceTemp"] = float.Parse(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].AdjPrice);
                         }
 
@@ -1918,7 +1918,7 @@ namespace Penguin.Forms
 
                         if (ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderReceivedDate != null && ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderReceivedDate != string.Empty)
                         {
-                            dtRowHeart["Orderlist_12"] = AppCode.DateTimeUtilities.FormatDateTime(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderReceivedDate, "YYYY/MM/DD  hh:mm:ss");
+                            dtRowHeart["Orderlist_12"] = AppCode.fn.afq(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderReceivedDate, "yyyy/MM/dd  HH:mm:ss");
                         }
 
                         // Slippage, PositionId and PipSpread are copied without formatting.
@@ -1938,7 +1938,7 @@ namespace Penguin.Forms
                         if (!string.IsNullOrEmpty(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].CloseSeq))
                         {
                             // BuySell holds the close-sequence text only when CloseSeq is present.
-                            dtRowHeart["BuySell"] = CommonUtilities.GetCloseSequenceText(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].CloseSeq, objLg);
+                            dtRowHeart["BuySell"] = CommonUtility.GetSettlementOrderText(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].CloseSeq, objLg);
                         }
 
                         // Only CloseOption "2" writes the FIFO text. Any other option leaves
@@ -1952,7 +1952,7 @@ namespace Penguin.Forms
                         // rather than left as DBNull.
                         if (!string.IsNullOrEmpty(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].ActivatePrice))
                         {
-                            dtRowHeart["col_activatePrice"] = CommonUtilities.FormatRate(CommonUtilities.RoundRate(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].ActivatePrice, dtRowHeart["PairText"].ToString()));
+                            dtRowHeart["col_activatePrice"] = CommonUtility.FormatPrice(CommonUtility.FormatTextBySymbol(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].ActivatePrice, dtRowHeart["PairText"].ToString()));
                         }
                         else
                         {
@@ -1961,7 +1961,7 @@ namespace Penguin.Forms
 
                         if (!string.IsNullOrEmpty(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].ActivateDateTime))
                         {
-                            dtRowHeart["col_activateDateTime"] = AppCode.DateTimeUtilities.FormatDateTime(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].ActivateDateTime, "YYYY/MM/DD  hh:mm:ss");
+                            dtRowHeart["col_activateDateTime"] = AppCode.fn.afq(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].ActivateDateTime, "yyyy/MM/dd  HH:mm:ss");
                         }
                         else
                         {

@@ -1,9 +1,8 @@
 using Penguin.AppCode;
-using Penguin.AppCode.Common;
+using static Penguin.AppCode.Common;
 using Penguin.AppCode.Data;
 using Penguin.AppCode.Data.Collection;
 using Penguin.AppCode.Data.Setting;
-using Penguin.AppCode.Data.Setting.itemKey;
 using Penguin.Controls;
 using Penguin.Data;
 using Penguin.Dialogs;
@@ -15,6 +14,7 @@ using System.Drawing;
 using System.Resources;
 using System.Windows.Forms;
 using Penguin.AppCode.Data.Order;
+using static Penguin.Messages;
 
 namespace Penguin.Forms
 {
@@ -870,11 +870,11 @@ namespace Penguin.Forms
                 SYLENEX065001 await65001 = new SYLENEX065001();
                 await65001.ShowInTaskbar = false;
                 await65001.StartPosition = FormStartPosition.Manual;
-                await65001.Location = CommonTool.GetValidFormLocation(this, await65001.Bounds);
+                await65001.Location = CommonUtility.GetCenterLocation(this, await65001.Bounds);
                 SYLENEX002000.MakeValidFormLocation(await65001);
                 // The order goes out only if the confirmation dialog returns OK; any other result
                 // keeps this window open and sends nothing.
-                if (await65001.ShowDialog(CommonTool.GetWindow32Wrapper(this)) == DialogResult.OK)
+                if (await65001.ShowDialog(CommonUtility.GetTopMostForm(this)) == DialogResult.OK)
                 {
                     SendOrder();
                 }
@@ -1058,14 +1058,14 @@ namespace Penguin.Forms
             else if (orderExitData.MessageId.Equals(MessageId.EXCEPTION_IN_SENDING_CLOSE_BUY_SELL))
             {
                 // Show the exception message
-                CommonTool.showExceptionMessage(_culInfo, orderExitData.MessageString, this);
+                CommonUtility.ShowErrorDialog(_culInfo, orderExitData.MessageString, this);
                 // After a failure the hidden window is shown again so the user can retry or
                 // cancel.
                 this.Show();
             }
             else if (!string.IsNullOrEmpty(orderExitData.MessageId))
             {
-                CommonTool.ShowNewerMessage(new ResourceManager(typeof(Penguin.Languages.OrderMessages)).GetString(MessageId.AQUIRE_POSITION_FAIL, _culInfo),
+                CommonUtility.ShowMessage(new ResourceManager(typeof(Penguin.Languages.OrderMessages)).GetString(MessageId.AQUIRE_POSITION_FAIL, _culInfo),
                     null,
                     orderExitData.MessageString,
                     this);
@@ -1081,7 +1081,7 @@ namespace Penguin.Forms
             if (OperationSetting.Instance().ShowDealAcceptanceMsg == (int)OperationSetting.DealAcceptanceMsg.Display)
             {
                 ResourceManager _res = new ResourceManager(typeof(Penguin.Languages.OrderMessages));
-                CommonTool.ShowNewerMessage(_res.GetString(MessageId.CMPL_CLOSING_ORDERS, _culInfo), null, _res.GetString(MessageId.NO_NEED_TO_FURTHER_ACTION, _culInfo), this);
+                CommonUtility.ShowMessage(_res.GetString(MessageId.CMPL_CLOSING_ORDERS, _culInfo), null, _res.GetString(MessageId.NO_NEED_TO_FURTHER_ACTION, _culInfo), this);
             }
         }
 
@@ -1273,7 +1273,7 @@ namespace Penguin.Forms
                     catch (Exception c)
                     {
                         CommonTool.ShowLogMessage(c.StackTrace, SYLENEX002000.GetSYLENEXStyle().LogErrorTextColor);
-                        CommonTool.ShowNewerMessageBox(_culInfo, this.Name, Penguin.Messages.MessageId.MESSCOMMON03NE00007, this);
+                        CommonUtility.ShowErrorCodeMessage(_culInfo, this.Name, Penguin.Messages.MessageId.MESSCOMMON03NE00007, this);
                         return 0;
                     }
                 }
@@ -1289,7 +1289,7 @@ namespace Penguin.Forms
         /// <param name="e"> Paint event args</param>
         private void contentFlowPanel_Paint(object sender, PaintEventArgs e)
         {
-            using (Pen borderColor = new Pen(SYLENEX002000.GetSYLENEXStyle().PanelBorderColor))
+            using (Pen borderColor = new Pen(SYLENEX002000.GetSYLENEXStyle().BorderColor))
             {
                 // The border is inset 3 pixels on each side, so width minus 6 fits it inside the
                 // panel.

@@ -1,4 +1,5 @@
 using Penguin.Languages;
+using OrderData = Penguin.AppCode.Data.OrderData;
 using System;
 using System.Collections.Generic;
 using System.Configuration;
@@ -10,19 +11,13 @@ using Penguin.AppCode;
 using Penguin.AppCode.Data;
 using Penguin.AppCode.Data.Setting;
 using Penguin.AppCode.Interface;
-using Penguin.AppCode.Stream;
 using Penguin.Data;
 using Penguin.Dialogs.SYLENEX031005;
-using Penguin.AppCode.Data.Streaming;
 using Penguin.AppCode.Data.Collection;
 using Penguin.Controls;
 using Penguin.Controls.SYLENEX067000.CustomComboBox;
 using Penguin.AppCode.Data.Order;
 using System.ComponentModel;
-using Common.Logging;
-using Penguin.AppCode.Logging;
-using Penguin.AppCode.Update;
-using Penguin.AppCode.Data.VersionGetter;
 using System.Runtime.CompilerServices;
 using System.CodeDom.Compiler;
 
@@ -612,7 +607,7 @@ namespace Penguin.Forms
                     strParamJson += c.ToJson(true);
                 }
                 //call log here
-                ic.bkr(strParamJson, hy.axr().cbc);
+                CommonUtility.WriteLog(strParamJson, hy.axr().cbc);
             }
             catch
             {
@@ -648,7 +643,7 @@ namespace Penguin.Forms
             }
             else if (input.cfm.Equals(ConAPP.s_ConRateBoardSpreadText))
             {
-                ic.blj(_culInfo, input.cfn, this);
+                CommonUtility.ShowErrorDialog(_culInfo, input.cfn, this);
                 if (ctr_Streaming != null) ctr_Streaming.IsDraw = false;
             }
             else if (input.cfm.Equals(ConAPP.s_SpreadError))
@@ -656,13 +651,13 @@ namespace Penguin.Forms
                 if (PenguinApplicationSetting.Instance().AppSetting.ShowSpreadErrorSetting != true)
                 {
                     ResourceManager rm = new ResourceManager(typeof(OrderMessages));
-                    SYLENEX031005 dialog = ic.bmq(rm.GetString("W_ORD_0189", _culInfo), null, rm.GetString("W_ORD_0190", _culInfo), rm.GetString("W_ORD_0783", _culInfo), this, OnCloseDialog, false);
+                    SYLENEX031005 dialog = CommonUtility.ShowCheckMessage(rm.GetString("W_ORD_0189", _culInfo), null, rm.GetString("W_ORD_0190", _culInfo), rm.GetString("W_ORD_0783", _culInfo), this, OnCloseDialog, false);
                 }
                 if (ctr_Streaming != null) ctr_Streaming.IsDraw = false;
             }
             else if (!string.IsNullOrEmpty(input.cfm))
             {
-                ic.bmp(new ResourceManager(typeof(OrderMessages)).GetString("W_ORD_0349", _culInfo), null, input.cfn, this);
+                CommonUtility.ShowMessage(new ResourceManager(typeof(OrderMessages)).GetString("W_ORD_0349", _culInfo), null, input.cfn, this);
                 if (ctr_Streaming != null) ctr_Streaming.IsDraw = false;
             }
             _isRunDeleteOrder = false;
@@ -726,11 +721,11 @@ namespace Penguin.Forms
                         // value, including null, is sent as BUY.
                         if (m_Side == ((int)SellBuyCondition.SELL).ToString())
                         {
-                            lstOrderData = GetOrderData((int)SellBuyCondition.SELL, iSellBuyLot, ic.ble(m_PriceForDotenOrder, ctr_Streaming.GetMarketCondtion().SymbolText), m_SeqNumberForDotenOrder, m_CalcTimeForDotenOrder);
+                            lstOrderData = GetOrderData((int)SellBuyCondition.SELL, iSellBuyLot, CommonUtility.FormatTextBySymbol(m_PriceForDotenOrder, ctr_Streaming.GetMarketCondtion().SymbolText), m_SeqNumberForDotenOrder, m_CalcTimeForDotenOrder);
                         }
                         else
                         {
-                            lstOrderData = GetOrderData((int)SellBuyCondition.BUY, iSellBuyLot, ic.ble(m_PriceForDotenOrder, ctr_Streaming.GetMarketCondtion().SymbolText), m_SeqNumberForDotenOrder, m_CalcTimeForDotenOrder);
+                            lstOrderData = GetOrderData((int)SellBuyCondition.BUY, iSellBuyLot, CommonUtility.FormatTextBySymbol(m_PriceForDotenOrder, ctr_Streaming.GetMarketCondtion().SymbolText), m_SeqNumberForDotenOrder, m_CalcTimeForDotenOrder);
                         }
 
                         if (lstOrderData != null)
@@ -741,22 +736,22 @@ namespace Penguin.Forms
                     else
                     {
                         _isRunDeleteOrder = false;
-                        if (OperationSetting.Instance().ShowDealAcceptanceMsg == 1 && !IsDisposed) ic.bmp(rmForm67000.GetString("I_ORD_0091", _culInfo), rmForm67000.GetString("I_ORD_0376", _culInfo), rmForm67000.GetString("I_ORD_0320", _culInfo).Replace(ConAPP.s_NewLine, Environment.NewLine), this);
+                        if (OperationSetting.Instance().ShowDealAcceptanceMsg == 1 && !IsDisposed) CommonUtility.ShowMessage(rmForm67000.GetString("I_ORD_0091", _culInfo), rmForm67000.GetString("I_ORD_0376", _culInfo), rmForm67000.GetString("I_ORD_0320", _culInfo).Replace(ConAPP.s_NewLine, Environment.NewLine), this);
                     }
                 }
                 else
                 {
                     if (OperationSetting.Instance().ShowDealAcceptanceMsg == 1 && !IsDisposed)
                     {
-                        if (inputData.cfv == 0) ic.bmp(rmForm67000.GetString("I_ORD_0091", _culInfo), rmForm67000.GetString("I_ORD_0376", _culInfo), string.Format(rmForm67000.GetString("W_ORD_0557", _culInfo), Environment.NewLine), this);
-                        else ic.bmp(rmForm67000.GetString("I_ORD_0091", _culInfo), rmForm67000.GetString("I_ORD_0376", _culInfo), string.Format(rmForm67000.GetString("W_ORD_0519", _culInfo), Environment.NewLine), this);
+                        if (inputData.cfv == 0) CommonUtility.ShowMessage(rmForm67000.GetString("I_ORD_0091", _culInfo), rmForm67000.GetString("I_ORD_0376", _culInfo), string.Format(rmForm67000.GetString("W_ORD_0557", _culInfo), Environment.NewLine), this);
+                        else CommonUtility.ShowMessage(rmForm67000.GetString("I_ORD_0091", _culInfo), rmForm67000.GetString("I_ORD_0376", _culInfo), string.Format(rmForm67000.GetString("W_ORD_0519", _culInfo), Environment.NewLine), this);
                     }
                     _isRunDeleteOrder = false;
                 }
             }
             else
             {
-                if (OperationSetting.Instance().ShowDealAcceptanceMsg == 1 && !IsDisposed) ic.bmu(report, _culInfo, this);
+                if (OperationSetting.Instance().ShowDealAcceptanceMsg == 1 && !IsDisposed) CommonUtility.ShowOrderResult(report, _culInfo, this);
                 _isRunDeleteOrder = false;
             }
             if (ctr_Streaming != null) ctr_Streaming.IsDraw = false;
@@ -781,11 +776,11 @@ namespace Penguin.Forms
                         if (ifdOco != 0)
                         {
                             if (!this.IsDisposed)
-                                ic.bmp(rmForm67000.GetString("M_ORD_0923", _culInfo), rmForm67000.GetString("M_ORD_0199", _culInfo), string.Format(rmForm67000.GetString("I_ORD_0068", _culInfo), Environment.NewLine), this);
+                                CommonUtility.ShowMessage(rmForm67000.GetString("M_ORD_0923", _culInfo), rmForm67000.GetString("M_ORD_0199", _culInfo), string.Format(rmForm67000.GetString("I_ORD_0068", _culInfo), Environment.NewLine), this);
                         }
                         else
                         {
-                            ic.bmp(rmForm67000.GetString("M_ORD_0923", _culInfo), rmForm67000.GetString("M_ORD_0199", _culInfo), string.Format(rmForm67000.GetString("M_ORD_0388", _culInfo), Environment.NewLine), this);
+                            CommonUtility.ShowMessage(rmForm67000.GetString("M_ORD_0923", _culInfo), rmForm67000.GetString("M_ORD_0199", _culInfo), string.Format(rmForm67000.GetString("M_ORD_0388", _culInfo), Environment.NewLine), this);
                         }
                     }
                 }
@@ -794,7 +789,7 @@ namespace Penguin.Forms
                     // When no earlier-step entry is pending, the success message is shown even if
                     // the acceptance-message setting is off.
                     inputData = null;
-                    ic.bmp(rmForm67000.GetString("M_ORD_0923", _culInfo), rmForm67000.GetString("M_ORD_0199", _culInfo), string.Format(rmForm67000.GetString("M_ORD_0388", _culInfo), Environment.NewLine), this);
+                    CommonUtility.ShowMessage(rmForm67000.GetString("M_ORD_0923", _culInfo), rmForm67000.GetString("M_ORD_0199", _culInfo), string.Format(rmForm67000.GetString("M_ORD_0388", _culInfo), Environment.NewLine), this);
                 }
             }
             else
@@ -803,7 +798,7 @@ namespace Penguin.Forms
                 {
                     ResourceManager resourcemanager = new ResourceManager(typeof(OrderMessages));
                     if (!this.IsDisposed)
-                        ic.bmp(resourcemanager.GetString("W_ORD_0311", _culInfo), null, resourcemanager.GetString("W_ORD_0313", _culInfo), this);
+                        CommonUtility.ShowMessage(resourcemanager.GetString("W_ORD_0311", _culInfo), null, resourcemanager.GetString("W_ORD_0313", _culInfo), this);
                 }
             }
             _isRunDeleteOrder = false;

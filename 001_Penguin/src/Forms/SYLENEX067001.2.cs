@@ -7,6 +7,7 @@ using System.Globalization;
 using System.Resources;
 using System.Security.Cryptography;
 using System.Windows.Forms;
+using ThemeColor = Penguin.AppCode.ThemeManager;
 namespace Penguin.Forms
 {
     /// <summary>
@@ -355,7 +356,7 @@ namespace Penguin.Forms
                 if (cbLotNumber.Controls[1].Text.Equals(string.Empty) || cbLotNumber.Controls[1].Text.Equals("-"))
                 {
                     message = resxManager.GetString("FORMPENGUIN067001_STRING_MB_NO_LOT", cultureInfo);
-                    Penguin.AppCode.ic.bmp(strMessageDialog, "FORMPENGUIN_CMS100_E0001", message, this);
+                    Penguin.AppCode.CommonUtility.ShowMessage(strMessageDialog, "FORMPENGUIN_CMS100_E0001", message, this);
 
                     return false;
                 }
@@ -380,7 +381,7 @@ namespace Penguin.Forms
                     // The format receives the maximum and a line break, in that order, for the
                     // resource text to use.
                     message = string.Format(resxManager.GetString("FORMPENGUIN067001_STRING_MB_MAX_LOT", cultureInfo), MaxLot, Environment.NewLine);
-                    Penguin.AppCode.ic.bmp(strMessageDialog, "FORMPENGUIN_CMS100_E0001", message, this);
+                    Penguin.AppCode.CommonUtility.ShowMessage(strMessageDialog, "FORMPENGUIN_CMS100_E0001", message, this);
                     return false;
                 }
             }
@@ -392,7 +393,7 @@ namespace Penguin.Forms
                 {
                     String StrCaption = resxManager.GetString("FORMPENGUIN067001_STRING_MB_CAPTION", Culture);
                     string StrMessage = String.Format(resxManager.GetString("FORMPENGUIN050201_STRING_MB_MAX_LOT", Culture), MaxLot);
-                    Penguin.AppCode.ic.bmp(StrCaption, "FORMPENGUIN_CMS100_E0001", StrMessage, this);
+                    Penguin.AppCode.CommonUtility.ShowMessage(StrCaption, "FORMPENGUIN_CMS100_E0001", StrMessage, this);
                     
                     return false;
                 }
@@ -402,7 +403,7 @@ namespace Penguin.Forms
             if (string.IsNullOrEmpty(this.cbAllowedSlip.Controls[1].Text))
             {
                 message = resxManager.GetString("FORMPENGUIN067001_STRING_MB_NO_ALLOWSLIP", cultureInfo);
-                Penguin.AppCode.ic.bmp(strMessageDialog, "FORMPENGUIN_CMS100_E0001", message, this);
+                Penguin.AppCode.CommonUtility.ShowMessage(strMessageDialog, "FORMPENGUIN_CMS100_E0001", message, this);
 
                 return false;
             }
@@ -411,7 +412,7 @@ namespace Penguin.Forms
             if (cbAllowedSlip.Value > 999)
             {
                 message = string.Format(resxManager.GetString("FORMPENGUIN028001_STRING_MB_NO_ALLOWSLIP", cultureInfo), 999, System.Environment.NewLine);
-                Penguin.AppCode.ic.bmp(strMessageDialog, "FORMPENGUIN_CMS100_E0001", message, this);
+                Penguin.AppCode.CommonUtility.ShowMessage(strMessageDialog, "FORMPENGUIN_CMS100_E0001", message, this);
 
                 return false;
             }
@@ -423,7 +424,7 @@ namespace Penguin.Forms
                 if (nudAcceptSpread.Value > 999)
                 {
                     message = resxManager.GetString("FORMPENGUIN067001_STRING_MB_ALLOWSPREAD_MAX", cultureInfo);
-                    Penguin.AppCode.ic.bmp(strMessageDialog, "FORMPENGUIN_CMS100_E0001", message, this);
+                    Penguin.AppCode.CommonUtility.ShowMessage(strMessageDialog, "FORMPENGUIN_CMS100_E0001", message, this);
                     return false;
                 }
 
@@ -441,7 +442,7 @@ namespace Penguin.Forms
                         // This is shown with a confirmation-style dialog that calls OnCloseDialog
                         // when closed. Validation still returns false, so the order is not sent
                         // from this call.
-                        Penguin.AppCode.ic.bmq(resxManager.GetString("FORMPENGUIN067001_STRING_MB_ALLOWSPREAD_MIN", cultureInfo),
+                        Penguin.AppCode.CommonUtility.ShowCheckMessage(resxManager.GetString("FORMPENGUIN067001_STRING_MB_ALLOWSPREAD_MIN", cultureInfo),
                                                 null,
                                                 resxManager.GetString("FORMPENGUIN067003_STRING_MB_CHECK_ROLLOVER", cultureInfo),
                                                 resxManager.GetString("FORMPENGUIN067003_STRING_MB_KNOW_BOX", cultureInfo),
@@ -459,7 +460,7 @@ namespace Penguin.Forms
                 if (numSettlementLimit.Controls[1].Text.Equals(string.Empty))
                 {
                     message = resxManager.GetString("", cultureInfo);
-                    Penguin.AppCode.ic.bmp(strMessageDialog, "FORMPENGUIN_CMS100_E0001", message, this);
+                    Penguin.AppCode.CommonUtility.ShowMessage(strMessageDialog, "FORMPENGUIN_CMS100_E0001", message, this);
 
                     return false;
                 }
@@ -478,7 +479,7 @@ namespace Penguin.Forms
                 if (EffectiveCloseLimitRange > numSettlementLimit.Value)
                 {
                     message = string.Format(resxManager.GetString("FORMPENGUIN062002_STRING_MB_TARGET_POINT_ERROR", cultureInfo), EffectiveCloseLimitRange);
-                    Penguin.AppCode.ic.bmp(strMessageDialog, "FORMPENGUIN_CMS100_E0001", message, this);
+                    Penguin.AppCode.CommonUtility.ShowMessage(strMessageDialog, "FORMPENGUIN_CMS100_E0001", message, this);
 
                     return false;
                 }
@@ -493,7 +494,7 @@ namespace Penguin.Forms
                     if (numSettlementToplost.Controls[1].Text.Equals(string.Empty))
                     {
                         message = resxManager.GetString("FORMPENGUIN067001_STRING_MB_NO_SETT_STOPLOSS", cultureInfo);
-                        Penguin.AppCode.ic.bmp(strMessageDialog, "FORMPENGUIN_CMS100_E0001", message, this);
+                        Penguin.AppCode.CommonUtility.ShowMessage(strMessageDialog, "FORMPENGUIN_CMS100_E0001", message, this);
 
                         return false;
                     }
@@ -509,7 +510,7 @@ namespace Penguin.Forms
                     if (EffectiveCloseLimitRange > numSettlementToplost.Value)
                     {
                         message = string.Format(resxManager.GetString("FORMPENGUIN062002_STRING_MB_TARGET_POINT_ERROR", cultureInfo), EffectiveCloseLimitRange);
-                        Penguin.AppCode.ic.bmp(strMessageDialog, "FORMPENGUIN_CMS100_E0001", message, this);
+                        Penguin.AppCode.CommonUtility.ShowMessage(strMessageDialog, "FORMPENGUIN_CMS100_E0001", message, this);
 
                         return false;
                     }
@@ -519,7 +520,7 @@ namespace Penguin.Forms
                     if (numSettlementTrail.Controls[1].Text.Equals(string.Empty))
                     {
                         message = resxManager.GetString("FORMPENGUIN062002_STRING_MB_NO_TARGET_POINT", cultureInfo);
-                        Penguin.AppCode.ic.bmp(strMessageDialog, "FORMPENGUIN_CMS100_E0001", message, this);
+                        Penguin.AppCode.CommonUtility.ShowMessage(strMessageDialog, "FORMPENGUIN_CMS100_E0001", message, this);
 
                         return false;
                     }
@@ -546,12 +547,12 @@ namespace Penguin.Forms
                         if (!cbSettlementLimit.Checked)
                         {
                             message = string.Format(resxManager.GetString("FORMPENGUIN062002_STRING_MB_TARGET_POINT_ERROR", cultureInfo), EffectiveCloseLimitRange);
-                            Penguin.AppCode.ic.bmp(strMessageDialog, "FORMPENGUIN_CMS100_E0001", message, this);
+                            Penguin.AppCode.CommonUtility.ShowMessage(strMessageDialog, "FORMPENGUIN_CMS100_E0001", message, this);
                         }
                         else
                         {
                             message = string.Format(resxManager.GetString("FORMPENGUIN067001_STRING_MB_TARGET_POINT_ERROR", cultureInfo), EffectiveCloseLimitRange);
-                            Penguin.AppCode.ic.bmp(strMessageDialog, "FORMPENGUIN_CMS100_E0001", message, this);
+                            Penguin.AppCode.CommonUtility.ShowMessage(strMessageDialog, "FORMPENGUIN_CMS100_E0001", message, this);
                         }
                         return false;
                     }

@@ -1,12 +1,12 @@
 using Penguin.AppCode;
 using Penguin.AppCode.Data;
 using Penguin.AppCode.Data.Collection;
-using Penguin.AppCode.Data.Model;
 using Penguin.AppCode.Data.Order;
 using Penguin.AppCode.Data.Setting;
 using Penguin.AppCode.Interface;
 using Penguin.Data;
 using Penguin.Languages;
+using OrderData = Penguin.AppCode.Data.OrderData;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

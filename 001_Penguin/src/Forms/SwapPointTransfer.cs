@@ -15,16 +15,14 @@ using Penguin.AppCode.Define;
 using Penguin.AppCode.Data;
 using Penguin.AppCode.Data.Collection;
 using Penguin.AppCode.Data.Setting;
-using Penguin.Connection;
 using Penguin.Controls;
 using Penguin.Controls.Components;
 using Penguin.Core.Data;
 using Penguin.Core.HTTP;
 using Penguin.Data;
 using Penguin.Dialogs;
-using Penguin.Forms.Base;
 using Penguin.Languages;
-using Penguin.Widgets;
+using DesignTheme = Penguin.AppCode.ThemeManager;
 
 
 #endregion

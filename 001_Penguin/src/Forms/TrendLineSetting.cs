@@ -240,7 +240,7 @@ namespace Penguin.Forms
                 if (!isChecked)
                 {
                     ResourceManager resource = new ResourceManager(typeof(Penguin.Languages.TrendLineSetting));
-                    CommonUtil.Warning(resource.GetString("TrendLineWarning1ID", _culInfo), null, resource.GetString("TrendLineWarning2ID", _culInfo), this);
+                    CommonUtility.ShowMessage(resource.GetString("TrendLineWarning1ID", _culInfo), null, resource.GetString("TrendLineWarning2ID", _culInfo), this);
                     ((CustomCheckbox)sender).Checked = true;
                 }
             }
@@ -700,7 +700,7 @@ namespace Penguin.Forms
 
                         // The stored start price is formatted to the pair's decimal digits before
                         // it goes into the horizontal control.
-                        ctrl.LoadData(CommonUtil.ToFormatString(this._selectedTrendLine.StartPrice.ToString(), this._decimalDigit), this._selectedTrendLine.DisplaySide);
+                        ctrl.LoadData(CommonUtility.FormatDecimalText(this._selectedTrendLine.StartPrice.ToString(), this._decimalDigit), this._selectedTrendLine.DisplaySide);
                     }
                     else if (this._selectedTrendLine is VerticalLine) //Vertical Line
                     {

@@ -13,6 +13,7 @@ using Penguin.Data.MultiFactorAuthenticationService;
 using Penguin.Data.PasswordService;
 using Penguin.Dialogs;
 using Penguin.Languages;
+using ActiveFXThemeColor = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.Forms
 {
@@ -134,7 +135,7 @@ namespace Penguin.Forms
                 // caller does not use empty setup data.
                 if (loginService.QRCode == "")
                 {
-                    MessageBoxCommon.ShowOK(rm.GetString("SFX012-E-004", _culInfo), null, rm.GetString("SFX012-E-004", _culInfo), this);
+                    CommonUtility.ShowMessage(rm.GetString("SFX012-E-004", _culInfo), null, rm.GetString("SFX012-E-004", _culInfo), this);
                     DialogResult = DialogResult.Cancel;
                     return;
                 }
@@ -148,7 +149,7 @@ namespace Penguin.Forms
             }
             else
             {
-                MessageBoxCommon.ShowOK(rm.GetString("SFX012-E-008", _culInfo), null, responeData.Error, this);
+                CommonUtility.ShowMessage(rm.GetString("SFX012-E-008", _culInfo), null, responeData.Error, this);
             }
         }
 

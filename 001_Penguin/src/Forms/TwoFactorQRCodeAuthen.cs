@@ -12,7 +12,7 @@ using Penguin.Core.HTTP;
 using Penguin.AppCode;
 using Penguin.Data.MultiFactorAuthenticationService;
 using Penguin.Data;
-using Penguin.Core.Message;
+using ProjectColor = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.Forms
 {

@@ -6,10 +6,12 @@ using Penguin.AppCode.Data;
 using Penguin.Forms;
 using Penguin.Controls;
 using Penguin.AppCode;
-using Penguin.AppCode.Common;
+using SettlementOrderType = Penguin.AppCode.Common.SettlementOrderType;
+using CloseOptionType = Penguin.AppCode.Common.CloseOptionType;
 using Penguin.Controls.ZALNETIX;
 using System.Resources;
 using Penguin.Languages;
+using OrderSetting = Penguin.Languages.OrderSetting;
 using Penguin.AppCode.Data.Setting;
 using Penguin.Controls.CustomControl;
 

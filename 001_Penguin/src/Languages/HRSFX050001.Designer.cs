@@ -100,5 +100,11 @@ namespace Penguin.Languages {
                 return ResourceManager.GetString(js.bta(23637), resourceCulture);
             }
         }
+        
+        internal static string HRSFX050001_0701 {
+            get {
+                return ResourceManager.GetString("HRSFX050001_0701", resourceCulture);
+            }
+        }
     }
 }

@@ -964,5 +964,191 @@ namespace Penguin.Languages {
                 return ResourceManager.GetString("ToolTip_QuickOrder_OrderDialog", resourceCulture);
             }
         }
+        
+        internal static string CHECKBOX_DOTEN_VIEW {
+            get {
+                return ResourceManager.GetString("CHECKBOX_DOTEN_VIEW", resourceCulture);
+            }
+        }
+        
+        internal static string CHECKBOX_DOTEN_VIEW_CONFIRM {
+            get {
+                return ResourceManager.GetString("CHECKBOX_DOTEN_VIEW_CONFIRM", resourceCulture);
+            }
+        }
+        
+        internal static string CHECKBOX_KEEP_SIZE {
+            get {
+                return ResourceManager.GetString("CHECKBOX_KEEP_SIZE", resourceCulture);
+            }
+        }
+        
+        internal static string CHECKBOX_ORDERCONFIRM {
+            get {
+                return ResourceManager.GetString("CHECKBOX_ORDERCONFIRM", resourceCulture);
+            }
+        }
+        
+        internal static string CHECKBOX_SELECT_QUICK_LARGE {
+            get {
+                return ResourceManager.GetString("CHECKBOX_SELECT_QUICK_LARGE", resourceCulture);
+            }
+        }
+        
+        internal static string CHECKBOX_SELECT_QUICK_LONG {
+            get {
+                return ResourceManager.GetString("CHECKBOX_SELECT_QUICK_LONG", resourceCulture);
+            }
+        }
+        
+        internal static string CHECKBOX_SELECT_QUICK_MEDIUM {
+            get {
+                return ResourceManager.GetString("CHECKBOX_SELECT_QUICK_MEDIUM", resourceCulture);
+            }
+        }
+        
+        internal static string CHECKBOX_SHOWHIDE_QUICK {
+            get {
+                return ResourceManager.GetString("CHECKBOX_SHOWHIDE_QUICK", resourceCulture);
+            }
+        }
+        
+        internal static string CHECKBOX_SHOWHIDE_QUICK_MEDIUM {
+            get {
+                return ResourceManager.GetString("CHECKBOX_SHOWHIDE_QUICK_MEDIUM", resourceCulture);
+            }
+        }
+        
+        internal static string DIALOG_E00001 {
+            get {
+                return ResourceManager.GetString("DIALOG_E00001", resourceCulture);
+            }
+        }
+        
+        internal static string DIALOG_E00003 {
+            get {
+                return ResourceManager.GetString("DIALOG_E00003", resourceCulture);
+            }
+        }
+        
+        internal static string DIALOG_E00005 {
+            get {
+                return ResourceManager.GetString("DIALOG_E00005", resourceCulture);
+            }
+        }
+        
+        internal static string DIALOG_E00007 {
+            get {
+                return ResourceManager.GetString("DIALOG_E00007", resourceCulture);
+            }
+        }
+        
+        internal static string DIALOG_E00011 {
+            get {
+                return ResourceManager.GetString("DIALOG_E00011", resourceCulture);
+            }
+        }
+        
+        internal static string DIALOG_E00013 {
+            get {
+                return ResourceManager.GetString("DIALOG_E00013", resourceCulture);
+            }
+        }
+        
+        internal static string DIALOG_E00017 {
+            get {
+                return ResourceManager.GetString("DIALOG_E00017", resourceCulture);
+            }
+        }
+        
+        internal static string ITEM_QUICKORDER_HORIZONTAL {
+            get {
+                return ResourceManager.GetString("ITEM_QUICKORDER_HORIZONTAL", resourceCulture);
+            }
+        }
+        
+        internal static string ITEM_QUICKORDER_LARGE {
+            get {
+                return ResourceManager.GetString("ITEM_QUICKORDER_LARGE", resourceCulture);
+            }
+        }
+        
+        internal static string ITEM_QUICKORDER_MIDDLE {
+            get {
+                return ResourceManager.GetString("ITEM_QUICKORDER_MIDDLE", resourceCulture);
+            }
+        }
+        
+        internal static string LABEL_QUICK_ORDER_SELECTED_ON_TOOLBAR {
+            get {
+                return ResourceManager.GetString("LABEL_QUICK_ORDER_SELECTED_ON_TOOLBAR", resourceCulture);
+            }
+        }
+        
+        internal static string LABEL_RATE_METHOD {
+            get {
+                return ResourceManager.GetString("LABEL_RATE_METHOD", resourceCulture);
+            }
+        }
+        
+        internal static string LABEL_VALUE_COMMON {
+            get {
+                return ResourceManager.GetString("LABEL_VALUE_COMMON", resourceCulture);
+            }
+        }
+        
+        internal static string RADIO_MARKET {
+            get {
+                return ResourceManager.GetString("RADIO_MARKET", resourceCulture);
+            }
+        }
+        
+        internal static string RADIO_ORDERSUBID {
+            get {
+                return ResourceManager.GetString("RADIO_ORDERSUBID", resourceCulture);
+            }
+        }
+        
+        internal static string RADIO_RATE_METHOD_BACKGROUND {
+            get {
+                return ResourceManager.GetString("RADIO_RATE_METHOD_BACKGROUND", resourceCulture);
+            }
+        }
+        
+        internal static string RADIO_RATE_METHOD_ICON {
+            get {
+                return ResourceManager.GetString("RADIO_RATE_METHOD_ICON", resourceCulture);
+            }
+        }
+        
+        internal static string RADIO_STREAMING {
+            get {
+                return ResourceManager.GetString("RADIO_STREAMING", resourceCulture);
+            }
+        }
+        
+        internal static string STR_EmaphasisOption {
+            get {
+                return ResourceManager.GetString("STR_EmaphasisOption", resourceCulture);
+            }
+        }
+        
+        internal static string STR_Emphasis2 {
+            get {
+                return ResourceManager.GetString("STR_Emphasis2", resourceCulture);
+            }
+        }
+        
+        internal static string STR_Emphasis4 {
+            get {
+                return ResourceManager.GetString("STR_Emphasis4", resourceCulture);
+            }
+        }
+        
+        internal static string STR_Emphasis5 {
+            get {
+                return ResourceManager.GetString("STR_Emphasis5", resourceCulture);
+            }
+        }
     }
 }

@@ -48,5 +48,11 @@ namespace Penguin.Languages {
                 resourceCulture = value;
             }
         }
+        
+        internal static string Order_Expiration {
+            get {
+                return ResourceManager.GetString("Order_Expiration", resourceCulture);
+            }
+        }
     }
 }

@@ -53,6 +53,13 @@ namespace Penguin.Core
         private const String PREFIX_LOG_FILENAME = "logwin_";
 
         /// <summary>
+        /// Level names a caller compares with: LOG_VERBOSE writes every message (as level
+        /// DEBUG does), LOG_CORE only the main ones (as INFO does).
+        /// </summary>
+        public const string LOG_VERBOSE = "DEBUG";
+        public const string LOG_CORE = "INFO";
+
+        /// <summary>
         /// ログファイル出力ログレベル
         /// </summary>
         private string _logLevel = "";

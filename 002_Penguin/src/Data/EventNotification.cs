@@ -1,7 +1,5 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using Penguin.Core.Http;
-using Penguin.Core.Request;
 using Penguin.Core.Websocket;
 using System;
 using System.Collections.Generic;

@@ -1,6 +1,3 @@
-using PenguinCore;
-using PenguinCommon;
-using PenguinConst;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
 

@@ -1,5 +1,3 @@
-using Penguin.Core.Http;
-using Penguin.Core.Request;
 using Penguin.Core.Websocket;
 using System;
 using System.Collections.Generic;

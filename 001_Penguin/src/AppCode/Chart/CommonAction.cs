@@ -6,7 +6,6 @@ using System.Resources;
 using System.Xml.Serialization;
 using Penguin.AppCode.SettingTemplate;
 using Penguin.Forms;
-using Penguin.Dialogs.SYLENEX031002;
 
 namespace Penguin.AppCode.Chart
 {

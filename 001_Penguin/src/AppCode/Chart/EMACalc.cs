@@ -1,4 +1,3 @@
-using Penguin.AppCode.AppWFChart;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -616,14 +616,14 @@ namespace Penguin.AppCode.Chart
                                         // entries above 8 test their own array.
                                         if (j > 0 && j <= 8)
                                         {
-                                            flag = CommonUtil.IsOnPFLine(((PointF[])arrPoints[(2 * j - 1)])[(index + 1)], ((PointF[])arrPoints[(2 * j - 1)])[index],
+                                            flag = CommonUtility.IsOnLine(((PointF[])arrPoints[(2 * j - 1)])[(index + 1)], ((PointF[])arrPoints[(2 * j - 1)])[index],
                                                 pMousePoint)
-                                                || CommonUtil.IsOnPFLine(((PointF[])arrPoints[(2 * j)])[(index + 1)], ((PointF[])arrPoints[(2 * j)])[index],
+                                                || CommonUtility.IsOnLine(((PointF[])arrPoints[(2 * j)])[(index + 1)], ((PointF[])arrPoints[(2 * j)])[index],
                                                pMousePoint);
                                         }
                                         else
                                         {
-                                            flag = CommonUtil.IsOnPFLine(((PointF[])arrPoints[j])[(index + 1)], ((PointF[])arrPoints[j])[index],
+                                            flag = CommonUtility.IsOnLine(((PointF[])arrPoints[j])[(index + 1)], ((PointF[])arrPoints[j])[index],
                                                 pMousePoint);
                                         }
                                         // The first enabled hit ends the scan for this bar. Later
@@ -670,7 +670,7 @@ namespace Penguin.AppCode.Chart
                             arr.Add(arrayPoints2[m]);
                         }
 
-                        isOnMouseMove = CommonUtil.IsOnPFLineCollection(arr, pMousePoint);
+                        isOnMouseMove = CommonUtility.IsInPolygon(arr, pMousePoint);
                         if (isOnMouseMove)
                         {
                             break;
@@ -734,7 +734,7 @@ namespace Penguin.AppCode.Chart
                                 {
                                     if ((bool)arrToggle[j])
                                     {
-                                        if (CommonUtil.IsOnPFLine(((PointF[])points[j])[(index + 1)], ((PointF[])points[j])[index], pMousePoint))
+                                        if (CommonUtility.IsOnLine(((PointF[])points[j])[(index + 1)], ((PointF[])points[j])[index], pMousePoint))
                                         {
                                             isOnMouseMove = true;
                                             break;
@@ -770,7 +770,7 @@ namespace Penguin.AppCode.Chart
                             arr.Add(arrayPoints2[m]);
                         }
 
-                        isOnMouseMove = CommonUtil.IsOnPFLineCollection(arr, pMousePoint);
+                        isOnMouseMove = CommonUtility.IsInPolygon(arr, pMousePoint);
                         if (isOnMouseMove)
                         {
                             break;

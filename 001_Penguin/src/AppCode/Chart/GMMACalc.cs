@@ -278,31 +278,31 @@ namespace Penguin.AppCode.Chart
                                 // Only lines switched on in toggles take part in the hit test. The
                                 // tests are not cut short, so the flag is set if any enabled line
                                 // is hit.
-                                if ((bool)toggles[0] && ic.bkj(lstArrPoints[0][pointIndex + 1], lstArrPoints[0][pointIndex], pMousePoint))
+                                if ((bool)toggles[0] && CommonUtility.IsOnLine(lstArrPoints[0][pointIndex + 1], lstArrPoints[0][pointIndex], pMousePoint))
                                     isOnMouseMove = true;
 
 
-                                if ((bool)toggles[1] && ic.bkj(lstArrPoints[1][pointIndex + 1], lstArrPoints[1][pointIndex], pMousePoint))
+                                if ((bool)toggles[1] && CommonUtility.IsOnLine(lstArrPoints[1][pointIndex + 1], lstArrPoints[1][pointIndex], pMousePoint))
                                     isOnMouseMove = true;
-                                if ((bool)toggles[2] && ic.bkj(lstArrPoints[2][pointIndex + 1], lstArrPoints[2][pointIndex], pMousePoint))
+                                if ((bool)toggles[2] && CommonUtility.IsOnLine(lstArrPoints[2][pointIndex + 1], lstArrPoints[2][pointIndex], pMousePoint))
                                     isOnMouseMove = true;
-                                if ((bool)toggles[3] && ic.bkj(lstArrPoints[3][pointIndex + 1], lstArrPoints[3][pointIndex], pMousePoint))
+                                if ((bool)toggles[3] && CommonUtility.IsOnLine(lstArrPoints[3][pointIndex + 1], lstArrPoints[3][pointIndex], pMousePoint))
                                     isOnMouseMove = true;
-                                if ((bool)toggles[4] && ic.bkj(lstArrPoints[4][pointIndex + 1], lstArrPoints[4][pointIndex], pMousePoint))
+                                if ((bool)toggles[4] && CommonUtility.IsOnLine(lstArrPoints[4][pointIndex + 1], lstArrPoints[4][pointIndex], pMousePoint))
                                     isOnMouseMove = true;
-                                if ((bool)toggles[5] && ic.bkj(lstArrPoints[5][pointIndex + 1], lstArrPoints[5][pointIndex], pMousePoint))
+                                if ((bool)toggles[5] && CommonUtility.IsOnLine(lstArrPoints[5][pointIndex + 1], lstArrPoints[5][pointIndex], pMousePoint))
                                     isOnMouseMove = true;
-                                if ((bool)toggles[6] && ic.bkj(lstArrPoints[6][pointIndex + 1], lstArrPoints[6][pointIndex], pMousePoint))
+                                if ((bool)toggles[6] && CommonUtility.IsOnLine(lstArrPoints[6][pointIndex + 1], lstArrPoints[6][pointIndex], pMousePoint))
                                     isOnMouseMove = true;
-                                if ((bool)toggles[7] && ic.bkj(lstArrPoints[7][pointIndex + 1], lstArrPoints[7][pointIndex], pMousePoint))
+                                if ((bool)toggles[7] && CommonUtility.IsOnLine(lstArrPoints[7][pointIndex + 1], lstArrPoints[7][pointIndex], pMousePoint))
                                     isOnMouseMove = true;
-                                if ((bool)toggles[8] && ic.bkj(lstArrPoints[8][pointIndex + 1], lstArrPoints[8][pointIndex], pMousePoint))
+                                if ((bool)toggles[8] && CommonUtility.IsOnLine(lstArrPoints[8][pointIndex + 1], lstArrPoints[8][pointIndex], pMousePoint))
                                     isOnMouseMove = true;
-                                if ((bool)toggles[9] && ic.bkj(lstArrPoints[9][pointIndex + 1], lstArrPoints[9][pointIndex], pMousePoint))
+                                if ((bool)toggles[9] && CommonUtility.IsOnLine(lstArrPoints[9][pointIndex + 1], lstArrPoints[9][pointIndex], pMousePoint))
                                     isOnMouseMove = true;
-                                if ((bool)toggles[10] && ic.bkj(lstArrPoints[10][pointIndex + 1], lstArrPoints[10][pointIndex], pMousePoint))
+                                if ((bool)toggles[10] && CommonUtility.IsOnLine(lstArrPoints[10][pointIndex + 1], lstArrPoints[10][pointIndex], pMousePoint))
                                     isOnMouseMove = true;
-                                if ((bool)toggles[11] && ic.bkj(lstArrPoints[11][pointIndex + 1], lstArrPoints[11][pointIndex], pMousePoint))
+                                if ((bool)toggles[11] && CommonUtility.IsOnLine(lstArrPoints[11][pointIndex + 1], lstArrPoints[11][pointIndex], pMousePoint))
                                     isOnMouseMove = true;
                             }
                         }
@@ -411,31 +411,31 @@ namespace Penguin.AppCode.Chart
 
                             if (drawIndex < _iStart + _iNum - 1)
                             {
-                                if ((bool)toggles[0] && ic.bkj(lstArrPoints[0][pointIndex + 1], lstArrPoints[0][pointIndex], pMousePoint))
+                                if ((bool)toggles[0] && CommonUtility.IsOnLine(lstArrPoints[0][pointIndex + 1], lstArrPoints[0][pointIndex], pMousePoint))
                                     isOnMouseMove = true;
 
 
-                                if ((bool)toggles[1] && ic.bkj(lstArrPoints[1][pointIndex + 1], lstArrPoints[1][pointIndex], pMousePoint))
+                                if ((bool)toggles[1] && CommonUtility.IsOnLine(lstArrPoints[1][pointIndex + 1], lstArrPoints[1][pointIndex], pMousePoint))
                                     isOnMouseMove = true;
-                                if ((bool)toggles[2] && ic.bkj(lstArrPoints[2][pointIndex + 1], lstArrPoints[2][pointIndex], pMousePoint))
+                                if ((bool)toggles[2] && CommonUtility.IsOnLine(lstArrPoints[2][pointIndex + 1], lstArrPoints[2][pointIndex], pMousePoint))
                                     isOnMouseMove = true;
-                                if ((bool)toggles[3] && ic.bkj(lstArrPoints[3][pointIndex + 1], lstArrPoints[3][pointIndex], pMousePoint))
+                                if ((bool)toggles[3] && CommonUtility.IsOnLine(lstArrPoints[3][pointIndex + 1], lstArrPoints[3][pointIndex], pMousePoint))
                                     isOnMouseMove = true;
-                                if ((bool)toggles[4] && ic.bkj(lstArrPoints[4][pointIndex + 1], lstArrPoints[4][pointIndex], pMousePoint))
+                                if ((bool)toggles[4] && CommonUtility.IsOnLine(lstArrPoints[4][pointIndex + 1], lstArrPoints[4][pointIndex], pMousePoint))
                                     isOnMouseMove = true;
-                                if ((bool)toggles[5] && ic.bkj(lstArrPoints[5][pointIndex + 1], lstArrPoints[5][pointIndex], pMousePoint))
+                                if ((bool)toggles[5] && CommonUtility.IsOnLine(lstArrPoints[5][pointIndex + 1], lstArrPoints[5][pointIndex], pMousePoint))
                                     isOnMouseMove = true;
-                                if ((bool)toggles[6] && ic.bkj(lstArrPoints[6][pointIndex + 1], lstArrPoints[6][pointIndex], pMousePoint))
+                                if ((bool)toggles[6] && CommonUtility.IsOnLine(lstArrPoints[6][pointIndex + 1], lstArrPoints[6][pointIndex], pMousePoint))
                                     isOnMouseMove = true;
-                                if ((bool)toggles[7] && ic.bkj(lstArrPoints[7][pointIndex + 1], lstArrPoints[7][pointIndex], pMousePoint))
+                                if ((bool)toggles[7] && CommonUtility.IsOnLine(lstArrPoints[7][pointIndex + 1], lstArrPoints[7][pointIndex], pMousePoint))
                                     isOnMouseMove = true;
-                                if ((bool)toggles[8] && ic.bkj(lstArrPoints[8][pointIndex + 1], lstArrPoints[8][pointIndex], pMousePoint))
+                                if ((bool)toggles[8] && CommonUtility.IsOnLine(lstArrPoints[8][pointIndex + 1], lstArrPoints[8][pointIndex], pMousePoint))
                                     isOnMouseMove = true;
-                                if ((bool)toggles[9] && ic.bkj(lstArrPoints[9][pointIndex + 1], lstArrPoints[9][pointIndex], pMousePoint))
+                                if ((bool)toggles[9] && CommonUtility.IsOnLine(lstArrPoints[9][pointIndex + 1], lstArrPoints[9][pointIndex], pMousePoint))
                                     isOnMouseMove = true;
-                                if ((bool)toggles[10] && ic.bkj(lstArrPoints[10][pointIndex + 1], lstArrPoints[10][pointIndex], pMousePoint))
+                                if ((bool)toggles[10] && CommonUtility.IsOnLine(lstArrPoints[10][pointIndex + 1], lstArrPoints[10][pointIndex], pMousePoint))
                                     isOnMouseMove = true;
-                                if ((bool)toggles[11] && ic.bkj(lstArrPoints[11][pointIndex + 1], lstArrPoints[11][pointIndex], pMousePoint))
+                                if ((bool)toggles[11] && CommonUtility.IsOnLine(lstArrPoints[11][pointIndex + 1], lstArrPoints[11][pointIndex], pMousePoint))
                                     isOnMouseMove = true;
                             }
                         }

@@ -322,7 +322,7 @@ namespace Penguin.AppCode.Chart
                             // that are switched on can be hovered.
                             if ((bool)TglArray[(int)ChartSetting.ChartSettingTech.HLBAND_HBAND] == true)
                             {
-                                isMouse = ic.IsOnLine((PointF)Points_H[m + 1], Point_H, this.pMousePoint);
+                                isMouse = CommonUtility.IsOnLine((PointF)Points_H[m + 1], Point_H, this.pMousePoint);
                                 if (isMouse)
                                 {
                                     isOnMouseMove = true;
@@ -331,7 +331,7 @@ namespace Penguin.AppCode.Chart
 
                             if ((bool)TglArray[(int)ChartSetting.ChartSettingTech.HLBAND_INTER] == true)
                             {
-                                isMouse = ic.IsOnLine((PointF)Points_M[m + 1], Point_M, this.pMousePoint);
+                                isMouse = CommonUtility.IsOnLine((PointF)Points_M[m + 1], Point_M, this.pMousePoint);
                                 // Once any line reports a hit, later lines cannot clear it.
                                 if (!(isOnMouseMove))
                                 {
@@ -344,7 +344,7 @@ namespace Penguin.AppCode.Chart
 
                             if ((bool)TglArray[(int)ChartSetting.ChartSettingTech.HLBAND_LBAND] == true)
                             {
-                                isMouse = ic.IsOnLine((PointF)Points_L[m + 1], Point_L, this.pMousePoint);
+                                isMouse = CommonUtility.IsOnLine((PointF)Points_L[m + 1], Point_L, this.pMousePoint);
                                 if (!(isOnMouseMove))
                                 {
                                     if (isMouse)
@@ -439,7 +439,7 @@ namespace Penguin.AppCode.Chart
 
                             if ((bool)TglArray[(int)ChartSetting.ChartSettingTech.HLBAND_HBAND] == true)
                             {
-                                isMouse = ic.IsOnLine((PointF)Points_H[m + 1], Point_H, this.pMousePoint);
+                                isMouse = CommonUtility.IsOnLine((PointF)Points_H[m + 1], Point_H, this.pMousePoint);
                                 if (isMouse)
                                 {
                                     isOnMouseMove = true;
@@ -448,7 +448,7 @@ namespace Penguin.AppCode.Chart
 
                             if ((bool)TglArray[(int)ChartSetting.ChartSettingTech.HLBAND_INTER] == true)
                             {
-                                isMouse = ic.IsOnLine((PointF)Points_M[m + 1], Point_M, this.pMousePoint);
+                                isMouse = CommonUtility.IsOnLine((PointF)Points_M[m + 1], Point_M, this.pMousePoint);
                                 if (!(isOnMouseMove))
                                 {
                                     if (isMouse)
@@ -460,7 +460,7 @@ namespace Penguin.AppCode.Chart
 
                             if ((bool)TglArray[(int)ChartSetting.ChartSettingTech.HLBAND_LBAND] == true)
                             {
-                                isMouse = ic.IsOnLine((PointF)Points_L[m + 1], Point_L, this.pMousePoint);
+                                isMouse = CommonUtility.IsOnLine((PointF)Points_L[m + 1], Point_L, this.pMousePoint);
                                 if (!(isOnMouseMove))
                                 {
                                     if (isMouse)

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Resources;
 using Penguin.AppCode.Chart;
 using Penguin.Languages;
+using FontManager = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.AppCode.Chart
 {

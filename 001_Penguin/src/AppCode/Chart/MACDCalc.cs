@@ -5,7 +5,7 @@ using System.Drawing.Drawing2D;
 using Penguin;
 using Penguin.Languages;
 using System.Resources;
-using Penguin.Configuration;
+using FontManager = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.AppCode.Chart
 {

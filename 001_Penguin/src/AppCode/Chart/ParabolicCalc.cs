@@ -482,7 +482,7 @@ namespace Penguin.AppCode.Chart
                             bool MouseOnDataItem = false;
                             if ((bool)_Setting_ToggleList[0])
                             {
-                                MouseOnDataItem = ic.bkj(_arrPoints[_Index + 1], _Point, pMousePoint);
+                                MouseOnDataItem = CommonUtility.IsOnLine(_arrPoints[_Index + 1], _Point, pMousePoint);
                                 if (MouseOnDataItem)
                                 {
                                     isOnMouseMove = true;
@@ -490,7 +490,7 @@ namespace Penguin.AppCode.Chart
                             }
                             if ((bool)_Setting_ToggleList[1])
                             {
-                                MouseOnDataItem = ic.bkj(_arrBalancePoints[_Index + 1], _PointBalance, pMousePoint);
+                                MouseOnDataItem = CommonUtility.IsOnLine(_arrBalancePoints[_Index + 1], _PointBalance, pMousePoint);
                                 if (!isOnMouseMove)
                                 {
                                     if (MouseOnDataItem)
@@ -559,7 +559,7 @@ namespace Penguin.AppCode.Chart
                             bool MouseOnDataItem = false;
                             if ((bool)_Setting_ToggleList[0])
                             {
-                                MouseOnDataItem = ic.bkj(_arrPoints[_Index + 1], _Point, pMousePoint);
+                                MouseOnDataItem = CommonUtility.IsOnLine(_arrPoints[_Index + 1], _Point, pMousePoint);
                                 if (MouseOnDataItem)
                                 {
                                     isOnMouseMove = true;
@@ -567,7 +567,7 @@ namespace Penguin.AppCode.Chart
                             }
                             if ((bool)_Setting_ToggleList[1])
                             {
-                                MouseOnDataItem = ic.bkj(_arrBalancePoints[_Index + 1], _PointBalance, pMousePoint);
+                                MouseOnDataItem = CommonUtility.IsOnLine(_arrBalancePoints[_Index + 1], _PointBalance, pMousePoint);
                                 if (!isOnMouseMove)
                                 {
                                     if (MouseOnDataItem)

@@ -1,8 +1,6 @@
 namespace Penguin.AppCode.Chart
 {
     using Penguin.Languages;
-    using ShareCommon.DealSystem.HRSFX032000;
-    using ShareCommon.DealSystem.HRSFX032002;
     using System;
     using System.Collections;
     using System.Drawing;

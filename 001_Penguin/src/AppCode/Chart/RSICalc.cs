@@ -400,7 +400,7 @@ namespace Penguin.AppCode.Chart
             }
 
             ResourceManager res_man = new ResourceManager(typeof(Penguin.Languages.HRSFX032000CSV));
-            string[] strTitle = new string[] { StringResource.Get(307828) };
+            string[] strTitle = new string[] { js.bta(307828) };
             // Fixed hit area for the header title, measured from the left edge, just below
             // m_HeaderTextPointF.Y.
             SizeF size = new System.Drawing.SizeF(27.517000F, 15f);// ヘッダー情報を書くエリアの大きさ
@@ -469,10 +469,10 @@ namespace Penguin.AppCode.Chart
             // Element 0 is the title. Elements 1..3 are format strings that take {0}=period and
             // {1}=value, matching the switch cases below.
             string[] strTitle = new string[] { 
-                        StringResource.Get(307771),
-                        res_man.GetString(StringResource.Get(307755), m_CultureInfo) + StringResource.Get(307733) ,  // 短期
-                        res_man.GetString(StringResource.Get(307742), m_CultureInfo) + StringResource.Get(307733) ,  // 中期
-                        res_man.GetString(StringResource.Get(307718), m_CultureInfo) + StringResource.Get(307733)  // 長期
+                        js.bta(307771),
+                        res_man.GetString(js.bta(307755), m_CultureInfo) + js.bta(307733) ,  // 短期
+                        res_man.GetString(js.bta(307742), m_CultureInfo) + js.bta(307733) ,  // 中期
+                        res_man.GetString(js.bta(307718), m_CultureInfo) + js.bta(307733)  // 長期
                     };
 
             #endregion
@@ -502,7 +502,7 @@ namespace Penguin.AppCode.Chart
                             case 0:
                                 text = string.Format(strTitle[i + 1],
                                     _shortTerm,
-                                    !double.IsNaN(m_TechValue1) ? m_TechValue1.ToString(StringResource.Get(307955)) : StringResource.Get(307727));
+                                    !double.IsNaN(m_TechValue1) ? m_TechValue1.ToString(js.bta(307955)) : js.bta(307727));
                                 _Gd.DrawString(text, fontHeader, new SolidBrush(pen.Color), curPos, 0);
                                 fontsize = _Gd.MeasureString(text, fontHeader);
                                 curPos = curPos + fontsize.Width;
@@ -510,7 +510,7 @@ namespace Penguin.AppCode.Chart
                             case 1:
                                 text = string.Format(strTitle[i + 1],
                                     _midTerm,
-                                    !double.IsNaN(m_TechValue2) ? m_TechValue2.ToString(StringResource.Get(307955)) : StringResource.Get(307727));
+                                    !double.IsNaN(m_TechValue2) ? m_TechValue2.ToString(js.bta(307955)) : js.bta(307727));
                                 _Gd.DrawString(text, fontHeader, new SolidBrush(pen.Color), curPos, 0);
                                 fontsize = _Gd.MeasureString(text, fontHeader);
                                 curPos = curPos + fontsize.Width;
@@ -518,7 +518,7 @@ namespace Penguin.AppCode.Chart
                             case 2:
                                 text = string.Format(strTitle[i + 1],
                                     _longTerm,
-                                    !double.IsNaN(m_TechValue3) ? m_TechValue3.ToString(StringResource.Get(307955)) : StringResource.Get(307727));
+                                    !double.IsNaN(m_TechValue3) ? m_TechValue3.ToString(js.bta(307955)) : js.bta(307727));
                                 _Gd.DrawString(text, fontHeader, new SolidBrush(pen.Color), curPos, 0);
                                 fontsize = _Gd.MeasureString(text, fontHeader);
                                 curPos = curPos + fontsize.Width;

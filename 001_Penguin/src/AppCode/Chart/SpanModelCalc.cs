@@ -218,19 +218,19 @@ namespace Penguin.AppCode.Chart
                         // toggled line hit wins.
                         if (num2 < _iStart + _iNum - 1)
                         {
-                            if ((bool)arrToggles[0] && ic.bkj(array2[num4 + 1], pointF, pMousePoint))
+                            if ((bool)arrToggles[0] && CommonUtility.IsOnLine(array2[num4 + 1], pointF, pMousePoint))
                             {
                                 isOnMouseMove = true;
                             }
 
                             if ((bool)arrToggles[1] && isOnMouseMove == false &&
-                                ic.bkj(array3[num4 + 1], pointF2, pMousePoint))
+                                CommonUtility.IsOnLine(array3[num4 + 1], pointF2, pMousePoint))
                             {
                                 isOnMouseMove = true;
                             }
 
                             if ((bool)arrToggles[2] && isOnMouseMove == false &&
-                                ic.bkj(array4[num4 + 1], pointF3, pMousePoint))
+                                CommonUtility.IsOnLine(array4[num4 + 1], pointF3, pMousePoint))
                             {
                                 isOnMouseMove = true;
                             }
@@ -254,7 +254,7 @@ namespace Penguin.AppCode.Chart
                         arrayList.Add(array3[num5]);
                     }
 
-                    isOnMouseMove = ic.bki(arrayList, pMousePoint);
+                    isOnMouseMove = CommonUtility.IsInPolygon(arrayList, pMousePoint);
                 }
 
                 var obj = new ArrayList
@@ -331,25 +331,25 @@ namespace Penguin.AppCode.Chart
                         array12[num9] = pointF10;
                         if (num7 < _iStart + _iNum - 1)
                         {
-                            if ((bool)arrToggles[0] && ic.bkj(array8[num9 + 1], pointF6, pMousePoint))
+                            if ((bool)arrToggles[0] && CommonUtility.IsOnLine(array8[num9 + 1], pointF6, pMousePoint))
                             {
                                 isOnMouseMove = true;
                             }
 
                             if ((bool)arrToggles[1] && isOnMouseMove == false &&
-                                ic.bkj(array9[num9 + 1], pointF7, pMousePoint))
+                                CommonUtility.IsOnLine(array9[num9 + 1], pointF7, pMousePoint))
                             {
                                 isOnMouseMove = true;
                             }
 
                             if ((bool)arrToggles[2] && isOnMouseMove == false &&
-                                ic.bkj(array10[num9 + 1], pointF8, pMousePoint))
+                                CommonUtility.IsOnLine(array10[num9 + 1], pointF8, pMousePoint))
                             {
                                 isOnMouseMove = true;
                             }
 
                             if ((bool)arrToggles[3] && isOnMouseMove == false &&
-                                ic.bkj(array11[num9 + 1], pointF9, pMousePoint))
+                                CommonUtility.IsOnLine(array11[num9 + 1], pointF9, pMousePoint))
                             {
                                 isOnMouseMove = true;
                             }
@@ -397,7 +397,7 @@ namespace Penguin.AppCode.Chart
                         }
                     }
 
-                    isOnMouseMove = ic.bki(arrayList2, pMousePoint);
+                    isOnMouseMove = CommonUtility.IsInPolygon(arrayList2, pMousePoint);
                 }
 
                 var obj2 = new ArrayList

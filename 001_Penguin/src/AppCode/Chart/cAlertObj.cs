@@ -7,6 +7,7 @@ using Penguin.AppCode.SettingTemplate;
 using Penguin.Extensions;
 using Penguin.Forms;
 using Penguin.Properties;
+using FontSetting = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.AppCode.Chart
 {

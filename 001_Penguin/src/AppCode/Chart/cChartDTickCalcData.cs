@@ -1,6 +1,5 @@
 using System.Drawing.Drawing2D;
 using Penguin.AppCode.Chart.BasicChart;
-using Penguin.AppCode.Data.Setting.Chart;
 
 namespace Penguin.AppCode.Chart
 {

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Text;
 using System.Drawing;
-using Penguin.AppCode.MarketObj;
 
 namespace Penguin.AppCode.Chart
 {

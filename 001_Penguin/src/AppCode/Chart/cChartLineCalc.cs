@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using Penguin.AppCode.Chart.BasicChart;
 using Penguin.AppCode.Data.Setting.Chart;
+using FontManager = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.AppCode.Chart
 {

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Text;
 
 using System.Drawing;
-using Penguin.AppCode.MarketObj;
 
 namespace Penguin.AppCode.Chart
 {

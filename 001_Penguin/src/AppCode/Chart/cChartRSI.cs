@@ -7,11 +7,9 @@ using System.Windows.Forms;
 
 
 
-using Penguin.AppCode.Indicator;
-using Penguin.UserControls;
 
 
-using static Penguin.AppCode.Chart.Yenet;
+using static Penguin.js;
 namespace Penguin.AppCode.Chart
 {
     /// <summary>

@@ -5,11 +5,8 @@ using System.Xml.Serialization;
 using System.Linq;
 using System.Windows.Forms;
 
-using Penguin.AppCode.Indicator;
-using Penguin.UserControls;
-using PenguinCore.MyEventArgs;
 
-using static Penguin.AppCode.Chart.Yenet;
+using static Penguin.js;
 
 namespace Penguin.AppCode.Chart
 {

@@ -3,7 +3,6 @@
 using System;
 using System.Drawing;
 using System.Text;
-using Penguin.Control;
 
 #endregion Imports
 

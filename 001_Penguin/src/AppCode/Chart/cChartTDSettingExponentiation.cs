@@ -74,9 +74,9 @@ namespace Penguin.AppCode.Chart
         /// then replaces these colours with other entries, so the two constructors give different
         /// default colours.
         /// </summary>
-        private Color colorShortTerm = ColorTranslator.FromHtml(bta.S()[167]);
-        private Color colorMidTerm = ColorTranslator.FromHtml(bta.S()[171]);
-        private Color colorLongTerm = ColorTranslator.FromHtml(bta.S()[163]);
+        private Color colorShortTerm = ColorTranslator.FromHtml(js.bta(167));
+        private Color colorMidTerm = ColorTranslator.FromHtml(js.bta(171));
+        private Color colorLongTerm = ColorTranslator.FromHtml(js.bta(163));
 
         private bool toggLongTerm = true;
         private bool toggShortTerm = true;
@@ -107,9 +107,9 @@ namespace Penguin.AppCode.Chart
         /// </summary>
         public cCharttdSettingExponentiation()
         {
-            colorShortTerm = ColorTranslator.FromHtml(bta.S()[165]);
-            colorMidTerm = ColorTranslator.FromHtml(bta.S()[169]);
-            colorLongTerm = ColorTranslator.FromHtml(bta.S()[161]);
+            colorShortTerm = ColorTranslator.FromHtml(js.bta(165));
+            colorMidTerm = ColorTranslator.FromHtml(js.bta(169));
+            colorLongTerm = ColorTranslator.FromHtml(js.bta(161));
             toggLongTerm = true;
             toggShortTerm = true;
             paramShortTerm = 5;
@@ -168,7 +168,7 @@ namespace Penguin.AppCode.Chart
         public override string ToString()
         {
             StringBuilder buf = new StringBuilder();
-            string delim = bta.S()[177];
+            string delim = js.bta(177);
             buf.Append(ToggShortTerm.ToString());
             buf.Append(delim).Append(ToggMidTerm.ToString());
             buf.Append(delim).Append(ToggLongTerm.ToString());

@@ -177,15 +177,15 @@ namespace Penguin.AppCode.Chart
         /// replaces all eight colours with other entries, so the two constructors give different
         /// default colours.
         /// </summary>
-        private Color colorShortTerm = ColorTranslator.FromHtml(bta.S()[170]);
-        private Color colorMidTerm = ColorTranslator.FromHtml(bta.S()[174]);
-        private Color colorLongTerm = ColorTranslator.FromHtml(bta.S()[166]);
+        private Color colorShortTerm = ColorTranslator.FromHtml(js.bta(170));
+        private Color colorMidTerm = ColorTranslator.FromHtml(js.bta(174));
+        private Color colorLongTerm = ColorTranslator.FromHtml(js.bta(166));
 
-        private Color colorATerm = ColorTranslator.FromHtml(bta.S()[162]);
-        private Color colorBTerm = ColorTranslator.FromHtml(bta.S()[172]);
-        private Color colorCTerm = ColorTranslator.FromHtml(bta.S()[173]);
-        private Color colorDTerm = ColorTranslator.FromHtml(bta.S()[175]);
-        private Color colorETerm = ColorTranslator.FromHtml(bta.S()[150]);
+        private Color colorATerm = ColorTranslator.FromHtml(js.bta(162));
+        private Color colorBTerm = ColorTranslator.FromHtml(js.bta(172));
+        private Color colorCTerm = ColorTranslator.FromHtml(js.bta(173));
+        private Color colorDTerm = ColorTranslator.FromHtml(js.bta(175));
+        private Color colorETerm = ColorTranslator.FromHtml(js.bta(150));
 
         /// <summary>
         /// Only the short and long toggles default to true. The mid line and lines A to E start
@@ -239,14 +239,14 @@ namespace Penguin.AppCode.Chart
         /// </summary>
         public cCharttdSettingSimple()
         {
-            colorShortTerm = ColorTranslator.FromHtml(bta.S()[168]);
-            colorMidTerm = ColorTranslator.FromHtml(bta.S()[176]);
-            colorLongTerm = ColorTranslator.FromHtml(bta.S()[182]);
-            colorATerm = ColorTranslator.FromHtml(bta.S()[158]);
-            colorBTerm = ColorTranslator.FromHtml(bta.S()[196]);
-            colorCTerm = ColorTranslator.FromHtml(bta.S()[144]);
-            colorDTerm = ColorTranslator.FromHtml(bta.S()[152]);
-            colorETerm = ColorTranslator.FromHtml(bta.S()[145]);
+            colorShortTerm = ColorTranslator.FromHtml(js.bta(168));
+            colorMidTerm = ColorTranslator.FromHtml(js.bta(176));
+            colorLongTerm = ColorTranslator.FromHtml(js.bta(182));
+            colorATerm = ColorTranslator.FromHtml(js.bta(158));
+            colorBTerm = ColorTranslator.FromHtml(js.bta(196));
+            colorCTerm = ColorTranslator.FromHtml(js.bta(144));
+            colorDTerm = ColorTranslator.FromHtml(js.bta(152));
+            colorETerm = ColorTranslator.FromHtml(js.bta(145));
             toggLongTerm = true;
             toggShortTerm = true;
             paramShortTerm = 5;
@@ -356,7 +356,7 @@ namespace Penguin.AppCode.Chart
         public override string ToString()
         {
             StringBuilder buf = new StringBuilder();
-            string delim = bta.S()[178];
+            string delim = js.bta(178);
             buf.Append(ToggShortTerm.ToString());
             buf.Append(delim).Append(ToggMidTerm.ToString());
             buf.Append(delim).Append(ToggLongTerm.ToString());

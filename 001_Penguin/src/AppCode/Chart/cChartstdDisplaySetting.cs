@@ -1,4 +1,3 @@
-using Penguin.AppCode.GlobalData;
 using System;
 using System.Text;
 using System.Xml.Serialization;

@@ -6,6 +6,7 @@ using Penguin.AppCode.SettingTemplate;
 using Penguin.Forms;
 using Penguin.Properties;
 using Penguin.Extensions;
+using FontSetting = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.AppCode.Chart
 {
@@ -13,7 +14,7 @@ namespace Penguin.AppCode.Chart
     /// Comment overlay anchored under the candle whose time span contains DateComment. It is drawn
     /// either as a text box or as an emotion icon.
     /// </summary>
-    public class cCommentObj : cChartObject
+    public partial class cCommentObj : cChartObject
     {
         public PointF m_Pos = PointF.Empty;
         public bool m_IsTooltipVisible = false;

@@ -9,15 +9,13 @@ namespace Penguin.AppCode.Chart
     /// Holds one chart comment: its saved setting, its display state and where its label goes on
     /// the chart. DrawCommentByLeft builds the label from these fields.
     /// </summary>
-    public class cCommentObj
+    public partial class cCommentObj
     {
         public Penguin.Forms.HRSFX032000 m_frm = null;
 
         public Color Color;
         public string Text = null;
 
-
-        public CommentSetting Setting;
 
         public enum enumCommentCaption
         {

@@ -274,8 +274,8 @@ namespace Penguin.AppCode.Chart
         public cDataThread(string _strKey, string _strComCode, string _strCount, string _strBid, string _strAsk, string _strInterval, int _iAct)
         {
             m_strKey = _strKey;
-            // When ic.bix returns its input unchanged, the company code is cleared to null.
-            m_strComCode = ic.bix(_strComCode);
+            // When CommonUtility.GetSymbolCodeFromText returns its input unchanged, the company code is cleared to null.
+            m_strComCode = CommonUtility.GetSymbolCodeFromText(_strComCode);
             if( m_strComCode == _strComCode) m_strComCode = null;  // original code
 
             m_strBid = _strBid;

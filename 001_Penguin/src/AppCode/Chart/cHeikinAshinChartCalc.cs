@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using FontManager = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.AppCode.Chart
 {

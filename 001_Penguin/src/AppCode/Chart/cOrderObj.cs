@@ -157,10 +157,10 @@ namespace Penguin.AppCode.Chart
                                 if (drawMode == DrawModes.OnlyOpenOrder
                                     && int.Parse(m_arrOrderDetail[i].OrderData.OrderDiv) == (int)OrderSetting.FORDERDIV.OPEN)
                                 {
-                                    if (string.Equals(m_arrOrderDetail[i].OrderData.OrderStatus, LanguageUtility.GetValue(296420))
-                                        || string.Equals(m_arrOrderDetail[i].OrderData.OrderStatus, LanguageUtility.GetValue(296404))
-                                        || string.Equals(m_arrOrderDetail[i].OrderData.OrderStatus, LanguageUtility.GetValue(296327))
-                                        || string.Equals(m_arrOrderDetail[i].OrderData.OrderStatus, LanguageUtility.GetValue(296332)))
+                                    if (string.Equals(m_arrOrderDetail[i].OrderData.OrderStatus, js.bta(296420))
+                                        || string.Equals(m_arrOrderDetail[i].OrderData.OrderStatus, js.bta(296404))
+                                        || string.Equals(m_arrOrderDetail[i].OrderData.OrderStatus, js.bta(296327))
+                                        || string.Equals(m_arrOrderDetail[i].OrderData.OrderStatus, js.bta(296332)))
                                     {
                                         isDraw = true;
                                     }
@@ -172,10 +172,10 @@ namespace Penguin.AppCode.Chart
                                     if (int.Parse(m_arrOrderDetail[i].OrderData.OrderDiv) == (int)OrderSetting.FORDERDIV.CLOSE
                                         || int.Parse(m_arrOrderDetail[i].OrderData.OrderDiv) == (int)OrderSetting.FORDERDIV.FORCECLOSE)
                                     {
-                                        if (string.Equals(m_arrOrderDetail[i].OrderData.OrderStatus, LanguageUtility.GetValue(296420))
-                                        || string.Equals(m_arrOrderDetail[i].OrderData.OrderStatus, LanguageUtility.GetValue(296404))
-                                        || string.Equals(m_arrOrderDetail[i].OrderData.OrderStatus, LanguageUtility.GetValue(296327))
-                                        || string.Equals(m_arrOrderDetail[i].OrderData.OrderStatus, LanguageUtility.GetValue(296332)))
+                                        if (string.Equals(m_arrOrderDetail[i].OrderData.OrderStatus, js.bta(296420))
+                                        || string.Equals(m_arrOrderDetail[i].OrderData.OrderStatus, js.bta(296404))
+                                        || string.Equals(m_arrOrderDetail[i].OrderData.OrderStatus, js.bta(296327))
+                                        || string.Equals(m_arrOrderDetail[i].OrderData.OrderStatus, js.bta(296332)))
                                         {
                                             isDraw = true;
                                         }
@@ -188,10 +188,10 @@ namespace Penguin.AppCode.Chart
                                 {
                                     if (int.Parse(m_arrOrderDetail[i].OrderData.OrderDiv) == (int)OrderSetting.FORDERDIV.OPEN)
                                     {
-                                        if (string.Equals(m_arrOrderDetail[i].OrderData.OrderStatus, LanguageUtility.GetValue(296420))
-                                        || string.Equals(m_arrOrderDetail[i].OrderData.OrderStatus, LanguageUtility.GetValue(296404))
-                                        || string.Equals(m_arrOrderDetail[i].OrderData.OrderStatus, LanguageUtility.GetValue(296327))
-                                        || string.Equals(m_arrOrderDetail[i].OrderData.OrderStatus, LanguageUtility.GetValue(296332)))
+                                        if (string.Equals(m_arrOrderDetail[i].OrderData.OrderStatus, js.bta(296420))
+                                        || string.Equals(m_arrOrderDetail[i].OrderData.OrderStatus, js.bta(296404))
+                                        || string.Equals(m_arrOrderDetail[i].OrderData.OrderStatus, js.bta(296327))
+                                        || string.Equals(m_arrOrderDetail[i].OrderData.OrderStatus, js.bta(296332)))
                                         {
                                             isDraw = true;
                                         }
@@ -200,10 +200,10 @@ namespace Penguin.AppCode.Chart
                                     if (int.Parse(m_arrOrderDetail[i].OrderData.OrderDiv) == (int)OrderSetting.FORDERDIV.CLOSE
                                         || int.Parse(m_arrOrderDetail[i].OrderData.OrderDiv) == (int)OrderSetting.FORDERDIV.FORCECLOSE)
                                     {
-                                        if (string.Equals(m_arrOrderDetail[i].OrderData.OrderStatus, LanguageUtility.GetValue(296420))
-                                        || string.Equals(m_arrOrderDetail[i].OrderData.OrderStatus, LanguageUtility.GetValue(296404))
-                                        || string.Equals(m_arrOrderDetail[i].OrderData.OrderStatus, LanguageUtility.GetValue(296327))
-                                        || string.Equals(m_arrOrderDetail[i].OrderData.OrderStatus, LanguageUtility.GetValue(296332)))
+                                        if (string.Equals(m_arrOrderDetail[i].OrderData.OrderStatus, js.bta(296420))
+                                        || string.Equals(m_arrOrderDetail[i].OrderData.OrderStatus, js.bta(296404))
+                                        || string.Equals(m_arrOrderDetail[i].OrderData.OrderStatus, js.bta(296327))
+                                        || string.Equals(m_arrOrderDetail[i].OrderData.OrderStatus, js.bta(296332)))
                                         {
                                             isDraw = true;
                                         }
@@ -260,10 +260,10 @@ namespace Penguin.AppCode.Chart
                             if (drawMode == DrawModes.OnlyOpenOrder 
                                 && int.Parse(m_arrOrderDetail[i].OrderData.OrderDiv) == (int)OrderSetting.FORDERDIV.OPEN)
                             {
-                                if (string.Equals(m_arrOrderDetail[i].OrderData.OrderStatus, LanguageUtility.GetValue(296033))
-                                    || string.Equals(m_arrOrderDetail[i].OrderData.OrderStatus, LanguageUtility.GetValue(296044))
-                                    || string.Equals(m_arrOrderDetail[i].OrderData.OrderStatus, LanguageUtility.GetValue(310090))
-                                    || string.Equals(m_arrOrderDetail[i].OrderData.OrderStatus, LanguageUtility.GetValue(310068)))
+                                if (string.Equals(m_arrOrderDetail[i].OrderData.OrderStatus, js.bta(296033))
+                                    || string.Equals(m_arrOrderDetail[i].OrderData.OrderStatus, js.bta(296044))
+                                    || string.Equals(m_arrOrderDetail[i].OrderData.OrderStatus, js.bta(310090))
+                                    || string.Equals(m_arrOrderDetail[i].OrderData.OrderStatus, js.bta(310068)))
                                 {
                                     isDraw = true;
                                 }
@@ -274,10 +274,10 @@ namespace Penguin.AppCode.Chart
                                 if (int.Parse(m_arrOrderDetail[i].OrderData.OrderDiv) == (int)OrderSetting.FORDERDIV.CLOSE
                                     || int.Parse(m_arrOrderDetail[i].OrderData.OrderDiv) == (int)OrderSetting.FORDERDIV.FORCECLOSE)
                                 {
-                                    if (string.Equals(m_arrOrderDetail[i].OrderData.OrderStatus, LanguageUtility.GetValue(296033))
-                                        || string.Equals(m_arrOrderDetail[i].OrderData.OrderStatus, LanguageUtility.GetValue(296044))
-                                        || string.Equals(m_arrOrderDetail[i].OrderData.OrderStatus, LanguageUtility.GetValue(310090))
-                                        || string.Equals(m_arrOrderDetail[i].OrderData.OrderStatus, LanguageUtility.GetValue(310068)))
+                                    if (string.Equals(m_arrOrderDetail[i].OrderData.OrderStatus, js.bta(296033))
+                                        || string.Equals(m_arrOrderDetail[i].OrderData.OrderStatus, js.bta(296044))
+                                        || string.Equals(m_arrOrderDetail[i].OrderData.OrderStatus, js.bta(310090))
+                                        || string.Equals(m_arrOrderDetail[i].OrderData.OrderStatus, js.bta(310068)))
                                     {
                                         isDraw = true;
                                     }
@@ -288,10 +288,10 @@ namespace Penguin.AppCode.Chart
                             {
                                 if (int.Parse(m_arrOrderDetail[i].OrderData.OrderDiv) == (int)OrderSetting.FORDERDIV.OPEN)
                                 {
-                                    if (string.Equals(m_arrOrderDetail[i].OrderData.OrderStatus, LanguageUtility.GetValue(296033))
-                                        || string.Equals(m_arrOrderDetail[i].OrderData.OrderStatus, LanguageUtility.GetValue(296044))
-                                        || string.Equals(m_arrOrderDetail[i].OrderData.OrderStatus, LanguageUtility.GetValue(310090))
-                                        || string.Equals(m_arrOrderDetail[i].OrderData.OrderStatus, LanguageUtility.GetValue(310068)))
+                                    if (string.Equals(m_arrOrderDetail[i].OrderData.OrderStatus, js.bta(296033))
+                                        || string.Equals(m_arrOrderDetail[i].OrderData.OrderStatus, js.bta(296044))
+                                        || string.Equals(m_arrOrderDetail[i].OrderData.OrderStatus, js.bta(310090))
+                                        || string.Equals(m_arrOrderDetail[i].OrderData.OrderStatus, js.bta(310068)))
                                     {
                                         isDraw = true;
                                     }
@@ -300,10 +300,10 @@ namespace Penguin.AppCode.Chart
                                 if (int.Parse(m_arrOrderDetail[i].OrderData.OrderDiv) == (int)OrderSetting.FORDERDIV.CLOSE
                                     || int.Parse(m_arrOrderDetail[i].OrderData.OrderDiv) == (int)OrderSetting.FORDERDIV.FORCECLOSE)
                                 {
-                                    if (string.Equals(m_arrOrderDetail[i].OrderData.OrderStatus, LanguageUtility.GetValue(296033))
-                                        || string.Equals(m_arrOrderDetail[i].OrderData.OrderStatus, LanguageUtility.GetValue(296044))
-                                        || string.Equals(m_arrOrderDetail[i].OrderData.OrderStatus, LanguageUtility.GetValue(310090))
-                                        || string.Equals(m_arrOrderDetail[i].OrderData.OrderStatus, LanguageUtility.GetValue(310068)))
+                                    if (string.Equals(m_arrOrderDetail[i].OrderData.OrderStatus, js.bta(296033))
+                                        || string.Equals(m_arrOrderDetail[i].OrderData.OrderStatus, js.bta(296044))
+                                        || string.Equals(m_arrOrderDetail[i].OrderData.OrderStatus, js.bta(310090))
+                                        || string.Equals(m_arrOrderDetail[i].OrderData.OrderStatus, js.bta(310068)))
                                     {
                                         isDraw = true;
                                     }
@@ -325,7 +325,7 @@ namespace Penguin.AppCode.Chart
                                     {
                                         // Entries whose price equals this localized text add no
                                         // point and set no pen.
-                                        if (m_arrOrderDetail[i].OrderData.OrderPrice != LanguageUtility.GetValue(310055))
+                                        if (m_arrOrderDetail[i].OrderData.OrderPrice != js.bta(310055))
                                         {
                                             if (int.Parse(m_arrOrderDetail[i].OrderData.OrderDiv) == (int)OrderSetting.FORDERDIV.FORCECLOSE
                                                 || int.Parse(m_arrOrderDetail[i].OrderData.OrderDiv) == (int)OrderSetting.FORDERDIV.CLOSE)
@@ -349,7 +349,7 @@ namespace Penguin.AppCode.Chart
                                     {
                                         arrConnectPoint.Clear();
 
-                                        if (m_arrOrderDetail[i].OrderData.OrderPrice != LanguageUtility.GetValue(310055))
+                                        if (m_arrOrderDetail[i].OrderData.OrderPrice != js.bta(310055))
                                         {
                                             if (int.Parse(m_arrOrderDetail[i].OrderData.OrderDiv) == (int)OrderSetting.FORDERDIV.FORCECLOSE
                                                 || int.Parse(m_arrOrderDetail[i].OrderData.OrderDiv) == (int)OrderSetting.FORDERDIV.CLOSE)
@@ -367,7 +367,7 @@ namespace Penguin.AppCode.Chart
                                     }
                                     else if (i > 1 && m_arrOrderDetail[i].OrderData.OrderDiv == m_arrOrderDetail[i - 1].OrderData.OrderDiv)
                                     {
-                                        if (m_arrOrderDetail[i].OrderData.OrderPrice != LanguageUtility.GetValue(310055))
+                                        if (m_arrOrderDetail[i].OrderData.OrderPrice != js.bta(310055))
                                         {
                                             if (int.Parse(m_arrOrderDetail[i].OrderData.OrderDiv) == (int)OrderSetting.FORDERDIV.FORCECLOSE
                                                 || int.Parse(m_arrOrderDetail[i].OrderData.OrderDiv) == (int)OrderSetting.FORDERDIV.CLOSE)
@@ -430,7 +430,7 @@ namespace Penguin.AppCode.Chart
                                         // For the order-price marker, no label is drawn when the
                                         // price equals this localized text. The trigger label has
                                         // no such check.
-                                        if (m_arrOrderDetail[i].OrderData.OrderPrice != LanguageUtility.GetValue(310055))
+                                        if (m_arrOrderDetail[i].OrderData.OrderPrice != js.bta(310055))
                                         {
                                             _Gd.DrawString(strValue, text_font, backBrush, (float)(m_arrOrderDetail[i].m_iImgX - size.Width), (float)(m_arrOrderDetail[i].m_dfY - size.Height * 1.5));
                                         }
@@ -904,7 +904,7 @@ namespace Penguin.AppCode.Chart
                                     if (readyToRate && OperationSetting.Instance().BidAskStop == 2)
                                     {
                                         ResourceManager msgrm = new ResourceManager(typeof(Penguin.Languages.OrderMessages));
-                                        GlobalUtils.ShowMessageBox(msgrm.GetString("37264", Workspace.Parent.Culture), LanguageUtility.GetValue(309721), string.Format(msgrm.GetString("18033", Workspace.Parent.Culture), Environment.NewLine), Workspace.Parent);
+                                        GlobalUtils.ShowMessageBox(msgrm.GetString("37264", Workspace.Parent.Culture), js.bta(309721), string.Format(msgrm.GetString("18033", Workspace.Parent.Culture), Environment.NewLine), Workspace.Parent);
                                         break;
                                     }
 

@@ -1,4 +1,5 @@
 using System; using System.Collections.Generic; using System.Linq; using System.Text; using System.Threading.Tasks; using Penguin.Core;
+using ChartDefaultColor = Penguin.AppCode.ThemeManager;
 namespace Penguin.AppCode.Chart {
     using System.Drawing;
     using System.Xml.Serialization;

@@ -348,7 +348,7 @@ namespace Penguin.AppCode.Chart
             catch (Exception ex)
             {
                 //To write log when raise exception
-                Penguin.Log.LoggerControl.GetInstance().write(ex.StackTrace, Penguin.Log.LOGTYPE_ERROR);
+                CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
             }
         }
 

@@ -1,6 +1,5 @@
 using Penguin.AppCode.Data.Setting;
 using Penguin.AppCode.SettingTemplate;
-using Penguin.DB;
 using Penguin.Forms;
 using System;
 using System.Collections;

@@ -4,14 +4,9 @@ using System.Collections.Generic;
 using System.Globalization;
 using Penguin.AppCode;
 using Penguin.AppCode.Chart;
-using Penguin.AppCode.Common;
+using static Penguin.AppCode.Common;
 using Penguin.AppCode.Data.Collection;
-using Penguin.AppCode.Language;
-using Penguin.AppCode.LogViewer;
-using Penguin.AppCode.SubForms;
 using Penguin.Forms;
-using Penguin.Forms.AppForm;
-using Penguin.Forms.MasterForm;
 using System.Resources;
 using System.Linq;
 

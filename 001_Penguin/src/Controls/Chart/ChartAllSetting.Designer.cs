@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Penguin.AppCode;
 using Penguin.AppCode.Chart;
 using Penguin.Controls.HRSFX070000;
+using ThemeSettings = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.Controls.Chart
 {

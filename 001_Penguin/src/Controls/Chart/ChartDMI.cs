@@ -509,7 +509,7 @@ namespace Penguin.Controls.Chart
             this.cbDIPlus = new System.Windows.Forms.ComboBox();
             this.colorDIPlus = new Penguin.Controls.HRSFX070000.ColorPanel();
             this.txtDIPlus = new Penguin.Controls.Chart.HRSFX032002TextBox();
-            this.cbxDIPlus = new Penguin.Controls.Chart.CustomCheckbox();
+            this.cbxDIPlus = new Penguin.Controls.CustomCheckbox();
             this.cbADXR = new System.Windows.Forms.ComboBox();
             this.cbADX = new System.Windows.Forms.ComboBox();
             this.cbDIMinus = new System.Windows.Forms.ComboBox();
@@ -519,9 +519,9 @@ namespace Penguin.Controls.Chart
             this.txtADXR = new Penguin.Controls.Chart.HRSFX032002TextBox();
             this.txtADX = new Penguin.Controls.Chart.HRSFX032002TextBox();
             this.txtDIMinus = new Penguin.Controls.Chart.HRSFX032002TextBox();
-            this.cbxADXR = new Penguin.Controls.Chart.CustomCheckbox();
-            this.cbxADX = new Penguin.Controls.Chart.CustomCheckbox();
-            this.cbxDIMinus = new Penguin.Controls.Chart.CustomCheckbox();
+            this.cbxADXR = new Penguin.Controls.CustomCheckbox();
+            this.cbxADX = new Penguin.Controls.CustomCheckbox();
+            this.cbxDIMinus = new Penguin.Controls.CustomCheckbox();
             this.cbbDIPlusLineWidth = new Penguin.Controls.LineWidthCombobox();
             this.cbbDIMinusLineWidth = new Penguin.Controls.LineWidthCombobox();
             this.cbbADXLineWidth = new Penguin.Controls.LineWidthCombobox();

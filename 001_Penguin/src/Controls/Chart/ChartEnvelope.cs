@@ -7,6 +7,7 @@ using Penguin.AppCode;
 using Penguin.AppCode.Chart;
 using Penguin.Controls.HRSFX070000;
 using Penguin.Languages;
+using ThemeValue = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.Controls.Chart {
 	/// <summary>

@@ -1,11 +1,11 @@
 using Penguin.AppCode;
 using Penguin.AppCode.Chart;
-using Penguin.Configuration;
 using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
 using System.Text;
 using System.Windows.Forms;
+using Theme = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.Controls.Chart
 {

@@ -90,62 +90,62 @@ namespace Penguin.Controls.Chart
 		public override void ApplyLanguage(CultureInfo info)
 		{
 			base.ApplyLanguage(info);
-			this.customGroupBox1.Text = this.rm.GetString(StringResource.Get(280410), info);
-			this.cbxStandardLine.Text = this.rm.GetString(StringResource.Get(280387), info);
-			this.cbxDeflectorLine.Text = this.rm.GetString(StringResource.Get(280371), info);
-			this.cbxPriorSpanA.Text = this.rm.GetString(StringResource.Get(280339), info);
-			this.cbxPriorSpanB.Text = this.rm.GetString(StringResource.Get(280320), info);
-			this.cbxLaggingSpan.Text = this.rm.GetString(StringResource.Get(280333), info);
-			this.cbxCloud.Text = this.rm.GetString(StringResource.Get(280569), info);
-			this.label1.Text = this.rm.GetString(StringResource.Get(280575), info);
-			this.label2.Text = this.rm.GetString(StringResource.Get(280267), info);
+			this.customGroupBox1.Text = this.rm.GetString(js.bta(280410), info);
+			this.cbxStandardLine.Text = this.rm.GetString(js.bta(280387), info);
+			this.cbxDeflectorLine.Text = this.rm.GetString(js.bta(280371), info);
+			this.cbxPriorSpanA.Text = this.rm.GetString(js.bta(280339), info);
+			this.cbxPriorSpanB.Text = this.rm.GetString(js.bta(280320), info);
+			this.cbxLaggingSpan.Text = this.rm.GetString(js.bta(280333), info);
+			this.cbxCloud.Text = this.rm.GetString(js.bta(280569), info);
+			this.label1.Text = this.rm.GetString(js.bta(280575), info);
+			this.label2.Text = this.rm.GetString(js.bta(280267), info);
 			// Every style list gets the same six entries in the same order. The selected index is
 			// what gets stored as the line type, so reordering these entries changes the meaning
 			// of saved settings. Each call adds to the existing items rather than replacing them.
 			this.cbStandardLine.Items.AddRange(new object[]
 			{
-				this.rm.GetString(StringResource.Get(280212), info),
-				this.rm.GetString(StringResource.Get(280218), info),
-				this.rm.GetString(StringResource.Get(280192), info),
-				this.rm.GetString(StringResource.Get(280198), info),
-				this.rm.GetString(StringResource.Get(280204), info),
-				this.rm.GetString(StringResource.Get(279922), info)
+				this.rm.GetString(js.bta(280212), info),
+				this.rm.GetString(js.bta(280218), info),
+				this.rm.GetString(js.bta(280192), info),
+				this.rm.GetString(js.bta(280198), info),
+				this.rm.GetString(js.bta(280204), info),
+				this.rm.GetString(js.bta(279922), info)
 			});
 			this.cbDeflectorLine.Items.AddRange(new object[]
 			{
-				this.rm.GetString(StringResource.Get(280212), info),
-				this.rm.GetString(StringResource.Get(280218), info),
-				this.rm.GetString(StringResource.Get(280192), info),
-				this.rm.GetString(StringResource.Get(280198), info),
-				this.rm.GetString(StringResource.Get(280204), info),
-				this.rm.GetString(StringResource.Get(279922), info)
+				this.rm.GetString(js.bta(280212), info),
+				this.rm.GetString(js.bta(280218), info),
+				this.rm.GetString(js.bta(280192), info),
+				this.rm.GetString(js.bta(280198), info),
+				this.rm.GetString(js.bta(280204), info),
+				this.rm.GetString(js.bta(279922), info)
 			});
 			this.cbPriorSpanA.Items.AddRange(new object[]
 			{
-				this.rm.GetString(StringResource.Get(280212), info),
-				this.rm.GetString(StringResource.Get(280218), info),
-				this.rm.GetString(StringResource.Get(280192), info),
-				this.rm.GetString(StringResource.Get(280198), info),
-				this.rm.GetString(StringResource.Get(280204), info),
-				this.rm.GetString(StringResource.Get(279922), info)
+				this.rm.GetString(js.bta(280212), info),
+				this.rm.GetString(js.bta(280218), info),
+				this.rm.GetString(js.bta(280192), info),
+				this.rm.GetString(js.bta(280198), info),
+				this.rm.GetString(js.bta(280204), info),
+				this.rm.GetString(js.bta(279922), info)
 			});
 			this.cbPriorSpanB.Items.AddRange(new object[]
 			{
-				this.rm.GetString(StringResource.Get(280212), info),
-				this.rm.GetString(StringResource.Get(280218), info),
-				this.rm.GetString(StringResource.Get(280192), info),
-				this.rm.GetString(StringResource.Get(280198), info),
-				this.rm.GetString(StringResource.Get(280204), info),
-				this.rm.GetString(StringResource.Get(279922), info)
+				this.rm.GetString(js.bta(280212), info),
+				this.rm.GetString(js.bta(280218), info),
+				this.rm.GetString(js.bta(280192), info),
+				this.rm.GetString(js.bta(280198), info),
+				this.rm.GetString(js.bta(280204), info),
+				this.rm.GetString(js.bta(279922), info)
 			});
 			this.cbLaggingSpan.Items.AddRange(new object[]
 			{
-				this.rm.GetString(StringResource.Get(280212), info),
-				this.rm.GetString(StringResource.Get(280218), info),
-				this.rm.GetString(StringResource.Get(280192), info),
-				this.rm.GetString(StringResource.Get(280198), info),
-				this.rm.GetString(StringResource.Get(280204), info),
-				this.rm.GetString(StringResource.Get(279922), info)
+				this.rm.GetString(js.bta(280212), info),
+				this.rm.GetString(js.bta(280218), info),
+				this.rm.GetString(js.bta(280192), info),
+				this.rm.GetString(js.bta(280198), info),
+				this.rm.GetString(js.bta(280204), info),
+				this.rm.GetString(js.bta(279922), info)
 			});
 			// The same five item instances are added to all five width boxes. Each box lists
 			// widths 1 to 5 in ascending order, which the width - 1 mapping in loadDataFromObject
@@ -625,24 +625,24 @@ namespace Penguin.Controls.Chart
 			this.customGroupBox1.Controls.Add(this.cbxStandardLine);
 			this.customGroupBox1.Dock = DockStyle.Fill;
 			this.customGroupBox1.Location = new Point(0, 0);
-			this.customGroupBox1.Name = StringResource.Get(279812);
+			this.customGroupBox1.Name = js.bta(279812);
 			this.customGroupBox1.Size = new Size(420, 186);
 			this.customGroupBox1.TabIndex = 5;
-			this.customGroupBox1.Text = StringResource.Get(280032);
+			this.customGroupBox1.Text = js.bta(280032);
 			this.customGroupBox1.TextColor = Color.White;
 			this.cbxCloud.AutoSize = true;
 			this.cbxCloud.Location = new Point(39, 125);
-			this.cbxCloud.Name = StringResource.Get(293632);
+			this.cbxCloud.Name = js.bta(293632);
 			this.cbxCloud.Size = new Size(52, 17);
 			this.cbxCloud.TabIndex = 15;
-			this.cbxCloud.Text = StringResource.Get(293641);
+			this.cbxCloud.Text = js.bta(293641);
 			this.cbxCloud.UseVisualStyleBackColor = true;
 			this.colorCloud1.BackColor = Color.Black;
 			this.colorCloud1.BorderColor = Color.Black;
 			this.colorCloud1.IsFullOpen = true;
 			this.colorCloud1.Location = new Point(221, 143);
 			this.colorCloud1.MaximumSize = new Size(20, 20);
-			this.colorCloud1.Name = StringResource.Get(293647);
+			this.colorCloud1.Name = js.bta(293647);
 			this.colorCloud1.PreventUpdate = false;
 			this.colorCloud1.SelectedColor = Color.Black;
 			this.colorCloud1.Size = new Size(18, 18);
@@ -652,29 +652,29 @@ namespace Penguin.Controls.Chart
 			this.colorCloud2.IsFullOpen = true;
 			this.colorCloud2.Location = new Point(221, 163);
 			this.colorCloud2.MaximumSize = new Size(20, 20);
-			this.colorCloud2.Name = StringResource.Get(293883);
+			this.colorCloud2.Name = js.bta(293883);
 			this.colorCloud2.PreventUpdate = false;
 			this.colorCloud2.SelectedColor = Color.Black;
 			this.colorCloud2.Size = new Size(18, 18);
 			this.colorCloud2.TabIndex = 10;
 			this.label2.AutoSize = true;
 			this.label2.Location = new Point(54, 166);
-			this.label2.Name = StringResource.Get(293863);
+			this.label2.Name = js.bta(293863);
 			this.label2.Size = new Size(68, 13);
 			this.label2.TabIndex = 12;
-			this.label2.Text = StringResource.Get(293870);
+			this.label2.Text = js.bta(293870);
 			this.label1.AutoSize = true;
 			this.label1.Location = new Point(54, 146);
-			this.label1.Name = StringResource.Get(293852);
+			this.label1.Name = js.bta(293852);
 			this.label1.Size = new Size(68, 13);
 			this.label1.TabIndex = 11;
-			this.label1.Text = StringResource.Get(293827);
+			this.label1.Text = js.bta(293827);
 			this.colorPriorSpanB.BackColor = Color.Black;
 			this.colorPriorSpanB.BorderColor = Color.Black;
 			this.colorPriorSpanB.IsFullOpen = true;
 			this.colorPriorSpanB.Location = new Point(221, 81);
 			this.colorPriorSpanB.MaximumSize = new Size(20, 20);
-			this.colorPriorSpanB.Name = StringResource.Get(293809);
+			this.colorPriorSpanB.Name = js.bta(293809);
 			this.colorPriorSpanB.PreventUpdate = false;
 			this.colorPriorSpanB.SelectedColor = Color.Black;
 			this.colorPriorSpanB.Size = new Size(18, 18);
@@ -684,7 +684,7 @@ namespace Penguin.Controls.Chart
 			this.cbbStandardLineWidth.DropDownWidth = 83;
 			this.cbbStandardLineWidth.FormattingEnabled = true;
 			this.cbbStandardLineWidth.Location = new Point(329, 15);
-			this.cbbStandardLineWidth.Name = StringResource.Get(293793);
+			this.cbbStandardLineWidth.Name = js.bta(293793);
 			this.cbbStandardLineWidth.Size = new Size(83, 21);
 			this.cbbStandardLineWidth.TabIndex = 47;
 			this.cbbDeflectorLineWidth.DrawMode = DrawMode.OwnerDrawFixed;
@@ -692,7 +692,7 @@ namespace Penguin.Controls.Chart
 			this.cbbDeflectorLineWidth.DropDownWidth = 83;
 			this.cbbDeflectorLineWidth.FormattingEnabled = true;
 			this.cbbDeflectorLineWidth.Location = new Point(329, 37);
-			this.cbbDeflectorLineWidth.Name = StringResource.Get(293782);
+			this.cbbDeflectorLineWidth.Name = js.bta(293782);
 			this.cbbDeflectorLineWidth.Size = new Size(83, 21);
 			this.cbbDeflectorLineWidth.TabIndex = 47;
 			this.cbbPriorSpanALineWidth.DrawMode = DrawMode.OwnerDrawFixed;
@@ -700,7 +700,7 @@ namespace Penguin.Controls.Chart
 			this.cbbPriorSpanALineWidth.DropDownWidth = 83;
 			this.cbbPriorSpanALineWidth.FormattingEnabled = true;
 			this.cbbPriorSpanALineWidth.Location = new Point(329, 58);
-			this.cbbPriorSpanALineWidth.Name = StringResource.Get(293772);
+			this.cbbPriorSpanALineWidth.Name = js.bta(293772);
 			this.cbbPriorSpanALineWidth.Size = new Size(83, 21);
 			this.cbbPriorSpanALineWidth.TabIndex = 47;
 			this.cbbPriorSpanBLineWidth.DrawMode = DrawMode.OwnerDrawFixed;
@@ -708,7 +708,7 @@ namespace Penguin.Controls.Chart
 			this.cbbPriorSpanBLineWidth.DropDownWidth = 83;
 			this.cbbPriorSpanBLineWidth.FormattingEnabled = true;
 			this.cbbPriorSpanBLineWidth.Location = new Point(329, 80);
-			this.cbbPriorSpanBLineWidth.Name = StringResource.Get(293475);
+			this.cbbPriorSpanBLineWidth.Name = js.bta(293475);
 			this.cbbPriorSpanBLineWidth.Size = new Size(83, 21);
 			this.cbbPriorSpanBLineWidth.TabIndex = 47;
 			this.cbbLaggingSpanLineWidth.DrawMode = DrawMode.OwnerDrawFixed;
@@ -716,7 +716,7 @@ namespace Penguin.Controls.Chart
 			this.cbbLaggingSpanLineWidth.DropDownWidth = 83;
 			this.cbbLaggingSpanLineWidth.FormattingEnabled = true;
 			this.cbbLaggingSpanLineWidth.Location = new Point(329, 102);
-			this.cbbLaggingSpanLineWidth.Name = StringResource.Get(293466);
+			this.cbbLaggingSpanLineWidth.Name = js.bta(293466);
 			this.cbbLaggingSpanLineWidth.Size = new Size(83, 21);
 			this.cbbLaggingSpanLineWidth.TabIndex = 47;
 			this.cbLaggingSpan.DropDownStyle = ComboBoxStyle.DropDownList;
@@ -725,7 +725,7 @@ namespace Penguin.Controls.Chart
 			this.cbLaggingSpan.IntegralHeight = false;
 			this.cbLaggingSpan.ItemHeight = 13;
 			this.cbLaggingSpan.Location = new Point(245, 102);
-			this.cbLaggingSpan.Name = StringResource.Get(293426);
+			this.cbLaggingSpan.Name = js.bta(293426);
 			this.cbLaggingSpan.Size = new Size(83, 21);
 			this.cbLaggingSpan.TabIndex = 14;
 			this.cbPriorSpanB.DropDownStyle = ComboBoxStyle.DropDownList;
@@ -734,7 +734,7 @@ namespace Penguin.Controls.Chart
 			this.cbPriorSpanB.IntegralHeight = false;
 			this.cbPriorSpanB.ItemHeight = 13;
 			this.cbPriorSpanB.Location = new Point(245, 80);
-			this.cbPriorSpanB.Name = StringResource.Get(293408);
+			this.cbPriorSpanB.Name = js.bta(293408);
 			this.cbPriorSpanB.Size = new Size(83, 21);
 			this.cbPriorSpanB.TabIndex = 11;
 			this.colorLaggingSpan.BackColor = Color.Black;
@@ -742,7 +742,7 @@ namespace Penguin.Controls.Chart
 			this.colorLaggingSpan.IsFullOpen = true;
 			this.colorLaggingSpan.Location = new Point(221, 104);
 			this.colorLaggingSpan.MaximumSize = new Size(20, 20);
-			this.colorLaggingSpan.Name = StringResource.Get(293421);
+			this.colorLaggingSpan.Name = js.bta(293421);
 			this.colorLaggingSpan.PreventUpdate = false;
 			this.colorLaggingSpan.SelectedColor = Color.Black;
 			this.colorLaggingSpan.Size = new Size(18, 18);
@@ -750,7 +750,7 @@ namespace Penguin.Controls.Chart
 			this.txtLaggingSpan.ImeMode = ImeMode.Disable;
 			this.txtLaggingSpan.Location = new Point(145, 102);
 			this.txtLaggingSpan.MaxLength = 3;
-			this.txtLaggingSpan.Name = StringResource.Get(293406);
+			this.txtLaggingSpan.Name = js.bta(293406);
 			this.txtLaggingSpan.Size = new Size(70, 20);
 			this.txtLaggingSpan.TabIndex = 13;
 			this.txtLaggingSpan.TextAlign = HorizontalAlignment.Right;
@@ -761,7 +761,7 @@ namespace Penguin.Controls.Chart
 			this.txtPriorSpanB.ImeMode = ImeMode.Disable;
 			this.txtPriorSpanB.Location = new Point(145, 80);
 			this.txtPriorSpanB.MaxLength = 3;
-			this.txtPriorSpanB.Name = StringResource.Get(293389);
+			this.txtPriorSpanB.Name = js.bta(293389);
 			this.txtPriorSpanB.Size = new Size(70, 20);
 			this.txtPriorSpanB.TabIndex = 10;
 			this.txtPriorSpanB.TextAlign = HorizontalAlignment.Right;
@@ -771,17 +771,17 @@ namespace Penguin.Controls.Chart
 			this.txtPriorSpanB.KeyPress += this.txtPriorSpanB_KeyPress;
 			this.cbxLaggingSpan.AutoSize = true;
 			this.cbxLaggingSpan.Location = new Point(39, 104);
-			this.cbxLaggingSpan.Name = StringResource.Get(293627);
+			this.cbxLaggingSpan.Name = js.bta(293627);
 			this.cbxLaggingSpan.Size = new Size(86, 17);
 			this.cbxLaggingSpan.TabIndex = 12;
-			this.cbxLaggingSpan.Text = StringResource.Get(293610);
+			this.cbxLaggingSpan.Text = js.bta(293610);
 			this.cbxLaggingSpan.UseVisualStyleBackColor = true;
 			this.cbxPriorSpanB.AutoSize = true;
 			this.cbxPriorSpanB.Location = new Point(39, 82);
-			this.cbxPriorSpanB.Name = StringResource.Get(293571);
+			this.cbxPriorSpanB.Name = js.bta(293571);
 			this.cbxPriorSpanB.Size = new Size(81, 17);
 			this.cbxPriorSpanB.TabIndex = 9;
-			this.cbxPriorSpanB.Text = StringResource.Get(293553);
+			this.cbxPriorSpanB.Text = js.bta(293553);
 			this.cbxPriorSpanB.UseVisualStyleBackColor = true;
 			this.cbPriorSpanA.DropDownStyle = ComboBoxStyle.DropDownList;
 			this.cbPriorSpanA.FlatStyle = FlatStyle.System;
@@ -789,7 +789,7 @@ namespace Penguin.Controls.Chart
 			this.cbPriorSpanA.IntegralHeight = false;
 			this.cbPriorSpanA.ItemHeight = 13;
 			this.cbPriorSpanA.Location = new Point(245, 58);
-			this.cbPriorSpanA.Name = StringResource.Get(293566);
+			this.cbPriorSpanA.Name = js.bta(293566);
 			this.cbPriorSpanA.Size = new Size(83, 21);
 			this.cbPriorSpanA.TabIndex = 8;
 			this.cbDeflectorLine.DropDownStyle = ComboBoxStyle.DropDownList;
@@ -798,7 +798,7 @@ namespace Penguin.Controls.Chart
 			this.cbDeflectorLine.IntegralHeight = false;
 			this.cbDeflectorLine.ItemHeight = 13;
 			this.cbDeflectorLine.Location = new Point(245, 37);
-			this.cbDeflectorLine.Name = StringResource.Get(293547);
+			this.cbDeflectorLine.Name = js.bta(293547);
 			this.cbDeflectorLine.Size = new Size(83, 21);
 			this.cbDeflectorLine.TabIndex = 5;
 			this.cbStandardLine.DropDownStyle = ComboBoxStyle.DropDownList;
@@ -807,7 +807,7 @@ namespace Penguin.Controls.Chart
 			this.cbStandardLine.IntegralHeight = false;
 			this.cbStandardLine.ItemHeight = 13;
 			this.cbStandardLine.Location = new Point(245, 15);
-			this.cbStandardLine.Name = StringResource.Get(293507);
+			this.cbStandardLine.Name = js.bta(293507);
 			this.cbStandardLine.Size = new Size(83, 21);
 			this.cbStandardLine.TabIndex = 2;
 			this.colorPriorSpanA.BackColor = Color.Black;
@@ -815,7 +815,7 @@ namespace Penguin.Controls.Chart
 			this.colorPriorSpanA.IsFullOpen = true;
 			this.colorPriorSpanA.Location = new Point(221, 59);
 			this.colorPriorSpanA.MaximumSize = new Size(20, 20);
-			this.colorPriorSpanA.Name = StringResource.Get(293234);
+			this.colorPriorSpanA.Name = js.bta(293234);
 			this.colorPriorSpanA.PreventUpdate = false;
 			this.colorPriorSpanA.SelectedColor = Color.Black;
 			this.colorPriorSpanA.Size = new Size(18, 18);
@@ -825,7 +825,7 @@ namespace Penguin.Controls.Chart
 			this.colorDeflectorLine.IsFullOpen = true;
 			this.colorDeflectorLine.Location = new Point(221, 37);
 			this.colorDeflectorLine.MaximumSize = new Size(20, 20);
-			this.colorDeflectorLine.Name = StringResource.Get(293226);
+			this.colorDeflectorLine.Name = js.bta(293226);
 			this.colorDeflectorLine.PreventUpdate = false;
 			this.colorDeflectorLine.SelectedColor = Color.Black;
 			this.colorDeflectorLine.Size = new Size(18, 18);
@@ -835,7 +835,7 @@ namespace Penguin.Controls.Chart
 			this.colorStandardLine.IsFullOpen = true;
 			this.colorStandardLine.Location = new Point(221, 15);
 			this.colorStandardLine.MaximumSize = new Size(20, 20);
-			this.colorStandardLine.Name = StringResource.Get(293215);
+			this.colorStandardLine.Name = js.bta(293215);
 			this.colorStandardLine.PreventUpdate = false;
 			this.colorStandardLine.SelectedColor = Color.Black;
 			this.colorStandardLine.Size = new Size(18, 18);
@@ -843,7 +843,7 @@ namespace Penguin.Controls.Chart
 			this.txtPriorSpanA.ImeMode = ImeMode.Disable;
 			this.txtPriorSpanA.Location = new Point(145, 58);
 			this.txtPriorSpanA.MaxLength = 3;
-			this.txtPriorSpanA.Name = StringResource.Get(293171);
+			this.txtPriorSpanA.Name = js.bta(293171);
 			this.txtPriorSpanA.Size = new Size(70, 20);
 			this.txtPriorSpanA.TabIndex = 7;
 			this.txtPriorSpanA.TextAlign = HorizontalAlignment.Right;
@@ -854,7 +854,7 @@ namespace Penguin.Controls.Chart
 			this.txtDeflectorLine.ImeMode = ImeMode.Disable;
 			this.txtDeflectorLine.Location = new Point(145, 36);
 			this.txtDeflectorLine.MaxLength = 3;
-			this.txtDeflectorLine.Name = StringResource.Get(293157);
+			this.txtDeflectorLine.Name = js.bta(293157);
 			this.txtDeflectorLine.Size = new Size(70, 20);
 			this.txtDeflectorLine.TabIndex = 4;
 			this.txtDeflectorLine.TextAlign = HorizontalAlignment.Right;
@@ -865,7 +865,7 @@ namespace Penguin.Controls.Chart
 			this.txtStandardLine.ImeMode = ImeMode.Disable;
 			this.txtStandardLine.Location = new Point(145, 15);
 			this.txtStandardLine.MaxLength = 3;
-			this.txtStandardLine.Name = StringResource.Get(293142);
+			this.txtStandardLine.Name = js.bta(293142);
 			this.txtStandardLine.Size = new Size(70, 20);
 			this.txtStandardLine.TabIndex = 1;
 			this.txtStandardLine.TextAlign = HorizontalAlignment.Right;
@@ -875,28 +875,28 @@ namespace Penguin.Controls.Chart
 			this.txtStandardLine.KeyPress += this.txtStandardLine_KeyPress;
 			this.cbxPriorSpanA.AutoSize = true;
 			this.cbxPriorSpanA.Location = new Point(39, 61);
-			this.cbxPriorSpanA.Name = StringResource.Get(293126);
+			this.cbxPriorSpanA.Name = js.bta(293126);
 			this.cbxPriorSpanA.Size = new Size(81, 17);
 			this.cbxPriorSpanA.TabIndex = 6;
-			this.cbxPriorSpanA.Text = StringResource.Get(293364);
+			this.cbxPriorSpanA.Text = js.bta(293364);
 			this.cbxPriorSpanA.UseVisualStyleBackColor = true;
 			this.cbxDeflectorLine.AutoSize = true;
 			this.cbxDeflectorLine.Location = new Point(39, 39);
-			this.cbxDeflectorLine.Name = StringResource.Get(293345);
+			this.cbxDeflectorLine.Name = js.bta(293345);
 			this.cbxDeflectorLine.Size = new Size(86, 17);
 			this.cbxDeflectorLine.TabIndex = 3;
-			this.cbxDeflectorLine.Text = StringResource.Get(293330);
+			this.cbxDeflectorLine.Text = js.bta(293330);
 			this.cbxDeflectorLine.UseVisualStyleBackColor = true;
 			this.cbxStandardLine.AutoSize = true;
 			this.cbxStandardLine.Location = new Point(39, 17);
-			this.cbxStandardLine.Name = StringResource.Get(293318);
+			this.cbxStandardLine.Name = js.bta(293318);
 			this.cbxStandardLine.Size = new Size(86, 17);
 			this.cbxStandardLine.TabIndex = 0;
-			this.cbxStandardLine.Text = StringResource.Get(293304);
+			this.cbxStandardLine.Text = js.bta(293304);
 			this.cbxStandardLine.UseVisualStyleBackColor = true;
 			this.AutoScaleMode = AutoScaleMode.Inherit;
 			base.Controls.Add(this.customGroupBox1);
-			base.Name = StringResource.Get(293289);
+			base.Name = js.bta(293289);
 			base.Size = new Size(420, 186);
 			this.customGroupBox1.ResumeLayout(false);
 			this.customGroupBox1.PerformLayout();

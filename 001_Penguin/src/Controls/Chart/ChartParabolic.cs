@@ -1,3 +1,4 @@
+using PenguinColor = Penguin.AppCode.ThemeManager;
 namespace Penguin.Controls.Chart
 {
     using System;

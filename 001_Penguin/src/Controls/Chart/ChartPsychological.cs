@@ -702,7 +702,7 @@ namespace Penguin.Controls.Chart
 		{
 			this.groupBox1 = new Penguin.Controls.HRSFX070000.CustomGroupBox();
 			this.pnAdvanceSetting = new System.Windows.Forms.Panel();
-			this.chkAdvanceSetting = new Penguin.Controls.HRSFX070000.CustomCheckbox();
+			this.chkAdvanceSetting = new Penguin.Controls.CustomCheckbox();
 			this.cbbPCIPercentSlowLineWidth = new Penguin.Controls.HRSFX070000.LineWidthCombobox();
 			this.cbbPCIPercentLineWidth = new Penguin.Controls.HRSFX070000.LineWidthCombobox();
 			this.cbbPCILineWidth = new Penguin.Controls.HRSFX070000.LineWidthCombobox();
@@ -715,9 +715,9 @@ namespace Penguin.Controls.Chart
 			this.txtPCIPercentSlow = new Penguin.Controls.HRSFX070000.HRSFX032002TextBox();
 			this.txtPCIPercent = new Penguin.Controls.HRSFX070000.HRSFX032002TextBox();
 			this.txtPCI = new Penguin.Controls.HRSFX070000.HRSFX032002TextBox();
-			this.cbxPCIPercentSlow = new Penguin.Controls.HRSFX070000.CustomCheckbox();
-			this.cbxPCIPercent = new Penguin.Controls.HRSFX070000.CustomCheckbox();
-			this.cbxPCI = new Penguin.Controls.HRSFX070000.CustomCheckbox();
+			this.cbxPCIPercentSlow = new Penguin.Controls.CustomCheckbox();
+			this.cbxPCIPercent = new Penguin.Controls.CustomCheckbox();
+			this.cbxPCI = new Penguin.Controls.CustomCheckbox();
 			this.cb5thLine = new System.Windows.Forms.ComboBox();
 			this.cb4thLine = new System.Windows.Forms.ComboBox();
 			this.cb3rdLine = new System.Windows.Forms.ComboBox();
@@ -733,11 +733,11 @@ namespace Penguin.Controls.Chart
 			this.txtScale3rdLine = new Penguin.Controls.HRSFX070000.HRSFX032002TextBox();
 			this.txtScale2ndLine = new Penguin.Controls.HRSFX070000.HRSFX032002TextBox();
 			this.txtScale1stLine = new Penguin.Controls.HRSFX070000.HRSFX032002TextBox();
-			this.chkScale5thLine = new Penguin.Controls.HRSFX070000.CustomCheckbox();
-			this.chkScale4thLine = new Penguin.Controls.HRSFX070000.CustomCheckbox();
-			this.chkScale3rdLine = new Penguin.Controls.HRSFX070000.CustomCheckbox();
-			this.chkScale2ndLine = new Penguin.Controls.HRSFX070000.CustomCheckbox();
-			this.chkScale1stLine = new Penguin.Controls.HRSFX070000.CustomCheckbox();
+			this.chkScale5thLine = new Penguin.Controls.CustomCheckbox();
+			this.chkScale4thLine = new Penguin.Controls.CustomCheckbox();
+			this.chkScale3rdLine = new Penguin.Controls.CustomCheckbox();
+			this.chkScale2ndLine = new Penguin.Controls.CustomCheckbox();
+			this.chkScale1stLine = new Penguin.Controls.CustomCheckbox();
 			this.groupBox1.SuspendLayout();
 			this.pnAdvanceSetting.SuspendLayout();
 			this.SuspendLayout();

@@ -1,15 +1,14 @@
 using Penguin.AppCode.Chart;
-using Penguin.AppCode.Config;
 using Penguin.Controls.HRSFX070000;
 using System;
 using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
-using Penguin.Chart;
 using System.Resources;
 using Penguin.AppCode;
 using System.Collections.Generic;
 using Penguin.Languages;
+using YCThemeManager = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.Controls.Chart
 {

@@ -8,6 +8,7 @@ using System.Globalization;
 using Penguin.AppCode;
 using Penguin.Controls.HRSFX070000;
 using Penguin.Languages;
+using Themes = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.Controls.Chart
 {

@@ -7,6 +7,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
+using Theme = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.Controls.Chart
 {

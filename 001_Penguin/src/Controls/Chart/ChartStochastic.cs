@@ -1,8 +1,8 @@
+using ColorProfileManager = Penguin.AppCode.ThemeManager;
 namespace Penguin.Controls.Chart
 {
     using Penguin.AppCode;
     using Penguin.AppCode.Chart;
-    using Penguin.AppCode.Objects;
     using Penguin.Controls.HRSFX070000;
     using System;
     using System.ComponentModel;

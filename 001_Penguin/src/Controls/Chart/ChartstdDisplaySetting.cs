@@ -8,6 +8,7 @@ using System.Drawing;
 using System.Resources;
 using System.Text;
 using System.Windows.Forms;
+using HRAFX = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.Controls.Chart
 {
@@ -88,35 +89,35 @@ namespace Penguin.Controls.Chart
             this.cbAlertLineType.SelectedIndex = 1;
 
             // Fonts are set here rather than in ApplyTheme, so they are re-read from
-            // HRAFX.Instance.FontSetting on each language switch.
-            this.lblPositionSell.Font = HRAFX.Instance.FontSetting;
-            this.lblPositionBuy.Font = HRAFX.Instance.FontSetting;
-            this.lblNewOrder.Font = HRAFX.Instance.FontSetting;
-            this.lblNewOrderTrigger.Font = HRAFX.Instance.FontSetting;
-            this.lblCloseOrder.Font = HRAFX.Instance.FontSetting;
-            this.lblCloseOrderTrigger.Font = HRAFX.Instance.FontSetting;
-            this.lblTriggerRate.Font = HRAFX.Instance.FontSetting;
-            this.lblBuyPositionInfo.Font = HRAFX.Instance.FontSetting;
-            this.lblSellPositionInfo.Font = HRAFX.Instance.FontSetting;
-            this.lblAlert.Font = HRAFX.Instance.FontSetting;
-            this.chkPositionIconSell.Font = HRAFX.Instance.FontSetting;
-            this.chkPositionIconBuy.Font = HRAFX.Instance.FontSetting;
-            this.chkPositionLineSell.Font = HRAFX.Instance.FontSetting;
-            this.chkPositionLineBuy.Font = HRAFX.Instance.FontSetting;
-            this.chkNewOrderIcon.Font = HRAFX.Instance.FontSetting;
-            this.chkNewOrderLine.Font = HRAFX.Instance.FontSetting;
-            this.chkNewOrderTriggerIcon.Font = HRAFX.Instance.FontSetting;
-            this.chkNewOrderTriggerLine.Font = HRAFX.Instance.FontSetting;
-            this.chkCloseOrderIcon.Font = HRAFX.Instance.FontSetting;
-            this.chkCloseOrderLine.Font = HRAFX.Instance.FontSetting;
-            this.chkCloseOrderTriggerIcon.Font = HRAFX.Instance.FontSetting;
-            this.chkCloseOrderTriggerLine.Font = HRAFX.Instance.FontSetting;
-            this.chkTriggerRateIcon.Font = HRAFX.Instance.FontSetting;
-            this.chkTriggerRateLine.Font = HRAFX.Instance.FontSetting;
-            this.chkBuyPositionInfoLine.Font = HRAFX.Instance.FontSetting;
-            this.chkSellPositionInfoLine.Font = HRAFX.Instance.FontSetting;
-            this.chkAlertLine.Font = HRAFX.Instance.FontSetting;
-            this.chkAlertIcon.Font = HRAFX.Instance.FontSetting;
+            // HRAFX.Instance().FontSetting on each language switch.
+            this.lblPositionSell.Font = HRAFX.Instance().FontSetting;
+            this.lblPositionBuy.Font = HRAFX.Instance().FontSetting;
+            this.lblNewOrder.Font = HRAFX.Instance().FontSetting;
+            this.lblNewOrderTrigger.Font = HRAFX.Instance().FontSetting;
+            this.lblCloseOrder.Font = HRAFX.Instance().FontSetting;
+            this.lblCloseOrderTrigger.Font = HRAFX.Instance().FontSetting;
+            this.lblTriggerRate.Font = HRAFX.Instance().FontSetting;
+            this.lblBuyPositionInfo.Font = HRAFX.Instance().FontSetting;
+            this.lblSellPositionInfo.Font = HRAFX.Instance().FontSetting;
+            this.lblAlert.Font = HRAFX.Instance().FontSetting;
+            this.chkPositionIconSell.Font = HRAFX.Instance().FontSetting;
+            this.chkPositionIconBuy.Font = HRAFX.Instance().FontSetting;
+            this.chkPositionLineSell.Font = HRAFX.Instance().FontSetting;
+            this.chkPositionLineBuy.Font = HRAFX.Instance().FontSetting;
+            this.chkNewOrderIcon.Font = HRAFX.Instance().FontSetting;
+            this.chkNewOrderLine.Font = HRAFX.Instance().FontSetting;
+            this.chkNewOrderTriggerIcon.Font = HRAFX.Instance().FontSetting;
+            this.chkNewOrderTriggerLine.Font = HRAFX.Instance().FontSetting;
+            this.chkCloseOrderIcon.Font = HRAFX.Instance().FontSetting;
+            this.chkCloseOrderLine.Font = HRAFX.Instance().FontSetting;
+            this.chkCloseOrderTriggerIcon.Font = HRAFX.Instance().FontSetting;
+            this.chkCloseOrderTriggerLine.Font = HRAFX.Instance().FontSetting;
+            this.chkTriggerRateIcon.Font = HRAFX.Instance().FontSetting;
+            this.chkTriggerRateLine.Font = HRAFX.Instance().FontSetting;
+            this.chkBuyPositionInfoLine.Font = HRAFX.Instance().FontSetting;
+            this.chkSellPositionInfoLine.Font = HRAFX.Instance().FontSetting;
+            this.chkAlertLine.Font = HRAFX.Instance().FontSetting;
+            this.chkAlertIcon.Font = HRAFX.Instance().FontSetting;
 
 
 
@@ -133,37 +134,37 @@ namespace Penguin.Controls.Chart
             // the black text set in the designer, and the colour panels are not touched.
             base.ApplyTheme(theme);
 
-            this.BackColor = HRAFX.Instance.ColorWndInside;
-            this.gbChartDisplaySetting.BorderColor = HRAFX.Instance.ColorFrameBar;
-            this.gbChartDisplaySetting.TextColor = HRAFX.Instance.ColorFont;
-            this.lblPositionSell.ForeColor = HRAFX.Instance.ColorFont;
-            this.lblPositionBuy.ForeColor = HRAFX.Instance.ColorFont;
-            this.lblNewOrder.ForeColor = HRAFX.Instance.ColorFont;
-            this.lblNewOrderTrigger.ForeColor = HRAFX.Instance.ColorFont;
-            this.lblCloseOrder.ForeColor = HRAFX.Instance.ColorFont;
-            this.lblCloseOrderTrigger.ForeColor = HRAFX.Instance.ColorFont;
-            this.lblTriggerRate.ForeColor = HRAFX.Instance.ColorFont;
-            this.lblBuyPositionInfo.ForeColor = HRAFX.Instance.ColorFont;
-            this.lblSellPositionInfo.ForeColor = HRAFX.Instance.ColorFont;
-            this.lblAlert.ForeColor = HRAFX.Instance.ColorFont;
-            this.chkPositionIconSell.ForeColor = HRAFX.Instance.ColorFont;
-            this.chkPositionLineSell.ForeColor = HRAFX.Instance.ColorFont;
-            this.chkPositionIconBuy.ForeColor = HRAFX.Instance.ColorFont;
-            this.chkPositionLineBuy.ForeColor = HRAFX.Instance.ColorFont;
-            this.chkNewOrderIcon.ForeColor = HRAFX.Instance.ColorFont;
-            this.chkNewOrderLine.ForeColor = HRAFX.Instance.ColorFont;
-            this.chkNewOrderTriggerIcon.ForeColor = HRAFX.Instance.ColorFont;
-            this.chkNewOrderTriggerLine.ForeColor = HRAFX.Instance.ColorFont;
-            this.chkCloseOrderIcon.ForeColor = HRAFX.Instance.ColorFont;
-            this.chkCloseOrderLine.ForeColor = HRAFX.Instance.ColorFont;
-            this.chkCloseOrderTriggerIcon.ForeColor = HRAFX.Instance.ColorFont;
-            this.chkCloseOrderTriggerLine.ForeColor = HRAFX.Instance.ColorFont;
-            this.chkTriggerRateIcon.ForeColor = HRAFX.Instance.ColorFont;
-            this.chkTriggerRateLine.ForeColor = HRAFX.Instance.ColorFont;
-            this.chkBuyPositionInfoLine.ForeColor = HRAFX.Instance.ColorFont;
-            this.chkSellPositionInfoLine.ForeColor = HRAFX.Instance.ColorFont;
-            this.chkAlertLine.ForeColor = HRAFX.Instance.ColorFont;
-            this.chkAlertIcon.ForeColor = HRAFX.Instance.ColorFont;
+            this.BackColor = HRAFX.Instance().ColorWndInside;
+            this.gbChartDisplaySetting.BorderColor = HRAFX.Instance().ColorFrameBar;
+            this.gbChartDisplaySetting.TextColor = HRAFX.Instance().ColorFont;
+            this.lblPositionSell.ForeColor = HRAFX.Instance().ColorFont;
+            this.lblPositionBuy.ForeColor = HRAFX.Instance().ColorFont;
+            this.lblNewOrder.ForeColor = HRAFX.Instance().ColorFont;
+            this.lblNewOrderTrigger.ForeColor = HRAFX.Instance().ColorFont;
+            this.lblCloseOrder.ForeColor = HRAFX.Instance().ColorFont;
+            this.lblCloseOrderTrigger.ForeColor = HRAFX.Instance().ColorFont;
+            this.lblTriggerRate.ForeColor = HRAFX.Instance().ColorFont;
+            this.lblBuyPositionInfo.ForeColor = HRAFX.Instance().ColorFont;
+            this.lblSellPositionInfo.ForeColor = HRAFX.Instance().ColorFont;
+            this.lblAlert.ForeColor = HRAFX.Instance().ColorFont;
+            this.chkPositionIconSell.ForeColor = HRAFX.Instance().ColorFont;
+            this.chkPositionLineSell.ForeColor = HRAFX.Instance().ColorFont;
+            this.chkPositionIconBuy.ForeColor = HRAFX.Instance().ColorFont;
+            this.chkPositionLineBuy.ForeColor = HRAFX.Instance().ColorFont;
+            this.chkNewOrderIcon.ForeColor = HRAFX.Instance().ColorFont;
+            this.chkNewOrderLine.ForeColor = HRAFX.Instance().ColorFont;
+            this.chkNewOrderTriggerIcon.ForeColor = HRAFX.Instance().ColorFont;
+            this.chkNewOrderTriggerLine.ForeColor = HRAFX.Instance().ColorFont;
+            this.chkCloseOrderIcon.ForeColor = HRAFX.Instance().ColorFont;
+            this.chkCloseOrderLine.ForeColor = HRAFX.Instance().ColorFont;
+            this.chkCloseOrderTriggerIcon.ForeColor = HRAFX.Instance().ColorFont;
+            this.chkCloseOrderTriggerLine.ForeColor = HRAFX.Instance().ColorFont;
+            this.chkTriggerRateIcon.ForeColor = HRAFX.Instance().ColorFont;
+            this.chkTriggerRateLine.ForeColor = HRAFX.Instance().ColorFont;
+            this.chkBuyPositionInfoLine.ForeColor = HRAFX.Instance().ColorFont;
+            this.chkSellPositionInfoLine.ForeColor = HRAFX.Instance().ColorFont;
+            this.chkAlertLine.ForeColor = HRAFX.Instance().ColorFont;
+            this.chkAlertIcon.ForeColor = HRAFX.Instance().ColorFont;
 
         }
 

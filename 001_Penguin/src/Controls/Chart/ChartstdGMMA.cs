@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Penguin.AppCode;
 using Penguin.AppCode.Chart;
 using Penguin.Controls.HRSFX070000;
-using Penguin.Entity.Common;
 using System.Globalization;
 using Penguin.Languages;
 using System.Resources;

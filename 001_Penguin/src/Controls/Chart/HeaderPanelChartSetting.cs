@@ -14,7 +14,7 @@ namespace Penguin.Controls.Chart
     /// </summary>
     public class HeaderPanelChartSetting : UserControl
     {
-        private string m_TextColumn1 = ResourceStrings.Get(300128);
+        private string m_TextColumn1 = js.bta(300128);
         /// <summary>
         /// Defaults used until Header_Loaded measures the real caption. A Resize that fires before
         /// Load works with these values.
@@ -28,14 +28,14 @@ namespace Penguin.Controls.Chart
         private int m_PaddingColumn1 = -1;
         private Point m_LabelColumn1Location;
 
-        private string m_TextColumn2 = ResourceStrings.Get(300126);
+        private string m_TextColumn2 = js.bta(300126);
         private int m_TextWidthColumn2 = 38;
         private int m_CharWidthColumn2 = 5;
         private int m_LabelWidthColumn2 = -1;
         private int m_PaddingColumn2 = -1;
         private Point m_LabelColumn2Location;
 
-        private string m_TextColumn3 = ResourceStrings.Get(300102);
+        private string m_TextColumn3 = js.bta(300102);
         private int m_TextWidthColumn3 = 38;
         private int m_CharWidthColumn3 = 5;
         private int m_LabelWidthColumn3 = -1;
@@ -231,7 +231,7 @@ namespace Penguin.Controls.Chart
             // bar width minus 4.
             if (lbHeaderSettingItem.Width <= m_PaddingColumn1)
             {
-                lbHeaderSettingItem.Text = ResourceStrings.Get(300071);
+                lbHeaderSettingItem.Text = js.bta(300071);
                 lbHeaderSettingItem.Width = myPanelBar1.Width - 4;
             }
             else if (m_TextWidthColumn1 + m_PaddingColumn1 > myPanelBar1.Width)
@@ -247,7 +247,7 @@ namespace Penguin.Controls.Chart
                     return;
                 }
                 string s = m_TextColumn1.Substring(0, m_TextColumn1.Length - kq);
-                s += ResourceStrings.Get(300071);
+                s += js.bta(300071);
                 // A shortened label gets the bar width minus half the padding, which is wider than
                 // the full-text case and leaves room for the marker.
                 lbHeaderSettingItem.Width = myPanelBar1.Width - m_PaddingColumn1 / 2;
@@ -360,7 +360,7 @@ namespace Penguin.Controls.Chart
             }
             if (lbHeaderColor.Width <= m_PaddingColumn2)
             {
-                lbHeaderColor.Text = ResourceStrings.Get(300284);
+                lbHeaderColor.Text = js.bta(300284);
                 lbHeaderColor.Width = myPanelBar2.Width - 4;
             }
             else if (m_TextWidthColumn2 + m_PaddingColumn2 > myPanelBar2.Width)
@@ -372,7 +372,7 @@ namespace Penguin.Controls.Chart
                     return;
                 }
                 string s = m_TextColumn2.Substring(0, m_TextColumn2.Length - kq);
-                s += ResourceStrings.Get(300284);
+                s += js.bta(300284);
                 lbHeaderColor.Width = myPanelBar2.Width - m_PaddingColumn2 / 2;
                 lbHeaderColor.Text = s;
             }
@@ -437,7 +437,7 @@ namespace Penguin.Controls.Chart
             }
             if (lbHeaderValue.Width <= m_PaddingColumn3)
             {
-                lbHeaderValue.Text = ResourceStrings.Get(300219);
+                lbHeaderValue.Text = js.bta(300219);
                 lbHeaderValue.Width = myPanelBar3.Width - 4;
             }
             else if (m_TextWidthColumn3 + m_PaddingColumn3 > myPanelBar3.Width)
@@ -448,7 +448,7 @@ namespace Penguin.Controls.Chart
                     return;
                 }
                 string s = m_TextColumn3.Substring(0, m_TextColumn3.Length - kq);
-                s += ResourceStrings.Get(300219);
+                s += js.bta(300219);
                 lbHeaderValue.Width = myPanelBar3.Width - m_PaddingColumn3 / 2;
                 lbHeaderValue.Text = s;
             }

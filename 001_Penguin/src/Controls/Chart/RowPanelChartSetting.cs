@@ -2,11 +2,7 @@ namespace Penguin.Controls.Chart
 {
     using AppCode;
     using AppCode.Data;
-    using AppCode.Data.Chart;
-    using AppCode.Data.Chart.Information;
     using AppCode.Data.Setting;
-    using AppCode.SettingTabComponents.Chart;
-    using SYLENEX070000;
     using System;
     using System.ComponentModel;
     using System.Drawing;

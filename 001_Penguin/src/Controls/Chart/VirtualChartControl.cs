@@ -2,8 +2,6 @@ namespace Penguin.Controls.Chart
 {
     using AppCode;
     using AppCode.Data;
-    using AppCode.Data.Chart;
-    using AppCode.Data.Chart.Information;
     using System.ComponentModel;
     using System.Drawing.Drawing2D;
     using System.Windows.Forms;

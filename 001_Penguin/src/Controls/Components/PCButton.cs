@@ -4,9 +4,12 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
+using AppColor = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.Controls.Components
 {
+    using Data = Penguin.AppCode.Data;
+
     /// <summary>
     /// Button drawn entirely in OnPaint: rounded background from image brushes by state, border,
     /// centred text, optional focus border and icon. The hidden Enabled and Text members keep their
@@ -244,7 +247,7 @@ namespace Penguin.Controls.Components
             }
             else
             {
-                Color normalColor = Penguin.AppCode.AppColor.COLOR020.Normal;
+                Color normalColor = Penguin.AppCode.ThemeManager.COLOR020.Normal;
                 g.Clear(normalColor);
 
                 if (this.Image != null)

@@ -264,8 +264,8 @@ namespace Penguin.Controls.Components
                 if (hasValue)
                 {
                     // The text was written with FormatCultureDate and must parse back with
-                    // fn.DateCulture, or this throws.
-                    mainForm.control.SelectedDay = DateTime.Parse(maskedTextBox1.Text, Penguin.AppCode.fn.DateCulture);
+                    // fn.afg, or this throws.
+                    mainForm.control.SelectedDay = DateTime.Parse(maskedTextBox1.Text, Penguin.AppCode.fn.afg);
                 }
 
                 mainForm.control.refreshCalendar();

@@ -3,7 +3,6 @@ using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Penguin.Controls.HRSFX067000.CustomComboBox;
 
 namespace Penguin.Controls.CustomControl
 {

@@ -1,4 +1,4 @@
-using static Penguin.AppCode.ic;
+using static Penguin.AppCode.CommonUtility;
 using static Penguin.AppCode.hz;
 using static Penguin.AppCode.fi;
 using static Penguin.AppCode.Data.Workspace;
@@ -18,7 +18,6 @@ using System.Xml.Serialization;
 using System.Configuration;
 
 using Penguin.AppCode;
-using Penguin.AppCode.Support;
 using Penguin.AppCode.Data.Setting;
 using Penguin.Data;
 using Penguin.Core;

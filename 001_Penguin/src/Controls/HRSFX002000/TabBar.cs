@@ -929,11 +929,11 @@ namespace Penguin.Controls.HRSFX002000
             form.TextMaxLength = 8;
             form.Size = new System.Drawing.Size(194, 120);
             form.StartPosition = FormStartPosition.Manual;
-            form.Location = ic.blp(Workspace.Parent, form.Bounds);
+            form.Location = CommonUtility.GetCenterLocation(Workspace.Parent, form.Bounds);
             
             Penguin.Forms.HRSFX002000.MakeValidFormLocation(form);
 
-            form.ShowDialog(ic.blg(Workspace.Parent));
+            form.ShowDialog(CommonUtility.GetTopMostForm(Workspace.Parent));
             if (form.DialogResult == DialogResult.OK)
             {
                 tabName = form.TextName;
@@ -1466,12 +1466,12 @@ namespace Penguin.Controls.HRSFX002000
                 form.TextMaxLength = 8;
                 form.Size = new System.Drawing.Size(194, 120);
                 form.StartPosition = FormStartPosition.Manual;
-                form.Location = ic.blp(Workspace.Parent, form.Bounds);
+                form.Location = CommonUtility.GetCenterLocation(Workspace.Parent, form.Bounds);
                 
                 Penguin.Forms.HRSFX002000.MakeValidFormLocation(form);
 
                 form.TopMost = true;
-                form.ShowDialog(ic.blg(Workspace.Parent));
+                form.ShowDialog(CommonUtility.GetTopMostForm(Workspace.Parent));
                 if (form.DialogResult == DialogResult.OK)
                 {
                     // TabAdd's result is ignored here; at MAXTABS this entry is already disabled.
@@ -1496,12 +1496,12 @@ namespace Penguin.Controls.HRSFX002000
                 form.TextMaxLength = 8;
                 form.Size = new System.Drawing.Size(194, 120);
                 form.StartPosition = FormStartPosition.Manual;
-                form.Location = ic.blp(Workspace.Parent, form.Bounds);
+                form.Location = CommonUtility.GetCenterLocation(Workspace.Parent, form.Bounds);
                 
                 Penguin.Forms.HRSFX002000.MakeValidFormLocation(form);
 
                 form.TopMost = true;
-                form.ShowDialog(ic.blg(Workspace.Parent));
+                form.ShowDialog(CommonUtility.GetTopMostForm(Workspace.Parent));
                 if (form.DialogResult == DialogResult.OK)
                 {
                     TabRename(form.TextName);                    
@@ -1521,14 +1521,14 @@ namespace Penguin.Controls.HRSFX002000
                 form.Text = resLang.GetString("msgConfirmDeleteTab", cul);
                 form.TextContent = String.Format(resMSG.GetString("CM_I0237", cul), Environment.NewLine);
                 form.StartPosition = FormStartPosition.Manual;
-                form.Location = ic.blp(Workspace.Parent, form.Bounds);
+                form.Location = CommonUtility.GetCenterLocation(Workspace.Parent, form.Bounds);
                 
                 Penguin.Forms.HRSFX002000.MakeValidFormLocation(form);
 
                 wpcpy = null;
 
                 form.TopMost = true;
-                form.ShowDialog(ic.blg(Workspace.Parent));
+                form.ShowDialog(CommonUtility.GetTopMostForm(Workspace.Parent));
                 if (form.DialogResult == DialogResult.OK)
                 {
                     TabDelete();
@@ -1542,7 +1542,7 @@ namespace Penguin.Controls.HRSFX002000
                 // Copying is offered only below eight tabs; this literal must agree with MAXTABS.
                 form.Copyable = Workspace.Workspaces.Count != 8;//copy conditon
                 form.StartPosition = FormStartPosition.Manual;
-                form.Location = ic.blp(Workspace.Parent, form.Bounds);
+                form.Location = CommonUtility.GetCenterLocation(Workspace.Parent, form.Bounds);
 
                 String strlast = GenerateNewCopyWorkspaceName(Workspace.Workspaces[_tabSelected].Name);
 
@@ -1560,7 +1560,7 @@ namespace Penguin.Controls.HRSFX002000
                 Penguin.Forms.HRSFX002000.MakeValidFormLocation(form);
 
                 form.TopMost = true;
-                form.ShowDialog(ic.blg(Workspace.Parent));
+                form.ShowDialog(CommonUtility.GetTopMostForm(Workspace.Parent));
                 if (form.DialogResult == DialogResult.OK)
                 {
                     MoveOrCopy(_tabSelected, form.WorkspaceSeletedIndex, form.IsCopyWorkspace, strlast);

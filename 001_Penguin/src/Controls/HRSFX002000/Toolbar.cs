@@ -1,11 +1,8 @@
 using Penguin.AppCode;
-using Penguin.AppCode.Common;
+using static Penguin.AppCode.Common;
 using Penguin.AppCode.Data;
-using Penguin.AppCode.Data.Service;
 using Penguin.AppCode.Data.Setting;
-using Penguin.AppCode.Define;
 using Penguin.AppCode.SettingTemplate;
-using Penguin.AppCode.Templates;
 using Penguin.Forms;
 using System;
 using System.Collections;

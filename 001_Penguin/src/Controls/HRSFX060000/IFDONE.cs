@@ -1,3 +1,5 @@
+using CustomRadioButton = Penguin.Controls.CustomRadiobutton;
+using ThemeProperties = Penguin.AppCode.ThemeManager;
 namespace Penguin.Controls.HRSFX060000
 {
     using Penguin.AppCode;
@@ -8,6 +10,7 @@ namespace Penguin.Controls.HRSFX060000
     using Penguin.Controls.CustomControl;
     using Penguin.Forms;
     using Penguin.Languages;
+    using OrderData = Penguin.AppCode.Data.OrderData;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;
@@ -18,7 +21,6 @@ namespace Penguin.Controls.HRSFX060000
     using System.Text.RegularExpressions;
     using System.Windows.Forms;
     using System.Linq;
-    using Penguin.Controls.Components.Style;
 
     public class IFDONE : ControlBase
     {
@@ -554,7 +556,7 @@ namespace Penguin.Controls.HRSFX060000
                     if (RateDone == 0)
                     {
                         message = res.GetString("ECM238", lang);
-                        Utils.ShowErrorMessage(sCaption, "ECM238", message, this._parentForm);
+                        CommonUtility.ShowMessage(sCaption, "ECM238", message, this._parentForm);
                         return false;
                     }
                 }
@@ -563,7 +565,7 @@ namespace Penguin.Controls.HRSFX060000
                     if (TrailWidthDone == 0)
                     {
                         message = res.GetString("ECM239", lang);
-                        Utils.ShowErrorMessage(sCaption, "ECM238", message, this._parentForm);
+                        CommonUtility.ShowMessage(sCaption, "ECM238", message, this._parentForm);
                         return false;
                     }
                 }
@@ -586,14 +588,14 @@ namespace Penguin.Controls.HRSFX060000
                         if (ExeConditionDone == OrderTypeLimit && ControlCommon.SpecRateValue <= RateDone)
                         {
                             message = res.GetString("ECM236", lang);
-                            Utils.ShowErrorMessage(sCaption, "ECM238", message, this._parentForm);
+                            CommonUtility.ShowMessage(sCaption, "ECM238", message, this._parentForm);
                             return false;
                         }
                         // Lớn hơn
                         else if ((ExeConditionDone == OrderTypeStop || ExeConditionDone == OrderTypeBidAsk) && ControlCommon.SpecRateValue >= RateDone)
                         {
                             message = res.GetString("ECM235", lang);
-                            Utils.ShowErrorMessage(sCaption, "ECM238", message, this._parentForm);
+                            CommonUtility.ShowMessage(sCaption, "ECM238", message, this._parentForm);
                             return false;
                         }
                     }
@@ -603,14 +605,14 @@ namespace Penguin.Controls.HRSFX060000
                         if (ExeConditionDone == OrderTypeLimit && ControlCommon.SpecRateValue >= RateDone)
                         {
                             message = res.GetString("ECM235", lang);
-                            Utils.ShowErrorMessage(sCaption, "ECM238", message, this._parentForm);
+                            CommonUtility.ShowMessage(sCaption, "ECM238", message, this._parentForm);
                             return false;
                         }
                         // Nhỏ hơn
                         else if ((ExeConditionDone == OrderTypeStop || ExeConditionDone == OrderTypeBidAsk) && ControlCommon.SpecRateValue <= RateDone)
                         {
                             message = res.GetString("ECM236", lang);
-                            Utils.ShowErrorMessage(sCaption, "ECM238", message, this._parentForm);
+                            CommonUtility.ShowMessage(sCaption, "ECM238", message, this._parentForm);
                             return false;
                         }
                     }
@@ -758,7 +760,7 @@ namespace Penguin.Controls.HRSFX060000
                 var info = ctrlDoneRateAndPipDiff.GetInfo();
                 if (info.CheckSpecRateValue)
                 {
-                    orderData.Rate = Utils.FormatDecimal(RateDone.ToString(), decimalPlaces);
+                    orderData.Rate = CommonUtility.FormatDecimalText(RateDone.ToString(), decimalPlaces);
                     orderData.PipSpread = null;
                 }
                 else
@@ -769,7 +771,7 @@ namespace Penguin.Controls.HRSFX060000
             }
             else if (orderData.ExeCondition == OrderTypeTrail)
             {
-                orderData.Trail = Utils.FormatDecimal(TrailWidthDone.ToString(), decimalPlaces);
+                orderData.Trail = CommonUtility.FormatDecimalText(TrailWidthDone.ToString(), decimalPlaces);
             }
 
             // The DONE leg always uses expiration type 3.
@@ -964,7 +966,7 @@ namespace Penguin.Controls.HRSFX060000
 
         public void InitInputSetting()
         {
-            Utils.InitTrailButtons(this.btnDoneTrailValue_1, this.btnDoneTrailValue_2, this.btnDoneTrailValue_3, this.btnDoneTrailValue_Extend, this.ctmnsTrailList, this._parentForm.Culture);
+            CommonUtility.SetupTrailButtons(this.btnDoneTrailValue_1, this.btnDoneTrailValue_2, this.btnDoneTrailValue_3, this.btnDoneTrailValue_Extend, this.ctmnsTrailList, this._parentForm.Culture);
 
             if (ctrlDoneRateAndPipDiff != null)
             {

@@ -9,11 +9,11 @@ using Penguin.AppCode.Data.Collection;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
 using Penguin.AppCode.Data.Setting;
-using Penguin.AppCode.Controls;
 using Penguin.Forms;
 using System.Drawing;
 using Penguin.Controls.HRSFX060000;
 using Penguin.Controls.Components;
+using ThemeSettings = Penguin.AppCode.ThemeManager;
 namespace Penguin.Controls.HRSFX060000
 {
     public partial class IFOCO : ControlBase
@@ -397,7 +397,7 @@ namespace Penguin.Controls.HRSFX060000
 
         public void InitInputSetting()
         {
-            Penguin.AppCode.UserControlCommon.SetTrailButtonText(btnTrailValue_1, btnTrailValue_2, btnTrailValue_3, btnTrailValue_Extend, ctmnsTrailList, _parentForm.Culture);
+            Penguin.AppCode.CommonUtility.SetupTrailButtons(btnTrailValue_1, btnTrailValue_2, btnTrailValue_3, btnTrailValue_Extend, ctmnsTrailList, _parentForm.Culture);
 
             if (this.ctrlOCO1RateAndPipDiff != null)
             {
@@ -771,7 +771,7 @@ namespace Penguin.Controls.HRSFX060000
                 //Validate Rate.
                 strMessage = rm.GetString("ResId_378_12_A02", info);
 
-                UserControlCommon.Warning(strTitle, "", strMessage, _parentForm);
+                CommonUtility.ShowMessage(strTitle, "", strMessage, _parentForm);
 
                 return false;
             }
@@ -786,7 +786,7 @@ namespace Penguin.Controls.HRSFX060000
                 {
                     strMessage = rm.GetString("ResId_378_12_A02", info);
 
-                    UserControlCommon.Warning(strTitle, "", strMessage, _parentForm);
+                    CommonUtility.ShowMessage(strTitle, "", strMessage, _parentForm);
 
                     return false;
                 }
@@ -796,7 +796,7 @@ namespace Penguin.Controls.HRSFX060000
             {
                 strMessage = rm.GetString("ResId_264_07_A02", info);
 
-                UserControlCommon.Warning(strTitle, "", strMessage, _parentForm);
+                CommonUtility.ShowMessage(strTitle, "", strMessage, _parentForm);
 
                 return false;
             }
@@ -815,7 +815,7 @@ namespace Penguin.Controls.HRSFX060000
                     {
                         strMessage = rm.GetString("ResId_264_04_A02", info);
 
-                        UserControlCommon.Warning(strTitle, "", strMessage, _parentForm);
+                        CommonUtility.ShowMessage(strTitle, "", strMessage, _parentForm);
 
                         return false;
                     }
@@ -824,7 +824,7 @@ namespace Penguin.Controls.HRSFX060000
                     {
                         strMessage = rm.GetString("ResId_264_01_A02", info);
 
-                        UserControlCommon.Warning(strTitle, "", strMessage, _parentForm);
+                        CommonUtility.ShowMessage(strTitle, "", strMessage, _parentForm);
 
                         return false;
                     }
@@ -835,7 +835,7 @@ namespace Penguin.Controls.HRSFX060000
                     {
                         strMessage = rm.GetString("ResId_265_08_A02", info);
 
-                        UserControlCommon.Warning(strTitle, "", strMessage, _parentForm);
+                        CommonUtility.ShowMessage(strTitle, "", strMessage, _parentForm);
 
                         return false;
                     }
@@ -846,7 +846,7 @@ namespace Penguin.Controls.HRSFX060000
                         {
                             strMessage = rm.GetString("ResId_265_03_A02", info);
 
-                            UserControlCommon.Warning(strTitle, "", strMessage, _parentForm);
+                            CommonUtility.ShowMessage(strTitle, "", strMessage, _parentForm);
 
                             return false;
                         }

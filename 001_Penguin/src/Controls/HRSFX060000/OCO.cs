@@ -12,7 +12,8 @@ using Penguin.AppCode.Data.Collection;
 using Penguin.Controls.Components;
 using Penguin.Forms;
 using Penguin.Languages;
-using Penguin.Utility;
+using OrderData = Penguin.AppCode.Data.OrderData;
+using ThemeProvider = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.Controls.HRSFX060000
 {
@@ -611,7 +612,7 @@ namespace Penguin.Controls.HRSFX060000
         flag = false;
       }
       if (!flag)
-        Penguin.AppCode.CommonHelper.ShowMessageWarning(resourceManager.GetString("IDS_MESSAGE_TITLE", culture), "IDS_INPUT_MESSAGE", str, this._parentForm);
+        Penguin.AppCode.CommonUtility.ShowMessage(resourceManager.GetString("IDS_MESSAGE_TITLE", culture), "IDS_INPUT_MESSAGE", str, this._parentForm);
       return flag;
     }
 
@@ -802,7 +803,7 @@ namespace Penguin.Controls.HRSFX060000
     private void ctmnsTrailList_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
     {
       int result = 0;
-      if (Penguin.AppCode.CommonHelper.TryParseValue(e.ClickedItem.Text, ref result))
+      if (Penguin.AppCode.CommonUtility.TryParseInt(e.ClickedItem.Text, ref result))
       {
         // The step is one unit of the last shown decimal. With 3 places, "+10" adds 10 × 0.001 =
         // 0.010. The sum is clamped to Maximum.
@@ -837,7 +838,7 @@ namespace Penguin.Controls.HRSFX060000
     private void btTrailValue_Click(object sender, EventArgs e)
     {
       int result = 0;
-      if (Penguin.AppCode.CommonHelper.TryParseValue(((PCButton) sender).Text, ref result))
+      if (Penguin.AppCode.CommonUtility.TryParseInt(((PCButton) sender).Text, ref result))
       {
         decimal num = (decimal) Math.Pow(10.0, (double) -this.nudTrailWidth.DecimalPlaceFormat);
         if (this.nudTrailWidth.Maximum < this.nudTrailWidth.Value + (decimal) result * num)
@@ -864,7 +865,7 @@ namespace Penguin.Controls.HRSFX060000
     /// </summary>
     public void InitInputSetting()
     {
-      Penguin.AppCode.CommonHelper.ApplyLanguageTrailNumericLimitButton(this.btnTrailValue_1, this.btnTrailValue_2, this.btnTrailValue_3, this.btnTrailValue_Extend, this.ctmnsTrailList, this._parentForm.Culture);
+      Penguin.AppCode.CommonUtility.SetupTrailButtons(this.btnTrailValue_1, this.btnTrailValue_2, this.btnTrailValue_3, this.btnTrailValue_Extend, this.ctmnsTrailList, this._parentForm.Culture);
       if (this.ctrlOCO2RateAndRateDiff == null)
         return;
       this.ctrlOCO2RateAndRateDiff.InitInputSetting();

@@ -1,7 +1,6 @@
 using Penguin.AppCode.Data;
 using Penguin.AppCode;
 using Penguin.Forms;
-using Penguin.Views.Interface;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -110,15 +109,15 @@ namespace Penguin.Controls.HRSFX060000
             // Substituted into the rate regex template. For example, 3 decimal places gives 7 and
             // 5 decimal places gives 5.
             int limitStartIndex = (10 - m_decimalPlaces);
-            expRateString = ResourceConstHelper.Instance.ExpRateString;
-            expRateString = expRateString.Replace(ResourceConstHelper.Instance.LimitChangeChar, limitStartIndex.ToString());
-            expRateString = expRateString.Replace(ResourceConstHelper.Instance.DecimalPlacesChar, m_decimalPlaces.ToString());
+            expRateString = Common.DecimalExpression;
+            expRateString = expRateString.Replace(Common.ReplaceToMaxInt, limitStartIndex.ToString());
+            expRateString = expRateString.Replace(Common.ReplaceToMaxDec, m_decimalPlaces.ToString());
 
             // The pip pattern uses a fixed 9 because pip counts are whole numbers, whatever the
             // pair's decimal places.
             limitStartIndex = 9;
-            expRateDiff = ResourceConstHelper.Instance.ExpRateDiffString;
-            expRateDiff = expRateDiff.Replace(ResourceConstHelper.Instance.LimitChangeChar, limitStartIndex.ToString());
+            expRateDiff = Common.IntegerExpression;
+            expRateDiff = expRateDiff.Replace(Common.ReplaceToMaxInt, limitStartIndex.ToString());
 
             // 指値/逆指値のレートの書式を設定
             nudSpecRate.DecimalPlaceFormat = m_decimalPlaces;

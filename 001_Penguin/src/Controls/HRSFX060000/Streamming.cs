@@ -15,6 +15,9 @@ using Penguin.Data;
 using Penguin.Forms;
 using Penguin.Dialogs.HRSFX031005;
 using Penguin.Languages;
+using OrderData = Penguin.AppCode.Data.OrderData;
+using PCCheckBox = Penguin.Controls.CustomCheckbox;
+using ThemeColor = Penguin.AppCode.ThemeManager;
 
 
 namespace Penguin.Controls.HRSFX060000
@@ -288,12 +291,12 @@ namespace Penguin.Controls.HRSFX060000
                                             ,this.limitSubButton
 
                                         };
-            Util.SetButtonDisplayCulture(btnInputControls, _culInfo);
+            CommonUtility.SetupTrailButtonArray(btnInputControls, _culInfo);
 
             btnInputControls[0] = this.stop_trailClearButton;
             btnInputControls[1] = this.trailAddButton;
             btnInputControls[2] = this.trailSubButton;
-            Util.SetButtonDisplayCulture(btnInputControls, _culInfo);
+            CommonUtility.SetupTrailButtonArray(btnInputControls, _culInfo);
         }
 
         public void UpdatePossibleLotNumber(int lot)
@@ -313,7 +316,7 @@ namespace Penguin.Controls.HRSFX060000
             if (((PCButton)sender).Name == this.limitClearButton.Name || ((PCButton)sender).Name == this.limitAddButton.Name || ((PCButton)sender).Name == this.limitSubButton.Name)
             {
                 addValue = 0;
-                if (Util.TryParseInt(((PCButton)sender).Text, ref addValue))
+                if (CommonUtility.TryParseInt(((PCButton)sender).Text, ref addValue))
                 {
                     if (this.limitNumbericUpDown.Maximum < this.limitNumbericUpDown.Value + addValue)
                     {
@@ -332,7 +335,7 @@ namespace Penguin.Controls.HRSFX060000
             }
             //Handle Stop + Add
             int addValue1 = 0;
-            if (Util.TryParseInt(((PCButton)sender).Text, ref addValue1))
+            if (CommonUtility.TryParseInt(((PCButton)sender).Text, ref addValue1))
             {
                 if (this.trailRadButton.Checked)                                        //Check to get Decimal place for Trail
                 {
@@ -613,13 +616,13 @@ namespace Penguin.Controls.HRSFX060000
             {
                 if (arrow < 0)
                 {
-                    color = Util.PaintBackground(arrow, backgroundColor, (ColorBgDown), (ColorBgUp));
+                    color = CommonUtility.GetGradientColor(arrow, backgroundColor, (ColorBgDown), (ColorBgUp));
                     arrow++;
                 }
             }
             else
             {
-                color = Util.PaintBackground(arrow, backgroundColor, (ColorBgDown), (ColorBgUp));
+                color = CommonUtility.GetGradientColor(arrow, backgroundColor, (ColorBgDown), (ColorBgUp));
                 arrow--;
             }
             return arrow;
@@ -1999,7 +2002,7 @@ namespace Penguin.Controls.HRSFX060000
             if (lotNumberNUpDown.Value == decimal.Zero)
             {
                 strMessageText = rmOrderMessage.GetString("lbMsgNoInputLot", currCulture);
-                Util.ShowAlertMessage(strDialogTitle, MessageCodeDef.CMM320_TITLE, strMessageText, _parentForm);
+                CommonUtility.ShowMessage(strDialogTitle, MessageCodeDef.CMM320_TITLE, strMessageText, _parentForm);
                 return false;
             }
             //check max order kind 
@@ -2007,7 +2010,7 @@ namespace Penguin.Controls.HRSFX060000
             if (lotNumberNUpDown.Value > iMax)
             {
                 strMessageText = string.Format(rmOrderMessage.GetString("ORD020_MSG02", currCulture), iMax, System.Environment.NewLine);
-                Util.ShowAlertMessage(strDialogTitle, MessageCodeDef.CMM320_TITLE, strMessageText, _parentForm);
+                CommonUtility.ShowMessage(strDialogTitle, MessageCodeDef.CMM320_TITLE, strMessageText, _parentForm);
                 return false;
             }
 
@@ -2015,13 +2018,13 @@ namespace Penguin.Controls.HRSFX060000
             if (allowedSlipNUpDown.Value < decimal.Zero || string.IsNullOrEmpty(strTempAllowedSplit))
             {
                 strMessageText = rmOrderMessage.GetString("lbMsgErrorAllowedSlip", currCulture);
-                Util.ShowAlertMessage(strDialogTitle, MessageCodeDef.CMM320_TITLE, strMessageText, _parentForm);
+                CommonUtility.ShowMessage(strDialogTitle, MessageCodeDef.CMM320_TITLE, strMessageText, _parentForm);
                 return false;
             }
             else if (allowedSlipNUpDown.Value > 999m)
             {
                 strMessageText = string.Format(rmOrderMessage.GetString("lbMsgMaxValueAllowedSlip", currCulture), 999m, System.Environment.NewLine);
-                Util.ShowAlertMessage(strDialogTitle, MessageCodeDef.CMM320_TITLE, strMessageText, _parentForm);
+                CommonUtility.ShowMessage(strDialogTitle, MessageCodeDef.CMM320_TITLE, strMessageText, _parentForm);
                 return false;
             }
 
@@ -2030,7 +2033,7 @@ namespace Penguin.Controls.HRSFX060000
                 if (acceptSpreadNUpDown.Value > 999m)
                 {
                     strMessageText = rmOrderMessage.GetString("ORD001_MSG09", currCulture);
-                    Util.ShowAlertMessage(strDialogTitle, MessageCodeDef.CMM320_TITLE, strMessageText, _parentForm);
+                    CommonUtility.ShowMessage(strDialogTitle, MessageCodeDef.CMM320_TITLE, strMessageText, _parentForm);
                     return false;
                 }
 
@@ -2046,7 +2049,7 @@ namespace Penguin.Controls.HRSFX060000
                         // the accepted one passes.
                         if (!PenguinApplicationSetting.Instance().AppSetting.ShowSpreadErrorSetting)
                         {
-                            Util.ShowConfirmMessage(
+                            CommonUtility.ShowCheckMessage(
                                  rmOrderMessage.GetString("ORD020_MSG05", _culInfo),
                                  null,
                                  rmOrderMessage.GetString("ORD020_MSG06", _culInfo),
@@ -2063,7 +2066,7 @@ namespace Penguin.Controls.HRSFX060000
                 if (limitNumbericUpDown.Text.Equals(string.Empty))
                 {
                     strMessageText = rmOrderMessage.GetString("ORDER_MSG005", currCulture);
-                    Util.ShowAlertMessage(strDialogTitle, MessageCodeDef.CMM320_TITLE, strMessageText, _parentForm);
+                    CommonUtility.ShowMessage(strDialogTitle, MessageCodeDef.CMM320_TITLE, strMessageText, _parentForm);
                     return false;
                 }
             }
@@ -2074,7 +2077,7 @@ namespace Penguin.Controls.HRSFX060000
                     if (stoplossNumbericUpDown.Text.Equals(string.Empty))
                     {
                         strMessageText = rmOrderMessage.GetString("ORDER_MSG004", currCulture);
-                        Util.ShowAlertMessage(strDialogTitle, MessageCodeDef.CMM320_TITLE, strMessageText, _parentForm);
+                        CommonUtility.ShowMessage(strDialogTitle, MessageCodeDef.CMM320_TITLE, strMessageText, _parentForm);
                         return false;
                     }
                 }
@@ -2083,7 +2086,7 @@ namespace Penguin.Controls.HRSFX060000
                     if (trailNumbericUpDown.Text.Equals(string.Empty))
                     {
                         strMessageText = rmOrderMessage.GetString("ORDER_MSG003", currCulture);
-                        Util.ShowAlertMessage(strDialogTitle, MessageCodeDef.CMM320_TITLE, strMessageText, _parentForm);
+                        CommonUtility.ShowMessage(strDialogTitle, MessageCodeDef.CMM320_TITLE, strMessageText, _parentForm);
                         return false;
                     }
                 }
@@ -2879,7 +2882,7 @@ namespace Penguin.Controls.HRSFX060000
                     // Skips the message when the panel is already disposed.
                     if (!IsDisposed)
                     {
-                        Util.ShowAlertMessage(rmCommon.GetString("CMM051", currCulture), null, rmCommon.GetString("CMM051_MSG", currCulture), (Penguin.Forms.HRSFX060000)this.TopLevelControl);
+                        CommonUtility.ShowMessage(rmCommon.GetString("CMM051", currCulture), null, rmCommon.GetString("CMM051_MSG", currCulture), (Penguin.Forms.HRSFX060000)this.TopLevelControl);
                     }
                 }
             }

@@ -9,6 +9,7 @@ using System.Linq;
 using System.Resources;
 using System.Text;
 using System.Windows.Forms;
+using ThemeSetting = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.Controls.HRSFX060001
 {

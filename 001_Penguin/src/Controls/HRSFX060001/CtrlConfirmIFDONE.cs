@@ -11,6 +11,7 @@ using Penguin.AppCode.Data.Setting;
 using Penguin.Controls.CustomControl;
 using Penguin.Dialogs;
 using Penguin.Languages;
+using OrderData = Penguin.AppCode.Data.OrderData;
 
 namespace Penguin.Controls.HRSFX060001
 {

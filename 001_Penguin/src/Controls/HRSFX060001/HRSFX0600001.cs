@@ -1,10 +1,10 @@
 using Penguin.AppCode;
 using Penguin.AppCode.Data;
 using Penguin.AppCode.Data.Setting;
-using Penguin.AppCode.Util;
 using Penguin.Controls;
 using Penguin.Controls.CustomControl;
 using Penguin.Languages;
+using OrderData = Penguin.AppCode.Data.OrderData;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -12,6 +12,7 @@ using System.Drawing;
 using System.Globalization;
 using System.Resources;
 using System.Windows.Forms;
+using ThemeSettings = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.Controls.HRSFX060001
 {

@@ -1,3 +1,4 @@
+using PCCheckBox = Penguin.Controls.CustomCheckbox;
 namespace Penguin.Controls.HRSFX061000
 {
     partial class CtrlChangeOrderCommon

@@ -500,22 +500,22 @@ namespace Penguin.Controls.HRSFX061000
                 {
                     // Both pickers are limited to the server's date up to 100 days later. An empty
                     // server time leaves the designer range in place.
-                    this.dtpSpecTime.MinDate = DateTimeUtil.ParseServerDateTime(serverDateTime).Date;
-                    this.dtpSpecTime.MaxDate = DateTimeUtil.ParseServerDateTime(serverDateTime).Date.AddDays(100);
+                    this.dtpSpecTime.MinDate = fn.afj(serverDateTime).Date;
+                    this.dtpSpecTime.MaxDate = fn.afj(serverDateTime).Date.AddDays(100);
                 }
 
                 this.dtpSpecTime.setEnableWeekend(true);
 
                 if (!string.IsNullOrEmpty(serverDateTime))
                 {
-                    this.dtpExpiration.MinDate = DateTimeUtil.ParseServerDateTime(serverDateTime).Date;
-                    this.dtpExpiration.MaxDate = DateTimeUtil.ParseServerDateTime(serverDateTime).Date.AddDays(100);
+                    this.dtpExpiration.MinDate = fn.afj(serverDateTime).Date;
+                    this.dtpExpiration.MaxDate = fn.afj(serverDateTime).Date.AddDays(100);
                 }
             }
             catch (System.Exception ex)
             {
-                CommonUtil.WriteLog(ex.StackTrace, ThemeManager.Instance().LogFilePath);
-                CommonUtil.ShowErrorMessage(null, this.Name, "failed_to_get_server_datetime", _parentForm);
+                CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
+                CommonUtility.ShowErrorCodeMessage(null, this.Name, "failed_to_get_server_datetime", _parentForm);
                 // Returning here skips everything below, so the condition buttons stay unfilled
                 // and m_IsLoadComplete stays false.
                 return;
@@ -821,11 +821,11 @@ namespace Penguin.Controls.HRSFX061000
                             DateTime specifyingTime;
                             if (m_OrderParams.specifyingTime.Contains("/"))
                             {
-                                specifyingTime = DateTimeUtil.ParseExact(m_OrderParams.specifyingTime, "yyyy/MM/dd");
+                                specifyingTime = fn.afi(m_OrderParams.specifyingTime, "yyyy/MM/dd");
                             }
                             else
                             {
-                                specifyingTime = DateTimeUtil.Parse(m_OrderParams.specifyingTime, 0);
+                                specifyingTime = fn.afh(m_OrderParams.specifyingTime, 0);
                             }
 
                             // Times already past are not loaded, so the picker and the hour and
@@ -887,11 +887,11 @@ namespace Penguin.Controls.HRSFX061000
                             DateTime specifyingTime;
                             if (m_OrderParams.specifyingTime.Contains("/"))
                             {
-                                specifyingTime = DateTimeUtil.ParseExact(m_OrderParams.specifyingTime, "yyyy/MM/dd");
+                                specifyingTime = fn.afi(m_OrderParams.specifyingTime, "yyyy/MM/dd");
                             }
                             else
                             {
-                                specifyingTime = DateTimeUtil.Parse(m_OrderParams.specifyingTime, 0);
+                                specifyingTime = fn.afh(m_OrderParams.specifyingTime, 0);
                             }
 
                             if (DateTime.Compare(specifyingTime, DateTime.Now) >= 0)
@@ -951,11 +951,11 @@ namespace Penguin.Controls.HRSFX061000
                     {
                         if (m_OrderParams.expirationText.Contains("/"))
                         {
-                            expireDateTime = DateTimeUtil.ParseExact(m_OrderParams.expirationText, "yyyy/MM/dd");
+                            expireDateTime = fn.afi(m_OrderParams.expirationText, "yyyy/MM/dd");
                         }
                         else
                         {
-                            expireDateTime = DateTimeUtil.Parse(m_OrderParams.expirationText, 0);
+                            expireDateTime = fn.afh(m_OrderParams.expirationText, 0);
                         }
 
                         // This compares against Today, which is date-only, so an expiry on the
@@ -980,7 +980,7 @@ namespace Penguin.Controls.HRSFX061000
                     {
                         // The text must read as date, space, hour, colon, minute. Text missing
                         // those parts throws, and the catch leaves the fields partly loaded.
-                        expireDateTime = DateTimeUtil.ParseExact(m_OrderParams.expirationText.Split(' ')[0], "yyyy/MM/dd");
+                        expireDateTime = fn.afi(m_OrderParams.expirationText.Split(' ')[0], "yyyy/MM/dd");
                         this.dtpExpiration.SelectedDayValue = expireDateTime.Date;
 
                         string strTime = m_OrderParams.expirationText.Split(' ')[1];
@@ -1040,7 +1040,7 @@ namespace Penguin.Controls.HRSFX061000
             if (_parentForm.LotNumberValue == 0)
             {
                 strError = resourceManager.GetString("8ZeroLotnumber", culInfo);
-                CommonUtil.ShowMessageBox(title, "OK", strError, _parentForm);
+                CommonUtility.ShowMessage(title, "OK", strError, _parentForm);
                 return false;
             }
 
@@ -1048,7 +1048,7 @@ namespace Penguin.Controls.HRSFX061000
             if (_parentForm.LotNumberValue > cctMaxLot)
             {
                 strError = String.Format(resourceManager.GetString("8TooMuchLotnumber", culInfo), cctMaxLot, System.Environment.NewLine);
-                CommonUtil.ShowMessageBox(title, "OK", strError, _parentForm);
+                CommonUtility.ShowMessage(title, "OK", strError, _parentForm);
                 return false;
             }
 
@@ -1059,7 +1059,7 @@ namespace Penguin.Controls.HRSFX061000
                 if (_parentForm.ActivePrice == 0)
                 {
                     strError = resourceManager.GetString("error_reached_price_empty", culInfo);
-                    CommonUtil.ShowMessageBox(title, "OK", strError, _parentForm);
+                    CommonUtility.ShowMessage(title, "OK", strError, _parentForm);
                     return false;
                 }
             }
@@ -1081,7 +1081,7 @@ namespace Penguin.Controls.HRSFX061000
                     if (this.SpecRateValue == 0 || string.IsNullOrEmpty(this.ctrlRateAndRateDiff.GetInfo().SpecRate))
                     {
                         strError = resourceManager.GetString("8IncorrectAccsRate", culInfo);
-                        CommonUtil.ShowMessageBox(title, "OK", strError, _parentForm);
+                        CommonUtility.ShowMessage(title, "OK", strError, _parentForm);
                         return false;
                     }
                 }
@@ -1091,7 +1091,7 @@ namespace Penguin.Controls.HRSFX061000
                     if (this.dtpExpiration.SelectedDayText == null)
                     {
                         strError = resourceManager.GetString("8IncorrectDate", culInfo);
-                        CommonUtil.ShowMessageBox(title, "OK", strError, _parentForm);
+                        CommonUtility.ShowMessage(title, "OK", strError, _parentForm);
                         return false;
                     }
                 }
@@ -1100,7 +1100,7 @@ namespace Penguin.Controls.HRSFX061000
                     if (this.dtpExpiration.SelectedDayText == null)
                     {
                         strError = resourceManager.GetString("8IncorrectDate", culInfo);
-                        CommonUtil.ShowMessageBox(title, "OK", strError, _parentForm);
+                        CommonUtility.ShowMessage(title, "OK", strError, _parentForm);
                         return false;
                     }
 
@@ -1109,7 +1109,7 @@ namespace Penguin.Controls.HRSFX061000
                     if (string.IsNullOrEmpty(this.txtExpireHour.Text) || string.IsNullOrEmpty(this.txtExpireMinute.Text))
                     {
                         strError = resourceManager.GetString("IncorrectTime", culInfo);
-                        CommonUtil.ShowMessageBox(title, "OK", strError, _parentForm);
+                        CommonUtility.ShowMessage(title, "OK", strError, _parentForm);
                         return false;
                     }
                 }
@@ -1122,14 +1122,14 @@ namespace Penguin.Controls.HRSFX061000
                 if (this.dtpSpecTime.SelectedDayText == null)
                 {
                     strError = resourceManager.GetString("8IncorrectDate", culInfo);
-                    CommonUtil.ShowMessageBox(title, "OK", strError, _parentForm);
+                    CommonUtility.ShowMessage(title, "OK", strError, _parentForm);
                     return false;
                 }
 
                 if (string.IsNullOrEmpty(this.txtHour.Text) || string.IsNullOrEmpty(this.txtMinute.Text))
                 {
                     strError = resourceManager.GetString("IncorrectTime", culInfo);
-                    CommonUtil.ShowMessageBox(title, "OK", strError, _parentForm);
+                    CommonUtility.ShowMessage(title, "OK", strError, _parentForm);
                     return false;
                 }
 
@@ -1144,7 +1144,7 @@ namespace Penguin.Controls.HRSFX061000
                         if (((TextBox)this.limitNumbericUpDown.Controls[1]).Text.Equals(string.Empty))
                         {
                             strError = resourceManager.GetString("IncorrectLimit", culInfo);
-                            CommonUtil.ShowMessageBox(title, "OK", strError, _parentForm);
+                            CommonUtility.ShowMessage(title, "OK", strError, _parentForm);
                             return false;
                         }
                     }
@@ -1156,7 +1156,7 @@ namespace Penguin.Controls.HRSFX061000
                             if (((TextBox)this.stoplossNumbericUpDown.Controls[1]).Text.Equals(string.Empty))
                             {
                                 strError = resourceManager.GetString("8NoStopLoss", culInfo);
-                                CommonUtil.ShowMessageBox(title, "OK", strError, _parentForm);
+                                CommonUtility.ShowMessage(title, "OK", strError, _parentForm);
                                 return false;
                             }
                         }
@@ -1165,7 +1165,7 @@ namespace Penguin.Controls.HRSFX061000
                             if (((TextBox)this.trailNumbericUpDown.Controls[1]).Text.Equals(string.Empty))
                             {
                                 strError = resourceManager.GetString("error_enter_value_trail", culInfo);
-                                CommonUtil.ShowMessageBox(title, "OK", strError, _parentForm);
+                                CommonUtility.ShowMessage(title, "OK", strError, _parentForm);
                                 return false;
                             }
                         }
@@ -1181,7 +1181,7 @@ namespace Penguin.Controls.HRSFX061000
                 if (TrailWidth == 0)
                 {
                     strError = resourceManager.GetString("8IncorrectTrailwidth", culInfo);
-                    CommonUtil.ShowMessageBox(title, "OK", strError, _parentForm);
+                    CommonUtility.ShowMessage(title, "OK", strError, _parentForm);
                     return false;
                 }
             }
@@ -1250,13 +1250,13 @@ namespace Penguin.Controls.HRSFX061000
                             if (orderParas.expirationType == (int)OrderParams.ExpirationType.Specify_Time)
                             {
                                 // Specify_Time is stored as the date with a midnight time.
-                                orderParas.expirationText = dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd 00:00:00", DateTimeUtil.FormatProvider);
+                                orderParas.expirationText = dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd 00:00:00", fn.afg);
                             }
                             else if (orderParas.expirationType == (int)OrderParams.ExpirationType.Release_Time)
                             {
                                 // Release_Time is stored as the date followed by hour and minute
                                 // exactly as typed, without zero padding.
-                                orderParas.expirationText = dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd ", DateTimeUtil.FormatProvider)
+                                orderParas.expirationText = dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd ", fn.afg)
                                                                                                   + " " + this.txtExpireHour.Text + ":" + this.txtExpireMinute.Text;
 
                             }
@@ -1267,32 +1267,32 @@ namespace Penguin.Controls.HRSFX061000
                             {
                                 if (orderParas.expirationText.Split('/')[0].Length == 2)
                                 {
-                                    if (orderParas.expirationText != dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd ", DateTimeUtil.FormatProvider))
+                                    if (orderParas.expirationText != dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd ", fn.afg))
                                     {
                                         isChanged = true;
                                     }
                                 }
                                 else if (orderParas.expirationText.Split('/')[0].Length == 4)
                                 {
-                                    if (orderParas.expirationText != dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd 00:00:00", DateTimeUtil.FormatProvider))
+                                    if (orderParas.expirationText != dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd 00:00:00", fn.afg))
                                     {
                                         isChanged = true;
                                     }
                                 }
                                 // The stored text is rewritten in the four-digit-year form with
                                 // midnight, whatever the comparison found.
-                                orderParas.expirationText = dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd 00:00:00", DateTimeUtil.FormatProvider);
+                                orderParas.expirationText = dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd 00:00:00", fn.afg);
                             }
                             else if (orderParas.expirationType == (int)OrderParams.ExpirationType.Release_Time)
                             {
                                 // This is built the same way as the written value, so an unchanged
                                 // entry compares equal.
-                                string formattedDate = dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd ", DateTimeUtil.FormatProvider)
+                                string formattedDate = dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd ", fn.afg)
                                                          + " " + this.txtExpireHour.Text + ":" + this.txtExpireMinute.Text;
                                 if (!orderParas.expirationText.Equals(formattedDate))
                                 {
                                     isChanged = true;
-                                    orderParas.expirationText = dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd ", DateTimeUtil.FormatProvider)
+                                    orderParas.expirationText = dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd ", fn.afg)
                                                              + " " + this.txtExpireHour.Text + ":" + this.txtExpireMinute.Text;
 
                                 }
@@ -1330,7 +1330,7 @@ namespace Penguin.Controls.HRSFX061000
                         }
                         // This assumes ValidateInputtedInfor passed: int.Parse below throws on the
                         // empty hour or minute text that validation rejects.
-                        date = DateTimeUtil.ParseExact(m_OrderParams.specifyingTime, "yyyy/MM/dd HH:mm:ss");
+                        date = fn.afi(m_OrderParams.specifyingTime, "yyyy/MM/dd HH:mm:ss");
                         // Seconds are ignored in the comparison and written as 0.
                         if (date.Date != this.dtpSpecTime.SelectedDayValue.Date || date.Hour != int.Parse(this.txtHour.Text) || date.Minute != int.Parse(this.txtMinute.Text))
                         {
@@ -1342,7 +1342,7 @@ namespace Penguin.Controls.HRSFX061000
                                                                      this.dtpSpecTime.SelectedDayValue.Day,
                                                                      int.Parse(this.txtHour.Text),
                                                                      int.Parse(this.txtMinute.Text), 0))
-                                                                     .ToString("yyyy/MM/dd HH:mm:ss", DateTimeUtil.FormatProvider);
+                                                                     .ToString("yyyy/MM/dd HH:mm:ss", fn.afg);
                         }
 
                         // Only the specified-time conditions reach this linked-order update. The
@@ -1879,7 +1879,7 @@ namespace Penguin.Controls.HRSFX061000
         private void ctmnsTrailList_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
             int currentLotSize = 0;
-            if (CommonUtil.TryParseButtonValue(e.ClickedItem.Text, ref currentLotSize))
+            if (CommonUtility.TryParseInt(e.ClickedItem.Text, ref currentLotSize))
             {
                 // One step is the smallest decimal unit. With three decimal places, item 5 adds
                 // 0.005, and the result is capped at Maximum. Item text that does not parse resets
@@ -1921,7 +1921,7 @@ namespace Penguin.Controls.HRSFX061000
 
         public void InitInputSetting()
         {
-            CommonUtil.InitTrailValueButtons(btnTrailValueNew_1, btnTrailValueNew_2, btnTrailValueNew_3, btnTrailValueNew_Extend, ctmnsTrailList, _culInfo);
+            CommonUtility.SetupTrailButtons(btnTrailValueNew_1, btnTrailValueNew_2, btnTrailValueNew_3, btnTrailValueNew_Extend, ctmnsTrailList, _culInfo);
 
             if (ctrlRateAndRateDiff != null)
             {
@@ -1929,12 +1929,12 @@ namespace Penguin.Controls.HRSFX061000
             }
 
             Button[] btns = new Button[] { limitClearButton, limitAddButton, limitSubButton };
-            CommonUtil.InitValueButtons(btns, _culInfo);
+            CommonUtility.SetupTrailButtonArray(btns, _culInfo);
 
             btns[0] = btnTrailValue_1;
             btns[1] = btnTrailValue_2;
             btns[2] = btnTrailValue_3;
-            CommonUtil.InitValueButtons(btns, _culInfo);
+            CommonUtility.SetupTrailButtonArray(btns, _culInfo);
         }
 
         private void btnButtonActionValue_Click(object sender, EventArgs e)
@@ -1944,7 +1944,7 @@ namespace Penguin.Controls.HRSFX061000
             {
                 // Limit widths move in whole units, capped at Maximum.
                 int currentLotSize = 0;
-                if (CommonUtil.TryParseButtonValue(((PCButton)sender).Text, ref currentLotSize))
+                if (CommonUtility.TryParseInt(((PCButton)sender).Text, ref currentLotSize))
                 {
                     if (this.limitNumbericUpDown.Maximum < limitNumbericUpDown.Value + ((Decimal)currentLotSize))
                     {
@@ -1966,7 +1966,7 @@ namespace Penguin.Controls.HRSFX061000
             else if (((PCButton)sender).Name == btnTrailValueNew_1.Name || ((PCButton)sender).Name == btnTrailValueNew_2.Name || ((PCButton)sender).Name == btnTrailValueNew_3.Name)
             {
                 int currentLotSize = 0;
-                if (CommonUtil.TryParseButtonValue(((PCButton)sender).Text, ref currentLotSize))
+                if (CommonUtility.TryParseInt(((PCButton)sender).Text, ref currentLotSize))
                 {
                     // Trail buttons add whole steps of the smallest unit. With two decimals, a
                     // button worth 10 adds 0.10.
@@ -1991,7 +1991,7 @@ namespace Penguin.Controls.HRSFX061000
             else
             {
                 int currentLotSize = 0;
-                if (CommonUtil.TryParseButtonValue(((PCButton)sender).Text, ref currentLotSize))
+                if (CommonUtility.TryParseInt(((PCButton)sender).Text, ref currentLotSize))
                 {
                     if (this.trailRadButton.Checked)
                     {
@@ -2068,7 +2068,7 @@ namespace Penguin.Controls.HRSFX061000
                     CultureInfo culInfo = this._parentForm.Culture;
                     if (!this.IsDisposed)
                     {
-                        CommonUtil.ShowMessageBox(resourceManager.GetString("8WarningTitle", culInfo), null, resourceManager.GetString("8WarningMess", culInfo), _parentForm);
+                        CommonUtility.ShowMessage(resourceManager.GetString("8WarningTitle", culInfo), null, resourceManager.GetString("8WarningMess", culInfo), _parentForm);
                     }
                 }
             }

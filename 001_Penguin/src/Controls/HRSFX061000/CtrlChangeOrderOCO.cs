@@ -16,6 +16,7 @@ using Penguin.Forms;
 using Penguin.Languages;
 using Penguin.Properties;
 using System.Text.RegularExpressions;
+using ThemeStyle = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.Controls.HRSFX061000
 {
@@ -900,15 +901,15 @@ namespace Penguin.Controls.HRSFX061000
             this.panelSellBuyControls = new System.Windows.Forms.Panel();
             this.lblOCO2SellBuyTitle = new System.Windows.Forms.Label();
             this.panelSellBuyRadControls = new System.Windows.Forms.Panel();
-            this.rdOCO2Sell = new Penguin.Controls.CustomControl.ThemeCheckBox();
-            this.rdOCO2Buy = new Penguin.Controls.CustomControl.ThemeCheckBox();
+            this.rdOCO2Sell = new Penguin.Controls.CustomCheckbox();
+            this.rdOCO2Buy = new Penguin.Controls.CustomCheckbox();
             this.conditionFlowPanel = new System.Windows.Forms.Panel();
             this.lblOCO2ExeConditionTitle = new System.Windows.Forms.Label();
             this.ExeConditionOCO2Panel = new System.Windows.Forms.FlowLayoutPanel();
-            this.conditionLimitRadButton = new Penguin.Controls.CustomControl.ThemeCheckBox();
-            this.conditionStopLossRadButton = new Penguin.Controls.CustomControl.ThemeCheckBox();
-            this.conditionTrailRadButton = new Penguin.Controls.CustomControl.ThemeCheckBox();
-            this.conditionBidAskStopRadButton = new Penguin.Controls.CustomControl.ThemeCheckBox();
+            this.conditionLimitRadButton = new Penguin.Controls.CustomCheckbox();
+            this.conditionStopLossRadButton = new Penguin.Controls.CustomCheckbox();
+            this.conditionTrailRadButton = new Penguin.Controls.CustomCheckbox();
+            this.conditionBidAskStopRadButton = new Penguin.Controls.CustomCheckbox();
             this.panelLimt_StopLoss = new Penguin.Controls.CustomControl.CustomPanel();
             this.panelTrail = new Penguin.Controls.CustomControl.CustomPanel();
             this.lblTrailTitle = new System.Windows.Forms.Label();
@@ -1315,15 +1316,15 @@ namespace Penguin.Controls.HRSFX061000
         private System.Windows.Forms.Label labelTitle2;
         private System.Windows.Forms.Panel panelSellBuyControls;
         private System.Windows.Forms.Panel panelSellBuyRadControls;
-        private Penguin.Controls.CustomControl.ThemeCheckBox rdOCO2Sell;
-        private Penguin.Controls.CustomControl.ThemeCheckBox rdOCO2Buy;
+        private Penguin.Controls.CustomCheckbox rdOCO2Sell;
+        private Penguin.Controls.CustomCheckbox rdOCO2Buy;
         private System.Windows.Forms.Label lblOCO2SellBuyTitle;
         private System.Windows.Forms.Panel conditionFlowPanel;
         private System.Windows.Forms.FlowLayoutPanel ExeConditionOCO2Panel;
-        private Penguin.Controls.CustomControl.ThemeCheckBox conditionLimitRadButton;
-        private Penguin.Controls.CustomControl.ThemeCheckBox conditionStopLossRadButton;
-        private Penguin.Controls.CustomControl.ThemeCheckBox conditionTrailRadButton;
-        private Penguin.Controls.CustomControl.ThemeCheckBox conditionBidAskStopRadButton;
+        private Penguin.Controls.CustomCheckbox conditionLimitRadButton;
+        private Penguin.Controls.CustomCheckbox conditionStopLossRadButton;
+        private Penguin.Controls.CustomCheckbox conditionTrailRadButton;
+        private Penguin.Controls.CustomCheckbox conditionBidAskStopRadButton;
         private Penguin.Controls.CustomControl.CustomPanel panelLimt_StopLoss;
         private Penguin.Controls.CustomControl.CustomPanel panelTrail;
         private System.Windows.Forms.Label lblTrailTitle;

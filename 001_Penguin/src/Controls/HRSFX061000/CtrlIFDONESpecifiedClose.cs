@@ -310,14 +310,14 @@ namespace Penguin.Controls.HRSFX061000
 			{
 				if (!string.IsNullOrEmpty(serverDatetime))
 				{
-					this.dtpExpiration.MinDate = DateTimeHelper.ParseServerDateTime(serverDatetime).Date;
-					this.dtpExpiration.MaxDate = DateTimeHelper.ParseServerDateTime(serverDatetime).Date.AddDays(100);
+					this.dtpExpiration.MinDate = fn.afj(serverDatetime).Date;
+					this.dtpExpiration.MaxDate = fn.afj(serverDatetime).Date.AddDays(100);
 				}
 			}
 			catch (Exception ex)
 			{
-				Utility.WriteLog(ex.StackTrace, AppSettings.Instance().Language);
-				Utility.WriteErrorLog(null, this.Name, "cannot convert current datetime from servert", this._parentForm);
+				CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
+				CommonUtility.ShowErrorCodeMessage(null, this.Name, "cannot convert current datetime from servert", this._parentForm);
 
 				// When the server time cannot be parsed, the rest of Init is skipped and
 				// m_IsLoadComplete stays false.
@@ -507,7 +507,7 @@ namespace Penguin.Controls.HRSFX061000
 				if (this.Expiration == 8)
 				{
 					DateTime expirationDate = DateTime.Now;
-					expirationDate = DateTimeHelper.ParseExact(m_DoneParas.expirationText, "yyyy/MM/dd");
+					expirationDate = fn.afi(m_DoneParas.expirationText, "yyyy/MM/dd");
 					this.dtpExpiration.SelectedDayValue = expirationDate;
 					this.ExpireDate = new DateTime?(expirationDate.Date);
 				}
@@ -521,7 +521,7 @@ namespace Penguin.Controls.HRSFX061000
 							// The stored text for code 6 is the date, a space, then hour:minute.
 							// For example, "09:30" fills the hour box with "09" and the minute box
 							// with "30".
-							expirationDate = DateTimeHelper.ParseExact(m_DoneParas.expirationText.Split(' ')[0], "yyyy/MM/dd");
+							expirationDate = fn.afi(m_DoneParas.expirationText.Split(' ')[0], "yyyy/MM/dd");
 							string time = m_DoneParas.expirationText.Split(' ')[1];
 							this.txtExpireHour.Text = time.Split(':')[0];
 							this.txtExpireMinute.Text = time.Split(':')[1];
@@ -696,7 +696,7 @@ namespace Penguin.Controls.HRSFX061000
 				if (this.m_DoneParas.executionCondition == 3 || this.m_DoneParas.executionCondition == 17 || m_DoneParas.executionCondition == 2)
 				{
 					msg = string.Format(resource.GetString("msgCheckRatePLAndRateDiff", culture), Environment.NewLine);
-					Utility.ShowErrorMessage(title, Common.SaveErrorLogMesage, msg, _parentForm);
+					CommonUtility.ShowMessage(title, Common.SaveErrorLogMesage, msg, _parentForm);
 
 					return false;
 				}
@@ -708,7 +708,7 @@ namespace Penguin.Controls.HRSFX061000
 				if (this.m_DoneParas.executionCondition == 9)
 				{
 					msg = resource.GetString("msgCheckTrailWidth", culture);
-					Utility.ShowErrorMessage(title, Common.SaveErrorLogMesage, msg, _parentForm);
+					CommonUtility.ShowMessage(title, Common.SaveErrorLogMesage, msg, _parentForm);
 
 					return false;
 				}
@@ -720,7 +720,7 @@ namespace Penguin.Controls.HRSFX061000
 					if ((dtpExpiration.SelectedDayText == null))
 					{
 						msg = resource.GetString("msgCheckExpirationDate", culture);
-						Utility.ShowErrorMessage(title, Common.SaveErrorLogMesage, msg, _parentForm);
+						CommonUtility.ShowMessage(title, Common.SaveErrorLogMesage, msg, _parentForm);
 
 						return false;
 					}
@@ -733,7 +733,7 @@ namespace Penguin.Controls.HRSFX061000
 					if ((dtpExpiration.SelectedDayText == null))
 					{
 						msg = resource.GetString("msgCheckExpirationDate", culture);
-						Utility.ShowErrorMessage(title, Common.SaveErrorLogMesage, msg, _parentForm);
+						CommonUtility.ShowMessage(title, Common.SaveErrorLogMesage, msg, _parentForm);
 
 						return false;
 					}
@@ -743,7 +743,7 @@ namespace Penguin.Controls.HRSFX061000
 								|| string.IsNullOrEmpty(this.txtExpireMinute.Text))))
 					{
 						msg = resource.GetString("msgCheckClosingTime", culture);
-						Utility.ShowErrorMessage(title, Common.SaveErrorLogMesage, msg, _parentForm);
+						CommonUtility.ShowMessage(title, Common.SaveErrorLogMesage, msg, _parentForm);
 
 						return false;
 					}
@@ -800,7 +800,7 @@ namespace Penguin.Controls.HRSFX061000
 						{
 							// '/' in a custom date format is the provider's date separator, so
 							// FormatProvider decides the stored separator.
-							doneParas.expirationText = this.dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", DateTimeHelper.FormatProvider);
+							doneParas.expirationText = this.dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", fn.afg);
 						}
 						else
 						{
@@ -808,7 +808,7 @@ namespace Penguin.Controls.HRSFX061000
 							{
 								// Hour and minute are copied exactly as typed, with no padding.
 								// Typing "9" and "5" ends the text with " 9:5".
-								doneParas.expirationText = this.dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", DateTimeHelper.FormatProvider) + " " + this.txtExpireHour.Text + ":" + this.txtExpireMinute.Text;
+								doneParas.expirationText = this.dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", fn.afg) + " " + this.txtExpireHour.Text + ":" + this.txtExpireMinute.Text;
 							}
 						}
 					}
@@ -818,31 +818,31 @@ namespace Penguin.Controls.HRSFX061000
 						{
 							if (doneParas.expirationText.Split('/')[0].Length == 2)
 							{
-								if ((doneParas.expirationText != this.dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", DateTimeHelper.FormatProvider)))
+								if ((doneParas.expirationText != this.dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", fn.afg)))
 								{
 									isChanged = true;
 								}
 							}
 							else if (doneParas.expirationText.Split('/')[0].Length == 4)
 							{
-								if ((doneParas.expirationText != this.dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", DateTimeHelper.FormatProvider)))
+								if ((doneParas.expirationText != this.dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", fn.afg)))
 								{
 									isChanged = true;
 								}
 							}
 							// For code 8 the stored date is always rewritten in yyyy/MM/dd,
 							// whatever its previous form.
-							doneParas.expirationText = this.dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", DateTimeHelper.FormatProvider);
+							doneParas.expirationText = this.dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", fn.afg);
 						}
 						else
 						{
 							if (doneParas.expirationType == 6)
 							{
-								string strExpireDatetime = this.dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", DateTimeHelper.FormatProvider) + " " + this.txtExpireHour.Text + ":" + this.txtExpireMinute.Text;
+								string strExpireDatetime = this.dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", fn.afg) + " " + this.txtExpireHour.Text + ":" + this.txtExpireMinute.Text;
 								if (!doneParas.expirationText.Equals(strExpireDatetime))
 								{
 									isChanged = true;
-									doneParas.expirationText = this.dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", DateTimeHelper.FormatProvider) + " " + this.txtExpireHour.Text + ":" + this.txtExpireMinute.Text;
+									doneParas.expirationText = this.dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", fn.afg) + " " + this.txtExpireHour.Text + ":" + this.txtExpireMinute.Text;
 								}
 							}
 						}
@@ -1112,7 +1112,7 @@ namespace Penguin.Controls.HRSFX061000
 		private void ctmnsTrailList_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
 		{
 			int value = 0;
-			if (Utility.IsInt(e.ClickedItem.Text, ref value))
+			if (CommonUtility.TryParseInt(e.ClickedItem.Text, ref value))
 			{
 				// One step is one unit of the last shown decimal. With DecimalPlaceFormat 3, an
 				// item "10" adds 0.010. The result is capped at Maximum.
@@ -1150,7 +1150,7 @@ namespace Penguin.Controls.HRSFX061000
 		private void btnTrailValue_Click(object sender, EventArgs e)
 		{
 			int value = 0;
-			if (Utility.IsInt(((PCButton)sender).Text, ref value))
+			if (CommonUtility.TryParseInt(((PCButton)sender).Text, ref value))
 			{
 				decimal pow = (decimal)Math.Pow(10, -nudTrailWidth.DecimalPlaceFormat);
 				if (nudTrailWidth.Maximum < nudTrailWidth.Value + value * pow)
@@ -1176,7 +1176,7 @@ namespace Penguin.Controls.HRSFX061000
 		
 		public void InitInputSetting()
 		{
-			Utility.InitUserDefineControl(btnTrailValue_1, btnTrailValue_2, btnTrailValue_3, btnTrailValue_Extend, ctmnsTrailList, _parentForm.Culture);
+			CommonUtility.SetupTrailButtons(btnTrailValue_1, btnTrailValue_2, btnTrailValue_3, btnTrailValue_Extend, ctmnsTrailList, _parentForm.Culture);
 			if (ctrlRatePLAndRateDiff != null)
 			{
 				ctrlRatePLAndRateDiff.InitInputSetting();

@@ -81,7 +81,7 @@ namespace Penguin.Controls.HRSFX061000
                     // and the colour keeps its previous value because the catch swallows the
                     // error. Null or empty input also throws in double.Parse and ends the same
                     // way.
-                    lblAppraisalProfitLoss.Text = ic.bkw(value);
+                    lblAppraisalProfitLoss.Text = CommonUtility.FormatLongValue(value);
                     double profitLoss = double.Parse(value);
                     if (profitLoss > 0.0)
                     {
@@ -161,9 +161,9 @@ namespace Penguin.Controls.HRSFX061000
             // The placeholder "9(9)" becomes "9", giving "###,###,###,##9".
             strExpColsingLot = "###,###,###,##9(9)".Replace("9(9)", lotDigits.ToString());
             lblPositionNumber.Text = m_PositionParas.positionID;
-            lblRemainingLotNumber.Text = ic.bkw(m_PositionParas.remainLotNumber);
+            lblRemainingLotNumber.Text = CommonUtility.FormatLongValue(m_PositionParas.remainLotNumber);
             lblCurrencyPair.Text = m_PositionParas.currencyPair;
-            lblDealingPrice.Text = ic.ble(m_PositionParas.dealingPrice, m_PositionParas.currencyPair);
+            lblDealingPrice.Text = CommonUtility.FormatTextBySymbol(m_PositionParas.dealingPrice, m_PositionParas.currencyPair);
             if (m_PositionParas.sellBuyType == 2)
             {
                 picBoxSellBuy.Image = ColorSetting.getSellImageDefault();
@@ -276,7 +276,7 @@ namespace Penguin.Controls.HRSFX061000
             if (_parentForm.LotNumberValue <= decimal.Zero)
             {
                 message = resourceManager.GetString("OrderMessages_INF_NOINTPUT_ZEROLOT", culture);
-                ic.bmp(title, "OrderMessages_ERR_VALIDATION", message, _parentForm);
+                CommonUtility.ShowMessage(title, "OrderMessages_ERR_VALIDATION", message, _parentForm);
                 return false;
             }
             decimal result = default(decimal);
@@ -287,7 +287,7 @@ namespace Penguin.Controls.HRSFX061000
             if (_parentForm.LotNumberValue > result)
             {
                 message = resourceManager.GetString("OrderMessages_INF_DEALINGLOT_AND_REMAININGLOT", culture);
-                ic.bmp(title, "OrderMessages_ERR_VALIDATION", message, _parentForm);
+                CommonUtility.ShowMessage(title, "OrderMessages_ERR_VALIDATION", message, _parentForm);
                 return false;
             }
             return true;

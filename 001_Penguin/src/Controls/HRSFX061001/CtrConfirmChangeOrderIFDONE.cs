@@ -9,7 +9,6 @@ using System.Globalization;
 
 using Penguin.Controls;
 using Penguin.Controls.CustomControl;
-using Penguin.Controls.CustomAttribute;
 using Penguin.AppCode.Data;
 using Penguin.Dialogs;
 
@@ -174,7 +173,7 @@ namespace Penguin.Controls.HRSFX061001
 		/// </summary>
 		public void SetThemes()
 		{
-			var ht = AppCode.ThemeSetting.GetCurrentTheme();
+			var ht = AppCode.ThemeManager.GetCurrentTheme();
 			this.BackColor = ht.PanelBackColor;
 			this.lblDoneSellBuyTitle.ForeColor = ht.LabelForeColor;
 			this.lblDoneExeConditionTitle.ForeColor = ht.LabelForeColor;

@@ -4,12 +4,13 @@ using System.Windows.Forms;
 using System.Resources;
 using System.Globalization;
 using Penguin.Controls.CustomControl;
-using Penguin.Classes;
 using Penguin.Dialogs;
 using Penguin.AppCode.Data;
 using Penguin.AppCode;
 using Penguin.Languages;
 using Penguin.AppCode.Data.Setting;
+using GUIFontSetting = Penguin.AppCode.ThemeManager;
+using ThemesColor = Penguin.AppCode.ThemeManager;
 /// <summary>
 ///******************************************************   
 /// HRSFX061001   

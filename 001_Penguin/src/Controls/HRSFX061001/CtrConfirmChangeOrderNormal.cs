@@ -1,6 +1,5 @@
 using Penguin.AppCode;
 using Penguin.AppCode.Data;
-using Penguin.AppCode.JsonClass;
 using Penguin.Dialogs;
 using System;
 using System.Drawing;

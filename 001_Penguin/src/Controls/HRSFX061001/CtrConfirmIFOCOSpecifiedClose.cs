@@ -155,7 +155,7 @@ namespace Penguin.Controls.HRSFX061001
                         string[] dateAndTime = m_OCO1Paras.expirationText.Split(' ');
                         string date = dateAndTime[0];
                         string time = dateAndTime[1];
-                        now = AppCode.DateHelper.ParseDate(date, "DATE_PARSE_FORMAT");
+                        now = AppCode.fn.afi(date, "DATE_PARSE_FORMAT");
                         dispExpirationType = string.Format(AppCode.Common.DATE_FORMAT, now.Year, now.Month, now.Day);
                         lblExpireTime.Text = string.Format(AppCode.Common.HOUR_MINUTE_FORMAT, int.Parse(time.Split(':')[0]), int.Parse(time.Split(':')[1]));
                     }
@@ -222,8 +222,8 @@ namespace Penguin.Controls.HRSFX061001
         /// </summary>
         public void SetThemes()
         {
-            this.BackColor = AppCode.ThemeHelper.GetCurrentTheme().BackgroundColor;
-            flPanelMain.BackColor = AppCode.ThemeHelper.GetCurrentTheme().BackgroundColor;
+            this.BackColor = AppCode.ThemeManager.GetCurrentTheme().BackgroundColor;
+            flPanelMain.BackColor = AppCode.ThemeManager.GetCurrentTheme().BackgroundColor;
             // One chained assignment gives every label the theme's text colour. The sell and buy
             // icons are not themed.
             labelTitleOCO2.ForeColor = labelTitleOCO1.ForeColor = lblOCO1SellBuyTitle.ForeColor = 
@@ -232,14 +232,14 @@ namespace Penguin.Controls.HRSFX061001
                    lblOCO2SellBuyTitle.ForeColor = lblOCO2ExeConditionTitle.ForeColor = lblOCO2DispExeCondition.ForeColor =
                    lblOCO2RateTitle.ForeColor = lblOCO2TrailTitle.ForeColor = lblOCO2DispRateOrTrail.ForeColor =
                    lblOCO2ExpirationTitle.ForeColor = lblOCO2DispExpiration.ForeColor = lblOCO2DispExpiration.ForeColor = 
-                   lblExpireTime.ForeColor = AppCode.ThemeHelper.GetCurrentTheme().TextColor;
+                   lblExpireTime.ForeColor = AppCode.ThemeManager.GetCurrentTheme().TextColor;
 
             lblOCO1SellBuyTitle.Font = lblOCO1ExeConditionTitle.Font = lblOCO1DispExeCondition.Font = lblOCO1RateTitle.Font =
                 lblOCO1DispRate.Font = lblOCO1ExpirationTitle.Font = lblOCO1DispExpirationType.Font =
                 lblOCO2SellBuyTitle.Font = lblOCO2ExeConditionTitle.Font = lblOCO2DispExeCondition.Font =
                    lblOCO2RateTitle.Font = lblOCO2TrailTitle.Font = lblOCO2DispRateOrTrail.Font =
                    lblOCO2ExpirationTitle.Font = lblOCO2DispExpiration.Font = lblExpireTime.Font = 
-                   labelTitleOCO1.Font = labelTitleOCO2.Font = AppCode.ThemeHelper.GetCurrentTheme().TextFont;
+                   labelTitleOCO1.Font = labelTitleOCO2.Font = AppCode.ThemeManager.GetCurrentTheme().TextFont;
         }
 
         /// <summary>

@@ -6,11 +6,10 @@ using System.Dynamic;
 
 using Penguin.AppCode;
 using Penguin.AppCode.Data;
-using Penguin.AppCode.Data.JsonObj;
 using Penguin.AppCode.Data.Setting;
-using Penguin.Common;
 using System.Globalization;
 using Penguin.Languages;
+using ThemesSetting = Penguin.AppCode.ThemeManager;
 
 
 

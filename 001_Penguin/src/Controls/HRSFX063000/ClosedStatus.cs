@@ -1,7 +1,5 @@
-using AutoUpdaterDotNET;
 using Penguin.AppCode;
-using Penguin.AppCode.Common;
-using Penguin.AppCode.Data.Information;
+using static Penguin.AppCode.Common;
 using Penguin.AppCode.Data.Setting;
 using Penguin.Forms;
 using Penguin.Languages;
@@ -11,7 +9,6 @@ using System.Drawing.Drawing2D;
 using System.Text;
 using System.Windows.Forms;
 using Penguin.AppCode.Common.Log;
-using Penguin.Modules;
 using Penguin.AppCode.Common.Modules;
 
 namespace Penguin.Controls.HRSFX063000
@@ -279,7 +276,7 @@ namespace Penguin.Controls.HRSFX063000
             if (closingLotNum <= 0)
             {
                 Message = rm.GetString("PleaseInputClosingLot", ci);
-                FormUtil.ShowOkMessage(Title, MessageBoxIcon.Warning, Message, _parentForm);
+                CommonUtility.ShowMessage(Title, MessageBoxIcon.Warning, Message, _parentForm);
                 return false;
             }
 
@@ -292,7 +289,7 @@ namespace Penguin.Controls.HRSFX063000
             if (closingLotNum > remainLot)
             {
                 Message = rm.GetString("PleaseInputClosingLot2", ci);
-                FormUtil.ShowOkMessage(Title, MessageBoxIcon.Warning, Message, _parentForm);
+                CommonUtility.ShowMessage(Title, MessageBoxIcon.Warning, Message, _parentForm);
                 return false;
             }
 

@@ -18,7 +18,6 @@ using Penguin.AppCode.Data;
 using Penguin.Dialogs.HRSFX031005;
 using Penguin.Languages;
 using Penguin.Forms;
-using Penguin.AppCode.Utility;
 
 #endregion
 
@@ -273,12 +272,12 @@ namespace Penguin.Controls.HRSFX063000
             color = new Color();
             if (arrow > 0)
             {
-                color = CommonUtil.MixFourArrowColor(arrow, backgroundColor, this.ColorBgDown, this.ColorBgUp);
+                color = CommonUtility.GetGradientColor(arrow, backgroundColor, this.ColorBgDown, this.ColorBgUp);
                 arrow--;
             }
             else if (arrow < 0)
             {
-                color = CommonUtil.MixFourArrowColor(arrow, backgroundColor, this.ColorBgDown, this.ColorBgUp);
+                color = CommonUtility.GetGradientColor(arrow, backgroundColor, this.ColorBgDown, this.ColorBgUp);
                 arrow++;
             }
 
@@ -491,7 +490,7 @@ namespace Penguin.Controls.HRSFX063000
                 || string.IsNullOrEmpty(this.strTempAllowedSplit))
             {
                 strContent = rm.GetString(OrderMessages.STREAMING59_EnterValidAllowedSlip, currentCul);
-                CommonUtil.ShowMessageBox(strCaption, CommonConstants.FX_TITLE, strContent, this._parentForm);
+                CommonUtility.ShowMessage(strCaption, CommonConstants.FX_TITLE, strContent, this._parentForm);
                 return false;
             }
 
@@ -501,7 +500,7 @@ namespace Penguin.Controls.HRSFX063000
                     rm.GetString(OrderMessages.STREAMING59_AllowedSlip999, currentCul),
                                        999m,
                                        System.Environment.NewLine);
-                CommonUtil.ShowMessageBox(strCaption, CommonConstants.FX_TITLE, strContent, this._parentForm);
+                CommonUtility.ShowMessage(strCaption, CommonConstants.FX_TITLE, strContent, this._parentForm);
                 return false;
             }
 
@@ -512,7 +511,7 @@ namespace Penguin.Controls.HRSFX063000
                 if (this.nudAcceptSpread.Value > 999)
                 {
                     strContent = rm.GetString(OrderMessages.STREAMING59_AcceptSpread999, currentCul);
-                    CommonUtil.ShowMessageBox(strCaption, CommonConstants.FX_TITLE, strContent, this._parentForm);
+                    CommonUtility.ShowMessage(strCaption, CommonConstants.FX_TITLE, strContent, this._parentForm);
                     return false;
                 }
                 else if (this.txtTempAcceptSpread.Text != string.Empty)
@@ -527,7 +526,7 @@ namespace Penguin.Controls.HRSFX063000
                     if (this.nudAcceptSpread.Value < currentCheckRate &&
                         !PenguinApplicationSetting.Instance().AppSetting.ShowSpreadErrorSetting)//Check accept spread value
                     {
-                        CommonUtil.ShowCheckMessageBox(
+                        CommonUtility.ShowCheckMessage(
                             rm.GetString(OrderMessages.STREAMING59_Cans, currentCul),
                             null,
                             rm.GetString(OrderMessages.STREAMING59_CarSp, currentCul),

@@ -1,14 +1,13 @@
 using Penguin.AppCode;
 using Penguin.AppCode.Data;
 using Penguin.Controls.CustomControl;
-using Penguin.Controls.UserControl;
-using Penguin.Enumrates;
 using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
 using System.Resources;
 using System.Windows.Forms;
+using ControlTheme = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.Controls.HRSFX063001
 {

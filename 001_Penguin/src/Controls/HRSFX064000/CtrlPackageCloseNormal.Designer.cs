@@ -69,8 +69,8 @@ namespace Penguin.Controls.HRSFX064000
         private System.Windows.Forms.TextBox txtExpireHour;
         private System.Windows.Forms.Label lblExpireHour;
         private System.Windows.Forms.Label lblExpireMinute;
-        private dg rdRate;
-        private dg rdEstProfitLoss;
+        private CustomRadiobutton rdRate;
+        private CustomRadiobutton rdEstProfitLoss;
 
         #region Tui
         private Penguin.Controls.CustomControl.CustomPanel pnlTriggerPrice;
@@ -96,8 +96,8 @@ namespace Penguin.Controls.HRSFX064000
             this.lblDispEstProfitLoss = new System.Windows.Forms.Label();
             this.panellUnitLabel = new Penguin.Controls.CustomControl.CustomPanel();
             this.lblUnit = new System.Windows.Forms.Label();
-            this.rdRate = new dg();
-            this.rdEstProfitLoss = new dg();
+            this.rdRate = new CustomRadiobutton();
+            this.rdEstProfitLoss = new CustomRadiobutton();
             this.nudRate = new Penguin.Controls.Components.PCNumericUpDown();
             this.lblDispRate = new System.Windows.Forms.Label();
             this.panelCommon = new Penguin.Controls.CustomControl.CustomPanel();

@@ -12,6 +12,8 @@ using System.Resources;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Penguin.Languages;
+using OrderData = Penguin.AppCode.Data.OrderData;
+using OrderSetting = Penguin.Languages.OrderSetting;
 using Penguin.Controls.CustomControl;
 using Penguin.Forms;
 
@@ -224,7 +226,7 @@ namespace Penguin.Controls.HRSFX064000
             }
             catch (Exception)
             {
-                ic.bli(null, Name, js.bta(216167), _parentForm);
+                CommonUtility.ShowErrorCodeMessage(null, Name, js.bta(216167), _parentForm);
                 return;
             }
 
@@ -853,8 +855,8 @@ namespace Penguin.Controls.HRSFX064000
                     txtTempRate.Text = string.Empty;
                     return;
                 }
-                lblDispRate.Text = ic.ble(rate.ToString(), symbolText);
-                txtTempRate.Text = ic.ble(rate.ToString(), symbolText);
+                lblDispRate.Text = CommonUtility.FormatTextBySymbol(rate.ToString(), symbolText);
+                txtTempRate.Text = CommonUtility.FormatTextBySymbol(rate.ToString(), symbolText);
             }
         }
 
@@ -878,7 +880,7 @@ namespace Penguin.Controls.HRSFX064000
                 if (nudRate.Value <= (decimal)0.0 || txtTempRate.Text.Equals(string.Empty) || lblDispRate.Text.Equals(string.Empty) || lblDispRate.Text.Equals(js.bta(213218)))
                 {
                     message = string.Format(rs.GetString(js.bta(214457), culture), Environment.NewLine);
-                    ic.bmp(title, js.bta(214136), message, _parentForm);
+                    CommonUtility.ShowMessage(title, js.bta(214136), message, _parentForm);
                     return false;
                 }
             }
@@ -890,7 +892,7 @@ namespace Penguin.Controls.HRSFX064000
                 if (ExeCondition == 14 || ExeCondition == 15 || ExeCondition == 16)
                 {
                     message = rs.GetString(js.bta(214457), culture);
-                    ic.bmp(title, js.bta(214136), message, _parentForm);
+                    CommonUtility.ShowMessage(title, js.bta(214136), message, _parentForm);
                     return false;
                 }
             }
@@ -900,7 +902,7 @@ namespace Penguin.Controls.HRSFX064000
                 if (nudTrailWidth.Value <= (decimal)0.0 || string.IsNullOrEmpty(txtTempTrailWidth.Text))
                 {
                     message = rs.GetString(js.bta(214098), culture);
-                    ic.bmp(title, js.bta(214136), message, _parentForm);
+                    CommonUtility.ShowMessage(title, js.bta(214136), message, _parentForm);
                     return false;
                 }
             }
@@ -914,7 +916,7 @@ namespace Penguin.Controls.HRSFX064000
                     if (dtpExpiration.SelectedDayText == null)
                     {
                         message = rs.GetString(js.bta(214065), culture);
-                        ic.bmp(title, js.bta(214136), message, _parentForm);
+                        CommonUtility.ShowMessage(title, js.bta(214136), message, _parentForm);
                         return false;
                     }
                 }
@@ -923,13 +925,13 @@ namespace Penguin.Controls.HRSFX064000
                     if (dtpExpiration.SelectedDayText == null)
                     {
                         message = rs.GetString(js.bta(214065), culture);
-                        ic.bmp(title, js.bta(214136), message, _parentForm);
+                        CommonUtility.ShowMessage(title, js.bta(214136), message, _parentForm);
                         return false;
                     }
                     if (string.IsNullOrEmpty(txtExpireHour.Text) || string.IsNullOrEmpty(txtExpireMinute.Text))
                     {
                         message = rs.GetString(js.bta(214063), culture);
-                        ic.bmp(title, js.bta(214136), message, _parentForm);
+                        CommonUtility.ShowMessage(title, js.bta(214136), message, _parentForm);
                         return false;
                     }
                 }
@@ -942,13 +944,13 @@ namespace Penguin.Controls.HRSFX064000
                 if (dtpSpecTime.SelectedDayText == null)
                 {
                     message = rs.GetString(js.bta(214065), culture);
-                    ic.bmp(title, js.bta(214136), message, _parentForm);
+                    CommonUtility.ShowMessage(title, js.bta(214136), message, _parentForm);
                     return false;
                 }
                 if (string.IsNullOrEmpty(txtHour.Text) || string.IsNullOrEmpty(txtMinute.Text))
                 {
                     message = rs.GetString(js.bta(214063), culture);
-                    ic.bmp(title, js.bta(214136), message, _parentForm);
+                    CommonUtility.ShowMessage(title, js.bta(214136), message, _parentForm);
                     return false;
                 }
             }
@@ -962,10 +964,10 @@ namespace Penguin.Controls.HRSFX064000
         /// </summary>
         public void InitInputSetting()
         {
-            ic.bma(btnTriggerValue_1, btnTriggerValue_2, btnTriggerValue_3, btnTriggerValue_Extend, ctmnsTriggerList, _parentForm.Culture);
-            ic.bmc(btnRateValue_1, btnRateValue_2, btnRateValue_3, btnRateValue_Extend, ctmnsRateList, _parentForm.Culture);
-            ic.bme(btnExpectedProfitlossValue_1, btnExpectedProfitlossValue_2, btnExpectedProfitlossValue_3, btnExpectedProfitlossValue_Extend, ctmnsExpectedProfitLossList, _parentForm.Culture);
-            ic.bmg(btnTrailValue_1, btnTrailValue_2, btnTrailValue_3, btnTrailValue_Extend, ctmnsTrailList, _parentForm.Culture);
+            CommonUtility.SetupRateButtons(btnTriggerValue_1, btnTriggerValue_2, btnTriggerValue_3, btnTriggerValue_Extend, ctmnsTriggerList, _parentForm.Culture);
+            CommonUtility.SetupRateButtonsWithSecondOption(btnRateValue_1, btnRateValue_2, btnRateValue_3, btnRateValue_Extend, ctmnsRateList, _parentForm.Culture);
+            CommonUtility.SetupAmountButtons(btnExpectedProfitlossValue_1, btnExpectedProfitlossValue_2, btnExpectedProfitlossValue_3, btnExpectedProfitlossValue_Extend, ctmnsExpectedProfitLossList, _parentForm.Culture);
+            CommonUtility.SetupTrailButtons(btnTrailValue_1, btnTrailValue_2, btnTrailValue_3, btnTrailValue_Extend, ctmnsTrailList, _parentForm.Culture);
 
             // Thuc hien canh do rong
             int value;
@@ -1188,8 +1190,8 @@ namespace Penguin.Controls.HRSFX064000
                 }
                 else
                 {
-                    lblDispRate.Text = ic.ble(rate.ToString(), symbolText);
-                    txtTempRate.Text = ic.ble(rate.ToString(), symbolText);
+                    lblDispRate.Text = CommonUtility.FormatTextBySymbol(rate.ToString(), symbolText);
+                    txtTempRate.Text = CommonUtility.FormatTextBySymbol(rate.ToString(), symbolText);
                 }
                 lblDispEstProfitLoss.Text = txtTempEstProfitLoss.Text;
             }
@@ -1227,7 +1229,7 @@ namespace Penguin.Controls.HRSFX064000
 
                 // The label is written again in the pair's formatting after parsing. The
                 // comparison above then tracks the formatted text.
-                lblDispRate.Text = ic.ble(rate.ToString(), symbolText);
+                lblDispRate.Text = CommonUtility.FormatTextBySymbol(rate.ToString(), symbolText);
             }
         }
 
@@ -1591,7 +1593,7 @@ namespace Penguin.Controls.HRSFX064000
                 rdRate.Checked = true;
                 if (!string.IsNullOrEmpty(closeStatus.RateValue))
                 {
-                    txtTempRate.Text = ic.ble(closeStatus.RateValue.ToString(), symbolText);
+                    txtTempRate.Text = CommonUtility.FormatTextBySymbol(closeStatus.RateValue.ToString(), symbolText);
                 }
             }
             else
@@ -1768,7 +1770,7 @@ namespace Penguin.Controls.HRSFX064000
         {
             
                 int value = 0;
-                bool flag = ic.bld(e.ClickedItem.Text, ref value);
+                bool flag = CommonUtility.TryParseInt(e.ClickedItem.Text, ref value);
 
                 if (flag)
                 {
@@ -1800,7 +1802,7 @@ namespace Penguin.Controls.HRSFX064000
         private void ctmnsTriggerList_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
             int value = 0;
-            bool flag = ic.bld(e.ClickedItem.Text, ref value);
+            bool flag = CommonUtility.TryParseInt(e.ClickedItem.Text, ref value);
 
             if (flag)
             {
@@ -1839,7 +1841,7 @@ namespace Penguin.Controls.HRSFX064000
             
                 int value = 0;
                 string selectedText = e.ClickedItem.Text;
-                bool isNumber = ic.bld(selectedText, ref value);
+                bool isNumber = CommonUtility.TryParseInt(selectedText, ref value);
                 decimal temp;
 
                 if (isNumber)
@@ -1891,7 +1893,7 @@ namespace Penguin.Controls.HRSFX064000
         {
             
                 int value = 0;
-                bool flag = ic.bld(e.ClickedItem.Text, ref value);
+                bool flag = CommonUtility.TryParseInt(e.ClickedItem.Text, ref value);
 
                 if (flag)
                 {
@@ -1931,7 +1933,7 @@ namespace Penguin.Controls.HRSFX064000
         {
             
                 int value = 0;
-                bool flag = ic.bld(((PCButton)sender).Text, ref value);
+                bool flag = CommonUtility.TryParseInt(((PCButton)sender).Text, ref value);
 
                 if (flag)
                 {
@@ -1957,7 +1959,7 @@ namespace Penguin.Controls.HRSFX064000
         private void btnAmountValue_Click(object sender, EventArgs e)
         {
                 int value = 0;
-                bool flag = ic.bld(((PCButton)sender).Text, ref value);
+                bool flag = CommonUtility.TryParseInt(((PCButton)sender).Text, ref value);
 
                 if (flag)
                 {
@@ -1984,7 +1986,7 @@ namespace Penguin.Controls.HRSFX064000
         {
             
                 int value = 0;
-                bool flag = ic.bld(((PCButton)sender).Text, ref value);
+                bool flag = CommonUtility.TryParseInt(((PCButton)sender).Text, ref value);
 
                 if (flag)
                 {
@@ -2020,7 +2022,7 @@ namespace Penguin.Controls.HRSFX064000
             
                 int value = 0;
                 string selectedText = ((PCButton)sender).Text;
-                bool isNumber = ic.bld(selectedText, ref value);
+                bool isNumber = CommonUtility.TryParseInt(selectedText, ref value);
                 decimal temp;
 
                 if (isNumber)

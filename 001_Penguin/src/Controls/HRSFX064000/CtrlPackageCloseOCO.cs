@@ -14,8 +14,8 @@ using Penguin.Controls;
 using Penguin.AppCode.Data.Collection;
 using Penguin.Data;
 using Penguin.Languages;
-using Penguin.AppCode.Frames.H_RS;
-using Penguin.AppCode.Frames.HRS;
+using OrderData = Penguin.AppCode.Data.OrderData;
+using OrderSetting = Penguin.Languages.OrderSetting;
 
 namespace Penguin.Controls.HRSFX064000
 {
@@ -395,7 +395,7 @@ namespace Penguin.Controls.HRSFX064000
                 // Any failure here logs, shows a message and leaves Init before anything else is
                 // set, so m_IsLoadComplete stays false.
                 CrashReport.CrashLog(ex.StackTrace, Data.Environment.Instance().Language);
-                CommonFunc.ShowErrorMsgBox(null, this.Name, SystemMessages.MessageText(MessageID.MessageCommon_11), _parentForm);
+                CommonUtility.ShowErrorCodeMessage(null, this.Name, SystemMessages.MessageText(MessageID.MessageCommon_11), _parentForm);
                 return;
             }
 
@@ -1181,8 +1181,8 @@ namespace Penguin.Controls.HRSFX064000
                     {
                         // The label is written before the editor text, so the rate TextChanged
                         // handler sees matching text and skips re-validation.
-                        lblOCO1DispRate.Text = StringExtensions.FormatNumberAbsRate(tempRate.ToString(), symbolText);
-                        txtOCO1TempRate.Text = StringExtensions.FormatNumberAbsRate(tempRate.ToString(), symbolText);
+                        lblOCO1DispRate.Text = CommonUtility.FormatTextBySymbol(tempRate.ToString(), symbolText);
+                        txtOCO1TempRate.Text = CommonUtility.FormatTextBySymbol(tempRate.ToString(), symbolText);
                     }
                 }
 
@@ -1226,8 +1226,8 @@ namespace Penguin.Controls.HRSFX064000
                     }
                     else
                     {
-                        lblOCO2DispRate.Text = StringExtensions.FormatNumberAbsRate(tempRate.ToString(), symbolText);
-                        txtOCO2TempRate.Text = StringExtensions.FormatNumberAbsRate(tempRate.ToString(), symbolText);
+                        lblOCO2DispRate.Text = CommonUtility.FormatTextBySymbol(tempRate.ToString(), symbolText);
+                        txtOCO2TempRate.Text = CommonUtility.FormatTextBySymbol(tempRate.ToString(), symbolText);
                     }
                 }
             }
@@ -1292,7 +1292,7 @@ namespace Penguin.Controls.HRSFX064000
                 // Empty saved values are skipped, so the editor keeps its current text.
                 if (!string.IsNullOrEmpty(closeStatus.RateValue))
                 {
-                    txtOCO1TempRate.Text = StringExtensions.FormatNumberAbsRate(closeStatus.RateValue.ToString(), symbolText);
+                    txtOCO1TempRate.Text = CommonUtility.FormatTextBySymbol(closeStatus.RateValue.ToString(), symbolText);
                 }
             }
             else
@@ -1608,11 +1608,11 @@ namespace Penguin.Controls.HRSFX064000
         {
             // Fills the five quick-pick menus with items in the parent form's culture. Their item
             // texts are what ctmnsCloseRateList_ItemClicked parses and compares against.
-            CommonFunc.DisplayButtonList(btnRateOCO1Value_Extend, ctmnsRateOCO1List, _parentForm.Culture);
-            CommonFunc.DisplayButtonList(btnRateOCO2Value_Extend, ctmnsRateOCO2List, _parentForm.Culture);
-            CommonFunc.DisplayButtonExpProfit(btnExpectedProfitLossOCO1Value_Extend, ctmnsExpectedProfitLossOCO1List, _parentForm.Culture);
-            CommonFunc.DisplayButtonExpProfit(btnExpectedProfitLossOCO2Value_Extend, ctmnsExpectedProfitLossOCO2List, _parentForm.Culture);
-            CommonFunc.DisplayTrailList(btnTrailValue_Extend, ctmnsTrailList, _parentForm.Culture);
+            CommonUtility.SetupRateMenu(btnRateOCO1Value_Extend, ctmnsRateOCO1List, _parentForm.Culture);
+            CommonUtility.SetupRateMenu(btnRateOCO2Value_Extend, ctmnsRateOCO2List, _parentForm.Culture);
+            CommonUtility.SetupAmountMenu(btnExpectedProfitLossOCO1Value_Extend, ctmnsExpectedProfitLossOCO1List, _parentForm.Culture);
+            CommonUtility.SetupAmountMenu(btnExpectedProfitLossOCO2Value_Extend, ctmnsExpectedProfitLossOCO2List, _parentForm.Culture);
+            CommonUtility.SetupTrailMenu(btnTrailValue_Extend, ctmnsTrailList, _parentForm.Culture);
         }
 
         #endregion
@@ -1828,8 +1828,8 @@ namespace Penguin.Controls.HRSFX064000
                     }
                     else
                     {
-                        lblOCO1DispRate.Text = StringExtensions.FormatNumberAbsRate(tempRate.ToString(), symbolText);
-                        txtOCO1TempRate.Text = StringExtensions.FormatNumberAbsRate(tempRate.ToString(), symbolText);
+                        lblOCO1DispRate.Text = CommonUtility.FormatTextBySymbol(tempRate.ToString(), symbolText);
+                        txtOCO1TempRate.Text = CommonUtility.FormatTextBySymbol(tempRate.ToString(), symbolText);
                     }
 
                     // The read-only label mirrors the accepted text as typed, without group
@@ -1884,7 +1884,7 @@ namespace Penguin.Controls.HRSFX064000
                     lblOCO1DispEstProfitLoss.Text = tempProfitLoss.ToString("##,##,##,##0");
                     txtOCO1ExpProfitLoss.Text = tempProfitLoss.ToString("#########0.0");
                     // The label is normalised through FormatNumberAbsRate after the calculation.
-                    lblOCO1DispRate.Text = StringExtensions.FormatNumberAbsRate(rateValue.ToString(), symbolText);
+                    lblOCO1DispRate.Text = CommonUtility.FormatTextBySymbol(rateValue.ToString(), symbolText);
                 }
             }
         }
@@ -1967,8 +1967,8 @@ namespace Penguin.Controls.HRSFX064000
                     }
                     else
                     {
-                        lblOCO2DispRate.Text = StringExtensions.FormatNumberAbsRate(tempRate.ToString(), symbolText);
-                        txtOCO2TempRate.Text = StringExtensions.FormatNumberAbsRate(tempRate.ToString(), symbolText);
+                        lblOCO2DispRate.Text = CommonUtility.FormatTextBySymbol(tempRate.ToString(), symbolText);
+                        txtOCO2TempRate.Text = CommonUtility.FormatTextBySymbol(tempRate.ToString(), symbolText);
                     }
 
                     lblOCO2DispEstProfitLoss.Text = txtOCO2ExpProfitLoss.Text;
@@ -2018,7 +2018,7 @@ namespace Penguin.Controls.HRSFX064000
                     // Written after the stored value, so the profit/loss handler sees matching
                     // text and skips.
                     txtOCO2ExpProfitLoss.Text = tempProfitLoss.ToString("##,##,##,##0");
-                    lblOCO2DispRate.Text = StringExtensions.FormatNumberAbsRate(rateValue.ToString(), symbolText);
+                    lblOCO2DispRate.Text = CommonUtility.FormatTextBySymbol(rateValue.ToString(), symbolText);
                 }
             }
         }
@@ -2141,7 +2141,7 @@ namespace Penguin.Controls.HRSFX064000
                  || (lblOCO1DispRate.Text.Equals(string.Empty)) || (lblOCO1DispRate.Text.Equals("0.0")))
             {
                 strAlertMsg = orderAlertMessageResource.GetString("OrderMessages_OCO1Rate", info);
-                CommonFunc.ShowWarningMsgBox(strFormTitle, "txtOCO1Rate", strAlertMsg, _parentForm);
+                CommonUtility.ShowMessage(strFormTitle, "txtOCO1Rate", strAlertMsg, _parentForm);
                 return false;
 
             }
@@ -2152,7 +2152,7 @@ namespace Penguin.Controls.HRSFX064000
                 if (dtpOCO1Expiration.SelectedDayText == null)
                 {
                     strAlertMsg = orderAlertMessageResource.GetString("OrderMessages_OCO1FormatGTDEDate", info);
-                    CommonFunc.ShowWarningMsgBox(strFormTitle, "txtOCO1Rate", strAlertMsg, _parentForm);
+                    CommonUtility.ShowMessage(strFormTitle, "txtOCO1Rate", strAlertMsg, _parentForm);
                     return false;
                 }
 
@@ -2163,7 +2163,7 @@ namespace Penguin.Controls.HRSFX064000
                     if (string.IsNullOrEmpty(txtExpireHour.Text) || string.IsNullOrEmpty(txtExpireMinute.Text))
                     {
                         strAlertMsg = orderAlertMessageResource.GetString("OrderMessages_OCO1_ExpireTime_Invalid", info);
-                        CommonFunc.ShowWarningMsgBox(strFormTitle, "txtOCO1Rate", strAlertMsg, _parentForm);
+                        CommonUtility.ShowMessage(strFormTitle, "txtOCO1Rate", strAlertMsg, _parentForm);
                         return false;
                     }
                 }
@@ -2178,7 +2178,7 @@ namespace Penguin.Controls.HRSFX064000
                     (lblOCO2DispRate.Text.Equals(string.Empty)) || (lblOCO2DispRate.Text.Equals("0.0")))
                 {
                     strAlertMsg = orderAlertMessageResource.GetString("OrderMessages_OCO2Rate", info);
-                    CommonFunc.ShowWarningMsgBox(strFormTitle, "txtOCO1Rate", strAlertMsg, _parentForm);
+                    CommonUtility.ShowMessage(strFormTitle, "txtOCO1Rate", strAlertMsg, _parentForm);
                     return false;
                 }
 
@@ -2191,7 +2191,7 @@ namespace Penguin.Controls.HRSFX064000
                 if (nudOCO2TrailWidth.Value <= decimal.Zero)
                 {
                     strAlertMsg = orderAlertMessageResource.GetString("OrderMessages_OCO2TrailWidth", info);
-                    CommonFunc.ShowWarningMsgBox(strFormTitle, "txtOCO1Rate", strAlertMsg, _parentForm);
+                    CommonUtility.ShowMessage(strFormTitle, "txtOCO1Rate", strAlertMsg, _parentForm);
                     return false;
                 }
             }

@@ -9,6 +9,7 @@ using Penguin.Controls.Components;
 using Penguin.Controls.CustomControl;
 using System.Collections.Generic;
 using Penguin.Languages;
+using OrderData = Penguin.AppCode.Data.OrderData;
 using System.Text.RegularExpressions;
 using Penguin.AppCode;
 using Penguin.AppCode.Data.Collection;
@@ -284,12 +285,12 @@ namespace Penguin.Controls.HRSFX064000
             color = Color.Empty;
             if (arrow > 0)
             {
-                color = ControlHelper.GetColorEachArrowStep(arrow, backgroundColor, ColorBgDown, ColorBgUp);
+                color = CommonUtility.GetGradientColor(arrow, backgroundColor, ColorBgDown, ColorBgUp);
                 arrow--;
             }
             else if (arrow < 0)
             {
-                color = ControlHelper.GetColorEachArrowStep(arrow, backgroundColor, ColorBgDown, ColorBgUp);
+                color = CommonUtility.GetGradientColor(arrow, backgroundColor, ColorBgDown, ColorBgUp);
                 arrow++;
             }
             return arrow;
@@ -611,13 +612,13 @@ namespace Penguin.Controls.HRSFX064000
             if (nudAllowedSplit.Value < 0 || string.IsNullOrEmpty(strTempAllowedSlip))
             {
                 msgContent = rm.GetString("msgOrderInvalidAllowedSlip", culture);
-                ControlHelper.ShowMessage(msgTitle, StringManager.Common_Error, msgContent, _parentForm);
+                CommonUtility.ShowMessage(msgTitle, StringManager.Common_Error, msgContent, _parentForm);
                 return false;
             }
             if (nudAllowedSplit.Value > 999)
             {
                 msgContent = string.Format(rm.GetString("msgPositionAllowedSlip", culture), 999, Environment.NewLine);
-                ControlHelper.ShowMessage(msgTitle, StringManager.Common_Error, msgContent, _parentForm);
+                CommonUtility.ShowMessage(msgTitle, StringManager.Common_Error, msgContent, _parentForm);
                 return false;
             }
             if (isShowAcceptSpread)
@@ -625,7 +626,7 @@ namespace Penguin.Controls.HRSFX064000
                 if (nudAcceptSpread.Value > 999)
                 {
                     msgContent = rm.GetString("msgPositionAcceptSpread", culture);
-                    ControlHelper.ShowMessage(msgTitle, StringManager.Common_Error, msgContent, _parentForm);
+                    CommonUtility.ShowMessage(msgTitle, StringManager.Common_Error, msgContent, _parentForm);
                     return false;
                 }
                 // An empty accept-spread box skips the spread comparison.
@@ -644,7 +645,7 @@ namespace Penguin.Controls.HRSFX064000
                     if (nudAcceptSpread.Value < _spreadCurrentPrice
                         && !PenguinApplicationSetting.Instance().AppSetting.ShowSpreadErrorSetting)
                     {
-                        ControlHelper.ShowDialogCheckBox(rm.GetString("msgSpreadError", culture), null,
+                        CommonUtility.ShowCheckMessage(rm.GetString("msgSpreadError", culture), null,
                             rm.GetString("msgContent", culture), rm.GetString("msgDoNotShowMessame", culture), _parentForm, 
                             OnCloseDialog, false);
                         return false;

@@ -243,59 +243,59 @@ namespace Penguin.Controls.HRSFX064001
         {
             // ThemeSetting.GetInstance() is read afresh for every property, so all controls take
             // the values current at this moment.
-            this.BackColor = AppCode.ThemeSetting.GetInstance().BackColor;
-            panelContainer.BackColor = AppCode.ThemeSetting.GetInstance().BackColor;
+            this.BackColor = AppCode.ThemeManager.GetInstance().BackColor;
+            panelContainer.BackColor = AppCode.ThemeManager.GetInstance().BackColor;
 
-            panelTrailWidth.BackColor = AppCode.ThemeSetting.GetInstance().BackColor;
-            lblTrailTitle.ForeColor = AppCode.ThemeSetting.GetInstance().ForeColor;
+            panelTrailWidth.BackColor = AppCode.ThemeManager.GetInstance().BackColor;
+            lblTrailTitle.ForeColor = AppCode.ThemeManager.GetInstance().ForeColor;
 
-            panelLimit_Stop.BackColor = AppCode.ThemeSetting.GetInstance().BackColor;
-            lblDispRate.ForeColor = AppCode.ThemeSetting.GetInstance().ForeColor;
+            panelLimit_Stop.BackColor = AppCode.ThemeManager.GetInstance().BackColor;
+            lblDispRate.ForeColor = AppCode.ThemeManager.GetInstance().ForeColor;
 
-            panelCommon.BackColor = AppCode.ThemeSetting.GetInstance().BackColor;
-            lblDispSellBuy.ForeColor = AppCode.ThemeSetting.GetInstance().ForeColor;
-            lblExeConditionTitle.ForeColor = AppCode.ThemeSetting.GetInstance().ForeColor;
-            lblSellBuyTitle.ForeColor = AppCode.ThemeSetting.GetInstance().ForeColor;
+            panelCommon.BackColor = AppCode.ThemeManager.GetInstance().BackColor;
+            lblDispSellBuy.ForeColor = AppCode.ThemeManager.GetInstance().ForeColor;
+            lblExeConditionTitle.ForeColor = AppCode.ThemeManager.GetInstance().ForeColor;
+            lblSellBuyTitle.ForeColor = AppCode.ThemeManager.GetInstance().ForeColor;
 
-            flPanelContainer.BackColor = AppCode.ThemeSetting.GetInstance().BackColor;
+            flPanelContainer.BackColor = AppCode.ThemeManager.GetInstance().BackColor;
 
-            panelExpiration.BackColor = AppCode.ThemeSetting.GetInstance().BackColor;
-            lblExpirationTitle.ForeColor = AppCode.ThemeSetting.GetInstance().ForeColor;
+            panelExpiration.BackColor = AppCode.ThemeManager.GetInstance().BackColor;
+            lblExpirationTitle.ForeColor = AppCode.ThemeManager.GetInstance().ForeColor;
 
-            panelSpecTime.BackColor = AppCode.ThemeSetting.GetInstance().BackColor;
-            lblSpecTimeTitle.ForeColor = AppCode.ThemeSetting.GetInstance().ForeColor;
+            panelSpecTime.BackColor = AppCode.ThemeManager.GetInstance().BackColor;
+            lblSpecTimeTitle.ForeColor = AppCode.ThemeManager.GetInstance().ForeColor;
 
-            lblDispTrail.ForeColor = AppCode.ThemeSetting.GetInstance().ForeColor;
-            lblRateTitle.ForeColor = AppCode.ThemeSetting.GetInstance().ForeColor;
-            lblDispTime.ForeColor = AppCode.ThemeSetting.GetInstance().ForeColor;
-            lblDispDate.ForeColor = AppCode.ThemeSetting.GetInstance().ForeColor;
-            lblDispExpiration.ForeColor = AppCode.ThemeSetting.GetInstance().ForeColor;
-            lblDispExeCondition.ForeColor = AppCode.ThemeSetting.GetInstance().ForeColor;
-            lblTrailTitle.ForeColor = AppCode.ThemeSetting.GetInstance().ForeColor;
-            lblTriggerPrice.ForeColor = AppCode.ThemeSetting.GetInstance().ForeColor;
+            lblDispTrail.ForeColor = AppCode.ThemeManager.GetInstance().ForeColor;
+            lblRateTitle.ForeColor = AppCode.ThemeManager.GetInstance().ForeColor;
+            lblDispTime.ForeColor = AppCode.ThemeManager.GetInstance().ForeColor;
+            lblDispDate.ForeColor = AppCode.ThemeManager.GetInstance().ForeColor;
+            lblDispExpiration.ForeColor = AppCode.ThemeManager.GetInstance().ForeColor;
+            lblDispExeCondition.ForeColor = AppCode.ThemeManager.GetInstance().ForeColor;
+            lblTrailTitle.ForeColor = AppCode.ThemeManager.GetInstance().ForeColor;
+            lblTriggerPrice.ForeColor = AppCode.ThemeManager.GetInstance().ForeColor;
 
-            lblTrailTitle.Font = AppCode.ThemeSetting.GetInstance().Font;
-            lblTriggerPrice.Font = AppCode.ThemeSetting.GetInstance().Font;
-            lblTriggerPriceTitle.ForeColor = AppCode.ThemeSetting.GetInstance().ForeColor;
-            lblTriggerPriceTitle.Font = AppCode.ThemeSetting.GetInstance().Font;
+            lblTrailTitle.Font = AppCode.ThemeManager.GetInstance().Font;
+            lblTriggerPrice.Font = AppCode.ThemeManager.GetInstance().Font;
+            lblTriggerPriceTitle.ForeColor = AppCode.ThemeManager.GetInstance().ForeColor;
+            lblTriggerPriceTitle.Font = AppCode.ThemeManager.GetInstance().Font;
             ///Font
-            lblTrailTitle.Font = AppCode.ThemeSetting.GetInstance().Font;
-            lblDispRate.Font = AppCode.ThemeSetting.GetInstance().Font;
-            lblDispSellBuy.Font = AppCode.ThemeSetting.GetInstance().Font;
-            lblExeConditionTitle.Font = AppCode.ThemeSetting.GetInstance().Font;
-            lblSellBuyTitle.Font = AppCode.ThemeSetting.GetInstance().Font;
-            lblExpirationTitle.Font = AppCode.ThemeSetting.GetInstance().Font;
-            lblSpecTimeTitle.Font = AppCode.ThemeSetting.GetInstance().Font;
-            lblDispTrail.Font = AppCode.ThemeSetting.GetInstance().Font;
-            lblRateTitle.Font = AppCode.ThemeSetting.GetInstance().Font;
-            lblDispTime.Font = AppCode.ThemeSetting.GetInstance().Font;
-            lblDispDate.Font = AppCode.ThemeSetting.GetInstance().Font;
-            lblDispExpiration.Font = AppCode.ThemeSetting.GetInstance().Font;
-            lblDispExeCondition.Font = AppCode.ThemeSetting.GetInstance().Font;
+            lblTrailTitle.Font = AppCode.ThemeManager.GetInstance().Font;
+            lblDispRate.Font = AppCode.ThemeManager.GetInstance().Font;
+            lblDispSellBuy.Font = AppCode.ThemeManager.GetInstance().Font;
+            lblExeConditionTitle.Font = AppCode.ThemeManager.GetInstance().Font;
+            lblSellBuyTitle.Font = AppCode.ThemeManager.GetInstance().Font;
+            lblExpirationTitle.Font = AppCode.ThemeManager.GetInstance().Font;
+            lblSpecTimeTitle.Font = AppCode.ThemeManager.GetInstance().Font;
+            lblDispTrail.Font = AppCode.ThemeManager.GetInstance().Font;
+            lblRateTitle.Font = AppCode.ThemeManager.GetInstance().Font;
+            lblDispTime.Font = AppCode.ThemeManager.GetInstance().Font;
+            lblDispDate.Font = AppCode.ThemeManager.GetInstance().Font;
+            lblDispExpiration.Font = AppCode.ThemeManager.GetInstance().Font;
+            lblDispExeCondition.Font = AppCode.ThemeManager.GetInstance().Font;
             // Only the title font follows the theme. Its background stays the designer's Silver.
-            userCtrlTitle.Label.Font = AppCode.ThemeSetting.GetInstance().Font;
-            lblExpireTime.Font = AppCode.ThemeSetting.GetInstance().Font;
-            lblExpireTime.ForeColor = AppCode.ThemeSetting.GetInstance().ForeColor;
+            userCtrlTitle.Label.Font = AppCode.ThemeManager.GetInstance().Font;
+            lblExpireTime.Font = AppCode.ThemeManager.GetInstance().Font;
+            lblExpireTime.ForeColor = AppCode.ThemeManager.GetInstance().ForeColor;
         }
 
         /// <summary>

@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Resources;
 using System.Windows.Forms;
+using AppTheme = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.Controls.HRSFX064001
 {

@@ -1,5 +1,5 @@
 using Penguin.AppCode;
-using Penguin.AppCode.Common;
+using static Penguin.AppCode.Common;
 using Penguin.AppCode.Data.Collection;
 using Penguin.AppCode.Data.Setting;
 using Penguin.AppCode.Interface;
@@ -551,7 +551,7 @@ namespace Penguin.Controls.HRSFX067000
                 {
                     ((Penguin.Forms.HRSFX067002)_parentForm).ExportLogInformation("currencyControl_PriceSELLClick");
                 }
-                currencyControl_SendOrder(SellBuyType.Sell, this.currencyCtrlSell.Tag as Penguin.Controls.HRSFX067000.CtrlCurrency.TagInfo);
+                currencyControl_SendOrder(SellBuyType.Sell, this.currencyCtrlSell.Tag as Penguin.Controls.CtrlCurrency.TagInfo);
             }
         }
 
@@ -575,7 +575,7 @@ namespace Penguin.Controls.HRSFX067000
                 {
                     ((Penguin.Forms.HRSFX067002)_parentForm).ExportLogInformation("currencyControl_PriceBUYClick");
                 }
-                currencyControl_SendOrder(SellBuyType.Buy, this.currencyCtrlBuy.Tag as Penguin.Controls.HRSFX067000.CtrlCurrency.TagInfo);
+                currencyControl_SendOrder(SellBuyType.Buy, this.currencyCtrlBuy.Tag as Penguin.Controls.CtrlCurrency.TagInfo);
             }
         }
 

@@ -28,8 +28,8 @@ namespace Penguin.Controls.HRSFX067000
         /// </summary>
         private void InitializeComponent()
         {
-            var info2 = new Penguin.Controls.HRSFX067000.CtrlCurrency.TagInfo();
-            var info3 = new Penguin.Controls.HRSFX067000.CtrlCurrency.TagInfo();
+            var info2 = new Penguin.Controls.CtrlCurrency.TagInfo();
+            var info3 = new Penguin.Controls.CtrlCurrency.TagInfo();
             this.currencyCtrlBuy = new Penguin.Controls.HRSFX067000.CtrlCurrencyResizable();
             this.currencyCtrlSell = new Penguin.Controls.HRSFX067000.CtrlCurrencyResizable();
             this.spreadPanel = new System.Windows.Forms.Panel();

@@ -170,8 +170,8 @@ namespace Penguin.Controls.HRSFX070000
       this.dgvMain.Size = new Size(279, 365);
       this.dgvMain.TabIndex = 4;
       this.dgvMain.UserKeyDown = false;
-      this.dgvMain.RowsDefaultCellStyle = ic.bkq(DataGridViewContentAlignment.NotSet, hy.axr().cap, new Font(hy.axr().bzm.FontFamily, hy.axr().bzm.Size, FontStyle.Regular, GraphicsUnit.Point, (byte) 128), hy.axr().cak);
-      this.dgvMain.ColumnHeadersDefaultCellStyle = ic.bkq(DataGridViewContentAlignment.MiddleCenter, hy.axr().can, new Font(hy.axr().bzm.FontFamily, hy.axr().bzm.Size, FontStyle.Regular, GraphicsUnit.Point, (byte) 128), hy.axr().cak);
+      this.dgvMain.RowsDefaultCellStyle = CommonUtility.CreateCellStyle(DataGridViewContentAlignment.NotSet, hy.axr().cap, new Font(hy.axr().bzm.FontFamily, hy.axr().bzm.Size, FontStyle.Regular, GraphicsUnit.Point, (byte) 128), hy.axr().cak);
+      this.dgvMain.ColumnHeadersDefaultCellStyle = CommonUtility.CreateCellStyle(DataGridViewContentAlignment.MiddleCenter, hy.axr().can, new Font(hy.axr().bzm.FontFamily, hy.axr().bzm.Size, FontStyle.Regular, GraphicsUnit.Point, (byte) 128), hy.axr().cak);
       this.dgvMain.SelectionChanged += new EventHandler(this.dgvMain_SelectionChanged);
       this.dgvMain.Paint += new PaintEventHandler(this.dgvMain_Paint);
       this.dgvMain.Columns.Add((DataGridViewColumn) this.ColumnName);

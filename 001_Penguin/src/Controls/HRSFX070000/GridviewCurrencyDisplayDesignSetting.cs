@@ -61,8 +61,8 @@ namespace Penguin.Controls.HRSFX070000
         private void InitDatagridview()
         {
             dgvMain.Rows.Clear();
-            var CODE = ThemeManager.CurrentTheme().DgvGirdviewCurrencyDisplay;
-            var CODE_P = ThemeManager.CurrentTheme().DgvGirdviewCurrencyDisplayOdd;
+            var CODE = ThemeManager.CurrentTheme.DgvGirdviewCurrencyDisplay;
+            var CODE_P = ThemeManager.CurrentTheme.DgvGirdviewCurrencyDisplayOdd;
 
             List<AppCode.Data.Collection.CURRENCYPAIR> CurencyPairLists = AppCode.Data.Collection.CurencyPairs.Instance().Master;
 
@@ -162,9 +162,9 @@ namespace Penguin.Controls.HRSFX070000
         private void SetThemes()
         {
             this.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-            this.customGroupBoxOutline.BorderColor = ThemeManager.CurrentTheme().BorderDataGridview;
-            this.customGroupBoxOutline.TextColor = ThemeManager.CurrentTheme().Itemcolorsheader;
-            this.BackColor = ThemeManager.CurrentTheme().ColorBackgroundDefault;
+            this.customGroupBoxOutline.BorderColor = ThemeManager.CurrentTheme.BorderDataGridview;
+            this.customGroupBoxOutline.TextColor = ThemeManager.CurrentTheme.Itemcolorsheader;
+            this.BackColor = ThemeManager.CurrentTheme.ColorBackgroundDefault;
 
             btnDefaultValue.EnableFocus = true;
         }
@@ -243,7 +243,7 @@ namespace Penguin.Controls.HRSFX070000
             this.dgvMain.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.dgvMain.BackgroundColor = Penguin.AppCode.ThemeManager.CurrentTheme().ColorLayerContentPanel;
+            this.dgvMain.BackgroundColor = Penguin.AppCode.ThemeManager.CurrentTheme.ColorLayerContentPanel;
             this.dgvMain.BgGridView = System.Drawing.Color.Empty;
             this.dgvMain.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.dgvMain.ColumnHeadersHeight = 26;
@@ -263,9 +263,9 @@ namespace Penguin.Controls.HRSFX070000
             this.dgvMain.TabIndex = 4;
             this.dgvMain.UserKeyDown = false;
             this.dgvMain.ColumnHeadersDefaultCellStyle = DataGridViewStyleHelper.DgvColumnHeaderDefaultCellStyle(DataGridViewContentAlignment.MiddleCenter,
-                                                                               ThemeManager.CurrentTheme().DataGridColumnHeadersDefaultCellStyleBGColor,
-                                                                               new System.Drawing.Font(ThemeManager.CurrentTheme().BoldFont.FontFamily, ThemeManager.CurrentTheme().BoldFont.Size, FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128))),
-                                                                               ThemeManager.CurrentTheme().Itemcolorsheader
+                                                                               ThemeManager.CurrentTheme.DataGridColumnHeadersDefaultCellStyleBGColor,
+                                                                               new System.Drawing.Font(ThemeManager.CurrentTheme.BoldFont.FontFamily, ThemeManager.CurrentTheme.BoldFont.Size, FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128))),
+                                                                               ThemeManager.CurrentTheme.Itemcolorsheader
                                                                                );
             this.dgvMain.SelectionChanged += new System.EventHandler(this.dgvMain_SelectionChanged);
             this.dgvMain.Paint += new PaintEventHandler(dgvMain_Paint);
@@ -289,7 +289,7 @@ namespace Penguin.Controls.HRSFX070000
             this.ColumnCurrencyText.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             this.ColumnCurrencyText.Width = 100;
             this.ColumnCurrencyText.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            this.ColumnCurrencyText.DefaultCellStyle.ForeColor = ThemeManager.CurrentTheme().TextColorLabel;
+            this.ColumnCurrencyText.DefaultCellStyle.ForeColor = ThemeManager.CurrentTheme.TextColorLabel;
             this.ColumnCurrencyText.ReadOnly = true;
             // 
             // ColumnTextColorCheckBox
@@ -360,9 +360,9 @@ namespace Penguin.Controls.HRSFX070000
             this.btnDefaultValue.Click += new System.EventHandler(this.btnDefaultValue_Click);
             //
             var headerDefaultStyle = new DataGridViewCellStyle();
-            headerDefaultStyle.BackColor = ThemeManager.CurrentTheme().DataGridColumnHeadersDefaultCellStyleBGColor;
-            headerDefaultStyle.ForeColor = ThemeManager.CurrentTheme().Itemcolorsheader;
-            headerDefaultStyle.Font = ThemeManager.CurrentTheme().HeaderFont;
+            headerDefaultStyle.BackColor = ThemeManager.CurrentTheme.DataGridColumnHeadersDefaultCellStyleBGColor;
+            headerDefaultStyle.ForeColor = ThemeManager.CurrentTheme.Itemcolorsheader;
+            headerDefaultStyle.Font = ThemeManager.CurrentTheme.HeaderFont;
             headerDefaultStyle.Padding = new System.Windows.Forms.Padding(0, 3, 0, 3);
             headerDefaultStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
             this.dgvMain.ColumnHeadersDefaultCellStyle = headerDefaultStyle;
@@ -391,7 +391,7 @@ namespace Penguin.Controls.HRSFX070000
         {
             for (int i = 0; i < dgvMain.Rows.Count; i++)
             {
-                dgvMain.Rows[i].Cells[0].Style.ForeColor = ThemeManager.CurrentTheme().TextColorLabel;
+                dgvMain.Rows[i].Cells[0].Style.ForeColor = ThemeManager.CurrentTheme.TextColorLabel;
                 // Cell 1 carries no style of its own, so this clears the name cell's background
                 // back to the row stripe and its font back to the default.
                 dgvMain.Rows[i].Cells[0].Style.BackColor = dgvMain.Rows[i].Cells[1].Style.BackColor;
@@ -399,7 +399,7 @@ namespace Penguin.Controls.HRSFX070000
 
                 dgvMain.Rows[i].Cells[1].Value = false;
                 var temp1 = dgvMain.Rows[i].Cells[2] as DataGridviewColoPickerCell;
-                temp1.ForeColor = ThemeManager.CurrentTheme().TextColorLabel;
+                temp1.ForeColor = ThemeManager.CurrentTheme.TextColorLabel;
 
                 dgvMain.Rows[i].Cells[3].Value = false;
                 dgvMain.Rows[i].Cells[4].Value = false;
@@ -431,7 +431,7 @@ namespace Penguin.Controls.HRSFX070000
             }
             else
             {
-                rw.Cells[0].Style.ForeColor = ThemeManager.CurrentTheme().TextColorLabel;
+                rw.Cells[0].Style.ForeColor = ThemeManager.CurrentTheme.TextColorLabel;
             }
 
             if ((bool)rw.Cells[5].Value == true)
@@ -454,7 +454,7 @@ namespace Penguin.Controls.HRSFX070000
                 fs = FontStyle.Italic;
             }
             // A new Font is created on every call.
-            rw.Cells[0].Style.Font = new Font(ThemeManager.CurrentTheme().BoldFont, fs);
+            rw.Cells[0].Style.Font = new Font(ThemeManager.CurrentTheme.BoldFont, fs);
             dgvMain.Invalidate();
         }
 
@@ -468,19 +468,19 @@ namespace Penguin.Controls.HRSFX070000
             // The width is the sum of all seven columns. The height counts only displayed rows,
             // using the first row's height as the height of every row.
             r1.Size = new System.Drawing.Size(dgvMain.Columns[0].Width + dgvMain.Columns[1].Width + dgvMain.Columns[2].Width + dgvMain.Columns[3].Width + dgvMain.Columns[4].Width + dgvMain.Columns[5].Width + dgvMain.Columns[6].Width - 1, dgvMain.DisplayedRowCount(true) * (dgvMain.Rows.Count > 0 ? dgvMain.Rows[0].Height : HEIGHT_ROW) + dgvMain.ColumnHeadersHeight);
-            grhs.DrawRectangle(new Pen(ThemeManager.CurrentTheme().BorderDataGridview), r1);
+            grhs.DrawRectangle(new Pen(ThemeManager.CurrentTheme.BorderDataGridview), r1);
             // Draws the left and top edges as one polyline, from the header bottom up to the
             // top-left corner and then across to the right.
             Point x = new Point(1, dgvMain.ColumnHeadersHeight);
             Point y = new Point(1, 1);
             Point z = new Point(dgvMain.Columns[0].Width + dgvMain.Columns[1].Width + dgvMain.Columns[2].Width + dgvMain.Columns[3].Width + dgvMain.Columns[4].Width + dgvMain.Columns[5].Width + dgvMain.Columns[6].Width - 1, 1);
-            grhs.DrawLines(new Pen(ThemeManager.CurrentTheme().ColorBottomDataGridView), new Point[] { x, y, z });
+            grhs.DrawLines(new Pen(ThemeManager.CurrentTheme.ColorBottomDataGridView), new Point[] { x, y, z });
         }
 
         private void customGroupBoxOutline_Paint(object sender, PaintEventArgs e)
         {
             e.Graphics.SmoothingMode = SmoothingMode.HighSpeed;
-            e.Graphics.DrawRectangle(new Pen(ThemeManager.CurrentTheme().BorderDataGridview), dgvMain.Bounds);
+            e.Graphics.DrawRectangle(new Pen(ThemeManager.CurrentTheme.BorderDataGridview), dgvMain.Bounds);
         }
 
         private void dgvMain_SelectionChanged(object sender, EventArgs e)

@@ -1,5 +1,5 @@
 using Penguin.AppCode;
-using Penguin.AppCode.Common;
+using static Penguin.AppCode.Common;
 using Penguin.Controls.DragDropLib;
 using System;
 using System.Collections.Generic;
@@ -8,9 +8,10 @@ using System.Drawing;
 using System.Globalization;
 using System.Resources;
 using System.Windows.Forms;
-using Data = Penguin.AppCode.Data;
 namespace Penguin.Controls.SYLENEX002000
 {
+	using Data = Penguin.AppCode.Data;
+
 	public class DisplayBar : ControlBase
 	{
 		private Label[] lblSecInfo;

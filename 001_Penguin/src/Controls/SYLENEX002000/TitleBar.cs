@@ -1,3 +1,4 @@
+using Theme = Penguin.AppCode.ThemeManager;
 namespace Penguin.Controls.SYLENEX002000 {
     using System;
     using System.Drawing;

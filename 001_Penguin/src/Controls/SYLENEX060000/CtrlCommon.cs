@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using Penguin.Controls.Components;
 using Penguin.AppCode;
 using Penguin.Forms;
-using Penguin.Pattern;
 using Penguin.Data;
 using Penguin.AppCode.Data.Collection;
 using System.Collections.Generic;
@@ -15,6 +14,9 @@ using Penguin;
 using Penguin.AppCode.Data;
 using Penguin.AppCode.Data.Setting;
 using Penguin.Controls.CustomControl;
+using CustomRadioButton = Penguin.Controls.CustomRadiobutton;
+using CustomCheckBox = Penguin.Controls.CustomCheckbox;
+using Themes = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.Controls.SYLENEX060000
 {
@@ -518,7 +520,7 @@ namespace Penguin.Controls.SYLENEX060000
                 // 0-2 as year, month and day and parts 3-4 as hour and minute. FormatSettingDate
                 // must therefore emit a dot-separated year.month.day.
                 if (dtpSpecTime.SelectedDayText != null)
-                    strSetting += "," + DateTimeHelper.FormatSettingDate(dtpSpecTime.SelectedDayValue) + "." + txtHour.Text + "." + txtMinute.Text;
+                    strSetting += "," + fn.afp(dtpSpecTime.SelectedDayValue) + "." + txtHour.Text + "." + txtMinute.Text;
                 else
                     strSetting += "," + "" + "." + txtHour.Text + "." + txtMinute.Text;
             }
@@ -569,14 +571,14 @@ namespace Penguin.Controls.SYLENEX060000
                 if (_ExpirationTypeValue.Equals((int)Common.Expiration._6TimesPeriod))
                 {
                     if (dtpExpiration.SelectedDayText != null)
-                        strSetting += "," + DateTimeHelper.FormatSettingDate(dtpExpiration.SelectedDayValue) + "." + txtExpireHour.Text + "." + txtExpireMinute.Text;
+                        strSetting += "," + fn.afp(dtpExpiration.SelectedDayValue) + "." + txtExpireHour.Text + "." + txtExpireMinute.Text;
                     else
                         strSetting += "," + "" + "." + txtExpireHour.Text + "." + txtExpireMinute.Text;
                 }
                 else if (_ExpirationTypeValue.Equals((int)Common.Expiration._8Day))
                 {
                     if (dtpExpiration.SelectedDayText != null)
-                        strSetting += "," + DateTimeHelper.FormatSettingDate(dtpExpiration.SelectedDayValue);
+                        strSetting += "," + fn.afp(dtpExpiration.SelectedDayValue);
                     else
                         strSetting += "," + "";
                 }
@@ -854,7 +856,7 @@ namespace Penguin.Controls.SYLENEX060000
                 if (_parentForm.LotNumberValue == 0)
                 {
                     ____message = rm.GetString("N_ORDER_849", culInfo);
-                    CommonHelper.ShowMessageBox(____messageTitle, "", ____message
+                    CommonUtility.ShowMessage(____messageTitle, "", ____message
                                         , _parentForm);
                     return false;
 
@@ -866,7 +868,7 @@ namespace Penguin.Controls.SYLENEX060000
                 if (_parentForm.ActivePrice == 0 && _parentForm.EnableTriggerPrice)
                 {
                     ____message = rm.GetString("N_ORDER_851", culInfo);
-                    CommonHelper.ShowMessageBox(____messageTitle, "", ____message
+                    CommonUtility.ShowMessage(____messageTitle, "", ____message
                                         , _parentForm);
                     return false;
                 }
@@ -876,7 +878,7 @@ namespace Penguin.Controls.SYLENEX060000
                 if (_parentForm.LotNumberValue > iOrderMaxLot)
                 {
                     ____message = string.Format(rm.GetString("N_ORDER_829", culInfo), iOrderMaxLot, Environment.NewLine);
-                    CommonHelper.ShowMessageBox(____messageTitle, "", ____message
+                    CommonUtility.ShowMessage(____messageTitle, "", ____message
                                         , _parentForm);
                     return false;
                 }
@@ -894,7 +896,7 @@ namespace Penguin.Controls.SYLENEX060000
                         ctrlRateAndRateDiff.GetInfo().SpecRate.Equals("0"))
                     {
                         ____message = rm.GetString("N_ORDER_845", culInfo);
-                        CommonHelper.ShowMessageBox(____messageTitle, "", ____message
+                        CommonUtility.ShowMessage(____messageTitle, "", ____message
                                             , _parentForm);
                         return false;
                     }
@@ -913,7 +915,7 @@ namespace Penguin.Controls.SYLENEX060000
                         if (dtpExpiration.SelectedDayText == null)
                         {
                             ____message = rm.GetString("N_ORDER_846", culInfo);
-                            CommonHelper.ShowMessageBox(____messageTitle, "", ____message
+                            CommonUtility.ShowMessage(____messageTitle, "", ____message
                                                 , _parentForm);
                             return false;
                         }
@@ -923,14 +925,14 @@ namespace Penguin.Controls.SYLENEX060000
                         if (dtpExpiration.SelectedDayText == null)
                         {
                             ____message = rm.GetString("N_ORDER_846", culInfo);
-                            CommonHelper.ShowMessageBox(____messageTitle, "", ____message
+                            CommonUtility.ShowMessage(____messageTitle, "", ____message
                                                 , _parentForm);
                             return false;
                         }
                         if (String.IsNullOrEmpty(txtExpireHour.Text) || String.IsNullOrEmpty(txtExpireMinute.Text))
                         {
                             ____message = rm.GetString("N_ORDER_847", culInfo);
-                            CommonHelper.ShowMessageBox(____messageTitle, "", ____message
+                            CommonUtility.ShowMessage(____messageTitle, "", ____message
                                                 , _parentForm);
                             return false;
                         }
@@ -944,7 +946,7 @@ namespace Penguin.Controls.SYLENEX060000
                     if (TrailWidth == 0)
                     {
                         ____message = rm.GetString("N_ORDER_9017", culInfo);
-                        CommonHelper.ShowMessageBox(____messageTitle, "", ____message
+                        CommonUtility.ShowMessage(____messageTitle, "", ____message
                                             , _parentForm);
                         return false;
                     }
@@ -959,14 +961,14 @@ namespace Penguin.Controls.SYLENEX060000
                     if (dtpSpecTime.SelectedDayText == null)
                     {
                         ____message = rm.GetString("N_ORDER_846", culInfo);
-                        CommonHelper.ShowMessageBox(____messageTitle, "", ____message
+                        CommonUtility.ShowMessage(____messageTitle, "", ____message
                                             , _parentForm);
                         return false;
                     }
                     if (String.IsNullOrEmpty(txtHour.Text) || String.IsNullOrEmpty(txtMinute.Text))
                     {
                         ____message = rm.GetString("N_ORDER_847", culInfo);
-                        CommonHelper.ShowMessageBox(____messageTitle, "", ____message
+                        CommonUtility.ShowMessage(____messageTitle, "", ____message
                                             , _parentForm);
                         return false;
                     }
@@ -980,7 +982,7 @@ namespace Penguin.Controls.SYLENEX060000
                         && (((TextBox)limitNumbericUpDown.Controls[1]).Text.Equals(String.Empty)))
                         {
                             ____message = rm.GetString("N_ORDER_9034", culInfo);
-                            CommonHelper.ShowMessageBox(____messageTitle, "", ____message
+                            CommonUtility.ShowMessage(____messageTitle, "", ____message
                                                 , _parentForm);
                             return false;
                         }
@@ -990,7 +992,7 @@ namespace Penguin.Controls.SYLENEX060000
                                 && (((TextBox)stoplossNumbericUpDown.Controls[1]).Text.Equals(String.Empty)))
                             {
                                 ____message = rm.GetString("N_ORDER_9035", culInfo);
-                                CommonHelper.ShowMessageBox(____messageTitle, "", ____message
+                                CommonUtility.ShowMessage(____messageTitle, "", ____message
                                                     , _parentForm);
                                 return false;
                             }
@@ -998,7 +1000,7 @@ namespace Penguin.Controls.SYLENEX060000
                                 && (((TextBox)trailNumbericUpDown.Controls[1]).Text.Equals(String.Empty)))
                             {
                                 ____message = rm.GetString("N_ORDER_9036", culInfo);
-                                CommonHelper.ShowMessageBox(____messageTitle, "", ____message
+                                CommonUtility.ShowMessage(____messageTitle, "", ____message
                                                     , _parentForm);
                                 return false;
                             }
@@ -1534,14 +1536,14 @@ namespace Penguin.Controls.SYLENEX060000
             string _ServerDatetime = Data.Login.LoginInstance().ServerDatetime;
             if (!string.IsNullOrEmpty(_ServerDatetime))
             {
-                dtpSpecTime.MinDate = DateTimeHelper.ParseServerDateTime(_ServerDatetime).Date;
+                dtpSpecTime.MinDate = fn.afj(_ServerDatetime).Date;
                 dtpSpecTime.MaxDate = dtpSpecTime.MinDate.AddDays(100);
             }
             dtpSpecTime.setEnableWeekend(true);
             if (!string.IsNullOrEmpty(_ServerDatetime))
             {
-                dtpExpiration.MinDate = DateTimeHelper.ParseServerDateTime(_ServerDatetime).Date;
-                dtpExpiration.MaxDate = DateTimeHelper.ParseServerDateTime(_ServerDatetime).Date.AddDays(100);
+                dtpExpiration.MinDate = fn.afj(_ServerDatetime).Date;
+                dtpExpiration.MaxDate = fn.afj(_ServerDatetime).Date.AddDays(100);
             }
             // Radio tags must exist before InitDefaultValueFromOrderSetting selects a condition
             // and an expiration by tag.
@@ -2128,7 +2130,7 @@ namespace Penguin.Controls.SYLENEX060000
         /// </summary>
         public void InitInputSetting()
         {
-            CommonHelper.InitTrailValueButtons(btnTrailValueNew_1, btnTrailValueNew_2, btnTrailValueNew_3, btnTrailValueNew_Extend, ctmnsTrailList, _culInfo);
+            CommonUtility.SetupTrailButtons(btnTrailValueNew_1, btnTrailValueNew_2, btnTrailValueNew_3, btnTrailValueNew_Extend, ctmnsTrailList, _culInfo);
 
             if (ctrlRateAndRateDiff != null)
             {
@@ -2136,13 +2138,13 @@ namespace Penguin.Controls.SYLENEX060000
             }
 
             Button[] lstButton = { limitClearButton, limitAddButton, limitSubButton, };
-            CommonHelper.InitValueButtons(lstButton, _culInfo);
+            CommonUtility.SetupTrailButtonArray(lstButton, _culInfo);
 
             lstButton[0] = btnTrailValue_1;
             lstButton[1] = btnTrailValue_2;
             lstButton[2] = btnTrailValue_3;
 
-            CommonHelper.InitValueButtons(lstButton, _culInfo);
+            CommonUtility.SetupTrailButtonArray(lstButton, _culInfo);
         }
 
         /// <summary>
@@ -2156,7 +2158,7 @@ namespace Penguin.Controls.SYLENEX060000
             if (((PCButton)sender).Name == limitClearButton.Name || ((PCButton)sender).Name == limitAddButton.Name || ((PCButton)sender).Name == limitSubButton.Name)
             {
                 tempValue = 0;
-                if (CommonHelper.TryParseButtonValue(((PCButton)sender).Text, ref tempValue))
+                if (CommonUtility.TryParseInt(((PCButton)sender).Text, ref tempValue))
                 {
                     if (limitNumbericUpDown.Maximum < (limitNumbericUpDown.Value + tempValue))
                     {
@@ -2175,7 +2177,7 @@ namespace Penguin.Controls.SYLENEX060000
             else
             {
                 tempValue = 0;
-                if (CommonHelper.TryParseButtonValue(((PCButton)sender).Text, ref tempValue))
+                if (CommonUtility.TryParseInt(((PCButton)sender).Text, ref tempValue))
                 {
                     if (trailRadButton.Checked)
                     {
@@ -2255,7 +2257,7 @@ namespace Penguin.Controls.SYLENEX060000
         private void ctmnsTrailList_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
             int tempValue = 0;
-            if (CommonHelper.TryParseButtonValue(e.ClickedItem.Text, ref tempValue))
+            if (CommonUtility.TryParseInt(e.ClickedItem.Text, ref tempValue))
             {
                 decimal increment = (decimal)Math.Pow(10, -nudTrailWidth.DecimalPlaceFormat);
                 if (nudTrailWidth.Maximum < (nudTrailWidth.Value + tempValue * increment))
@@ -2303,7 +2305,7 @@ namespace Penguin.Controls.SYLENEX060000
         private void btTrailValue_Click(object sender, EventArgs e)
         {
             int tempValue = 0;
-            if (CommonHelper.TryParseButtonValue(((PCButton)sender).Text, ref tempValue))
+            if (CommonUtility.TryParseInt(((PCButton)sender).Text, ref tempValue))
             {
                 decimal increment = (decimal)Math.Pow(10, -nudTrailWidth.DecimalPlaceFormat);
                 if (nudTrailWidth.Maximum < (nudTrailWidth.Value + tempValue * increment))
@@ -2375,7 +2377,7 @@ namespace Penguin.Controls.SYLENEX060000
                     System.Globalization.CultureInfo culInfo = _parentForm.Culture;
                     if (!IsDisposed)
                     {
-                        CommonHelper.ShowMessageBox(rm.GetString("N_CMMSG_317", culInfo), null, rm.GetString("N_CMMSG_157", culInfo), (Penguin.Forms.SYLENEX060000)this.TopLevelControl);
+                        CommonUtility.ShowMessage(rm.GetString("N_CMMSG_317", culInfo), null, rm.GetString("N_CMMSG_157", culInfo), (Penguin.Forms.SYLENEX060000)this.TopLevelControl);
                     }
                 }
             }

@@ -7,6 +7,7 @@ using System.Drawing;
 using System.Globalization;
 using System.Resources;
 using System.Windows.Forms;
+using PCButton = Penguin.Controls.Components.PCButton;
 
 namespace Penguin.Controls.SYLENEX060000
 {
@@ -270,7 +271,7 @@ namespace Penguin.Controls.SYLENEX060000
             // typing. Expected profit or loss is still recalculated once, explicitly.
             rate.TextChanged -= this.Rate_TextChanged;
             nudSpecRate.Value = rateValue;
-            this.lblDispRate.Text = InputHelper.FormatRate(rateValue.ToString(), this.decimalPlaces);
+            this.lblDispRate.Text = CommonUtility.FormatDecimalText(rateValue.ToString(), this.decimalPlaces);
             this.CaculateExpectedProfitLoss();
             rate.TextChanged += this.Rate_TextChanged;
         }
@@ -395,22 +396,22 @@ namespace Penguin.Controls.SYLENEX060000
                     {
                         // One pip here is one unit of the last decimal place. For example, iFR
                         // 110.000, 20 pips and 3 places give 110.000 + 20 × 0.001 = 110.020.
-                        dRate = this.iFR + SpecRatePEdit * decimal.Parse(Math.Pow(10, -this.decimalPlaces).ToString(StringTokenizer.GetString(240321) + this.decimalPlaces.ToString()));
+                        dRate = this.iFR + SpecRatePEdit * decimal.Parse(Math.Pow(10, -this.decimalPlaces).ToString(js.bta(240321) + this.decimalPlaces.ToString()));
                     }
                     else if (this.sellBuyType == 1)
                     {
-                        dRate = this.iFR - SpecRatePEdit * decimal.Parse(Math.Pow(10, -this.decimalPlaces).ToString(StringTokenizer.GetString(240321) + this.decimalPlaces.ToString()));
+                        dRate = this.iFR - SpecRatePEdit * decimal.Parse(Math.Pow(10, -this.decimalPlaces).ToString(js.bta(240321) + this.decimalPlaces.ToString()));
                     }
                 }
                 else if (this.exeCondition == 3 || this.exeCondition == 17) //Hold
                 {
                     if (this.sellBuyType == 2)
                     {
-                        dRate = this.iFR - SpecRatePEdit * decimal.Parse(Math.Pow(10, -this.decimalPlaces).ToString(StringTokenizer.GetString(240321) + this.decimalPlaces.ToString()));
+                        dRate = this.iFR - SpecRatePEdit * decimal.Parse(Math.Pow(10, -this.decimalPlaces).ToString(js.bta(240321) + this.decimalPlaces.ToString()));
                     }
                     else if (this.sellBuyType == 1)
                     {
-                        dRate = this.iFR + SpecRatePEdit * decimal.Parse(Math.Pow(10, -this.decimalPlaces).ToString(StringTokenizer.GetString(240321) + this.decimalPlaces.ToString()));
+                        dRate = this.iFR + SpecRatePEdit * decimal.Parse(Math.Pow(10, -this.decimalPlaces).ToString(js.bta(240321) + this.decimalPlaces.ToString()));
                     }
                 }
 
@@ -432,8 +433,8 @@ namespace Penguin.Controls.SYLENEX060000
 
                 nudSpecRate.Value = dRate;
                 TextBox rate = (TextBox)nudSpecRate.Controls[1];
-                rate.Text = InputHelper.FormatRate(dRate.ToString(), this.decimalPlaces);
-                this.lblDispRate.Text = InputHelper.FormatRate(dRate.ToString(), this.decimalPlaces);
+                rate.Text = CommonUtility.FormatDecimalText(dRate.ToString(), this.decimalPlaces);
+                this.lblDispRate.Text = CommonUtility.FormatDecimalText(dRate.ToString(), this.decimalPlaces);
             }
         }
 
@@ -475,7 +476,7 @@ namespace Penguin.Controls.SYLENEX060000
                     }
                     else
                     {
-                        this.lblDispRate.Text = ((TextBox)nudSpecRate.Controls[1]).Text = InputHelper.FormatRate(price.ToString(), decimalPlaces);
+                        this.lblDispRate.Text = ((TextBox)nudSpecRate.Controls[1]).Text = CommonUtility.FormatDecimalText(price.ToString(), decimalPlaces);
                     }
                 }
                 else
@@ -484,7 +485,7 @@ namespace Penguin.Controls.SYLENEX060000
                     decimal.TryParse(((TextBox)nudSpecRate.Controls[1]).Text, out price);
 
                     decimal getPip = Common.CalculateRatePiP(price, decimal.Parse(bidAskRate), this.sellBuyType, ifEc, this.decimalPlaces);
-                    ((TextBox)nudSpecRatePip.Controls[1]).Text = this.lblDispRatePip.Text = getPip.ToString(StringTokenizer.GetString(240277));
+                    ((TextBox)nudSpecRatePip.Controls[1]).Text = this.lblDispRatePip.Text = getPip.ToString(js.bta(240277));
                 }
             }
             catch (Exception)
@@ -529,7 +530,7 @@ namespace Penguin.Controls.SYLENEX060000
                     if (!string.IsNullOrEmpty(_specRateValue))
                     {
                         this.nudSpecRate.Value = decimal.Parse(_specRateValue);
-                        this.lblDispRate.Text = InputHelper.FormatRate(_specRateValue, this.decimalPlaces);
+                        this.lblDispRate.Text = CommonUtility.FormatDecimalText(_specRateValue, this.decimalPlaces);
                     }
                 }
                 else
@@ -631,7 +632,7 @@ namespace Penguin.Controls.SYLENEX060000
         /// </summary>
         public void InitInputSetting()
         {
-            InputHelper.InitRateButtons(btnRateValue_1, btnRateValue_2, btnRateValue_3, btnRateValue_Extend, ctmnsRateList, this.culInfo);
+            CommonUtility.SetupRateButtons(btnRateValue_1, btnRateValue_2, btnRateValue_3, btnRateValue_Extend, ctmnsRateList, this.culInfo);
             InputHelper.InitPipDiffButtons(btnPipDiffValue_1, btnPipDiffValue_2, btnPipDiffValue_3, btnPipDiffValue_Extend, ctmnsPipDiffList, this.culInfo);
         }
 
@@ -669,7 +670,7 @@ namespace Penguin.Controls.SYLENEX060000
         private void ctmnsRateList_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
             int parsedTmp = 0;
-            bool bIsDecimal = InputHelper.TryParseInteger(e.ClickedItem.Text, ref parsedTmp);
+            bool bIsDecimal = CommonUtility.TryParseInt(e.ClickedItem.Text, ref parsedTmp);
 
             if (bIsDecimal == true)
             {
@@ -702,7 +703,7 @@ namespace Penguin.Controls.SYLENEX060000
         private void btnPipDiffValue_Click(object sender, EventArgs e)
         {
             int parsedTmp = 0;
-            bool bIsDecimal = InputHelper.TryParseInteger(((PCButton)sender).Text, ref parsedTmp);
+            bool bIsDecimal = CommonUtility.TryParseInt(((PCButton)sender).Text, ref parsedTmp);
             if (bIsDecimal == true)
             {
                 if (this.nudSpecRatePip.Maximum < this.nudSpecRatePip.Value + (decimal)parsedTmp)
@@ -732,7 +733,7 @@ namespace Penguin.Controls.SYLENEX060000
         private void btnRateValue_Click(object sender, EventArgs e)
         {
             int parsedTmp = 0;
-            bool bIsDecimal = InputHelper.TryParseInteger(((PCButton)sender).Text, ref parsedTmp);
+            bool bIsDecimal = CommonUtility.TryParseInt(((PCButton)sender).Text, ref parsedTmp);
 
             if (bIsDecimal)
             {
@@ -773,7 +774,7 @@ namespace Penguin.Controls.SYLENEX060000
         private void ctmnsPipDiffList_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
             int parsedTmp = 0;
-            bool bIsDecimal = InputHelper.TryParseInteger(e.ClickedItem.Text, ref parsedTmp);
+            bool bIsDecimal = CommonUtility.TryParseInt(e.ClickedItem.Text, ref parsedTmp);
             if (bIsDecimal == true)
             {
                 if (this.nudSpecRatePip.Maximum < this.nudSpecRatePip.Value + (decimal)parsedTmp)
@@ -856,14 +857,14 @@ namespace Penguin.Controls.SYLENEX060000
                     expProfitLoss = -ratePip * (decimal)Math.Pow(10, -decimalPlaces);
                 }
                 labelExpectedProfitAndLossPipsDone.Text
-                        = string.Format(StringTokenizer.GetString(239880), Math.Round(expProfitLoss * ((decimal)Math.Pow(10, decimalPlaces)), decimalPlaces));
+                        = string.Format(js.bta(239880), Math.Round(expProfitLoss * ((decimal)Math.Pow(10, decimalPlaces)), decimalPlaces));
 
                 decimal decExp = Common.CalculateExpProfitLossByTrail(expProfitLoss, this.lotNumberValue,
                                      decimalPlaces, this.sellBuyType,
                                            CurencyPairs.Instance().GetSysmbolTextFromCodeWithMasterIndexSortedList(this.m_SymbolCode));
 
                 this.labelExpectedProfitAndLossUnitDone.Text
-                      = string.Format(StringTokenizer.GetString(239880), Math.Round(decExp, decimalPlaces));
+                      = string.Format(js.bta(239880), Math.Round(decExp, decimalPlaces));
                 return;
             }
             else if (this.iFExeCondition == 1)
@@ -881,14 +882,14 @@ namespace Penguin.Controls.SYLENEX060000
                 expProfitLoss = -expProfitLoss;
             }
             labelExpectedProfitAndLossPipsDone.Text
-                = string.Format(StringTokenizer.GetString(239880), Math.Round(expProfitLoss * ((decimal)Math.Pow(10, decimalPlaces)), decimalPlaces));
+                = string.Format(js.bta(239880), Math.Round(expProfitLoss * ((decimal)Math.Pow(10, decimalPlaces)), decimalPlaces));
 
             var dExp = Common.CalculateExpProfitLossByRate(rate, iFRate, this.lotNumberValue,
                               decimalPlaces, this.sellBuyType,
                                     CurencyPairs.Instance().GetSysmbolTextFromCodeWithMasterIndexSortedList(this.m_SymbolCode));
 
             labelExpectedProfitAndLossUnitDone.Text
-                = string.Format(StringTokenizer.GetString(239880), Math.Round(dExp, decimalPlaces));
+                = string.Format(js.bta(239880), Math.Round(dExp, decimalPlaces));
         }
 
         public void CalculatePipByRate()
@@ -922,26 +923,26 @@ namespace Penguin.Controls.SYLENEX060000
                         // The pip distance is taken as an absolute value, so it is never negative
                         // whichever side of iFR the rate lies. For example, price 110.050, iFR
                         // 110.000 and 3 places give 50.
-                        dRate = Math.Abs((price - this.iFR) / decimal.Parse(Math.Pow(10, -this.decimalPlaces).ToString(StringTokenizer.GetString(240062) + this.decimalPlaces.ToString())));
+                        dRate = Math.Abs((price - this.iFR) / decimal.Parse(Math.Pow(10, -this.decimalPlaces).ToString(js.bta(240062) + this.decimalPlaces.ToString())));
                     }
                     else if (this.sellBuyType == 1)
                     {
-                        dRate = Math.Abs((this.iFR - price) / decimal.Parse(Math.Pow(10, -this.decimalPlaces).ToString(StringTokenizer.GetString(240062) + this.decimalPlaces.ToString())));
+                        dRate = Math.Abs((this.iFR - price) / decimal.Parse(Math.Pow(10, -this.decimalPlaces).ToString(js.bta(240062) + this.decimalPlaces.ToString())));
                     }
                 }
                 if (this.exeCondition == 3 || this.exeCondition == 17) //Hold
                 {
                     if (this.sellBuyType == 2)
                     {
-                        dRate = Math.Abs((this.iFR - price) / decimal.Parse(Math.Pow(10, -this.decimalPlaces).ToString(StringTokenizer.GetString(240062) + this.decimalPlaces.ToString())));
+                        dRate = Math.Abs((this.iFR - price) / decimal.Parse(Math.Pow(10, -this.decimalPlaces).ToString(js.bta(240062) + this.decimalPlaces.ToString())));
                     }
                     else if (this.sellBuyType == 1)
                     {
-                        dRate = Math.Abs((price - this.iFR) / decimal.Parse(Math.Pow(10, -this.decimalPlaces).ToString(StringTokenizer.GetString(240062) + this.decimalPlaces.ToString())));
+                        dRate = Math.Abs((price - this.iFR) / decimal.Parse(Math.Pow(10, -this.decimalPlaces).ToString(js.bta(240062) + this.decimalPlaces.ToString())));
                     }
                 }
 
-                rateDiff.Text = dRate.ToString(StringTokenizer.GetString(240038));
+                rateDiff.Text = dRate.ToString(js.bta(240038));
                 this.lblDispRatePip.Text = dRate.ToString();
             }
 
@@ -1026,7 +1027,7 @@ namespace Penguin.Controls.SYLENEX060000
             // The label is written from the numeric value before visibility changes. Then, while
             // the rate box is still hidden, the label value is copied back into it. This keeps the
             // box and label in step across a mode switch.
-            this.lblDispRate.Text = this.nudSpecRate.Value.ToString(StringTokenizer.GetString(241432) + this.decimalPlaces.ToString());
+            this.lblDispRate.Text = this.nudSpecRate.Value.ToString(js.bta(241432) + this.decimalPlaces.ToString());
             this.lblDispRate.Visible = !this.rdSpecRate.Checked;
 
             decimal resultRate;
@@ -1121,7 +1122,7 @@ namespace Penguin.Controls.SYLENEX060000
                     return;
                 }
 
-                this.lblDispRate.Text = InputHelper.FormatRate(((TextBox)nudSpecRate.Controls[1]).Text, this.decimalPlaces);
+                this.lblDispRate.Text = CommonUtility.FormatDecimalText(((TextBox)nudSpecRate.Controls[1]).Text, this.decimalPlaces);
 
                 // An emptied box sets the value to zero but keeps the text blank instead of
                 // showing zero.
@@ -1168,7 +1169,7 @@ namespace Penguin.Controls.SYLENEX060000
                     {
                         if (tmpNum < 0)
                         {
-                            ((TextBox)nudSpecRatePip.Controls[1]).Text = StringTokenizer.GetString(241621);
+                            ((TextBox)nudSpecRatePip.Controls[1]).Text = js.bta(241621);
                         }
                     }
 
@@ -1299,8 +1300,8 @@ namespace Penguin.Controls.SYLENEX060000
             this.btnPipDiffValue_2 = new Penguin.Controls.Components.PCButton();
             this.btnRateValue_3 = new Penguin.Controls.Components.PCButton();
             this.ratesInputPanel = new Penguin.Controls.CustomControl.CustomPanel();
-            this.rdSpecRate = new Penguin.Controls.SYLENEX060000.CustomRadiobutton();
-            this.rdSpecRatePip = new Penguin.Controls.SYLENEX060000.CustomRadiobutton();
+            this.rdSpecRate = new Penguin.Controls.CustomRadiobutton();
+            this.rdSpecRatePip = new Penguin.Controls.CustomRadiobutton();
             this.btnRateValue_2 = new Penguin.Controls.Components.PCButton();
             this.btnRateValue_Extend = new Penguin.Controls.Components.PCCircleButton();
             this.btnPipDiffValue_Extend = new Penguin.Controls.Components.PCCircleButton();

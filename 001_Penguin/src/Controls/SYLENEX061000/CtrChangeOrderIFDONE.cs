@@ -1,11 +1,9 @@
 using Penguin.AppCode;
 using Penguin.AppCode.Data;
 using Penguin.AppCode.Data.Setting;
-using Penguin.AppCode.Connection;
 using Penguin.Controls.Components;
 using Penguin.Controls.CustomControl;
 using Penguin.Controls.SYLENEX060000;
-using Penguin.Entity;
 using Penguin.Forms;
 using Penguin.Languages;
 using System;
@@ -369,7 +367,7 @@ namespace Penguin.Controls.SYLENEX061000
                 if (RateDone == 0m || string.IsNullOrEmpty(ctrlDoneRateAndPipDiff.GetInfo().SpecRate))
                 {
                     strMsgContent = msg.GetString(MessageContant.RateNotInput, culture);
-                    Utility.ShowMessage(strFormTitle, ScreenConstant.ErrorHeader, strMsgContent, this._parentForm);
+                    CommonUtility.ShowMessage(strFormTitle, ScreenConstant.ErrorHeader, strMsgContent, this._parentForm);
                     return false;
                 }
             }
@@ -380,7 +378,7 @@ namespace Penguin.Controls.SYLENEX061000
                 if (TrailWidthValue == 0m || string.IsNullOrEmpty(((TextBox)nudTrailWidth.Controls[1]).Text))
                 {
                     strMsgContent = msg.GetString(MessageContant.TrailMustNotBeZero, culture);
-                    Utility.ShowMessage(strFormTitle, ScreenConstant.ErrorHeader, strMsgContent, this._parentForm);
+                    CommonUtility.ShowMessage(strFormTitle, ScreenConstant.ErrorHeader, strMsgContent, this._parentForm);
                     return false;
                 }
             }
@@ -401,13 +399,13 @@ namespace Penguin.Controls.SYLENEX061000
                     if (ExeConditionDone == (int)OrderType.LIMIT && ControlCommon.SpecRateValue <= RateDone)
                     {
                         strMsgContent = msg.GetString(MessageContant.ifDongLimitSpecSmallerDone, culture);
-                        Utility.ShowMessage(strFormTitle, ScreenConstant.ErrorHeader, strMsgContent, this._parentForm);
+                        CommonUtility.ShowMessage(strFormTitle, ScreenConstant.ErrorHeader, strMsgContent, this._parentForm);
                         return false;
                     }
                     else if ((ExeConditionDone == (int)OrderType.STOP || ExeConditionDone == (int)OrderType.BID_ASK_STOP) && ControlCommon.SpecRateValue >= RateDone)
                     {
                         strMsgContent = msg.GetString(MessageContant.ifDongStopLossSpecGreaterDone, culture);
-                        Utility.ShowMessage(strFormTitle, ScreenConstant.ErrorHeader, strMsgContent, this._parentForm);
+                        CommonUtility.ShowMessage(strFormTitle, ScreenConstant.ErrorHeader, strMsgContent, this._parentForm);
                         return false;
                     }
                 }
@@ -418,7 +416,7 @@ namespace Penguin.Controls.SYLENEX061000
                     if (ExeConditionDone == (int)OrderType.LIMIT && ControlCommon.SpecRateValue >= RateDone)
                     {
                         strMsgContent = msg.GetString(MessageContant.ifDongStopLossSpecGreaterDone, culture);
-                        Utility.ShowMessage(strFormTitle, ScreenConstant.ErrorHeader, strMsgContent, this._parentForm);
+                        CommonUtility.ShowMessage(strFormTitle, ScreenConstant.ErrorHeader, strMsgContent, this._parentForm);
                         return false;
                     }
                     else if (ExeConditionDone == (int)OrderType.STOP || ExeConditionDone == (int)OrderType.BID_ASK_STOP)
@@ -426,7 +424,7 @@ namespace Penguin.Controls.SYLENEX061000
                         if (ControlCommon.SpecRateValue <= RateDone)
                         {
                             strMsgContent = msg.GetString(MessageContant.ifDongLimitSpecSmallerDone, culture);
-                            Utility.ShowMessage(strFormTitle, ScreenConstant.ErrorHeader, strMsgContent, this._parentForm);
+                            CommonUtility.ShowMessage(strFormTitle, ScreenConstant.ErrorHeader, strMsgContent, this._parentForm);
                             return false;
                         }
                     }
@@ -773,7 +771,7 @@ namespace Penguin.Controls.SYLENEX061000
         private void ctmnsTrailList_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
             int trailStep = 0;
-            if (!Utility.TryParseInteger(e.ClickedItem.Text, ref trailStep))
+            if (!CommonUtility.TryParseInt(e.ClickedItem.Text, ref trailStep))
             {
                 nudTrailWidth.Value = decimal.Zero;
                 return;
@@ -821,7 +819,7 @@ namespace Penguin.Controls.SYLENEX061000
 
         public void InitInputSetting()
         {
-            Utility.InitInputButtons(btnDoneTrailValue_1, btnDoneTrailValue_2, btnDoneTrailValue_3, btnDoneTrailValue_Extend, ctmnsTrailList, this._parentForm.Culture);
+            CommonUtility.SetupTrailButtons(btnDoneTrailValue_1, btnDoneTrailValue_2, btnDoneTrailValue_3, btnDoneTrailValue_Extend, ctmnsTrailList, this._parentForm.Culture);
 
             if (ctrlDoneRateAndPipDiff != null)
             {
@@ -836,7 +834,7 @@ namespace Penguin.Controls.SYLENEX061000
         private void btTrailValue_Click(object sender, EventArgs e)
         {
             int trailStep = 0;
-            if (!Utility.TryParseInteger(((PCButton)sender).Text, ref trailStep))
+            if (!CommonUtility.TryParseInt(((PCButton)sender).Text, ref trailStep))
             {
                 nudTrailWidth.Value = decimal.Zero;
                 txtTempTrailWidth.Text = "";

@@ -11,7 +11,7 @@ using System.Windows.Forms;
 using Penguin.Controls.Components;
 using Penguin.Controls.CustomControl;
 using Penguin.Data;
-using Penguin.AppCode.Common;
+using static Penguin.AppCode.Common;
 using Penguin.Forms;
 using Penguin.Properties;
 using Penguin.AppCode;
@@ -234,12 +234,12 @@ namespace Penguin.Controls.SYLENEX061000 {
                 if (!string.IsNullOrEmpty(serverTime)) {
                     // The expiry date can be picked from the server's current date up to 100 days
                     // after it.
-                    dtpOCO1Expiration.MinDate = DateTimeHelper.ParseServerDateTime(serverTime).Date;
-                    dtpOCO1Expiration.MaxDate = DateTimeHelper.ParseServerDateTime(serverTime).Date.AddDays(100);
+                    dtpOCO1Expiration.MinDate = fn.afj(serverTime).Date;
+                    dtpOCO1Expiration.MaxDate = fn.afj(serverTime).Date.AddDays(100);
                 }
             } catch (Exception ex) {
-                CommonUtility.ProcessException(ex.StackTrace, AppEnvironment.Instance().Logger);
-                CommonUtility.ShowErrorMessage(null, this.Name, Resources.msMsgError_65906, _parentForm);
+                CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
+                CommonUtility.ShowErrorCodeMessage(null, this.Name, Resources.msMsgError_65906, _parentForm);
                 return;
             }
 
@@ -409,7 +409,7 @@ namespace Penguin.Controls.SYLENEX061000 {
                     DateTime tempDate = System.DateTime.Now;
 
                     if (!string.IsNullOrEmpty(m_OCO1Paras.expirationText)) {
-                        tempDate = DateTimeHelper.ParseDate(m_OCO1Paras.expirationText, "yyyy/MM/dd");
+                        tempDate = fn.afi(m_OCO1Paras.expirationText, "yyyy/MM/dd");
                         // A past date is not put into the picker, which starts at the server date.
                         // It is still kept in ExpireDate.
                         if (DateTime.Compare(tempDate.Date, System.DateTime.Today) >= 0) {
@@ -424,7 +424,7 @@ namespace Penguin.Controls.SYLENEX061000 {
                         // The text is expected as "yyyy/MM/dd" followed by a space and
                         // "hour:minute", the same shape SaveChangeData writes.
                         string[] temps = m_OCO1Paras.expirationText.Split(' ');
-                        tempDate = DateTimeHelper.ParseDate(temps[0], "yyyy/MM/dd").Date;
+                        tempDate = fn.afi(temps[0], "yyyy/MM/dd").Date;
                         string dateHourTemps = temps[1];
                         txtExpireHour.Text = dateHourTemps.Split(':')[0];
                         txtExpireMinute.Text = dateHourTemps.Split(':')[1];
@@ -672,12 +672,12 @@ namespace Penguin.Controls.SYLENEX061000 {
                         orderParasOCO1.expirationType = ExpirationOCO1;
                         if (orderParasOCO1.expirationType == Common.Specified_Date) {
                             // The '/' in a custom date pattern is replaced by the culture's date
-                            // separator, so the stored text depends on DateTimeHelper.DateCulture.
-                            orderParasOCO1.expirationText = dtpOCO1Expiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", DateTimeHelper.DateCulture);
+                            // separator, so the stored text depends on fn.afg.
+                            orderParasOCO1.expirationText = dtpOCO1Expiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", fn.afg);
                         } else if (orderParasOCO1.expirationType == Common.OMonth) {
                             // The hour and minute are not padded: hour 9 and minute 05 give "9:05"
                             // after the date and a space.
-                            orderParasOCO1.expirationText = dtpOCO1Expiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", DateTimeHelper.DateCulture)
+                            orderParasOCO1.expirationText = dtpOCO1Expiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", fn.afg)
                                                                 + " "
                                                                 + txtExpireHour.Text + ":" + txtExpireMinute.Text;
                             expireText = orderParasOCO1.expirationText;
@@ -685,29 +685,29 @@ namespace Penguin.Controls.SYLENEX061000 {
                         result = true;
                     } else {
                         if (orderParasOCO1.expirationType == Common.Specified_Date) {
-                            if (orderParasOCO1.expirationText != dtpOCO1Expiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", DateTimeHelper.DateCulture)) {
-                                orderParasOCO1.expirationText = dtpOCO1Expiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", DateTimeHelper.DateCulture);
+                            if (orderParasOCO1.expirationText != dtpOCO1Expiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", fn.afg)) {
+                                orderParasOCO1.expirationText = dtpOCO1Expiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", fn.afg);
                                 expireText = orderParasOCO1.expirationText;
                                 result = true;
                             }
                             if (orderParasOCO1.expirationText.Split('/')[0].Length == 2) {
-                                if (orderParasOCO1.expirationText != dtpOCO1Expiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", DateTimeHelper.DateCulture)) {
+                                if (orderParasOCO1.expirationText != dtpOCO1Expiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", fn.afg)) {
                                     result = true;
                                 }
                             } else if (orderParasOCO1.expirationText.Split('/')[0].Length == 4) {
-                                if (orderParasOCO1.expirationText != dtpOCO1Expiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", DateTimeHelper.DateCulture)) {
+                                if (orderParasOCO1.expirationText != dtpOCO1Expiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", fn.afg)) {
                                     result = true;
                                 }
                             }
-                            orderParasOCO1.expirationText = dtpOCO1Expiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", DateTimeHelper.DateCulture);
+                            orderParasOCO1.expirationText = dtpOCO1Expiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", fn.afg);
                             expireText = orderParasOCO1.expirationText;
                         } else if (orderParasOCO1.expirationType == Common.OMonth) {
-                            string tempExpireText = dtpOCO1Expiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", DateTimeHelper.DateCulture) + " " +
+                            string tempExpireText = dtpOCO1Expiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", fn.afg) + " " +
                                                     txtExpireHour.Text + ":" +
                                                     txtExpireMinute.Text;
                             if (!orderParasOCO1.expirationText.Equals(tempExpireText)) {
                                 result = true;
-                                orderParasOCO1.expirationText = dtpOCO1Expiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", DateTimeHelper.DateCulture) + " " +
+                                orderParasOCO1.expirationText = dtpOCO1Expiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", fn.afg) + " " +
                                                     txtExpireHour.Text + ":" +
                                                     txtExpireMinute.Text;
                             }
@@ -759,7 +759,7 @@ namespace Penguin.Controls.SYLENEX061000 {
             // This check runs for every first-leg condition, trail included.
             if (OCO1RateValue <= 0 || string.IsNullOrEmpty(ctrlOCO1RatePLAndRateDiff.GetInfo().SpecRate)) {
                 message = lang.GetString("Req_Input_InvalidOCO1Rate", culture);
-                CommonUtility.ShowInfoMessage(messageBoxTitle, Resources.msMsgInformation, message, _parentForm);
+                CommonUtility.ShowMessage(messageBoxTitle, Resources.msMsgInformation, message, _parentForm);
                 return false;
             }
 
@@ -769,7 +769,7 @@ namespace Penguin.Controls.SYLENEX061000 {
                 if (( m_OCO2Paras.executionCondition == Common.Specified_close) ||
                     (m_OCO2Paras.executionCondition == Common.BidAskStopOrder)) {
                     message = lang.GetString("Req_Input_InvalidOCO2Rate", culture);
-                    CommonUtility.ShowInfoMessage(messageBoxTitle, Resources.msMsgInformation, message, _parentForm);
+                    CommonUtility.ShowMessage(messageBoxTitle, Resources.msMsgInformation, message, _parentForm);
                     return false;
                 }
             }
@@ -778,7 +778,7 @@ namespace Penguin.Controls.SYLENEX061000 {
             if (nudOCO2TrailWidth.Value <= 0 || string.IsNullOrEmpty(((TextBox)nudOCO2TrailWidth.Controls[1]).Text)) {
                 if (m_OCO2Paras.executionCondition == Common.Trail_close) {
                     message = lang.GetString("Req_Input_InvalidOCO2TrailWidth", culture);
-                    CommonUtility.ShowInfoMessage(messageBoxTitle, Resources.msMsgInformation, message, _parentForm);
+                    CommonUtility.ShowMessage(messageBoxTitle, Resources.msMsgInformation, message, _parentForm);
                     return false;
                 }
             }
@@ -788,19 +788,19 @@ namespace Penguin.Controls.SYLENEX061000 {
             if (this.ExpirationOCO1 == Common.Specified_Date) {
                 if (dtpOCO1Expiration.SelectedDayText == null) {
                     message = lang.GetString("OCO_Date_Expand", culture);
-                    CommonUtility.ShowInfoMessage(messageBoxTitle, Resources.msMsgInformation, message, _parentForm);
+                    CommonUtility.ShowMessage(messageBoxTitle, Resources.msMsgInformation, message, _parentForm);
                     return false;
                 }
             } else if (this.ExpirationOCO1 == Common.OMonth) {
                 if (dtpOCO1Expiration.SelectedDayText == null) {
                     message = lang.GetString("OCO_Date_Expand", culture);
-                    CommonUtility.ShowInfoMessage(messageBoxTitle, Resources.msMsgInformation, message, _parentForm);
+                    CommonUtility.ShowMessage(messageBoxTitle, Resources.msMsgInformation, message, _parentForm);
                     return false;
                 }
 
                 if (string.IsNullOrEmpty(txtExpireHour.Text) || string.IsNullOrEmpty(txtExpireMinute.Text)) {
                     message = lang.GetString("Fill_Hour_Min_OCO", culture);
-                    CommonUtility.ShowInfoMessage(messageBoxTitle, Resources.msMsgInformation, message, _parentForm);
+                    CommonUtility.ShowMessage(messageBoxTitle, Resources.msMsgInformation, message, _parentForm);
                     return false;
                 }
             }
@@ -1100,7 +1100,7 @@ namespace Penguin.Controls.SYLENEX061000 {
         /// </summary>
         private void ctmnsTrailList_ItemClicked(object sender, ToolStripItemClickedEventArgs e) {
             int tagValue = 0;
-            if (CommonUtility.TryParseTrailValue(e.ClickedItem.Text, ref tagValue)) {
+            if (CommonUtility.TryParseInt(e.ClickedItem.Text, ref tagValue)) {
                 decimal decimalHelper = (decimal)Math.Pow(10, (double)(-1 * nudOCO2TrailWidth.DecimalPlaceFormat));
                 if (nudOCO2TrailWidth.Maximum < (nudOCO2TrailWidth.Value + tagValue * decimalHelper)) {
                     nudOCO2TrailWidth.Value = nudOCO2TrailWidth.Maximum;
@@ -1130,7 +1130,7 @@ namespace Penguin.Controls.SYLENEX061000 {
         /// </summary>
         private void btnTrailValue_Click(object sender, EventArgs e) {
             int value = 0;
-            if (CommonUtility.TryParseTrailValue(((PCButton)sender).Text, ref value)) {
+            if (CommonUtility.TryParseInt(((PCButton)sender).Text, ref value)) {
                 decimal decimalHelper = (decimal)Math.Pow(10, (double)(-1 * nudOCO2TrailWidth.DecimalPlaceFormat));
                 if (nudOCO2TrailWidth.Maximum < (nudOCO2TrailWidth.Value + value * decimalHelper)) {
                     nudOCO2TrailWidth.Value = nudOCO2TrailWidth.Maximum;
@@ -1150,7 +1150,7 @@ namespace Penguin.Controls.SYLENEX061000 {
         }
         
         public void InitInputSetting() {
-            CommonUtility.InitTrailButtons(this.btnTrailValue_1, btnTrailValue_2, btnTrailValue_3, btnTrailValue_Extend, this.ctmnsTrailList, this._parentForm.Culture);
+            CommonUtility.SetupTrailButtons(this.btnTrailValue_1, btnTrailValue_2, btnTrailValue_3, btnTrailValue_Extend, this.ctmnsTrailList, this._parentForm.Culture);
             if (ctrlOCO1RatePLAndRateDiff != null) {
                 ctrlOCO1RatePLAndRateDiff.InitInputSetting();
             }

@@ -7,12 +7,10 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
-using Penguin.Entities;
 using System.Resources;
 using System.Globalization;
 using Penguin.Languages;
 using Penguin.Controls.SYLENEX060000;
-using Penguin.Common;
 using Penguin.Forms;
 using Penguin.AppCode.Data;
 using Penguin.AppCode.Data.Setting;
@@ -21,6 +19,7 @@ using Penguin.AppCode;
 using Penguin.Data;
 using Penguin.Properties;
 using Penguin.Controls.CustomControl;
+using CustomRadioButton = Penguin.Controls.CustomRadiobutton;
 
 namespace Penguin.Controls.SYLENEX063000
 {
@@ -443,22 +442,22 @@ namespace Penguin.Controls.SYLENEX063000
                 {
                     // Both pickers allow dates from the server's current date up to 100 days
                     // later.
-                    this.dtpSpecTime.MinDate = CommonFunc.ConvertToDateTime(serverDateTime, 1).Date;
-                    this.dtpSpecTime.MaxDate = CommonFunc.ConvertToDateTime(serverDateTime, 1).Date.AddDays(100);
+                    this.dtpSpecTime.MinDate = fn.afh(serverDateTime, 1).Date;
+                    this.dtpSpecTime.MaxDate = fn.afh(serverDateTime, 1).Date.AddDays(100);
                 }
                 this.dtpSpecTime.setEnableWeekend(true);
                 if (!string.IsNullOrEmpty(serverDateTime))
                 {
-                    this.dtpExpiration.MinDate = CommonFunc.ConvertToDateTime(serverDateTime, 1).Date;
-                    this.dtpExpiration.MaxDate = CommonFunc.ConvertToDateTime(serverDateTime, 1).Date.AddDays(100);
+                    this.dtpExpiration.MinDate = fn.afh(serverDateTime, 1).Date;
+                    this.dtpExpiration.MaxDate = fn.afh(serverDateTime, 1).Date.AddDays(100);
                 }
             }
             catch (Exception ex)
             {
                 // On a date-conversion failure the error is logged and shown, and initialization
                 // stops.
-                CommonFunction.LogError(ex.StackTrace, AppCode.AppContext.Instance().CurrentContextDir);
-                CommonFunction.ShowErrorMessage(null, this.Name, Languages.OrderResource.FailedToCloseTitle, _parentForm);
+                CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
+                CommonUtility.ShowErrorCodeMessage(null, this.Name, Languages.OrderResource.FailedToCloseTitle, _parentForm);
                 return;
             }
 
@@ -945,7 +944,7 @@ namespace Penguin.Controls.SYLENEX063000
             if(_parentForm.ActivePrice <= decimal.Zero && _parentForm.EnableTriggerPrice)
             {
                 message = String.Format(rm.GetString("ORDER_Msg_noValidInput", culture), Environment.NewLine);
-                CommonFunction.ShowMessage(title, "ABC-005", message, _parentForm);
+                CommonUtility.ShowMessage(title, "ABC-005", message, _parentForm);
                 return false;
             }
 
@@ -957,7 +956,7 @@ namespace Penguin.Controls.SYLENEX063000
                 if (this.Rate <= decimal.Zero || string.IsNullOrEmpty(ctrlRatePLandRateDiff.GetInfo().SpecRate))
                 {
                     message = String.Format(rm.GetString("ORDER_Msg_noValidRateInput", culture), Environment.NewLine);
-                    CommonFunction.ShowMessage(title, "ABC-005", message, _parentForm);
+                    CommonUtility.ShowMessage(title, "ABC-005", message, _parentForm);
                     return false;
                 }
                
@@ -970,7 +969,7 @@ namespace Penguin.Controls.SYLENEX063000
                 if (nudTrailWidth.Value <= decimal.Zero || string.IsNullOrEmpty(((TextBox)nudTrailWidth.Controls[1]).Text))
                 {
                     message = rm.GetString("ORDER_Msg_noValidTrailInput", culture);
-                    CommonFunction.ShowMessage(title, "ABC-005", message, _parentForm);
+                    CommonUtility.ShowMessage(title, "ABC-005", message, _parentForm);
                     return false;
                 }
             }
@@ -984,7 +983,7 @@ namespace Penguin.Controls.SYLENEX063000
                     if (dtpExpiration.SelectedDayText == null)
                     {
                         message = rm.GetString("ORDER_Msg_noValidDate", culture);
-                        CommonFunction.ShowMessage(title, "ABC-005", message, _parentForm);
+                        CommonUtility.ShowMessage(title, "ABC-005", message, _parentForm);
                         return false;
                     }
                 }
@@ -993,13 +992,13 @@ namespace Penguin.Controls.SYLENEX063000
                     if (dtpExpiration.SelectedDayText == null)
                     {
                         message = rm.GetString("ORDER_Msg_noValidDate", culture);
-                        CommonFunction.ShowMessage(title, "ABC-005", message, _parentForm);
+                        CommonUtility.ShowMessage(title, "ABC-005", message, _parentForm);
                         return false;
                     }
                     if (string.IsNullOrEmpty(txtExpireHour.Text) || string.IsNullOrEmpty(txtExpireMinute.Text))
                     {
                         message = rm.GetString("ORDER_Msg_noValidTime", culture);
-                        CommonFunction.ShowMessage(title, "ABC-005", message, _parentForm);
+                        CommonUtility.ShowMessage(title, "ABC-005", message, _parentForm);
                         return false;
                     }
                 }
@@ -1011,7 +1010,7 @@ namespace Penguin.Controls.SYLENEX063000
                 if (dtpSpecTime.SelectedDayText == null)
                 {
                     message = rm.GetString("ORDER_Msg_noValidDate", culture);
-                    CommonFunction.ShowMessage(title, "ABC-005", message, _parentForm);
+                    CommonUtility.ShowMessage(title, "ABC-005", message, _parentForm);
                     return false;
                 }
                 else
@@ -1019,7 +1018,7 @@ namespace Penguin.Controls.SYLENEX063000
                     if (string.IsNullOrEmpty(txtHour.Text) || string.IsNullOrEmpty(txtMinute.Text))
                     {                       
                         message = rm.GetString("ORDER_Msg_noValidTime", culture);
-                        CommonFunction.ShowMessage(title, "ABC-005", message, _parentForm);
+                        CommonUtility.ShowMessage(title, "ABC-005", message, _parentForm);
                         return false;
                     }
                 }
@@ -1560,7 +1559,7 @@ namespace Penguin.Controls.SYLENEX063000
         private void ctmnsTrailList_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
             int extVal = 0;
-            if (CommonFunction.GetTagValueOfButton(e.ClickedItem.Text, ref extVal))
+            if (CommonUtility.TryParseInt(e.ClickedItem.Text, ref extVal))
             {
                 decimal point = (decimal)Math.Pow(10, -1 * nudTrailWidth.DecimalPlaceFormat);
                 if (nudTrailWidth.Maximum < nudTrailWidth.Value + extVal * point)
@@ -1604,7 +1603,7 @@ namespace Penguin.Controls.SYLENEX063000
         private void btnTrailValue_Click(object sender, EventArgs e)
         {
             int extVal = 0;
-            if (CommonFunction.GetTagValueOfButton(((Components.PCButton)sender).Text, ref extVal))
+            if (CommonUtility.TryParseInt(((Components.PCButton)sender).Text, ref extVal))
             {
                 decimal point = (decimal)Math.Pow(10, -1 * nudTrailWidth.DecimalPlaceFormat);
                 if (nudTrailWidth.Maximum < nudTrailWidth.Value + extVal * point)
@@ -1637,7 +1636,7 @@ namespace Penguin.Controls.SYLENEX063000
         /// </summary>
         public void InitInputSetting()
         {
-            CommonFunction.InitTrailValueButtons(this.btnTrailValue_1, this.btnTrailValue_2, this.btnTrailValue_3, this.btnTrailValue_Extend, this.ctmnsTrailList, _parentForm.Culture);
+            CommonUtility.SetupTrailButtons(this.btnTrailValue_1, this.btnTrailValue_2, this.btnTrailValue_3, this.btnTrailValue_Extend, this.ctmnsTrailList, _parentForm.Culture);
             if (this.ctrlRatePLandRateDiff != null)
             {
                 this.ctrlRatePLandRateDiff.InitInputSetting();

@@ -13,6 +13,7 @@ using System.Text.RegularExpressions;
 using System.Diagnostics;
 using System.Resources;
 using System.Linq;
+using PenguinTheme = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.Controls.SYLENEX063000
 {
@@ -264,10 +265,10 @@ namespace Penguin.Controls.SYLENEX063000
                 string serverDatetime = Login.LoginInstance().ServerDatetime;
                 if (!string.IsNullOrEmpty(serverDatetime))
                 {
-                    dtpOCO1Expiration.MinDate = serverDatetime.GetDateTimeByISOFormat().Date;
+                    dtpOCO1Expiration.MinDate = fn.afj(serverDatetime).Date;
                     // Dates run from the server's current day to 100 days later, with the time
                     // part dropped.
-                    dtpOCO1Expiration.MaxDate = serverDatetime.GetDateTimeByISOFormat().Date.AddDays(100);
+                    dtpOCO1Expiration.MaxDate = fn.afj(serverDatetime).Date.AddDays(100);
                 }
             }
             catch (Exception ex)

@@ -16,8 +16,8 @@ namespace Penguin.Controls.SYLENEX067000
 		#region Component Designer generated code
 		private void InitializeComponent()
 		{
-			this.currencyCtrlBuy = new Penguin.Controls.SYLENEX067000.CtrlCurrency();
-			this.currencyCtrlSell = new Penguin.Controls.SYLENEX067000.CtrlCurrency();
+			this.currencyCtrlBuy = new Penguin.Controls.CtrlCurrency();
+			this.currencyCtrlSell = new Penguin.Controls.CtrlCurrency();
 			this.spreadPanel = new System.Windows.Forms.Panel();
 			this.SuspendLayout();
 			// 

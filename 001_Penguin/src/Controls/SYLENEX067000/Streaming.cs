@@ -1,6 +1,5 @@
 using Penguin.AppCode;
-using Penguin.AppCode.Application;
-using Penguin.AppCode.Common;
+using static Penguin.AppCode.Common;
 using Penguin.AppCode.Data.Collection;
 using Penguin.AppCode.Data.Setting;
 using Penguin.AppCode.Interface;

@@ -8,6 +8,7 @@ using System.Globalization;
 using System.Resources;
 using System.Text;
 using System.Windows.Forms;
+using ThemesColor = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.Controls.ZALNETIX
 {

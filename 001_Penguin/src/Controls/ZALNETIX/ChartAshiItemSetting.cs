@@ -9,9 +9,9 @@ using System.Windows.Forms;
 using Penguin.AppCode;
 using Penguin.AppCode.Data;
 using Penguin.AppCode.Data.Setting;
-using Penguin.AppCode.Data.Setting.Chart;
 using Penguin.Controls.Components;
 using Penguin.Languages;
+using OrderSetting = Penguin.Languages.OrderSetting;
 
 namespace Penguin.Controls.ZALNETIX
 {
@@ -38,21 +38,21 @@ namespace Penguin.Controls.ZALNETIX
         /// デフォルトの各項目
         /// </summary>
         private string[] lstName = {
-                                       StringTable.Get(252411),
-                                       StringTable.Get(253829),
-                                       StringTable.Get(253534),
-                                       StringTable.Get(253490),
-                                       StringTable.Get(248823),
-                                       StringTable.Get(248801),
-                                       StringTable.Get(248811),
-                                       StringTable.Get(248789),
-                                       StringTable.Get(248799),
-                                       StringTable.Get(248774),
-                                       StringTable.Get(248727),
-                                       StringTable.Get(248103),
-                                       StringTable.Get(248249),
-                                       StringTable.Get(247870),
-                                       StringTable.Get(248051)
+                                       js.bta(252411),
+                                       js.bta(253829),
+                                       js.bta(253534),
+                                       js.bta(253490),
+                                       js.bta(248823),
+                                       js.bta(248801),
+                                       js.bta(248811),
+                                       js.bta(248789),
+                                       js.bta(248799),
+                                       js.bta(248774),
+                                       js.bta(248727),
+                                       js.bta(248103),
+                                       js.bta(248249),
+                                       js.bta(247870),
+                                       js.bta(248051)
                                    };
 
         /// <summary>
@@ -143,7 +143,7 @@ namespace Penguin.Controls.ZALNETIX
                 if (lsDisplayItems.Items.Count == 1)
                 {
                     ResourceManager res = new ResourceManager(typeof(OrderSetting));
-                    MessageBoxHelper.Show(res.GetString(StringTable.Get(248019), m_CulInfo), null, res.GetString(StringTable.Get(247984), m_CulInfo), (Penguin.Forms.ZALNETIX) this.TopLevelControl);
+                    MessageBoxHelper.Show(res.GetString(js.bta(248019), m_CulInfo), null, res.GetString(js.bta(247984), m_CulInfo), (Penguin.Forms.ZALNETIX) this.TopLevelControl);
                 }
                 else
                 {
@@ -365,15 +365,15 @@ namespace Penguin.Controls.ZALNETIX
             ResourceManager resFID = new ResourceManager(typeof(HRSFX011000));
 
             //ボタン
-            btnMoveUp.Text = resFID.GetString(StringTable.Get(249719), m_CulInfo);
-            btnMoveDown.Text = resFID.GetString(StringTable.Get(249690), m_CulInfo);
-            btnMoveTop.Text = resFID.GetString(StringTable.Get(249659), m_CulInfo);
-            btnMoveBottom.Text = resFID.GetString(StringTable.Get(249638), m_CulInfo);
-            btnMoveToDisplay.Text = resFID.GetString(StringTable.Get(249617), m_CulInfo);
-            btnMoveToHide.Text = resFID.GetString(StringTable.Get(249625), m_CulInfo);
-            btnDefaultItem.Text = resFID.GetString(StringTable.Get(249630), m_CulInfo);
-            lblHide.Text = resFID.GetString(StringTable.Get(249612), m_CulInfo);
-            lblDisplay.Text = resFID.GetString(StringTable.Get(249828), m_CulInfo);
+            btnMoveUp.Text = resFID.GetString(js.bta(249719), m_CulInfo);
+            btnMoveDown.Text = resFID.GetString(js.bta(249690), m_CulInfo);
+            btnMoveTop.Text = resFID.GetString(js.bta(249659), m_CulInfo);
+            btnMoveBottom.Text = resFID.GetString(js.bta(249638), m_CulInfo);
+            btnMoveToDisplay.Text = resFID.GetString(js.bta(249617), m_CulInfo);
+            btnMoveToHide.Text = resFID.GetString(js.bta(249625), m_CulInfo);
+            btnDefaultItem.Text = resFID.GetString(js.bta(249630), m_CulInfo);
+            lblHide.Text = resFID.GetString(js.bta(249612), m_CulInfo);
+            lblDisplay.Text = resFID.GetString(js.bta(249828), m_CulInfo);
 
             LoadData();
         }
@@ -383,7 +383,7 @@ namespace Penguin.Controls.ZALNETIX
         /// </summary>
         private void SetTheme()
         {
-            ColorModel oColor = ColorModelFactory.GetColorModel(Workspace.Parent.Theme);
+            ColorModel oColor = ia.bii(Workspace.Parent.Theme);
 
             if (SystemSetting.ColorPattern == 1)
             {
@@ -540,7 +540,7 @@ namespace Penguin.Controls.ZALNETIX
             if (lsDisplayItems.SelectedIndices.Count == lsDisplayItems.Items.Count)
             {
                 ResourceManager res = new ResourceManager(typeof(OrderSetting));
-                MessageBoxHelper.Show(res.GetString(StringTable.Get(249820), m_CulInfo), null, res.GetString(StringTable.Get(249785), m_CulInfo), (Penguin.Forms.ZALNETIX) this.TopLevelControl);
+                MessageBoxHelper.Show(res.GetString(js.bta(249820), m_CulInfo), null, res.GetString(js.bta(249785), m_CulInfo), (Penguin.Forms.ZALNETIX) this.TopLevelControl);
             }
             else
             {

@@ -7,11 +7,10 @@ using System.Resources;
 using System.Globalization;
 using System.Windows.Forms;
 using System.Text;
-using Penguin.AppCode.Workspace;
 using Penguin.AppCode;
 using Penguin.AppCode.Data;
-using Penguin.Constants;
 using Penguin.Controls.Components;
+using CustomThemeHelper = Penguin.AppCode.ThemeManager;
 namespace Penguin.Controls.ZALNETIX
 {
     public class ChartContextMenuDisplaySetting : ControlBase
@@ -299,7 +298,7 @@ namespace Penguin.Controls.ZALNETIX
 
             if ((e.State & DrawItemState.Selected) == DrawItemState.Selected)
             {
-                e.Graphics.FillRectangle(new System.Drawing.SolidBrush(CustomThemeHelper.SelectedLineColor), e.Bounds);
+                e.Graphics.FillRectangle(new System.Drawing.SolidBrush(CustomThemeHelper.GetInstance().SelectedLineColor), e.Bounds);
             }
             else
             {
@@ -308,7 +307,7 @@ namespace Penguin.Controls.ZALNETIX
 
             // Print text
             e.Graphics.DrawString(((ListBox)sender).Items[e.Index].ToString(),
-                CustomThemeHelper.NormalFont, new SolidBrush(Color.Black),
+                CustomThemeHelper.GetInstance().NormalFont, new SolidBrush(Color.Black),
                 new PointF(e.Bounds.X, e.Bounds.Y + 5));
 
         }
@@ -381,7 +380,7 @@ namespace Penguin.Controls.ZALNETIX
         {
             AppCode.Data.Setting.ColorModel cm;
 
-            cm = AppCode.ColorModelProvider.GetColorModel(AppCode.Data.Workspace.Parent.Theme);
+            cm = AppCode.ia.bii(AppCode.Data.Workspace.Parent.Theme);
 
             // Entries 1 to 3 of colorDefault take the colour model's minus, zero and plus text
             // colours, depending on the theme. Theme 1 changes the zero and plus colours only when
@@ -406,20 +405,20 @@ namespace Penguin.Controls.ZALNETIX
                 colorDefault[1] = cm.LSMinusValueTextColor;
             }
 
-            this.BackColor = CustomThemeHelper.PopupFormBackground;
-            gbContent.BorderColor = CustomThemeHelper.FrameBorderColor;
-            gbContent.TextColor = CustomThemeHelper.ControlTextColor;
-            lblHide.ForeColor = CustomThemeHelper.ControlTextColor;
-            lblDisplay.ForeColor = CustomThemeHelper.ControlTextColor;
+            this.BackColor = CustomThemeHelper.GetInstance().PopupFormBackground;
+            gbContent.BorderColor = CustomThemeHelper.GetInstance().FrameBorderColor;
+            gbContent.TextColor = CustomThemeHelper.GetInstance().ControlTextColor;
+            lblHide.ForeColor = CustomThemeHelper.GetInstance().ControlTextColor;
+            lblDisplay.ForeColor = CustomThemeHelper.GetInstance().ControlTextColor;
 
-            btnHideAll.Font = CustomThemeHelper.NormalFont;
-            btnMoveUp.Font = CustomThemeHelper.NormalFont;
-            btnMoveDown.Font = CustomThemeHelper.NormalFont;
-            btnMoveTop.Font = CustomThemeHelper.NormalFont;
-            btnMoveBottom.Font = CustomThemeHelper.NormalFont;
-            btnMoveToDisplay.Font = CustomThemeHelper.NormalFont;
-            btnMoveToHide.Font = CustomThemeHelper.NormalFont;
-            btnDefaultItem.Font = CustomThemeHelper.NormalFont;
+            btnHideAll.Font = CustomThemeHelper.GetInstance().NormalFont;
+            btnMoveUp.Font = CustomThemeHelper.GetInstance().NormalFont;
+            btnMoveDown.Font = CustomThemeHelper.GetInstance().NormalFont;
+            btnMoveTop.Font = CustomThemeHelper.GetInstance().NormalFont;
+            btnMoveBottom.Font = CustomThemeHelper.GetInstance().NormalFont;
+            btnMoveToDisplay.Font = CustomThemeHelper.GetInstance().NormalFont;
+            btnMoveToHide.Font = CustomThemeHelper.GetInstance().NormalFont;
+            btnDefaultItem.Font = CustomThemeHelper.GetInstance().NormalFont;
         }
 
 

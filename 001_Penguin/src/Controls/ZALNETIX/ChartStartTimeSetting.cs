@@ -11,7 +11,7 @@ using Penguin.AppCode.Data;
 using Penguin.AppCode;
 using Penguin.Dialogs;
 using Penguin.Controls.Components;
-using Penguin.AppCode.Data.Setting.Chart;
+using ThemesManager = Penguin.AppCode.ThemeManager;
 
 
 namespace Penguin.Controls.ZALNETIX
@@ -19,7 +19,7 @@ namespace Penguin.Controls.ZALNETIX
     /// <summary>
     /// Description of ChartStartTimeSetting.
     /// </summary>
-    public class ChartStartTimeSetting : Penguin.Controls.Components.ControlBase
+    public class ChartStartTimeSetting : Penguin.Controls.ControlBase
     {
         private CultureInfo m_CulInfo;
         private ResourceManager rmOrderSetting;

@@ -5,8 +5,7 @@ using Penguin.AppCode;
 using Penguin.AppCode.Data.Setting;
 using Penguin.Dialogs;
 using System.Globalization;
-using Penguin.AppCode.OTTOService;
-using Penguin.UserData;
+using DXGlobalSkin = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.Controls.ZALNETIX
 {

@@ -8,6 +8,7 @@ using Penguin.AppCode;
 using Penguin.AppCode.Data.Setting;
 using Penguin.Controls.Components;
 using Penguin.Languages;
+using OrderSetting = Penguin.Languages.OrderSetting;
 
 namespace Penguin.Controls.ZALNETIX
 {

@@ -11,6 +11,7 @@ using System.Globalization;
 using System.Resources;
 using System.Windows.Forms;
 using MarginSetting = Penguin.AppCode.Data.Setting.MarginStatusSetting;
+using AppTheme = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.Controls.ZALNETIX
 {
@@ -412,10 +413,10 @@ namespace Penguin.Controls.ZALNETIX
         private void SetTheme()
         {
             // Only the negative, zero and positive defaults follow the colour scheme. With
-            // IDColorSetting 1, zero and positive change only when Theme is 1. Any other
-            // IDColorSetting keeps the built-in defaults.
-            ColorModel colorModel = ColorModelManager.GetColorModel(Workspace.Parent.Theme);
-            if (Utils.IDColorSetting == 1)
+            // fi.acr 1, zero and positive change only when Theme is 1. Any other
+            // fi.acr keeps the built-in defaults.
+            ColorModel colorModel = ia.bii(Workspace.Parent.Theme);
+            if (fi.acr == 1)
             {
                 colorDefault[1] = colorModel.LSMinusValueTextColor;
                 if (Workspace.Parent.Theme == 1)
@@ -424,13 +425,13 @@ namespace Penguin.Controls.ZALNETIX
                     colorDefault[3] = colorModel.LSPlusValueTextColor;
                 }
             }
-            else if (Utils.IDColorSetting == 2)
+            else if (fi.acr == 2)
             {
                 colorDefault[1] = colorModel.LSMinusValueTextColor;
                 colorDefault[2] = colorModel.LSZeroValueTextColor;
                 colorDefault[3] = colorModel.LSPlusValueTextColor;
             }
-            else if (Utils.IDColorSetting == 3)
+            else if (fi.acr == 3)
             {
                 colorDefault[1] = colorModel.LSMinusValueTextColor;
             }

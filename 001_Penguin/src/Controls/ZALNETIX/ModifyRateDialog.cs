@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Penguin.Controls.Components;
 using Penguin.Dialogs;
-using Penguin.FX.Letrs;
 using Penguin.AppCode;
 
 

@@ -31,9 +31,9 @@ namespace Penguin.Controls.ZALNETIX
         private void InitializeComponent()
         {
             this.gbNewstelopSpeedSetting = new Penguin.Controls.ZALNETIX.CustomGroupBox();
-            this.rdFast = new Penguin.Controls.ZALNETIX.CustomRadiobutton();
-            this.rdNormal = new Penguin.Controls.ZALNETIX.CustomRadiobutton();
-            this.rdSlow = new Penguin.Controls.ZALNETIX.CustomRadiobutton();
+            this.rdFast = new Penguin.Controls.CustomRadiobutton();
+            this.rdNormal = new Penguin.Controls.CustomRadiobutton();
+            this.rdSlow = new Penguin.Controls.CustomRadiobutton();
             this.gbNewstelopSpeedSetting.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -102,9 +102,9 @@ namespace Penguin.Controls.ZALNETIX
         #endregion
 
         private Penguin.Controls.ZALNETIX.CustomGroupBox gbNewstelopSpeedSetting;
-        private Penguin.Controls.ZALNETIX.CustomRadiobutton rdNormal;
-        private Penguin.Controls.ZALNETIX.CustomRadiobutton rdFast;
-        private Penguin.Controls.ZALNETIX.CustomRadiobutton rdSlow;
+        private Penguin.Controls.CustomRadiobutton rdNormal;
+        private Penguin.Controls.CustomRadiobutton rdFast;
+        private Penguin.Controls.CustomRadiobutton rdSlow;
     }
 }
 #pragma warning restore 1591

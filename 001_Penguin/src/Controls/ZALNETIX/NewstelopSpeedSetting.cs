@@ -2,6 +2,7 @@ using System.Globalization;
 using System.Resources;
 using Penguin.AppCode;
 using Penguin.Languages;
+using ThemesUtil = Penguin.AppCode.ThemeManager;
 
 #pragma warning disable 1591
 

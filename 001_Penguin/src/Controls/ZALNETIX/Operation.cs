@@ -1,8 +1,9 @@
 using Penguin.AppCode;
-using Penguin.AppCode.Communication.SendData.Command32;
 using Penguin.AppCode.Data;
 using Penguin.AppCode.Data.Setting;
 using Penguin.Languages;
+using OrderSetting = Penguin.Languages.OrderSetting;
+using OrderData = Penguin.Languages.OrderData;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -13,6 +14,7 @@ using System.Windows.Forms;
 using Penguin.Dialogs;
 using static Penguin.AppCode.Common;
 using Penguin.Controls.Components;
+using Theme = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.Controls.ZALNETIX
 {

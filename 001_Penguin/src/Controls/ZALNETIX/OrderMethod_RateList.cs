@@ -8,6 +8,7 @@ using System.Globalization;
 using System.ComponentModel;
 using System.Resources;
 using Penguin.Languages;
+using OrderSetting = Penguin.Languages.OrderSetting;
 using Penguin.AppCode;
 
 

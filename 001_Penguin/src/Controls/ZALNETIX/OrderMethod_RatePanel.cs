@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Penguin.Controls.Main;
 
 namespace Penguin.Controls.ZALNETIX
 {
@@ -151,7 +150,7 @@ namespace Penguin.Controls.ZALNETIX
             {
                 // The panel must sit inside a Penguin.Forms.ZALNETIX form, or this cast throws.
                 // The {0} in the content text gets a line break.
-                Penguin.AppCode.ic.bmp(
+                Penguin.AppCode.CommonUtility.ShowMessage(
                              rmOrderSetting.GetString("Confirm_Title_Modify", m_CulInfo),
                              rmOrderSetting.GetString("Confirm_Tip_Modify", m_CulInfo),
                              string.Format(rmOrderSetting.GetString("Confirm_Content_Modify", m_CulInfo), Environment.NewLine),

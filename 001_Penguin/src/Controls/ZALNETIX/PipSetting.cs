@@ -1,6 +1,5 @@
 using Penguin.AppCode;
 using Penguin.AppCode.Data.Collection;
-using Penguin.AppCode.Data.Doman;
 using Penguin.AppCode.Data.Setting;
 using Penguin.Controls.Components;
 using Penguin.Forms;
@@ -13,6 +12,7 @@ using System.Reflection;
 using System.Resources;
 using System.Windows.Forms;
 using Penguin.Dialogs;
+using Themes = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.Controls.ZALNETIX {
   public partial class PipSetting : ControlBase {

@@ -4,32 +4,13 @@ using System.Drawing;
 using System.Resources;
 using System.Windows.Forms;
 using Penguin.AppCode;
-using Penguin.AppCode.Input;
-using Penguin.AppCode.Log;
 using Penguin.Controls;
-using Penguin.Controls.RealtimeQuoteControl;
-using Penguin.Controls.SubInfoPanelControl;
-using Penguin.AppCode.Packets;
-using Penguin.AppCode.Data.SYLENEX020000;
 using Penguin.AppCode.Data;
 using Penguin.AppCode.Data.Setting;
-using Penguin.AppCode.Data.SYLENEX050000;
-using Penguin.AppCode.Data.SYLENEX000000;
-using Penguin.AppCode.Dialog;
-using Penguin.AppCode.EventManager;
-using Penguin.AppCode.Factory;
-using Penguin.AppCode.Models;
-using Penguin.AppCode.SystemInfo;
-using Penguin.Animation;
-using Penguin.Controls.SYLENEX020000;
-using Penguin.Controls.SYLENEX050000;
-using Penguin.Controls.IndicatorControl;
 using Penguin.Dialogs;
-using Penguin.Enums;
 using Penguin.Languages;
-using Penguin.Win32;
-using Penguin.Winforms;
-using Penguin.Winforms.Win32;
+using SYLENEX067003 = Penguin.Languages.SYLENEX067003;
+using OrderSetting = Penguin.Languages.OrderSetting;
 
 namespace Penguin.Controls.ZALNETIX
 {

@@ -1,8 +1,7 @@
 using Penguin.AppCode;
 using Penguin.AppCode.Data.Setting;
-using Penguin.AppCode.GlobalVar;
 using Penguin.Languages;
-using PenguinSmartView;
+using OrderSetting = Penguin.Languages.OrderSetting;
 using System;
 using System.ComponentModel;
 using System.Data;

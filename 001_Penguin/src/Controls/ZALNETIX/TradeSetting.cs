@@ -11,13 +11,14 @@ using Penguin.AppCode;
 using Penguin.Dialogs;
 using Penguin.Controls.Components;
 using Penguin.AppCode.Data.Setting;
+using ThemesManager = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.Controls.ZALNETIX
 {
     /// <summary>
     /// Description of TradeSetting.
     /// </summary>
-    public class TradeSetting : Penguin.Controls.Components.ControlBase
+    public class TradeSetting : Penguin.Controls.ControlBase
     {
         private CultureInfo m_CulInfo;
         private ResourceManager rmOrderSetting;

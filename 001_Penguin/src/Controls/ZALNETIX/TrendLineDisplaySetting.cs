@@ -140,17 +140,17 @@ namespace Penguin.Controls.ZALNETIX
 
         private Penguin.Controls.CustomControl.CustomPanel pnRetraceDisplaySide;
 
-        private dg radRetrace_Opposite;
+        private CustomRadiobutton radRetrace_Opposite;
 
-        private dg radRetrace_Right;
+        private CustomRadiobutton radRetrace_Right;
 
-        private dg radRetrace_Left;
+        private CustomRadiobutton radRetrace_Left;
 
         private System.Windows.Forms.Label lblRetraceDisplaySide;
 
-        private dg radRetrace_NoDisplayValue;
+        private CustomRadiobutton radRetrace_NoDisplayValue;
 
-        private dg radRetrace_DisplayValue;
+        private CustomRadiobutton radRetrace_DisplayValue;
 
         private System.Windows.Forms.Label lblRetraceDisplayValue;
 
@@ -180,17 +180,17 @@ namespace Penguin.Controls.ZALNETIX
 
         private Penguin.Controls.CustomControl.CustomPanel pnExpanDisplaySide;
 
-        private dg radExpan_Opposite;
+        private CustomRadiobutton radExpan_Opposite;
 
-        private dg radExpan_Right;
+        private CustomRadiobutton radExpan_Right;
 
-        private dg radExpan_Left;
+        private CustomRadiobutton radExpan_Left;
 
         private System.Windows.Forms.Label lblExpanDisplaySide;
 
-        private dg radExpan_NoDisplayValue;
+        private CustomRadiobutton radExpan_NoDisplayValue;
 
-        private dg radExpan_DisplayValue;
+        private CustomRadiobutton radExpan_DisplayValue;
 
         private System.Windows.Forms.Label lblExpanDisplayValue;
 
@@ -204,9 +204,9 @@ namespace Penguin.Controls.ZALNETIX
 
         private System.Windows.Forms.Label lblExpanLevel;
 
-        private dg radFanDisplay_No;
+        private CustomRadiobutton radFanDisplay_No;
 
-        private dg radFanDisplay_Yes;
+        private CustomRadiobutton radFanDisplay_Yes;
 
         private System.Windows.Forms.Label lblFanDisplayValue;
 
@@ -972,12 +972,12 @@ namespace Penguin.Controls.ZALNETIX
             this.lblVerLevel = new System.Windows.Forms.Label();
             this.gbRetrace = new CustomGroupBox();
             this.pnRetraceDisplaySide = new Penguin.Controls.CustomControl.CustomPanel();
-            this.radRetrace_Opposite = new dg();
-            this.radRetrace_Right = new dg();
-            this.radRetrace_Left = new dg();
+            this.radRetrace_Opposite = new CustomRadiobutton();
+            this.radRetrace_Right = new CustomRadiobutton();
+            this.radRetrace_Left = new CustomRadiobutton();
             this.lblRetraceDisplaySide = new System.Windows.Forms.Label();
-            this.radRetrace_NoDisplayValue = new dg();
-            this.radRetrace_DisplayValue = new dg();
+            this.radRetrace_NoDisplayValue = new CustomRadiobutton();
+            this.radRetrace_DisplayValue = new CustomRadiobutton();
             this.lblRetraceDisplayValue = new System.Windows.Forms.Label();
             this.chkRetrace_2618 = new CustomCheckbox();
             this.chkRetrace_786 = new CustomCheckbox();
@@ -998,12 +998,12 @@ namespace Penguin.Controls.ZALNETIX
             this.lblRetraceDisplay = new System.Windows.Forms.Label();
             this.gbExpan = new CustomGroupBox();
             this.pnExpanDisplaySide = new Penguin.Controls.CustomControl.CustomPanel();
-            this.radExpan_Opposite = new dg();
-            this.radExpan_Right = new dg();
-            this.radExpan_Left = new dg();
+            this.radExpan_Opposite = new CustomRadiobutton();
+            this.radExpan_Right = new CustomRadiobutton();
+            this.radExpan_Left = new CustomRadiobutton();
             this.lblExpanDisplaySide = new System.Windows.Forms.Label();
-            this.radExpan_NoDisplayValue = new dg();
-            this.radExpan_DisplayValue = new dg();
+            this.radExpan_NoDisplayValue = new CustomRadiobutton();
+            this.radExpan_DisplayValue = new CustomRadiobutton();
             this.lblExpanDisplayValue = new System.Windows.Forms.Label();
             this.chkExpan_1618 = new CustomCheckbox();
             this.chkExpan_1000 = new CustomCheckbox();
@@ -1016,8 +1016,8 @@ namespace Penguin.Controls.ZALNETIX
             this.rdExpanAllUnderDrawn = new System.Windows.Forms.RadioButton();
             this.lblExpanDisplay = new System.Windows.Forms.Label();
             this.gbFiboFanLine = new CustomGroupBox();
-            this.radFanDisplay_No = new dg();
-            this.radFanDisplay_Yes = new dg();
+            this.radFanDisplay_No = new CustomRadiobutton();
+            this.radFanDisplay_Yes = new CustomRadiobutton();
             this.lblFanDisplayValue = new System.Windows.Forms.Label();
             this.chkFan_100 = new CustomCheckbox();
             this.chkFan_50 = new CustomCheckbox();

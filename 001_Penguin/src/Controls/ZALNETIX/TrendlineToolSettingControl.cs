@@ -7,13 +7,13 @@ using System.Globalization;
 using System.Resources;
 using System.Windows.Forms;
 using Penguin.AppCode;
-using Penguin.AppCode.Cons;
 using Penguin.AppCode.Data;
 using Penguin.AppCode.Data.Setting;
 using Penguin.Controls.Components;
 using Penguin.Data;
 using Penguin.Forms;
 using Penguin.Languages;
+using OrderSetting = Penguin.Languages.OrderSetting;
 
 namespace Penguin.Controls.ZALNETIX
 {
@@ -156,22 +156,22 @@ namespace Penguin.Controls.ZALNETIX
 
 		private string[] lstName = new string[16]
 		{
-			StringTable.Get(240945),
-			StringTable.Get(240906),
-			StringTable.Get(241127),
-			StringTable.Get(241090),
-			StringTable.Get(241080),
-			StringTable.Get(240656),
-			StringTable.Get(240853),
-			StringTable.Get(240822),
-			StringTable.Get(240785),
-			StringTable.Get(240781),
-			StringTable.Get(238437),
-			StringTable.Get(238429),
-			StringTable.Get(238383),
-			StringTable.Get(238534),
-			StringTable.Get(238504),
-			StringTable.Get(238495)
+			js.bta(240945),
+			js.bta(240906),
+			js.bta(241127),
+			js.bta(241090),
+			js.bta(241080),
+			js.bta(240656),
+			js.bta(240853),
+			js.bta(240822),
+			js.bta(240785),
+			js.bta(240781),
+			js.bta(238437),
+			js.bta(238429),
+			js.bta(238383),
+			js.bta(238534),
+			js.bta(238504),
+			js.bta(238495)
 		};
 
 		/// <summary>
@@ -476,19 +476,19 @@ namespace Penguin.Controls.ZALNETIX
 		{
 			ResourceManager resourceManager = new ResourceManager(typeof(OrderSetting));
 			ResourceManager commonLanguage = new ResourceManager(typeof(HRSFX011000));
-			gbContent.Text = resourceManager.GetString(StringTable.Get(238114), m_CulInfo);
-			btnHideAll.Text = commonLanguage.GetString(StringTable.Get(238334), m_CulInfo);
-			btnMoveUp.Text = commonLanguage.GetString(StringTable.Get(238316), m_CulInfo);
-			btnMoveDown.Text = commonLanguage.GetString(StringTable.Get(238319), m_CulInfo);
-			btnMoveTop.Text = commonLanguage.GetString(StringTable.Get(238292), m_CulInfo);
-			btnMoveBottom.Text = commonLanguage.GetString(StringTable.Get(238300), m_CulInfo);
-			btnMoveToDisplay.Text = commonLanguage.GetString(StringTable.Get(238279), m_CulInfo);
-			btnMoveToHide.Text = commonLanguage.GetString(StringTable.Get(238287), m_CulInfo);
-			btnDefaultItem.Text = commonLanguage.GetString(StringTable.Get(238260), m_CulInfo);
-			lblHide.Text = commonLanguage.GetString(StringTable.Get(238242), m_CulInfo);
-			lblDisplay.Text = commonLanguage.GetString(StringTable.Get(238234), m_CulInfo);
-			lblColorPalletSetting.Text = resourceManager.GetString(StringTable.Get(237938), m_CulInfo);
-			btnResetPallletColorSetting.Text = resourceManager.GetString(StringTable.Get(237915), m_CulInfo);
+			gbContent.Text = resourceManager.GetString(js.bta(238114), m_CulInfo);
+			btnHideAll.Text = commonLanguage.GetString(js.bta(238334), m_CulInfo);
+			btnMoveUp.Text = commonLanguage.GetString(js.bta(238316), m_CulInfo);
+			btnMoveDown.Text = commonLanguage.GetString(js.bta(238319), m_CulInfo);
+			btnMoveTop.Text = commonLanguage.GetString(js.bta(238292), m_CulInfo);
+			btnMoveBottom.Text = commonLanguage.GetString(js.bta(238300), m_CulInfo);
+			btnMoveToDisplay.Text = commonLanguage.GetString(js.bta(238279), m_CulInfo);
+			btnMoveToHide.Text = commonLanguage.GetString(js.bta(238287), m_CulInfo);
+			btnDefaultItem.Text = commonLanguage.GetString(js.bta(238260), m_CulInfo);
+			lblHide.Text = commonLanguage.GetString(js.bta(238242), m_CulInfo);
+			lblDisplay.Text = commonLanguage.GetString(js.bta(238234), m_CulInfo);
+			lblColorPalletSetting.Text = resourceManager.GetString(js.bta(237938), m_CulInfo);
+			btnResetPallletColorSetting.Text = resourceManager.GetString(js.bta(237915), m_CulInfo);
 			LoadData();
 		}
 
@@ -497,7 +497,7 @@ namespace Penguin.Controls.ZALNETIX
 			// Overrides entries 1–3 of colorDefault according to ColorDisplayMode. Mode 1 sets
 			// zero and plus only under theme 1, mode 3 sets only minus, and any other mode keeps
 			// the initial colours.
-			ColorModel colorModel = ColorModelProvider.GetColorModel(Workspace.Parent.Theme);
+			ColorModel colorModel = ia.bii(Workspace.Parent.Theme);
 			if (AppConfig.ColorDisplayMode == 1)
 			{
 				colorDefault[1] = colorModel.LSMinusValueTextColor;
@@ -871,17 +871,17 @@ namespace Penguin.Controls.ZALNETIX
 			gbContent.Controls.Add(btnMoveToDisplay);
 			gbContent.Controls.Add(lstHiddenItems);
 			gbContent.Location = new System.Drawing.Point(3, 3);
-			gbContent.Name = StringTable.Get(238079);
+			gbContent.Name = js.bta(238079);
 			gbContent.Size = new System.Drawing.Size(734, 460);
 			gbContent.TabIndex = 0;
 			gbContent.TextColor = System.Drawing.Color.Black;
 			btnResetPallletColorSetting.BackColor = System.Drawing.Color.Transparent;
 			btnResetPallletColorSetting.Location = new System.Drawing.Point(541, 106);
-			btnResetPallletColorSetting.Name = StringTable.Get(238038);
+			btnResetPallletColorSetting.Name = js.bta(238038);
 			btnResetPallletColorSetting.ReadOnly = false;
 			btnResetPallletColorSetting.Size = new System.Drawing.Size(103, 23);
 			btnResetPallletColorSetting.TabIndex = 14;
-			btnResetPallletColorSetting.Text = StringTable.Get(238015);
+			btnResetPallletColorSetting.Text = js.bta(238015);
 			btnResetPallletColorSetting.UseVisualStyleBackColor = true;
 			btnResetPallletColorSetting.Click += new System.EventHandler(btnResetPallletColorSetting_Click);
 			pnPalletColorSetting.Controls.Add(pnPalletColor8);
@@ -893,160 +893,160 @@ namespace Penguin.Controls.ZALNETIX
 			pnPalletColorSetting.Controls.Add(pnPalletColor3);
 			pnPalletColorSetting.Controls.Add(pnPalletColor1);
 			pnPalletColorSetting.Location = new System.Drawing.Point(519, 39);
-			pnPalletColorSetting.Name = StringTable.Get(237759);
+			pnPalletColorSetting.Name = js.bta(237759);
 			pnPalletColorSetting.Size = new System.Drawing.Size(125, 61);
 			pnPalletColorSetting.TabIndex = 13;
 			pnPalletColor8.BackColor = System.Drawing.SystemColors.Control;
 			pnPalletColor8.Location = new System.Drawing.Point(93, 31);
-			pnPalletColor8.Name = StringTable.Get(237727);
+			pnPalletColor8.Name = js.bta(237727);
 			pnPalletColor8.Size = new System.Drawing.Size(30, 30);
 			pnPalletColor8.TabIndex = 17;
 			pnPalletColor4.BackColor = System.Drawing.SystemColors.Control;
 			pnPalletColor4.Location = new System.Drawing.Point(93, 0);
-			pnPalletColor4.Name = StringTable.Get(239455);
+			pnPalletColor4.Name = js.bta(239455);
 			pnPalletColor4.Size = new System.Drawing.Size(30, 30);
 			pnPalletColor4.TabIndex = 15;
 			pnPalletColor5.BackColor = System.Drawing.SystemColors.Control;
 			pnPalletColor5.Location = new System.Drawing.Point(0, 31);
-			pnPalletColor5.Name = StringTable.Get(239384);
+			pnPalletColor5.Name = js.bta(239384);
 			pnPalletColor5.Size = new System.Drawing.Size(30, 30);
 			pnPalletColor5.TabIndex = 16;
 			pnPalletColor6.BackColor = System.Drawing.SystemColors.Control;
 			pnPalletColor6.Location = new System.Drawing.Point(31, 31);
-			pnPalletColor6.Name = StringTable.Get(239193);
+			pnPalletColor6.Name = js.bta(239193);
 			pnPalletColor6.Size = new System.Drawing.Size(30, 30);
 			pnPalletColor6.TabIndex = 18;
 			pnPalletColor2.BackColor = System.Drawing.SystemColors.Control;
 			pnPalletColor2.Location = new System.Drawing.Point(31, 0);
-			pnPalletColor2.Name = StringTable.Get(239278);
+			pnPalletColor2.Name = js.bta(239278);
 			pnPalletColor2.Size = new System.Drawing.Size(30, 30);
 			pnPalletColor2.TabIndex = 15;
 			pnPalletColor7.BackColor = System.Drawing.SystemColors.Control;
 			pnPalletColor7.Location = new System.Drawing.Point(62, 31);
-			pnPalletColor7.Name = StringTable.Get(239261);
+			pnPalletColor7.Name = js.bta(239261);
 			pnPalletColor7.Size = new System.Drawing.Size(30, 30);
 			pnPalletColor7.TabIndex = 19;
 			pnPalletColor3.BackColor = System.Drawing.SystemColors.Control;
 			pnPalletColor3.Location = new System.Drawing.Point(62, 0);
-			pnPalletColor3.Name = StringTable.Get(239244);
+			pnPalletColor3.Name = js.bta(239244);
 			pnPalletColor3.Size = new System.Drawing.Size(30, 30);
 			pnPalletColor3.TabIndex = 15;
 			pnPalletColor1.BackColor = System.Drawing.SystemColors.Control;
 			pnPalletColor1.Location = new System.Drawing.Point(0, 0);
-			pnPalletColor1.Name = StringTable.Get(238971);
+			pnPalletColor1.Name = js.bta(238971);
 			pnPalletColor1.Size = new System.Drawing.Size(30, 30);
 			pnPalletColor1.TabIndex = 14;
 			lblColorPalletSetting.AutoSize = true;
 			lblColorPalletSetting.Location = new System.Drawing.Point(516, 20);
-			lblColorPalletSetting.Name = StringTable.Get(238954);
+			lblColorPalletSetting.Name = js.bta(238954);
 			lblColorPalletSetting.Size = new System.Drawing.Size(41, 13);
 			lblColorPalletSetting.TabIndex = 12;
-			lblColorPalletSetting.Text = StringTable.Get(238912);
+			lblColorPalletSetting.Text = js.bta(238912);
 			btnDefaultItem.BackColor = System.Drawing.Color.Transparent;
 			btnDefaultItem.Location = new System.Drawing.Point(320, 432);
-			btnDefaultItem.Name = StringTable.Get(238920);
+			btnDefaultItem.Name = js.bta(238920);
 			btnDefaultItem.ReadOnly = false;
 			btnDefaultItem.Size = new System.Drawing.Size(103, 23);
 			btnDefaultItem.TabIndex = 11;
-			btnDefaultItem.Text = StringTable.Get(238015);
+			btnDefaultItem.Text = js.bta(238015);
 			btnDefaultItem.UseVisualStyleBackColor = true;
 			btnDefaultItem.Click += new System.EventHandler(btnDefaultItem_Click);
 			btnMoveDown.BackColor = System.Drawing.Color.Transparent;
 			btnMoveDown.Enabled = false;
 			btnMoveDown.Location = new System.Drawing.Point(355, 374);
-			btnMoveDown.Name = StringTable.Get(238909);
+			btnMoveDown.Name = js.bta(238909);
 			btnMoveDown.ReadOnly = false;
 			btnMoveDown.Size = new System.Drawing.Size(68, 23);
 			btnMoveDown.TabIndex = 10;
-			btnMoveDown.Text = StringTable.Get(238889);
+			btnMoveDown.Text = js.bta(238889);
 			btnMoveDown.UseVisualStyleBackColor = true;
 			btnMoveDown.Click += new System.EventHandler(btnMoveDown_Click);
 			btnMoveUp.BackColor = System.Drawing.Color.Transparent;
 			btnMoveUp.Enabled = false;
 			btnMoveUp.Location = new System.Drawing.Point(281, 374);
-			btnMoveUp.Name = StringTable.Get(252562);
+			btnMoveUp.Name = js.bta(252562);
 			btnMoveUp.ReadOnly = false;
 			btnMoveUp.Size = new System.Drawing.Size(68, 23);
 			btnMoveUp.TabIndex = 9;
-			btnMoveUp.Text = StringTable.Get(252549);
+			btnMoveUp.Text = js.bta(252549);
 			btnMoveUp.UseVisualStyleBackColor = true;
 			btnMoveUp.Click += new System.EventHandler(btnMoveUp_Click);
 			btnMoveTop.BackColor = System.Drawing.Color.Transparent;
 			btnMoveTop.Enabled = false;
 			btnMoveTop.Location = new System.Drawing.Point(281, 403);
-			btnMoveTop.Name = StringTable.Get(252557);
+			btnMoveTop.Name = js.bta(252557);
 			btnMoveTop.ReadOnly = false;
 			btnMoveTop.Size = new System.Drawing.Size(68, 23);
 			btnMoveTop.TabIndex = 8;
-			btnMoveTop.Text = StringTable.Get(252172);
+			btnMoveTop.Text = js.bta(252172);
 			btnMoveTop.UseVisualStyleBackColor = true;
 			btnMoveTop.Click += new System.EventHandler(btnMoveTop_Click);
 			btnMoveBottom.BackColor = System.Drawing.Color.Transparent;
 			btnMoveBottom.Enabled = false;
 			btnMoveBottom.Location = new System.Drawing.Point(355, 403);
-			btnMoveBottom.Name = StringTable.Get(252394);
+			btnMoveBottom.Name = js.bta(252394);
 			btnMoveBottom.ReadOnly = false;
 			btnMoveBottom.Size = new System.Drawing.Size(68, 23);
 			btnMoveBottom.TabIndex = 7;
-			btnMoveBottom.Text = StringTable.Get(252353);
+			btnMoveBottom.Text = js.bta(252353);
 			btnMoveBottom.UseVisualStyleBackColor = true;
 			btnMoveBottom.Click += new System.EventHandler(btnMoveBottom_Click);
 			lblDisplay.AutoSize = true;
 			lblDisplay.Location = new System.Drawing.Point(279, 20);
-			lblDisplay.Name = StringTable.Get(253511);
+			lblDisplay.Name = js.bta(253511);
 			lblDisplay.Size = new System.Drawing.Size(41, 13);
 			lblDisplay.TabIndex = 6;
-			lblDisplay.Text = StringTable.Get(238912);
+			lblDisplay.Text = js.bta(238912);
 			lsDisplayItems.FormattingEnabled = true;
 			lsDisplayItems.Location = new System.Drawing.Point(282, 39);
-			lsDisplayItems.Name = StringTable.Get(253298);
+			lsDisplayItems.Name = js.bta(253298);
 			lsDisplayItems.SelectionMode = System.Windows.Forms.SelectionMode.MultiExtended;
 			lsDisplayItems.Size = new System.Drawing.Size(181, 329);
 			lsDisplayItems.TabIndex = 5;
 			lblHide.AutoSize = true;
 			lblHide.Location = new System.Drawing.Point(10, 20);
-			lblHide.Name = StringTable.Get(253287);
+			lblHide.Name = js.bta(253287);
 			lblHide.Size = new System.Drawing.Size(29, 13);
 			lblHide.TabIndex = 4;
-			lblHide.Text = StringTable.Get(253295);
+			lblHide.Text = js.bta(253295);
 			btnHideAll.BackColor = System.Drawing.Color.Transparent;
 			btnHideAll.Location = new System.Drawing.Point(199, 199);
-			btnHideAll.Name = StringTable.Get(253273);
+			btnHideAll.Name = js.bta(253273);
 			btnHideAll.ReadOnly = false;
 			btnHideAll.Size = new System.Drawing.Size(75, 23);
 			btnHideAll.TabIndex = 3;
-			btnHideAll.Text = StringTable.Get(253258);
+			btnHideAll.Text = js.bta(253258);
 			btnHideAll.UseVisualStyleBackColor = true;
 			btnHideAll.Click += new System.EventHandler(btnHideAll_Click);
 			btnMoveToHide.BackColor = System.Drawing.Color.Transparent;
 			btnMoveToHide.Enabled = false;
 			btnMoveToHide.Location = new System.Drawing.Point(199, 170);
-			btnMoveToHide.Name = StringTable.Get(253240);
+			btnMoveToHide.Name = js.bta(253240);
 			btnMoveToHide.ReadOnly = false;
 			btnMoveToHide.Size = new System.Drawing.Size(75, 23);
 			btnMoveToHide.TabIndex = 2;
-			btnMoveToHide.Text = StringTable.Get(253222);
+			btnMoveToHide.Text = js.bta(253222);
 			btnMoveToHide.UseVisualStyleBackColor = true;
 			btnMoveToHide.Click += new System.EventHandler(btnMoveToHide_Click);
 			btnMoveToDisplay.BackColor = System.Drawing.Color.Transparent;
 			btnMoveToDisplay.Enabled = false;
 			btnMoveToDisplay.Location = new System.Drawing.Point(199, 141);
-			btnMoveToDisplay.Name = StringTable.Get(253200);
+			btnMoveToDisplay.Name = js.bta(253200);
 			btnMoveToDisplay.ReadOnly = false;
 			btnMoveToDisplay.Size = new System.Drawing.Size(75, 23);
 			btnMoveToDisplay.TabIndex = 1;
-			btnMoveToDisplay.Text = StringTable.Get(250219);
+			btnMoveToDisplay.Text = js.bta(250219);
 			btnMoveToDisplay.UseVisualStyleBackColor = true;
 			btnMoveToDisplay.Click += new System.EventHandler(btnMoveToDisplay_Click);
 			lstHiddenItems.FormattingEnabled = true;
 			lstHiddenItems.Location = new System.Drawing.Point(10, 39);
-			lstHiddenItems.Name = StringTable.Get(250184);
+			lstHiddenItems.Name = js.bta(250184);
 			lstHiddenItems.SelectionMode = System.Windows.Forms.SelectionMode.MultiExtended;
 			lstHiddenItems.Size = new System.Drawing.Size(181, 329);
 			lstHiddenItems.TabIndex = 0;
 			base.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
 			Controls.Add(gbContent);
-			Name = StringTable.Get(250147);
+			Name = js.bta(250147);
 			base.Size = new System.Drawing.Size(740, 466);
 			gbContent.ResumeLayout(false);
 			gbContent.PerformLayout();

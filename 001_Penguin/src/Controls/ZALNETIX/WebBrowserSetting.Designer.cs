@@ -30,8 +30,8 @@ namespace Penguin.Controls.ZALNETIX
         {
             this.gbWebBrowserSetting = new Penguin.Controls.ZALNETIX.CustomGroupBox();
             this.lblWebBrowser = new System.Windows.Forms.Label();
-            this.rdIE = new Penguin.Controls.ZALNETIX.CustomRadiobutton();
-            this.rdDefaultBrowser = new Penguin.Controls.ZALNETIX.CustomRadiobutton();
+            this.rdIE = new Penguin.Controls.CustomRadiobutton();
+            this.rdDefaultBrowser = new Penguin.Controls.CustomRadiobutton();
             this.gbWebBrowserSetting.SuspendLayout();
             this.SuspendLayout();
             // 

@@ -4,8 +4,10 @@ using Penguin.AppCode;
 using Penguin.AppCode.Data.Setting;
 
 using Penguin.Languages;
+using OrderSetting = Penguin.Languages.OrderSetting;
 using System.Data;
 using System.Windows.Forms;
+using AppTheme = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.Controls.ZALNETIX
 {

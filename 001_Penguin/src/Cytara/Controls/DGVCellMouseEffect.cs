@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
+using AppTheme = Penguin.AppCode.ThemeManager;
 
 namespace Cytara.Controls
 {

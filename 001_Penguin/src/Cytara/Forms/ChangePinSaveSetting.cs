@@ -1,3 +1,4 @@
+using PCButton = Penguin.Controls.Components.PCButton;
 namespace Cytara.Forms {
     using System;
     using System.Text;
@@ -5,16 +6,15 @@ namespace Cytara.Forms {
     using System.Drawing;
     using Cytara.Controls;
     using Cytara.Controls.CustomControl;
-    using Cytara.ActiveFXWin;
     using Cytara.AppCode;
     using Cytara;
     using Cytara.Controls.Components;
 
-    public class ChangePinSaveSetting : Cytara.Dialogs.MasterDialog {
+    public class ChangePinSaveSetting : Penguin.Dialogs.MasterDialog {
         private System.ComponentModel.IContainer components = null;
         #region Variables
         private System.Windows.Forms.TextBox textBox_input;
-        private System.Resources.ResourceManager resx = new System.Resources.ResourceManager(typeof(Cytara.Languages.HRSFX016000));
+        private System.Resources.ResourceManager resx = new System.Resources.ResourceManager(typeof(Penguin.Languages.HRSFX016000));
         private string message = "";
         private string message_title = "";
         private PCButton btnDecide;
@@ -45,9 +45,9 @@ namespace Cytara.Forms {
                 // Setting Text here raises TextChanged again from inside this handler. The nested
                 // call sees the already-filtered text, so it stores it once more and returns
                 // without further change.
-                if (AppCode.Utils.drtFilterPinInput(_inputPin).Length > 0)
+                if (Penguin.AppCode.CommonUtility.StripSymbol(_inputPin).Length > 0)
                 {
-                    ((TextBox)sender).Text = AppCode.Utils.drtFilterPinInput(_inputPin);
+                    ((TextBox)sender).Text = Penguin.AppCode.CommonUtility.StripSymbol(_inputPin);
                     // Remembers the last accepted value so a rejected keystroke can be rolled back
                     // to it.
                     this.oldText = ((TextBox)sender).Text;
@@ -72,13 +72,13 @@ namespace Cytara.Forms {
             this.textBox_input.Enabled = this.radEnableSetting.Checked;
 
             if (!this.radEnableSetting.Checked){
-                this.lblInputNotice.ForeColor = AppCode.ColorManager.Instance.drtStrongBlue;
-                this.lblWarningMessage.ForeColor = AppCode.ColorManager.Instance.drtStrongBlue;
+                this.lblInputNotice.ForeColor = Penguin.AppCode.ThemeManager.Instance().drtStrongBlue;
+                this.lblWarningMessage.ForeColor = Penguin.AppCode.ThemeManager.Instance().drtStrongBlue;
             }
             else
             {
-                this.lblInputNotice.ForeColor = AppCode.ColorManager.Instance.drtBlack;
-                this.lblWarningMessage.ForeColor = AppCode.ColorManager.Instance.drtBlack;
+                this.lblInputNotice.ForeColor = Penguin.AppCode.ThemeManager.Instance().drtBlack;
+                this.lblWarningMessage.ForeColor = Penguin.AppCode.ThemeManager.Instance().drtBlack;
             }
         }
 
@@ -93,22 +93,22 @@ namespace Cytara.Forms {
                 if (Data.Login.LoginInstance().IsEnablePin)
                 {
                     Data.Login.LoginInstance().Pin = this.textBox_input.Text.Trim();
-                    AppCode.Utils.drtSetValue(this.textBox_input.Text.Trim(), this.radEnableSetting.Checked);
+                    Penguin.AppCode.CommonUtility.SavePinSetting(this.textBox_input.Text.Trim(), this.radEnableSetting.Checked);
                 }
                 else {
                     // With the PIN turned off, the PIN held in the login and in the stored
                     // settings is cleared, so an old PIN is not kept.
                     Data.Login.LoginInstance().Pin = "";
-                    AppCode.Utils.drtSetValue("", this.radEnableSetting.Checked);
+                    Penguin.AppCode.CommonUtility.SavePinSetting("", this.radEnableSetting.Checked);
                 }
 
-                AppCode.Utils.drtShowInformation(resx.GetString("FXMSG00015", _culInfo), null, resx.GetString("FXINF00002", _culInfo), this);
+                Penguin.AppCode.CommonUtility.ShowMessage(resx.GetString("FXMSG00015", _culInfo), null, resx.GetString("FXINF00002", _culInfo), this);
                 this.DialogResult = DialogResult.OK;
             }
             else {
                 // message and message_title are filled by checkCondition just before this line,
                 // whenever it returns false.
-                AppCode.Utils.drtShowInformation(this.message_title, null, this.message, this);
+                Penguin.AppCode.CommonUtility.ShowMessage(this.message_title, null, this.message, this);
             }
         }
 
@@ -149,7 +149,7 @@ namespace Cytara.Forms {
             this.btnClose.EnableFocus = true;
 
             //前景色、背景色
-            this.BackColor = AppCode.ColorManager.Instance.drtWhiteColorOf213231238;
+            this.BackColor = Penguin.AppCode.ThemeManager.Instance().drtWhiteColorOf213231238;
 
             //ボタン
             this.btnClose.Text = resx.GetString("BTN20020", _culInfo);
@@ -168,18 +168,18 @@ namespace Cytara.Forms {
             this.radDisableSetting.Text = resx.GetString("FXLBL02007", _culInfo);
 
             //前景色
-            lblHeader.ForeColor = AppCode.ColorManager.Instance.drtBlack;
-            lblInputNotice.ForeColor = AppCode.ColorManager.Instance.drtBlack;
-            lblWarningMessage.ForeColor = AppCode.ColorManager.Instance.drtBlack;
+            lblHeader.ForeColor = Penguin.AppCode.ThemeManager.Instance().drtBlack;
+            lblInputNotice.ForeColor = Penguin.AppCode.ThemeManager.Instance().drtBlack;
+            lblWarningMessage.ForeColor = Penguin.AppCode.ThemeManager.Instance().drtBlack;
 
 
-            radEnableSetting.ForeColor = AppCode.ColorManager.Instance.drtBlack;
-            radDisableSetting.ForeColor = AppCode.ColorManager.Instance.drtBlack;
+            radEnableSetting.ForeColor = Penguin.AppCode.ThemeManager.Instance().drtBlack;
+            radDisableSetting.ForeColor = Penguin.AppCode.ThemeManager.Instance().drtBlack;
 
 
 
             //設定
-            this.SetFontType(this, AppCode.ColorManager.Instance.drtMainFont);
+            this.SetFontType(this, Penguin.AppCode.ThemeManager.Instance().drtMainFont);
         }
 
         /// <summary>
@@ -203,7 +203,7 @@ namespace Cytara.Forms {
         private void panel1_Paint(object sender, PaintEventArgs e)
         {
             ControlPaint.DrawBorder(e.Graphics, this.pnContent.ClientRectangle,
-                    AppCode.ColorManager.Instance.drtBorderColor,
+                    Penguin.AppCode.ThemeManager.Instance().drtBorderColor,
                     ButtonBorderStyle.Solid);
             this.Invalidate();
         }
@@ -266,7 +266,7 @@ namespace Cytara.Forms {
         {
             this.btnDecide = new Cytara.Controls.Components.PCButton();
             this.btnClose = new Cytara.Controls.Components.PCButton();
-            this.pnContent = new Cytara.Controls.CustomControl.CustomPanel();
+            this.pnContent = new Penguin.Controls.CustomControl.CustomPanel();
             this.radDisableSetting = new System.Windows.Forms.RadioButton();
             this.textBox_input = new System.Windows.Forms.TextBox();
             this.radEnableSetting = new System.Windows.Forms.RadioButton();

@@ -13,6 +13,7 @@ using Cytara.Data;
 using Cytara.Controls;
 using Cytara.Controls.Components;
 using Cytara.Controls.CustomControl;
+using PCButton = Penguin.Controls.Components.PCButton;
 #endregion // using
 
 namespace Cytara.Forms {
@@ -348,7 +349,7 @@ namespace Cytara.Forms {
         /// </summary>
         ComboBoxDataList _CurrencyPairList4Position =
             new ComboBoxDataList(
-                Cytara.AppCode.Data.Collection.CurencyPairs.Instance().CurrencyInPositionIndexSList,
+                Penguin.AppCode.Data.Collection.CurencyPairs.Instance().CurrencyInPositionIndexSList,
                 true);
 
         private bool m_CheckBoxClickComment = false;
@@ -451,7 +452,7 @@ namespace Cytara.Forms {
         /// <summary>
         /// The timer is created along with the form.
         /// </summary>
-        private Cytara.AppCode.OrderSafetyTimer _orderSafetyTimer = new AppCode.OrderSafetyTimer();
+        private Penguin.AppCode.OrderSafetyTimer _orderSafetyTimer = new Penguin.AppCode.OrderSafetyTimer();
         private int positionAllCloseHeight = 23;
 
         private ContextMenuStrip contextMenuStripDisplayStyleButton = new ContextMenuStrip();

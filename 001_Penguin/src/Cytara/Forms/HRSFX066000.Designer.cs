@@ -21,8 +21,8 @@ namespace Cytara.Forms
             this.btnOrder = new Cytara.Controls.Components.PCButton();
             this.btnCancel = new Cytara.Controls.Components.PCButton();
             this.panelConfirm = new System.Windows.Forms.Panel();
-            this.chbDisplayConfirm = new Cytara.Controls.CustomCheckbox();
-            this.chbRemainOrder = new Cytara.Controls.CustomCheckbox();
+            this.chbDisplayConfirm = new Penguin.Controls.CustomCheckbox();
+            this.chbRemainOrder = new Penguin.Controls.CustomCheckbox();
             this.panelContainer = new System.Windows.Forms.Panel();
             this.gvPosition = new Cytara.Controls.DataGridViewWithScrollBar();
             this.lblExeCondition = new System.Windows.Forms.Label();
@@ -214,7 +214,7 @@ namespace Cytara.Forms
         private Cytara.Controls.UserControl2 lblTitleCloseOrder;
         private System.Windows.Forms.Panel panelConfirm;
         private System.Windows.Forms.CheckBox chbDisplayConfirm;
-        private Cytara.Controls.CustomCheckbox chbRemainOrder;
+        private Penguin.Controls.CustomCheckbox chbRemainOrder;
         private System.Windows.Forms.TableLayoutPanel tbpanelButton;
         private Cytara.Controls.Components.PCButton btnOrder;
         private Cytara.Controls.Components.PCButton btnCancel;

@@ -6,7 +6,6 @@ using System.Resources;
 using System.Windows.Forms;
 using Cytara.Controls;
 using Cytara.AppCode;
-using Cytara.AppCode.Common;
 using Cytara.AppCode.Data;
 using Cytara.AppCode.Data.Collection;
 using Cytara.AppCode.Data.Order;
@@ -14,8 +13,9 @@ using Cytara.AppCode.Data.Setting;
 using Cytara.Controls;
 using Cytara.Data;
 using Cytara.Dialogs;
-using Cytara.Languages;
+using Penguin.Languages;
 using hrsComFx13000 = Cytara.AppCode;
+using CustomCheckbox = Penguin.Controls.CustomCheckbox;
 
 namespace Cytara.Forms
 {
@@ -158,7 +158,7 @@ namespace Cytara.Forms
             if (OperationSetting.Instance().ShowDealAcceptanceMsg == (int)EDILS_TYPE.EDILSTYPE_ON)
             {
                 ResourceManager rm = new ResourceManager(typeof(OrderMessages));
-                CommonProcess.showMessageBox(rm.GetString(ResourceOrderMsg.ORDER_SUCCESS, _culInfo),
+                Penguin.AppCode.CommonUtility.ShowMessage(rm.GetString(ResourceOrderMsg.ORDER_SUCCESS, _culInfo),
                     null,
                     rm.GetString(ResourceOrderMsg.DNG_CAP_CONFIRM, _culInfo),
                     Workspace.Parent);
@@ -417,7 +417,7 @@ namespace Cytara.Forms
             columnsStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
 
             // Double buffering reduces flicker when price pushes recolour cells often.
-            ExtensionMethods.DoubleBuffered(gvPosition.DataGridView, true);
+            Penguin.Controls.ExtensionMethods.DoubleBuffered(gvPosition.DataGridView, true);
             gvPosition.DataGridView.ColumnHeadersDefaultCellStyle = columnsStyle;
             // The header height is fixed, so the row count set by SetDisplayRowsNumber gives a
             // predictable grid height.
@@ -499,7 +499,7 @@ namespace Cytara.Forms
                 // 決済注文一覧行の展開
                 DateTime dealingDateTime = DateTime.Now;
                 // The DateTime.Now value above is always replaced by the parsed dealing time.
-                dealingDateTime = DateUtil.FormatStrToDate(m_listCloseOrder[i].dealingDateTime, CommonFx13000.DATE_FORMAT);
+                dealingDateTime = Penguin.AppCode.fn.afi(m_listCloseOrder[i].dealingDateTime, CommonFx13000.DATE_FORMAT);
 
                 // The remaining lot and the close quantity both start from closedLOT. The value
                 // order must match the column order set in InitDataGridViewColumns.
@@ -509,11 +509,11 @@ namespace Cytara.Forms
                             bitmapSellBuy,
                             m_listCloseOrder[i].closedLOT,
                             m_listCloseOrder[i].closedLOT,
-                            CommonProcess.FormatMoneyFx13000(CommonProcess.FormatCurrencyRateFx13000(m_listCloseOrder[i].dealtPrice, m_listCloseOrder[i].currencyPairText)),
-                            CommonProcess.FormatMoneyFx13000(m_listCloseOrder[i].appraisalProfitLoss),
-                            CommonProcess.FormatMoneyFx13000(m_listCloseOrder[i].expectedProfitLoss),
+                            Penguin.AppCode.CommonUtility.FormatPrice(Penguin.AppCode.CommonUtility.FormatTextBySymbol(m_listCloseOrder[i].dealtPrice, m_listCloseOrder[i].currencyPairText)),
+                            Penguin.AppCode.CommonUtility.FormatPrice(m_listCloseOrder[i].appraisalProfitLoss),
+                            Penguin.AppCode.CommonUtility.FormatPrice(m_listCloseOrder[i].expectedProfitLoss),
                             m_listCloseOrder[i].tradeUnit,
-                            DateUtil.FormatDateTime(dealingDateTime, CommonFx13000.TIME_FORMAT)
+                            dealingDateTime.ToString(CommonFx13000.TIME_FORMAT, Penguin.AppCode.fn.afg)
                     );
 
 
@@ -553,7 +553,7 @@ namespace Cytara.Forms
                     if (remainedLOT < orderLOT)
                     {
                         sMessage = rmOrderMsgRM.GetString(ResourceOrderMsg.ERR_ORDER, _culInfo);
-                        CommonProcess.showMessageBox(sCaption, SQLStrings.ERR_BIZ, sMessage, this);
+                        Penguin.AppCode.CommonUtility.ShowMessage(sCaption, SQLStrings.ERR_BIZ, sMessage, this);
                         return false;
                     }
 
@@ -561,15 +561,15 @@ namespace Cytara.Forms
                     if (orderLOT == 0)
                     {
                         sMessage = rmOrderMsgRM.GetString(ResourceOrderMsg.ERR_QTY, _culInfo);
-                        CommonProcess.showMessageBox(sCaption, SQLStrings.ERR_BIZ, sMessage, this);
+                        Penguin.AppCode.CommonUtility.ShowMessage(sCaption, SQLStrings.ERR_BIZ, sMessage, this);
                         return false;
                     }
                 }
                 catch (Exception exc)
                 {
-                    CommonProcess.createFxLog(exc.StackTrace, hrsComFx13000.UTIL.getValueColor().uti_log_info);
+                    Penguin.AppCode.CommonUtility.WriteLog(exc.StackTrace, Penguin.AppCode.hy.axr().cbc);
 
-                    CommonProcess.showErrorMessageBox(_culInfo
+                    Penguin.AppCode.CommonUtility.ShowErrorCodeMessage(_culInfo
                         , this.Name
                         , SQLStrings.ERR_EXCEPTION
                         , this);
@@ -622,7 +622,7 @@ namespace Cytara.Forms
             String profitLosss = positionInfo.PositiontSearchDtos.Find(
                                             ps => ps.PositionId == postionID
                                             ).TotalProfitLoss;
-            return CommonProcess.FormatMoneyFx13000(profitLosss);
+            return Penguin.AppCode.CommonUtility.FormatPrice(profitLosss);
         }
 
         /// <summary>
@@ -646,7 +646,7 @@ namespace Cytara.Forms
             }
             catch { }
 
-            return CommonProcess.FormatMoneyFx13000(positioninfomation.UnfixedYenProfitLoss);
+            return Penguin.AppCode.CommonUtility.FormatPrice(positioninfomation.UnfixedYenProfitLoss);
         }
 
         private void panelContainer_Paint(object sender, PaintEventArgs e)
@@ -754,13 +754,13 @@ namespace Cytara.Forms
                     dlg.StartPosition = FormStartPosition.Manual;
                     // The dialog is placed over the centre of this form, then adjusted to a valid
                     // screen position.
-                    dlg.Location = CommonProcess.GetLocationFormCenter(this, dlg.Bounds);
+                    dlg.Location = Penguin.AppCode.CommonUtility.GetCenterLocation(this, dlg.Bounds);
 
                     //v.5.28.2 DlgPositionShift対応
                     HRSFX002000.MakeValidFormLocation(dlg);
 
                     //ポップアップ上にポップアップを表示させる場合はAPP検証のエラーが発生するので
-                    if (dlg.ShowDialog((IWin32Window)CommonProcess.GetParentForm(this)) == DialogResult.OK)
+                    if (dlg.ShowDialog((IWin32Window)Penguin.AppCode.CommonUtility.GetTopMostForm(this)) == DialogResult.OK)
                     {
                         // 注文送信
                         SendOrder();
@@ -875,7 +875,7 @@ namespace Cytara.Forms
 
                             //データグリッドビューについて計算した利益を代入する
                             gvPosition.DataGridView[(int)selectedColumn.column_id_ExpectedProfitLoss, i].Value =
-                                        CommonProcess.FormatMoneyFx13000(((int)expectedYenPorfitLoss).ToString());
+                                        Penguin.AppCode.CommonUtility.FormatPrice(((int)expectedYenPorfitLoss).ToString());
                         }
                         catch { }
                     }
@@ -995,7 +995,7 @@ namespace Cytara.Forms
 					if (!String.IsNullOrEmpty(exitOrder.MessageDetail))
 					{
 					    ResourceManager rm = new ResourceManager(typeof(OrderMessages));
-					    CommonProcess.showMessageBox(
+					    Penguin.AppCode.CommonUtility.ShowMessage(
 					        rm.GetString(ResourceOrderMsg.CAP_CHK_RESULT, _culInfo),
 					        null,
 					        exitOrder.StatusDetail,
@@ -1269,7 +1269,7 @@ namespace Cytara.Forms
                             // 残り
                             gvPosition.DataGridView[3, j].Value = lstUpdate[i].ExitPossibleQty;
                             // 評価損益
-                            gvPosition.DataGridView[6, j].Value = CommonProcess.FormatMoneyFx13000(lstUpdate[i].TotalProfitLoss);
+                            gvPosition.DataGridView[6, j].Value = Penguin.AppCode.CommonUtility.FormatPrice(lstUpdate[i].TotalProfitLoss);
 
                             //期待損益
                             try
@@ -1300,7 +1300,7 @@ namespace Cytara.Forms
                                     tempDecimalExpectedYenPorfitLoss = tempDecimalExpectedYenPorfitLoss - Convert.ToDecimal(0.00000001);
                                 }
 
-                                gvPosition.DataGridView[7, j].Value = CommonProcess.FormatMoneyFx13000(((int)tempDecimalExpectedYenPorfitLoss).ToString());
+                                gvPosition.DataGridView[7, j].Value = Penguin.AppCode.CommonUtility.FormatPrice(((int)tempDecimalExpectedYenPorfitLoss).ToString());
                             }
                             catch { }
                         }

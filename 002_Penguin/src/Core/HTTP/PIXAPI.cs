@@ -80,7 +80,7 @@ namespace Penguin.Core.HTTP {
         private System.Diagnostics.Stopwatch stopWatch;
         private System.Timers.Timer websocketHBTimer;
         public static bool ENABLE_DEBUG = true;
-        public static string DEBUG_LEVEL = PenguinLog.LOG_CORE;
+        public static string DEBUG_LEVEL = Log.LOG_CORE;
         public static bool RELEASE_BUILD = false;
 
         #endregion Public Fields
@@ -154,7 +154,7 @@ namespace Penguin.Core.HTTP {
         /// Neither kind is rethrown.
         /// </summary>
         public PIXAPIResponse WebMethod(string postData, string url) {
-            API_DebugLog($"WebMethod APIResponse: Call PIXAPIResponse for URL: {url}", Equals(DEBUG_LEVEL, PenguinLog.LOG_VERBOSE));
+            API_DebugLog($"WebMethod APIResponse: Call PIXAPIResponse for URL: {url}", Equals(DEBUG_LEVEL, Log.LOG_VERBOSE));
             string s = "";
 
             HttpWebRequest webRequest = (HttpWebRequest)WebRequest.Create(url);
@@ -213,7 +213,7 @@ namespace Penguin.Core.HTTP {
                 if (!response.sCode.Equals(TYPE_ERROR)) {
                     API_DebugLog($"PIXAPIResponse: Received PIXAPIResponse: {s}", true);
                 } else {
-                    API_DebugLog($"PIXAPIResponse: Received PIXAPIError: {s}", Equals(DEBUG_LEVEL, PenguinLog.LOG_VERBOSE));
+                    API_DebugLog($"PIXAPIResponse: Received PIXAPIError: {s}", Equals(DEBUG_LEVEL, Log.LOG_VERBOSE));
                 }
                 // Login outcomes are reported through OnAuth_, and sCode is then cleared. Callers
                 // see an empty code for every handled login result.
@@ -370,7 +370,7 @@ namespace Penguin.Core.HTTP {
         /// webSocket.
         /// </summary>
         public void WebSocketSend(string json) {
-            API_DebugLog($"Websocket SEND: {json}", Equals(DEBUG_LEVEL, PenguinLog.LOG_VERBOSE));
+            API_DebugLog($"Websocket SEND: {json}", Equals(DEBUG_LEVEL, Log.LOG_VERBOSE));
             // Sends can come from callers and from the heartbeat timer thread, so they are
             // serialised on the socket.
             lock (webSocket) {
@@ -425,7 +425,7 @@ namespace Penguin.Core.HTTP {
             PushRecv pushRecv = JsonConvert.DeserializeObject<PushRecv>(e.Message);
             // Rate feeds are left out of the log.
             if (pushRecv.kind != "RTF") {
-                API_DebugLog($"WebSocket_MessageReceived occured: {e.Message}" , Equals(DEBUG_LEVEL, PenguinLog.LOG_VERBOSE));
+                API_DebugLog($"WebSocket_MessageReceived occured: {e.Message}" , Equals(DEBUG_LEVEL, Log.LOG_VERBOSE));
             }
             switch (pushRecv.kind) {
                 // A beacon from the server starts the heartbeat, or restarts it if it is already
@@ -450,7 +450,7 @@ namespace Penguin.Core.HTTP {
 
                 case "ORD": //this is for order notification
                     if (OnOrder_ != null) {
-                        API_DebugLog($"OnOrder Notificaiton received: {e.Message}" , Equals(DEBUG_LEVEL, PenguinLog.LOG_VERBOSE));
+                        API_DebugLog($"OnOrder Notificaiton received: {e.Message}" , Equals(DEBUG_LEVEL, Log.LOG_VERBOSE));
                         OrderNotification notification = new OrderNotification();
                         OnOrder_(notification.Parse(pushRecv));
                     }
@@ -465,7 +465,7 @@ namespace Penguin.Core.HTTP {
 
                 case "ERR": //this is for error
                     if (OnError_ != null) {
-                        API_DebugLog($"OnError Notificaiton received: {e.Message}" , Equals(DEBUG_LEVEL, PenguinLog.LOG_VERBOSE));
+                        API_DebugLog($"OnError Notificaiton received: {e.Message}" , Equals(DEBUG_LEVEL, Log.LOG_VERBOSE));
                         ErrorNotification notification = new ErrorNotification();
                         OnError_(notification.Parse(pushRecv.message));
                     }
@@ -490,7 +490,7 @@ namespace Penguin.Core.HTTP {
             if (RELEASE_BUILD) {
                 return;
             }
-            PenguinLog.Instance.Log(urlRequest, string.Empty, debugRequestString);
+            Log.Instance.send(urlRequest, string.Empty, debugRequestString);
         }
 
         private static void WebMethodCallback(IAsyncResult ar) {

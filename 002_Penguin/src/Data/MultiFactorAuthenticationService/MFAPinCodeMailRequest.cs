@@ -3,9 +3,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Net.WebSockets;
 using Penguin.Core.Websocket;
-using Penguin.Core.Http;
-using Penguin.Core.Views;
-using Penguin.Core.Request;
 
 namespace Penguin.Data.MultiFactorAuthenticationService
 {

@@ -1,6 +1,3 @@
-using Penguin.AppCode.Chart.BasicModel;
-using Penguin.Com.FxTrade.BasicModel.Chart.Base;
-using Penguin.Com.FxTrade.BasicModel.Chart.Utils;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 

@@ -1,5 +1,4 @@
 using Penguin.AppCode.Data.Setting;
-using ActiveFXWin2.src.user_control;
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;

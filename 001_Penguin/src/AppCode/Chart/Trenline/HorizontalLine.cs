@@ -1,6 +1,4 @@
 using Penguin.AppCode.Data;
-using Penguin.AppCode.Data.Cache;
-using Penguin.AppCode.Data.Persistent;
 using Penguin.AppCode.Data.Setting;
 using System;
 using System.Drawing;

@@ -1,4 +1,3 @@
-using Penguin.AppCode.Data.Persistent;
 using Penguin.AppCode.Data.Setting;
 using System;
 using System.Drawing;

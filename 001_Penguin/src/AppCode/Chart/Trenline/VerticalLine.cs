@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Windows.Forms;
+using AppTheme = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.AppCode.Chart.Trenline
 {

@@ -7,10 +7,7 @@ using Penguin.Core.HTTP;
 using Penguin.Data;
 using System.Globalization;
 using System.Resources;
-using Penguin.AppCode.Data.Form;
-using Penguin.AppCode.Data.WS;
 using Penguin.Forms;
-using Penguin.ClassLibrary;
 
 namespace Penguin.AppCode.Data.Collection
 {

@@ -6,10 +6,7 @@ using Penguin.Data;
 using Penguin.Languages;
 using System.Globalization;
 using System.Resources;
-using Penguin.AppCode.Data.Form;
-using Penguin.AppCode.Data.WS;
 using Penguin.Forms;
-using Penguin.ClassLibrary;
 
 namespace Penguin.AppCode.Data.Collection
 {

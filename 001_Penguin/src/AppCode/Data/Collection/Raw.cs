@@ -5,18 +5,14 @@ using System.Diagnostics;
 using System.Linq;
 using System.Resources;
 using System.Windows.Forms;
-using Penguin.AppCode.Aspcode;
 using Penguin.AppCode.Chart;
 using Penguin.AppCode.Data.Setting;
 using Penguin.AppCode.SettingTemplate;
-using Penguin.AppCode.Web;
 using Penguin.Core.Data;
 using Penguin.Core.HTTP;
 using Penguin.Data;
-using Penguin.Dialogs.SYLENEX031002;
 using Penguin.Forms;
 using Penguin.Object;
-using Penguin.Utils;
 
 namespace Penguin.AppCode.Data.Collection
 {
@@ -98,7 +94,7 @@ namespace Penguin.AppCode.Data.Collection
         // master pair whose quote side (text after '/') equals this pair's base side becomes
         // related. Only these related codes go into stringList, so only they take part in the
         // later position and order filtering.
-        if (pushRate1.MarketCondition.SymbolText.Contains(EncodedStrings.Get(300966)))
+        if (pushRate1.MarketCondition.SymbolText.Contains(js.bta(300966)))
         {
           pushRate1.IsInternalExchange = true;
           foreach (CURRENCYPAIR master in CurencyPairs.Instance().Master)
@@ -129,7 +125,7 @@ namespace Penguin.AppCode.Data.Collection
           // current symbol alone.
           foreach (CURRENCYPAIR master in CurencyPairs.Instance().Master)
           {
-            if (master.SymbolText.Contains(EncodedStrings.Get(300966)) && master.SymbolText.Split(new char[1]
+            if (master.SymbolText.Contains(js.bta(300966)) && master.SymbolText.Split(new char[1]
             {
               '/'
             })[0].Equals(pushRate1.MarketCondition.SymbolText.Split(new char[1]
@@ -275,7 +271,7 @@ namespace Penguin.AppCode.Data.Collection
           if (cAlertObj.Setting.RateType.Equals(e.Current.MarketCondition.SymbolText))
           {
             PriceAndQuotation priceAndQuotation = this.GetPriceAndQuotation(e.Current.MarketCondition.SymbolCode);
-            if (cAlertObj.Setting.BidAsk == EncodedStrings.Get(300153))
+            if (cAlertObj.Setting.BidAsk == js.bta(300153))
             {
               double baseValue = double.Parse(cAlertObj.Setting.RateValue);
               // Because of the >= and <= comparisons, a price landing exactly on RateValue also
@@ -431,7 +427,7 @@ namespace Penguin.AppCode.Data.Collection
       string url = PenguinApplicationSetting.Instance().Server.ActiveWebUrl + PenguinApplicationSetting.Instance().Server.ActiveWebApiMapping.getPeriodSummary;
 
       ProfitLossSummarySearchConditionDto searchConditionDto = new ProfitLossSummarySearchConditionDto();
-      searchConditionDto.sumRange = EncodedStrings.Get(300039);
+      searchConditionDto.sumRange = js.bta(300039);
       searchConditionDto.symbolCode = "";
       searchConditionDto.cashFlowType = "";
       searchConditionDto.cashFlowDivision = "";
@@ -439,16 +435,16 @@ namespace Penguin.AppCode.Data.Collection
       DateTime beginOfMonth1 = Tools.GetFirstDateOfMonth(Login.LoginInstance().ServerDatetime, 1);
       int month = beginOfMonth1.Month;
       int daysInMonth = DateTime.DaysInMonth(beginOfMonth1.Year, beginOfMonth1.Month);
-      string str = EncodedStrings.Get(300043);
+      string str = js.bta(300043);
       bool flag1 = false;
       DateTime now = DateTime.Now;
 
       if (Penguin.AppCode.Data.Setting.MarginStatusSetting.Instance().IsStartFromSummerTime)
       {
         if (AppState.Instance().IsSummerTimeActive)
-          str = EncodedStrings.Get(300231);
+          str = js.bta(300231);
         else
-          str = EncodedStrings.Get(300209);
+          str = js.bta(300209);
       }
       // When summer time is active, any hour after 0 sets flag1. Otherwise flag1 needs an hour
       // after 7. If summer time is active at hour 0, the else-if still runs and fails, so flag1
@@ -463,9 +459,9 @@ namespace Penguin.AppCode.Data.Collection
         if (string.IsNullOrEmpty(Login.LoginInstance().ServerDatetime) || Login.LoginInstance().ServerDatetime.Length <= 10)
           searchConditionDto.dateTimeFrom = Tools.TransDatetime2StringByParentherse(now) + str;
         else if (flag1)
-          searchConditionDto.dateTimeFrom = beginOfMonth1.ToString(EncodedStrings.Get(299960)) + str;
+          searchConditionDto.dateTimeFrom = beginOfMonth1.ToString(js.bta(299960)) + str;
         else
-          searchConditionDto.dateTimeFrom = beginOfMonth1.AddDays(-1.0).ToString(EncodedStrings.Get(299960)) + str;
+          searchConditionDto.dateTimeFrom = beginOfMonth1.AddDays(-1.0).ToString(js.bta(299960)) + str;
       }
 
       else
@@ -478,15 +474,15 @@ namespace Penguin.AppCode.Data.Collection
         if (num2 < 0)
         {
           if (!flag1)
-            searchConditionDto.dateTimeFrom = beginOfMonth1.ToString(EncodedStrings.Get(299960)) + str;
+            searchConditionDto.dateTimeFrom = beginOfMonth1.ToString(js.bta(299960)) + str;
           else
-            searchConditionDto.dateTimeFrom = beginOfMonth1.AddDays(-1.0).ToString(EncodedStrings.Get(299960)) + str;
+            searchConditionDto.dateTimeFrom = beginOfMonth1.AddDays(-1.0).ToString(js.bta(299960)) + str;
         }
         else if (num2 >= 0)
-          searchConditionDto.dateTimeFrom = dt.ToString(EncodedStrings.Get(299960)) + str;
+          searchConditionDto.dateTimeFrom = dt.ToString(js.bta(299960)) + str;
       }
       // The upper bound is one hour past the local time.
-      searchConditionDto.dateTimeTo = DateTime.Now.AddHours(1.0).ToString(EncodedStrings.Get(299953));
+      searchConditionDto.dateTimeTo = DateTime.Now.AddHours(1.0).ToString(js.bta(299953));
       GetProfitLossPeriodSummary lossPeriodSummary = new GetProfitLossPeriodSummary();
       lossPeriodSummary.ProfitLossSummarySearchConditionDto = searchConditionDto;
       lossPeriodSummary.SessionId = PDBase.Instance().SessionId;

@@ -1,6 +1,5 @@
 using Penguin.AppCode.Business;
 using Penguin.AppCode.Data.API;
-using Penguin.AppCode.Utils;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,3 @@
-using Penguin.AppCode.Config;
 using Penguin.AppCode.Data.Setting;
 using Penguin.Core;
 using Penguin.Core.HTTP;

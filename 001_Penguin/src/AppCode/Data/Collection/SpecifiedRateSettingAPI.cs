@@ -1,4 +1,3 @@
-using Penguin.AppCode.Utils;
 using Penguin.Data;
 using Penguin.Core.Data;
 using Penguin.Core.HTTP;

@@ -1,10 +1,6 @@
 using Penguin.AppCode.Data.Order;
-using Penguin.AppCode.Data.Type;
-using Penguin.AppCode.Data.WS;
-using Penguin.ClassLibrary;
 using Penguin.Core.HTTP;
 using Penguin.Data;
-using Penguin.Drawing;
 using Penguin.Forms;
 using Penguin.Languages;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-using Penguin.AppCode.Common;
+using static Penguin.AppCode.Common;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -204,7 +204,7 @@ namespace Penguin.AppCode.Data.Setting
                 // filled from the fixed resource colors, so a settings file written before these
                 // keys existed still yields usable colors. Only the first key of the group is
                 // tested.
-                ColorModel tempTheme = ColorResourceLoader.GetFixedColorModel(Workspace.Parent.Theme);
+                ColorModel tempTheme = ia.bii(Workspace.Parent.Theme);
                 theme.LSNewsBackgroundColor = tempTheme.LSNewsBackgroundColor;
                 theme.LSNewsTextColor = tempTheme.LSNewsTextColor;
                 theme.LSNewsTelopTextColor = tempTheme.LSNewsTelopTextColor;
@@ -215,7 +215,7 @@ namespace Penguin.AppCode.Data.Setting
             {
                 // The same fallback is used for the trading summary group, keyed on its text
                 // color.
-                ColorModel tempTheme = ColorResourceLoader.GetFixedColorModel(Workspace.Parent.Theme);
+                ColorModel tempTheme = ia.bii(Workspace.Parent.Theme);
                 theme.LSAutoDealingSummaryTextColor = tempTheme.LSAutoDealingSummaryTextColor;
                 theme.LSAutoDealingSummaryNegativePriceTextColor = tempTheme.LSAutoDealingSummaryNegativePriceTextColor;
                 theme.LSAutoDealingSummaryZeroPriceTextColor = tempTheme.LSAutoDealingSummaryZeroPriceTextColor;
@@ -227,7 +227,7 @@ namespace Penguin.AppCode.Data.Setting
             if (theme.OSSellBuyFrameColor.Name == "0")
             {
                 // The same fallback is used for the single frame color.
-                ColorModel tempTheme = ColorResourceLoader.GetFixedColorModel(Workspace.Parent.Theme);
+                ColorModel tempTheme = ia.bii(Workspace.Parent.Theme);
                 theme.OSSellBuyFrameColor = tempTheme.OSSellBuyFrameColor;
             }
 
@@ -235,7 +235,7 @@ namespace Penguin.AppCode.Data.Setting
             if (theme.LSTickColor.Name == "0")
             {
                 // The same fallback is used for the single tick color.
-                ColorModel tempTheme = ColorResourceLoader.GetFixedColorModel(Workspace.Parent.Theme);
+                ColorModel tempTheme = ia.bii(Workspace.Parent.Theme);
                 theme.LSTickColor = tempTheme.LSTickColor;
             }
 
@@ -277,7 +277,7 @@ namespace Penguin.AppCode.Data.Setting
             defaultColorSettingList.Clear();
             // Fixed resource colors are used instead of the saved theme, so a reset always returns
             // to the built-in color.
-            ColorModel theme = ColorResourceLoader.GetFixedColorModel(Workspace.Parent.Theme);
+            ColorModel theme = ia.bii(Workspace.Parent.Theme);
             for (int i = 0; i < colorKeys[(int)kind].Length; ++i)
             {
                 defaultColorSettingList.Insert(i, theme[colorKeys[(int)kind][i]]);

@@ -1,4 +1,3 @@
-using Penguin.AppCode.Ini;
 using System;
 using System.Text;
 

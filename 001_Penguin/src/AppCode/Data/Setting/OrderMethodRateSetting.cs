@@ -1,4 +1,3 @@
-using Penguin.AppCode.Data.Setting.Chart;
 
 namespace Penguin.AppCode.Data.Setting
 {

@@ -1,4 +1,3 @@
-using Penguin.AppCode.Data.Setting.Chart;
 using Penguin.AppCode.Data.Setting;
 
 namespace Penguin.AppCode.Data.Setting
@@ -9,6 +8,17 @@ namespace Penguin.AppCode.Data.Setting
     /// </summary>
     public class OrderSetting
     {
+        /// <summary>
+        /// Order division (orderDiv) codes of the order data: a new order, a close order and a
+        /// forced close.
+        /// </summary>
+        public enum FORDERDIV
+        {
+            OPEN = 1,
+            CLOSE = 2,
+            FORCECLOSE = 3
+        }
+
         private static OrderSetting m_OrderSetting;
 
         /// <summary>

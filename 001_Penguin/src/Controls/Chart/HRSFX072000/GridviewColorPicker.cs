@@ -86,8 +86,8 @@ namespace Penguin.Controls.Chart.HRSFX072000
 			this.dgvMain.Size = new Size(255, 195);
 			this.dgvMain.TabIndex = 4;
 			this.dgvMain.UserKeyDown = false;
-			this.dgvMain.RowsDefaultCellStyle = ic.bkq(DataGridViewContentAlignment.NotSet, hy.axr().cap, new Font(hy.axr().bzm.FontFamily, hy.axr().bzm.Size, FontStyle.Regular, GraphicsUnit.Point, 128), hy.axr().cak);
-			this.dgvMain.ColumnHeadersDefaultCellStyle = ic.bkq(DataGridViewContentAlignment.MiddleCenter, hy.axr().can, new Font(hy.axr().bzm.FontFamily, hy.axr().bzm.Size, FontStyle.Regular, GraphicsUnit.Point, 128), hy.axr().cak);
+			this.dgvMain.RowsDefaultCellStyle = CommonUtility.CreateCellStyle(DataGridViewContentAlignment.NotSet, hy.axr().cap, new Font(hy.axr().bzm.FontFamily, hy.axr().bzm.Size, FontStyle.Regular, GraphicsUnit.Point, 128), hy.axr().cak);
+			this.dgvMain.ColumnHeadersDefaultCellStyle = CommonUtility.CreateCellStyle(DataGridViewContentAlignment.MiddleCenter, hy.axr().can, new Font(hy.axr().bzm.FontFamily, hy.axr().bzm.Size, FontStyle.Regular, GraphicsUnit.Point, 128), hy.axr().cak);
 			this.dgvMain.SelectionChanged += new EventHandler(this.dgvMain_SelectionChanged);
 			this.ColumnName.Name = js.bta(294333);
 			this.ColumnName.SortMode = DataGridViewColumnSortMode.NotSortable;

@@ -10,6 +10,7 @@ using System.Globalization;
 using System.Resources;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using CustomRadioButton = Penguin.Controls.CustomRadiobutton;
 
 namespace Penguin.Controls.Chart.TrendlineSetting
 {
@@ -252,9 +253,9 @@ namespace Penguin.Controls.Chart.TrendlineSetting
 			// With zero decimal digits the rate boxes are left untouched here.
 			if (_decimalDigit > 0)
 			{
-				txtExpanStartRate.Text = ic.bla(_selectedTrendLine.StartPrice.ToString(), _decimalDigit);
-				txtExpanEndRate.Text = ic.bla(_selectedTrendLine.EndPrice.ToString(), _decimalDigit);
-				txtExpanVertexRate.Text = ic.bla(_selectedTrendLine.VertexPrice.ToString(), _decimalDigit);
+				txtExpanStartRate.Text = CommonUtility.FormatDecimalText(_selectedTrendLine.StartPrice.ToString(), _decimalDigit);
+				txtExpanEndRate.Text = CommonUtility.FormatDecimalText(_selectedTrendLine.EndPrice.ToString(), _decimalDigit);
+				txtExpanVertexRate.Text = CommonUtility.FormatDecimalText(_selectedTrendLine.VertexPrice.ToString(), _decimalDigit);
 			}
 			dtExpanStartDate.SelectedDayValue = _selectedTrendLine.StartTime;
 			txtExpanStartHour.Text = _selectedTrendLine.StartTime.Hour.ToString();
@@ -431,7 +432,7 @@ namespace Penguin.Controls.Chart.TrendlineSetting
 				CultureInfo culture = AppCode.Data.Workspace.Parent.Culture;
 				string message = resourceManager.GetString("STR_ORDER_MESSAGE_INPUT_TIME", culture);
 				string title = resourceManager.GetString("STR_ORDER_MESSAGE_CANNOT_PLACE_ORDER", culture);
-				ic.bmp(message, "", title, AppCode.Data.Workspace.Parent);
+				CommonUtility.ShowMessage(message, "", title, AppCode.Data.Workspace.Parent);
 				return false;
 			}
 			return true;

@@ -3,6 +3,7 @@ using Penguin.AppCode;
 using Penguin.AppCode.Data;
 using Penguin.AppCode.Chart.Trenline;
 using Penguin.Controls.CustomControl;
+using CustomRadioButton = Penguin.Controls.CustomRadiobutton;
 
 namespace Penguin.Controls.Chart.TrendlineSetting
 {
@@ -36,16 +37,16 @@ namespace Penguin.Controls.Chart.TrendlineSetting
         {
             this.components = new System.ComponentModel.Container();
             this.pnFiboFan = new Penguin.Controls.CustomControl.CustomPanel();
-            this.radFanDisplay_No = new Penguin.Controls.Chart.TrendlineSetting.CustomRadioButton();
-            this.radFanDisplay_Yes = new Penguin.Controls.Chart.TrendlineSetting.CustomRadioButton();
+            this.radFanDisplay_No = new Penguin.Controls.CustomRadiobutton();
+            this.radFanDisplay_Yes = new Penguin.Controls.CustomRadiobutton();
             this.lblFanDisplayValue = new System.Windows.Forms.Label();
-            this.chkFan_100 = new Penguin.Controls.Chart.TrendlineSetting.CustomCheckbox();
-            this.chkFan_50 = new Penguin.Controls.Chart.TrendlineSetting.CustomCheckbox();
-            this.chkFan_786 = new Penguin.Controls.Chart.TrendlineSetting.CustomCheckbox();
-            this.chkFan_382 = new Penguin.Controls.Chart.TrendlineSetting.CustomCheckbox();
-            this.chkFan_618 = new Penguin.Controls.Chart.TrendlineSetting.CustomCheckbox();
-            this.chkFan_236 = new Penguin.Controls.Chart.TrendlineSetting.CustomCheckbox();
-            this.chkFan_default = new Penguin.Controls.Chart.TrendlineSetting.CustomCheckbox();
+            this.chkFan_100 = new Penguin.Controls.CustomCheckbox();
+            this.chkFan_50 = new Penguin.Controls.CustomCheckbox();
+            this.chkFan_786 = new Penguin.Controls.CustomCheckbox();
+            this.chkFan_382 = new Penguin.Controls.CustomCheckbox();
+            this.chkFan_618 = new Penguin.Controls.CustomCheckbox();
+            this.chkFan_236 = new Penguin.Controls.CustomCheckbox();
+            this.chkFan_default = new Penguin.Controls.CustomCheckbox();
             this.lblFanFiboLevel = new System.Windows.Forms.Label();
             this.lblFanEndPoint = new System.Windows.Forms.Label();
             this.nudFanEndRate = new Penguin.Controls.Components.PCNumericUpDown();

@@ -7,7 +7,6 @@ using System.Resources;
 using System.Globalization;
 using System.Text.RegularExpressions;
 using Penguin.Controls.CustomControl;
-using Penguin.Configuration;
 using Penguin.AppCode.Data;
 using Penguin.Languages;
 using Penguin.Forms.TrendLineSetting;

@@ -6,11 +6,8 @@ using Penguin.AppCode;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Globalization;
-using Penguin.AppCode.Enum;
 using Penguin.AppCode.Data;
-using Penguin.AppCode.Connection;
 using Penguin.AppCode.Chart.Trenline;
-using Penguin.AppCode.Alert;
 using System.Text.RegularExpressions;
 using Penguin.Languages;
 using Penguin.Controls;
@@ -21,7 +18,7 @@ namespace Penguin.Controls.Chart.TrendlineSetting
     /// Editor for one Fibonacci retracement line's settings. InitRetraceRateControl should be
     /// called before LoadData and before user input.
     /// </summary>
-    public class FiboRetraceControl : UserControl, Penguin.Forms.TrendLineSetting.IValidate
+    public partial class FiboRetraceControl : UserControl, Penguin.Forms.TrendLineSetting.IValidate
     {
 
         #region Private members

@@ -1,3 +1,4 @@
+using CustomRadioButton = Penguin.Controls.CustomRadiobutton;
 namespace Penguin.Controls.Chart.TrendlineSetting
 {
 	using System.ComponentModel;

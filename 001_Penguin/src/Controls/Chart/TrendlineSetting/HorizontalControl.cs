@@ -33,14 +33,14 @@ namespace Penguin.Controls.Chart.TrendlineSetting
         {           
             ResourceManager strRm = new ResourceManager(typeof(TrendLineSetting));
             
-            lblHorRate.Text = strRm.GetString(StringTable.Get(316146), _culInfo);
-            lblHorDisplayLabel.Text = strRm.GetString(StringTable.Get(316156), _culInfo);
-            lblHorPriceAxis.Text = strRm.GetString(StringTable.Get(316141), _culInfo);
+            lblHorRate.Text = strRm.GetString(js.bta(316146), _culInfo);
+            lblHorDisplayLabel.Text = strRm.GetString(js.bta(316156), _culInfo);
+            lblHorPriceAxis.Text = strRm.GetString(js.bta(316141), _culInfo);
 
-            radHorLeft.Text = strRm.GetString(StringTable.Get(316123), _culInfo);
-            radHorBoundacy.Text = strRm.GetString(StringTable.Get(316100), _culInfo);
-            radHorRight.Text = strRm.GetString(StringTable.Get(316109), _culInfo);
-            radHorNone.Text = strRm.GetString(StringTable.Get(316087), _culInfo);
+            radHorLeft.Text = strRm.GetString(js.bta(316123), _culInfo);
+            radHorBoundacy.Text = strRm.GetString(js.bta(316100), _culInfo);
+            radHorRight.Text = strRm.GetString(js.bta(316109), _culInfo);
+            radHorNone.Text = strRm.GetString(js.bta(316087), _culInfo);
                         
             lblHorRate.ForeColor = lblHorDisplayLabel.ForeColor = lblHorPriceAxis.ForeColor = radHorBoundacy.ForeColor = radHorLeft.ForeColor = radHorNone.ForeColor = radHorRight.ForeColor = PCTheme.GetCurrent().LabelForeColor;
             lblHorRate.Font = lblHorDisplayLabel.Font = lblHorPriceAxis.Font = radHorBoundacy.Font = radHorLeft.Font = radHorNone.Font = radHorRight.Font = PCTheme.GetCurrent().LabelFont;

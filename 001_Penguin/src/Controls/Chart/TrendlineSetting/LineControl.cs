@@ -47,8 +47,8 @@ namespace Penguin.Controls.Chart.TrendlineSetting
             // Line
             if (_decimalDigit > 0)
             {
-                txtLineStartRate.Text = CommonUtil.FormatDecimal(_selectedTrendLine.StartPrice.ToString(), _decimalDigit);
-                txtLineEndRate.Text = CommonUtil.FormatDecimal(_selectedTrendLine.EndPrice.ToString(), _decimalDigit);
+                txtLineStartRate.Text = CommonUtility.FormatDecimalText(_selectedTrendLine.StartPrice.ToString(), _decimalDigit);
+                txtLineEndRate.Text = CommonUtility.FormatDecimalText(_selectedTrendLine.EndPrice.ToString(), _decimalDigit);
             }
 
             this.dtLineStartDate.SelectedDayValue = _selectedTrendLine.StartTime;
@@ -157,7 +157,7 @@ namespace Penguin.Controls.Chart.TrendlineSetting
                 string strTitle = "Information";
                 string strCaption = res_man.GetString("Notice", culInfo);
 
-                CommonUtil.ShowMessage(strMessage, strTitle, strCaption, Workspace.Parent);
+                CommonUtility.ShowMessage(strMessage, strTitle, strCaption, Workspace.Parent);
                 return false;
             }
             return true;

@@ -10,9 +10,8 @@ using System.Resources;
 
 using Penguin.AppCode;
 using Penguin.AppCode.Data;
-using Penguin.Controls.Chart.JChartStockBase;
 using Penguin.Forms.TrendLineSetting;
-using StringTable = Penguin.Globalization.ig;
+using StringTable = Penguin.js;
 using DisplaySide = Penguin.Controls.Chart.Stock.to;
 
 using Penguin.Languages;
@@ -50,10 +49,10 @@ namespace Penguin.Controls.Chart.TrendlineSetting
         private Label lblVerHour;
         private TextBox txtVerSec;
         private Label lblVerSec;
-        private dg radVerNone;
-        private dg radVerDown;
-        private dg radVerBoundary;
-        private dg radVerUp;
+        private CustomRadiobutton radVerNone;
+        private CustomRadiobutton radVerDown;
+        private CustomRadiobutton radVerBoundary;
+        private CustomRadiobutton radVerUp;
         #endregion
 
         #region Public methods
@@ -229,12 +228,12 @@ namespace Penguin.Controls.Chart.TrendlineSetting
         {
             this.components = new Container();
             this.pnVertical = new Penguin.Controls.CustomControl.CustomPanel();
-            this.radVerNone = new dg();
+            this.radVerNone = new CustomRadiobutton();
             this.dtVerDate = new global::Penguin.Controls.Components.PDateTimePicker();
-            this.radVerDown = new dg();
-            this.radVerUp = new dg();
+            this.radVerDown = new CustomRadiobutton();
+            this.radVerUp = new CustomRadiobutton();
             this.txtVerHour = new TextBox();
-            this.radVerBoundary = new dg();
+            this.radVerBoundary = new CustomRadiobutton();
             this.lblVerMin = new Label();
             this.txtVerMin = new TextBox();
             this.lblVerHour = new Label();

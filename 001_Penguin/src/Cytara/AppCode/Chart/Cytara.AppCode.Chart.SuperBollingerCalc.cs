@@ -1,8 +1,7 @@
 namespace Cytara.AppCode.Chart
 {
     using Cytara.AppCode;
-    using Cytara.AppCode.Controls;
-    using Cytara.Languages;
+    using Penguin.Languages;
     using System;
     using System.Collections;
     using System.Collections.Generic;
@@ -14,7 +13,6 @@ namespace Cytara.AppCode.Chart
     using System.Web;
     using System.Windows.Forms;
     using System.Xml.Serialization;
-    using WMPLib;
 
     /// <summary>
     /// Indicator that turns the chart's candle list into a moving average, bands at one, two and
@@ -728,13 +726,13 @@ namespace Cytara.AppCode.Chart
         /// </summary>
         private void DrawLineInformation(string stringFormat, string format, double period, double stdValue, Graphics graphics, double allWidth, ref float index, Pen pen, Font font, ref bool isOverlap, bool isStdLine)
         {
-            string str = StringDecoder.Decode(305147);
+            string str = Penguin.js.bta(305147);
             string s = null;
             if (!double.IsNaN(stdValue))
             {
                 str = string.Format(format, stdValue);
             }
-            s = string.Format(stringFormat, string.Format(StringDecoder.Decode(305138), period), str);
+            s = string.Format(stringFormat, string.Format(Penguin.js.bta(305138), period), str);
             // The advance uses the width before trimming, but it is applied only when nothing was
             // trimmed.
             SizeF tf = graphics.MeasureString(s, font);
@@ -812,7 +810,7 @@ namespace Cytara.AppCode.Chart
             }
             res = new ResourceManager(typeof(HRSFX032002));
             // Entries 0..7 are the format strings for lines 0..7, and entry 8 is the title.
-            strArray = new string[] { res.GetString(StringDecoder.Decode(304696), base.m_CultureInfo) + StringDecoder.Decode(304640), res.GetString(StringDecoder.Decode(304649), base.m_CultureInfo) + StringDecoder.Decode(304640), res.GetString(StringDecoder.Decode(304835), base.m_CultureInfo) + StringDecoder.Decode(304640), res.GetString(StringDecoder.Decode(304806), base.m_CultureInfo) + StringDecoder.Decode(304640), res.GetString(StringDecoder.Decode(304778), base.m_CultureInfo) + StringDecoder.Decode(304640), res.GetString(StringDecoder.Decode(304495), base.m_CultureInfo) + StringDecoder.Decode(304640), res.GetString(StringDecoder.Decode(304451), base.m_CultureInfo) + StringDecoder.Decode(304640), res.GetString(StringDecoder.Decode(304439), base.m_CultureInfo) + StringDecoder.Decode(304640), res.GetString(StringDecoder.Decode(304428), base.m_CultureInfo) + StringDecoder.Decode(304385) };
+            strArray = new string[] { res.GetString(Penguin.js.bta(304696), base.m_CultureInfo) + Penguin.js.bta(304640), res.GetString(Penguin.js.bta(304649), base.m_CultureInfo) + Penguin.js.bta(304640), res.GetString(Penguin.js.bta(304835), base.m_CultureInfo) + Penguin.js.bta(304640), res.GetString(Penguin.js.bta(304806), base.m_CultureInfo) + Penguin.js.bta(304640), res.GetString(Penguin.js.bta(304778), base.m_CultureInfo) + Penguin.js.bta(304640), res.GetString(Penguin.js.bta(304495), base.m_CultureInfo) + Penguin.js.bta(304640), res.GetString(Penguin.js.bta(304451), base.m_CultureInfo) + Penguin.js.bta(304640), res.GetString(Penguin.js.bta(304439), base.m_CultureInfo) + Penguin.js.bta(304640), res.GetString(Penguin.js.bta(304428), base.m_CultureInfo) + Penguin.js.bta(304385) };
             if (_setting != null)
             {
                 _Gd.DrawString(strArray[8], font, new SolidBrush(((cChartDetailSetting) ((object) base.m_arrSetting[30])).DisplayTechnicalTextColor), 0f, base.m_HeaderTextPointF.Y + 1f);

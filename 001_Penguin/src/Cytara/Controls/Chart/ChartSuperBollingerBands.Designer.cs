@@ -1,4 +1,5 @@
 using Cytara.Controls;
+using CustomCheckbox = Penguin.Controls.CustomCheckbox;
 
 
 namespace Cytara.Controls.Chart

@@ -10,8 +10,9 @@ using Cytara.Controls.HRSFX070000;
 using Cytara.AppCode;
 using Cytara.AppCode.Chart;
 
-using Cytara.Languages;
+using Penguin.Languages;
 using Cytara.Controls;
+using ThemeSetting = Penguin.AppCode.ThemeManager;
 
 namespace Cytara.Controls.Chart
 {
@@ -32,7 +33,7 @@ namespace Cytara.Controls.Chart
         private string tempTxtChikouSpanLine;
 
         // 言語リソース再取得 2010/8/9
-        System.Resources.ResourceManager rm = new System.Resources.ResourceManager(typeof(Languages.HRSFX032002));
+        System.Resources.ResourceManager rm = new System.Resources.ResourceManager(typeof(HRSFX032002));
 
         /// <summary>
         /// InitializeComponent must run first, because the handlers are attached to combo boxes

@@ -1,4 +1,3 @@
-using Cytara.AppCode.Data.Base;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -38,7 +37,7 @@ namespace Cytara.Controls.ZALNETIX
         {
             InitializeComponent();
             // The lists are not filled here. They are filled only when ApplyLanguage calls Init.
-            rmOrderSetting = new ResourceManager(typeof(Languages.OrderSetting));
+            rmOrderSetting = new ResourceManager(typeof(Penguin.Languages.OrderSetting));
         }
         #region Methods init
         /// <summary>
@@ -163,17 +162,17 @@ namespace Cytara.Controls.ZALNETIX
         private void SetThemes()
         {
             // --- Assign theme for form
-            this.BackColor = AppCode.ThemeManager.Instance().BackgroundColor;
+            this.BackColor = Penguin.AppCode.ThemeManager.Instance().BackgroundColor;
 
-            gbForeGround.BorderColor = AppCode.ThemeManager.Instance().BorderColor;
-            gbForeGround.TextColor = AppCode.ThemeManager.Instance().TextColor;
-            lblOrderScreen.ForeColor = AppCode.ThemeManager.Instance().TextColor;
-            lblOtherScreen.ForeColor = AppCode.ThemeManager.Instance().TextColor;
-            gbForeGround.Font = AppCode.ThemeManager.Instance().DefaultFont;
-            lblOrderScreen.Font = AppCode.ThemeManager.Instance().DefaultFont;
-            lblOtherScreen.Font = AppCode.ThemeManager.Instance().DefaultFont;
-            cbbOrderScreen.Font = AppCode.ThemeManager.Instance().DefaultFont;
-            cbbOtherScreen.Font = AppCode.ThemeManager.Instance().DefaultFont;
+            gbForeGround.BorderColor = Penguin.AppCode.ThemeManager.Instance().BorderColor;
+            gbForeGround.TextColor = Penguin.AppCode.ThemeManager.Instance().TextColor;
+            lblOrderScreen.ForeColor = Penguin.AppCode.ThemeManager.Instance().TextColor;
+            lblOtherScreen.ForeColor = Penguin.AppCode.ThemeManager.Instance().TextColor;
+            gbForeGround.Font = Penguin.AppCode.ThemeManager.Instance().DefaultFont;
+            lblOrderScreen.Font = Penguin.AppCode.ThemeManager.Instance().DefaultFont;
+            lblOtherScreen.Font = Penguin.AppCode.ThemeManager.Instance().DefaultFont;
+            cbbOrderScreen.Font = Penguin.AppCode.ThemeManager.Instance().DefaultFont;
+            cbbOtherScreen.Font = Penguin.AppCode.ThemeManager.Instance().DefaultFont;
         }
 
         /// <summary>
@@ -182,7 +181,7 @@ namespace Cytara.Controls.ZALNETIX
         private void SetToolTips()
         {
             // The tooltip text comes from a separate resource set from the labels.
-            ResourceManager rmOrderToolTip = new ResourceManager(typeof(Languages.OrderToolTip));
+            ResourceManager rmOrderToolTip = new ResourceManager(typeof(Penguin.Languages.OrderToolTip));
             // Assign tooltip for cbbOrderScreen
             tooltipInitData.SetToolTip(cbbOrderScreen, rmOrderToolTip.GetString("OrderScreen", m_CulInfo));
             // Assign tooltip for cbbOtherScreen

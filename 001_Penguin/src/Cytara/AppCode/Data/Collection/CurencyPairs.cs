@@ -6,12 +6,11 @@ using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Collections.Specialized;
-using Cytara.Data;
+using Penguin.Data;
 using Cytara.Core.Security;
-using Cytara.ExceptionLogger;
 using System.Collections.Concurrent ;
 
-namespace Cytara.AppCode.Data.Collection
+namespace Penguin.AppCode.Data.Collection
 {
     /// <summary>
     /// Singleton holding two pair lists: Master, built from server market conditions and merged
@@ -177,7 +176,7 @@ namespace Cytara.AppCode.Data.Collection
 
             _master = new List<CURRENCYPAIR>();
 
-            System.Resources.ResourceManager resmgr = new System.Resources.ResourceManager(typeof(Cytara.Languages.CMMSG));
+            System.Resources.ResourceManager resmgr = new System.Resources.ResourceManager(typeof(Penguin.Languages.CMMSG));
             //Get Master SortedList
             for (int i = 0; i < input.Count; i++)
             {
@@ -253,7 +252,7 @@ namespace Cytara.AppCode.Data.Collection
 
             // StringCollection will hold our data
             StringCollection sc = new StringCollection();
-            System.Resources.ResourceManager resmgr = new System.Resources.ResourceManager(typeof(Cytara.Languages.CMMSG));
+            System.Resources.ResourceManager resmgr = new System.Resources.ResourceManager(typeof(Penguin.Languages.CMMSG));
 
             // we need to work with the file if it exists
             if (!new FileInfo(PATH).Exists)
@@ -265,7 +264,7 @@ namespace Cytara.AppCode.Data.Collection
             }
 
             //read lines
-            LoggingUtility.WriteLog("==Read Path==" + PATH);
+            CommonUtility.WriteLog("==Read Path==" + PATH, hy.axr().cbc);
             TextReader tr = null;
             try
             {
@@ -273,7 +272,7 @@ namespace Cytara.AppCode.Data.Collection
             }
             catch (Exception e)
             {
-                LoggingUtility.WriteLog(e.StackTrace);
+                CommonUtility.WriteLog(e.StackTrace, hy.axr().cbc);
                 CurencyPairs.Instance().Current = new List<CURRENCYPAIR>(Master); ;
                 return;
             }
@@ -412,7 +411,7 @@ namespace Cytara.AppCode.Data.Collection
                 
                 }                
             }
-            LoggingUtility.WriteLog("Path : " + PATH);
+            CommonUtility.WriteLog("Path : " + PATH, hy.axr().cbc);
             
             // Ensures the folder exists before writing, in case it was removed after startup.
             CreateSettingDirectory("" );
@@ -446,7 +445,7 @@ namespace Cytara.AppCode.Data.Collection
             int index;
             try
             {
-                List<String> curContent = CytaraApplicationSetting.Instance().AppSetting.CurrencyPairSetting;
+                List<String> curContent = PenguinApplicationSetting.Instance().AppSetting.CurrencyPairSetting;
                 if (curContent == null || curContent.Count == 0)
                     return;
                 List<CURRENCYPAIR> _masterUpdate = new List<CURRENCYPAIR>();
@@ -454,7 +453,7 @@ namespace Cytara.AppCode.Data.Collection
                 index = 0;
                 Int32 i = 0;
 
-                System.Resources.ResourceManager resmgr = new System.Resources.ResourceManager(typeof(Cytara.Languages.CMMSG));
+                System.Resources.ResourceManager resmgr = new System.Resources.ResourceManager(typeof(Penguin.Languages.CMMSG));
                 for (index = 0; index < curContent.Count; index++)
                 {
                     if (!curContent[index].Contains("//"))
@@ -556,7 +555,7 @@ namespace Cytara.AppCode.Data.Collection
             }
             catch (Exception ex)
             {
-                LoggingUtility.WriteLog(ex.StackTrace);
+                CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
             }
         }
 
@@ -650,7 +649,7 @@ namespace Cytara.AppCode.Data.Collection
             {
                 masterContent.Add(_master[i].ToString());
             }
-            CytaraApplicationSetting.Instance().AppSetting.CurrencyPairSetting = masterContent;
+            PenguinApplicationSetting.Instance().AppSetting.CurrencyPairSetting = masterContent;
         }
         #endregion
 

@@ -1,12 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
-using Cytara.Data;
+using Penguin.Data;
 using System.IO;
 using System.Windows.Forms;
-using Cytara.ExceptionLogger;
 
-namespace Cytara.AppCode.Data.Collection
+namespace Penguin.AppCode.Data.Collection
 {
     /// <summary>
     /// Holds the default pair codes for the rate panel and rate list, and the texts of pairs whose
@@ -89,7 +88,7 @@ namespace Cytara.AppCode.Data.Collection
             TextReader tr = null;
             try
             {
-                LoggingUtility.WriteLog("Read data file srt: " + PATH_CURRENTCY_PAIR_DEFAULT);
+                CommonUtility.WriteLog("Read data file srt: " + PATH_CURRENTCY_PAIR_DEFAULT, hy.axr().cbc);
                 tr = new StreamReader(PATH_CURRENTCY_PAIR_DEFAULT);
             }
             catch (Exception) { return; }
@@ -230,7 +229,7 @@ namespace Cytara.AppCode.Data.Collection
 
             try
             {
-                LoggingUtility.WriteLog("Create file PATH_CURRENTCY_PAIR_DEFAULT" + PATH_CURRENTCY_PAIR_DEFAULT);
+                CommonUtility.WriteLog("Create file PATH_CURRENTCY_PAIR_DEFAULT" + PATH_CURRENTCY_PAIR_DEFAULT, hy.axr().cbc);
                 using (TextWriter tw = new StreamWriter(PATH_CURRENTCY_PAIR_DEFAULT))
                 {
                     tw.WriteLine(appCurrencyPairText);

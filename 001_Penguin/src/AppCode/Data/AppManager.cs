@@ -1,0 +1,25 @@
+namespace Penguin.AppCode.Data
+{
+    /// <summary>
+    /// Application-wide values read by the data classes: the running variant and a message box
+    /// for errors found outside any screen.
+    /// </summary>
+    public static class AppManager
+    {
+        /// <summary>
+        /// The running variant (1 to 3), the same number as fi.acr.
+        /// </summary>
+        public static int ACR
+        {
+            get { return fi.acr; }
+        }
+
+        /// <summary>
+        /// Shows the text in the program's message dialog, centred on the screen.
+        /// </summary>
+        public static void ShowAlertBox(string text, string title)
+        {
+            CommonUtility.ShowMessage(title, null, text, null);
+        }
+    }
+}

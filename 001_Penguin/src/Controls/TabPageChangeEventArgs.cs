@@ -1,0 +1,11 @@
+using System;
+
+namespace Penguin.Controls
+{
+    /// <summary>
+    /// Arguments of SelectedTabPageChangeEventHandler.
+    /// </summary>
+    public class TabPageChangeEventArgs : EventArgs
+    {
+    }
+}
