@@ -208,7 +208,7 @@ namespace Penguin.Core.HTTP {
                         responseCode = HttpStatusCode.RequestTimeout;
                     }
                 }
-                response = new PIXAPIResponse(s, "XMLREAD");
+                response = new PIXAPIResponse(s, PIXAPIResponse.TYPE_JSON);
                 response.lResponseCode = responseCode; // now return the HTTP response code as well
                 if (!response.sCode.Equals(TYPE_ERROR)) {
                     API_DebugLog($"PIXAPIResponse: Received PIXAPIResponse: {s}", true);
