@@ -101,14 +101,14 @@ namespace Penguin
                                 && !line.ToString().Equals(ENUM_LOG_TYPE_TERMINAL.NORMAL)
                                 && !line.ToString().Equals(ENUM_LOG_TYPE_TERMINAL.DEBUG))
                             {
-                                LogObj.Get().LOG_TYPE = ENUM_LOG_TYPE_TERMINAL.NORMAL;
+                                Log.Instance.level = ENUM_LOG_TYPE_TERMINAL.NORMAL;
                                 StreamWriter stwriter = new StreamWriter(LOG_TYPE, false);
-                                stwriter.WriteLine(LogObj.Get().LOG_TYPE);
+                                stwriter.WriteLine(Log.Instance.level);
                                 stwriter.Close();
                             }
                             else
                             {
-                                LogObj.Get().LOG_TYPE = line.ToString();
+                                Log.Instance.level = line.ToString();
                             }
                             tr.Close();
                         }
@@ -117,27 +117,27 @@ namespace Penguin
                     }
                     catch
                     {
-                        LogObj.Get().LOG_TYPE = ENUM_LOG_TYPE_TERMINAL.NORMAL;
+                        Log.Instance.level = ENUM_LOG_TYPE_TERMINAL.NORMAL;
                         using (StreamWriter stwriter = new StreamWriter(LOG_TYPE, false))
                         {
-                            stwriter.WriteLine(LogObj.Get().LOG_TYPE);
+                            stwriter.WriteLine(Log.Instance.level);
                             stwriter.Close();
                         }
                     }
                 }
                 else
                 {
-                    LogObj.Get().LOG_TYPE = ENUM_LOG_TYPE_TERMINAL.NORMAL;
+                    Log.Instance.level = ENUM_LOG_TYPE_TERMINAL.NORMAL;
                     using (StreamWriter stwriter = new StreamWriter(LOG_TYPE, false))
                     {
-                        stwriter.WriteLine(LogObj.Get().LOG_TYPE);
+                        stwriter.WriteLine(Log.Instance.level);
                         stwriter.Close();
                     }
 
                 }
 
 
-                CONFIG.G_C_ENUM_LOG_TYPE_TERMINAL = LogObj.Get().LOG_TYPE; ;
+                CONFIG.G_C_ENUM_LOG_TYPE_TERMINAL = Log.Instance.level; ;
                 // Load User Settings
                 Properties.Settings.Default.Reload();
 
@@ -206,7 +206,7 @@ namespace Penguin
                                 {
                                     a = tr.ReadLine();
                                     if (a != null)
-                                        a = Base64.DecodeStr(a);
+                                        a = AesHelper.Decrypt(a);
                                     sc.Add(a);
                                 } while (a != null);
 
@@ -214,7 +214,7 @@ namespace Penguin
                                 File.Delete(PATH);
 
                                 string ddd = sc[0].ToString();
-                                string[] dd = ddd.Split(',');
+                                string[] dd = ddd.Split(new string[] { js.bta(0x1A85B) }, StringSplitOptions.None);
 
                                 Penguin.Data.LoginInfo li = new Penguin.Data.LoginInfo();
                                 li.UserId = dd[0];
@@ -346,13 +346,13 @@ namespace Penguin
                 string strFolderPath = strSettingFolderPath + "//" + Penguin.AppCode.AutoUpdate.strBaseApp;
                 if (Directory.Exists(strFolderPath))
                 {
-                    Penguin.AppCode.Common.DeleteDirectory(strFolderPath);
+                    Penguin.AppCode.CommonUtility.DeleteDirectory(strFolderPath);
                 }
                 // Delete new Base App
                 string strFolderPath_New = Application.StartupPath + "//" + Penguin.AppCode.CommonConst.BASE_APP_NAME_NEW;
                 if (Directory.Exists(strFolderPath_New))
                 {
-                    Penguin.AppCode.Common.DeleteDirectory(strFolderPath_New);
+                    Penguin.AppCode.CommonUtility.DeleteDirectory(strFolderPath_New);
                 }
 
                 // Restart application
@@ -362,7 +362,7 @@ namespace Penguin
             }
             catch (Exception ex)
             {
-                Penguin.AppCode.Common.RecordLogExceptionError(ex.StackTrace, LogObj.Get().LOG_TYPE);
+                Penguin.AppCode.Common.RecordLogExceptionError(ex.StackTrace, Log.Instance.level);
             }
         }
 
@@ -414,7 +414,7 @@ namespace Penguin
             }
             catch (Exception ex)
             {
-                Penguin.AppCode.Common.RecordLogExceptionError(ex.StackTrace, LogObj.Get().LOG_TYPE);
+                Penguin.AppCode.Common.RecordLogExceptionError(ex.StackTrace, Log.Instance.level);
             }
 
             // Get the subdirectories for the specified directory.
@@ -432,11 +432,11 @@ namespace Penguin
                     }
                     catch (System.IO.IOException exIO)
                     {
-                        Penguin.AppCode.Common.RecordLogExceptionError(exIO.StackTrace, LogObj.Get().LOG_TYPE);
+                        Penguin.AppCode.Common.RecordLogExceptionError(exIO.StackTrace, Log.Instance.level);
                     }
                     catch (Exception ee)
                     {
-                        Penguin.AppCode.Common.RecordLogExceptionError(ee.StackTrace, LogObj.Get().LOG_TYPE);
+                        Penguin.AppCode.Common.RecordLogExceptionError(ee.StackTrace, Log.Instance.level);
                     }
 
                 }

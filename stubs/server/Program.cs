@@ -107,7 +107,7 @@ sealed class Server
         handlers = new Dictionary<string, Func<Req, JsonObject>>(StringComparer.OrdinalIgnoreCase)
         {
             ["Login"] = Login, ["LoginByMFA"] = LoginByMfa, ["LoginForInHouseUser"] = LoginInHouse, ["Logout"] = Logout, ["AgreementService"] = Agreement,
-            ["HeartBeatService"] = r => Op(r), ["Connect"] = PushConnect, ["PushLogin"] = PushLogin, ["Filtering"] = Filtering, ["PushLogout"] = PushLogout,
+            ["HeartBeatService"] = HeartBeat, ["Connect"] = PushConnect, ["PushLogin"] = PushLogin, ["Filtering"] = Filtering, ["PushLogout"] = PushLogout,
             ["MarketStatusService"] = MarketStatus, ["OrderRuleService"] = OrderRules, ["BusinessDayService"] = BusinessDays,
             ["ServerSavedSettingService"] = r => Op(r, ("serverSavedSettingDto", r.A.ServerSaved.DeepClone())),
             ["AutoSettlementSetting.GetSetting"] = r => Op(r, ("autoSettlementSettingSearchDto", r.A.AutoSettle.DeepClone())),
@@ -161,7 +161,7 @@ sealed class Server
         catch (Exception e)
         {
             var fail = e as Fail;
-            code = Failure(r.Route, path, fail?.Session == true);
+            code = fail?.Code ?? Failure(r.Route, path, fail?.Session == true);
             reply = new JsonObject { ["message"] = fail != null ? e.Message : "error: " + e.Message };
             if (fail == null) Console.WriteLine(e);
         }
@@ -426,6 +426,14 @@ sealed class Server
             ("agreement", agreement), ("agreementDto", agreement.DeepClone()), ("serverDate", now), ("serverDateTime", now), ("operationNumber", a.Op()));
     }
 
+    // The keep-alive of the main window (HeartRateThread): during maintenance it is refused with the
+    // client's maintenance code (MaintenanceCheck.ERR_CODE_MAINTENACE).
+    JsonObject HeartBeat(Req r)
+    {
+        if (set.Root["maintenance"]?.GetValue<bool>() == true) throw new Fail("maintenance", code: "WRMA_SORRY_0001");
+        return Op(r);
+    }
+
     JsonObject Logout(Req r)
     {
         sessions.TryRemove(r.A.SessionId, out _);
@@ -549,8 +557,9 @@ sealed class Server
     // IFD / IFO: the legs after the first wait (status 9) until it is filled; OCO: both legs are live.
     JsonObject CompositOrder(Req r)
     {
+        // The client sends every slot (an unused one with empty values): only legs with a quantity count.
         var legs = new[] { "inputOrderDtoOfFirst", "inputOrderDtoOfSecond", "inputOrderDtoOfThird" }
-            .Where(k => r.B[k] is JsonObject).Select(k => ToOrder(r.O(k), r.A)).ToList();
+            .Where(k => r.B[k] is JsonObject d && !F.Empty(F.S(d, "orderQty"))).Select(k => ToOrder(r.O(k), r.A)).ToList();
         bool waits = legs.Count > 0 && new[] { "4", "7", "8", "13" }.Contains(legs[0].SubId);
         foreach (var o in legs.Skip(1))
         {
@@ -571,7 +580,7 @@ sealed class Server
         if (live.Count == 0) throw new Fail("order " + id + " can not be changed");
         for (int i = 0; i < slots.Length; i++)
         {
-            if (r.B[slots[i]] is not JsonObject d) continue;
+            if (r.B[slots[i]] is not JsonObject d || F.Empty(F.S(d, "orderId"))) continue;
             if (i >= live.Count) throw new Fail("order " + id + " has no leg for " + slots[i]);
             var o = live[i];
             string G(string k) => F.S(d, k) is string s && s.Length > 0 ? s : null;
@@ -974,7 +983,8 @@ sealed class Server
     JsonObject NoticeDetail(Req r)
     {
         var n = set.Arr("notices").OfType<JsonObject>().FirstOrDefault(n => F.S(n, "informationId") == r.S("informationId")) ?? throw new Fail("no notice " + r.S("informationId"));
-        return Op(r, ("informationDto", Notice(n, true)));
+        // The client reads the text at the top level (CustomerInformationDetailService.ParseJson).
+        return Op(r, ("informationDto", Notice(n, true)), ("informationContent", F.S(n, "informationContent") ?? ""));
     }
 
     JsonObject EconomicCalendar(Req r)

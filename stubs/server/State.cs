@@ -86,7 +86,8 @@ sealed class Settings
 sealed class Fail : Exception
 {
     public bool Session;
-    public Fail(string message, bool session = false) : base(message) { Session = session; }
+    public string Code;
+    public Fail(string message, bool session = false, string code = null) : base(message) { Session = session; Code = code; }
 }
 
 sealed class Bar { public DateTime Time; public decimal AO, AH, AL, AC, BO, BH, BL, BC; }

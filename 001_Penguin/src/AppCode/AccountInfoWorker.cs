@@ -16,6 +16,8 @@ using System.Security.Principal;
 using Penguin.Languages;
 using System.Threading;
 using MainProgram = Penguin.AppCode.hy;
+using StreamRate = Penguin.AppCode.PositionSummaryCalculator;
+using StreamRatePair = Penguin.AppCode.hc;
 
 namespace Penguin.AppCode
 {
@@ -242,7 +244,7 @@ namespace Penguin.AppCode
                     marginInfo.PaymentScheduledAmount = accountReferenceService.AccountMarginInfoDto.PaymentScheduledAmount;
                     Raw.Instance().AccountReferenceInfo.AccountMarginInfoDto = marginInfo;
                     // Refreshes the rate stream after the margin values have changed.
-                    StreamRate.aav(new List<Rate>
+                    StreamRate.UpdateRates(new List<Rate>
 					{
 						StreamRatePair.amy
 					});
@@ -373,23 +375,23 @@ namespace Penguin.AppCode
             string data = accountReferenceService.ToJson(true);
             for (int i = 0; i < 3; i++)
             {
-                Penguin.Core.HTTP http = new Penguin.Core.HTTP();
-                Penguin.Core.HTTP.HttpRequestResult httpRequestResult = http.HttpPostJSON2(data, url);
-                if (httpRequestResult.resultStatus == "success")
+                Penguin.Core.HTTP.PIXAPI http = new Penguin.Core.HTTP.PIXAPI();
+                Penguin.Core.HTTP.PIXAPIResponse httpRequestResult = http.WebMethod(data, url);
+                if (httpRequestResult.sCode == "success")
                 {
-                    accountReferenceService.ParseJson(httpRequestResult.resultMessage);
+                    accountReferenceService.ParseJson(httpRequestResult.sRespJson);
                     break;
                 }
                 // Errors are surfaced only after the third attempt, and only for the network
                 // status; other failures return null silently.
                 if (i == 2)
                 {
-                    if (httpRequestResult.resultStatus == "errorNetwork")
+                    if (httpRequestResult.sCode == "errorNetwork")
                     {
                         // The message text comes from resources in the main window's culture, with
                         // "[status]error text" filled into the placeholder.
                         ResourceManager resourceManager = new ResourceManager(typeof(CMMSG));
-                        string detail = string.Format("[{0}]{1}", httpRequestResult.statusNum, httpRequestResult.errMsg);
+                        string detail = string.Format("[{0}]{1}", httpRequestResult.sStatus, httpRequestResult.sMessage);
                         string message = string.Format(resourceManager.GetString("GMSGNetwork_Err", AppCode.Data.Workspace.Parent.Culture), detail);
                         if (AccountInfoWorker.NetworkError != null)
                         {
@@ -511,13 +513,13 @@ namespace Penguin.AppCode
             getProfitLossPeriodSummary.ProfitLossSummarySearchConditionDto = profitLossSummarySearchConditionDto;
             getProfitLossPeriodSummary.SessionId = Penguin.Data.PDBase.Instance().SessionId;
             string data = getProfitLossPeriodSummary.ToJson(true);
-            Penguin.Core.HTTP http = new Penguin.Core.HTTP();
-            Penguin.Core.HTTP.HttpRequestResult httpRequestResult = http.HttpPostJSON2(data, url);
+            Penguin.Core.HTTP.PIXAPI http = new Penguin.Core.HTTP.PIXAPI();
+            Penguin.Core.HTTP.PIXAPIResponse httpRequestResult = http.WebMethod(data, url);
             // On failure the object keeps only the request fields. The caller still receives it
             // and publishes its SearchDto.
-            if (httpRequestResult.resultStatus == "success")
+            if (httpRequestResult.sCode == "success")
             {
-                getProfitLossPeriodSummary.ParseJson(httpRequestResult.resultMessage);
+                getProfitLossPeriodSummary.ParseJson(httpRequestResult.sRespJson);
             }
             return getProfitLossPeriodSummary;
         }

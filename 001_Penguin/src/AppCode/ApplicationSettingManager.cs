@@ -56,7 +56,7 @@ namespace Penguin.AppCode
 					text = stringWriter.ToString();
 					// The whole XML document is encrypted as one string; the load methods reverse
 					// it with the matching call.
-					text = Penguin.Core.Security.__n216a6bbd2653609466e44d1a.__nd3bff2f46df9d97c71c9e1e2(text);
+					text = Penguin.Core.Security.AesHelper.Encrypt(text);
 				}
 				// The file is opened only after serialization and encryption succeed, so a failure
 				// there leaves the previous file intact.
@@ -94,7 +94,7 @@ namespace Penguin.AppCode
 						xmlSerializer.Serialize(xmlWriter, obj);
 					}
 					text = stringWriter.ToString();
-					text = Penguin.Core.Security.__n216a6bbd2653609466e44d1a.__nd3bff2f46df9d97c71c9e1e2(text);
+					text = Penguin.Core.Security.AesHelper.Encrypt(text);
 				}
 				using (StreamWriter streamWriter = new StreamWriter(APP_BACKUP_SETTING_PATH))
 				{
@@ -134,7 +134,7 @@ namespace Penguin.AppCode
 					new XmlSerializer(typeof(PenguinApplicationSetting));
 					StreamReader streamReader = new StreamReader(APP_SETTING_PATH);
 					string text = streamReader.ReadToEnd();
-					text = Penguin.Core.Security.__n216a6bbd2653609466e44d1a.__n5af0acca57065538ce20fc86(text);
+					text = Penguin.Core.Security.AesHelper.Decrypt(text);
 					streamReader.Close();
 					// Encoding.Unicode matches the utf-16 declaration written by the save methods.
 					using (MemoryStream stream = new MemoryStream(Encoding.Unicode.GetBytes(text)))
@@ -312,7 +312,7 @@ namespace Penguin.AppCode
 					new XmlSerializer(typeof(PenguinApplicationSetting));
 					StreamReader streamReader = new StreamReader(APP_BACKUP_SETTING_PATH);
 					string text = streamReader.ReadToEnd();
-					text = Penguin.Core.Security.__n216a6bbd2653609466e44d1a.__n5af0acca57065538ce20fc86(text);
+					text = Penguin.Core.Security.AesHelper.Decrypt(text);
 					streamReader.Close();
 					using (MemoryStream stream = new MemoryStream(Encoding.Unicode.GetBytes(text)))
 					{

@@ -16,6 +16,11 @@ namespace Penguin.AppCode
 		public static string SettingFolderPath = "";
 
 		/// <summary>
+		/// Folder, under the settings folder, that holds the copy of the base application.
+		/// </summary>
+		public const string strBaseApp = "BaseApp";
+
+		/// <summary>
 		/// Start returns before the check finishes; the result arrives through CheckForUpdateEvent.
 		/// Each call adds another handler to that static event.
 		/// </summary>

@@ -11,6 +11,7 @@ using Penguin.AppCode.Data.Collection;
 using Penguin.AppCode.Data;
 using Penguin.Data;
 using Penguin.Controls.Components;
+using CachedConfigImpl = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.AppCode
 {
@@ -123,7 +124,7 @@ namespace Penguin.AppCode
             {
                 // On any failure the stack trace is logged and 0 is returned, so callers must
                 // treat a zero rate as invalid.
-                MsgManager.SetMsgInfo(e.StackTrace, CachedConfigImpl.Instance().systemCode);
+                CommonUtility.WriteLog(e.StackTrace, hy.axr().cbc);
                 return 0;
             }
 
@@ -538,7 +539,7 @@ namespace Penguin.AppCode
             }
             catch (Exception e)
             {
-                MsgManager.SetMsgInfo(e.StackTrace, CachedConfigImpl.Instance().systemCode);
+                CommonUtility.WriteLog(e.StackTrace, hy.axr().cbc);
                 return 0;
             }
 
@@ -590,7 +591,7 @@ namespace Penguin.AppCode
             }
             catch (Exception e)
             {
-                MsgManager.SetMsgInfo(e.StackTrace, CachedConfigImpl.Instance().systemCode);
+                CommonUtility.WriteLog(e.StackTrace, hy.axr().cbc);
                 return 0;
             }
 

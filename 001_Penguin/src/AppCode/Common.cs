@@ -1095,7 +1095,12 @@ namespace Penguin.AppCode
             Day = 1,
             GTC = 3,
             GTD = 6,
-            GTDD = 8
+            GTDD = 8,
+            // The names the order entry panels use: the number is the value.
+            _1DAY = Day,
+            _3DAY = GTC,
+            _6TimesPeriod = GTD,
+            _8Day = GTDD
         }
 
         public enum History_DurationCode
@@ -1274,6 +1279,12 @@ namespace Penguin.AppCode
             Streamming = 5,
             OneClick = 6,
             NormalSpecifiedTime = 7,
+            // The names of the order entry panel (CtrlCommon), one for each tab it serves.
+            Order_Normal = Normal,
+            Order_Special_time = NormalSpecifiedTime,
+            Order_IFD_OCO = OCO,
+            Order_IFDOCO = IF_DONE,
+            Order_IFD = IF_OCO,
         }
 
         /// <summary>
@@ -1356,7 +1367,37 @@ namespace Penguin.AppCode
             OCO2 = 12,
             IFO = 13,
             DONE_OCO1 = 14,
-            DONE_OCO2 = 15
+            DONE_OCO2 = 15,
+            // The legs of a specified-time order sent as IFD or IFO.
+            IFD_NORMAL = IFD,
+            IFD_CONTINGENT = DONE,
+            IFD_OCO = IFO,
+            IFD_OCO_CONTINGENT1 = DONE_OCO1,
+            IFD_OCO_CONTINGENT2 = DONE_OCO2,
+            // The legs of the quick orders: the streaming order (NORMAL, Market, LAS, NoLAS), its
+            // IFD (NORMAL_IFD, SIFD) and IFO (NORMAL_OCO, SIFO) forms and their settling legs, and
+            // the IFD, IFO and OCO orders they are logged with.
+            NORMAL = Streamming,
+            Market = Streamming,
+            LAS = Streamming,
+            NoLAS = Streamming,
+            NORMAL_IFD = IFD_STR,
+            SIFD = IFD_STR,
+            NORMAL_OCO = IFO_STR,
+            SIFO = IFO_STR,
+            LIMIT = DONE,
+            IFD_SETTLE = DONE,
+            ChildIFD = DONE,
+            OCOSingle = DONE,
+            LIMIT_OCO = DONE_OCO1,
+            ChildIFO = DONE_OCO1,
+            OCOChildLimit = DONE_OCO1,
+            STOP_OCO = DONE_OCO2,
+            ChildOCO = DONE_OCO2,
+            OCOChildStop = DONE_OCO2,
+            ThirdIFD = OCO2,
+            OCO = OCO1,
+            IFDOCO = IFO
         }
 
         public enum OrderType
@@ -1378,7 +1419,20 @@ namespace Penguin.AppCode
             TriggerStop = 15,
             TriggerTrail = 16,
             BIDASKStoploss = 17,
-            TriggerSymbolCode = 18
+            TriggerSymbolCode = 18,
+            // The execution conditions as the quick orders name them.
+            LIMIT = Limit,
+            STOP_LOSS = Stop,
+            TRAIL = Trail,
+            BIDASK = BIDASKStoploss,
+            LimitExe = Limit,
+            StopExe = Stop,
+            TrailExe = Trail,
+            TimeExe = TimeSpecMakert,
+            TimeProvideExe = TimeSpecLimit,
+            IFDTIME = TimeSpecStopLoss,
+            IfdocoStop = TimeSpecStopLoss,
+            IFDSTOP = BIDASKStoploss
         }
 
         public enum OrderTypeOfList
@@ -1401,7 +1455,9 @@ namespace Penguin.AppCode
         public enum PositionLockStatus
         {
             Lock = 1,
-            UnLock = 2
+            UnLock = 2,
+            // A locked position that can be settled and traded again (horizontal quick order).
+            CanSettleAndRetransact = Lock
         }
 
         public enum PositionLockUse
@@ -1511,6 +1567,10 @@ namespace Penguin.AppCode
             /// OrderMethod_ChangeClose and Show Expected Profit/Loss in Setting Screen
             /// </summary>
             Sell = 2,
+            // The names of the quick order windows, which read this enum as SIDE, eSide,
+            // SideType or SellBuyCondition.
+            BUY = Buy,
+            SELL = Sell,
         }
 
         public enum SettleTimeOrderRepeat
@@ -1577,6 +1637,10 @@ namespace Penguin.AppCode
         {
             All = 0,
             WithoutLock = 1,
+            // The names of the standard quick order.
+            AllPosition = All,
+            TOTAL_WITH_LOCK = All,
+            NET = WithoutLock,
         }
 
         public enum TimeOrderDeteleFlag
@@ -1656,6 +1720,8 @@ namespace Penguin.AppCode
         {
             Use = 1,
             NotUse = 2,
+            // A setting check box ticked, as the standard quick order names it.
+            Checked = Use,
         }
 
         public enum UseWithdrawalMfaFlag

@@ -27,6 +27,13 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Serialization;
+using SYLENEX002000 = Penguin.Forms.HRSFX002000;
+using SYLENEX031002 = Penguin.Dialogs.HRSFX031002;
+using SYLENEX031005 = Penguin.Dialogs.HRSFX031005;
+using SYLENEX031006 = Penguin.Dialogs.HRSFX031006;
+using SYLENEX033000 = Penguin.Dialogs.HRSFX033000;
+using SYLENEX068000 = Penguin.Forms.HRSFX068000;
+using RateChangeEnum = Penguin.AppCode.Common.RateChangeEnum;
 
 namespace Penguin.AppCode
 {
@@ -42,10 +49,10 @@ namespace Penguin.AppCode
         [SecurityCritical]
         internal static extern int RtlGetVersion(ref OsVersionInfoEx versionInfo);//OSVERSIONINFOEX
 
-        public static string FormatErrorMessage(Penguin.Core.HTTP.__n02b12c6625d8eb937a299901 errorJson)
+        public static string FormatErrorMessage(Penguin.Core.HTTP.PIXAPIResponse errorJson)
         {
             ResourceManager rm = new ResourceManager(typeof(Penguin.Languages.CMMSG));
-            string errMsg = string.Format(js.bta(294119), errorJson.__nac604c3ff41ee254e6d5d064, errorJson.__nbc07fdc0d074166add6118ab);
+            string errMsg = string.Format(js.bta(294119), errorJson.sStatus, errorJson.sMessage);
 
             return string.Format(rm.GetString(js.bta(294110), Workspace.Parent.Culture), errMsg);
         }
@@ -586,7 +593,7 @@ namespace Penguin.AppCode
                         {
                             try
                             {
-                                pin = Penguin.Core.Security.__n216a6bbd2653609466e44d1a.__n5af0acca57065538ce20fc86(pin);
+                                pin = Penguin.Core.Security.AesHelper.Decrypt(pin);
 
                                 if (pin.Contains(js.bta(291013)))
                                 {
@@ -1446,7 +1453,7 @@ namespace Penguin.AppCode
                 return;
             }
 
-            Penguin.Core.__nd3bff2f46df9d97c71c9e1e2.__n54f6c2c8befae0d0c8ac7725.__nd3bff2f46df9d97c71c9e1e2(message, logFile, true);
+            Penguin.Core.Log.Instance.send(message, logFile, true);
         }
 
         public static bool CheckCustomSetting()
@@ -1459,7 +1466,7 @@ namespace Penguin.AppCode
                 //Decrypt
                 StreamReader SR = new StreamReader(Path.Combine(GetAppDataPath() + js.bta(290770), js.bta(290738)));
                 string SChkValue = SR.ReadToEnd();
-                SChkValue = Penguin.Core.Security.__n216a6bbd2653609466e44d1a.__n5af0acca57065538ce20fc86(SChkValue);
+                SChkValue = Penguin.Core.Security.AesHelper.Decrypt(SChkValue);
                 SR.Close();
 
                 using (var stream = new System.IO.MemoryStream(Encoding.Unicode.GetBytes(SChkValue)))
@@ -1882,7 +1889,7 @@ namespace Penguin.AppCode
             {
                 topMost = SYLENEX033000.Instance();
             }
-            else if (topMost == Workspace.Parent && SwapPointTransfer.FormInstance != null && SwapPointTransfer.FormInstance.FormState == ScreenState.Several)
+            else if (topMost == Workspace.Parent && SwapPointTransfer.FormInstance != null && SwapPointTransfer.FormInstance.FormState == Penguin.Forms.FormState.Open)
             {
                 if (SwapPointTransfer.FormInstance.TopMost)
                 {
@@ -1924,7 +1931,7 @@ namespace Penguin.AppCode
                 }
             }
 
-            if (SwapPointTransfer.FormInstance != null && SwapPointTransfer.FormInstance.FormState == ScreenState.Several && SwapPointTransfer.FormInstance.TopMost)
+            if (SwapPointTransfer.FormInstance != null && SwapPointTransfer.FormInstance.FormState == Penguin.Forms.FormState.Open && SwapPointTransfer.FormInstance.TopMost)
             {
                 topMost = SwapPointTransfer.FormInstance;
             }
@@ -1968,10 +1975,10 @@ namespace Penguin.AppCode
         {
             // Written in the "pin,flag" form that LoadPinSetting splits on the comma. A PIN that
             // itself contains a comma would shift the flag.
-            File.WriteAllText(hy.axr().cba, Penguin.Core.Security.__n216a6bbd2653609466e44d1a.__nd3bff2f46df9d97c71c9e1e2(string.Format(js.bta(287895), pin, isEnablePin.ToString())));
+            File.WriteAllText(hy.axr().cba, Penguin.Core.Security.AesHelper.Encrypt(string.Format(js.bta(287895), pin, isEnablePin.ToString())));
         }
 
-        public static void ShowResponseError(CultureInfo culture, Penguin.Core.HTTP.__n02b12c6625d8eb937a299901 errorJson, MasterForm masterForm)
+        public static void ShowResponseError(CultureInfo culture, Penguin.Core.HTTP.PIXAPIResponse errorJson, MasterForm masterForm)
         {
             string message = FormatErrorMessage(errorJson);
             ShowErrorDialog(culture, message, masterForm);
@@ -1993,7 +2000,7 @@ namespace Penguin.AppCode
             WriteLog(js.bta(287881) + message, hy.axr().cbc);
         }
 
-        public static void ShowResponseNotice(CultureInfo culture, Penguin.Core.HTTP.__n02b12c6625d8eb937a299901 errorJson, MasterForm masterForm)
+        public static void ShowResponseNotice(CultureInfo culture, Penguin.Core.HTTP.PIXAPIResponse errorJson, MasterForm masterForm)
         {
             string message = FormatErrorMessage(errorJson);
             ShowErrorNotice(culture, message, masterForm);
@@ -2442,7 +2449,7 @@ namespace Penguin.AppCode
             new hx();
             string ApiName = hz.bek + hz.bez;
 
-            Penguin.Core.HTTP.__naa52cd823b66ae2f51565341 communicator = new Penguin.Core.HTTP.__naa52cd823b66ae2f51565341();
+            Penguin.Core.HTTP.PIXAPI communicator = new Penguin.Core.HTTP.PIXAPI();
             Penguin.Data.BusinessDayService service = new Penguin.Data.BusinessDayService();
             service.BusinessDayDto = new Penguin.Data.BusinessDay()
             {
@@ -2451,13 +2458,13 @@ namespace Penguin.AppCode
             };
             service.SessionId = Penguin.Data.PDBase.Instance().SessionId;
             string json = service.ToJson(true);
-            var s2b = communicator.__n5af0acca57065538ce20fc86(json, ApiName);
+            var s2b = communicator.WebMethod(json, ApiName);
 
             // On any response other than the expected status, an empty list is returned, never
             // null. Callers that index the result must allow for zero entries.
-            if (s2b.__n9c9f2ae96c0bbc0f4f78bd46 == js.bta(301621))
+            if (s2b.sCode == js.bta(301621))
             {
-                service.ParseJson(s2b.__n3750e03a0135a49769112a84);
+                service.ParseJson(s2b.sRespJson);
             }
             else
             {

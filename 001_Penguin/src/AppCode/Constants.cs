@@ -47,6 +47,35 @@ namespace Penguin.AppCode
         public const int Hide = 2;
 
         /// <summary>
+        /// Addresses of the one-time URL requests of the main window: the trading server's base
+        /// followed by the name of the request class posted.
+        /// </summary>
+        public static class Constant
+        {
+            public static readonly string WebApiFxEsURL = hz.bek;
+            public const string ROUTING_LINE_PER_WEB = "OneTimeUrlPredictiveChart";
+            public const string ROUTING_IV_PER_WEB = "OneTimeUrlSLChart";
+            public const string ROUTING_DEPOSIT_OR_WITHDRAW = "OneTimeUrlDeposit";
+            public const string ROUTING_DOC_AGREEMENT_LOG = "OneTimeUrlDocAgreementLog";
+            public const string ROUTING_BANK_ACCOUNT_INFO = "OneTimeUrlBankAccount";
+        }
+
+        /// <summary>
+        /// Folders the file dialogs open in.
+        /// </summary>
+        public static class Settings
+        {
+            /// <summary>
+            /// The user's local application data folder: where the setting and template export
+            /// and import dialogs start.
+            /// </summary>
+            public static string LocalApplicationData
+            {
+                get { return Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData); }
+            }
+        }
+
+        /// <summary>
         /// The result text of a successful news request.
         /// </summary>
         public const string Result_Success = "OK";

@@ -6,6 +6,7 @@ using Penguin.Core.HTTP;
 using Penguin.AppCode.Data.Order;
 using System;
 using System.Windows.Forms;
+using HTTPClient = Penguin.Core.HTTP.PIXAPI;
 
 namespace Penguin.AppCode
 {
@@ -111,24 +112,24 @@ namespace Penguin.AppCode
             string Jsonstring = normalOrder.ToJson(true);// JASON用にシリアライズ(引数あり)をしています。文字列になります。
 
             var http = new HTTPClient();
-            var responseObj = http.POST(Jsonstring, strURL);
-            normalOrder.ParseJson(responseObj.responseJson);
+            var responseObj = http.WebMethod(Jsonstring, strURL);
+            normalOrder.ParseJson(responseObj.sRespJson);
 
             // Assigned before the result code is looked at, so a failed send still overwrites the
             // static id.
             JsonData.orderId = normalOrder.OrderId;
-            returnCode = responseObj.resultCode;
+            returnCode = responseObj.sCode;
             orderId = normalOrder.OrderId;
-            // For result code "6" the error text comes from Utility.GetAPIResultCodeInfo,
+            // For result code "6" the error text comes from CommonUtility.FormatErrorMessage,
             // otherwise from the response's own error info. Every method below follows the same
             // rule.
             if (returnCode == "6")
             {
-                errorInfo = Utility.GetAPIResultCodeInfo(responseObj);
+                errorInfo = CommonUtility.FormatErrorMessage(responseObj);
             }
             else
             {
-                errorInfo = responseObj.responseErrorInfo;
+                errorInfo = responseObj.sMessage;
             }
         }
 
@@ -207,19 +208,19 @@ namespace Penguin.AppCode
             string Jsonstring = compositOrder.ToJson(true);// JASON用にシリアライズ(引数あり)をしています。文字列になります。
 
             var http = new HTTPClient();
-            var responseObj = http.POST(Jsonstring, strURL);
-            compositOrder.ParseJson(responseObj.responseJson);
+            var responseObj = http.WebMethod(Jsonstring, strURL);
+            compositOrder.ParseJson(responseObj.sRespJson);
 
             JsonData.orderId = compositOrder.OrderId;
-            returnCode = responseObj.resultCode;
+            returnCode = responseObj.sCode;
             orderId = compositOrder.OrderId;
             if (returnCode == "6")
             {
-                errorInfo = Utility.GetAPIResultCodeInfo(responseObj);
+                errorInfo = CommonUtility.FormatErrorMessage(responseObj);
             }
             else
             {
-                errorInfo = responseObj.responseErrorInfo;
+                errorInfo = responseObj.sMessage;
             }
         }
 
@@ -301,9 +302,9 @@ namespace Penguin.AppCode
             string Jsonstring = compositOrder.ToJson(true);// JASON用にシリアライズ(引数あり)をしています。文字列になります。
 
             var http = new HTTPClient();
-            var responseObj = http.POST(Jsonstring, strURL);
-            compositOrder.ParseJson(responseObj.responseJson);
-            returnCode = responseObj.resultCode;
+            var responseObj = http.WebMethod(Jsonstring, strURL);
+            compositOrder.ParseJson(responseObj.sRespJson);
+            returnCode = responseObj.sCode;
             // This writes the static JsonData.orderId, because this method has no orderId
             // parameter. A correction therefore replaces the id left by the last new order.
             orderId = compositOrder.CorrectOrderDtoOfFirstDto.OrderId;
@@ -326,11 +327,11 @@ namespace Penguin.AppCode
             }
             if (returnCode == "6")
             {
-                errorInfo = Utility.GetAPIResultCodeInfo(responseObj);
+                errorInfo = CommonUtility.FormatErrorMessage(responseObj);
             }
             else
             {
-                errorInfo = responseObj.responseErrorInfo;
+                errorInfo = responseObj.sMessage;
             }
         }
         #endregion
@@ -349,18 +350,18 @@ namespace Penguin.AppCode
             normalOrder.ExitOrderDtos = outlist;
             string Jsonstring = normalOrder.ToJson(true);// JASON用にシリアライズ(引数あり)をしています。文字列になります。
             var http = new HTTPClient();
-            var responseObj = http.POST(Jsonstring, strURL);
-            normalOrder.ParseJson(responseObj.responseJson);
-            returnCode = responseObj.resultCode;
+            var responseObj = http.WebMethod(Jsonstring, strURL);
+            normalOrder.ParseJson(responseObj.sRespJson);
+            returnCode = responseObj.sCode;
             OrderIdsCnt = normalOrder.OrderIdsCnt;
             OrderIds = normalOrder.OrderIds;
             if (returnCode == "6")
             {
-                errorInfo = Utility.GetAPIResultCodeInfo(responseObj);
+                errorInfo = CommonUtility.FormatErrorMessage(responseObj);
             }
             else
             {
-                errorInfo = responseObj.responseErrorInfo;
+                errorInfo = responseObj.sMessage;
             }
         }
         /// <summary>
@@ -451,17 +452,17 @@ namespace Penguin.AppCode
             allSettlementService.BuySellType = buySellType;
             string Jsonstring = allSettlementService.ToJson(true); 
             var http = new HTTPClient();
-            var responseObj = http.POST(Jsonstring, strURL);
-            allSettlementService.ParseJson(responseObj.responseJson);
+            var responseObj = http.WebMethod(Jsonstring, strURL);
+            allSettlementService.ParseJson(responseObj.sRespJson);
             OrderIds = allSettlementService.OrderIds;
-            returnCode = responseObj.resultCode;
+            returnCode = responseObj.sCode;
             if (returnCode == "6")
             {
-                errorInfo = Utility.GetAPIResultCodeInfo(responseObj);
+                errorInfo = CommonUtility.FormatErrorMessage(responseObj);
             }
             else
             {
-                errorInfo = responseObj.responseErrorInfo;
+                errorInfo = responseObj.sMessage;
             }
         }
         #endregion
@@ -489,18 +490,18 @@ namespace Penguin.AppCode
             allSettlementFOK.ClientTickCalcDateTime = row.ClientTickCalcDateTime;
             var http = new HTTPClient();
             string Jsonstring = allSettlementFOK.ToJson(true); 
-            var responseObj = http.POST(Jsonstring, strURL);
-            allSettlementFOK.ParseJson(responseObj.responseJson);
+            var responseObj = http.WebMethod(Jsonstring, strURL);
+            allSettlementFOK.ParseJson(responseObj.sRespJson);
             row.OrderIds = allSettlementFOK.OrderIds;
-            row.returnCode = responseObj.resultCode;
+            row.returnCode = responseObj.sCode;
             row.OrderIdsCnt = allSettlementFOK.OrderIdsCnt;
             if (row.returnCode == "6")
             {
-                row.errorInfo = Utility.GetAPIResultCodeInfo(responseObj);
+                row.errorInfo = CommonUtility.FormatErrorMessage(responseObj);
             }
             else
             {
-                row.errorInfo = responseObj.responseErrorInfo;
+                row.errorInfo = responseObj.sMessage;
             }
         }
         #endregion
@@ -518,21 +519,21 @@ namespace Penguin.AppCode
             getOrder.SessionId = PDBase.Instance().SessionId;
             getOrder.OrderSearchConditionDto = new OrderSearchCondition() { OrderStatus = "", SymbolCode = "" };
             string Jsonstring = getOrder.ToJson(true);
-            var responseObj = http.POST(Jsonstring, strURL);
+            var responseObj = http.WebMethod(Jsonstring, strURL);
             // The reply is parsed only for result code "6". For any other code the returned object
             // carries just the request fields.
-            if (responseObj.resultCode == "6")
+            if (responseObj.sCode == "6")
             {
-                getOrder.ParseJson(responseObj.responseJson);
+                getOrder.ParseJson(responseObj.sRespJson);
             }
-            returnCode = responseObj.resultCode;
+            returnCode = responseObj.sCode;
             if (returnCode == "6")
             {
-                errorInfo = Utility.GetAPIResultCodeInfo(responseObj);
+                errorInfo = CommonUtility.FormatErrorMessage(responseObj);
             }
             else
             {
-                errorInfo = responseObj.responseErrorInfo;
+                errorInfo = responseObj.sMessage;
             }
             return getOrder;
         }
@@ -550,19 +551,19 @@ namespace Penguin.AppCode
             getOrder.OrderIds = new List<string>();
             getOrder.OrderIds.Add(id);
             string Jsonstring = getOrder.ToJson(true);
-            var responseObj = http.POST(Jsonstring, strURL);
-            if (responseObj.resultCode == "6")
+            var responseObj = http.WebMethod(Jsonstring, strURL);
+            if (responseObj.sCode == "6")
             {
-                getOrder.ParseJson(responseObj.responseJson);
+                getOrder.ParseJson(responseObj.sRespJson);
             }
-            returnCode = responseObj.resultCode;
+            returnCode = responseObj.sCode;
             if (returnCode == "6")
             {
-                errorInfo = Utility.GetAPIResultCodeInfo(responseObj);
+                errorInfo = CommonUtility.FormatErrorMessage(responseObj);
             }
             else
             {
-                errorInfo = responseObj.responseErrorInfo;
+                errorInfo = responseObj.sMessage;
             }
             return getOrder;
         }
@@ -622,15 +623,15 @@ namespace Penguin.AppCode
             orderdel.OrderIds = listorderIds;
             orderdel.SessionId = PDBase.Instance().SessionId;
             string Jsonstring = orderdel.ToJson(true);
-            var responseObj = http.POST(Jsonstring, strURL);
-            returnCode = responseObj.resultCode;     
+            var responseObj = http.WebMethod(Jsonstring, strURL);
+            returnCode = responseObj.sCode;     
             if (returnCode == "6")
             {
-                errorInfo = Utility.GetAPIResultCodeInfo(responseObj);
+                errorInfo = CommonUtility.FormatErrorMessage(responseObj);
             }
             else
             {
-                errorInfo = responseObj.responseErrorInfo;
+                errorInfo = responseObj.sMessage;
             }
             // listOnTime is replaced whatever the result code. The new instance holds the caller's
             // id list by reference, with countTime 0, and earlier ids and type are dropped.

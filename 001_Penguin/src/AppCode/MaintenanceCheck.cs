@@ -35,7 +35,7 @@ namespace Penguin.AppCode
 			public FormStatus Form;
 		}
 
-		private const string ERR_CODE_MAINTENACE = "WRMA_SORRY_0001";
+		public const string ERR_CODE_MAINTENACE = "WRMA_SORRY_0001";
 
 		private const int LOAD_MSG_TIME = 2000;
 

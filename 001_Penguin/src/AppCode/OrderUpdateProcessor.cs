@@ -17,6 +17,8 @@ using System.Security.Cryptography;
 using System.Web;
 using System.Security.Principal;
 using Penguin.Languages;
+using StreamRate = Penguin.AppCode.PositionSummaryCalculator;
+using StreamRatePair = Penguin.AppCode.hc;
 
 namespace Penguin.AppCode
 {
@@ -348,7 +350,7 @@ namespace Penguin.AppCode
             // after the snapshot is taken.
             this.RaiseOrderListChanged();
             this.RaiseFinishedOrders();
-            StreamRate.aav(new List<Rate>
+            StreamRate.UpdateRates(new List<Rate>
 			{
 				StreamRatePair.amy
 			});

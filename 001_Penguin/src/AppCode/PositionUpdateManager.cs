@@ -8,6 +8,8 @@ using Penguin.Data;
 using System.Windows.Forms;
 using System.Globalization;
 using Penguin.AppCode.Data;
+using LastRate = Penguin.AppCode.hc;
+using AppConfig = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.AppCode
 {
@@ -386,9 +388,9 @@ namespace Penguin.AppCode
                     Thread t1 = new Thread(new ParameterizedThreadStart(RaisePositionSummaryChanged));
                     t1.Start(summaryArgs);
 
-                    if (!LastRate.IsApplied)
+                    if (!LastRate.amu)
                     {
-                        PositionSummaryCalculator.UpdateRates(new List<Rate>() { LastRate.Rate });
+                        PositionSummaryCalculator.UpdateRates(new List<Rate>() { LastRate.amy });
                     }
 
                 }
@@ -397,7 +399,7 @@ namespace Penguin.AppCode
                     // Any exception ends the batch with only the stack trace logged. Changes
                     // already made to the lists stay, and no change event is raised for this
                     // batch.
-                    ErrorLog.Write(ex.StackTrace, AppConfig.Instance().LogFilePath);
+                    CommonUtility.WriteLog(ex.StackTrace, AppConfig.Instance().LogFilePath);
                 }
             }
 
@@ -407,7 +409,7 @@ namespace Penguin.AppCode
         /// Calculates the evaluation price and profit/loss of a position
         /// </summary>
         /// <param name="positionSearch"></param>
-        private void CalculateProfitLoss(ref PositionSearch positionSearch)
+        internal void CalculateProfitLoss(ref PositionSearch positionSearch)
         {
             #region 変数初期化
 

@@ -85,6 +85,16 @@ namespace Penguin.AppCode
         public static ThemeManager getColorPack() { return GetInstance(); }
         public static ThemeManager GetProfileManager() { return GetInstance(); }
         public static ThemeManager LoadTheme() { return GetInstance(); }
+        public static ThemeManager GetFontMainLabel() { return GetInstance(); }
+        public static ThemeManager getValueColor() { return GetInstance(); }
+        public static ThemeManager AppColorTheme() { return GetInstance(); }
+        public static ThemeManager SingletonObj => GetInstance();
+        public static ThemeManager LSThemeSetting => GetInstance();
+        public static Color LSAccentColor => H.cah;
+        public static Color LSHeaderLowTextColor => H.cak;
+        public static Color LSListColor => H.cap;
+        public static Color LSListColor1 => H.cap;
+        public static Color LSListColor2 => H.caq;
 
         public static ThemeManager Theme => GetInstance();
         public static ThemeManager CurrentTheme => GetInstance();
@@ -122,6 +132,7 @@ namespace Penguin.AppCode
         public static Color getColorContTradeW2() { return H.cak; }
         public static Color getColorContTradeAreaBack() { return H.cbe; }
         public static Color MainTextColor => H.cak;
+        public static Color gcClientColor => H.cbe;
         public static Color PanelBorderColor => H.can;
         public static Color PanelCapColor => H.cap;
         public static Color PanelAlternateColor => H.caq;
@@ -132,6 +143,14 @@ namespace Penguin.AppCode
         public static Font FONT_CHART_INDICATOR => H.bzm;
         public static Font FONT_CHART_TEXT => H.bzm;
         public static Font getFontIv15() { return H.bzm; }
+
+        // The pair-selection dialogs (HRSFX011000 as DEF, HRSFX020001 as Lib).
+        public static Color COLOR_CELL_BASE_FONT => H.cak;
+        public static Color COLOR_LABEL_FORECOLOR => H.cak;
+        public static Color COLOR_DIALOG_SEPARATE_LINE => H.cbf;
+        public static Color COLOR_PANEL_LINE => H.cbf;
+        public static Color COLOR_CELL_BASE_SELECTED_BG => H.car;
+        public static Color COLOR_SELECTED_ITEM_2 => H.car;
 
         /// <summary>
         /// Light or dark, from the current theme index.
@@ -156,6 +175,9 @@ namespace Penguin.AppCode
 
         #region text colour
         public Color TextColor => H.cak;
+        public Color fontdefaultColor => H.cak;
+        public Color FontColor => H.cak;
+        public Color EntryRateUsed_Color => H.cak;
         public Color DetailForeColor => H.cak;
         public Color textColor => H.cak;
         public Color drtBlack => H.cak;
@@ -181,6 +203,7 @@ namespace Penguin.AppCode
         public Color DIALOG_LABEL_COLOR => H.cak;
         public Color DialogForeColor => H.cak;
         public Color DialogTextColor => H.cak;
+        public Color formatStandardForecolor => H.cak;
         public Color Font_01Color => H.cak;
         public Color FontColorStandard => H.cak;
         public Color FontGray => H.cak;
@@ -225,6 +248,7 @@ namespace Penguin.AppCode
 
         #region background colour
         public Color BackColor => H.cbe;
+        public Color screenColor => H.cbe;
         public Color ContentsBackColor => H.cbe;
         public Color DetailBackColor => H.cbe;
         public Color backColor => H.cbe;
@@ -281,6 +305,8 @@ namespace Penguin.AppCode
         public Color ScrollBarCornerColor => H.cbe;
         public Color SettingBackColor => H.cbe;
         public Color StatusPanelBackground => H.cbe;
+        public Color LogoBackgroundColor => H.cbe;
+        public Color RateZoneBackgroundColor => H.cam;
         public Color WhiteColor => H.cbe;
         public Color WorkspaceBackgroundColor => H.cbe;
         #endregion
@@ -361,6 +387,7 @@ namespace Penguin.AppCode
         public Color BorderColor => H.cbf;
         public Color drtBorderColor => H.cbf;
         public Color borderColor => H.cbf;
+        public Color shadowColor => H.can;
         public Color AlternateCellBorderColor => H.cbf;
         public Color BaseBorderColor => H.cbf;
         public Color bn_BD => H.cbf;
@@ -404,6 +431,7 @@ namespace Penguin.AppCode
         public Color RecommendedSelectedBorderColor => H.cbf;
         public Color Seperate_Line_Color => H.cbf;
         public Color SettileByGroupBorder => H.cbf;
+        public Color RedColor => H.asa;
         public Color BorderTopLeftColor => H.cca;
         public Color BtnAddColorLeft => H.cca;
         public Color BorderBottomRightColor => H.ccb;
@@ -459,6 +487,9 @@ namespace Penguin.AppCode
         public Font ControlsFont => H.bzm;
         public Font Default => H.bzm;
         public Font DialogFont => H.bzm;
+        public Font EnglishFont => H.bzm;
+        public Font font_10_arial => H.bzn;
+        public Font AxisFont => H.bzm;
         public Font f102426 => H.bzm;
         public Font FontBase => H.bzm;
         public Font fontControlLabel => H.bzm;
@@ -482,7 +513,9 @@ namespace Penguin.AppCode
         public Font orderButton_middleFont => H.bzm;
         public Font TitleFont => H.bzm;
         public Font WindowStatusFont => H.bzm;
+        public Font plainFont => H.bzm;
         public Font BoldFont => Bold;
+        public Font EntryRateUsed_Font => Bold;
 
         public Font fontDefaultSmall => H.bzn;
         public Font DetailFontS => H.bzn;
@@ -494,6 +527,7 @@ namespace Penguin.AppCode
         public Font FxSmall => H.bzu;
         public Font FxNormal => H.bzm;
         public Font FxBig => H.bzp;
+        public Font bigFont => H.bzp;
 
         /// <summary>
         /// One font for each font-size step, Small to SuperLarge (10, 12, 14, 17 and 22 pixels).
@@ -520,6 +554,54 @@ namespace Penguin.AppCode
         public Font FontMedium => H.bzp;
         public Font FontLarge => H.bzq;
         public Font FontLargest => H.bzr;
+        public Font FontSize_All_90 => H.bzn;
+        public Font FontSize_All_100 => H.bzo;
+        public Font FontSize_All_120 => H.bzp;
+        public Font FontSize_All_140 => H.bzq;
+        public Font FontSize_All_160 => H.bzr;
+        public Font uti_cap_white_size => H.bzm;
+        public Color uti_bas_color => H.cbe;
+        public Color uti_bor_color => H.cbf;
+        public Color uti_dbc_color => H.cam;
+        public Color uti_lis_color => H.can;
+        public Color uti_lisfon_color => H.cak;
+        public Color uti_win_low_color => H.cap;
+        public Color uti_win_high_color => H.caq;
+        public Color SplitterColor => H.cbf;
+        public Color SplitterUpperLineColor => H.cbf;
+        public Color SplitterLowerLineColor => H.cbe;
+        public Color MainPanelBgColor => H.cbe;
+        public Color ContentBackColor => H.cbe;
+        public Color LSBottomLineDividingTableColor => H.cbf;
+        public Color LSTopLineDividingTableColor => H.cbe;
+        public Color LSRightLineTable => H.cbf;
+        public Color LSEmptyColumntx => H.can;
+        public Color LSTextHeaderTable => H.cak;
+        public Color LSNumberColumnBackColor => H.cap;
+        public Font CLStatus => H.bzm;
+        public Font ColumnHeaderFont => H.bzm;
+        public Color PriceGenenralForeColor => H.cak;
+        public Color MainBackColor => H.cbe;
+        public Color ControlButtonTextColor => H.cak;
+        public Font NormalControlButtonFont => H.bzm;
+        public Color LSDataBackColor => H.cap;
+        public Color LSDialogBackColor => H.cbe;
+        public Color LSLineColor => H.cbf;
+        public Font LSTextFont => H.bzm;
+        public Font FontDialog => H.bzm;
+        public Font NormalFont11 => H.bzm;
+        public Color BodyColor => H.cbe;
+        public Color BorderColorTitle => H.cbf;
+        public Color FontsColor => H.cak;
+        public Color BtnBorderColor => H.cbf;
+        public Color GridSelectedForeColor => H.cac;
+        public Color LSCurrencyColor => Design.LSCurrencyPairTextColor;
+        public Font MessageFont => H.bzm;
+        public Font LetterSizeSmallFont => H.bzn;
+        public Font LetterSizeRegularFont => H.bzo;
+        public Font LetterSizeBigFont => H.bzp;
+        public Font LetterSizeVeryBigFont => H.bzq;
+        public Font LetterSizeHugeFont => H.bzr;
         #endregion
 
         #region image, interval, flag and path
@@ -550,6 +632,13 @@ namespace Penguin.AppCode
         public string LogErrorTextColor => H.cbc;
         public string IsDebuggerMode => H.cbc;
         public string ErrorCaption => H.cbc;
+
+        /// <summary>
+        /// The control-data log that the quick-order windows write to (hy.cbc), and the folder
+        /// of the program.
+        /// </summary>
+        public string ControlLogName => H.cbc;
+        public string StartupPath => System.Windows.Forms.Application.StartupPath;
         #endregion
     }
 

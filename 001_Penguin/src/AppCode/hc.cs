@@ -10,6 +10,12 @@ using Penguin.Core;
 using Penguin.Core.HTTP;
 using Penguin.Data;
 using Penguin.Forms;
+using HttpClient = Penguin.Core.HTTP.PIXAPI;
+using gm = Penguin.AppCode.PositionUpdateManager;
+using fs = Penguin.AppCode.AccountInfoWorker;
+using ga = Penguin.AppCode.OrderUpdateProcessor;
+using SYLENEX002000 = Penguin.Forms.HRSFX002000;
+using SYLENEX050005 = Penguin.Forms.HRSFX050005;
 
 namespace Penguin.AppCode
 {
@@ -307,11 +313,11 @@ namespace Penguin.AppCode
             // Compared as text, so the setting must hold exactly "2" for this branch to run.
             if (marginCalculatingSystem == 2.ToString())
             {
-                ga.ain().aix();
+                ga.Instance().RaiseOrderListReset();
             }
-            fs.ahd().ahl(Penguin.AppCode.Data.Collection.Raw.Instance().AccountReferenceInfo.AccountMarginInfoDto);
-            gm.akm().aky();
-            gm.akm().ala();
+            fs.Instance().RaiseAccountMarginUpdated(Penguin.AppCode.Data.Collection.Raw.Instance().AccountReferenceInfo.AccountMarginInfoDto);
+            gm.Instance().RefreshPositionList();
+            gm.Instance().RefreshPositionSummary();
         }
         /// <summary>
         /// The error handler is attached after Connect returns, so account errors raised during
@@ -320,7 +326,7 @@ namespace Penguin.AppCode
         public void anu()
         {
             Connect();
-            fs.ahc += OnAccountError;
+            fs.NetworkError += OnAccountError;
         }
         private void OnAccountError(string message)
         {
@@ -352,7 +358,7 @@ namespace Penguin.AppCode
         {
             if (pushClient != null)
             {
-                pushClient.Disconnect();
+                pushClient.WebSocket_Destroy();
             }
         }
         private HttpClient pushClient;
@@ -366,14 +372,14 @@ namespace Penguin.AppCode
             string url = hz.bej + hz.bgw;
             pushClient = new HttpClient();
             url = url + "?SID=" + PushLogin.PushLoginInstance().PushSessionID;
-            pushClient.Md5Hash = PushLogin.PushLoginInstance().PushMD5Hash;
-            pushClient.RateReceived = new HttpClient.RateHandler(OnRate);
-            pushClient.EventReceived = new HttpClient.EventNotificationHandler(OnEvent);
-            pushClient.OrderReceived = new HttpClient.OrderNotificationHandler(OnOrder);
-            pushClient.ErrorReceived = new HttpClient.ErrorNotificationHandler(OnError);
-            HttpClient.ConnectionError = new HttpClient.ConnectionErrorHandler(OnConnectionError);
-            HttpClient.Disconnected = new HttpClient.DisconnectedHandler(OnDisconnected);
-            pushClient.Connect(hz.bek, hz.bel);
+            pushClient.Auth_Key = PushLogin.PushLoginInstance().PushMD5Hash;
+            pushClient.OnFeeds = new HttpClient.OnFeedUpdate(OnRate);
+            pushClient.OnEvent = new HttpClient.OnNotification(OnEvent);
+            pushClient.OnOrders = new HttpClient.OnOrder(OnOrder);
+            pushClient.OnError = new HttpClient.OnWebSocketError(OnError);
+            HttpClient.OnAuth = new HttpClient.OnAuthenticate(OnConnectionError);
+            HttpClient.OnWSClosed = new HttpClient.OnWebSocketClosed(OnDisconnected);
+            pushClient.StartWebSocket(hz.bek, hz.bel);
         }
         private void OnConnectionError(int code, string message)
         {
@@ -484,8 +490,8 @@ namespace Penguin.AppCode
                 {
                     HttpClient httpHandling = new HttpClient();
                     httpHandling.Timeout = 10000;
-                    HttpResponse httpResponse = httpHandling.Post(content, url);
-                    if (httpResponse.Result == "ok")
+                    PIXAPIResponse httpResponse = httpHandling.WebMethod(content, url);
+                    if (httpResponse.sCode == "ok")
                     {
                         return;
                     }
@@ -543,9 +549,9 @@ namespace Penguin.AppCode
         {
             instance.byf = false;
             any();
-            ga.ain().ais();
-            fs.ahd().ahg();
-            gm.akm().akq();
+            ga.Instance().Stop();
+            fs.Instance().Stop();
+            gm.Instance().Stop();
             settlementTimer.Stop();
             settlementTimer.Tick -= new EventHandler(OnTimerTick);
             settlementTimer = null;
@@ -624,7 +630,7 @@ namespace Penguin.AppCode
                     {
                         if (notification.cf.Equals("visiblePosition"))
                         {
-                            fs.ahd().ahh();
+                            fs.Instance().RequestAccountInfo();
                         }
                         if (notification.ord.Count > 0)
                         {
@@ -632,7 +638,7 @@ namespace Penguin.AppCode
                         }
                         if (notification.pos.Count > 0)
                         {
-                            gm.akm().akn(notification.pos.ToArray());
+                            gm.Instance().Enqueue(notification.pos.ToArray());
                             bool summaryOpen = false;
                             // Position-dependent refresh runs only when no workspace's first
                             // auto-dealing panel has its summary panel open.
@@ -647,7 +653,7 @@ namespace Penguin.AppCode
                             }
                             if (!summaryOpen)
                             {
-                                fs.ahd().ahi();
+                                fs.Instance().RequestProfitLoss();
                             }
                             if (byi != null)
                             {
@@ -657,7 +663,7 @@ namespace Penguin.AppCode
                         }
                         if (notification.ord.Count > 0)
                         {
-                            ga.ain().ait(notification.ord.ToArray());
+                            ga.Instance().Enqueue(notification.ord.ToArray());
                             if (byh != null)
                             {
                                 he orderArgs = new he(notification.ord);
@@ -676,7 +682,7 @@ namespace Penguin.AppCode
                     EventNotification notification = (EventNotification)data;
                     if (notification.type.Equals("visiblePosition"))
                     {
-                        fs.ahd().ahh();
+                        fs.Instance().RequestAccountInfo();
                         return;
                     }
                     if (notification.type.Equals("systemId"))
@@ -817,9 +823,9 @@ namespace Penguin.AppCode
                 {
                     if (kind == 7)
                     {
-                        ga.ain().aiq();
-                        gm.akm().ako();
-                        fs.ahd().ahe();
+                        ga.Instance().Start();
+                        gm.Instance().Start();
+                        fs.Instance().Start();
                         return;
                     }
                     if (kind == 8)

@@ -5,15 +5,17 @@ namespace Penguin.AppCode
     public sealed class hz
     {
         public readonly static string bei = js.bta(284183);
-        public readonly static string bej = js.bta(284169);
-        public readonly static string bek = js.bta(284359);
+        // The trading server's base URL comes from the setting TradingServer of the program's configuration
+        // file (App.config); the push base is the same server and the WebSocket URL is ws:// on its host.
+        public readonly static string bek = TradingServer();
+        public readonly static string bej = bek;
         public const string beh = "サンプル証券アクティブFX";
         public const string bem = "https://active-fx.broker.example/";
         public const string ben = "サンプル証券アクティブFX Win";
         public const bool beo = false;
         public const string bep = "https://active-fx.broker.example/richwin2/activefx/autoupdater.xml";
         public const string beq = "Version: 2013/07/09 18:00:00";
-        public readonly static string bel = js.bta(284026);
+        public readonly static string bel = "ws://" + new Uri(bek).Authority + "/" + js.bta(284026);
         public const string ber = "https://info.marketinfo.example/apl/marketnavi/info-sec01.jsp";
         public const string bes = "https://fxinfo.example/category/infolink/service.html";
         public const string bet = "https://fxinfo.example/category/infolink/help.html";
@@ -109,5 +111,15 @@ namespace Penguin.AppCode
         public readonly static string bic = js.bta(292884);
         public readonly static string bid = js.bta(293118);
         public readonly static string bie = js.bta(293067);
+
+        private static string TradingServer()
+        {
+            string url = System.Configuration.ConfigurationManager.AppSettings["TradingServer"];
+            if (string.IsNullOrEmpty(url))
+            {
+                url = "http://127.0.0.1:5080/";
+            }
+            return url.EndsWith("/") ? url : url + "/";
+        }
     }
 }

@@ -177,9 +177,22 @@ namespace Penguin.Controls
             get { return _isTopMost; }
         }
 
+        /// <summary>
+        /// The top-most choice a window keeps in its saved form template (rate list and panel).
+        /// </summary>
+        public bool OtherTopMostSetting { get; set; }
+
         public int CurrenPreWindowState
         {
             get { return _preWindowState; }
+        }
+
+        /// <summary>
+        /// State of the window inside its workspace, as AttachedWindowState last set it.
+        /// </summary>
+        public MDIAttachState AttachState
+        {
+            get { return (MDIAttachState)_attachedWindowState; }
         }
 
         public ContextMenuStrip MenuStrip

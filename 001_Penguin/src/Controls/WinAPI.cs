@@ -9,5 +9,10 @@ namespace Penguin.Controls
         {
             WM_SETREDRAW = 0x000B
         }
+
+        /// <summary>
+        /// Extended window style that paints a window and its children double-buffered.
+        /// </summary>
+        public const uint WS_EX_COMPOSITED = 0x02000000;
     }
 }

@@ -5,7 +5,7 @@ using Penguin.AppCode.Data.Setting;
 using Penguin.Controls;
 using Penguin.Forms;
 using Penguin.Languages;
-using SYLENEX032000 = Penguin.Forms.SYLENEX032000;
+using SYLENEX032000 = Penguin.Forms.HRSFX032000;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -23,6 +23,9 @@ namespace Penguin.Dialogs
     {
         #region Property
         public List<string> ListSelectedGuidID { get; set; }
+        /// <summary>Base height of the grid's header and rows (each gets 10 px more).</summary>
+        private const int GRID_CELL_HEIGHT = 12;
+
         Font FontSizeGV = CommonStyle.GetInstance().HiragiFontNormal13;
         ArrayList aLst_ColumnWidthOrigin = new ArrayList();
         ArrayList aLst_ColumnWidthChange = new ArrayList();
@@ -162,7 +165,7 @@ namespace Penguin.Dialogs
             this.gvData.dataGridview.EnableHeadersVisualStyles = false;
             this.gvData.ApplyTheme(_theme);
             // Header and rows get 10 px above the common cell height.
-            int cellHeight = Common.GetGridCellHeight();
+            int cellHeight = GRID_CELL_HEIGHT;
             if (gvData.dataGridview.Rows.Count > 0)
             {
                 this.gvData.dataGridview.ColumnHeadersHeight = cellHeight + 10;
@@ -262,8 +265,8 @@ namespace Penguin.Dialogs
             }
             catch (System.Exception exception)
             {
-                Common.OutputLogString(exception.StackTrace, CommonStyle.GetInstance().ErrConcerningLoadTemplateSelection);
-                Common.OutputErrorLog(_culInfo, this.Name, "SYLENEX032008", this);
+                CommonUtility.WriteLog(exception.StackTrace, hy.axr().cbc);
+                CommonUtility.ShowErrorCodeMessage(_culInfo, this.Name, "HRSFX032008", this);
             }
         }
 
@@ -445,9 +448,9 @@ namespace Penguin.Dialogs
             tbl.Columns.Add("GuidID");
             var Mworkspace = Workspace.Current;
             // load the collection chart form
-            if (Mworkspace.SYLENEX032000Collection != null && Mworkspace.SYLENEX032000Collection.Count > 0)
+            if (Mworkspace.HRSFX032000Collection != null && Mworkspace.HRSFX032000Collection.Count > 0)
             {
-                foreach (SYLENEX032000 charForm in Mworkspace.SYLENEX032000Collection)
+                foreach (SYLENEX032000 charForm in Mworkspace.HRSFX032000Collection)
                 {
                     // Null entries and charts that are closed or minimized are skipped. With no
                     // matching chart the grid binds an empty table.
@@ -479,10 +482,10 @@ namespace Penguin.Dialogs
         private bool IsChartFormOpeningAndNotAttachedMinimized(SYLENEX032000 chartForm)
         {
             // only show open and not attached, attached restored or attached maximized form
-            if (chartForm.FormState == SYLENEX032000.STATE_FORM.FRM_STATE_OPEN)
+            if (chartForm.FormState == Penguin.Forms.FormState.Open)
             {
                 // window is attached and not minimized
-                if (chartForm.IsAttached && chartForm.AttachedState != SYLENEX032000.STATE_ATTACHED_FORM.FRM_STATE_ATTACHED_MINIMIZED)
+                if (chartForm.IsAttached && chartForm.AttachedState != (int)Penguin.Controls.TabMDI.TAB_STATE.MINIMIZE)
                 {
                     return true;
                 }
@@ -612,7 +615,7 @@ namespace Penguin.Dialogs
                 }
                 gvData.dataGridview.Font = fontSize;
                 gvData.dataGridview.RowsDefaultCellStyle.Font = fontSize;
-                int cellHeight = Common.GetGridCellHeight();
+                int cellHeight = GRID_CELL_HEIGHT;
                 if (gvData.dataGridview.Rows.Count > 0)
                 {
                     this.gvData.dataGridview.ColumnHeadersHeight = cellHeight + 10;

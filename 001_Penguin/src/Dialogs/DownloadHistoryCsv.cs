@@ -14,9 +14,11 @@ using Penguin.AppCode.Data.Collection;
 using Penguin.Core.HTTP;
 using Penguin.Data;
 using Penguin.Languages;
-using SYLENEX002000 = Penguin.Forms.SYLENEX002000;
+using SYLENEX002000 = Penguin.Forms.HRSFX002000;
 using Penguin.Controls.Components;
 using Penguin.Forms;
+using PWRequest = Penguin.Core.HTTP.PIXAPI;
+using Response = Penguin.Core.HTTP.PIXAPIResponse;
 
 namespace Penguin.Dialogs
 {
@@ -866,14 +868,14 @@ namespace Penguin.Dialogs
             getOrderInfomationByCondition.OrderSearchConditionDto = orderSearchCondition;
             string jsonRequest = getOrderInfomationByCondition.ToJson(true);
 
-            Response _response = _wsrequest.ExecutePost(jsonRequest, url);
+            Response _response = _wsrequest.WebMethod(jsonRequest, url);
 
             // Success goes on to the count checks. SYSTEM_ERROR gets the system error dialog. Any
             // other non-empty status shows the server message. An empty status shows nothing, and
             // the controls stay disabled.
-            if (_response.Status.Equals(GLOBALENIG.STATUS_SUCCESS))
+            if (_response.sCode.Equals(GLOBALENIG.STATUS_SUCCESS))
             {
-                getOrderInfomationByCondition.ParseJson(_response.Body);
+                getOrderInfomationByCondition.ParseJson(_response.sRespJson);
 
                 if (getOrderInfomationByCondition != null)
                 {
@@ -935,22 +937,22 @@ namespace Penguin.Dialogs
 
                 }
             }
-            else if (_response.Status.Equals(GLOBALENIG.SYSTEM_ERROR))
+            else if (_response.sCode.Equals(GLOBALENIG.SYSTEM_ERROR))
             {
                 this.BeginInvoke((MethodInvoker)delegate ()
                 {
-                    GUtil.DisplayMessageSystemError(_culInfo, _response, this);
+                    CommonUtility.ShowResponseError(_culInfo, _response, this);
 
                 });
                 return;
             }
             else
             {
-                if (!_response.Status.Equals(string.Empty))
+                if (!_response.sCode.Equals(string.Empty))
                 {
                     this.BeginInvoke((MethodInvoker)delegate ()
                     {
-                        ShowError(_response.Message);
+                        ShowError(_response.sMessage);
 
                     });
 
@@ -1005,11 +1007,11 @@ namespace Penguin.Dialogs
 
             string jsonRequest = contractSearchService.ToJson(true);
 
-            Response _response = _wsrequest.ExecutePost(jsonRequest, ReadConfig.ApiBaseAddress + ReadConfig.CurrencyContractSearchPullApiURL_Csv);
-            if (_response.Status.Equals(GLOBALENIG.STATUS_SUCCESS))
+            Response _response = _wsrequest.WebMethod(jsonRequest, ReadConfig.ApiBaseAddress + ReadConfig.CurrencyContractSearchPullApiURL_Csv);
+            if (_response.sCode.Equals(GLOBALENIG.STATUS_SUCCESS))
             {
 
-                contractSearchService.ParseJson(_response.Body);
+                contractSearchService.ParseJson(_response.sRespJson);
                 if (contractSearchService != null)
                 {
                     int totalCount = 0;
@@ -1057,23 +1059,23 @@ namespace Penguin.Dialogs
                     }
                 }
             }
-            else if (_response.Status.Equals(GLOBALENIG.SYSTEM_ERROR))
+            else if (_response.sCode.Equals(GLOBALENIG.SYSTEM_ERROR))
             {
 
                 this.BeginInvoke((MethodInvoker)delegate ()
                 {
-                    GUtil.DisplayMessageSystemError(_culInfo, _response, this);
+                    CommonUtility.ShowResponseError(_culInfo, _response, this);
 
                 });
                 return;
             }
             else
             {
-                if (!_response.Status.Equals(string.Empty))
+                if (!_response.sCode.Equals(string.Empty))
                 {
                     this.BeginInvoke((MethodInvoker)delegate ()
                     {
-                        ShowError(_response.Message);
+                        ShowError(_response.sMessage);
 
                     });
 
@@ -1141,17 +1143,17 @@ namespace Penguin.Dialogs
                 getOrderOneTimeRequest.LineFeedCode = "CR+LF";
                 string jsonRequest = getOrderOneTimeRequest.ToJson(true);
 
-                Response _response = _wsrequest.ExecutePost(jsonRequest, url);
+                Response _response = _wsrequest.WebMethod(jsonRequest, url);
 
-                if (_response.Status.Equals(GLOBALENIG.STATUS_SUCCESS))
+                if (_response.sCode.Equals(GLOBALENIG.STATUS_SUCCESS))
                 {
-                    getOrderOneTimeRequest.ParseJson(_response.Body);
+                    getOrderOneTimeRequest.ParseJson(_response.sRespJson);
                     oneTimeURL = getOrderOneTimeRequest.OneTimeURL;
                     
                 }
                 else
                 {
-                    error = _response.Message;
+                    error = _response.sMessage;
                 }
             }
             catch (Exception ex)
@@ -1188,17 +1190,17 @@ namespace Penguin.Dialogs
 
                 string jsonRequest = getOrderOneTimeRequest.ToJson(true);
 
-                Response _response = _wsrequest.ExecutePost(jsonRequest, url);
+                Response _response = _wsrequest.WebMethod(jsonRequest, url);
 
-                if (_response.Status.Equals(GLOBALENIG.STATUS_SUCCESS))
+                if (_response.sCode.Equals(GLOBALENIG.STATUS_SUCCESS))
                 {
-                    getOrderOneTimeRequest.ParseJson(_response.Body);
+                    getOrderOneTimeRequest.ParseJson(_response.sRespJson);
                     oneTimeURL = getOrderOneTimeRequest.OneTimeURL;
 
                 }
                 else
                 {
-                    error = _response.Message;
+                    error = _response.sMessage;
                 }
             }
             catch (Exception ex)

@@ -49,7 +49,7 @@ namespace Penguin.Dialogs
         /// These initial values are all reassigned by the three-argument constructor.
         /// </summary>
         private string strUser = Environment.GetEnvironmentVariable(js.bta(158787));
-        private System.Resources.ResourceManager rm = new System.Resources.ResourceManager(typeof(HRSFX001000));
+        private System.Resources.ResourceManager rm = new System.Resources.ResourceManager(typeof(Penguin.Languages.HRSFX001000));
         private string strLoaded = js.bta(158770);
         private string strTitleERR = string.Empty;
 
@@ -94,7 +94,7 @@ namespace Penguin.Dialogs
         public HRSFX007001(string _Title,string _FileName, string _URL)
         {
             strUser = Environment.GetEnvironmentVariable(js.bta(158758));
-            rm = new System.Resources.ResourceManager(typeof(HRSFX001000));
+            rm = new System.Resources.ResourceManager(typeof(Penguin.Languages.HRSFX001000));
             strLoaded = js.bta(158724);
             strTitleERR = string.Empty;
             

@@ -1,4 +1,5 @@
 using Penguin.AppCode;
+using DEF = Penguin.AppCode.ThemeManager;
 using Penguin.AppCode.Data.Collection;
 using Penguin.Data;
 using Penguin.Languages;

@@ -347,7 +347,7 @@ namespace Penguin.Dialogs
 
         private void bgwMail_DoWork(object sender, DoWorkEventArgs e)
         {
-            HttpStatus ret = SpecifiedRateSettingAPI.getSpecifiedRateSetting(PDBase.Instance().SessionId);
+            PIXAPIResponse ret = SpecifiedRateSettingAPI.getSpecifiedRateSetting(PDBase.Instance().SessionId);
             e.Result = ret;
         }
 
@@ -355,21 +355,21 @@ namespace Penguin.Dialogs
         {
             // The same handler serves the first load and every reload after an add or delete, so
             // it must leave the buttons and the clickable flag in a consistent state each time.
-            HttpStatus result = e.Result as HttpStatus;
+            PIXAPIResponse result = e.Result as PIXAPIResponse;
 
             SpecifiedRateSettingService srss = new SpecifiedRateSettingService();
-            if (result.code == js.bta(167552))
+            if (result.sCode == js.bta(167552))
             {
-                srss.ParseJson(result.headerString);
+                srss.ParseJson(result.sRespJson);
             }
-            else if (result.code == js.bta(167275))
+            else if (result.sCode == js.bta(167275))
             {
                 AppCode.CommonUtility.ShowResponseError(_culInfo, result, this);
             }
             else
             {
                 ResourceManager rmCMMSG = new ResourceManager(typeof(Languages.CMMSG));
-                AppCode.CommonUtility.ShowMessage(rmCMMSG.GetString(js.bta(167236), _culInfo), null, result.message, this);
+                AppCode.CommonUtility.ShowMessage(rmCMMSG.GetString(js.bta(167236), _culInfo), null, result.sMessage, this);
             }
 
             DataTable dt = new DataTable();
@@ -558,16 +558,16 @@ namespace Penguin.Dialogs
         private void bgwDeleteMail_DoWork(object sender, DoWorkEventArgs e)
         {
             string strSettingId = e.Argument as string;
-            HttpStatus httpResult = SpecifiedRateSettingAPI.cancelSetting(strSettingId);
+            PIXAPIResponse httpResult = SpecifiedRateSettingAPI.cancelSetting(strSettingId);
             e.Result = httpResult;
         }
 
         private void bgwDeleteMail_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            HttpStatus result = e.Result as HttpStatus;
+            PIXAPIResponse result = e.Result as PIXAPIResponse;
 
             // 正常時
-            if (result.code == js.bta(178618))
+            if (result.sCode == js.bta(178618))
             {
                 AppCode.CommonUtility.ShowMessage(rm.GetString(js.bta(179648), _culInfo), null, rm.GetString(js.bta(179661), _culInfo), this);
 
@@ -578,16 +578,16 @@ namespace Penguin.Dialogs
                 gridviewCustom1.Focus();
             }
             // Session切れ
-            else if (result.code == js.bta(179624))
+            else if (result.sCode == js.bta(179624))
             {
                 AppCode.CommonUtility.ShowResponseError(_culInfo, result, this);
                 isClickable = true;
             }
             //　予期せぬ異常、もしくは確認ダイアログ、その他リソースで置き換えできるエラーのため、一括出力とする
-            else if (!result.code.Equals(string.Empty))
+            else if (!result.sCode.Equals(string.Empty))
             {
                 ResourceManager rmCMMSG = new ResourceManager(typeof(Languages.CMMSG));
-                AppCode.CommonUtility.ShowMessage(rm.GetString(js.bta(179648), _culInfo), null, result.message, this);
+                AppCode.CommonUtility.ShowMessage(rm.GetString(js.bta(179648), _culInfo), null, result.sMessage, this);
 
                 BackgroundWorker bgwMail = new BackgroundWorker();
                 bgwMail.DoWork += new DoWorkEventHandler(bgwMail_DoWork);
@@ -609,8 +609,8 @@ namespace Penguin.Dialogs
 
                 // The mail settings are refreshed first so that the address check below uses the
                 // server's current values.
-                HttpStatus httpResult = MailSetting.Instance().UpdateData();
-                if (httpResult.code == js.bta(179302))
+                PIXAPIResponse httpResult = MailSetting.Instance().UpdateData();
+                if (httpResult.sCode == js.bta(179302))
                 {
                     MailDelivery mailDelivery = MailSetting.Instance().MailDelivery;
                     // Adding an alert requires at least one registered address, either the PC or
@@ -650,15 +650,15 @@ namespace Penguin.Dialogs
                         isClickable = true;
                     }
                 }
-                else if (httpResult.code.Equals(js.bta(179260)))
+                else if (httpResult.sCode.Equals(js.bta(179260)))
                 {
                     AppCode.CommonUtility.ShowResponseError(_culInfo, httpResult, this);
                     isClickable = true;
                 }
                 //　予期せぬ異常、もしくは確認ダイアログ、その他リソースで置き換えできるエラーのため、一括出力とする
-                else if (!string.IsNullOrEmpty(httpResult.code))
+                else if (!string.IsNullOrEmpty(httpResult.sCode))
                 {
-                    AppCode.CommonUtility.ShowMessage(this.Text, js.bta(179302), httpResult.message, this);
+                    AppCode.CommonUtility.ShowMessage(this.Text, js.bta(179302), httpResult.sMessage, this);
                     isClickable = true;
                 }
             }

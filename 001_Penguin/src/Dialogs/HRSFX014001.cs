@@ -16,6 +16,8 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Collections.Generic;
+using HTTPExecution = Penguin.Core.HTTP.PIXAPI;
+using HTTPResult = Penguin.Core.HTTP.PIXAPIResponse;
 
 namespace Penguin.Dialogs
 {
@@ -498,13 +500,13 @@ namespace Penguin.Dialogs
             HTTPExecution httpExecuter = new HTTPExecution();
             string requestURL = ApplicationSecurity.GetValue(Value.ObtaRoIP)
                                 + ApplicationSecurity.GetValue(Value.ASFXWarningSignalSvrURL);
-            e.Result = httpExecuter.Execute(json, requestURL);
+            e.Result = httpExecuter.WebMethod(json, requestURL);
         }
 
         private void bgwMail_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             HTTPResult executionResult = e.Result as HTTPResult;
-            if (executionResult.messageCode == Constant.RESULT_SUCCESS_CODE)
+            if (executionResult.sCode == Constant.RESULT_SUCCESS_CODE)
             {
                 string message = string.Empty;
                 string messageFullemail = string.Empty;
@@ -533,7 +535,7 @@ namespace Penguin.Dialogs
             {
                 // This response code gets its own handling, after which the dialog re-enables
                 // itself and returns.
-                if (executionResult.messageCode == Encoding.UTF8.GetString(Convert.FromBase64String(Loading.segno)))
+                if (executionResult.sCode == Encoding.UTF8.GetString(Convert.FromBase64String(Loading.segno)))
                 {
                     AppUtil.showOverNetDomain(this._culInfo, executionResult, this);
                     this.transparentPanel1.Visible = false;
@@ -542,9 +544,9 @@ namespace Penguin.Dialogs
                 }
                 // An empty message code on failure shows nothing and leaves the overlay and
                 // isClickable as they are.
-                if (executionResult.messageCode != string.Empty)
+                if (executionResult.sCode != string.Empty)
                 {
-                    AppUtil.ShowMessageBox(rm.GetString(MESSAGETITLE, _culInfo), null, executionResult.messageContent, this);
+                    AppUtil.ShowMessageBox(rm.GetString(MESSAGETITLE, _culInfo), null, executionResult.sMessage, this);
                     this.transparentPanel1.Visible = false;
                     this.Focus();
                     this.isClickable = true;

@@ -9,6 +9,7 @@ using System.Resources;
 using Penguin.Controls.CustomControl;
 using Penguin.Controls.Components;
 using Penguin.AppCode;
+using Lib = Penguin.AppCode.ThemeManager;
 using Penguin.Forms;
 using Penguin.Languages;
 using HRSFX002000 = Penguin.Forms.HRSFX002000;
@@ -44,6 +45,11 @@ namespace Penguin.Dialogs
         private const string MOVE_TOP = "MoveTop";
 
         private const string MOVE_BOTTOM = "MoveBottom";
+
+        /// <summary>
+        /// Separates the fields of a saved setting line.
+        /// </summary>
+        private const string DELIMITER = ",";
 
         /// <summary>
         /// The committed lists (m_displayColList, m_nonDisplayColList) hold the last decided state.

@@ -61,6 +61,26 @@ namespace Penguin.Dialogs
         private const string GROUPBOX = "Groupbox";
         private const string CHECKBOX = "Checkbox";
 
+        /// <summary>
+        /// Prefixes of the column keys of each calling screen; a key is the prefix and the column
+        /// number, and is also the column's name in the screen's grid (Ratelist_0 ... of the rate
+        /// list, Orderlist_0 ... of the order list).
+        /// </summary>
+        private const string RTN = "Ratelist_";
+        private const string SMN = "Ratelist_";
+        private const string OLN = "Orderlist_";
+        private const string TSC = "Orderlist_";
+        private const string FPS = "Positionlist_";
+        private const string FCL = "Positionsummary_";
+        private const string MSA = "ListOrder_";
+        private const string RFD = "Dealing_history_";
+        private const string LST = "Order_history_";
+        private const string ZNH = "Receipt_transfer_history_";
+        private const string SMA = "Order_change_history_";
+        private const string IOI = "Economic_indicator_";
+        private const string HCS = "Checkbox_";
+        private const string DSD = "Checkbox_";
+
         #endregion
 
         #region Enum
@@ -226,7 +246,7 @@ namespace Penguin.Dialogs
         {
             // When the dialog's parent is not the main form, it is forced on top so it is not
             // hidden behind that parent.
-            if (Workspace.MainForm != Workspace.Parent)
+            if (Owner != Workspace.Parent)
             {
                 TopMost = true;
             }

@@ -13,10 +13,11 @@ using HRSFX024000 = Penguin.Languages.HRSFX024000;
 using HRSFX002000 = Penguin.Forms.HRSFX002000;
 using Penguin.Core.Data;
 using System.Resources;
+using StyleInfo = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.Dialogs
 {
-    public class HRSFX024001 : MasterDialog
+    public partial class HRSFX024001 : MasterDialog
     {
         #region Attribute
         private string textUpperWithoutcomma;
@@ -66,7 +67,7 @@ namespace Penguin.Dialogs
         private Controls.PFlowLayoutPanel flMain;
         private Controls.CustomControl.CustomFlowPanel flTopPanel;
         private Controls.CustomGroupBox gbButtons;
-        private Controls.CustomCheckboxEx chkIncludeLockPositionFlg;
+        private Controls.CustomCheckbox chkIncludeLockPositionFlg;
         private Label lblRepeatTime;
         private CustomRadiobutton rdRepeat_None;
         private Controls.Components.PDateTimePicker dtpRepeatEndDate;
@@ -85,7 +86,7 @@ namespace Penguin.Dialogs
 
             setupControlsEN();
 
-            CommonUtility.ChangeFont(this, Penguin.AppCode.StyleInfo.Instance().FontDialog);
+            CommonUtility.ChangeFont(this, StyleInfo.Instance().FontDialog);
 
             rdEffectmargin.CheckedChanged += rdEffectmargin_CheckedChanged;
             rdEvaluationprofitandloss.CheckedChanged += rdEffectmargin_CheckedChanged;
@@ -105,11 +106,11 @@ namespace Penguin.Dialogs
             string serverDatetime = Penguin.Data.Login.LoginInstance().ServerDatetime;
             if (!string.IsNullOrEmpty(serverDatetime))
             {
-                pkDateSpecified.MinDate = CommonDate.ConvertStringToDateTime(serverDatetime).Date;
+                pkDateSpecified.MinDate = fn.afj(serverDatetime).Date;
                 pkDateSpecified.MaxDate = pkDateSpecified.MinDate.AddDays(100);
                 pkDateSpecified.setEnableWeekend(true);
 
-                dtpRepeatEndDate.MinDate = CommonDate.ConvertStringToDateTime(serverDatetime).Date;
+                dtpRepeatEndDate.MinDate = fn.afj(serverDatetime).Date;
                 // The end-date picker's MaxDate is based on pkDateSpecified.MinDate; both MinDates
                 // come from the same server date.
                 dtpRepeatEndDate.MaxDate = pkDateSpecified.MinDate.AddDays(100);
@@ -1114,23 +1115,23 @@ namespace Penguin.Dialogs
         {
             string strInput = e.Argument as string;
             string strUrl = ApiEndpoint.ApiEntryUrl + ApiEndpoint.ApiSetting;
-            var caller = new Penguin.Core.HTTP.Caller();
-            e.Result = caller.CallByPostMethod(strInput, strUrl);
+            var caller = new Penguin.Core.HTTP.PIXAPI();
+            e.Result = caller.WebMethod(strInput, strUrl);
         }
 
         private void bgwCloseSettlement_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
-            Penguin.Core.HTTP.Result result = e.Result as Penguin.Core.HTTP.Result;
+            Penguin.Core.HTTP.PIXAPIResponse result = e.Result as Penguin.Core.HTTP.PIXAPIResponse;
             // result is the object returned by CallByPostMethod on the worker thread; if DoWork
             // threw, e.Result is not available here.
-            if (result.ReturnCode == ErrorCode.Success)
+            if (result.sCode == ErrorCode.Success)
             {
                 ShowSuccessMessage();
                 DialogResult = DialogResult.OK;
             }
-            else if (result.ReturnCode == Penguin.Data.Constants.Constant.ApiException)
+            else if (result.sCode == Penguin.Data.Constants.Constant.ApiException)
             {
-                CommonHRSFX.ProcessShowErrorCd(_culInfo, CommonHRSFX.GetException(result), this);
+                CommonUtility.ShowResponseNotice(_culInfo, result, this);
                 // The dialog was hidden before the request was sent, so on an API exception it is
                 // shown modally again to let the user correct the input and retry.
                 this.ShowDialog(CommonUtility.GetTopMostForm(Workspace.Parent));
@@ -1138,7 +1139,7 @@ namespace Penguin.Dialogs
             else
             {
                 System.Resources.ResourceManager rmOrder = new System.Resources.ResourceManager(typeof(OrderMessages));
-                CommonUtility.ShowMessage(rmOrder.GetString("sbMsg032000", _culInfo), null, result.ReturnMessage, this);
+                CommonUtility.ShowMessage(rmOrder.GetString("sbMsg032000", _culInfo), null, result.sMessage, this);
                 // Same as the exception branch: re-show the hidden dialog after reporting the
                 // server's return message.
                 this.ShowDialog(CommonUtility.GetTopMostForm(Workspace.Parent));
@@ -1185,7 +1186,7 @@ namespace Penguin.Dialogs
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(HRSFX024001));
             this.gbSetLimitAmount = new Penguin.Controls.CustomGroupBox();
-            this.chkIncludeLockPositionFlg = new Penguin.Controls.CustomCheckboxEx();
+            this.chkIncludeLockPositionFlg = new Penguin.Controls.CustomCheckbox();
             this.rdEffectmargin = new Penguin.Controls.CustomRadiobutton();
             this.rdEvaluationprofitandloss = new Penguin.Controls.CustomRadiobutton();
             this.lblYen2 = new System.Windows.Forms.Label();

@@ -152,7 +152,7 @@ namespace Penguin.Dialogs
         private void BtnImport_Click(object sender, EventArgs e)
         {
             using OpenFileDialog openFileDialog = new OpenFileDialog();
-            openFileDialog.InitialDirectory = PenguinApplicationSetting.Instance().General.LinkExportFolder;
+            openFileDialog.InitialDirectory = Constants.Settings.LocalApplicationData;
             openFileDialog.Filter = _rm2.GetString("hrsfx031000.file_filter_import", _culInfo);
             // FilterIndex is 1-based, so 2 preselects the second entry of the localized import
             // filter.
@@ -164,7 +164,7 @@ namespace Penguin.Dialogs
                 string errorMsg = "";
                 // A non-empty errorMsg means the file could not be read as a TemplateSetting. In
                 // that case the message is shown and nothing is added.
-                TemplateSetting template = Xmlic.Desirealize<TemplateSetting>(openFileDialog.FileName, out errorMsg);
+                TemplateSetting template = CommonUtility.OpenZipFile<TemplateSetting>(openFileDialog.FileName, out errorMsg);
                 if (string.IsNullOrEmpty(errorMsg))
                 {
                     processSaveNew(template, template.Name);
@@ -214,7 +214,7 @@ namespace Penguin.Dialogs
                 HRSFX031003.TextContent = string.Format(_rm2.GetString("hrsfx031000.dupli_template", _culInfo), Environment.NewLine);
                 HRSFX031003.Text = _rm2.GetString("hrsfx031000.duplicate_msg_dlg_title", _culInfo);
                 HRSFX031003.StartPosition = FormStartPosition.Manual;
-                HRSFX031003.Location = Workspace.FormLocation(this, HRSFX031003.Bounds);
+                HRSFX031003.Location = CommonUtility.GetCenterLocation(this, HRSFX031003.Bounds);
                 HRSFX002000.MakeValidFormLocation(HRSFX031003);
                 HRSFX031003.ShowDialog(Workspace.Parent as IWin32Window);
 
@@ -266,7 +266,7 @@ namespace Penguin.Dialogs
                     HRSFX031001.UserTemplate = _userTemplateList;
                     HRSFX031001.Size = new System.Drawing.Size(194, 120);
                     HRSFX031001.StartPosition = FormStartPosition.Manual;
-                    HRSFX031001.Location = Workspace.FormLocation(this, HRSFX031001.Bounds);
+                    HRSFX031001.Location = CommonUtility.GetCenterLocation(this, HRSFX031001.Bounds);
                     HRSFX002000.MakeValidFormLocation(HRSFX031001);
                     HRSFX031001.ShowDialog(Workspace.Parent as IWin32Window);
                     if (HRSFX031001.DialogResult == DialogResult.OK)
@@ -318,11 +318,11 @@ namespace Penguin.Dialogs
                 using SaveFileDialog saveFileDialog1 = new SaveFileDialog();
                 // Characters that are invalid in a file name are stripped from the template name
                 // to form the suggested file name.
-                saveFileDialog1.FileName = Paths.RemoveIllegalFilenameCharacters(name);
+                saveFileDialog1.FileName = CommonUtility.ToValidFileName(name);
                 saveFileDialog1.DefaultExt = ".mylayout";
                 saveFileDialog1.Filter = _rm2.GetString("hrsfx031000.file_filter", _culInfo);
                 saveFileDialog1.OverwritePrompt = true;
-                saveFileDialog1.InitialDirectory = PenguinApplicationSetting.Instance().General.LinkExportFolder;
+                saveFileDialog1.InitialDirectory = Constants.Settings.LocalApplicationData;
 
                 if (DialogResult.Cancel == saveFileDialog1.ShowDialog())
                 {
@@ -338,7 +338,7 @@ namespace Penguin.Dialogs
                     {
                         template.IsDefault = false;
                         string errMsg = "";
-                        if (!Xmlic.Serialize(template, saveFileDialog1.FileName, out errMsg))
+                        if (!CommonUtility.SaveZipFile(template, saveFileDialog1.FileName, out errMsg))
                         {
                             ResourceManager rm = new ResourceManager(typeof(Penguin.Languages.HRSFX031000));
                             string T = rm.GetString("hrsfx031000.import_template", _culInfo);
@@ -481,9 +481,9 @@ namespace Penguin.Dialogs
 
         protected override void setupControlsEN()
         {
-            BackColor = PenguinWinColor.Instance().BackColor;
-            lbTemplateInfo.ForeColor = PenguinWinColor.Instance().ForeColor;
-            lbListTemplate.ForeColor = PenguinWinColor.Instance().ForeColor;
+            BackColor = ThemeManager.GetInstance().BackColor;
+            lbTemplateInfo.ForeColor = ThemeManager.GetInstance().ForeColor;
+            lbListTemplate.ForeColor = ThemeManager.GetInstance().ForeColor;
 
             btnSetDefault.EnableFocus = true;
             btnRename.EnableFocus = true;
@@ -805,7 +805,7 @@ namespace Penguin.Dialogs
             HRSFX031001.TextName = str.Replace(DEFAULT_STRING, "");
             HRSFX031001.Size = new System.Drawing.Size(359, 135);
             HRSFX031001.StartPosition = FormStartPosition.Manual;
-            HRSFX031001.Location = Workspace.FormLocation(Workspace.Parent, HRSFX031001.Bounds);
+            HRSFX031001.Location = CommonUtility.GetCenterLocation(Workspace.Parent, HRSFX031001.Bounds);
             HRSFX031001.ShowDialog(Workspace.Parent as IWin32Window);
             if (HRSFX031001.DialogResult == DialogResult.OK)
             {
@@ -1226,7 +1226,7 @@ namespace Penguin.Dialogs
             Rectangle rectClient = ClientRectangle;
             Rectangle rectBorder1 = new Rectangle(5, 5, rectClient.Width - 10, rectClient.Height - 35);
             Graphics g = e.Graphics;
-            var palette = PenguinWinColor.Instance();
+            var palette = ThemeManager.GetInstance();
             var penSide = new Pen(palette.BorderColor, 1);
             g.DrawRectangle(penSide, rectBorder1);
 

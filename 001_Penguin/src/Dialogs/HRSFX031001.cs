@@ -147,8 +147,8 @@ namespace Penguin.Dialogs
             
             
             // Init color.
-            this.BackColor = HRSConfig.DefaultMasterDialogBackColor;
-            this.lblActionName.ForeColor = HRSConfig.DefaultMasterDialogForeColor;
+            this.BackColor = Settings.BackGroundColor;
+            this.lblActionName.ForeColor = Settings.TextFontColor;
 
             // Height minus DisplayRectangle.Height is the non-client height, so this sets the
             // client area to exactly MINHEIGHT (100) pixels.
@@ -250,7 +250,7 @@ namespace Penguin.Dialogs
             if (!isSuccess)
             {
 
-                DialogManager.Alert(_rm.GetString(StringResources.HRSMSG18012, this._culInfo), null, strMessage, this);
+                CommonUtility.ShowMessage(_rm.GetString(StringResources.HRSMSG18012, this._culInfo), null, strMessage, this);
             }
             else
             {
@@ -346,7 +346,7 @@ namespace Penguin.Dialogs
             // The 38-pixel reduction leaves the button row outside the drawn frame at the bottom
             // of the client area.
             Rectangle rect = new Rectangle(5, 5, DisplayRectangle.Width - 10, DisplayRectangle.Height - 38);
-            e.Graphics.DrawRectangle(new Pen(HRSConfig.DefaultMasterDialogBorder, 1f), rect);
+            e.Graphics.DrawRectangle(new Pen(Settings.BorderColor, 1f), rect);
         }
 
         /// <summary>

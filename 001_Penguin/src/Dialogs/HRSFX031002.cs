@@ -147,18 +147,18 @@ namespace Penguin.Dialogs
             }
             else
             {
-                this.BackColor = HRSConfig.DefaultMasterDialogBackColor;
+                this.BackColor = Settings.BackGroundColor;
             }
 
             // This overwrites the white text set for the dark design, so in practice only the
             // AutoDesign setter leaves white text.
-            this.lbContent.ForeColor = HRSConfig.DefaultMasterDialogForeColor;
+            this.lbContent.ForeColor = Settings.TextFontColor;
 
             this.btnOK.EnableFocus = true;
 
-            this.btnOK.BorderColor = HRSConfig.ButtonBorderColor;
-            this.btnOK.BackgroundButton = HRSConfig.ButtonBackgroundButtonColor;
-            this.btnOK.BorderFocusColor = HRSConfig.ButtonBorderFocusColor;
+            this.btnOK.BorderColor = Settings.BorderButtonNormalColor;
+            this.btnOK.BackgroundButton = Settings.BackGroundButtonNoFocusColor;
+            this.btnOK.BorderFocusColor = Settings.BorderButtonFocusColor;
         }
 
         /// <summary>
@@ -301,7 +301,7 @@ namespace Penguin.Dialogs
 
             if (!this.autoDesign)
             {
-                g.DrawRectangle(new Pen(HRSConfig.DefaultMasterDialogBorder, 1f), rect);
+                g.DrawRectangle(new Pen(Settings.BorderColor, 1f), rect);
             }
             else
             {

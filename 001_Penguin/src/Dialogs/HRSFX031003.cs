@@ -69,9 +69,9 @@ namespace Penguin.Dialogs
             this.lbContent.TextAlign = ContentAlignment.MiddleLeft;
             this.lbContent.AutoSize = false;
 
-            this.BackColor = HRSConfig.DefaultMasterDialogBackColor;
+            this.BackColor = Settings.BackGroundColor;
 
-            this.lbContent.ForeColor = HRSConfig.DefaultMasterDialogForeColor;
+            this.lbContent.ForeColor = Settings.TextFontColor;
             this.btnCancel.EnableFocus = true;
             this.btnDelete.EnableFocus = true;
         }
@@ -222,7 +222,7 @@ namespace Penguin.Dialogs
             base.OnPaint(e);
 
             Rectangle rect = new Rectangle(5, 5, DisplayRectangle.Width - 10, DisplayRectangle.Height - 40);
-            e.Graphics.DrawRectangle(new Pen(HRSConfig.DefaultMasterDialogBorder, 1f), rect);
+            e.Graphics.DrawRectangle(new Pen(Settings.BorderColor, 1f), rect);
         }
 
         /// <summary>

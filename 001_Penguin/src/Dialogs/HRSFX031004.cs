@@ -15,6 +15,8 @@ using Penguin.Controls.HRSFX002000;
 using Penguin.Forms;
 using Penguin.Languages;
 using HRSFX032000 = Penguin.Forms.HRSFX032000;
+using ThemeGlobal = Penguin.AppCode.ThemeManager;
+using Resource = Penguin.Properties.Resources;
 #endregion Using Directives
 
 namespace Penguin.Dialogs

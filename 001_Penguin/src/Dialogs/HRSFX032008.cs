@@ -548,9 +548,9 @@ namespace Penguin.Dialogs
                 // A Manual start position keeps the computed centred location instead of letting
                 // the form place itself.
                 frm.StartPosition = FormStartPosition.Manual;
-                frm.Location = CenterFormAsParent.CenterManually(this, frm.Bounds);
+                frm.Location = CommonUtility.GetCenterLocation(this, frm.Bounds);
                 HRSFX002000.MakeValidFormLocation(frm);
-                frm.ShowDialog(CenterFormAsParent.FindMainForm(this));
+                frm.ShowDialog(CommonUtility.GetTopMostForm(this));
 
                 if (frm.DialogResult == DialogResult.OK)
                 {

@@ -89,11 +89,11 @@ namespace Penguin.Dialogs
 
         protected override void setupControlsEN()
         {
-            this.BackColor = AxrLibrary.getInstance().SettingDialogBkColor;
+            this.BackColor = ThemeManager.GetInstance().BackColor;
 
-            label1.ForeColor = AxrLibrary.getInstance().SettingDialogTextColor;
-            label2.ForeColor = AxrLibrary.getInstance().SettingDialogTextColor;
-            lbTemplateInfo.ForeColor = AxrLibrary.getInstance().SettingDialogTextColor;
+            label1.ForeColor = ThemeManager.GetInstance().LabelForeColor;
+            label2.ForeColor = ThemeManager.GetInstance().LabelForeColor;
+            lbTemplateInfo.ForeColor = ThemeManager.GetInstance().LabelForeColor;
 
             this.Text = m_ResManagement.GetString("STLabel054", _culInfo);
             label1.Text = m_ResManagement.GetString("STLabel052", _culInfo);
@@ -187,8 +187,8 @@ namespace Penguin.Dialogs
                 confirmOverwriteForm.TextButtonOK = rm.GetString("STButton015", _culInfo);
                 confirmOverwriteForm.TextButtonCancel = rm.GetString("STButton014", _culInfo);
                 confirmOverwriteForm.StartPosition = FormStartPosition.Manual;
-                confirmOverwriteForm.Location = DialogAccessories.getFormLocation(this, confirmOverwriteForm.Bounds);
-                confirmOverwriteForm.ShowDialog(DialogAccessories.getOwnerForm(this));
+                confirmOverwriteForm.Location = CommonUtility.GetCenterLocation(this, confirmOverwriteForm.Bounds);
+                confirmOverwriteForm.ShowDialog(CommonUtility.GetTopMostForm(this));
                 if (confirmOverwriteForm.DialogResult == DialogResult.OK)
                 {
                     processSaveOverwrite();
@@ -199,12 +199,12 @@ namespace Penguin.Dialogs
             }
             else if (saveTbox.Text.Trim() == "" && saveTbox.Text.Length > 0)
             {
-                DialogAccessories.ShowMsgBoxInformation(rm.GetString("STMsg016", _culInfo), null, rm.GetString("STMsg020", _culInfo), this);
+                CommonUtility.ShowMessage(rm.GetString("STMsg016", _culInfo), null, rm.GetString("STMsg020", _culInfo), this);
                 return;
             }
             else if (saveTbox.Text.Trim().Equals(""))
             {
-                DialogAccessories.ShowMsgBoxInformation(rm.GetString("STMsg016", _culInfo), null, rm.GetString("STMsg017", _culInfo), this);
+                CommonUtility.ShowMessage(rm.GetString("STMsg016", _culInfo), null, rm.GetString("STMsg017", _culInfo), this);
                 return;
             }
             // Only a non-blank name that matches no existing template reaches this point. A new ID

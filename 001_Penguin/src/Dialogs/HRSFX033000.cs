@@ -136,7 +136,7 @@ namespace Penguin.Dialogs
             {
                 // A closed toolbar cannot be shown again, so a new one is built. It starts hidden,
                 // and the caller decides when to show it.
-                if (_Instance._state == (int)STATE.CLOSED)
+                if (_Instance.FormState == Penguin.Forms.FormState.Close || _Instance.IsDisposed)
                 {
                     _Instance = new HRSFX033000();
                     _Instance.Visible = false;
@@ -767,10 +767,10 @@ namespace Penguin.Dialogs
                             TextButtonCancel = cmTxtRM.GetString("cmb15149", _culInfo),
                             Text = hrsCM011000RM.GetString("HRSFX033000001", _culInfo),
                             TextContent = String.Format(hrsCM011000RM.GetString("HRSFX033000003", _culInfo), Environment.NewLine),
-                            Location = FormHelper.CalculateLocationForShowDialog(this, new Rectangle(Location, Size), true),
+                            Location = CommonUtility.GetCenterLocation(this, new Rectangle(Location, Size)),
                         };
 
-                        dialogHandle.ShowDialog(FormHelper.GetTopControl(this));
+                        dialogHandle.ShowDialog(CommonUtility.GetTopMostForm(this));
                         // The -16 event, which clears all lines on the open charts, is fired only
                         // when the user confirms the dialog.
                         if (dialogHandle.DialogResult == DialogResult.OK)

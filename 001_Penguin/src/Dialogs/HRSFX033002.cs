@@ -223,10 +223,10 @@ namespace Penguin.Dialogs
                 rm.GetString("HRSFX032002_Pointer", _culInfo)
             });
             lineTypeComboBox.SelectedIndex = 0;
-            BackColor = Config.GetInstance().GetConfig(0).MainWndBkColor;
-            customGroupBox.BorderColor = Config.GetInstance().GetConfig(0).DetailTitleColor;
-            customGroupBox.TextColor = customGroupBox.ForeColor = Config.GetInstance().GetConfig(0).DetailFgColor_1;
-            customGroupBox.Font = Config.GetInstance().GetConfig(0).DetailFont;
+            BackColor = ThemeManager.GetInstance().BackColor;
+            customGroupBox.BorderColor = ThemeManager.GetInstance().BorderColor;
+            customGroupBox.TextColor = customGroupBox.ForeColor = ThemeManager.GetInstance().ForeColor;
+            customGroupBox.Font = ThemeManager.GetInstance().Font;
             colorPanel.BackColor = Color.White;
         }
 

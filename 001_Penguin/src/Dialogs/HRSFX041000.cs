@@ -16,6 +16,8 @@ using System.Drawing;
 using System.Resources;
 using System.Windows.Forms;
 using FontDefine = Penguin.AppCode.ThemeManager;
+using HttpRestApiConnector = Penguin.Core.HTTP.PIXAPI;
+using HttpRestApiResult = Penguin.Core.HTTP.PIXAPIResponse;
 
 namespace Penguin.Dialogs
 {
@@ -265,7 +267,7 @@ namespace Penguin.Dialogs
             cashFlowHistorySearchService.CashFlowSearchConditionDto = _cashFlowSearchCondition;
 
             string jsonPara = cashFlowHistorySearchService.ToJson(true);
-            e.Result = connector.HttpRequest(jsonPara, apiURL);
+            e.Result = connector.WebMethod(jsonPara, apiURL);
         }
 
         /// <summary>
@@ -283,21 +285,21 @@ namespace Penguin.Dialogs
             string tip = string.Empty;
             CashFlowHistorySearchService cashFlowHistorySearchService = new CashFlowHistorySearchService();
 
-            if (result.ErrCode == Const.APIRESULT_OK)
+            if (result.sCode == Const.APIRESULT_OK)
             {
-                cashFlowHistorySearchService.ParseJson(result.JsonResult);
+                cashFlowHistorySearchService.ParseJson(result.sRespJson);
             }
-            else if (result.ErrCode == Const.APIRESULT_UPSYSTEM)
+            else if (result.sCode == Const.APIRESULT_UPSYSTEM)
             {
                 // Maintenance response: the message comes from the maintenance check, not from
                 // ErrMessage.
-                tip = StringHandle.CheckMaintNow(result);
+                tip = CommonUtility.FormatErrorMessage(result);
                 cashFlowHistorySearchService = null;
             }
             else
             {
                 // communication error or no response
-                tip = result.ErrMessage;
+                tip = result.sMessage;
                 cashFlowHistorySearchService = null;
             }
 
@@ -307,7 +309,7 @@ namespace Penguin.Dialogs
             {
                 if (cashFlowHistorySearchService != null)
                 {
-                    label1.Text = FormatDate.GetCurrentDateFormat() + Const.HRSFX051020_current_separator + _current_info;
+                    label1.Text = fn.afr() + Const.HRSFX051020_current_separator + _current_info;
                     this.comboBox1.Show();
                     this.comboBox1.Items.Clear();
 
@@ -363,7 +365,7 @@ namespace Penguin.Dialogs
                             // shows the N/A text instead.
                             if (cashFlowHistoryDtos[k].cashFlowAcceptDateTime != string.Empty)
                             {
-                                dr[_request_dateTime] = FormatDate.LoanUFXDateTimeToString(cashFlowHistoryDtos[k].cashFlowAcceptDateTime, Const.HRSFX051020_dateFormatD);
+                                dr[_request_dateTime] = fn.afq(cashFlowHistoryDtos[k].cashFlowAcceptDateTime, Const.HRSFX051020_dateFormatD);
                             }
 
                             if (cashFlowHistoryDtos[k].bookDepositAmount != string.Empty)
@@ -423,7 +425,7 @@ namespace Penguin.Dialogs
                 {
                     // Search failed: the selector shows a single disabled "N/A" item, and the
                     // existing table (already cleared) stays empty.
-                    label1.Text = FormatDate.GetDateTimeString(DateTime.Now, _culInfo) + Const.HRSFX051020_current_separator + _current_info;
+                    label1.Text = fn.afr() + Const.HRSFX051020_current_separator + _current_info;
                     this.comboBox1.Show();
                     this.comboBox1.Items.Clear();
                     string option = Const.HRSFX051020_N_A + _item;
@@ -432,7 +434,7 @@ namespace Penguin.Dialogs
                     this.comboBox1.Enabled = false;
                     this.button2.Enabled = true;
                     this.button4.Enabled = true;
-                    this.showErrMesg(result.ErrCode, tip);
+                    this.showErrMesg(result.sCode, tip);
                     
                 }
             }
@@ -862,7 +864,7 @@ namespace Penguin.Dialogs
             ConfirmBondTransfer _confirmBondTransfer = e.Argument as ConfirmBondTransfer;
             HttpRestApiConnector connector = new HttpRestApiConnector();
             string jsonPara = _confirmBondTransfer.ToJson(true);
-            e.Result = connector.HttpRequest(jsonPara, apiURL);
+            e.Result = connector.WebMethod(jsonPara, apiURL);
         }
 
         /// <summary>
@@ -880,11 +882,11 @@ namespace Penguin.Dialogs
             this.ActiveControl = button1;
             HttpRestApiResult result = e.Result as HttpRestApiResult;
 
-            if (result.ErrCode == Const.APIRESULT_OK)
+            if (result.sCode == Const.APIRESULT_OK)
             {
                 // Parses into the field instance, whose BondTransferDto later supplies the
                 // executed amount.
-                _confirmBondTransfer.ParseJson(result.JsonResult);
+                _confirmBondTransfer.ParseJson(result.sRespJson);
 
                 try
                 {
@@ -952,22 +954,22 @@ namespace Penguin.Dialogs
 
                 }
             }
-            else if (result.ErrCode == Const.HRSFX050020_WTK010)
+            else if (result.sCode == Const.HRSFX050020_WTK010)
             {
                 // On this code the amount dialog is reopened after the message.
-                this.showErrMesg(result.ErrCode, StringHandle.CheckMaintNow(result));
+                this.showErrMesg(result.sCode, CommonUtility.FormatErrorMessage(result));
 
                 this.transfering = false;
                 this.processBusiness(this.valueTextBox);
             }
-            else if (result.ErrCode == Const.HRSFX050020_HPS009)
+            else if (result.sCode == Const.HRSFX050020_HPS009)
             {
                 // This code leads to an offer to register a PIN. Either answer ends the transfer
                 // state.
                 HRSFX031003 confirmPinCodeOnMailScreen = new HRSFX031003();
                 confirmPinCodeOnMailScreen.Text = this.rm.GetString(Const.HRSFX050020_HRSFX031003_text, _culInfo);
                 confirmPinCodeOnMailScreen.StartPosition = FormStartPosition.CenterScreen;
-                confirmPinCodeOnMailScreen.TextContent = result.ErrMessage;
+                confirmPinCodeOnMailScreen.TextContent = result.sMessage;
                 confirmPinCodeOnMailScreen.TextButtonCancel = rm.GetString(Const.HRSFX050020_HRSFX031003_button2, _culInfo);
                 confirmPinCodeOnMailScreen.TextButtonOK = rm.GetString(Const.HRSFX050020_HRSFX031003_button1, _culInfo);
                 confirmPinCodeOnMailScreen.StartPosition = FormStartPosition.CenterParent;
@@ -985,11 +987,11 @@ namespace Penguin.Dialogs
                     this.transfering = false;
                 }
             }
-            else if (result.ErrCode != "")
+            else if (result.sCode != "")
             {
-                this.showErrMesg(result.ErrCode, result.ErrMessage);
+                this.showErrMesg(result.sCode, result.sMessage);
                 this.transfering = false;
-                if (result.ErrCode != Const.HRSFX050020_HPS021)
+                if (result.sCode != Const.HRSFX050020_HPS021)
                 {
                     processBusiness(valueTextBox);
                 }
@@ -1007,7 +1009,7 @@ namespace Penguin.Dialogs
 
             HttpRestApiResult result = e.Result as HttpRestApiResult;
 
-            if (result.ErrCode == Const.HRSFX050020_WAL001)
+            if (result.sCode == Const.HRSFX050020_WAL001)
             {
                 // Version codes 1, 2 and 3 each pick their own message text. Any other version
                 // shows no notice but still opens the screen.
@@ -1039,13 +1041,13 @@ namespace Penguin.Dialogs
                 confirmScreen.ShowDialog(CommonUtility.GetTopMostForm(this));
 
             }
-            else if (result.ErrCode == Const.HRSFX050020_WTK010)
+            else if (result.sCode == Const.HRSFX050020_WTK010)
             {
-                StringHandle.ShowApiErrorDialog(_culInfo, result, this);
+                CommonUtility.ShowResponseError(_culInfo, result, this);
             }
             else
             {
-                CommonUtility.ShowMessage(this.rm.GetString(Const.HRSFX050020_mfaPinCodeRequest_title_2, _culInfo), null, result.ErrMessage, this);
+                CommonUtility.ShowMessage(this.rm.GetString(Const.HRSFX050020_mfaPinCodeRequest_title_2, _culInfo), null, result.sMessage, this);
             }
         }
 
@@ -1123,7 +1125,7 @@ namespace Penguin.Dialogs
             mFASettingDto.passwordType = Const.HRSFX050020_mfaPasswordType;
             mfaPinCodeMailRequest.MfaSettingDto = mFASettingDto;
 
-            HttpRestApiResult _result = connector.HttpRequest(mfaPinCodeMailRequest.ToJson(true), _apiURL);
+            HttpRestApiResult _result = connector.WebMethod(mfaPinCodeMailRequest.ToJson(true), _apiURL);
 
             e.Result = _result;
         }
@@ -1136,7 +1138,7 @@ namespace Penguin.Dialogs
             ExecuteBondTransfer _executeBondTransfer = e.Argument as ExecuteBondTransfer;
             HttpRestApiConnector connector = new HttpRestApiConnector();
             string jsonPara = _executeBondTransfer.ToJson(true);
-            e.Result = connector.HttpRequest(jsonPara, apiURL);
+            e.Result = connector.WebMethod(jsonPara, apiURL);
         }
 
         /// <summary>
@@ -1155,9 +1157,9 @@ namespace Penguin.Dialogs
                 this.button3.Enabled = true;
             }
             this.ActiveControl = button1;
-            if (result.ErrCode == Const.HRSFX050020_OK)
+            if (result.sCode == Const.HRSFX050020_OK)
             {
-                _executeBondTransfer.ParseJson(result.JsonResult);
+                _executeBondTransfer.ParseJson(result.sRespJson);
 
                 try
                 {
@@ -1186,9 +1188,9 @@ namespace Penguin.Dialogs
                     confirmScreen = null;
                 }
             }
-            else if (result.ErrCode == Const.HRSFX050020_multiAuthSendMailError)
+            else if (result.sCode == Const.HRSFX050020_multiAuthSendMailError)
             {
-                this.showErrMesg(result.ErrCode, StringHandle.CheckMaintNow(result));
+                this.showErrMesg(result.sCode, CommonUtility.FormatErrorMessage(result));
                 if (confirmScreen != null)
                 {
                     confirmScreen.CallWebAPIEvent -= new HRSFX042001.CallWebAPI(ExecuteBondtransferAPI);
@@ -1199,9 +1201,9 @@ namespace Penguin.Dialogs
             }
             else
             {
-                this.showErrMesg(result.ErrCode, result.ErrMessage);
+                this.showErrMesg(result.sCode, result.sMessage);
 
-                if (result.ErrCode == Const.HRSFX050020_HPS008 || result.ErrCode == Const.HRSFX050020_multiAuth1)
+                if (result.sCode == Const.HRSFX050020_HPS008 || result.sCode == Const.HRSFX050020_multiAuth1)
                 {
                     // The screen is shown again modally so the user can re-enter the password or
                     // code. It stays hooked, so submitting calls ExecuteBondtransferAPI again.
@@ -1273,7 +1275,7 @@ namespace Penguin.Dialogs
         {
             // Changing page only updates the label and clears the selection. Rows are reloaded
             // only by a new search, which reads the chosen page index.
-            label1.Text = FormatDate.GetDateTimeString(DateTime.Now, _culInfo) + Const.HRSFX051020_selection_separator + _current_info;
+            label1.Text = fn.afr() + Const.HRSFX051020_selection_separator + _current_info;
 
             // clear datarow select
             this.ursDtViewCustom1.dataGridview.ClearSelection();
@@ -1397,7 +1399,7 @@ namespace Penguin.Dialogs
             HttpRestApiConnector connector = new HttpRestApiConnector();
 
             string jsonPara = cancelFormCashFlow.ToJson(true);
-            e.Result = connector.HttpRequest(jsonPara, apiURL);
+            e.Result = connector.WebMethod(jsonPara, apiURL);
         }
 
         /// <summary>
@@ -1419,7 +1421,7 @@ namespace Penguin.Dialogs
             this.ActiveControl = button1;
             // HPS012 shows the result screen, and OK refreshes the list. HPS013 refreshes after
             // its message. Other codes show their message only.
-            if (result.ErrCode == Const.HRSFX050020_errCode_HPS012)
+            if (result.sCode == Const.HRSFX050020_errCode_HPS012)
             {
 
                 // Result Screen.
@@ -1429,14 +1431,14 @@ namespace Penguin.Dialogs
                     this.getCancelPaymentInfo();
                 }
             }
-            else if (result.ErrCode == Const.HRSFX050020_errCode_HPS013)
+            else if (result.sCode == Const.HRSFX050020_errCode_HPS013)
             {
-                this.showErrMesg(result.ErrCode, StringHandle.CheckMaintNow(result));
+                this.showErrMesg(result.sCode, CommonUtility.FormatErrorMessage(result));
                 this.getCancelPaymentInfo();
             }
             else
             {
-                this.showErrMesg(result.ErrCode, result.ErrMessage);
+                this.showErrMesg(result.sCode, result.sMessage);
             }
             this.transfering = false;
             this.runCancel = false;
@@ -1510,7 +1512,7 @@ namespace Penguin.Dialogs
             getBondTransfer.SessionId = Data.PDBase.Instance().SessionId;
 
             string jsonPara = getBondTransfer.ToJson(true);
-            e.Result = connector.HttpRequest(jsonPara, apiURL);
+            e.Result = connector.WebMethod(jsonPara, apiURL);
         }
 
         /// <summary>
@@ -1534,13 +1536,13 @@ namespace Penguin.Dialogs
                 this.button3.Enabled = true;
             }
 
-            if (result.ErrCode == Const.HRSFX050020_errCode_Success)
+            if (result.sCode == Const.HRSFX050020_errCode_Success)
             {
 
                 // An empty value opens the amount dialog with no pre-filled amount.
                 string selectedItem = "";
 
-                getBondTransfer.ParseJson(result.JsonResult);
+                getBondTransfer.ParseJson(result.sRespJson);
 
                 try
                 {
@@ -1558,16 +1560,16 @@ namespace Penguin.Dialogs
 
                 }
             }
-            else if (result.ErrCode == Const.HRSFX050020_errCode_WFA026)
+            else if (result.sCode == Const.HRSFX050020_errCode_WFA026)
             {
-                this.showErrMesg(result.ErrCode, StringHandle.CheckMaintNow(result));
+                this.showErrMesg(result.sCode, CommonUtility.FormatErrorMessage(result));
                 this.transfering = false;
                 this.Focus();
                 return;
             }
             else
             {
-                this.showErrMesg(result.ErrCode, result.ErrMessage);
+                this.showErrMesg(result.sCode, result.sMessage);
                 this.transfering = false;
                 this.Focus();
             }

@@ -12,6 +12,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Resources;
 using System.Windows.Forms;
+using PenguinHttpRequest = Penguin.Core.HTTP.PIXAPI;
+using HTTPResultObject = Penguin.Core.HTTP.PIXAPIResponse;
 
 namespace Penguin.Dialogs
 {
@@ -76,6 +78,8 @@ namespace Penguin.Dialogs
 		private HRSFX007000 frm_DisplayProfitLossStatement;
 
 		private HRSFX007000 frm_DisplayTradeReport;
+
+		private AsyncWorker mWorker;
 
 		private ToolTip HRSFX051000_ToolTip;
 
@@ -249,23 +253,23 @@ namespace Penguin.Dialogs
 			// ReportDate has the form yyyy/MM, for example 2012/08, for the month shown on the
 			// calendar.
 			businessReportService.ReportDate = string.Format("{0}/{1:00}", this.pimMonthCalendar1.SelectedDay.Year, this.pimMonthCalendar1.SelectedDay.Month);
-			HTTPResultObject hTTPResultObject = new PenguinHttpRequest().PostPenguinDataToServer(businessReportService.ToJson(true), ServiceUrls.BaseUrl + ServiceUrls.BusinessReportPath);
+			HTTPResultObject hTTPResultObject = new PenguinHttpRequest().WebMethod(businessReportService.ToJson(true), ServiceUrls.BaseUrl + ServiceUrls.BusinessReportPath);
 			// ReportDays is replaced only when the call succeeds. On any other code the previous
 			// list is kept.
-			if (hTTPResultObject.ResultCode == "00000000")
+			if (hTTPResultObject.sCode == "00000000")
 			{
-				businessReportService.ParseJson(hTTPResultObject.JsonBody);
+				businessReportService.ParseJson(hTTPResultObject.sRespJson);
 				if (businessReportService != null)
 				{
 					this.ReportDays = businessReportService.ReportDays;
 				}
 			}
-			this.strResult = hTTPResultObject.ResultCode;
+			this.strResult = hTTPResultObject.sCode;
 			// Only the code 98000001 takes its message from GetHttpErrorMessage. Every other code
 			// uses the server's ResultMessage.
 			if (this.strResult != "98000001")
 			{
-				this.strMessage = hTTPResultObject.ResultMessage;
+				this.strMessage = hTTPResultObject.sMessage;
 				return;
 			}
 			this.strMessage = CommonFunction.GetHttpErrorMessage(hTTPResultObject);
@@ -283,13 +287,13 @@ namespace Penguin.Dialogs
 				// clicked on the calendar.
 				oneTimeUrlTradeReport.Date = fn.afp(this.pimMonthCalendar1.SelectedDayObj.Day);
 				string data = oneTimeUrlTradeReport.ToJson(false);
-				HTTPResultObject hTTPResultObject = penguinHttpRequest.PostPenguinDataToServer(data, url);
-				this.strResultOneTime = hTTPResultObject.ResultCode;
+				HTTPResultObject hTTPResultObject = penguinHttpRequest.WebMethod(data, url);
+				this.strResultOneTime = hTTPResultObject.sCode;
 				// Only the code 000000AA carries a one-time URL in the body. Only 00000085 takes
 				// its message from GetHttpErrorMessage.
 				if (this.strResultOneTime == "000000AA")
 				{
-					oneTimeUrlTradeReport.ParseJson(hTTPResultObject.JsonBody);
+					oneTimeUrlTradeReport.ParseJson(hTTPResultObject.sRespJson);
 					if (oneTimeUrlTradeReport != null)
 					{
 						this.strOneTimeURL = oneTimeUrlTradeReport.OneTimeURL;
@@ -297,7 +301,7 @@ namespace Penguin.Dialogs
 				}
 				else if (this.strResultOneTime != "00000085")
 				{
-					this.strMessageOneTime = hTTPResultObject.ResultMessage;
+					this.strMessageOneTime = hTTPResultObject.sMessage;
 				}
 				else
 				{
@@ -318,11 +322,11 @@ namespace Penguin.Dialogs
 					oneTimeUrlBSReport.Month = this.strTradeBalanceYear + "/" + this.strTradeBalanceMonth;
 				}
 				string data2 = oneTimeUrlBSReport.ToJson(true);
-				HTTPResultObject hTTPResultObject2 = penguinHttpRequest.PostPenguinDataToServer(data2, url2);
-				this.strResultOneTime = hTTPResultObject2.ResultCode;
+				HTTPResultObject hTTPResultObject2 = penguinHttpRequest.WebMethod(data2, url2);
+				this.strResultOneTime = hTTPResultObject2.sCode;
 				if (this.strResultOneTime == "000000AA")
 				{
-					oneTimeUrlBSReport.ParseJson(hTTPResultObject2.JsonBody);
+					oneTimeUrlBSReport.ParseJson(hTTPResultObject2.sRespJson);
 					if (oneTimeUrlBSReport != null)
 					{
 						this.strOneTimeURL = oneTimeUrlBSReport.OneTimeURL;
@@ -330,7 +334,7 @@ namespace Penguin.Dialogs
 				}
 				else if (this.strResultOneTime != "00000085")
 				{
-					this.strMessageOneTime = hTTPResultObject2.ResultMessage;
+					this.strMessageOneTime = hTTPResultObject2.sMessage;
 				}
 				else
 				{
@@ -359,11 +363,11 @@ namespace Penguin.Dialogs
 					oneTimeUrlPLReport.To = this.strProfitLossStatement_EndYear + "/" + this.strProfitLossStatement_EndMonth;
 				}
 				string data3 = oneTimeUrlPLReport.ToJson(true);
-				HTTPResultObject hTTPResultObject3 = penguinHttpRequest.PostPenguinDataToServer(data3, url3);
-				this.strResultOneTime = hTTPResultObject3.ResultCode;
+				HTTPResultObject hTTPResultObject3 = penguinHttpRequest.WebMethod(data3, url3);
+				this.strResultOneTime = hTTPResultObject3.sCode;
 				if (this.strResultOneTime == "000000AA")
 				{
-					oneTimeUrlPLReport.ParseJson(hTTPResultObject3.JsonBody);
+					oneTimeUrlPLReport.ParseJson(hTTPResultObject3.sRespJson);
 					if (oneTimeUrlPLReport != null)
 					{
 						this.strOneTimeURL = oneTimeUrlPLReport.OneTimeURL;
@@ -371,7 +375,7 @@ namespace Penguin.Dialogs
 				}
 				else if (this.strResultOneTime != "00000085")
 				{
-					this.strMessageOneTime = hTTPResultObject3.ResultMessage;
+					this.strMessageOneTime = hTTPResultObject3.sMessage;
 				}
 				else
 				{

@@ -5,6 +5,7 @@ namespace Penguin.Dialogs
     using Penguin.AppCode.Data;
     using Penguin.AppCode.Data.Setting;
     using Penguin.Controls.HRSFX061001;
+    using Penguin.Controls.SYLENEX061001;
     using Penguin.Forms;
     using System;
     using System.ComponentModel;
@@ -224,7 +225,7 @@ namespace Penguin.Dialogs
                     // Any failed lookup stops AddControls before a detail panel is embedded; the
                     // finally block still writes text2, so the cross-order label ends up empty
                     // rather than keeping its designer text.
-                    CommonUtility.WriteLog(this._culInfo, base.Name, "AddControls()でcrossOrderの範囲チェックでErrorException発生。", this);
+                    CommonUtility.ShowErrorCodeMessage(this._culInfo, base.Name, "AddControls()でcrossOrderの範囲チェックでErrorException発生。", this);
                     return;
                 }
                 finally
@@ -281,6 +282,9 @@ namespace Penguin.Dialogs
                 };
                 this.panelCloseOrder.Controls.Add(this.postionPanelCtrl);
                 this.postionPanelCtrl.ApplyLanguage(this._culInfo);
+                // The appraisal profit or loss follows the every-second revaluation of the
+                // positions (the ORD/rate push); removed when the dialog closes.
+                PositionUpdateManager.PositionListRefreshed += this.PushPositionThread_UpdatePositionRate;
                 // Method 2 embeds the same IF-OCO close control as method 4, in line with the
                 // label mapping above.
                 switch (this.m_OrderMethod)
@@ -462,23 +466,28 @@ namespace Penguin.Dialogs
 
         private void HRSFX061001_FormClosed(object sender, FormClosedEventArgs e)
         {
+            PositionUpdateManager.PositionListRefreshed -= this.PushPositionThread_UpdatePositionRate;
         }
 
         /// <summary>
         /// Updates the shown profit or loss when a pushed rate matches the closing position's ID;
         /// the first match wins. Only the close layout creates postionPanelCtrl.
         /// </summary>
-        private void PushPositionThread_UpdatePositionRate(object sender, PositionRateEventArgs e)
+        private void PushPositionThread_UpdatePositionRate(object sender, PositionUpdateManager.PositionListRefreshEventArgs e)
         {
             if (this.m_ChangeOrderParas.PositionParas == null)
             {
                 return;
             }
-            for (int i = 0; i < e.PositionRate.Length; i++)
+            if (e.Positions == null || this.postionPanelCtrl == null)
             {
-                if (this.m_ChangeOrderParas.PositionParas.positionID.Equals(e.PositionRate[i].PositionId))
+                return;
+            }
+            for (int i = 0; i < e.Positions.Length; i++)
+            {
+                if (this.m_ChangeOrderParas.PositionParas.positionID.Equals(e.Positions[i].PositionId))
                 {
-                    this.postionPanelCtrl.AppraisalProfitLoss = e.PositionRate[i].TotalProfitLoss;
+                    this.postionPanelCtrl.AppraisalProfitLoss = e.Positions[i].TotalProfitLoss;
                     return;
                 }
             }

@@ -5,6 +5,7 @@ using HRSFX002000 = Penguin.Forms.HRSFX002000;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using Keys = System.Windows.Forms.Keys;
 using Penguin.AppCode;
 
 using Penguin.AppCode.Data;

@@ -6,6 +6,7 @@ using System.Globalization;
 using System.Reflection;
 using System.Resources;
 using System.Windows.Forms;
+using Keys = System.Windows.Forms.Keys;
 using Penguin.AppCode;
 using Penguin.AppCode.Data;
 using Penguin.AppCode.Data.Setting;
@@ -15,6 +16,7 @@ using Penguin.Forms;
 using Penguin.Languages;
 using HRSFX002000 = Penguin.Forms.HRSFX002000;
 using Penguin.Properties;
+using LandscapeSetting = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.Dialogs
 {

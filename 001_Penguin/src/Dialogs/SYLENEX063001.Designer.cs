@@ -42,7 +42,7 @@ namespace Penguin.Dialogs
             this.panelTop = new System.Windows.Forms.Panel();
             this.lblOrderMethod = new System.Windows.Forms.Label();
             this.lblTitleOrderMethod = new System.Windows.Forms.Label();
-            this.positionPanel = new Penguin.Controls.SYLENEX063001.PositionPanel60();
+            this.positionPanel = new Penguin.Controls.HRSFX063001.PositionPanel60();
             this.panelContainer = new System.Windows.Forms.Panel();
             this.tlPanelButton = new System.Windows.Forms.TableLayoutPanel();
             this.btnOrder = new Penguin.Controls.Components.PCButton();
@@ -235,7 +235,7 @@ namespace Penguin.Dialogs
         private System.Windows.Forms.FlowLayoutPanel flPanelTop;
         private System.Windows.Forms.Panel panelTop;
         private System.Windows.Forms.Panel panelContainer;
-        private PositionPanel60 positionPanel;
+        private Penguin.Controls.HRSFX063001.PositionPanel60 positionPanel;
         private Label lblOrderMethod;
         private Label lblTitleOrderMethod;
         private TableLayoutPanel tlPanelButton;

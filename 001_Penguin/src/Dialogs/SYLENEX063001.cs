@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
+using Keys = System.Windows.Forms.Keys;
 using System.Resources;
 using Penguin.Languages;
 using Penguin.AppCode;
@@ -10,6 +11,8 @@ using Penguin.AppCode.Data;
 using Penguin.AppCode.Data.Setting;
 using Penguin.Controls.SYLENEX063001;
 using ThemeSetting = Penguin.AppCode.ThemeManager;
+using UISettings = Penguin.AppCode.ThemeManager;
+using Penguin.Controls.HRSFX063001;
 
 namespace Penguin.Dialogs
 {
@@ -38,7 +41,7 @@ namespace Penguin.Dialogs
             // This subscribes to a static event, so the event keeps a reference to this dialog.
             // The matching unsubscribe in SYLENEX063001_FormClosed has to stay, or a closed dialog
             // would stay alive and keep receiving profit and loss pushes.
-            PushPositionThread.UpdateTotalProfitLossAndPrice += new PushPositionThread.dele_UpdateTotalProfitLossAndPrice(PushPositionThread_UpdatePositionRate);
+            PositionUpdateManager.PositionListRefreshed += new PositionUpdateManager.PositionListRefreshedHandler(PushPositionThread_UpdatePositionRate);
         }
         
         #endregion
@@ -475,7 +478,7 @@ namespace Penguin.Dialogs
         {
             // This must remove the same handler that the constructor added, so the static event no
             // longer holds this dialog once it closes.
-            PushPositionThread.UpdateTotalProfitLossAndPrice -= PushPositionThread_UpdatePositionRate;
+            PositionUpdateManager.PositionListRefreshed -= PushPositionThread_UpdatePositionRate;
         } 
 
         /// <summary>
@@ -483,21 +486,21 @@ namespace Penguin.Dialogs
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void PushPositionThread_UpdatePositionRate(object sender, PushPositionThread.UpdateTotalProfitLossAndPriceEventArgs e)
+        private void PushPositionThread_UpdatePositionRate(object sender, PositionUpdateManager.PositionListRefreshEventArgs e)
         {
             // A null m_CloseOrderParas means there is no position to match, so the push is
             // ignored.
             if (m_CloseOrderParas == null)
                 return;
 
-            for (int i = 0; i < e.TotalProfitLossAndPrice.Length; i++)
+            for (int i = 0; i < e.Positions.Length; i++)
             {
                 // Only the entry whose PositionId matches this dialog's position is used, and the
                 // loop stops at the first match. Pushes for other positions, or an empty array,
                 // leave the panel unchanged.
-                if (m_CloseOrderParas.positionID.Equals(e.TotalProfitLossAndPrice[i].PositionId))
+                if (m_CloseOrderParas.positionID.Equals(e.Positions[i].PositionId))
                 {
-                    positionPanel.AppraisalProfitLoss = e.TotalProfitLossAndPrice[i].TotalProfitLoss;
+                    positionPanel.AppraisalProfitLoss = e.Positions[i].TotalProfitLoss;
                     break;
                 }
             }

@@ -4,7 +4,7 @@ namespace Penguin.Dialogs
     /// <summary>
     /// [Designer] 表示設定ダイアログデザイナー
     /// </summary>
-    partial class SYLENEX067003
+    partial class HRSFX067003
     {
         /// <summary>
         /// 画面を構成するオブジェクトのコンテナ

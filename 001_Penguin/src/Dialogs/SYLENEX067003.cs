@@ -1,16 +1,16 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Penguin.Forms.SYLENEX067001;
+using static Penguin.Forms.HRSFX067001;
 using Penguin.Controls;
 using Penguin.AppCode;
 using Penguin.Forms;
 using Penguin.Languages;
-using SYLENEX002000 = Penguin.Forms.SYLENEX002000;
+using SYLENEX002000 = Penguin.Forms.HRSFX002000;
 
 namespace Penguin.Dialogs
 {
-    public partial class SYLENEX067003 : MasterDialog
+    public partial class HRSFX067003 : MasterDialog
     {
         /// <summary>
         /// [Get] [Set] VisibledPanelConfig
@@ -91,7 +91,7 @@ namespace Penguin.Dialogs
                 typeof(Penguin.Languages.SYLENEX067003));
 
 
-        public SYLENEX067003()
+        public HRSFX067003()
             : base()
         {
             this.InitializeComponent();
@@ -145,7 +145,7 @@ namespace Penguin.Dialogs
         private void ApplyTheme()
         {
 
-            this.BackColor = UserSetting.getUserSetting().ThemeManager.FormBackgroundColor;
+            this.BackColor = ThemeManager.GetInstance().FormBackgroundColor;
             // Only direct children of the form are scanned. The designer labels sit inside panel1,
             // so they get their colours from the explicit assignments below.
             foreach (Control c in this.Controls)
@@ -153,7 +153,7 @@ namespace Penguin.Dialogs
                 if (c is Label)
                 {
                     ((Label)c).BackColor = Color.Transparent;
-                    ((Label)c).ForeColor = UserSetting.getUserSetting().ThemeManager.LabelColor;
+                    ((Label)c).ForeColor = ThemeManager.GetInstance().LabelColor;
                 }
             }
             //[T00015] BEGIN
@@ -167,7 +167,7 @@ checkBoxArea3.ForeColor =
 checkBoxArea2.ForeColor =
 checkBoxArea1.ForeColor =
 pLabelConfirmScreenDisplaySettings.ForeColor =
-pLabelDisplaySetting.ForeColor = UserSetting.getUserSetting().ThemeManager.LabelColor;
+pLabelDisplaySetting.ForeColor = ThemeManager.GetInstance().LabelColor;
             chkDotenFunction.BackColor =
 checkBoxOrderConfirmScreen.BackColor =
 chkDotenConfirm.BackColor =
@@ -195,7 +195,7 @@ pLabelDisplaySetting.BackColor = Color.Transparent;
                 // No message is shown on a form that is already disposed.
                 if (!this.IsDisposed)
                 {
-                    WinFormsUtility.ShowMessage(originManager.GetString("id_26291", _culInfo), null, originManager.GetString("id_26292", _culInfo), this);
+                    CommonUtility.ShowMessage(originManager.GetString("id_26291", _culInfo), null, originManager.GetString("id_26292", _culInfo), this);
                 }
             }
         }
@@ -228,7 +228,7 @@ pLabelDisplaySetting.BackColor = Color.Transparent;
                 System.Resources.ResourceManager origin = new System.Resources.ResourceManager(
                     typeof(OrderSetting));
 
-                var confrim = new SYLENEX031003()
+                var confrim = new HRSFX031003()
                 {
                     TextButtonOK = origin.GetString("id_865", _culInfo),
                     TextButtonCancel = origin.GetString("id_863", _culInfo),
@@ -252,7 +252,7 @@ pLabelDisplaySetting.BackColor = Color.Transparent;
                 // is forced back on.
                 if (this.VisibledPanelConfig == 0 && !this.IsDisposed)
                 {
-                    WinFormsUtility.ShowMessage(this.Text, null, resourceManager.GetString("id_27302", _culInfo), this);
+                    CommonUtility.ShowMessage(this.Text, null, resourceManager.GetString("id_27302", _culInfo), this);
                     // Detached while re-checking so that setting Checked to true does not re-enter
                     // the Checked branch and show the confirmation dialog a second time.
                     chkDotenFunction.CheckedChanged -= chkDotenFunction_CheckedChanged;
@@ -274,7 +274,7 @@ pLabelDisplaySetting.BackColor = Color.Transparent;
             // this handler, but the config is then non-zero, so the message is not shown twice.
             if (this.VisibledPanelConfig == 0 && !this.IsDisposed)
             {
-                WinFormsUtility.ShowMessage(this.Text, null, resourceManager.GetString("id_27298", _culInfo), this);
+                CommonUtility.ShowMessage(this.Text, null, resourceManager.GetString("id_27298", _culInfo), this);
                 ((CheckBox)sender).Checked = true;
             }
 
@@ -333,7 +333,7 @@ pLabelDisplaySetting.BackColor = Color.Transparent;
                 rectangle.Width -= 1;
                 rectangle.Height -= 1;
                 e.Graphics.DrawRectangle(
-                    new Pen(UserSetting.getUserSetting().ThemeManager.ContentsBackColor), rectangle);
+                    new Pen(ThemeManager.GetInstance().ContentsBackColor), rectangle);
             }
         }
     }

@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Reflection;
 using System.Resources;
 using System.Windows.Forms;
+using Keys = System.Windows.Forms.Keys;
 using Penguin.AppCode;
 using Penguin.AppCode.Data;
 using Penguin.AppCode.Data.Setting;
@@ -12,7 +13,7 @@ using Penguin.Controls;
 using Penguin.Controls.Components;
 using Penguin.Forms;
 using Penguin.Languages;
-using SYLENEX002000 = Penguin.Forms.SYLENEX002000;
+using SYLENEX002000 = Penguin.Forms.HRSFX002000;
 
 namespace Penguin.Dialogs
 {
@@ -216,8 +217,8 @@ namespace Penguin.Dialogs
                     }
                     catch (Exception ex)
                     {
-                        Logs.OutputExceptionLog(ex.StackTrace, Common.getCommonDisplayColor().log_Path);
-                        Logs.errlog(_culInfo, base.Name, "01221", this);
+                        CommonUtility.WriteLog(ex.StackTrace, Common.getCommonDisplayColor().log_Path);
+                        CommonUtility.ShowErrorCodeMessage(_culInfo, base.Name, "01221", this);
                         break;
                     }
                     if (result > 0m)
@@ -244,8 +245,8 @@ namespace Penguin.Dialogs
                 }
                 catch (Exception ex2)
                 {
-                    Logs.OutputExceptionLog(ex2.StackTrace, Common.getCommonDisplayColor().log_Path);
-                    Logs.errlog(_culInfo, base.Name, "01221", this);
+                    CommonUtility.WriteLog(ex2.StackTrace, Common.getCommonDisplayColor().log_Path);
+                    CommonUtility.ShowErrorCodeMessage(_culInfo, base.Name, "01221", this);
                     break;
                 }
                 if (result2 > 0m)

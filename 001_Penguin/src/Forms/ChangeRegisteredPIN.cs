@@ -30,7 +30,7 @@ namespace Penguin.Forms
     private Label lblCurrentPin;
     private string message = "";
     private string messageTitle = "";
-    private System.Resources.ResourceManager rm = new System.Resources.ResourceManager(typeof (HRSFX016000));
+    private System.Resources.ResourceManager rm = new System.Resources.ResourceManager(typeof(Penguin.Languages.HRSFX016000));
     private string oldText_OldPIN = string.Empty;
     private string oldText_NewPIN = string.Empty;
     private string oldText_ConfirmPIN = string.Empty;
@@ -176,7 +176,7 @@ namespace Penguin.Forms
     private void RunLD(object sender, DoWorkEventArgs e)
     {
       string url = hz.bek + js.bta(55018);
-      __naa52cd823b66ae2f51565341 httpClient = new __naa52cd823b66ae2f51565341();
+      PIXAPI httpClient = new PIXAPI();
       PINChangeDto pinChangeDto = default (PINChangeDto);
       PinChangeService service = new PinChangeService();
       // Only the old and new PIN are sent. The confirmation field never leaves the dialog.
@@ -184,7 +184,7 @@ namespace Penguin.Forms
       pinChangeDto.pinNew1 = this.txtNewPIN.Text.Trim();
       ((PDBase) service).SessionId = PDBase.Instance().SessionId;
       service.PinChangeDto = pinChangeDto;
-      __n02b12c6625d8eb937a299901 response = httpClient.__n5af0acca57065538ce20fc86(((PDBase) service).ToJson(true), url);
+      PIXAPIResponse response = httpClient.WebMethod(((PDBase) service).ToJson(true), url);
       e.Result = (object) response;
     }
 
@@ -194,17 +194,17 @@ namespace Penguin.Forms
     /// </summary>
     private void CompletedLd(object sender, RunWorkerCompletedEventArgs e)
     {
-      __n02b12c6625d8eb937a299901 result = e.Result as __n02b12c6625d8eb937a299901;
-      if (result.__n9c9f2ae96c0bbc0f4f78bd46 == js.bta(51950))
+      PIXAPIResponse result = e.Result as PIXAPIResponse;
+      if (result.sCode == js.bta(51950))
       {
-        CommonUtility.ShowMessage(this.rm.GetString(js.bta(51921), this._culInfo), (Exception) null, this.rm.GetString(js.bta(51896), this._culInfo), (Form) this);
+        CommonUtility.ShowMessage(this.rm.GetString(js.bta(51921), this._culInfo), null, this.rm.GetString(js.bta(51896), this._culInfo), this);
         // Success closes the dialog. The other outcomes leave it open so the user can retry.
         this.DialogResult = DialogResult.OK;
       }
-      else if (result.__n9c9f2ae96c0bbc0f4f78bd46 == js.bta(51858))
-        CommonUtility.ShowResponseError(this._culInfo, result, (Form) this);
+      else if (result.sCode == js.bta(51858))
+        CommonUtility.ShowResponseError(this._culInfo, result, this);
       else
-        CommonUtility.ShowMessage(this.rm.GetString(js.bta(51864), this._culInfo), (Exception) null, result.__nbc07fdc0d074166add6118ab, (Form) this);
+        CommonUtility.ShowMessage(this.rm.GetString(js.bta(51864), this._culInfo), null, result.sMessage, this);
     }
 
     /// <summary>
@@ -221,7 +221,7 @@ namespace Penguin.Forms
         bw.RunWorkerAsync();
       }
       else
-        CommonUtility.ShowMessage(this.messageTitle, (Exception) null, this.message, (Form) this);
+        CommonUtility.ShowMessage(this.messageTitle, null, this.message, this);
     }
 
     /// <summary>

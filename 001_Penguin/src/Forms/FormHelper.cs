@@ -41,9 +41,8 @@ namespace Penguin.Forms
 				Rectangle r = control.ClientRectangle;
 				r.Width -= 1;
 				r.Height -= 1;
-				// Same one-pixel inset as DrawControlBorder, coloured with the base colour's
-				// bottom shade.
-				e.Graphics.DrawRectangle(new Pen(AppCode.BaseClass.GetBaseColor().BackColorBottom), r);
+				// Same one-pixel inset as DrawControlBorder, in the theme's panel-border colour.
+				e.Graphics.DrawRectangle(new Pen(AppCode.hy.axr().cal), r);
 			}
 		}
 		public static void DrawTopLine(Panel panel, PaintEventArgs e, int y)

@@ -28,6 +28,8 @@ using Penguin.AppCode.Chart.Data;
 using Penguin.Core.Security;
 using System.Xml.Serialization;
 using Penguin.Languages;
+using NetworkHelper = Penguin.Core.HTTP.PIXAPI;
+using HttpResponseResult = Penguin.Core.HTTP.PIXAPIResponse;
 
 namespace Penguin.Forms
 {
@@ -69,7 +71,7 @@ namespace Penguin.Forms
         private BackgroundWorker worker = null;
 
         // Login Server to MyAPP
-        private PushController pushThread;
+        private hc pushThread;
 
         private bool m_IsGetFromTempFile;
         private Penguin.Data.Login tmpLogin;
@@ -114,7 +116,7 @@ namespace Penguin.Forms
             Penguin.AppCode.Data.Setting.OrderSetting.LoadSetting();
             Raw.CreateRawInstance();
 
-            pushThread = PushController.ProcessInit();
+            pushThread = hc.anr();
 
             string appname = HRSFX001001_Resource.HRSFX_STRING + Assembly.GetEntryAssembly().GetName().Name;
 
@@ -200,7 +202,7 @@ namespace Penguin.Forms
             Penguin.AppCode.Data.Setting.OrderSetting.LoadSetting();
             Raw.CreateRawInstance();
 
-            pushThread = PushController.ProcessInit();
+            pushThread = hc.anr();
 
             string appname = HRSFX001001_Resource.HRSFX_STRING + Assembly.GetEntryAssembly().GetName().Name;
 
@@ -288,6 +290,7 @@ namespace Penguin.Forms
             Penguin.AppCode.Data.Setting.OrderSetting.LoadSetting();
 
             queryStringNameValue = nameValue;
+            AppInfo.ScreenType = SCREEN_TYPE_TRADE_AGENCY;
 
 
             if (nameValue != null)
@@ -310,7 +313,7 @@ namespace Penguin.Forms
                         time = nameValue[HRSFX001001_Resource.key2];
                     }
                 }
-                if (mode == HRSFX001001_Resource.HRSFX_AGENCY && LoginForInHouseProcess(id, time).Code != HRSFX001001_Resource.SUCCESS_CODE)
+                if (mode == HRSFX001001_Resource.HRSFX_AGENCY && LoginForInHouseProcess(id, time).sCode != HRSFX001001_Resource.SUCCESS_CODE)
                 {
                     return;
                 }
@@ -323,7 +326,7 @@ namespace Penguin.Forms
 
             Raw.CreateRawInstance();
 
-            pushThread = PushController.ProcessInit();
+            pushThread = hc.anr();
 
             string appname = HRSFX001001_Resource.HRSFX_STRING + Assembly.GetEntryAssembly().GetName().Name;
 
@@ -385,7 +388,7 @@ namespace Penguin.Forms
         #endregion
 
         #region
-        private String CreateCheckAppVersion()
+        internal static String CreateCheckAppVersion()
         {
             if (!System.Deployment.Application.ApplicationDeployment.IsNetworkDeployed)
             {
@@ -411,12 +414,12 @@ namespace Penguin.Forms
             LoginForInHouseUser loginForInHouseUser = new LoginForInHouseUser();
             loginForInHouseUser.SessionId = sessionId;
 
-            loginForInHouseUser.AuthKey = SecurityHelper.GenSign(sessionId + "-" + authSeed);
+            loginForInHouseUser.AuthKey = AesHelper.GetMd5Hash(sessionId + "-" + authSeed);
             loginForInHouseUser.Locale = HRSFX001001_Resource.LOCALE;
             loginForInHouseUser.CompanyId = HRSFX001001_Resource.COMPANY_ID;
             loginForInHouseUser.Channel = HRSFX001001_Resource.CHANNEL;
 
-            loginForInHouseUser.CheckAppliVer = this.CreateCheckAppVersion();
+            loginForInHouseUser.CheckAppliVer = CreateCheckAppVersion();
             loginForInHouseUser.AppliVer = loginForInHouseUser.CheckAppliVer + HRSFX001001_Resource.PLUS + System.Environment.OSVersion.ToString();
             loginForInHouseUser.ApiKey = WebAPI.ApiKey;
 
@@ -424,13 +427,13 @@ namespace Penguin.Forms
             var networkHelper = new NetworkHelper();
             // Log
             string jsonForLog = loginForInHouseUser.ToJson(true);
-            HttpResponseResult tmpObj = networkHelper.PostJson(jsonForLog, uriString);
+            HttpResponseResult tmpObj = networkHelper.WebMethod(jsonForLog, uriString);
 
-            if (tmpObj.Code == HTTPRESULT.SUCCESS_CODE)
+            if (tmpObj.sCode == HTTPRESULT.SUCCESS_CODE)
             {
                 //Loginにデシリアライズする。
                 Connect connect = new Connect();
-                loginForInHouseUser.ParseJson(tmpObj.Body);
+                loginForInHouseUser.ParseJson(tmpObj.sRespJson);
                 PDBase.Instance().SessionId = loginForInHouseUser.UserInfoDto.SessionId;
                 Login.Copy(loginForInHouseUser);
                 Login.LoginInstance().Channel = loginForInHouseUser.Channel;
@@ -438,14 +441,14 @@ namespace Penguin.Forms
                 Login.LoginInstance().Locale = loginForInHouseUser.Locale;
                 Login.LoginInstance().LoginInfoDto = new LoginInfo() { UserId = loginForInHouseUser.UserInfoDto.LoginId, Password = "" };
             }
-            else if (tmpObj.Code == HTTPRESULT.CHECK_MESSAGE_CODE)
+            else if (tmpObj.sCode == HTTPRESULT.CHECK_MESSAGE_CODE)
             {
-                MessageBox.Show(tmpObj.Detail);
+                MessageBox.Show(tmpObj.sStatus);
                 Close();
             }
-            else if (tmpObj.Code != HTTPRESULT.SUCCESS_CODE)
+            else if (tmpObj.sCode != HTTPRESULT.SUCCESS_CODE)
             {
-                MessageBox.Show(tmpObj.Message);
+                MessageBox.Show(tmpObj.sMessage);
                 Close();
             }
 
@@ -458,7 +461,7 @@ namespace Penguin.Forms
         /// <param name="e">引数</param>
         private void RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            HTTPRESULT resultData = e.Result as HTTPRESULT;
+            PIXAPIResponse resultData = e.Result as PIXAPIResponse;
             if (numberOfService < 9)
             {
                 this.OpenLoginForm(resultData);
@@ -484,9 +487,9 @@ namespace Penguin.Forms
 
             this.label1.Text = masterData[numberOfService];
 
-            UpdateHeaderData.Instance().Update();
-            UpdatePositionFormData.Instance().Update();
-            BreakEvenPointFormData.Instance().Update();
+            AccountInfoWorker.Instance().RequestAccountInfo();
+            PositionUpdateManager.Instance().RefreshPositionList();
+            PositionUpdateManager.Instance().RefreshPositionSummary();
 
         }
 
@@ -511,7 +514,7 @@ namespace Penguin.Forms
             }
             masterData[8] = rm.GetString(CONNECT, _culInfo);
 
-            HTTPRESULT tmpObj = LoadData();
+            PIXAPIResponse tmpObj = LoadData();
 
             e.Result = tmpObj;
         }
@@ -536,21 +539,21 @@ namespace Penguin.Forms
         /// <summary>
         /// 反映データを持ってくる
         /// </summary>
-        private HTTPRESULT LoadData()
+        private PIXAPIResponse LoadData()
         {
             ServicePointManager.ServerCertificateValidationCallback = delegate (object sender, X509Certificate certificate, X509Chain chain, SslPolicyErrors sslPolicyErrors)
             {
                 return sslPolicyErrors == SslPolicyErrors.None;
             };
 
-            HTTPRESULT tmpObj;
+            PIXAPIResponse tmpObj;
             if (queryStringNameValue == null)
             {
                 //1:ログイン
                 tmpObj = LoginProcess();
 
                 //2FAログインチェック
-                if (tmpObj.Code == HTTPRESULT.SUCCESS_2FA_CODE && Login.LoginInstance().UserInfoDto.AuthenticationCodeType == AuthenticationCodeKindEnum.GoogleAuthenticatorValue)
+                if (tmpObj.sCode == HTTPRESULT.SUCCESS_2FA_CODE && Login.LoginInstance().UserInfoDto.AuthenticationCodeType == AuthenticationCodeKindEnum.GoogleAuthenticatorValue)
                 {
                     // MFAログイン
                     string authenCode = "";
@@ -572,7 +575,7 @@ namespace Penguin.Forms
                     if (String.IsNullOrEmpty(authenCode))
                     {
                         // Cancel押下の場合は通信中断
-                        tmpObj.Message = "";
+                        tmpObj.sMessage = "";
                         kind = (int)KindOfError.LoginError;
                         return tmpObj;
                     }
@@ -581,13 +584,13 @@ namespace Penguin.Forms
                         // 認証コード入力有の場合
                         tmpObj = LoginMFAProcess(authenCode);
 
-                        if (tmpObj.Code != HTTPRESULT.SUCCESS_CODE)
+                        if (tmpObj.sCode != HTTPRESULT.SUCCESS_CODE)
                         {
                             return tmpObj;
                         }
                     }
                 }
-                else if (tmpObj.Code != HTTPRESULT.SUCCESS_CODE && tmpObj.Code != HTTPRESULT.SUCCESS_2FA_CODE)
+                else if (tmpObj.sCode != HTTPRESULT.SUCCESS_CODE && tmpObj.sCode != HTTPRESULT.SUCCESS_2FA_CODE)
                 {
                     return tmpObj;
                 }
@@ -596,7 +599,7 @@ namespace Penguin.Forms
             if (Login.LoginInstance().UserInfoDto.ServerSavedSettingFlg == AuthenticationCodeKindEnum.ValidCode)
             {
                 tmpObj = ServerSavedSetting.ServerSaveSettingInstance().getServerSavedSettingValue();
-                if (tmpObj.Code != HTTPRESULT.SUCCESS_CODE)
+                if (tmpObj.sCode != HTTPRESULT.SUCCESS_CODE)
                 {
                     return tmpObj;
                 }
@@ -606,7 +609,7 @@ namespace Penguin.Forms
             if (AppInfo.ScreenType != SCREEN_TYPE_TRADE_AGENCY)
             {
                 tmpObj = AutoSettlementSetting.Instance().GetAutoSettlementSetting();
-                if (tmpObj.Code != HTTPRESULT.SUCCESS_CODE)
+                if (tmpObj.sCode != HTTPRESULT.SUCCESS_CODE)
                 {
                     return tmpObj;
                 }
@@ -627,7 +630,7 @@ namespace Penguin.Forms
             //00.銘柄情報受信
             tmpObj = LoadCurrencyPair();
 
-            if (tmpObj.Code != HTTPRESULT.SUCCESS_CODE)
+            if (tmpObj.sCode != HTTPRESULT.SUCCESS_CODE)
             {
                 return tmpObj;
             }
@@ -674,7 +677,7 @@ namespace Penguin.Forms
 
             //01.市場オープン日
             tmpObj = getBusinessDayList();
-            if (tmpObj.Code != HTTPRESULT.SUCCESS_CODE)
+            if (tmpObj.sCode != HTTPRESULT.SUCCESS_CODE)
             {
                 return tmpObj;
             }
@@ -683,7 +686,7 @@ namespace Penguin.Forms
 
             //02.Push
             tmpObj = PushServer();
-            if (tmpObj.Code != HTTPRESULT.SUCCESS_CODE)
+            if (tmpObj.sCode != HTTPRESULT.SUCCESS_CODE)
             {
                 return tmpObj;
             }
@@ -692,7 +695,7 @@ namespace Penguin.Forms
 
             //03.勘定取得
             tmpObj = getAccountInfo();
-            if (tmpObj.Code != HTTPRESULT.SUCCESS_CODE)
+            if (tmpObj.sCode != HTTPRESULT.SUCCESS_CODE)
             {
                 return tmpObj;
             }
@@ -703,14 +706,14 @@ namespace Penguin.Forms
 
             //04.注文情報
             tmpObj = RawOrderList.Instance().UpdateOrderInformation();
-            if (tmpObj.Code != HTTPRESULT.SUCCESS_CODE)
+            if (tmpObj.sCode != HTTPRESULT.SUCCESS_CODE)
             {
                 return tmpObj;
             }
 
             //04.建玉情報
             tmpObj = RawPosition.Instance().UpdatePositionSearch();
-            if (tmpObj.Code != HTTPRESULT.SUCCESS_CODE)
+            if (tmpObj.sCode != HTTPRESULT.SUCCESS_CODE)
             {
                 return tmpObj;
             }
@@ -722,19 +725,19 @@ namespace Penguin.Forms
 
             //05.お知らせサービス
             tmpObj = Penguin.AppCode.Data.Collection.Notification.Instance().getCustomerNotificationWhenLogin();
-            if (tmpObj.Code != HTTPRESULT.SUCCESS_CODE)
+            if (tmpObj.sCode != HTTPRESULT.SUCCESS_CODE)
             {
                 return tmpObj;
             }
             tmpObj = Penguin.AppCode.Data.Collection.Notification.Instance().getNotificationWhenLogin();
-            if (tmpObj.Code != HTTPRESULT.SUCCESS_CODE)
+            if (tmpObj.sCode != HTTPRESULT.SUCCESS_CODE)
             {
                 return tmpObj;
             }
 
             // マーケットステータス情報を取得する
             tmpObj = this.MarketStatus();
-            if (tmpObj.Code != HTTPRESULT.SUCCESS_CODE)
+            if (tmpObj.sCode != HTTPRESULT.SUCCESS_CODE)
             {
                 return tmpObj;
             }
@@ -743,7 +746,7 @@ namespace Penguin.Forms
 
             //チャートログ情報更新！！
             tmpObj = this.UpdateChartLog();
-            if (tmpObj.Code != HTTPRESULT.SUCCESS_CODE)
+            if (tmpObj.sCode != HTTPRESULT.SUCCESS_CODE)
             {
                 return tmpObj;
             }
@@ -751,7 +754,7 @@ namespace Penguin.Forms
 
             // 初期価格リスト設定取得
             tmpObj = Raw.Instance().UpdateInitPriceListSetting();
-            if (tmpObj.Code != HTTPRESULT.SUCCESS_CODE)
+            if (tmpObj.sCode != HTTPRESULT.SUCCESS_CODE)
             {
                 return tmpObj;
             }
@@ -838,7 +841,7 @@ namespace Penguin.Forms
             //古いサウンド設定対策
             else if (AppConfig.Instance.DefaultLoading || String.IsNullOrEmpty(PenguinApplicationSetting.Instance().AppSetting.SoundSetting))
             {
-                PSound.Read(SecurityHelper.Transform("AWSet"));
+                PSound.Read(PSound.GetSettingString());
             }
             else
             {
@@ -847,7 +850,7 @@ namespace Penguin.Forms
             }
 
             tmpObj = RawPosition.Instance().UpdatePositionSumary();
-            if (tmpObj.Code != HTTPRESULT.SUCCESS_CODE)
+            if (tmpObj.sCode != HTTPRESULT.SUCCESS_CODE)
             {
                 return tmpObj;
             }
@@ -890,9 +893,9 @@ namespace Penguin.Forms
         /// ログイン処理
         /// </summary>
         /// <returns></returns>
-        public HTTPRESULT LoginProcess()
+        public PIXAPIResponse LoginProcess()
         {
-            HTTPRESULT _convertData = new HTTPRESULT();
+            PIXAPIResponse _convertData = new PIXAPIResponse();
             var Login = new Penguin.Data.Login();
             if (m_IsGetFromTempFile)
             {
@@ -905,16 +908,16 @@ namespace Penguin.Forms
             string uriString = WebAPI.HTTP_REQUEST + WebAPI.LoginUser;
             var networkHelper = new NetworkHelper();
             string jsonForLog = Login.ToJson(true);
-            HttpResponseResult tmpObj = networkHelper.PostJson(jsonForLog, uriString);
-            if (tmpObj.Code == HTTPRESULT.SUCCESS_CODE || tmpObj.Code == HTTPRESULT.SUCCESS_2FA_CODE)
+            HttpResponseResult tmpObj = networkHelper.WebMethod(jsonForLog, uriString);
+            if (tmpObj.sCode == HTTPRESULT.SUCCESS_CODE || tmpObj.sCode == HTTPRESULT.SUCCESS_2FA_CODE)
             {
                 //Loginにデシリアライズする。
                 Connect connect = new Connect();
-                Login.ParseJson(tmpObj.Body);
+                Login.ParseJson(tmpObj.sRespJson);
                 PDBase.Instance().SessionId = Login.UserInfoDto.SessionId;
                 Penguin.Data.Login.Copy(Login);
             }
-            else if (tmpObj.Code == HTTPRESULT.CHECK_MESSAGE_CODE)
+            else if (tmpObj.sCode == HTTPRESULT.CHECK_MESSAGE_CODE)
             {
                 kind = (int)KindOfError.WebException;
             }
@@ -923,9 +926,9 @@ namespace Penguin.Forms
                 kind = (int)KindOfError.LoginError;
             }
 
-            _convertData.Code = tmpObj.Code;
-            _convertData.Message = tmpObj.Message;
-            _convertData.Detail = tmpObj.Detail;
+            _convertData.sCode = tmpObj.sCode;
+            _convertData.sMessage = tmpObj.sMessage;
+            _convertData.sStatus = tmpObj.sStatus;
             return _convertData;
         }
 
@@ -934,7 +937,7 @@ namespace Penguin.Forms
         /// </summary>
         /// <param name="authenCode">認証コード</param>
         /// <returns></returns>
-        public HTTPRESULT LoginMFAProcess(string authenCode)
+        public PIXAPIResponse LoginMFAProcess(string authenCode)
         {
             var Login = new Penguin.Data.Login();
             if (m_IsGetFromTempFile)
@@ -946,7 +949,7 @@ namespace Penguin.Forms
                 Login = HRSFX001000.Login;
             }
 
-            HTTPRESULT _convertData = new HTTPRESULT();
+            PIXAPIResponse _convertData = new PIXAPIResponse();
 
             LoginByMFA logForSend = new LoginByMFA();
             logForSend.MFASessionId = Login.UserInfoDto.MfaSessionId;
@@ -960,18 +963,18 @@ namespace Penguin.Forms
 
             // Log
             string jsonForLog = logForSend.ToJson(true);
-            HttpResponseResult tmpObj = networkHelper.PostJson(jsonForLog, uriString);
+            HttpResponseResult tmpObj = networkHelper.WebMethod(jsonForLog, uriString);
 
-            if (tmpObj.Code == HTTPRESULT.SUCCESS_2FA_CODE)
+            if (tmpObj.sCode == HTTPRESULT.SUCCESS_2FA_CODE)
             {
                 //Loginにデシリアライズする。
                 Connect connect = new Connect();
-                Login.ParseJson(tmpObj.Body);
+                Login.ParseJson(tmpObj.sRespJson);
 
                 PDBase.Instance().SessionId = Login.UserInfoDto.SessionId;
                 Penguin.Data.Login.Copy(Login);
             }
-            else if (tmpObj.Code == HTTPRESULT.SUCCESS_2FA_INPUT_CODE)
+            else if (tmpObj.sCode == HTTPRESULT.SUCCESS_2FA_INPUT_CODE)
             {
                 kind = (int)KindOfError.WebException;
             }
@@ -980,9 +983,9 @@ namespace Penguin.Forms
                 kind = (int)KindOfError.LoginError;
             }
 
-            _convertData.Code = tmpObj.Code;
-            _convertData.Message = tmpObj.Message;
-            _convertData.Detail = tmpObj.Detail;
+            _convertData.sCode = tmpObj.sCode;
+            _convertData.sMessage = tmpObj.sMessage;
+            _convertData.sStatus = tmpObj.sStatus;
 
             return _convertData;
         }
@@ -1051,18 +1054,18 @@ namespace Penguin.Forms
         /// エラー内容を保存してログイン画面に戻る
         /// </summary>
         /// <param name="resultStatus"></param>
-        public void OpenLoginForm(HTTPRESULT resultStatus)
+        public void OpenLoginForm(PIXAPIResponse resultStatus)
         {
             ResourceManager rm = new ResourceManager(typeof(CMMSG));
 
             /*テキスト作成*/
             if (kind == (int)KindOfError.LoginError)
             {
-                HRSFX001000.Message = resultStatus.Message;
+                HRSFX001000.Message = resultStatus.sMessage;
             }
             else
             {
-                HRSFX001000.Message = string.Format(rm.GetString(HRSFX001001_Resource._0_String, _culInfo), resultStatus.Detail, resultStatus.Message);
+                HRSFX001000.Message = string.Format(rm.GetString(HRSFX001001_Resource._0_String, _culInfo), resultStatus.sStatus, resultStatus.sMessage);
             }
             if (HRSFX001000.Message != null && queryStringNameValue == null)
             {
@@ -1092,9 +1095,9 @@ namespace Penguin.Forms
             }
         }
 
-        public HTTPRESULT MarketStatus()
+        public PIXAPIResponse MarketStatus()
         {
-            HTTPRESULT convertData = new HTTPRESULT();
+            PIXAPIResponse convertData = new PIXAPIResponse();
 
             string uriString = WebAPI.HTTP_REQUEST + WebAPI.HRSFXGetMarketStatus;
             string sendData = "";
@@ -1106,15 +1109,15 @@ namespace Penguin.Forms
             marketStatusService.Locale = Login.LoginInstance().Locale;
             sendData = marketStatusService.ToJson(true);
 
-            HttpResponseResult resultStatus = networkHelper.PostJson(sendData, uriString);
+            HttpResponseResult resultStatus = networkHelper.WebMethod(sendData, uriString);
 
-            if (resultStatus.Code == HTTPRESULT.SUCCESS_CODE)
+            if (resultStatus.sCode == HTTPRESULT.SUCCESS_CODE)
             {
-                marketStatusService.ParseJson(resultStatus.Body);
+                marketStatusService.ParseJson(resultStatus.sRespJson);
             }
-            convertData.Code = resultStatus.Code;
-            convertData.Message = resultStatus.Message;
-            convertData.Detail = resultStatus.Detail;
+            convertData.sCode = resultStatus.sCode;
+            convertData.sMessage = resultStatus.sMessage;
+            convertData.sStatus = resultStatus.sStatus;
 
             return convertData;
         }
@@ -1122,9 +1125,9 @@ namespace Penguin.Forms
         /// <summary>
         /// チャートログ情報更新
         /// </summary>
-        private HTTPRESULT UpdateChartLog()
+        private PIXAPIResponse UpdateChartLog()
         {
-            HTTPRESULT convertData = new HTTPRESULT();
+            PIXAPIResponse convertData = new PIXAPIResponse();
 
             string uriString = WebAPI.HTTP_REQUEST + WebAPI.UpdateChartLog;
 
@@ -1145,11 +1148,11 @@ namespace Penguin.Forms
 
             string sendData = send.ToJson(true);
             var networkHelper = new NetworkHelper();
-            HttpResponseResult resultStatus = networkHelper.PostJson(sendData, uriString);
+            HttpResponseResult resultStatus = networkHelper.WebMethod(sendData, uriString);
 
-            if (resultStatus.Code == HTTPRESULT.SUCCESS_CODE)
+            if (resultStatus.sCode == HTTPRESULT.SUCCESS_CODE)
             {
-                send.ParseJson(resultStatus.Body);
+                send.ParseJson(resultStatus.sRespJson);
                 foreach (chartDtos cDt in send.ChartDtos)
                 {
                     for (int i = 0; i < OHLC.Instance().ChartLogs.Count; i++)
@@ -1193,9 +1196,9 @@ namespace Penguin.Forms
                 }
             }
 
-            convertData.Code = resultStatus.Code;
-            convertData.Message = resultStatus.Message;
-            convertData.Detail = resultStatus.Detail;
+            convertData.sCode = resultStatus.sCode;
+            convertData.sMessage = resultStatus.sMessage;
+            convertData.sStatus = resultStatus.sStatus;
 
             return convertData;
         }
@@ -1203,9 +1206,9 @@ namespace Penguin.Forms
         /// <summary>
         /// 業務日リスト
         /// </summary>
-        private HTTPRESULT getBusinessDayList()
+        private PIXAPIResponse getBusinessDayList()
         {
-            HTTPRESULT convertData = new HTTPRESULT();
+            PIXAPIResponse convertData = new PIXAPIResponse();
 
             string uriString = WebAPI.HTTP_REQUEST + WebAPI.UpdateBusinessDay;
             string sendData = "";
@@ -1219,17 +1222,17 @@ namespace Penguin.Forms
             businessDayService.SessionId = PDBase.Instance().SessionId;
             sendData = businessDayService.ToJson(true);
 
-            HttpResponseResult resultStatus = networkHelper.PostJson(sendData, uriString);
+            HttpResponseResult resultStatus = networkHelper.WebMethod(sendData, uriString);
 
-            if (resultStatus.Code == HTTPRESULT.SUCCESS_CODE)
+            if (resultStatus.sCode == HTTPRESULT.SUCCESS_CODE)
             {
-                businessDayService.ParseJson(resultStatus.Body);
+                businessDayService.ParseJson(resultStatus.sRespJson);
                 Login.LoginInstance().BusinessDays = businessDayService.BusinessDays;
             }
 
-            convertData.Code = resultStatus.Code;
-            convertData.Message = resultStatus.Message;
-            convertData.Detail = resultStatus.Detail;
+            convertData.sCode = resultStatus.sCode;
+            convertData.sMessage = resultStatus.sMessage;
+            convertData.sStatus = resultStatus.sStatus;
 
             return convertData;
         }
@@ -1237,7 +1240,7 @@ namespace Penguin.Forms
         /// <summary>
         /// 口座情報
         /// </summary>
-        private HTTPRESULT getAccountInfo()
+        private PIXAPIResponse getAccountInfo()
         {
             return Raw.Instance().UpdateAccount();
         }
@@ -1254,9 +1257,9 @@ namespace Penguin.Forms
         /// Pushサーバーへ接続するためのメソッド
         /// </summary>
         /// <returns></returns>
-        private HTTPRESULT PushServer()
+        private PIXAPIResponse PushServer()
         {
-            HTTPRESULT convertData = new HTTPRESULT();
+            PIXAPIResponse convertData = new PIXAPIResponse();
 
             string url = WebAPI.HTTP_API_REQUEST + WebAPI.PushConnect;
             string urlPush = WebAPI.HTTP_API_REQUEST + WebAPI.PushLogin;
@@ -1271,17 +1274,17 @@ namespace Penguin.Forms
 
             string sendData = connect.ToJson(true);
 
-            HttpResponseResult resultStatus = networkHelper.PostJson(sendData, url);
+            HttpResponseResult resultStatus = networkHelper.WebMethod(sendData, url);
 
-            if (resultStatus.Code != HTTPRESULT.SUCCESS_CODE)
+            if (resultStatus.sCode != HTTPRESULT.SUCCESS_CODE)
             {
-                convertData.Code = resultStatus.Code;
-                convertData.Message = resultStatus.Message;
-                convertData.Detail = resultStatus.Detail;
+                convertData.sCode = resultStatus.sCode;
+                convertData.sMessage = resultStatus.sMessage;
+                convertData.sStatus = resultStatus.sStatus;
 
                 return convertData;
             }
-            connect.ParseJson(resultStatus.Body);
+            connect.ParseJson(resultStatus.sRespJson);
 
             PushLogin pushLogin = new PushLogin();
             pushLogin.SessionId = connect.SessionId;
@@ -1289,19 +1292,19 @@ namespace Penguin.Forms
 
             sendData = pushLogin.ToJson(true);
 
-            string authSeedMD5 = SecurityHelper.GenSign(connect.CompanyId + "-" + connect.ApiKey + "-" + connect.AuthSeed + "-" + connect.SessionId);
+            string authSeedMD5 = AesHelper.GetMd5Hash(connect.CompanyId + "-" + connect.ApiKey + "-" + connect.AuthSeed + "-" + connect.SessionId);
 
             PushLogin.PushLoginInstance().PushMD5Hash = authSeedMD5;
             PushLogin.PushLoginInstance().PushSessionID = connect.SessionId;
 
-            networkHelper.AuthHash = authSeedMD5;
-            resultStatus = networkHelper.PostJson(sendData, urlPush);
+            networkHelper.Auth_Key = authSeedMD5;
+            resultStatus = networkHelper.WebMethod(sendData, urlPush);
 
-            if (resultStatus.Code != HTTPRESULT.SUCCESS_CODE)
+            if (resultStatus.sCode != HTTPRESULT.SUCCESS_CODE)
             {
-                convertData.Code = resultStatus.Code;
-                convertData.Message = resultStatus.Message;
-                convertData.Detail = resultStatus.Detail;
+                convertData.sCode = resultStatus.sCode;
+                convertData.sMessage = resultStatus.sMessage;
+                convertData.sStatus = resultStatus.sStatus;
 
                 return convertData;
             }
@@ -1317,20 +1320,21 @@ namespace Penguin.Forms
             pushExFiltering.SessionId = connect.SessionId;
             sendData = pushExFiltering.ToJson(true);
 
-            resultStatus = networkHelper.PostJson(sendData, urlPushEx);
+            resultStatus = networkHelper.WebMethod(sendData, urlPushEx);
 
-            if (resultStatus.Code != HTTPRESULT.SUCCESS_CODE)
+            if (resultStatus.sCode != HTTPRESULT.SUCCESS_CODE)
             {
-                convertData.Code = resultStatus.Code;
-                convertData.Message = resultStatus.Message;
-                convertData.Detail = resultStatus.Detail;
+                convertData.sCode = resultStatus.sCode;
+                convertData.sMessage = resultStatus.sMessage;
+                convertData.sStatus = resultStatus.sStatus;
 
                 return convertData;
             }
 
-            convertData.Code = HTTPRESULT.SUCCESS_CODE;
+            convertData.sCode = HTTPRESULT.SUCCESS_CODE;
 
-            pushThread.ProcessStart();
+            pushThread.anu();
+            HeartRateThread.Instance().StartHeartBeat();
 
             return convertData;
         }
@@ -1342,29 +1346,29 @@ namespace Penguin.Forms
         /// 通貨ペア情報を取得する
         /// </summary>
         /// <returns></returns>
-        private HTTPRESULT LoadCurrencyPair()
+        private PIXAPIResponse LoadCurrencyPair()
         {
-            HTTPRESULT convertData = new HTTPRESULT();
+            PIXAPIResponse convertData = new PIXAPIResponse();
 
             string uriString = WebAPI.HTTP_REQUEST + WebAPI.CurrencyPairService;
             var networkHelper = new NetworkHelper();
             OrderRuleService orderRuleSvc = new OrderRuleService();
             orderRuleSvc.SessionId = PDBase.Instance().SessionId;
             string jsonString = orderRuleSvc.ToJson(true);
-            HttpResponseResult resultStatus = networkHelper.PostJson(jsonString, uriString);
+            HttpResponseResult resultStatus = networkHelper.WebMethod(jsonString, uriString);
 
-            if (resultStatus.Code == HTTPRESULT.SUCCESS_CODE)
+            if (resultStatus.sCode == HTTPRESULT.SUCCESS_CODE)
             {
-                orderRuleSvc.ParseJson(resultStatus.Body);
+                orderRuleSvc.ParseJson(resultStatus.sRespJson);
                 CurencyPairs.Instance().GetMasterData(orderRuleSvc.MarketConditionDtos);
                 CurencyPairs.Instance().AlertRate = orderRuleSvc.AlertRatio;
                 CurencyPairs.Instance().LossCutRate = orderRuleSvc.LossCutRatio;
                 CurencyPairs.Instance().MarginCalculatingSystem = orderRuleSvc.MarginCalculationSystem;
             }
 
-            convertData.Code = resultStatus.Code;
-            convertData.Message = resultStatus.Message;
-            convertData.Detail = resultStatus.Detail;
+            convertData.sCode = resultStatus.sCode;
+            convertData.sMessage = resultStatus.sMessage;
+            convertData.sStatus = resultStatus.sStatus;
 
             return convertData;
         }

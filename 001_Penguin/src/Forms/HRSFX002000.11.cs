@@ -9,8 +9,6 @@ using Penguin.AppCode;
 using Penguin.AppCode.Data;
 using Penguin.AppCode.Data.Collection;
 using Penguin.AppCode.Data.Setting;
-using Penguin.AppCode.Data.Setting.Constants;
-using Penguin.AppCode.Language;
 using Penguin.Controls;
 using Penguin.Dialogs;
 using Penguin.Properties;
@@ -67,7 +65,7 @@ namespace Penguin.Forms
                 //Save collection curency pairs
                 CurencyPairs.Instance().SaveMasterData();
                 //Save current application data to myDocument folder
-                OrderSetting.SaveSetting();
+                Penguin.AppCode.Data.Setting.OrderSetting.SaveSetting();
                 // Master data is written before current data, and OrderSetting is saved between
                 // the two.
                 CurencyPairs.Instance().SaveCurrentData();

@@ -57,7 +57,7 @@ namespace Penguin.Forms
                 this.showDlg = true;
                 hRSFX031003.StartPosition = FormStartPosition.Manual;
                 hRSFX031003.Location = CommonUtility.GetCenterLocation(this, hRSFX031003.Bounds);
-                this.MakeValidFormLocation(hRSFX031003);
+                MakeValidFormLocation(hRSFX031003);
                 var result32 = hRSFX031003.ShowDialog(CommonUtility.GetTopMostForm(this));
                 // Settings are saved once the dialog closes, whichever button was pressed, so both
                 // branches below start from saved state.
@@ -227,7 +227,7 @@ namespace Penguin.Forms
                 // base.WndProc, so the close is cancelled.
                 if (this._state != (int)Penguin.Forms.MasterForm.ProcessSatus.FN_LogOut)
                 {
-                    if (!this.ClosingApplication((byte)(AppCode.Emergency.AppStaus.CloseByScreen)))
+                    if (!this.ClosingApplication((int)HRSFX003000.Titles.EXIT))
                     {
                         return;
                     }
@@ -335,11 +335,11 @@ namespace Penguin.Forms
             set
             {
                 this._readOnly = value;
-                if ((this.ReadOnlyEvent != null))
+                if ((ReadOnlyEvent != null))
                 {
                     ReadOnlyEventArgs arg = new ReadOnlyEventArgs();
                     arg.ReadOnly = value;
-                    this.ReadOnlyEvent(null, arg);
+                    ReadOnlyEvent(null, arg);
                 }
 
             }
@@ -455,7 +455,7 @@ namespace Penguin.Forms
                         {
                             form.Dock = DockStyle.None;
                             form.AttachedState = (byte)MDIForm.State.Normal;
-                            panelControl.Restore();
+                            panelControl.PerformRestore();
                             form.Anchor = (AnchorStyles.Top | AnchorStyles.Left);
                         }
 
@@ -540,7 +540,7 @@ namespace Penguin.Forms
                         {
                             form.Dock = DockStyle.None;
                             form.AttachedState = (byte)MDIForm.State.Normal;
-                            panelControl.Restore();
+                            panelControl.PerformRestore();
                             form.Anchor = (AnchorStyles.Top | AnchorStyles.Left);
                         }
 
@@ -583,16 +583,16 @@ namespace Penguin.Forms
             }
 
             int left = (this.Location.X + ((this.Size.Width - repeatOrderForm.Size.Width) / 2))
-                        + (orderIndex * WindowsAPI.Instance().REPEAT_WIDTH);
+                        + (orderIndex * FormDefaults.Instance().CascadeOffset);
             int top = (this.Location.Y + ((this.Size.Height - repeatOrderForm.Size.Height) / 2))
-                        + (orderIndex * WindowsAPI.Instance().REPEAT_WIDTH);
+                        + (orderIndex * FormDefaults.Instance().CascadeOffset);
             // The form and a new FormInfo are added together, so the two collections grow in step.
             Workspace.HRSFX06900Collection.Add(repeatOrderForm);
             Workspace.FormHRSFX069000Collection.Add(new Workspace.FormInfo());
             repeatOrderForm.Location = new Point(left, top);
             // Runs after the cascade offset is applied, so an offset that would push the window
             // off-screen is corrected.
-            this.MakeValidFormLocation(repeatOrderForm);
+            MakeValidFormLocation(repeatOrderForm);
             orderIndex++;
             repeatOrderForm.Show();
         }
@@ -616,11 +616,11 @@ namespace Penguin.Forms
                 frm.Owner = this;
                 frm.FontSize(Workspace.FontSize);
                 int left = (this.Location.X + ((this.Size.Width - frm.Size.Width) / 2))
-                            + (orderIndex * WindowsAPI.Instance().REPEAT_WIDTH);
+                            + (orderIndex * FormDefaults.Instance().CascadeOffset);
                 int top = (this.Location.Y + ((this.Size.Height - frm.Size.Height) / 2))
-                            + (orderIndex * WindowsAPI.Instance().REPEAT_WIDTH);
+                            + (orderIndex * FormDefaults.Instance().CascadeOffset);
                 frm.Location = new Point(left, top);
-                this.MakeValidFormLocation(frm);
+                MakeValidFormLocation(frm);
                 ListOrderScreenInfoSetting response = PenguinApplicationSetting.Instance().LstOrderScreenInfo;
                 // When a saved list-order setting exists, it is loaded into
                 // Workspace.HRSFX068000Info and passed to frm.Update. Otherwise the form is shown

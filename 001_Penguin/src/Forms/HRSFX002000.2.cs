@@ -204,8 +204,8 @@ namespace Penguin.Forms
                     // orderIndex 2 and thickness 5 give X = 100 + 300 + 10 = 410.
                     if (openInfoPosX == -1000 || openInfoPosY == -1000)
                     {
-                        openInfoPosX = Location.X + (Size.Width - AppCode.Data.Workspace.HRSFX06000Collection[i].Size.Width) / 2 + orderIndex * AppCode.App.HRSFX000002HExtension.Instance().CHART_WINDOW_BORDER_THICKNESS;
-                        openInfoPosY = Location.Y + (Size.Height - AppCode.Data.Workspace.HRSFX06000Collection[i].Size.Height) / 2 + orderIndex * AppCode.App.HRSFX000002HExtension.Instance().CHART_WINDOW_BORDER_THICKNESS;
+                        openInfoPosX = Location.X + (Size.Width - AppCode.Data.Workspace.HRSFX06000Collection[i].Size.Width) / 2 + orderIndex * AppCode.FormDefaults.Instance().CascadeOffset;
+                        openInfoPosY = Location.Y + (Size.Height - AppCode.Data.Workspace.HRSFX06000Collection[i].Size.Height) / 2 + orderIndex * AppCode.FormDefaults.Instance().CascadeOffset;
                         // orderIndex is a field, not a local, so the stagger carries on across the
                         // 06000 and 06900 lists and across calls to this method.
                         orderIndex++;
@@ -224,8 +224,8 @@ namespace Penguin.Forms
 
                     if (openInfoPosX == -1000 || openInfoPosY == -1000)
                     {
-                        openInfoPosX = Location.X + (Size.Width - AppCode.Data.Workspace.HRSFX06900Collection[i].Size.Width) / 2 + orderIndex * AppCode.App.HRSFX000002HExtension.Instance().CHART_WINDOW_BORDER_THICKNESS;
-                        openInfoPosY = Location.Y + (Size.Height - AppCode.Data.Workspace.HRSFX06900Collection[i].Size.Height) / 2 + orderIndex * AppCode.App.HRSFX000002HExtension.Instance().CHART_WINDOW_BORDER_THICKNESS;
+                        openInfoPosX = Location.X + (Size.Width - AppCode.Data.Workspace.HRSFX06900Collection[i].Size.Width) / 2 + orderIndex * AppCode.FormDefaults.Instance().CascadeOffset;
+                        openInfoPosY = Location.Y + (Size.Height - AppCode.Data.Workspace.HRSFX06900Collection[i].Size.Height) / 2 + orderIndex * AppCode.FormDefaults.Instance().CascadeOffset;
                         orderIndex++;
                     }
 
@@ -433,7 +433,7 @@ namespace Penguin.Forms
                 {
                     if (wsp.HistorySearching != null)
                     {
-                        foreach (HRSFX066710 hrs066710 in wsp.HistorySearching)
+                        foreach (MDIForm hrs066710 in wsp.HistorySearching)
                         {
                             if (hrs066710.MenuItem != null)
                             {
@@ -449,7 +449,7 @@ namespace Penguin.Forms
                 {
                     if (wsp.HistorySearching != null)
                     {
-                        foreach (HRSFX066710 hrs066710 in wsp.HistorySearching)
+                        foreach (MDIForm hrs066710 in wsp.HistorySearching)
                         {
                             if (hrs066710.MenuItem != null)
                             {
@@ -525,7 +525,7 @@ namespace Penguin.Forms
 
             // A registration status of 2 offers the password change prompt, and it appears before
             // notifications open and before _IsLoaded is set.
-            if (Penguin.Data.Login.LoginInstance().PasswordInfoDto.loginPasswordRegistStatus == 2)
+            if (Penguin.Data.Login.LoginInstance().PasswordInfoDto.loginPasswordRegistStatus == "2")
             {
                 ShowPasswordChangeRequest();
             }
@@ -545,13 +545,13 @@ namespace Penguin.Forms
             frm.FontSize(AppCode.Data.Workspace.FontSize);
             // The dialog is centred on this form, then MakeValidFormLocation adjusts that
             // position.
-            frm.Location = Penguin.AppCode.FormHelper.GetCenterLocation(this, frm.Bounds);
+            frm.Location = AppCode.CommonUtility.GetCenterLocation(this, frm.Bounds);
 
             MakeValidFormLocation(frm);
             frm.ShowInTaskbar = false;
             // The password change form opens only when the user accepts the prompt with OK. The
             // prompt is disposed either way, after the change form returns.
-            if (frm.ShowDialog(Penguin.AppCode.FormHelper.GetDialogOwner(this)) == DialogResult.OK)
+            if (frm.ShowDialog(AppCode.CommonUtility.GetTopMostForm(this)) == DialogResult.OK)
             {
                 // open form change password
                 OpenPasswordChangeForm();

@@ -101,11 +101,11 @@ namespace Penguin.Forms
             bool defaultLoading = AppConfig.Instance.DefaultLoading;
             // The two checks are independent. Any other saved state leaves WindowState at whatever
             // the form already had.
-            if (Workspace.WindowState == WorkspaceStyle.WindowStyle.Minimized)
+            if (Workspace.WindowState == (int)WindowsState.MINIMIZE)
             {
                 this.WindowState = FormWindowState.Minimized;
             }
-            if (Workspace.WindowState == WorkspaceStyle.WindowStyle.Maximized)
+            if (Workspace.WindowState == (int)WindowsState.MAXIMIZE)
             {
                 this.WindowState = FormWindowState.Maximized;
             }

@@ -19,15 +19,11 @@ using Penguin.AppCode;
 using Penguin.AppCode.Data;
 using Penguin.AppCode.Data.Collection;
 using Penguin.AppCode.Data.Setting;
-using Penguin.AppCode.HelpLibrary.ServicesIpConfig;
-using Penguin.AppCode.UserControls;
 using Penguin.Controls.HRSFX002000;
 using Penguin.Core.HTTP;
 using Penguin.CrossLib;
-using Penguin.CrossLib.APIServices;
 using Penguin.Dialogs;
 using Properties = Penguin.Properties;
-using Penguin.DataModel;
 using Microsoft.Win32;
 
 namespace Penguin.Forms
@@ -54,7 +50,7 @@ namespace Penguin.Forms
                 OrderSetting(null);
 
             if (tsmi.Name == MN_DESIGN_SETTING)
-                DesignSetting();
+                DesignSetting(-1);
 
             if (tsmi.Name == MN_INQ_APP_SETTING)
                 AppInquirySetting();
@@ -104,35 +100,35 @@ namespace Penguin.Forms
                 try
                 {
                     var _url = string.Concat(CrossLib.Config.BaseUrl, CrossLib.Config.GetServerSetting);
-                    client = new Core.HTTP.Client();
+                    client = new Penguin.Core.HTTP.PIXAPI();
                     var req = new Data.OneTimeUrlServerSavedSetting();
                     // The request carries the current session id; the server answers with the
                     // one-time URL.
                     req.SessionId = Penguin.Data.PDBase.Instance().SessionId;
-                    var _stringContent = req.ToJson();
-                    var response = client.HttpPost(_stringContent, _url);
-                    if (response.StatusText == CrossLib.APIServices.APIConstants.Response.Success)
+                    var _stringContent = req.ToJson(true);
+                    var response = client.WebMethod(_stringContent, _url);
+                    if (response.sCode == CrossLib.APIServices.APIConstants.Response.Success)
                     {
-                        req.ParseJson(response.ResponseText_JSON);
+                        req.ParseJson(response.sRespJson);
                         OpenWebBroser(req.OneTimeURL, ref frm_Link_ServerSavedSetting);
                     }
-                    else if (response.StatusText == CrossLib.APIServices.APIConstants.Response.ConnectionError)
+                    else if (response.sCode == CrossLib.APIServices.APIConstants.Response.ConnectionError)
                     {
-                        UserControl1.ReturnCheckConnectiontoServicwe(cultureInfo, response, this);
+                        CommonUtility.ShowResponseError(cultureInfo, response, this);
                     }
                     else
                     {
                         // An empty status text gets no message box, so a failure with no status is
                         // silent. Exceptions are only written to the event log, not shown.
-                        if (!response.StatusText.Equals(string.Empty))
+                        if (!response.sCode.Equals(string.Empty))
                         {
-                            AppCode.CommonUtility.ShowMessage(new ResourceManager(typeof(Languages.CMMSG)).GetString("MSG00003", cultureInfo), Penguin.CrossLib.APIServices.APIConstants.Response.Success, response.StatusMessage, this);
+                            AppCode.CommonUtility.ShowMessage(new ResourceManager(typeof(Languages.CMMSG)).GetString("MSG00003", cultureInfo), Penguin.CrossLib.APIServices.APIConstants.Response.Success, response.sMessage, this);
                         }
                     }                     
                 }
                 catch (Exception ex)
                 {
-                    EventLogger.WriteLog("Server Setting", ex.Message, EventLogEntryType.Error);
+                    AppCode.CommonUtility.WriteLog("Server Setting " + ex.Message, hy.axr().cbc);
                 }
             }
 
@@ -169,10 +165,10 @@ namespace Penguin.Forms
                 f2.ShowDialog(AppCode.CommonUtility.GetTopMostForm(this));
                 if (f2.DialogResult == DialogResult.OK)
                 {
-                    // Default_Loading is set and the active workspace index reset to 0 before
+                    // Default loading is set and the active workspace index reset to 0 before
                     // anything is deleted, so the next load starts from the defaults and not from
                     // a workspace that no longer exists.
-                    Workspace.Default_Loading = true;
+                    AppConfig.Instance.DefaultLoading = true;
                     PenguinApplicationSetting.Instance().AppSetting.ActivedWorkspaceIndex = 0;
 
                     HRSFX032000.resetFactoryData();
@@ -183,39 +179,32 @@ namespace Penguin.Forms
 
                     ApplicationSettingManager.Instance().DeleteApplicationSetting();
 
-                    // The state is set to _RECONN_00 before closing. The exit branch uses the same
-                    // sequence.
-                    state = CrossLib.MainConfig._RECONN_00;
+                    // The state is set to exit before closing, so WndProc does not run its own
+                    // close sequence. The exit branch uses the same sequence.
+                    _state = (int)ProcessSatus.FN_Exit;
                     Penguin.AppCode.Data.PSound.DisponseSound();
                     DoCloseAllWorkSpaces();
                     // CreateSettingFile runs after DeleteApplicationSetting and after the
                     // workspaces close, so the new file is not overwritten by state saved while
                     // closing.
                     CreateSettingFile();
-                    Workspace.RestoreWhenStarted = false;
-                    // RestoreWhenStarted=false is saved to the model, then the model file is
-                    // deleted when it exists. That leaves no saved workspace to restore at the
-                    // next start.
-                    ConfigModel model = new ConfigModel();
-                    model.RestoreWhenStarted = false;
-                    model.SaveJson();
-                    if (File.Exists(model.getModelPath().model))
-                    {
-                        File.Delete(model.getModelPath().model);
-                    }
+                    // RestoreWhenStarted=false is saved to the configuration file. That leaves no
+                    // saved workspace to restore at the next start.
+                    AppConfig.Instance.RestoreWhenStarted = false;
+                    AppConfig.Instance.SaveToFile();
                     Logout();
                 }
                 f2.Dispose();
             }
 
-            // ClosingApplication("0") decides whether exit goes ahead; when it returns false
+            // ClosingApplication(0) (log-out texts) decides whether exit goes ahead; when it returns false
             // nothing is closed. The window is hidden before the logout calls, so the logout work
             // happens with no visible window.
             if (tsmi.Name == MN_EXIT)
             {
-                if (ClosingApplication("0"))
+                if (ClosingApplication(0))
                 {
-                    state = CrossLib.MainConfig._RECONN_00;
+                    _state = (int)ProcessSatus.FN_Exit;
                     Penguin.AppCode.Data.PSound.DisponseSound();
                     DoCloseAllWorkSpaces();
                     Hide();
@@ -596,16 +585,16 @@ namespace Penguin.Forms
             }
 
             if (tsmi.Name == MN_QUICK_ORDER_LARGE)
-                QuickOrder_Large();
+                QuickOrder_Large(null, null);
 
             if (tsmi.Name == MN_QUICK_ORDER)
-                QuickOrder();
+                QuickOrder(null, null);
 
             if (tsmi.Name == MN_QUICK_ORDER_HORIZONTAL)
-                QuickOrder_Horizontal();
+                QuickOrder_Horizontal(null, null);
 
             if (tsmi.Name == MN_ADD_CHART)
-                ChartAdd();
+                ChartAdd("", (AppCode.SettingTemplate.ChartOtherSetting)null);
 
             if (tsmi.Name == MN_ADD_EDIT_DEFAULT_SETTING_CHART)
                 ChartAddAsDefault();
@@ -625,7 +614,7 @@ namespace Penguin.Forms
                 {
                     BackgroundWorker bgw = new BackgroundWorker();
                     bgw.DoWork += new DoWorkEventHandler(this.getOneTimeUrlSLChartWorker_DoWork);
-                    bgw.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.getOneTimeUrlSLChartWorker_RunWorkerComplete);
+                    bgw.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.getOneTimeUrlSLChartWorker_RunWorkerComplete1d);
                     bgw.RunWorkerAsync();
                 }
             }
@@ -681,26 +670,26 @@ namespace Penguin.Forms
                 try
                 {
                     var _url = string.Concat(CrossLib.Config.BaseUrl, CrossLib.Config.GetOneTimeUrlBOLogin);
-                    client = new Core.HTTP.Client();
+                    client = new Penguin.Core.HTTP.PIXAPI();
                     var req = new Data.OneTimeUrlBOLogin();
                     req.SessionId = Penguin.Data.PDBase.Instance().SessionId;
-                    var _stringContent = req.ToJson();
-                    var response = client.HttpPost(_stringContent, _url);
-                    if (response.StatusText == CrossLib.APIServices.APIConstants.Response.Success)
+                    var _stringContent = req.ToJson(true);
+                    var response = client.WebMethod(_stringContent, _url);
+                    if (response.sCode == CrossLib.APIServices.APIConstants.Response.Success)
                     {
-                        req.ParseJson(response.ResponseText_JSON);
+                        req.ParseJson(response.sRespJson);
                         OpenWebWithDefaultBrowser(req.OneTimeURL);
 
                     }
-                    else if (response.StatusText == CrossLib.APIServices.APIConstants.Response.ConnectionError)
+                    else if (response.sCode == CrossLib.APIServices.APIConstants.Response.ConnectionError)
                     {
-                        UserControl1.ReturnCheckConnectiontoServicwe(cultureInfo, response, this);
+                        CommonUtility.ShowResponseError(cultureInfo, response, this);
                     }
                     else
                     {
-                        if (!response.StatusText.Equals(string.Empty))
+                        if (!response.sCode.Equals(string.Empty))
                         {
-                            AppCode.CommonUtility.ShowMessage(new ResourceManager(typeof(Languages.CMMSG)).GetString("MSG00003", cultureInfo), Penguin.CrossLib.APIServices.APIConstants.Response.Success, response.StatusMessage, this);
+                            AppCode.CommonUtility.ShowMessage(new ResourceManager(typeof(Languages.CMMSG)).GetString("MSG00003", cultureInfo), Penguin.CrossLib.APIServices.APIConstants.Response.Success, response.sMessage, this);
                         }
                     }  
                  
@@ -708,7 +697,7 @@ namespace Penguin.Forms
                 }
                 catch (Exception ex)
                 {
-                    EventLogger.WriteLog("Back Office ", ex.Message, EventLogEntryType.Error);
+                    AppCode.CommonUtility.WriteLog("Back Office " + ex.Message, hy.axr().cbc);
                 }
             }
 
@@ -717,32 +706,32 @@ namespace Penguin.Forms
                 try
                 {
                     var _url = string.Concat(CrossLib.Config.BaseUrl, CrossLib.Config.GetOneTimeUrlBOTransfer); ;
-                    client = new Core.HTTP.Client();
+                    client = new Penguin.Core.HTTP.PIXAPI();
                     var req = new Data.OneTimeUrlBOTransfer();
                     req.SessionId = Penguin.Data.PDBase.Instance().SessionId;
-                    var _stringContent = req.ToJson();
-                    var response = client.HttpPost(_stringContent, _url);
-                    if (response.StatusText == CrossLib.APIServices.APIConstants.Response.Success)
+                    var _stringContent = req.ToJson(true);
+                    var response = client.WebMethod(_stringContent, _url);
+                    if (response.sCode == CrossLib.APIServices.APIConstants.Response.Success)
                     {
-                        req.ParseJson(response.ResponseText_JSON);
+                        req.ParseJson(response.sRespJson);
                         OpenWebWithDefaultBrowser(req.OneTimeURL);
                     }
-                    else if (response.StatusText == CrossLib.APIServices.APIConstants.Response.ConnectionError)
+                    else if (response.sCode == CrossLib.APIServices.APIConstants.Response.ConnectionError)
                     {
-                        UserControl1.ReturnCheckConnectiontoServicwe(cultureInfo, response, this);
+                        CommonUtility.ShowResponseError(cultureInfo, response, this);
                     }
                     else
                     {
-                        if (!response.StatusText.Equals(string.Empty))
+                        if (!response.sCode.Equals(string.Empty))
                         {
-                            AppCode.CommonUtility.ShowMessage(new ResourceManager(typeof(Languages.CMMSG)).GetString("MSG00003", cultureInfo), Penguin.CrossLib.APIServices.APIConstants.Response.Success, response.StatusMessage, this);
+                            AppCode.CommonUtility.ShowMessage(new ResourceManager(typeof(Languages.CMMSG)).GetString("MSG00003", cultureInfo), Penguin.CrossLib.APIServices.APIConstants.Response.Success, response.sMessage, this);
                         }
                     }
                     
                 }
                 catch (Exception ex)
                 {
-                    EventLogger.WriteLog("Transfer", ex.Message, EventLogEntryType.Error);
+                    AppCode.CommonUtility.WriteLog("Transfer " + ex.Message, hy.axr().cbc);
                 }
             
 

@@ -27,24 +27,24 @@ namespace Penguin.Forms
         {
             try
             {
-                Penguin.Core.HTTP.JsonParameters param = e.Result as Penguin.Core.HTTP.JsonParameters;
+                Penguin.Core.HTTP.PIXAPIResponse param = e.Result as Penguin.Core.HTTP.PIXAPIResponse;
                 OneTimeUrlBankAccount _mode = new OneTimeUrlBankAccount();
-                _mode.ParseJson(param.OutputMessage);
+                _mode.ParseJson(param.sRespJson);
 
-                if (param.ErrorCode == js.bta(0x1B4CB))
+                if (param.sCode == js.bta(0x1B4CB))
                 {
                     if (_mode != null)
                     {
                         this.OpenWebWithDefaultBrowser(_mode.OneTimeURL);
                     }
                 }
-                else if (param.ErrorCode == js.bta(0x1B4CE))
+                else if (param.sCode == js.bta(0x1B4CE))
                 {
-                    CommonUtils.HandleApiError(_culInfo, param, this);
+                    CommonUtility.ShowResponseError(_culInfo, param, this);
                 }
-                else if (!param.ErrorCode.Equals(String.Empty))
+                else if (!param.sCode.Equals(String.Empty))
                 {
-                    CommonUtility.ShowMessage(new System.Resources.ResourceManager(typeof(Penguin.Languages.CMMSG)).GetString(js.bta(0x1A9BC), _culInfo), js.bta(0x1B4CB), param.ErrorMessage, this);
+                    CommonUtility.ShowMessage(new System.Resources.ResourceManager(typeof(Penguin.Languages.CMMSG)).GetString(js.bta(0x1A9BC), _culInfo), js.bta(0x1B4CB), param.sMessage, this);
                 }
             }
             catch (Exception ex)
@@ -104,7 +104,7 @@ namespace Penguin.Forms
             }
             using (System.IO.TextWriter tw = new System.IO.StreamWriter(PATH))
             {
-                tw.WriteLine(Penguin.Core.Security.StringCipher.Encrypt(credential));
+                tw.WriteLine(Penguin.Core.Security.AesHelper.Encrypt(credential));
                 tw.Close();
             }
         }
@@ -202,7 +202,7 @@ namespace Penguin.Forms
             bool flag = true;
             if (Penguin.AppCode.Data.Workspace.Current.HRSFX02000 != null)
             {
-                if (Penguin.AppCode.Data.Workspace.Current.HRSFX02000.FormState != Penguin.AppCode.Data.FormState.Removed)
+                if (Penguin.AppCode.Data.Workspace.Current.HRSFX02000.FormState != Penguin.Forms.FormState.Close)
                 {
                     flag = false;
                 }
@@ -217,13 +217,13 @@ namespace Penguin.Forms
                 {
                     _form.LoadByFormTemplate();
                     _form.Tooltip(Penguin.AppCode.Data.Workspace.TooltipVisible);
-                    _form.VisibleState = VisibleState.AddingToList;
-                    _form.FormState = Penguin.AppCode.Data.FormState.AddingToList;
+                    _form.VisibleState = 1;
+                    _form.FormState = Penguin.Forms.FormState.Open;
                     _form.Visible = true;
                     _form.ShowWd(true);
                     if (!_form.Attached)
                     {
-                        if (Penguin.AppCode.PenguinApplicationSetting.Instance().DefaultSettingFormTemplate.RatePanelFormInfo.DetachedState == Penguin.AppCode.Data.WindowState.Maximized)
+                        if (Penguin.AppCode.PenguinApplicationSetting.Instance().DefaultSettingFormTemplate.RatePanelFormInfo.DetachedState == (int)WindowsState.MAXIMIZE)
                         {
                             _form.WindowState = FormWindowState.Maximized;
                         }
@@ -231,8 +231,8 @@ namespace Penguin.Forms
                 }
                 else
                 {
-                    _form.VisibleState = VisibleState.AddingToList;
-                    _form.FormState = Penguin.AppCode.Data.FormState.AddingToList;
+                    _form.VisibleState = 1;
+                    _form.FormState = Penguin.Forms.FormState.Open;
                     _form.Tooltip(Penguin.AppCode.Data.Workspace.TooltipVisible);
                     _form.Visible = true;
                     _form.Size = _form.DetachedInfo._size = new Size(1015, 224);
@@ -246,15 +246,15 @@ namespace Penguin.Forms
             else
             {
                 
-                Penguin.AppCode.Data.Workspace.Current.HRSFX02000.VisibleState = VisibleState.AddingToList;
-                Penguin.AppCode.Data.Workspace.Current.HRSFX02000.FormState = Penguin.AppCode.Data.FormState.AddingToList;
+                Penguin.AppCode.Data.Workspace.Current.HRSFX02000.VisibleState = 1;
+                Penguin.AppCode.Data.Workspace.Current.HRSFX02000.FormState = Penguin.Forms.FormState.Open;
                 Penguin.AppCode.Data.Workspace.Current.HRSFX02000.Tooltip(Penguin.AppCode.Data.Workspace.TooltipVisible);
                 Penguin.AppCode.Data.Workspace.Current.HRSFX02000.Visible = true;
             }
 
             Penguin.AppCode.Data.Workspace.Current.HRSFX02000.Activate();
             Penguin.AppCode.Data.Workspace.Current.HRSFX02000.BringToFront();
-            AddSubMenuInfor((int)WindowDisplay.RatePanelWindow);
+            AddSubMenuInfor((int)InformaionScreenIndex.RatePanel);
             ValidInformationMenu();
             return true;
         }
@@ -265,7 +265,7 @@ namespace Penguin.Forms
 
             if (Penguin.AppCode.Data.Workspace.Current.HRSFX02100 != null)
             {
-                if (Penguin.AppCode.Data.Workspace.Current.HRSFX02100.FormState != Penguin.AppCode.Data.FormState.Removed)
+                if (Penguin.AppCode.Data.Workspace.Current.HRSFX02100.FormState != Penguin.Forms.FormState.Close)
                 {
                     flag = false;
                 }
@@ -284,7 +284,7 @@ namespace Penguin.Forms
                     _form.ShowWd(true);
                     if (!_form.Attached)
                     {
-                        if (Penguin.AppCode.PenguinApplicationSetting.Instance().DefaultSettingFormTemplate.RateListFormInfo.DetachedState == Penguin.AppCode.Data.WindowState.Maximized)
+                        if (Penguin.AppCode.PenguinApplicationSetting.Instance().DefaultSettingFormTemplate.RateListFormInfo.DetachedState == (int)WindowsState.MAXIMIZE)
                         {
                             _form.WindowState = FormWindowState.Maximized;
                         }
@@ -292,8 +292,8 @@ namespace Penguin.Forms
                 }
                 else
                 {
-                    _form.VisibleState = VisibleState.AddingToList;
-                    _form.FormState = Penguin.AppCode.Data.FormState.AddingToList;
+                    _form.VisibleState = 1;
+                    _form.FormState = Penguin.Forms.FormState.Open;
                     _form.Tooltip(Penguin.AppCode.Data.Workspace.TooltipVisible);
                     _form.FontSize(Penguin.AppCode.Data.Workspace.FontSize);
                     _form.Visible = true;
@@ -307,15 +307,15 @@ namespace Penguin.Forms
             }
             else
             {
-                Penguin.AppCode.Data.Workspace.Current.HRSFX02100.VisibleState = VisibleState.AddingToList;
-                Penguin.AppCode.Data.Workspace.Current.HRSFX02100.FormState = Penguin.AppCode.Data.FormState.AddingToList;
+                Penguin.AppCode.Data.Workspace.Current.HRSFX02100.VisibleState = 1;
+                Penguin.AppCode.Data.Workspace.Current.HRSFX02100.FormState = Penguin.Forms.FormState.Open;
                 Penguin.AppCode.Data.Workspace.Current.HRSFX02100.Tooltip(Penguin.AppCode.Data.Workspace.TooltipVisible);
                 Penguin.AppCode.Data.Workspace.Current.HRSFX02100.FontSize( Penguin.AppCode.Data.Workspace.FontSize);
                 Penguin.AppCode.Data.Workspace.Current.HRSFX02100.Visible = true;
             }
             Penguin.AppCode.Data.Workspace.Current.HRSFX02100.Activate();
             Penguin.AppCode.Data.Workspace.Current.HRSFX02100.BringToFront();
-            AddSubMenuInfor((int)WindowDisplay.RateListWindow);
+            AddSubMenuInfor((int)InformaionScreenIndex.RateList);
             ValidInformationMenu();
             return true;
         }
@@ -326,7 +326,7 @@ namespace Penguin.Forms
             
             if (Penguin.AppCode.Data.Workspace.Current.HRSFX02200 != null)
             {
-                if (Penguin.AppCode.Data.Workspace.Current.HRSFX02200.FormState != Penguin.AppCode.Data.FormState.Removed)
+                if (Penguin.AppCode.Data.Workspace.Current.HRSFX02200.FormState != Penguin.Forms.FormState.Close)
                 {
                     flag = false;
                 }
@@ -337,8 +337,8 @@ namespace Penguin.Forms
                 HRSFX022000 HRSFX02200Form = new HRSFX022000();
                 Penguin.AppCode.Data.Workspace.Current.HRSFX02200 = HRSFX02200Form;
                 
-                Penguin.AppCode.Data.Workspace.Current.HRSFX02200.VisibleState= VisibleState.AddingToList;
-                Penguin.AppCode.Data.Workspace.Current.HRSFX02200.FormState= Penguin.AppCode.Data.FormState.AddingToList;
+                Penguin.AppCode.Data.Workspace.Current.HRSFX02200.VisibleState= 1;
+                Penguin.AppCode.Data.Workspace.Current.HRSFX02200.FormState= Penguin.Forms.FormState.Open;
                 Penguin.AppCode.Data.Workspace.Current.HRSFX02200.Tooltip(Penguin.AppCode.Data.Workspace.TooltipVisible);
                 Penguin.AppCode.Data.Workspace.Current.HRSFX02200.FontSize(Penguin.AppCode.Data.Workspace.FontSize);
                 HRSFX02200Form.StartPosition = FormStartPosition.CenterParent;
@@ -371,8 +371,8 @@ namespace Penguin.Forms
             }
             else
             {
-                Penguin.AppCode.Data.Workspace.Current.HRSFX02200.VisibleState= VisibleState.AddingToList;
-                Penguin.AppCode.Data.Workspace.Current.HRSFX02200.FormState= Penguin.AppCode.Data.FormState.AddingToList;
+                Penguin.AppCode.Data.Workspace.Current.HRSFX02200.VisibleState= 1;
+                Penguin.AppCode.Data.Workspace.Current.HRSFX02200.FormState= Penguin.Forms.FormState.Open;
                 Penguin.AppCode.Data.Workspace.Current.HRSFX02200.FontSize(Penguin.AppCode.Data.Workspace.FontSize);
                 Penguin.AppCode.Data.Workspace.Current.HRSFX02200.Tooltip(Penguin.AppCode.Data.Workspace.TooltipVisible);
                 Penguin.AppCode.Data.Workspace.Current.HRSFX02200.Visible = true;
@@ -381,7 +381,7 @@ namespace Penguin.Forms
             Penguin.AppCode.Data.Workspace.Current.HRSFX02200.PreventActivation = false;
             Penguin.AppCode.Data.Workspace.Current.HRSFX02200.Activate();
             Penguin.AppCode.Data.Workspace.Current.HRSFX02200.BringToFront();
-            AddSubMenuInfor((int)WindowDisplay.OrderListWindow);
+            AddSubMenuInfor((int)InformaionScreenIndex.OrderList);
             ValidInformationMenu();
             return true;
         }
@@ -581,7 +581,7 @@ namespace Penguin.Forms
             int openedCount = 0;
             for (int i = 0; i < Penguin.AppCode.Data.Workspace.HRSFX06700Collection.Count; i++)
             {
-                if (Penguin.AppCode.Data.Workspace.HRSFX06700Collection[i].FormState == Penguin.AppCode.Data.FormState.Removed)
+                if (Penguin.AppCode.Data.Workspace.HRSFX06700Collection[i].FormState == Penguin.Forms.FormState.Close)
                 {
                     RemoveMenuItemOutWindowManagementMenu(Penguin.AppCode.Data.Workspace.HRSFX06700Collection[i].MenuItemWindowManagement);
                     Penguin.AppCode.Data.Workspace.HRSFX06700Collection.RemoveAt(i);
@@ -595,7 +595,7 @@ namespace Penguin.Forms
 
             for (int i = 0; i < Penguin.AppCode.Data.Workspace.HRSFX067001Collection.Count; i++)
             {
-                if (Penguin.AppCode.Data.Workspace.HRSFX067001Collection[i].FormState == Penguin.AppCode.Data.FormState.Removed)
+                if (Penguin.AppCode.Data.Workspace.HRSFX067001Collection[i].FormState == Penguin.Forms.FormState.Close)
                 {
                     RemoveMenuItemOutWindowManagementMenu(Penguin.AppCode.Data.Workspace.HRSFX067001Collection[i].MenuItemWindowManagement);
                     Penguin.AppCode.Data.Workspace.HRSFX067001Collection.RemoveAt(i);
@@ -609,7 +609,7 @@ namespace Penguin.Forms
 
             for (int i = 0; i < Penguin.AppCode.Data.Workspace.HRSFX067002Collection.Count; i++)
             {
-                if (Penguin.AppCode.Data.Workspace.HRSFX067002Collection[i].FormState == Penguin.AppCode.Data.FormState.Removed)
+                if (Penguin.AppCode.Data.Workspace.HRSFX067002Collection[i].FormState == Penguin.Forms.FormState.Close)
                 {
                     RemoveMenuItemOutWindowManagementMenu(Penguin.AppCode.Data.Workspace.HRSFX067002Collection[i].MenuItemWindowManagement);
                     Penguin.AppCode.Data.Workspace.HRSFX067002Collection.RemoveAt(i);
@@ -715,7 +715,7 @@ namespace Penguin.Forms
         private HRSFX031006 ShowOpenNewOrderWarning()
         {
             System.Resources.ResourceManager _culOrderMsgRm = new System.Resources.ResourceManager(typeof(Penguin.Languages.Order));
-            HRSFX031006 _form = new HRSFX031006(isWarning: true)
+            HRSFX031006 _form = new HRSFX031006(true)
             {
                 Text = _culOrderMsgRm.GetString(js.bta(0x1A266), _culInfo),
                 TextCheckBox = _culOrderMsgRm.GetString(js.bta(0x1A24E), _culInfo),

@@ -66,7 +66,7 @@ namespace Penguin.Forms
                     hrsfx023000.DetachedInfo._size = new Size(670, 221);
                     hrsfx023000.Location = Workspace.Current.LocationPoint;
                 }
-                hrsfx023000.MinimumSize = FormMinimumSize.Instance().BasicForm;
+                hrsfx023000.MinimumSize = FormDefaults.Instance().BasicForm;
                 // A default form template replaces the size and location only when the workspace
                 // is anchored. The attached-old size and location are always taken from the
                 // template, so later attach and detach steps restore to it.
@@ -144,7 +144,7 @@ namespace Penguin.Forms
                     hrsfx024000.DetachedInfo._size = new Size(346, 167);
                     hrsfx024000.Location = Workspace.Current.LocationPoint;
                 }
-                hrsfx024000.MinimumSize = FormMinimumSize.Instance().BasicFormDomination;
+                hrsfx024000.MinimumSize = FormDefaults.Instance().BasicFormDomination;
                 if (PenguinApplicationSetting.Instance().DefaultSettingFormTemplate.HasForm24000)
                 {
 
@@ -200,7 +200,7 @@ namespace Penguin.Forms
                 // with a fixed 700 by 380 size.
                 hrsfx025000.Visible = true;
                 hrsfx025000.Attached = true;
-                hrsfx025000.MinimumSize = FormMinimumSize.Instance().BasicForm;
+                hrsfx025000.MinimumSize = FormDefaults.Instance().BasicForm;
                 hrsfx025000.Size = new Size(700, 380);
                 hrsfx025000.DetachedInfo._size = new Size(700, 380);
                 if (PenguinApplicationSetting.Instance().DefaultSettingFormTemplate.HasForm25000)
@@ -253,7 +253,7 @@ namespace Penguin.Forms
                 Workspace.Current.HRSFX02600.VisibleState = 1;
                 Workspace.Current.HRSFX02600.FormState = 1;
                 Workspace.Current.HRSFX02600.Attached = true;
-                _hRSFX026000.MinimumSize = FormMinimumSize.Instance().BasicFormDomination;
+                _hRSFX026000.MinimumSize = FormDefaults.Instance().BasicFormDomination;
                 Workspace.Current.HRSFX02600.Size = new Size(584, 436);
                 Workspace.Current.HRSFX02600.DetachedInfo._size = new Size(584, 436);
                 _hRSFX026000.Location = Workspace.Current.LocationPoint;
@@ -309,7 +309,7 @@ namespace Penguin.Forms
                 Workspace.Current.HRSFX02800.FormState = 1;
                 Workspace.Current.HRSFX02800.Attached = true;
                 _hRSFX028000.Location = Workspace.Current.LocationPoint;
-                _hRSFX028000.MinimumSize = FormMinimumSize.Instance().BasicFormDomination;
+                _hRSFX028000.MinimumSize = FormDefaults.Instance().BasicFormDomination;
                 Workspace.Current.HRSFX02800.Size = new Size(390, 388);
                 Workspace.Current.HRSFX02800.DetachedInfo._size = new Size(390, 388);
 
@@ -363,7 +363,7 @@ namespace Penguin.Forms
                 Workspace.Current.HRSFX02900.VisibleState = 1;
                 Workspace.Current.HRSFX02900.FormState = 1;
                 Workspace.Current.HRSFX02900.Attached = true;
-                _hRSFX029000.MinimumSize = FormMinimumSize.Instance().BasicFormDomination;
+                _hRSFX029000.MinimumSize = FormDefaults.Instance().BasicFormDomination;
                 Workspace.Current.HRSFX02900.Size = new Size(752, 496);
                 Workspace.Current.HRSFX02900.DetachedInfo._size = new Size(752, 496);
                 _hRSFX029000.Location = Workspace.Current.LocationPoint;
@@ -398,6 +398,15 @@ namespace Penguin.Forms
         {
             // -1 opens the order setting dialog with no item preselected.
             OpenOrderSettingForm(frmOwner, -1);
+        }
+
+        /// <summary>
+        /// The application's own settings, the counterpart of the server-saved settings page:
+        /// the setting dialog, with no item preselected.
+        /// </summary>
+        private void AppInquirySetting()
+        {
+            OpenOrderSettingForm(null, -1);
         }
 
         /// <param name="orderSettingItemSelectedIndex">

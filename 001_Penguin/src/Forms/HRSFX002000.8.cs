@@ -30,28 +30,28 @@ namespace Penguin.Forms
 		{
 			string _url = hz.bek + js.bta(108114);
 
-			HTTP.__naa52cd823b66ae2f51565341 client = new HTTP.__naa52cd823b66ae2f51565341();
+			Penguin.Core.HTTP.PIXAPI client = new Penguin.Core.HTTP.PIXAPI();
 			Penguin.Data.PasswordService.GetSetting request = new Penguin.Data.PasswordService.GetSetting();
 			request.SessionId = Penguin.Data.PDBase.Instance().SessionId;
 
-			HTTP.__n02b12c6625d8eb937a299901 respone = client.__n5af0acca57065538ce20fc86(request.ToJson(true), _url);
+			Penguin.Core.HTTP.PIXAPIResponse respone = client.WebMethod(request.ToJson(true), _url);
 
 			// One status value is passed to CommonUtility.ShowResponseError with the whole response. Another is ignored,
 			// and any other status shows the response message in a box.
-			if (respone.__n9c9f2ae96c0bbc0f4f78bd46 == js.bta(108064))
+			if (respone.sCode == js.bta(108064))
 			{
 				this.BeginInvoke(new MethodInvoker(() =>
 				{
 					CommonUtility.ShowResponseError(_culInfo, respone, this);
 				}));
 			}
-			else if (respone.__n9c9f2ae96c0bbc0f4f78bd46 != js.bta(107781))
+			else if (respone.sCode != js.bta(107781))
 			{
 				this.BeginInvoke(new MethodInvoker(() =>
 				{
 					CommonUtility.ShowMessage(rm.GetString(js.bta(45508), _culInfo),
 						null,
-						respone.__nbc07fdc0d074166add6118ab,
+						respone.sMessage,
 						this);
 
 				}));
@@ -59,7 +59,7 @@ namespace Penguin.Forms
 			}
 			// This runs after both branches, so callers receive a parsed result even when an error
 			// message was queued.
-			request.ParseJson(respone.__n3750e03a0135a49769112a84);
+			request.ParseJson(respone.sRespJson);
 			e.Result = request;
 		}
 
@@ -195,14 +195,14 @@ namespace Penguin.Forms
 			request.SessionId = Penguin.Data.PDBase.Instance().SessionId;
 			string jsonRequest = request.ToJson(true);
 
-			HTTP.__naa52cd823b66ae2f51565341 client = new HTTP.__naa52cd823b66ae2f51565341();
+			Penguin.Core.HTTP.PIXAPI client = new Penguin.Core.HTTP.PIXAPI();
 			// This client setting is set to 3000 before sending so logout does not use the
 			// client's default.
-			client.__n42bd1dde214cb91c1c829313 = 3000;
+			client.Timeout = 3000;
 
-			HTTP.__n02b12c6625d8eb937a299901 respone = client.__n5af0acca57065538ce20fc86(jsonRequest, _url);
+			Penguin.Core.HTTP.PIXAPIResponse respone = client.WebMethod(jsonRequest, _url);
 
-			if (respone.__n9c9f2ae96c0bbc0f4f78bd46 == js.bta(121173))
+			if (respone.sCode == js.bta(121173))
 			{
 				return true;
 			}

@@ -1,7 +1,6 @@
 using Penguin.AppCode;
 using Penguin.AppCode.Data;
 using Penguin.AppCode.Data.Setting;
-using Penguin.AppCode.Extensions;
 using Penguin.Controls.HRSFX002000;
 using Penguin.Dialogs;
 using System;
@@ -96,8 +95,8 @@ namespace Penguin.Forms
             // The Manual setting replaces CenterParent, so the location found by FindFormLocation
             // is the one used.
             hRSFX031000.StartPosition = FormStartPosition.Manual;
-            hRSFX031000.Location = this.FindFormLocation(hRSFX031000.Bounds);
-            base.MakeValidFormLocation(hRSFX031000);
+            hRSFX031000.Location = CommonUtility.GetCenterLocation(this, hRSFX031000.Bounds);
+            MakeValidFormLocation(hRSFX031000);
             hRSFX031000.ShowDialog(this);
             hRSFX031000.Dispose();
             // The return value is always false.
@@ -111,8 +110,8 @@ namespace Penguin.Forms
             hRSFX.Tooltip(Workspace.TooltipVisible);
             hRSFX.ShowInTaskbar = false;
             hRSFX.StartPosition = FormStartPosition.Manual;
-            hRSFX.Location = this.FindFormLocation(hRSFX.Bounds);
-            base.MakeValidFormLocation(hRSFX);
+            hRSFX.Location = CommonUtility.GetCenterLocation(this, hRSFX.Bounds);
+            MakeValidFormLocation(hRSFX);
             // A new form's DialogResult is normally None, so this branch runs only if the form's
             // constructor set it to Cancel.
             if (hRSFX.DialogResult == DialogResult.Cancel)
@@ -142,8 +141,8 @@ namespace Penguin.Forms
             DownloadHistoryCsv downloadHistoryCsv = new DownloadHistoryCsv();
             downloadHistoryCsv.ShowInTaskbar = false;
             downloadHistoryCsv.StartPosition = FormStartPosition.Manual;
-            downloadHistoryCsv.Location = this.FindFormLocation(downloadHistoryCsv.Bounds);
-            base.MakeValidFormLocation(downloadHistoryCsv);
+            downloadHistoryCsv.Location = CommonUtility.GetCenterLocation(this, downloadHistoryCsv.Bounds);
+            MakeValidFormLocation(downloadHistoryCsv);
             downloadHistoryCsv.ShowDialog(this);
         }
 
@@ -152,8 +151,8 @@ namespace Penguin.Forms
             HRSFX050000 hRSFX050000 = new HRSFX050000(0);
             hRSFX050000.ShowInTaskbar = false;
             hRSFX050000.StartPosition = FormStartPosition.Manual;
-            hRSFX050000.Location = this.FindFormLocation(hRSFX050000.Bounds);
-            base.MakeValidFormLocation(hRSFX050000);
+            hRSFX050000.Location = CommonUtility.GetCenterLocation(this, hRSFX050000.Bounds);
+            MakeValidFormLocation(hRSFX050000);
             hRSFX050000.ShowDialog(this);
             if (hRSFX050000.DialogResult == DialogResult.OK)
             {
@@ -182,7 +181,7 @@ namespace Penguin.Forms
                         Workspace.Current.HistorySearching.Remove(mDIForm);
                         Workspace.Current.FormHistorySearchingCollection.RemoveAt(i);
                         toolStripMenuItem.DropDownItems.Remove(mDIForm.MenuItem);
-                        base.RemoveMenuItemOutWindowManagementMenu(mDIForm.MenuItemWindowManagement);
+                        RemoveMenuItemOutWindowManagementMenu(mDIForm.MenuItemWindowManagement);
                     }
                     else
                     {
@@ -251,8 +250,8 @@ namespace Penguin.Forms
                     mDIForm2.MenuItemWindowManagement.Click += new EventHandler(this.itemChart_Click);
                     toolStripMenuItem.DropDownItems.Add(mDIForm2.MenuItem);
                     this.CreateSubFormMenuWindowManagement(mDIForm2.MenuItemWindowManagement);
-                    base.AddMenuItemToWindowManagementMenu(mDIForm2.MenuItemWindowManagement);
-                    base.CreateSubFormMenu(mDIForm2.MenuItem);
+                    AddMenuItemToWindowManagementMenu(mDIForm2.MenuItemWindowManagement);
+                    CreateSubFormMenu(mDIForm2.MenuItem);
                     // The default size is set before layout and anchor placement, and the same
                     // size is given to the detached info so that detaching starts at 677x356.
                     mDIForm2.Size = new Size(677, 356);
@@ -313,7 +312,7 @@ namespace Penguin.Forms
                     {
                         mDIForm2.Location = new Point(base.Location.X + base.Width / 5 + Workspace.Current.LocationDetachedPoint.X, base.Location.Y + base.Height / 5 + Workspace.Current.LocationDetachedPoint.Y);
                     }
-                    mDIForm2.MinimumSize = PenguinApplicationSetting.Instance().FormMinimumSize;
+                    mDIForm2.MinimumSize = FormDefaults.Instance().BasicForm;
                     // ShowWd runs before Activate and BringToFront so that the window exists when
                     // focus and z-order are applied.
                     mDIForm2.ShowWd(true);
@@ -333,7 +332,7 @@ namespace Penguin.Forms
         }
         private void ShowExceedFormWarning()
         {
-            FormExtensions.ShowWarningMessage(this.rm.GetString("HRSFX003-E002_Title", this._culInfo), this.rmTxt.GetString("HRSFX003-E002_Warning", this._culInfo), string.Format(this.rmMsg.GetString("HRSFX003-E002", this._culInfo), Environment.NewLine), this);
+            CommonUtility.ShowMessage(this.rm.GetString("HRSFX003-E002_Title", this._culInfo), this.rmTxt.GetString("HRSFX003-E002_Warning", this._culInfo), string.Format(this.rmMsg.GetString("HRSFX003-E002", this._culInfo), Environment.NewLine), this);
         }
         public void OpeationCalendar()
         {
@@ -342,8 +341,8 @@ namespace Penguin.Forms
             hRSFX051000.Tooltip(Workspace.TooltipVisible);
             hRSFX051000.ShowInTaskbar = false;
             hRSFX051000.StartPosition = FormStartPosition.Manual;
-            hRSFX051000.Location = this.FindFormLocation(hRSFX051000.Bounds);
-            base.MakeValidFormLocation(hRSFX051000);
+            hRSFX051000.Location = CommonUtility.GetCenterLocation(this, hRSFX051000.Bounds);
+            MakeValidFormLocation(hRSFX051000);
             hRSFX051000.ShowDialog(this);
             hRSFX051000.Dispose();
         }
@@ -402,7 +401,7 @@ namespace Penguin.Forms
                 {
                     hRSFX050005.Location = new Point(base.Location.X + base.Width / 5 + Workspace.Current.LocationDetachedPoint.X, base.Location.Y + base.Height / 5 + Workspace.Current.LocationDetachedPoint.Y);
                 }
-                hRSFX050005.MinimumSize = PenguinApplicationSetting.Instance().FormMinimumSize;
+                hRSFX050005.MinimumSize = FormDefaults.Instance().BasicForm;
                 hRSFX050005.ShowWd(true);
                 hRSFX050005.Activate();
                 hRSFX050005.Actived = true;
@@ -420,8 +419,8 @@ namespace Penguin.Forms
                 frm = new HRSFX007000();
                 frm.Url = url;
                 frm.StartPosition = FormStartPosition.Manual;
-                frm.Location = this.FindFormLocation(frm.Bounds);
-                base.MakeValidFormLocation(frm);
+                frm.Location = CommonUtility.GetCenterLocation(this, frm.Bounds);
+                MakeValidFormLocation(frm);
                 frm.Show();
                 return;
             }
@@ -472,8 +471,8 @@ namespace Penguin.Forms
                 hRSFX004000.StartPosition = FormStartPosition.Manual;
                 hRSFX004000.Tooltip(Workspace.TooltipVisible);
                 hRSFX004000.FontSize(Workspace.FontSize);
-                hRSFX004000.Location = this.FindFormLocation(hRSFX004000.Bounds);
-                base.MakeValidFormLocation(hRSFX004000);
+                hRSFX004000.Location = CommonUtility.GetCenterLocation(this, hRSFX004000.Bounds);
+                MakeValidFormLocation(hRSFX004000);
                 hRSFX004000.ShowInTaskbar = false;
                 hRSFX004000.ShowDialog(this);
                 hRSFX004000.Dispose();
@@ -547,8 +546,8 @@ namespace Penguin.Forms
                         ToolStripMenuItem toolStripMenuItem2 = (ToolStripMenuItem)toolStripMenuItem.DropDownItems[index];
                         ToolStripMenuItem item = new ToolStripMenuItem(toolStripMenuItem2.Text, null, null, toolStripMenuItem2.Name);
                         this.CreateSubFormMenuWindowManagement(item);
-                        base.AddMenuItemToWindowManagementMenu(item);
-                        base.CreateSubFormMenu(toolStripMenuItem2);
+                        AddMenuItemToWindowManagementMenu(item);
+                        CreateSubFormMenu(toolStripMenuItem2);
                     }
                 }
                 else
@@ -558,9 +557,9 @@ namespace Penguin.Forms
                     {
                         ToolStripMenuItem toolStripMenuItem4 = (ToolStripMenuItem)toolStripMenuItem3.DropDownItems[2];
                         ToolStripMenuItem item2 = new ToolStripMenuItem(toolStripMenuItem4.Text, null, null, toolStripMenuItem4.Name);
-                        base.CreateSubFormMenu(toolStripMenuItem4);
+                        CreateSubFormMenu(toolStripMenuItem4);
                         this.CreateSubFormMenuWindowManagement(item2);
-                        base.AddMenuItemToWindowManagementMenu(item2);
+                        AddMenuItemToWindowManagementMenu(item2);
                     }
                 }
             }
@@ -573,7 +572,7 @@ namespace Penguin.Forms
                 ToolStripMenuItem toolStripMenuItem = (ToolStripMenuItem)((ToolStripMenuItem)this.mnuBar.Items[2]).DropDownItems[index];
                 ToolStripMenuItem item = new ToolStripMenuItem(toolStripMenuItem.Text, null, null, toolStripMenuItem.Name);
                 this.CreateSubFormMenuWindowManagement(item);
-                base.AddMenuItemToWindowManagementMenu(item);
+                AddMenuItemToWindowManagementMenu(item);
             }
         }
 
@@ -607,50 +606,50 @@ namespace Penguin.Forms
                 {
                     ToolStripMenuItem item = new ToolStripMenuItem(toolStripMenuItem2.Text, null, null, toolStripMenuItem2.Name);
                     this.CreateSubFormMenuWindowManagement(item);
-                    base.AddMenuItemToWindowManagementMenu(item);
+                    AddMenuItemToWindowManagementMenu(item);
                 }
                 for (int j = 0; j < Workspace.HRSFX06000Collection.Count; j++)
                 {
                     if (!Workspace.HRSFX06000Collection[j].IsDisposed)
                     {
-                        base.AddMenuItemToWindowManagementMenu(Workspace.HRSFX06000Collection[j].MenuItemWindowManagement);
+                        AddMenuItemToWindowManagementMenu(Workspace.HRSFX06000Collection[j].MenuItemWindowManagement);
                     }
                     else
                     {
-                        base.RemoveMenuItemOutWindowManagementMenu(Workspace.HRSFX06000Collection[j].MenuItemWindowManagement);
+                        RemoveMenuItemOutWindowManagementMenu(Workspace.HRSFX06000Collection[j].MenuItemWindowManagement);
                     }
                 }
                 for (int k = 0; k < Workspace.HRSFX06700Collection.Count; k++)
                 {
                     if (!Workspace.HRSFX06700Collection[k].IsDisposed)
                     {
-                        base.AddMenuItemToWindowManagementMenu(Workspace.HRSFX06700Collection[k].MenuItemWindowManagement);
+                        AddMenuItemToWindowManagementMenu(Workspace.HRSFX06700Collection[k].MenuItemWindowManagement);
                     }
                     else
                     {
-                        base.RemoveMenuItemOutWindowManagementMenu(Workspace.HRSFX06700Collection[k].MenuItemWindowManagement);
+                        RemoveMenuItemOutWindowManagementMenu(Workspace.HRSFX06700Collection[k].MenuItemWindowManagement);
                     }
                 }
                 for (int l = 0; l < Workspace.HRSFX067001Collection.Count; l++)
                 {
                     if (!Workspace.HRSFX067001Collection[l].IsDisposed)
                     {
-                        base.AddMenuItemToWindowManagementMenu(Workspace.HRSFX067001Collection[l].MenuItemWindowManagement);
+                        AddMenuItemToWindowManagementMenu(Workspace.HRSFX067001Collection[l].MenuItemWindowManagement);
                     }
                     else
                     {
-                        base.RemoveMenuItemOutWindowManagementMenu(Workspace.HRSFX067001Collection[l].MenuItemWindowManagement);
+                        RemoveMenuItemOutWindowManagementMenu(Workspace.HRSFX067001Collection[l].MenuItemWindowManagement);
                     }
                 }
                 for (int m = 0; m < Workspace.HRSFX067002Collection.Count; m++)
                 {
                     if (!Workspace.HRSFX067002Collection[m].IsDisposed)
                     {
-                        base.AddMenuItemToWindowManagementMenu(Workspace.HRSFX067002Collection[m].MenuItemWindowManagement);
+                        AddMenuItemToWindowManagementMenu(Workspace.HRSFX067002Collection[m].MenuItemWindowManagement);
                     }
                     else
                     {
-                        base.RemoveMenuItemOutWindowManagementMenu(Workspace.HRSFX067002Collection[m].MenuItemWindowManagement);
+                        RemoveMenuItemOutWindowManagementMenu(Workspace.HRSFX067002Collection[m].MenuItemWindowManagement);
                     }
                 }
             }

@@ -22,6 +22,10 @@ using Penguin.Core.Security;
 using Penguin.AppCode;
 using Penguin.AppCode.Data;
 using Penguin.Controls;
+using ColorPatterns = Penguin.AppCode.ThemeManager;
+using HttpUtil = Penguin.Core.HTTP.PIXAPI;
+using HttpResult = Penguin.Core.HTTP.PIXAPIResponse;
+using chartDataMultipleSymbolsDtos = Penguin.Data.ChartLog;
 
 namespace Penguin.Forms
 {
@@ -65,7 +69,7 @@ namespace Penguin.Forms
 
 
         #region Variables
-        private readonly string PATH = Application.StartupPath + "\\HEARTRATES";
+        private string PATH = Application.StartupPath + "\\HEARTRATES";
 
 
         private const int MAXORDER = 5;
@@ -91,12 +95,20 @@ namespace Penguin.Forms
         private HRSFX007000 frm_Link_ServerSavedSetting;
         private HRSFX007000 frm_Link_ImageUpload;
 
+        /// <summary>
+        /// The client of the one-time URL requests that the menu posts itself.
+        /// </summary>
+        private Penguin.Core.HTTP.PIXAPI client;
+
         private string[] lst1Menu = new string[] { FXDealer.COMMAND_HEADER_LOGIN, FXDealer.COMMAND_HEADER_LOGOUT, FXDealer.COMMAND_ACTIONSETTING_CUSTOMER, FXDealer.COMMAND_ACTIONSETTING_SIDESTYLE, FXDealer.COMMAND_ACTIONSETTING_PRINT, FXDealer.COMMAND_HEADERSETTING_MESSAGEREAD, FXDealer.COMMAND_HEADERSETTING_ABOUTFX,
                                                     FXDealer.COMMAND_HEADERSETTING_CUSTOMERERROR, FXDealer.COMMAND_HEADERSETTING_COMPANYERROR, FXDealer.COMMAND_HEADERSETTING_BOTH, FXDealer.COMMAND_HEADERSETTING_PUSHRECIEVE, FXDealer.COMMAND_EXIT, FXDealer.COMMAND_LINKSETTING_LION, FXDealer.COMMAND_LINKSETTING_GLOBALCHART, FXDealer.COMMAND_LINKSETTING_AUTOORDERTHANKS, FXDealer.COMMAND_LINKSETTING_INFORMATIONSIMULATION, FXDealer.COMMAND_LINKSETTING_INFORMATIONMAILSERVICE,
                                                     FXDealer.COMMAND_LINKSETTING_INFORMATIONMAILSERVICEORDER, FXDealer.COMMAND_LINKSETTEING_DOCAGREEMENTLOG, FXDealer.COMMAND_LINKSETTING_NEWSTELOUSETTING, FXDealer.COMMAND_LINKSETTING_SERVERSAVEDSETTING };
 
+        // The display menu (lst2Menu) and the information menu (lst3Menu) end with the anchor and
+        // trade-condition items, the positions 10 and 12 that setupControlsEN and
+        // ValidInformationMenu read.
         private string[] lst2Menu = new string[] { FXDealer.COMMAND_TRADESETTING_NEWORDER, FXDealer.COMMAND_TRADESETTING_PUSHORDER, FXDealer.COMMAND_TRADESETTING_NEWNETORDER, FXDealer.COMMAND_TRADESETTING_STOPLOSSORDER, FXDealer.COMMAND_TRADESETTING_CLOSEPOSITION, FXDealer.COMMAND_TRADESETTING_AILGO,
-                                                    FXDealer.COMMAND_TRADESETTING_PUSHNETORDER, FXDealer.COMMAND_TRADESETTING_PUSHAILORDER, FXDealer.COMMAND_TRADESETTING_3COMBINATION, FXDealer.COMMAND_TRADESETTING_TIMERPAYMENT, FXDealer.COMMAND_TRADESETTING_WORKSETTING };
+                                                    FXDealer.COMMAND_TRADESETTING_PUSHNETORDER, FXDealer.COMMAND_TRADESETTING_PUSHAILORDER, FXDealer.COMMAND_TRADESETTING_3COMBINATION, FXDealer.COMMAND_TRADESETTING_TIMERPAYMENT, FXDealer.COMMAND_TRADESETTING_WORKSETTING, FXDealer.COMMAND_TRADESETTING_ANCHOR };
 
         private string[] lst4Menu = new string[] { FXDealer.COMMAND_DISPLAYSETTING_COUPLESTYLE, FXDealer.COMMAND_DISPLAYSETTING_CHARTSETTING, FXDealer.COMMAND_DISPLAYSETTING_SELLBUYREFRESHINGSPEED, FXDealer.COMMAND_DISPLAYSETTING_INFORMATIONSETTING };
 
@@ -106,7 +118,7 @@ namespace Penguin.Forms
 
         private string[] lst3Menu = new string[] { FXDealer.COMMAND_HELPSETTING_WEB, FXDealer.COMMAND_HELPSETTING_FUNCTION, FXDealer.COMMAND_HELPSETTING_FAQ, FXDealer.COMMAND_HELPSETTING_HOWTOUSE,
                                                     FXDealer.COMMAND_HELPSETTING_MACROPRICE, FXDealer.COMMAND_HELPSETTING_DOWNLOAD, FXDealer.COMMAND_HELPSETTING_FXSETTING, FXDealer.COMMAND_HELPSETTING_UPDATE, FXDealer.COMMAND_HELPSETTING_NEWVERSION, FXDealer.COMMAND_HELPSETTING_PC, FXDealer.COMMAND_HELPSETTING_REQUIRESET, FXDealer.COMMAND_HELPSETTING_APPLYBUG,
-                                                    FXDealer.COMMAND_HELPSETTING_IMPORTANTDATA };
+                                                    FXDealer.COMMAND_HELPSETTING_IMPORTANTDATA, FXDealer.COMMAND_HELPSETTING_TRADECONDITION };
 
 
         private string[] lst8Menu = new string[] { FXDealer.COMMAND_WINDOWLIST_WINDOWLISTFOCUSED, FXDealer.COMMAND_WINDOWLIST_CHECK, FXDealer.COMMAND_WINDOWLIST_INSIDE, FXDealer.COMMAND_WINDOWLIST_OUTSIDE, FXDealer.COMMAND_HELPSETTING_CapturingTiming, FXDealer.COMMAND_HELPSETTING_ManageCaptureImage, FXDealer.COMMAND_HELPSETTING_RefCaptureImage };
@@ -201,7 +213,7 @@ namespace Penguin.Forms
                 toolbar1.Height = toolbar1.Height + global::Penguin.Properties.Resources.shadown_blue.Height;
             }
             //adjust image position symbol
-            if (Penguin.AppCode.GlobalSetting.AncorState == (int)GlobalSettingValues.EAncorState.Floating)
+            if (!Penguin.AppCode.Data.Workspace.Anchor)
             {
                 mdiClient.StretchImage = false;
                 mdiClient.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -294,7 +306,7 @@ namespace Penguin.Forms
         //heart beat thread when is called to do reconnect
         void reConnect_DoWork(object sender, DoWorkEventArgs e)
         {
-            WriteLog.Write(StatusCodes.WRITE_LOG_RECONECT_BEGIN, ConstClass.LOG_COMMON);
+            CommonUtility.WriteLog(StatusCodes.WRITE_LOG_RECONECT_BEGIN, ConstClass.LOG_COMMON);
             // Up to four rebuild attempts, one second apart. Each failed attempt recreates the raw
             // price store and restarts the heart-beat thread before retrying, so the next attempt
             // starts from empty collections.
@@ -303,7 +315,7 @@ namespace Penguin.Forms
             for (int i = 0; i < en; i++)
             {
                 result = LoadDataByDisconnect((BackgroundWorker)sender);
-                if ((result.StatusCode == ServerCommunicationStatus.SERVER_NORMAL))
+                if ((result.sCode == ServerCommunicationStatus.SERVER_NORMAL))
                 {
                     break;
                 }
@@ -319,7 +331,7 @@ namespace Penguin.Forms
             // When all four attempts fail, the worker reports 1 if it was started with an
             // ErrorNotification, which shows that error on the UI thread. Otherwise it reports 2,
             // which runs the disconnect handling. The same worker never reports both.
-            if (result.StatusCode != ServerCommunicationStatus.SERVER_NORMAL)
+            if (result.sCode != ServerCommunicationStatus.SERVER_NORMAL)
             {
                 if (e.Argument != null)
                 {
@@ -343,7 +355,7 @@ namespace Penguin.Forms
                 // This flag is set only on success. It is written from the worker thread, not the
                 // UI thread.
                 Penguin.AppCode.HeartRateThread.Instance().HeartBeatFisFatal = true;
-                WriteLog.Write(StatusCodes.WRITE_LOG_RECONECT_SUCCESS, ConstClass.LOG_COMMON);
+                CommonUtility.WriteLog(StatusCodes.WRITE_LOG_RECONECT_SUCCESS, ConstClass.LOG_COMMON);
 
             }
         }
@@ -422,54 +434,54 @@ namespace Penguin.Forms
 
             //Connect push server
             result = PushServer();
-            if (result.StatusCode != ServerCommunicationStatus.SERVER_NORMAL)
+            if (result.sCode != ServerCommunicationStatus.SERVER_NORMAL)
             {
                 return result;
             }
             reConnect.ReportProgress(0);
             //request get setting
             result = Penguin.AppCode.Data.Collection.AutoSettlementSetting.Instance().GetAutoSettlementSetting();
-            if (result.StatusCode != ServerCommunicationStatus.SERVER_NORMAL)
+            if (result.sCode != ServerCommunicationStatus.SERVER_NORMAL)
             {
                 return result;
             }
 
             // request get balance information
             result = Penguin.AppCode.Data.Collection.Raw.Instance().UpdateAccount();
-            if (result.StatusCode != ServerCommunicationStatus.SERVER_NORMAL)
+            if (result.sCode != ServerCommunicationStatus.SERVER_NORMAL)
             {
                 return result;
             }
 
             //request get Period Summary
             result = Penguin.AppCode.Data.Collection.Raw.Instance().GetPeriodSummary();
-            if (result.StatusCode != ServerCommunicationStatus.SERVER_NORMAL)
+            if (result.sCode != ServerCommunicationStatus.SERVER_NORMAL)
             {
                 return result;
             }
 
             //update chart log
             result = UpdateChartLog();
-            if (result.StatusCode != ServerCommunicationStatus.SERVER_NORMAL)
+            if (result.sCode != ServerCommunicationStatus.SERVER_NORMAL)
             {
                 return result;
             }
 
             //request order list
             result = Penguin.AppCode.Data.Collection.RawOrderList.Instance().UpdateOrderInformation();
-            if (result.StatusCode != ServerCommunicationStatus.SERVER_NORMAL)
+            if (result.sCode != ServerCommunicationStatus.SERVER_NORMAL)
             {
                 return result;
             }
             //request position
             result = Penguin.AppCode.Data.Collection.RawPosition.Instance().UpdatePositionSearch();
-            if (result.StatusCode != ServerCommunicationStatus.SERVER_NORMAL)
+            if (result.sCode != ServerCommunicationStatus.SERVER_NORMAL)
             {
                 return result;
             }
             //request position summary
             result = Penguin.AppCode.Data.Collection.RawPosition.Instance().UpdatePositionSumary();
-            if (result.StatusCode != ServerCommunicationStatus.SERVER_NORMAL)
+            if (result.sCode != ServerCommunicationStatus.SERVER_NORMAL)
             {
                 return result;
             }
@@ -504,8 +516,8 @@ namespace Penguin.Forms
                 rel.symbolCode = Penguin.AppCode.Data.Collection.CurencyPairs.Instance().Master[i].SymbolCode;
                 // Every symbol requests a single OHLC bar (maxCount "1") using the same making
                 // type. The `?? ""` has no effect because ToString on an int never returns null.
-                rel.makingType = ((int)GlobalSettingValues.EMakingType.averagevalueason).ToString() ?? "";
-                rel.chartType = ((int)GlobalSettingValues.EChartType.OHLC).ToString() ?? "";
+                rel.makingType = ((int)ReceiveType.Medium).ToString() ?? "";
+                rel.chartType = ((int)ChartLogType.OHLC).ToString() ?? "";
                 rel.maxCount = "1";
                 list.Add(rel);
             }
@@ -513,12 +525,12 @@ namespace Penguin.Forms
             chartlog.SessionId = PDBase.Instance().SessionId;
             string json = chartlog.ToJson();
             var httpUtil = new HttpUtil();
-            var resultRequest = httpUtil.HttpRequest("POST", strUrl, json);
+            var resultRequest = httpUtil.WebMethod(json, strUrl);
 
             //Parse json
-            if (resultRequest.StatusCode == "200")
+            if (resultRequest.sCode == "200")
             {
-                chartlog.ParseJson(resultRequest.Data);
+                chartlog.ParseJson(resultRequest.sRespJson);
                 #region Update data .ief order price coincides with high or low price
                 // For each returned symbol, the first bar is merged with the bar already held for
                 // that symbol. The high keeps the larger value and the low keeps the smaller. For
@@ -574,9 +586,9 @@ namespace Penguin.Forms
             }
             // The HTTP status is copied back even when it is not "200". Callers compare it against
             // SERVER_NORMAL.
-            result.StatusCode = resultRequest.StatusCode;
-            result.Message = resultRequest.Message;
-            result.ErrorCode = resultRequest.ErrorCode;
+            result.sCode = resultRequest.sCode;
+            result.sMessage = resultRequest.sMessage;
+            result.sStatus = resultRequest.sStatus;
             return result;
         }
         #endregion
@@ -602,16 +614,16 @@ namespace Penguin.Forms
             connectData.ApiKey = ConstClass.push_API_Key;
             json = connectData.ToJson();
             //Connect to server
-            var rs = httpUtil.HttpRequest("POST", strurlConnect, json);
-            if (rs.StatusCode == "200")
+            var rs = httpUtil.WebMethod(json, strurlConnect);
+            if (rs.sCode == "200")
             {
-                connectData.ParseJson(rs.Data);
+                connectData.ParseJson(rs.sRespJson);
             }
             else
             {
-                result.StatusCode = rs.StatusCode;
-                result.Message = rs.Message;
-                result.ErrorCode = rs.ErrorCode;
+                result.sCode = rs.sCode;
+                result.sMessage = rs.sMessage;
+                result.sStatus = rs.sStatus;
                 return result;
             }
 
@@ -627,18 +639,18 @@ namespace Penguin.Forms
             // after connect has filled in AuthSeed and SessionId. The same hash is stored for
             // later push use and sent as the authorization header on the login and filtering
             // requests.
-            string MD5Has = Security.GetHashMD5(connectData.CompanyId + ":" + connectData.ApiKey + ":" + connectData.AuthSeed + ":" + connectData.SessionId);
+            string MD5Has = AesHelper.GetMd5Hash(connectData.CompanyId + ":" + connectData.ApiKey + ":" + connectData.AuthSeed + ":" + connectData.SessionId);
             PushLogin.PushLoginInstance().PushMD5Hash = MD5Has;
             PushLogin.PushLoginInstance().PushSessionID = connectData.SessionId;
-            httpUtil.authorization = MD5Has;
+            httpUtil.Auth_Key = MD5Has;
 
             //Login server
-            rs = httpUtil.HttpRequest("POST", strurlLogin, json);
-            if (rs.StatusCode != "200")
+            rs = httpUtil.WebMethod(json, strurlLogin);
+            if (rs.sCode != "200")
             {
-                result.StatusCode = rs.StatusCode;
-                result.Message = rs.Message;
-                result.ErrorCode = rs.ErrorCode;
+                result.sCode = rs.sCode;
+                result.sMessage = rs.sMessage;
+                result.sStatus = rs.sStatus;
                 return result;
             }
 
@@ -656,17 +668,17 @@ namespace Penguin.Forms
             filtering.SessionId = connectData.SessionId;
             json = filtering.ToJson();
             //send request
-            rs = httpUtil.HttpRequest("POST", strurlFiltering, json);
-            if (rs.StatusCode != "200")
+            rs = httpUtil.WebMethod(json, strurlFiltering);
+            if (rs.sCode != "200")
             {
-                result.StatusCode = rs.StatusCode;
-                result.Message = rs.Message;
-                result.ErrorCode = rs.ErrorCode;
+                result.sCode = rs.sCode;
+                result.sMessage = rs.sMessage;
+                result.sStatus = rs.sStatus;
                 return result;
             }
             else
             {
-                result.StatusCode = "200";
+                result.sCode = "200";
                 return result;
             }
 
@@ -795,7 +807,7 @@ namespace Penguin.Forms
             {
                 // Any registry failure is logged and ignored, so form construction continues
                 // without the emulation setting.
-                WriteLog.Write(ex.StackTrace, ConstClass.LOG_COMMON);
+                CommonUtility.WriteLog(ex.StackTrace, ConstClass.LOG_COMMON);
 
             }
         }
@@ -830,7 +842,7 @@ namespace Penguin.Forms
                 // The message texts are always read in the ja-JP culture, whatever the UI culture
                 // is.
                 var cultureInfo = System.Globalization.CultureInfo.CreateSpecificCulture("ja-JP");
-                DialogResult dlgRes = Penguin.AppCode.General.ShowOverlay(rm.GetString("MSG0001", cultureInfo), rm.GetString("MSG0002", cultureInfo), rm.GetString("MSG0003", cultureInfo), this);
+                DialogResult dlgRes = CommonUtility.ShowMessage(rm.GetString("MSG0001", cultureInfo), rm.GetString("MSG0002", cultureInfo), rm.GetString("MSG0003", cultureInfo), this);
 
                 if (dlgRes == DialogResult.OK)
                 {

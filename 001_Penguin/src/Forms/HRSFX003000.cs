@@ -7,6 +7,7 @@ using System.Resources;
 using System.Windows.Forms;
 using Penguin.AppCode;
 using Penguin.AppCode.Chart;
+using Penguin.AppCode.Data;
 using Penguin.AppCode.Data.Setting;
 using Penguin.Controls.CustomControl;
 using Penguin.Controls;

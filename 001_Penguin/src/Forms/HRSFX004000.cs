@@ -6,6 +6,7 @@ using System.Resources;
 using System.Windows.Forms;
 using Penguin.AppCode;
 using Penguin.AppCode.Chart;
+using Penguin.AppCode.Data;
 using Penguin.AppCode.Data.Collection;
 using static Penguin.AppCode.Data.Workspace;
 using Penguin.Controls;
@@ -130,7 +131,7 @@ namespace Penguin.Forms
             this.Text = rm.GetString("PD9883", _culInfo);
             // When tooltips are turned off, the tooltip is replaced with an empty string rather
             // than removed.
-            if (PWorkspace.GetInstance().Setting.TooltipVisible)
+            if (Penguin.AppCode.Data.Workspace.TooltipVisible)
                 tt04.SetToolTip(button1, rm.GetString("PD10161", _culInfo));
             else
                 tt04.SetToolTip(button1, "");

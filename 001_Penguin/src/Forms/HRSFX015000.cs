@@ -17,6 +17,7 @@ using CMTXTLanguage = Penguin.Languages.CMTXT;
 using HRSFX015000Language = Penguin.Languages.HRSFX015000;
 using MailSetting = Penguin.AppCode.Data.Collection.MailSetting;
 using MailSettingDto = Penguin.Data.MailSetting;
+using ApiResponse = Penguin.Core.HTTP.PIXAPIResponse;
 
 namespace Penguin.Forms
 {
@@ -354,15 +355,15 @@ namespace Penguin.Forms
             // Any status other than "200" shows an alert and marks the result as Cancel. A timeout
             // gets the session-timeout alert, and an empty status shows nothing. The method still
             // goes on to fill the grid from whatever DTO is held.
-            if (response.status != "200")
+            if (response.sCode != "200")
             {
-                if (response.status == HRSApiCommon.MEST039)
+                if (response.sCode == HRSApiCommon.MEST039)
                 {
                     Ic.DoOperationErrorSessionTimeOutAlert(_culInfo, response, Workspace.Parent);
                 }
-                else if (!string.IsNullOrEmpty(response.status))
+                else if (!string.IsNullOrEmpty(response.sCode))
                 {
-                    CommonUtility.ShowMessage(new ResourceManager(typeof(CMMSGLanguage)).GetString("MessageId50736", _culInfo), rmTxt.GetString("ID_FORMINOT", _culInfo), response.message, null);
+                    CommonUtility.ShowMessage(new ResourceManager(typeof(CMMSGLanguage)).GetString("MessageId50736", _culInfo), rmTxt.GetString("ID_FORMINOT", _culInfo), response.sMessage, null);
                 }
                 DialogResult = DialogResult.Cancel;
             }
@@ -777,7 +778,7 @@ namespace Penguin.Forms
             ApiResponse response = MailSetting.Instance().UpdateMailSetting();
             // This status code is the success path. The message is shown, then the dialog closes
             // with OK.
-            if (response.status == CMMSGLanguage.MessageId61970)
+            if (response.sCode == CMMSGLanguage.MessageId61970)
             {
                 CommonUtility.ShowMessage(rmItem.GetString("MessageId65121", _culInfo), rmTxt.GetString("ID_FORMCHANGE", _culInfo), rmItem.GetString("WARNING_MessageId62063", _culInfo), this);
             }
@@ -785,15 +786,15 @@ namespace Penguin.Forms
             {
                 // A session timeout or any non-empty status keeps the dialog open so the user can
                 // retry. An empty status falls through and closes with OK.
-                if (response.status == HRSApiCommon.MEST039)
+                if (response.sCode == HRSApiCommon.MEST039)
                 {
                     Ic.DoOperationErrorSessionTimeOutAlert(_culInfo, response, this);
                     Opacity = 100;
                     return;
                 }
-                else if (!string.IsNullOrEmpty(response.status))
+                else if (!string.IsNullOrEmpty(response.sCode))
                 {
-                    CommonUtility.ShowMessage(rmItem.GetString("MessageId65121", _culInfo), rmTxt.GetString("ID_FORMCHANGE", _culInfo), response.message, this);
+                    CommonUtility.ShowMessage(rmItem.GetString("MessageId65121", _culInfo), rmTxt.GetString("ID_FORMCHANGE", _culInfo), response.sMessage, this);
                     Opacity = 100;
                     return;
                 }

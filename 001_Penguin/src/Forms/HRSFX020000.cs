@@ -7,6 +7,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Resources;
 using Penguin.AppCode;
+using AppConfig = Penguin.AppCode.ThemeManager;
 using Penguin.Controls;           
 using Penguin.Controls.CustomControl;
 using Penguin.Controls.Components;
@@ -3211,9 +3212,9 @@ namespace Penguin.Forms
             ResetFocus();
         }
 
-        private void Raw_UpdateRate(object sender, RateEvents.UpdateRateEventArgs e)
+        private void Raw_UpdateRate(object sender, Data.Collection.TranferEvent e)
         {
-            _newRate = e.Rate;
+            _newRate = e.Current;
             UpdateDataAfterPush();
         }
 

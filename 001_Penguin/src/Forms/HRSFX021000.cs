@@ -15,6 +15,7 @@ using Penguin.AppCode.Data.Order;
 using Penguin.AppCode.Data.Setting;
 using Penguin.AppCode.SettingTemplate;
 using Penguin.Controls;
+using Cytara.Controls;
 using Penguin.Controls.DragDropLib;
 using Penguin.Data;
 using Penguin.Dialogs;
@@ -611,7 +612,7 @@ namespace Penguin.Forms
 			}
 		}
 
-		public void ShowOrder(OrderReport report)
+		public void ShowOrder(fm report)
 		{
 			// The report is shown only when ShowDealAcceptanceMsg is 1.
 			if (OperationSetting.Instance().ShowDealAcceptanceMsg == 1)
@@ -706,10 +707,10 @@ namespace Penguin.Forms
 			col1.CellTemplate.Style.ForeColor = (col2.CellTemplate.Style.ForeColor = (col3.CellTemplate.Style.ForeColor = (col4.CellTemplate.Style.ForeColor = (col5.CellTemplate.Style.ForeColor = (col6.CellTemplate.Style.ForeColor = (col7.CellTemplate.Style.ForeColor = (col8.CellTemplate.Style.ForeColor = (col9.CellTemplate.Style.ForeColor = (col10.CellTemplate.Style.ForeColor = (col11.CellTemplate.Style.ForeColor = (col12.CellTemplate.Style.ForeColor = TextColor)))))))))));
 		}
 
-		private void Raw_UpdateRate(object sender, RawDataEventArgs e)
+		private void Raw_UpdateRate(object sender, TranferEvent e)
 		{
 			// LoadData reads the quote from newRate, so the field is set first.
-			newRate = e.newRate;
+			newRate = e.Current;
 			LoadData();
 		}
 
@@ -3355,11 +3356,11 @@ namespace Penguin.Forms
 				// through GetDisplayColList.
 				if (_registeredDisplayMode.Equals("Lot No Input"))
 				{
-					hRSFX.updateCols(_LotDisplayColCnt, _lotColList, isChecked: false);
+					hRSFX.updateCols(_LotDisplayColCnt, _lotColList, false);
 				}
 				else
 				{
-					hRSFX.updateCols(_SimpleDisplayColCnt, _simpleColList, isChecked: false);
+					hRSFX.updateCols(_SimpleDisplayColCnt, _simpleColList, false);
 				}
 				hRSFX.ShowInTaskbar = false;
 				hRSFX.Location = CommonUtility.GetCenterLocation(this, hRSFX.Bounds);
@@ -3485,7 +3486,7 @@ namespace Penguin.Forms
 					}
 					return;
 				}
-				Order<InputOrder> order = new Order<InputOrder>();
+				ip<InputOrder> order = new ip<InputOrder>();
 				if (_dgv.Columns[e.ColumnIndex].Name.Equals("Ratelist_1"))
 				{
 					// A click on the bid sends side "2"; a click on the ask sends side "1".
@@ -3504,14 +3505,14 @@ namespace Penguin.Forms
 				// splits on the same count to pick the send call.
 				if (order.recentOrders.Count == 1)
 				{
-					order.recentOrders[0] = Order.PrepareOrder(order.recentOrders[0]);
+					order.recentOrders[0] = JsonData.CheckNewOrderTypeAndSetClientRate(order.recentOrders[0]);
 				}
 				else
 				{
-					order.recentOrders = Order.PrepareOrders(order.recentOrders);
+					order.recentOrders = JsonData.MakeInputOrderDtoForIFD(order.recentOrders);
 				}
-				order.resultNotifier = new OrderResultNotifier(this, ShowOrder, ShowSuccessMessage);
-				order.resultNotifier.Start();
+				order.resultNotifier = new fj(this, ShowOrder, ShowSuccessMessage);
+				order.resultNotifier.adn();
 				// Sending runs on a BackgroundWorker so the UI thread is not blocked. The
 				// completed handler runs back on the UI thread.
 				BackgroundWorker backgroundWorker = new BackgroundWorker();
@@ -3525,17 +3526,17 @@ namespace Penguin.Forms
 		{
 			// Runs off the UI thread; the outcome travels back in the Order object through
 			// e.Result.
-			Order<InputOrder> order = e.Argument as Order<InputOrder>;
+			ip<InputOrder> order = e.Argument as ip<InputOrder>;
 			string code = string.Empty;
 			string msg = string.Empty;
 			string exemessage = string.Empty;
 			if (order.recentOrders.Count == 1)
 			{
-				Order.SendOrder(order.recentOrders[0], out code, out msg, out _dealtPrice, out exemessage);
+				JsonData.SendOrder(order.recentOrders[0], out code, out msg, out _dealtPrice, out exemessage);
 			}
 			else if (order.recentOrders.Count > 1)
 			{
-				Order.SendOrders(order.recentOrders, out code, out msg, out _dealtPrice, out exemessage);
+				JsonData.SendOrder(order.recentOrders, out code, out msg, out _dealtPrice, out exemessage);
 			}
 			order._errorCode = code;
 			order._errMsg = msg;
@@ -3550,11 +3551,11 @@ namespace Penguin.Forms
 			{
 				return;
 			}
-			Order<InputOrder> order = e.Result as Order<InputOrder>;
+			ip<InputOrder> order = e.Result as ip<InputOrder>;
 			// "000001" shows the parameter errors collected in DoWork and returns at once.
 			if (order._errorCode == "000001")
 			{
-				order.resultNotifier.ShowParamErrors(order._paramErrors, 3000);
+				order.resultNotifier.ado(order._paramErrors, 3000);
 				return;
 			}
 			// "RMERR01" has its own dialog. Any other non-empty code is looked up with the same
@@ -3569,7 +3570,7 @@ namespace Penguin.Forms
 				ResourceManager resourceManager2 = new ResourceManager(typeof(Languages.CMTXT));
 				CommonUtility.ShowMessage(resourceManager.GetString(order._errorCode, _culInfo), resourceManager2.GetString(order._errorCode, _culInfo), order._errMsg, this);
 			}
-			order.resultNotifier.Finish();
+			order.resultNotifier.ads();
 		}
 
 		private void _dgv_CellMouseEnter(object sender, DataGridViewCellEventArgs e)

@@ -286,7 +286,7 @@ namespace Penguin.Forms
 
         private void dataGridview_UserDefineKeyDown(object sender, EventArgs e)
         {
-            base.UpdateCloseButtonState();
+            this.UpdateCloseButtonState();
         }
         private void dataGridview_MouseMove(object sender, MouseEventArgs e)
         {

@@ -10,6 +10,8 @@ using Penguin.AppCode.Data.Setting;
 using Penguin.Data;
 #endregion
 
+using Penguin.AppCode.ViewModels.HRSFX022000;
+
 namespace Penguin.Forms
 {
     public partial class HRSFX022000 : MDIForm
@@ -31,82 +33,82 @@ namespace Penguin.Forms
 
                 //※ 반드시 전부 넣어줄 것
                 //Col1. 
-                tempRow["COL1"] =lstInsert[i].OrderId;
+                tempRow[OrderList_DataGridView_Meta.ORDER_NO] =lstInsert[i].OrderId;
 
                 //Col2. 원본 데이터 보관용 - 주문 상태
                 if (!string.IsNullOrEmpty(lstInsert[i].OrderStatus))
-                    tempRow["COL2"] = int.Parse(lstInsert[i].OrderStatus);
+                    tempRow[OrderList_DataGridView_Meta.HDN_ORDER_STS] = int.Parse(lstInsert[i].OrderStatus);
                 else
-                    tempRow["COL2"] = 0;
+                    tempRow[OrderList_DataGridView_Meta.HDN_ORDER_STS] = 0;
 
                 //Col3. 주문상태
                 //미체결-접수대기
                 if (lstInsert[i].OrderStatus.Equals(ORDER_STATUS_1_VALUE))
-                    tempRow["COL3"] = rm.GetString("String_ORDR_STTS_1", _culInfo);
+                    tempRow[OrderList_DataGridView_Meta.ORDER_STS] = rm.GetString("String_ORDR_STTS_1", _culInfo);
 
                 //미체결-접수완료
                 else if (lstInsert[i].OrderStatus.Equals(ORDER_STATUS_2_VALUE))
-                    tempRow["COL3"] = rm.GetString("String_ORDR_STTS_2", _culInfo);
+                    tempRow[OrderList_DataGridView_Meta.ORDER_STS] = rm.GetString("String_ORDR_STTS_2", _culInfo);
 
                 //미체결-정정대기
                 else if (lstInsert[i].OrderStatus.Equals(ORDER_STATUS_3_VALUE))
-                    tempRow["COL3"] = rm.GetString("String_ORDR_STTS_3", _culInfo);
+                    tempRow[OrderList_DataGridView_Meta.ORDER_STS] = rm.GetString("String_ORDR_STTS_3", _culInfo);
 
                 //미체결-취소대기
                 else if (lstInsert[i].OrderStatus.Equals(ORDER_STATUS_4_VALUE))
-                    tempRow["COL3"] = rm.GetString("String_ORDR_STTS_4", _culInfo);
+                    tempRow[OrderList_DataGridView_Meta.ORDER_STS] = rm.GetString("String_ORDR_STTS_4", _culInfo);
 
                 //미체결-부분체결
                 else if (lstInsert[i].OrderStatus.Equals(ORDER_STATUS_5_VALUE))
-                    tempRow["COL3"] = rm.GetString("String_ORDR_STTS_5", _culInfo);
+                    tempRow[OrderList_DataGridView_Meta.ORDER_STS] = rm.GetString("String_ORDR_STTS_5", _culInfo);
 
                 //미체결-접수에러
                 else if (lstInsert[i].OrderStatus.Equals(ORDER_STATUS_6_VALUE))
-                    tempRow["COL3"] = rm.GetString("String_ORDR_STTS_6", _culInfo);
+                    tempRow[OrderList_DataGridView_Meta.ORDER_STS] = rm.GetString("String_ORDR_STTS_6", _culInfo);
 
                 //미체결-무효
                 else if (lstInsert[i].OrderStatus.Equals(ORDER_STATUS_7_VALUE))
-                    tempRow["COL3"] = rm.GetString("String_ORDR_STTS_7", _culInfo);
+                    tempRow[OrderList_DataGridView_Meta.ORDER_STS] = rm.GetString("String_ORDR_STTS_7", _culInfo);
 
                 //미체결-이미 거래가 Open단계로 넘어감
                 else if (lstInsert[i].OrderStatus.Equals(ORDER_STATUS_8_VALUE))
-                    tempRow["COL3"] = rm.GetString("String_ORDR_STTS_8", _culInfo);
+                    tempRow[OrderList_DataGridView_Meta.ORDER_STS] = rm.GetString("String_ORDR_STTS_8", _culInfo);
 
                 //미체결-CLV변경
                 else if (lstInsert[i].OrderStatus.Equals(ORDER_STATUS_9_VALUE))
-                    tempRow["COL3"] = rm.GetString("String_ORDR_STTS_9", _culInfo);
+                    tempRow[OrderList_DataGridView_Meta.ORDER_STS] = rm.GetString("String_ORDR_STTS_9", _culInfo);
 
                 //취소 - 접수취소
                 else if (lstInsert[i].OrderStatus.Equals(ORDER_STATUS_10_VALUE))
-                    tempRow["COL3"] = rm.GetString("String_ORDER_STATUS_10", _culInfo);
+                    tempRow[OrderList_DataGridView_Meta.ORDER_STS] = rm.GetString("String_ORDER_STATUS_10", _culInfo);
 
                 //취소 - 유저취소
                 else if (lstInsert[i].OrderStatus.Equals(ORDER_STATUS_11_VALUE))
-                    tempRow["COL3"] = rm.GetString("String_ORDER_STATUS_11", _culInfo);
+                    tempRow[OrderList_DataGridView_Meta.ORDER_STS] = rm.GetString("String_ORDER_STATUS_11", _culInfo);
 
                 //취소 - 강제취소
                 else if (lstInsert[i].OrderStatus.Equals(ORDER_STATUS_12_VALUE))
-                    tempRow["COL3"] = rm.GetString("String_ORDER_STATUS_12", _culInfo);
+                    tempRow[OrderList_DataGridView_Meta.ORDER_STS] = rm.GetString("String_ORDER_STATUS_12", _culInfo);
 
 
                 //체결
                 else if (lstInsert[i].OrderStatus.Equals(ORDER_STATUS_13_VALUE))
-                    tempRow["COL3"] = rm.GetString("String_ORDER_STATUS_13", _culInfo);
+                    tempRow[OrderList_DataGridView_Meta.ORDER_STS] = rm.GetString("String_ORDER_STATUS_13", _culInfo);
 
                 //Col4.
                 if (!string.IsNullOrEmpty(lstInsert[i].BuySellType))
-                    tempRow["COL4"] = lstInsert[i].BuySellType;
+                    tempRow[OrderList_DataGridView_Meta.SELLBUY_TYPE] = lstInsert[i].BuySellType;
 
                 // Only the two listed side values get an image. Any other value leaves
                 // PIC_SELL_BUY unset.
                 if (lstInsert[i].BuySellType.Equals(SELLBUY_TYPE_1_VALUE))
-                    tempRow["PIC_SELL_BUY"] = ColorSetting.getBuyImage();
+                    tempRow[OrderList_DataGridView_Meta.BUY_SELL_IMG] = ColorSetting.getBuyImage();
                 else if (lstInsert[i].BuySellType.Equals(SELLBUY_TYPE_2_VALUE))
-                    tempRow["PIC_SELL_BUY"] = ColorSetting.getSellImage();
+                    tempRow[OrderList_DataGridView_Meta.BUY_SELL_IMG] = ColorSetting.getSellImage();
 
                 //Col5. 통화코드
                 if (!string.IsNullOrEmpty(lstInsert[i].SymbolCode))
-                    tempRow["COL5"] = lstInsert[i].SymbolCode;
+                    tempRow[OrderList_DataGridView_Meta.TR_SYMBOL_CD] = lstInsert[i].SymbolCode;
 
                 //Col6. 통화
                 for (int ci = 0; ci < CurencyPairs.Instance().Master.Count; ci++)
@@ -116,8 +118,8 @@ namespace Penguin.Forms
                     // formatting then reads that value through COL6.ToString().
                     if (lstInsert[i].SymbolCode == CurencyPairs.Instance().Master[ci].SymbolCode)
                     {
-                        tempRow["COL6"] = CurencyPairs.Instance().Master[ci].SymbolText;
-                        tempRow["SEQ_DISPLAY"] = CurencyPairs.Instance().Master[ci].MarketCondition.symbolSequence;//MARKETCONDITION_DATA에게서 인덱스폼 가져오기
+                        tempRow[OrderList_DataGridView_Meta.TR_SYMBOL_TEXT] = CurencyPairs.Instance().Master[ci].SymbolText;
+                        tempRow[OrderList_DataGridView_Meta.TR_SYMBOL_NM] = CurencyPairs.Instance().Master[ci].MarketCondition.symbolSequence;//MARKETCONDITION_DATA에게서 인덱스폼 가져오기
                         break;
                     }
                 }
@@ -129,70 +131,70 @@ namespace Penguin.Forms
                     // ACT_COL7 is read again when formatting the activation price.
                     if (lstInsert[i].ActivateSymbolCode == CurencyPairs.Instance().Master[ci].SymbolCode)
                     {
-                        tempRow["ACT_COL7"] = CurencyPairs.Instance().Master[ci].SymbolText;
-                        tempRow["ACT_SEQ_DISPLAY"] = CurencyPairs.Instance().Master[ci].MarketCondition.symbolSequence;//MARKETCONDITION_DATA에게서 인덱스폼 가져오기
+                        tempRow[OrderList_DataGridView_Meta.ACTIVATE_TR_SYMBOL_TEXT] = CurencyPairs.Instance().Master[ci].SymbolText;
+                        tempRow[OrderList_DataGridView_Meta.ACTIVATE_TR_SYMBOL_NM] = CurencyPairs.Instance().Master[ci].MarketCondition.symbolSequence;//MARKETCONDITION_DATA에게서 인덱스폼 가져오기
                         break;
                     }
                 }
 
                 //Col7.
                 if (!string.IsNullOrEmpty(lstInsert[i].OrderSubId))
-                    tempRow["COL7"] = lstInsert[i].OrderSubId;
+                    tempRow[OrderList_DataGridView_Meta.ORDER_METHOD] = lstInsert[i].OrderSubId;
 
                 //1,2인 경우 정상주문 판단(스탑,스탑리밋포함)
                 if  (lstInsert[i].OrderSubId.Equals(ORDER_METHOD_1_VALUE))
-                    tempRow["ORD_METHOD"] = rm.GetString("String_ORDER_METHOD_3", _culInfo);//정상 주문
+                    tempRow[OrderList_DataGridView_Meta.ORDER_METHOD_TEXT] = rm.GetString("String_ORDER_METHOD_3", _culInfo);//정상 주문
                 else if (lstInsert[i].OrderSubId.Equals(ORDER_METHOD_2_VALUE))
-                    tempRow["ORD_METHOD"] = rm.GetString("String_ORDER_METHOD_3", _culInfo);//정상 주문
+                    tempRow[OrderList_DataGridView_Meta.ORDER_METHOD_TEXT] = rm.GetString("String_ORDER_METHOD_3", _culInfo);//정상 주문
                 else if (lstInsert[i].OrderSubId.Equals(ORDER_METHOD_3_VALUE))
-                    tempRow["ORD_METHOD"] = rm.GetString("String_ORDER_METHOD_2", _culInfo);//자동 주문
+                    tempRow[OrderList_DataGridView_Meta.ORDER_METHOD_TEXT] = rm.GetString("String_ORDER_METHOD_2", _culInfo);//자동 주문
 
                 //ADD_NEXTRADE
                 else if (lstInsert[i].OrderSubId.Equals(ORDER_METHOD_4_VALUE))
-                    tempRow["ORD_METHOD"] = rm.GetString("String_ORDER_METHOD_4", _culInfo);//VPS 주문
+                    tempRow[OrderList_DataGridView_Meta.ORDER_METHOD_TEXT] = rm.GetString("String_ORDER_METHOD_4", _culInfo);//VPS 주문
                 else if (lstInsert[i].OrderSubId.Equals(ORDER_METHOD_5_VALUE))
-                    tempRow["ORD_METHOD"] = rm.GetString("String_ORDER_METHOD_5", _culInfo);//당찬거래 - UI에서 따로 선택 해야한다. 일시적으로 신규 - 발동 - 언더바인드.
+                    tempRow[OrderList_DataGridView_Meta.ORDER_METHOD_TEXT] = rm.GetString("String_ORDER_METHOD_5", _culInfo);//당찬거래 - UI에서 따로 선택 해야한다. 일시적으로 신규 - 발동 - 언더바인드.
                 else if (lstInsert[i].OrderSubId.Equals(ORDER_METHOD_6_VALUE))
-                    tempRow["ORD_METHOD"] = rm.GetString("String_ORDER_METHOD_6", _culInfo);//NDF 신규 - 발동 - 언더바인드.
+                    tempRow[OrderList_DataGridView_Meta.ORDER_METHOD_TEXT] = rm.GetString("String_ORDER_METHOD_6", _culInfo);//NDF 신규 - 발동 - 언더바인드.
                 else if (lstInsert[i].OrderSubId.Equals(ORDER_METHOD_7_VALUE))
-                    tempRow["ORD_METHOD"] = rm.GetString("String_ORDER_METHOD_7", _culInfo);//빠른체결
+                    tempRow[OrderList_DataGridView_Meta.ORDER_METHOD_TEXT] = rm.GetString("String_ORDER_METHOD_7", _culInfo);//빠른체결
                 else if (lstInsert[i].OrderSubId.Equals(ORDER_METHOD_8_VALUE))
-                    tempRow["ORD_METHOD"] = rm.GetString("String_ORDER_METHOD_8", _culInfo);
+                    tempRow[OrderList_DataGridView_Meta.ORDER_METHOD_TEXT] = rm.GetString("String_ORDER_METHOD_8", _culInfo);
                 else if (lstInsert[i].OrderSubId.Equals(ORDER_METHOD_9_VALUE))
-                    tempRow["ORD_METHOD"] = rm.GetString("String_ORDER_METHOD_9", _culInfo);
+                    tempRow[OrderList_DataGridView_Meta.ORDER_METHOD_TEXT] = rm.GetString("String_ORDER_METHOD_9", _culInfo);
 
                 else if (obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].OrderSubId == ORDER_METHOD_10_VALUE)
-                    tempRow["ORD_METHOD"] = rm.GetString("String_ORDER_METHOD_2", _culInfo);//자동 주문
+                    tempRow[OrderList_DataGridView_Meta.ORDER_METHOD_TEXT] = rm.GetString("String_ORDER_METHOD_2", _culInfo);//자동 주문
                 else if (obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].OrderSubId == ORDER_METHOD_11_VALUE)
-                    tempRow["ORD_METHOD"] = rm.GetString("String_ORDER_METHOD_2", _culInfo);//자동 주문
+                    tempRow[OrderList_DataGridView_Meta.ORDER_METHOD_TEXT] = rm.GetString("String_ORDER_METHOD_2", _culInfo);//자동 주문
 
                 //Col8.
                 if (!string.IsNullOrEmpty(lstInsert[i].OrderDiv))
-                    tempRow["COL8"] = lstInsert[i].OrderDiv;
+                    tempRow[OrderList_DataGridView_Meta.ORDER_TYPE] = lstInsert[i].OrderDiv;
 
                 // An OrderDiv outside the four listed types leaves ORD_KIND unset.
                 if (lstInsert[i].OrderDiv.Equals(ORDER_TYPE_1_VALUE))
-                    tempRow["ORD_KIND"] = rm.GetString("String_ORDER_STRING_4", _culInfo);//DIRECT
+                    tempRow[OrderList_DataGridView_Meta.LIMIT_STOP_TEXT] = rm.GetString("String_ORDER_STRING_4", _culInfo);//DIRECT
                 else if (lstInsert[i].OrderDiv.Equals(ORDER_TYPE_2_VALUE))
-                    tempRow["ORD_KIND"] = rm.GetString("String_ORDER_STRING_3", _culInfo);//QUOTE
+                    tempRow[OrderList_DataGridView_Meta.LIMIT_STOP_TEXT] = rm.GetString("String_ORDER_STRING_3", _culInfo);//QUOTE
                 else if (lstInsert[i].OrderDiv.Equals(ORDER_TYPE_3_VALUE))
-                    tempRow["ORD_KIND"] = rm.GetString("String_ORDER_STRING_1", _culInfo);//BID
+                    tempRow[OrderList_DataGridView_Meta.LIMIT_STOP_TEXT] = rm.GetString("String_ORDER_STRING_1", _culInfo);//BID
                 else if (lstInsert[i].OrderDiv.Equals(ORDER_TYPE_4_VALUE))
-                    tempRow["ORD_KIND"] = rm.GetString("String_ORDER_STRING_2", _culInfo);//ASK
+                    tempRow[OrderList_DataGridView_Meta.LIMIT_STOP_TEXT] = rm.GetString("String_ORDER_STRING_2", _culInfo);//ASK
 
                 //Col9.                
                 if (!string.IsNullOrEmpty(lstInsert[i].Straddle))
-                    tempRow["COL9"] = lstInsert[i].Straddle;
+                    tempRow[OrderList_DataGridView_Meta.CROSS_ORDER] = lstInsert[i].Straddle;
 
                 // A Straddle value other than the two listed leaves STRADDLE unset.
                 if (lstInsert[i].Straddle.Equals(CROSS_ORDER_1_VALUE))
-                    tempRow["STRADDLE"] = rm.GetString("String_ORDER_STRING_5", _culInfo);
+                    tempRow[OrderList_DataGridView_Meta.CROSS_ORDER_TEXT] = rm.GetString("String_ORDER_STRING_5", _culInfo);
                 else if (lstInsert[i].Straddle.Equals(CROSS_ORDER_2_VALUE))
-                    tempRow["STRADDLE"] = rm.GetString("String_ORDER_STRING_6", _culInfo);
+                    tempRow[OrderList_DataGridView_Meta.CROSS_ORDER_TEXT] = rm.GetString("String_ORDER_STRING_6", _culInfo);
 
                 //Col10.
                 if (!string.IsNullOrEmpty(lstInsert[i].OrderExpireType))
-                    tempRow["COL10"] = lstInsert[i].OrderExpireType;
+                    tempRow[OrderList_DataGridView_Meta.EXPIRATION] = lstInsert[i].OrderExpireType;
 
                 //Time 유효기간
                 if (lstInsert[i].OrderType == EXECUTION_CONDITION_5_VALUE
@@ -210,13 +212,13 @@ namespace Penguin.Forms
                         // picks the formatter. Five pieces go to the TZ_1 formatter and six go to
                         // the received-date formatter. Any other count leaves TIME unset.
                         if (Param.Split('.').Length == 5)
-                            tempRow["TIME"] = DataMgr.DATAMGR_ORDER_EXPIRETIME_TZ_1(Param, 0, " : ");
+                            tempRow[OrderList_DataGridView_Meta.EXPIRATION_INPUT] = fn.afm(Param, 0, "yyyy/MM/dd HH:mm");
                         else if (Param.Split('.').Length == 6)
-                            tempRow["TIME"] = DataMgr.DATAMGR_ORDER_RECV_DATE_V2(Param, " : ");
+                            tempRow[OrderList_DataGridView_Meta.EXPIRATION_INPUT] = fn.afq(Param, "yyyy/MM/dd HH:mm:ss");
 
                         // For time-bound conditions the expiry appears in TIME, so COL11 is
                         // cleared to keep the expiry type text out of the row.
-                        tempRow["COL11"] = string.Empty;
+                        tempRow[OrderList_DataGridView_Meta.EXPIRATION_TEXT] = string.Empty;
                     }
                 }
 
@@ -224,13 +226,13 @@ namespace Penguin.Forms
                 {
                     // Conditions without a time limit show their expiry in COL11 instead, so TIME
                     // is cleared here.
-                    tempRow["TIME"] = string.Empty;
+                    tempRow[OrderList_DataGridView_Meta.EXPIRATION_INPUT] = string.Empty;
 
                     //유효기간 처리 (May.20.2013 14:37:49) 서버에서 받아온 OrderExpireDate
                     if (lstInsert[i].OrderExpireType == EXPIRATION_1_VALUE)
-                        tempRow["COL11"] = rm.GetString("String_EXPIRATION_1", _culInfo);
+                        tempRow[OrderList_DataGridView_Meta.EXPIRATION_TEXT] = rm.GetString("String_EXPIRATION_1", _culInfo);
                     else if (lstInsert[i].OrderExpireType == EXPIRATION_2_VALUE)
-                        tempRow["COL11"] = rm.GetString("String_EXPIRATION_2", _culInfo);
+                        tempRow[OrderList_DataGridView_Meta.EXPIRATION_TEXT] = rm.GetString("String_EXPIRATION_2", _culInfo);
 
                     else if (lstInsert[i].OrderExpireType == EXPIRATION_3_VALUE)
                     {
@@ -241,19 +243,19 @@ namespace Penguin.Forms
 
                             // The combined "date|time" string is formatted here with mode 0 and a
                             // " : " separator.
-                            tempRow["COL11"] = DataMgr.DATAMGR_ORDER_EXPIRETIME_TZ_1(Param, 0, " : ");
+                            tempRow[OrderList_DataGridView_Meta.EXPIRATION_TEXT] = fn.afm(Param, 0, "yyyy/MM/dd HH:mm");
                         }
                     }
                     else if (lstInsert[i].OrderExpireType == EXPIRATION_4_VALUE)
                     {
                         if (lstInsert[i].OrderExpireDate != null & lstInsert[i].OrderExpireDate != String.Empty)
-                            tempRow["COL11"] = DataMgr.DATAMGR_ORDER_EXPIRETIME_TZ_1(lstInsert[i].OrderExpireDate, 2, "-");
+                            tempRow[OrderList_DataGridView_Meta.EXPIRATION_TEXT] = fn.afm(lstInsert[i].OrderExpireDate, 2, "yyyy/MM/dd");
                     }
                 }
 
                 //Col12.
                 if (!string.IsNullOrEmpty(lstInsert[i].OrderType))
-                    tempRow["COL12"] = lstInsert[i].OrderType;
+                    tempRow[OrderList_DataGridView_Meta.EXECUTION_CONDITION] = lstInsert[i].OrderType;
 
                 // Methods 2, 10 and 11 take the same condition text whatever OrderType holds. The
                 // OrderType checks below are only reached for other methods, so the order of these
@@ -261,33 +263,33 @@ namespace Penguin.Forms
                 if (lstInsert[i].OrderSubId == ORDER_METHOD_2_VALUE
                     || lstInsert[i].OrderSubId == ORDER_METHOD_10_VALUE
                     || lstInsert[i].OrderSubId == ORDER_METHOD_11_VALUE)
-                    tempRow["COND"] = rm.GetString("String_EXECUTION_CONDITION_00", _culInfo);
+                    tempRow[OrderList_DataGridView_Meta.EXECUTION_CONDITION_TEXT] = rm.GetString("String_EXECUTION_CONDITION_00", _culInfo);
                 else if (lstInsert[i].OrderType == EXECUTION_CONDITION_1_VALUE)
-                    tempRow["COND"] = rm.GetString("String_EXECUTION_CONDITION_01", _culInfo);
+                    tempRow[OrderList_DataGridView_Meta.EXECUTION_CONDITION_TEXT] = rm.GetString("String_EXECUTION_CONDITION_01", _culInfo);
                 else if (lstInsert[i].OrderType == EXECUTION_CONDITION_2_VALUE)
-                    tempRow["COND"] = rm.GetString("String_EXECUTION_CONDITION_02", _culInfo);
+                    tempRow[OrderList_DataGridView_Meta.EXECUTION_CONDITION_TEXT] = rm.GetString("String_EXECUTION_CONDITION_02", _culInfo);
                 else if (lstInsert[i].OrderType == EXECUTION_CONDITION_3_VALUE)
-                    tempRow["COND"] = rm.GetString("String_EXECUTION_CONDITION_09", _culInfo);
+                    tempRow[OrderList_DataGridView_Meta.EXECUTION_CONDITION_TEXT] = rm.GetString("String_EXECUTION_CONDITION_09", _culInfo);
                 else if (lstInsert[i].OrderType == EXECUTION_CONDITION_4_VALUE)
-                    tempRow["COND"] = rm.GetString("String_EXECUTION_CONDITION_03", _culInfo);
+                    tempRow[OrderList_DataGridView_Meta.EXECUTION_CONDITION_TEXT] = rm.GetString("String_EXECUTION_CONDITION_03", _culInfo);
                 else if (lstInsert[i].OrderType == EXECUTION_CONDITION_5_VALUE)
-                    tempRow["COND"] = rm.GetString("String_EXECUTION_CONDITION_05", _culInfo);
+                    tempRow[OrderList_DataGridView_Meta.EXECUTION_CONDITION_TEXT] = rm.GetString("String_EXECUTION_CONDITION_05", _culInfo);
                 else if (lstInsert[i].OrderType == EXECUTION_CONDITION_6_VALUE)
-                    tempRow["COND"] = rm.GetString("String_EXECUTION_CONDITION_06", _culInfo);
+                    tempRow[OrderList_DataGridView_Meta.EXECUTION_CONDITION_TEXT] = rm.GetString("String_EXECUTION_CONDITION_06", _culInfo);
                 else if (lstInsert[i].OrderType == EXECUTION_CONDITION_7_VALUE)
-                    tempRow["COND"] = rm.GetString("String_EXECUTION_CONDITION_08", _culInfo);
+                    tempRow[OrderList_DataGridView_Meta.EXECUTION_CONDITION_TEXT] = rm.GetString("String_EXECUTION_CONDITION_08", _culInfo);
                 else if (lstInsert[i].OrderType == EXECUTION_CONDITION_8_VALUE)
-                    tempRow["COND"] = rm.GetString("String_ORDER_TYPE_02", _culInfo);
+                    tempRow[OrderList_DataGridView_Meta.EXECUTION_CONDITION_TEXT] = rm.GetString("String_ORDER_TYPE_02", _culInfo);
                 else if (lstInsert[i].OrderType == EXECUTION_CONDITION_9_VALUE)
-                    tempRow["COND"] = rm.GetString("String_ORDER_TYPE_09", _culInfo);
+                    tempRow[OrderList_DataGridView_Meta.EXECUTION_CONDITION_TEXT] = rm.GetString("String_ORDER_TYPE_09", _culInfo);
                 else if (lstInsert[i].OrderType == EXECUTION_CONDITION_10_VALUE)
-                    tempRow["COND"] = rm.GetString("String_ORDER_TYPE_10", _culInfo);
+                    tempRow[OrderList_DataGridView_Meta.EXECUTION_CONDITION_TEXT] = rm.GetString("String_ORDER_TYPE_10", _culInfo);
                 else if (lstInsert[i].OrderType == EXECUTION_CONDITION_11_VALUE)
-                    tempRow["COND"] = rm.GetString("String_ORDER_TYPE_11", _culInfo);
+                    tempRow[OrderList_DataGridView_Meta.EXECUTION_CONDITION_TEXT] = rm.GetString("String_ORDER_TYPE_11", _culInfo);
                 else if (lstInsert[i].OrderType == EXECUTION_CONDITION_12_VALUE)
-                    tempRow["COND"] = rm.GetString("String_ORDER_TYPE_12", _culInfo);
+                    tempRow[OrderList_DataGridView_Meta.EXECUTION_CONDITION_TEXT] = rm.GetString("String_ORDER_TYPE_12", _culInfo);
                 else if (lstInsert[i].OrderType == EXECUTION_CONDITION_13_VALUE)
-                    tempRow["COND"] = rm.GetString("String_ORDER_TYPE_13", _culInfo);
+                    tempRow[OrderList_DataGridView_Meta.EXECUTION_CONDITION_TEXT] = rm.GetString("String_ORDER_TYPE_13", _culInfo);
 
                 //Col13
                 if (lstInsert[i].OrderType == EXECUTION_CONDITION_4_VALUE)
@@ -298,60 +300,60 @@ namespace Penguin.Forms
                         // the numeric value. For a stop-type condition the trigger price is shown
                         // instead of the order price. Commas are not stripped before float.Parse,
                         // so the raw TriggerPrice must contain none.
-                        tempRow["COL13"] = CommonUtility.FormatPrice(CommonUtility.FormatTextBySymbol(lstInsert[i].TriggerPrice, tempRow["COL6"].ToString()));//FTR020601
-                        tempRow["COL13_1"] = float.Parse(lstInsert[i].TriggerPrice);//FTR020601
+                        tempRow[OrderList_DataGridView_Meta.EXECUTION_CONDITION_TRAIL_PRICE] = CommonUtility.FormatPrice(CommonUtility.FormatTextBySymbol(lstInsert[i].TriggerPrice, tempRow[OrderList_DataGridView_Meta.TR_SYMBOL_TEXT].ToString()));//FTR020601
+                        tempRow[OrderList_DataGridView_Meta.HDN_EXECUTION_CONDITION_TRAIL_PRICE] = float.Parse(lstInsert[i].TriggerPrice);//FTR020601
                     }
                     else
                     {
                         // With no trigger price, the text cell is blank and the numeric copy is 0.
-                        tempRow["COL13"] = string.Empty;
-                        tempRow["COL13_1"] = 0f;
+                        tempRow[OrderList_DataGridView_Meta.EXECUTION_CONDITION_TRAIL_PRICE] = string.Empty;
+                        tempRow[OrderList_DataGridView_Meta.HDN_EXECUTION_CONDITION_TRAIL_PRICE] = 0f;
                     }
                 }
                 else
                 {
                     if (lstInsert[i].OrderPrice != null && lstInsert[i].OrderPrice != String.Empty)
                     {
-                        tempRow["COL13"] = CommonUtility.FormatPrice(CommonUtility.FormatTextBySymbol(lstInsert[i].OrderPrice, tempRow["COL6"].ToString()));//FTR020601
+                        tempRow[OrderList_DataGridView_Meta.EXECUTION_CONDITION_TRAIL_PRICE] = CommonUtility.FormatPrice(CommonUtility.FormatTextBySymbol(lstInsert[i].OrderPrice, tempRow[OrderList_DataGridView_Meta.TR_SYMBOL_TEXT].ToString()));//FTR020601
                         // OrderPrice is parsed as is, so it must have no thousands separator.
-                        tempRow["COL13_1"] = float.Parse(lstInsert[i].OrderPrice);
+                        tempRow[OrderList_DataGridView_Meta.HDN_EXECUTION_CONDITION_TRAIL_PRICE] = float.Parse(lstInsert[i].OrderPrice);
                     }
                     else
                     {
                         // With no order price, the text cell is blank and the numeric copy is 0.
-                        tempRow["COL13"] = string.Empty;
-                        tempRow["COL13_1"] = 0f;
+                        tempRow[OrderList_DataGridView_Meta.EXECUTION_CONDITION_TRAIL_PRICE] = string.Empty;
+                        tempRow[OrderList_DataGridView_Meta.HDN_EXECUTION_CONDITION_TRAIL_PRICE] = 0f;
                     }
                 }
 
                 //Col14. 주문에 대한 Slippage정보...정정에 대한 가격정보 여기
                 if (lstInsert[i].AdjPrice != null && lstInsert[i].AdjPrice != String.Empty)
                 {
-                    tempRow["COL14"] = CommonUtility.FormatPrice(CommonUtility.FormatTextBySymbol(lstInsert[i].AdjPrice, tempRow["COL6"].ToString()));//FTR020601
+                    tempRow[OrderList_DataGridView_Meta.CLOSE_PRICE] = CommonUtility.FormatPrice(CommonUtility.FormatTextBySymbol(lstInsert[i].AdjPrice, tempRow[OrderList_DataGridView_Meta.TR_SYMBOL_TEXT].ToString()));//FTR020601
                     // Unlike the order price, commas are stripped here before parsing. For
                     // example, "1,234.5" becomes 1234.5.
-                    tempRow["COL14_1"] = float.Parse(lstInsert[i].AdjPrice.Replace(",", ""));//FTR020601
+                    tempRow[OrderList_DataGridView_Meta.HDN_CLOSE_PRICE] = float.Parse(lstInsert[i].AdjPrice.Replace(",", ""));//FTR020601
                 }
                 else
                 {
                     // With no adjusted price, the cell is blank and the numeric copy is 0.
-                    tempRow["COL14"] = string.Empty;
-                    tempRow["COL14_1"] = 0f;
+                    tempRow[OrderList_DataGridView_Meta.CLOSE_PRICE] = string.Empty;
+                    tempRow[OrderList_DataGridView_Meta.HDN_CLOSE_PRICE] = 0f;
                 }
 
                 //Col15.
                 if (lstInsert[i].OrderQty != null && lstInsert[i].OrderQty != String.Empty)
                 {
-                    tempRow["COL15"] = lstInsert[i].OrderQty;
+                    tempRow[OrderList_DataGridView_Meta.ORDER_QTY] = lstInsert[i].OrderQty;
                     // Quantity is parsed as an int after removing commas. For example, "10,000"
                     // becomes 10000. A fractional quantity would throw.
-                    tempRow["COL15_1"] = int.Parse(lstInsert[i].OrderQty.Replace(",", ""));//FTR020601
+                    tempRow[OrderList_DataGridView_Meta.HDN_ORDER_QTY] = int.Parse(lstInsert[i].OrderQty.Replace(",", ""));//FTR020601
                 }
                 else
                 {
                     // With no quantity, the cell is blank and the numeric copy is 0.
-                    tempRow["COL15"] = string.Empty;
-                    tempRow["COL15_1"] = 0;
+                    tempRow[OrderList_DataGridView_Meta.ORDER_QTY] = string.Empty;
+                    tempRow[OrderList_DataGridView_Meta.HDN_ORDER_QTY] = 0;
                 }
 
                 //Col16. OrderReceivedDate : String Past Time (Feb.20.2013 13:43:07.729548)
@@ -359,39 +361,39 @@ namespace Penguin.Forms
                 {
                     // The received date is kept as formatted text. An empty value shows as an
                     // empty cell.
-                    tempRow["COL16"] = DataMgr.DATAMGR_ORDER_RECV_DATE_V2(lstInsert[i].OrderReceivedDate, "-");
+                    tempRow[OrderList_DataGridView_Meta.ORDER_RECIEVED_DATE] = fn.afq(lstInsert[i].OrderReceivedDate, "yyyy/MM/dd HH:mm:ss");
                 }
                 else
-                    tempRow["COL16"] = string.Empty;
+                    tempRow[OrderList_DataGridView_Meta.ORDER_RECIEVED_DATE] = string.Empty;
 
                 //Col18. Slippage
                 if (!string.IsNullOrEmpty(lstInsert[i].Slippage))
                 {
                     // The display value goes through double but the numeric copy goes through int.
                     // Slippage must therefore be a whole number, or the next line throws.
-                    tempRow["COL18"] = CommonUtility.FormatPrice(double.Parse(lstInsert[i].Slippage.Replace(",", "")).ToString());
-                    tempRow["COL18_1"] = int.Parse(lstInsert[i].Slippage.Replace(",", ""));
+                    tempRow[OrderList_DataGridView_Meta.SLIPPAGE_PIP] = CommonUtility.FormatPrice(double.Parse(lstInsert[i].Slippage.Replace(",", "")).ToString());
+                    tempRow[OrderList_DataGridView_Meta.HDN_SLIPPAGE_PIP] = int.Parse(lstInsert[i].Slippage.Replace(",", ""));
                 }
                 else
                 {
                     // With no slippage, the cell is blank and the numeric copy is 0.
-                    tempRow["COL18"] = string.Empty;
-                    tempRow["COL18_1"] = 0;
+                    tempRow[OrderList_DataGridView_Meta.SLIPPAGE_PIP] = string.Empty;
+                    tempRow[OrderList_DataGridView_Meta.HDN_SLIPPAGE_PIP] = 0;
                 }
 
-                tempRow["COL19"] = lstInsert[i].PositionId;
+                tempRow[OrderList_DataGridView_Meta.POSITION_ID] = lstInsert[i].PositionId;
                 // The order id and sub id are joined as plain strings. For example, "100" and "2"
                 // give "1002".
-                tempRow["COL19_OID"] = lstInsert[i].OrderId + lstInsert[i].OrderSubId;
-                tempRow["COL19_CF"] = lstInsert[i].CancelableFlag;//previously HidType ( Cancel Flag )
-                tempRow["COL19_FF"] = lstInsert[i].CorrectableFlag;//Hid ( Correct Flag )                
+                tempRow[OrderList_DataGridView_Meta.CORD_ID] = lstInsert[i].OrderId + lstInsert[i].OrderSubId;
+                tempRow[OrderList_DataGridView_Meta.HDN_CANCELABLE] = lstInsert[i].CancelableFlag;//previously HidType ( Cancel Flag )
+                tempRow[OrderList_DataGridView_Meta.HDN_CORRECTABLE] = lstInsert[i].CorrectableFlag;//Hid ( Correct Flag )                
 
                 if (!string.IsNullOrEmpty(lstInsert[i].PipSpread))
                 {
-                    tempRow["COL21"] = CommonUtility.FormatPrice(lstInsert[i].PipSpread);
+                    tempRow[OrderList_DataGridView_Meta.SPREAD_PIP] = CommonUtility.FormatPrice(lstInsert[i].PipSpread);
                     // PipSpread is parsed without stripping commas, so it must be plain digits. If
                     // it is empty, both columns are left unset.
-                    tempRow["COL21_1"] = long.Parse(lstInsert[i].PipSpread);
+                    tempRow[OrderList_DataGridView_Meta.HDN_PIP_SPREAD] = long.Parse(lstInsert[i].PipSpread);
                 }
 
                 //Col22
@@ -399,13 +401,13 @@ namespace Penguin.Forms
                 {
                     // CloseSeq must be an integer string. The type text is derived from the same
                     // raw value.
-                    tempRow["COL22"] = int.Parse(lstInsert[i].CloseSeq);
-                    tempRow["COL22_T"] = CommonUtility.GetSettlementOrderText(lstInsert[i].CloseSeq, rm);
+                    tempRow[OrderList_DataGridView_Meta.HDN_IFDOCO_COUNT] = int.Parse(lstInsert[i].CloseSeq);
+                    tempRow[OrderList_DataGridView_Meta.IFDOCO_INF] = CommonUtility.GetSettlementOrderText(lstInsert[i].CloseSeq, rm);
                 }
 
                 //Col23 - PL 정리 종류
-                if (lstInsert[i].CloseOption.Equals(((int)CloseOptType.Y).ToString()))
-                    tempRow["COL23"] = rm.GetString("String_PL_FLAG_1", _culInfo);
+                if (lstInsert[i].CloseOption.Equals(((int)CloseOptionType.NOTCLOSE).ToString()))
+                    tempRow[OrderList_DataGridView_Meta.DELIVERY_AFTER_MARKET] = rm.GetString("String_PL_FLAG_1", _culInfo);
 
                 //Col26. Activate price
                 //GBP/USD   Sell 1.53142(y)
@@ -414,35 +416,35 @@ namespace Penguin.Forms
                     // An activation price is formatted with the activation symbol's text when one
                     // is given. Otherwise it falls back to the order symbol's text in COL6.
                     if (!string.IsNullOrEmpty(lstInsert[i].ActivateSymbolCode))
-                        tempRow["ACT_COL26"] = CommonUtility.FormatPrice(CommonUtility.FormatTextBySymbol(lstInsert[i].ActivatePrice, tempRow["ACT_COL7"].ToString()));
+                        tempRow[OrderList_DataGridView_Meta.EXECUTION_CONDITION_PRICE] = CommonUtility.FormatPrice(CommonUtility.FormatTextBySymbol(lstInsert[i].ActivatePrice, tempRow[OrderList_DataGridView_Meta.ACTIVATE_TR_SYMBOL_TEXT].ToString()));
                     else
-                        tempRow["ACT_COL26"] = CommonUtility.FormatPrice(CommonUtility.FormatTextBySymbol(lstInsert[i].ActivatePrice, tempRow["COL6"].ToString()));
-                    tempRow["ACT_COL26_1"] = float.Parse(lstInsert[i].ActivatePrice.Replace(",", ""));
+                        tempRow[OrderList_DataGridView_Meta.EXECUTION_CONDITION_PRICE] = CommonUtility.FormatPrice(CommonUtility.FormatTextBySymbol(lstInsert[i].ActivatePrice, tempRow[OrderList_DataGridView_Meta.TR_SYMBOL_TEXT].ToString()));
+                    tempRow[OrderList_DataGridView_Meta.HDN_EXECUTION_CONDITION_TARGET_PRICE] = float.Parse(lstInsert[i].ActivatePrice.Replace(",", ""));
                 }
                 else
                 {
                     // With no activation price, the cell is blank and the numeric copy is 0.
-                    tempRow["ACT_COL26"] = string.Empty;
-                    tempRow["ACT_COL26_1"] = 0.0f;
+                    tempRow[OrderList_DataGridView_Meta.EXECUTION_CONDITION_PRICE] = string.Empty;
+                    tempRow[OrderList_DataGridView_Meta.HDN_EXECUTION_CONDITION_TARGET_PRICE] = 0.0f;
                 }
 
                 //ActivateTargetRate:
                 if (lstInsert[i].ActivateTargetRate == ((int)ActiveTargetRateType.BID).ToString())
                 {
-                    tempRow["COL27"] = ActiveTargetRateType.BID.ToString();
+                    tempRow[OrderList_DataGridView_Meta.HDN_EXECUTIONCONDITIONTARGETPRICE] = ActiveTargetRateType.BID.ToString();
                     // The text column gets the enum name and the numeric column gets the raw code.
                     // Any value other than BID or ASK clears both.
-                    tempRow["COL27_1"] = int.Parse(lstInsert[i].ActivateTargetRate);
+                    tempRow[OrderList_DataGridView_Meta.HDN_EXECUTIONCONDITIONTARGETPRICE_VALUE] = int.Parse(lstInsert[i].ActivateTargetRate);
                 }
                 else if (lstInsert[i].ActivateTargetRate == ((int)ActiveTargetRateType.ASK).ToString())
                 {
-                    tempRow["COL27"] = ActiveTargetRateType.ASK.ToString();
-                    tempRow["COL27_1"] = int.Parse(lstInsert[i].ActivateTargetRate);
+                    tempRow[OrderList_DataGridView_Meta.HDN_EXECUTIONCONDITIONTARGETPRICE] = ActiveTargetRateType.ASK.ToString();
+                    tempRow[OrderList_DataGridView_Meta.HDN_EXECUTIONCONDITIONTARGETPRICE_VALUE] = int.Parse(lstInsert[i].ActivateTargetRate);
                 }
                 else
                 {
-                    tempRow["COL27"] = string.Empty;
-                    tempRow["COL27_1"] = 0.0f;
+                    tempRow[OrderList_DataGridView_Meta.HDN_EXECUTIONCONDITIONTARGETPRICE] = string.Empty;
+                    tempRow[OrderList_DataGridView_Meta.HDN_EXECUTIONCONDITIONTARGETPRICE_VALUE] = 0.0f;
                 }
 
                 //Col28. Active Time String
@@ -450,24 +452,24 @@ namespace Penguin.Forms
                 if (!string.IsNullOrEmpty(lstInsert[i].ActivateDateTime))
                 {
                     // Activation time uses the same formatter as the received date.
-                    tempRow["COL28"] = DataMgr.DATAMGR_ORDER_RECV_DATE_V2(lstInsert[i].ActivateDateTime, "-");
+                    tempRow[OrderList_DataGridView_Meta.ENFORCE_CONDITION] = fn.afq(lstInsert[i].ActivateDateTime, "yyyy/MM/dd HH:mm:ss");
                 }
                 else
-                    tempRow["COL28"] = string.Empty;
+                    tempRow[OrderList_DataGridView_Meta.ENFORCE_CONDITION] = string.Empty;
 
                 //Col29
                 if (!string.IsNullOrEmpty(lstInsert[i].AcceptSpread))
                 {
                     // As with slippage, AcceptSpread must be a whole number for the int parse
                     // below.
-                    tempRow["COL29"] = CommonUtility.FormatPrice(double.Parse(lstInsert[i].AcceptSpread.Replace(",", "")).ToString());
-                    tempRow["COL29_1"] = int.Parse(lstInsert[i].AcceptSpread.Replace(",", ""));
+                    tempRow[OrderList_DataGridView_Meta.ACCEPTABLE_SPREAD_PIP] = CommonUtility.FormatPrice(double.Parse(lstInsert[i].AcceptSpread.Replace(",", "")).ToString());
+                    tempRow[OrderList_DataGridView_Meta.HDN_ACCEPTABLE_SPREAD_PIP] = int.Parse(lstInsert[i].AcceptSpread.Replace(",", ""));
                 }
                 else
                 {
                     // With no accept spread, the cell is blank and the numeric copy is 0.
-                    tempRow["COL29"] = string.Empty;
-                    tempRow["COL29_1"] = 0;
+                    tempRow[OrderList_DataGridView_Meta.ACCEPTABLE_SPREAD_PIP] = string.Empty;
+                    tempRow[OrderList_DataGridView_Meta.HDN_ACCEPTABLE_SPREAD_PIP] = 0;
                 }
 
                 //Col30
@@ -476,16 +478,16 @@ namespace Penguin.Forms
                 {
                     // Only the exact, case-sensitive value "DAILY" counts as repeating. Anything
                     // else clears both repeat columns.
-                    tempRow["COL30"] = rm.GetString("String_REP_TYPE_1", _culInfo);
+                    tempRow[OrderList_DataGridView_Meta.REPEAT_CONDITION] = rm.GetString("String_REP_TYPE_1", _culInfo);
 
                     //활성화 해제 일시
-                    tempRow["REP_END_DATE"] = DataMgr.DATAMGR_ORDER_EXPIRETIME_TZ_1(lstInsert[i].RepeatEndDate, 2, "-");
+                    tempRow[OrderList_DataGridView_Meta.HDN_REPEAT_CONDITION_DATE] = fn.afm(lstInsert[i].RepeatEndDate, 2, "yyyy/MM/dd");
                 }
                 else//Empty
                 {
                     // With no repeat, both the repeat text and the end date are blank.
-                    tempRow["COL30"] = string.Empty;
-                    tempRow["REP_END_DATE"] = string.Empty;
+                    tempRow[OrderList_DataGridView_Meta.REPEAT_CONDITION] = string.Empty;
+                    tempRow[OrderList_DataGridView_Meta.HDN_REPEAT_CONDITION_DATE] = string.Empty;
                 }
                 // Copy the finished values from tempRow into row1 so both tables get the same
                 // contents. This needs dtData and dtTemp to share the same column order. It must

@@ -45,59 +45,59 @@ namespace Penguin.Forms
 							}
 							if (lstUpdate[cnt].OrderStatus.Equals(ORDER_STATUS_1_VALUE))
 							{
-								_dtTemp.Rows[si][Const_Penguin.dtTemp_ORDER_STATUS_Index] = rm.GetString(IMSTDM00031.str未約定ST, _culInfo);
+								_dtTemp.Rows[si][Const_Penguin.dtTemp_ORDER_STATUS_Index] = rm.GetString(CommonMultiLanguageConst.STR_ORDER_STATUS_1, _culInfo);
 							}
 							else if (lstUpdate[cnt].OrderStatus.Equals(ORDER_STATUS_1_VALUE))
 							{
-								_dtTemp.Rows[si][Const_Penguin.dtTemp_ORDER_STATUS_Index] = rm.GetString(IMSTDM00031.str未約定ST, _culInfo);
+								_dtTemp.Rows[si][Const_Penguin.dtTemp_ORDER_STATUS_Index] = rm.GetString(CommonMultiLanguageConst.STR_ORDER_STATUS_1, _culInfo);
 							}
 							else if (lstUpdate[cnt].OrderStatus.Equals(ORDER_STATUS_2_VALUE))
 							{
-								_dtTemp.Rows[si][Const_Penguin.dtTemp_ORDER_STATUS_Index] = rm.GetString(IMSTDM00032.str期限切ST, _culInfo);
+								_dtTemp.Rows[si][Const_Penguin.dtTemp_ORDER_STATUS_Index] = rm.GetString(CommonMultiLanguageConst.STR_ORDER_STATUS_2, _culInfo);
 							}
 							else if (lstUpdate[cnt].OrderStatus.Equals(ORDER_STATUS_3_VALUE))
 							{
-								_dtTemp.Rows[si][Const_Penguin.dtTemp_ORDER_STATUS_Index] = rm.GetString(IMSTDM00033.str営業日切ST, _culInfo);
+								_dtTemp.Rows[si][Const_Penguin.dtTemp_ORDER_STATUS_Index] = rm.GetString(CommonMultiLanguageConst.STR_ORDER_STATUS_3, _culInfo);
 							}
 							else if (lstUpdate[cnt].OrderStatus.Equals(ORDER_STATUS_4_VALUE))
 							{
-								_dtTemp.Rows[si][Const_Penguin.dtTemp_ORDER_STATUS_Index] = rm.GetString(IMSTDM00034.str約定GStr, _culInfo);
+								_dtTemp.Rows[si][Const_Penguin.dtTemp_ORDER_STATUS_Index] = rm.GetString(CommonMultiLanguageConst.STR_ORDER_STATUS_4, _culInfo);
 							}
 							else if (lstUpdate[cnt].OrderStatus.Equals(ORDER_STATUS_5_VALUE))
 							{
-								_dtTemp.Rows[si][Const_Penguin.dtTemp_ORDER_STATUS_Index] = rm.GetString(IMSTDM00035.str約定エラSt, _culInfo);
+								_dtTemp.Rows[si][Const_Penguin.dtTemp_ORDER_STATUS_Index] = rm.GetString(CommonMultiLanguageConst.STR_ORDER_STATUS_5, _culInfo);
 							}
 							else if (lstUpdate[cnt].OrderStatus.Equals(ORDER_STATUS_6_VALUE))
 							{
-								_dtTemp.Rows[si][Const_Penguin.dtTemp_ORDER_STATUS_Index] = rm.GetString(IMSTDM00036.str約定KSt, _culInfo);
+								_dtTemp.Rows[si][Const_Penguin.dtTemp_ORDER_STATUS_Index] = rm.GetString(CommonMultiLanguageConst.STR_ORDER_STATUS_6, _culInfo);
 							}
 							else if (lstUpdate[cnt].OrderStatus.Equals(ORDER_STATUS_7_VALUE))
 							{
-								_dtTemp.Rows[si][Const_Penguin.dtTemp_ORDER_STATUS_Index] = rm.GetString(IMSTDM00071.str発注GCを, _culInfo);
+								_dtTemp.Rows[si][Const_Penguin.dtTemp_ORDER_STATUS_Index] = rm.GetString(CommonMultiLanguageConst.STR_ORDER_STATUS_7, _culInfo);
 							}
 							else if (lstUpdate[cnt].OrderStatus.Equals(ORDER_STATUS_8_VALUE))
 							{
-								_dtTemp.Rows[si][Const_Penguin.dtTemp_ORDER_STATUS_Index] = rm.GetString(IMSTDM00072.str発注G訂正を消G, _culInfo);
+								_dtTemp.Rows[si][Const_Penguin.dtTemp_ORDER_STATUS_Index] = rm.GetString(CommonMultiLanguageConst.STR_ORDER_STATUS_8, _culInfo);
 							}
 							else if (lstUpdate[cnt].OrderStatus.Equals(ORDER_STATUS_9_VALUE))
 							{
-								_dtTemp.Rows[si][Const_Penguin.dtTemp_ORDER_STATUS_Index] = rm.GetString(IMSTDM00073.str発注G訂正を約定G, _culInfo);
+								_dtTemp.Rows[si][Const_Penguin.dtTemp_ORDER_STATUS_Index] = rm.GetString(CommonMultiLanguageConst.STR_ORDER_STATUS_9, _culInfo);
 							}
 							else if (lstUpdate[cnt].OrderStatus.Equals(ORDER_STATUS_10_VALUE))
 							{
-								_dtTemp.Rows[si][Const_Penguin.dtTemp_ORDER_STATUS_Index] = rm.GetString(IMSTDM00074.str発注GGを, _culInfo);
+								_dtTemp.Rows[si][Const_Penguin.dtTemp_ORDER_STATUS_Index] = rm.GetString(CommonMultiLanguageConst.STR_ORDER_STATUS_10, _culInfo);
 							}
 							else if (lstUpdate[cnt].OrderStatus.Equals(ORDER_STATUS_11_VALUE))
 							{
-								_dtTemp.Rows[si][Const_Penguin.dtTemp_ORDER_STATUS_Index] = rm.GetString(IMSTDM00075.str発注G取消を約定G, _culInfo);
+								_dtTemp.Rows[si][Const_Penguin.dtTemp_ORDER_STATUS_Index] = rm.GetString(CommonMultiLanguageConst.STR_ORDER_STATUS_11, _culInfo);
 							}
 							else if (lstUpdate[cnt].OrderStatus.Equals(ORDER_STATUS_12_VALUE))
 							{
-								_dtTemp.Rows[si][Const_Penguin.dtTemp_ORDER_STATUS_Index] = rm.GetString(IMSTDM00076.str発注HAを, _culInfo);
+								_dtTemp.Rows[si][Const_Penguin.dtTemp_ORDER_STATUS_Index] = rm.GetString(CommonMultiLanguageConst.STR_ORDER_STATUS_12, _culInfo);
 							}
 							else if (lstUpdate[cnt].OrderStatus.Equals(ORDER_STATUS_13_VALUE))
 							{
-								_dtTemp.Rows[si][Const_Penguin.dtTemp_ORDER_STATUS_Index] = rm.GetString(IMSTDM00077.str発注HA訂正を, _culInfo);
+								_dtTemp.Rows[si][Const_Penguin.dtTemp_ORDER_STATUS_Index] = rm.GetString(CommonMultiLanguageConst.STR_ORDER_STATUS_13, _culInfo);
 							}
 							// Raw codes are copied only when present, so an empty code keeps the
 							// row's old value. The label chains after each copy then pick the
@@ -148,39 +148,39 @@ namespace Penguin.Forms
 							}
 							if (lstUpdate[cnt].OrderSubId.Equals(ORDER_METHOD_1_VALUE))
 							{
-								_dtTemp.Rows[si][Const_Penguin.dtTemp_ROLE_DIV_NAME_Index] = rm.GetString(IMSTDM00015.str通常RNM, _culInfo);
+								_dtTemp.Rows[si][Const_Penguin.dtTemp_ROLE_DIV_NAME_Index] = rm.GetString(CommonMultiLanguageConst.STR_ORDER_METHOD_1, _culInfo);
 							}
 							else if (lstUpdate[cnt].OrderSubId.Equals(ORDER_METHOD_2_VALUE))
 							{
-								_dtTemp.Rows[si][Const_Penguin.dtTemp_ROLE_DIV_NAME_Index] = rm.GetString(IMSTDM00015.str通常RNM, _culInfo);
+								_dtTemp.Rows[si][Const_Penguin.dtTemp_ROLE_DIV_NAME_Index] = rm.GetString(CommonMultiLanguageConst.STR_ORDER_METHOD_1, _culInfo);
 							}
 							else if (lstUpdate[cnt].OrderSubId.Equals(ORDER_METHOD_3_VALUE))
 							{
-								_dtTemp.Rows[si][Const_Penguin.dtTemp_ROLE_DIV_NAME_Index] = rm.GetString(IMSTDM00014.str決済RNM, _culInfo);
+								_dtTemp.Rows[si][Const_Penguin.dtTemp_ROLE_DIV_NAME_Index] = rm.GetString(CommonMultiLanguageConst.STR_ORDER_METHOD_3, _culInfo);
 							}
 							else if (lstUpdate[cnt].OrderSubId.Equals(ORDER_METHOD_4_VALUE))
 							{
-								_dtTemp.Rows[si][Const_Penguin.dtTemp_ROLE_DIV_NAME_Index] = rm.GetString(IMSTDM00067.str建値RNM, _culInfo);
+								_dtTemp.Rows[si][Const_Penguin.dtTemp_ROLE_DIV_NAME_Index] = rm.GetString(CommonMultiLanguageConst.STR_ORDER_METHOD_4, _culInfo);
 							}
 							else if (lstUpdate[cnt].OrderSubId.Equals(ORDER_METHOD_5_VALUE))
 							{
-								_dtTemp.Rows[si][Const_Penguin.dtTemp_ROLE_DIV_NAME_Index] = rm.GetString(IMSTDM00066.str予約RNM, _culInfo);
+								_dtTemp.Rows[si][Const_Penguin.dtTemp_ROLE_DIV_NAME_Index] = rm.GetString(CommonMultiLanguageConst.STR_ORDER_METHOD_5, _culInfo);
 							}
 							else if (lstUpdate[cnt].OrderSubId.Equals(ORDER_METHOD_6_VALUE))
 							{
-								_dtTemp.Rows[si][Const_Penguin.dtTemp_ROLE_DIV_NAME_Index] = rm.GetString(IMSTDM00065.str複合RNM, _culInfo);
+								_dtTemp.Rows[si][Const_Penguin.dtTemp_ROLE_DIV_NAME_Index] = rm.GetString(CommonMultiLanguageConst.STR_ORDER_METHOD_6, _culInfo);
 							}
 							else if (lstUpdate[cnt].OrderSubId.Equals(ORDER_METHOD_7_VALUE))
 							{
-								_dtTemp.Rows[si][Const_Penguin.dtTemp_ROLE_DIV_NAME_Index] = rm.GetString(IMSTDM00060.str資産管理RNM, _culInfo);
+								_dtTemp.Rows[si][Const_Penguin.dtTemp_ROLE_DIV_NAME_Index] = rm.GetString(CommonMultiLanguageConst.STR_ORDER_METHOD_7, _culInfo);
 							}
 							else if (lstUpdate[cnt].OrderSubId.Equals(ORDER_METHOD_8_VALUE))
 							{
-								_dtTemp.Rows[si][Const_Penguin.dtTemp_ROLE_DIV_NAME_Index] = rm.GetString(IMSTDM00059.str自動RNM, _culInfo);
+								_dtTemp.Rows[si][Const_Penguin.dtTemp_ROLE_DIV_NAME_Index] = rm.GetString(CommonMultiLanguageConst.STR_ORDER_METHOD_8, _culInfo);
 							}
 							else if (lstUpdate[cnt].OrderSubId.Equals(ORDER_METHOD_9_VALUE))
 							{
-								_dtTemp.Rows[si][Const_Penguin.dtTemp_ROLE_DIV_NAME_Index] = rm.GetString(IMSTDM00044.str不可RNM, _culInfo);
+								_dtTemp.Rows[si][Const_Penguin.dtTemp_ROLE_DIV_NAME_Index] = rm.GetString(CommonMultiLanguageConst.STR_ORDER_METHOD_9, _culInfo);
 							}
 							if (!string.IsNullOrEmpty(lstUpdate[cnt].OrderDiv))
 							{
@@ -189,19 +189,19 @@ namespace Penguin.Forms
 							// Order types outside 1 to 4 keep the previous type name.
 							if (lstUpdate[cnt].OrderDiv.Equals(ORDER_TYPE_1_VALUE))
 							{
-								_dtTemp.Rows[si][Const_Penguin.dtTemp_ORDER_TYPE_NAME_Index] = rm.GetString(IMSTDM00040.str発注区分New, _culInfo);
+								_dtTemp.Rows[si][Const_Penguin.dtTemp_ORDER_TYPE_NAME_Index] = rm.GetString(CommonMultiLanguageConst.STR_ORDER_TYPE_1, _culInfo);
 							}
 							else if (lstUpdate[cnt].OrderDiv.Equals(ORDER_TYPE_2_VALUE))
 							{
-								_dtTemp.Rows[si][Const_Penguin.dtTemp_ORDER_TYPE_NAME_Index] = rm.GetString(IMSTDM00039.str発注区分Fix, _culInfo);
+								_dtTemp.Rows[si][Const_Penguin.dtTemp_ORDER_TYPE_NAME_Index] = rm.GetString(CommonMultiLanguageConst.STR_ORDER_TYPE_2, _culInfo);
 							}
 							else if (lstUpdate[cnt].OrderDiv.Equals(ORDER_TYPE_3_VALUE))
 							{
-								_dtTemp.Rows[si][Const_Penguin.dtTemp_ORDER_TYPE_NAME_Index] = rm.GetString(IMSTDM00038.str発注区分Sttl, _culInfo);
+								_dtTemp.Rows[si][Const_Penguin.dtTemp_ORDER_TYPE_NAME_Index] = rm.GetString(CommonMultiLanguageConst.STR_ORDER_TYPE_3, _culInfo);
 							}
 							else if (lstUpdate[cnt].OrderDiv.Equals(ORDER_TYPE_4_VALUE))
 							{
-								_dtTemp.Rows[si][Const_Penguin.dtTemp_ORDER_TYPE_NAME_Index] = rm.GetString(IMSTDM00041.str発注区分W, _culInfo);
+								_dtTemp.Rows[si][Const_Penguin.dtTemp_ORDER_TYPE_NAME_Index] = rm.GetString(CommonMultiLanguageConst.STR_ORDER_TYPE_4, _culInfo);
 							}
 							if (!string.IsNullOrEmpty(lstUpdate[cnt].Straddle))
 							{
@@ -211,11 +211,11 @@ namespace Penguin.Forms
 							// text.
 							if (lstUpdate[cnt].Straddle.Equals(CROSS_ORDER_1_VALUE))
 							{
-								_dtTemp.Rows[si][Const_Penguin.dtTemp_Penguin_33_Index] = rm.GetString(IMSTDM00021.strスプレッドEX, _culInfo);
+								_dtTemp.Rows[si][Const_Penguin.dtTemp_Penguin_33_Index] = rm.GetString(CommonMultiLanguageConst.STR_ORDER_DIV_1, _culInfo);
 							}
 							else if (lstUpdate[cnt].Straddle.Equals(CROSS_ORDER_2_VALUE))
 							{
-								_dtTemp.Rows[si][Const_Penguin.dtTemp_Penguin_33_Index] = rm.GetString(IMSTDM00020.strクロスEX, _culInfo);
+								_dtTemp.Rows[si][Const_Penguin.dtTemp_Penguin_33_Index] = rm.GetString(CommonMultiLanguageConst.STR_ORDER_DIV_2, _culInfo);
 							}
 							if (!string.IsNullOrEmpty(lstUpdate[cnt].OrderExpireType))
 							{
@@ -252,11 +252,11 @@ namespace Penguin.Forms
 								// was. The date column has already been blanked.
 								if (lstUpdate[cnt].OrderExpireType == EXPIRATION_1_VALUE)
 								{
-									_dtTemp.Rows[si][Const_Penguin.dtTemp_Penguin_147_Index] = rm.GetString(IMSTDM00082.str当日中, _culInfo);
+									_dtTemp.Rows[si][Const_Penguin.dtTemp_Penguin_147_Index] = rm.GetString(CommonMultiLanguageConst.STR_EXPIRATION_TIME_1, _culInfo);
 								}
 								else if (lstUpdate[cnt].OrderExpireType == EXPIRATION_2_VALUE)
 								{
-									_dtTemp.Rows[si][Const_Penguin.dtTemp_Penguin_147_Index] = rm.GetString(IMSTDM00081.str当週末, _culInfo);
+									_dtTemp.Rows[si][Const_Penguin.dtTemp_Penguin_147_Index] = rm.GetString(CommonMultiLanguageConst.STR_EXPIRATION_TIME_2, _culInfo);
 								}
 								else if (lstUpdate[cnt].OrderExpireType == EXPIRATION_3_VALUE)
 								{
@@ -285,59 +285,59 @@ namespace Penguin.Forms
 							// such rows always show that label whatever OrderType holds.
 							if (lstUpdate[cnt].OrderSubId == ORDER_METHOD_2_VALUE)
 							{
-								_dtTemp.Rows[si][Const_Penguin.dtTemp_Penguin_126_Index] = rm.GetString(IMSTDM00084.str即決, _culInfo);
+								_dtTemp.Rows[si][Const_Penguin.dtTemp_Penguin_126_Index] = rm.GetString(CommonMultiLanguageConst.STR_PRICE_1, _culInfo);
 							}
 							else if (lstUpdate[cnt].OrderType == EXECUTION_CONDITION_1_VALUE)
 							{
-								_dtTemp.Rows[si][Const_Penguin.dtTemp_Penguin_126_Index] = rm.GetString(IMSTDM00060.str誤約定CUT, _culInfo);
+								_dtTemp.Rows[si][Const_Penguin.dtTemp_Penguin_126_Index] = rm.GetString(CommonMultiLanguageConst.STR_PRICE_2, _culInfo);
 							}
 							else if (lstUpdate[cnt].OrderType == EXECUTION_CONDITION_2_VALUE)
 							{
-								_dtTemp.Rows[si][Const_Penguin.dtTemp_Penguin_126_Index] = rm.GetString(IMSTDM00192.str指値CUT, _culInfo);
+								_dtTemp.Rows[si][Const_Penguin.dtTemp_Penguin_126_Index] = rm.GetString(CommonMultiLanguageConst.STR_PRICE_3, _culInfo);
 							}
 							else if (lstUpdate[cnt].OrderType == EXECUTION_CONDITION_3_VALUE)
 							{
-								_dtTemp.Rows[si][Const_Penguin.dtTemp_Penguin_126_Index] = rm.GetString(IMSTDM00158.str指値ITD, _culInfo);
+								_dtTemp.Rows[si][Const_Penguin.dtTemp_Penguin_126_Index] = rm.GetString(CommonMultiLanguageConst.STR_PRICE_4, _culInfo);
 							}
 							else if (lstUpdate[cnt].OrderType == EXECUTION_CONDITION_4_VALUE)
 							{
-								_dtTemp.Rows[si][Const_Penguin.dtTemp_Penguin_126_Index] = rm.GetString(IMSTDM00014.str逆指値, _culInfo);
+								_dtTemp.Rows[si][Const_Penguin.dtTemp_Penguin_126_Index] = rm.GetString(CommonMultiLanguageConst.STR_PRICE_5, _culInfo);
 							}
 							else if (lstUpdate[cnt].OrderType == EXECUTION_CONDITION_5_VALUE)
 							{
-								_dtTemp.Rows[si][Const_Penguin.dtTemp_Penguin_126_Index] = rm.GetString(IMSTDM00074.str寄付条件, _culInfo);
+								_dtTemp.Rows[si][Const_Penguin.dtTemp_Penguin_126_Index] = rm.GetString(CommonMultiLanguageConst.STR_PRICE_6, _culInfo);
 							}
 							else if (lstUpdate[cnt].OrderType == EXECUTION_CONDITION_6_VALUE)
 							{
-								_dtTemp.Rows[si][Const_Penguin.dtTemp_Penguin_126_Index] = rm.GetString(IMSTDM00067.str大引条件, _culInfo);
+								_dtTemp.Rows[si][Const_Penguin.dtTemp_Penguin_126_Index] = rm.GetString(CommonMultiLanguageConst.STR_PRICE_7, _culInfo);
 							}
 							else if (lstUpdate[cnt].OrderType == EXECUTION_CONDITION_7_VALUE)
 							{
-								_dtTemp.Rows[si][Const_Penguin.dtTemp_Penguin_126_Index] = rm.GetString(IMSTDM00063.str時間指定, _culInfo);
+								_dtTemp.Rows[si][Const_Penguin.dtTemp_Penguin_126_Index] = rm.GetString(CommonMultiLanguageConst.STR_PRICE_8, _culInfo);
 							}
 							else if (lstUpdate[cnt].OrderType == EXECUTION_CONDITION_8_VALUE)
 							{
-								_dtTemp.Rows[si][Const_Penguin.dtTemp_Penguin_126_Index] = rm.GetString(IMSTDM00303.strメンテ開始AO, _culInfo);
+								_dtTemp.Rows[si][Const_Penguin.dtTemp_Penguin_126_Index] = rm.GetString(CommonMultiLanguageConst.STR_PRICE_9, _culInfo);
 							}
 							else if (lstUpdate[cnt].OrderType == EXECUTION_CONDITION_9_VALUE)
 							{
-								_dtTemp.Rows[si][Const_Penguin.dtTemp_Penguin_126_Index] = rm.GetString(IMSTDM00224.str時間差成行, _culInfo);
+								_dtTemp.Rows[si][Const_Penguin.dtTemp_Penguin_126_Index] = rm.GetString(CommonMultiLanguageConst.STR_PRICE_10, _culInfo);
 							}
 							else if (lstUpdate[cnt].OrderType == EXECUTION_CONDITION_10_VALUE)
 							{
-								_dtTemp.Rows[si][Const_Penguin.dtTemp_Penguin_126_Index] = rm.GetString(IMSTDM00337.str市場取引, _culInfo);
+								_dtTemp.Rows[si][Const_Penguin.dtTemp_Penguin_126_Index] = rm.GetString(CommonMultiLanguageConst.STR_PRICE_11, _culInfo);
 							}
 							else if (lstUpdate[cnt].OrderType == EXECUTION_CONDITION_11_VALUE)
 							{
-								_dtTemp.Rows[si][Const_Penguin.dtTemp_Penguin_126_Index] = rm.GetString(IMSTDM00333.str流動取引, _culInfo);
+								_dtTemp.Rows[si][Const_Penguin.dtTemp_Penguin_126_Index] = rm.GetString(CommonMultiLanguageConst.STR_PRICE_12, _culInfo);
 							}
 							else if (lstUpdate[cnt].OrderType == EXECUTION_CONDITION_12_VALUE)
 							{
-								_dtTemp.Rows[si][Const_Penguin.dtTemp_Penguin_126_Index] = rm.GetString(IMSTDM00330.str原被条件, _culInfo);
+								_dtTemp.Rows[si][Const_Penguin.dtTemp_Penguin_126_Index] = rm.GetString(CommonMultiLanguageConst.STR_PRICE_13, _culInfo);
 							}
 							else if (lstUpdate[cnt].OrderType == EXECUTION_CONDITION_13_VALUE)
 							{
-								_dtTemp.Rows[si][Const_Penguin.dtTemp_Penguin_126_Index] = rm.GetString(IMSTDM00328.str優先条件, _culInfo);
+								_dtTemp.Rows[si][Const_Penguin.dtTemp_Penguin_126_Index] = rm.GetString(CommonMultiLanguageConst.STR_PRICE_14, _culInfo);
 							}
 							// Condition 4 shows and sorts by the trigger price instead of the
 							// order price. If no trigger price is present, both columns are
@@ -503,7 +503,7 @@ namespace Penguin.Forms
 							// date. Any other interval blanks both columns.
 							if (lstUpdate[cnt].RepeatInteval == "-")
 							{
-								_dtTemp.Rows[si][Const_Penguin.dtTemp_Penguin_150_Index] = rm.GetString(IMSTDM00087.str当日無期限, _culInfo);
+								_dtTemp.Rows[si][Const_Penguin.dtTemp_Penguin_150_Index] = rm.GetString(CommonMultiLanguageConst.STR_CONDITIONAL_ACCEPT_REPITE_CONDITION_2, _culInfo);
 								_dtTemp.Rows[si][Const_Penguin.dtTemp_Penguin_149_Index] = fn.afm(lstUpdate[cnt].RepeatEndDate, 2, Const_Penguin.str8桁表示);
 								// Leaves the row loop after the first matching row, so any
 								// duplicate rows with the same key stay untouched. The blanking of

@@ -50,7 +50,7 @@ namespace Penguin.Forms
       gridviewCustom1.dataGridview.ColumnCount = 39;
 
 
-      gridviewCustom1.dataGridview.Columns[0].Name = string.Empty;
+      gridviewCustom1.dataGridview.Columns[0].Name = Code.DG_CHECK_COLUMN_NAME;
       //通貨ペア
       gridviewCustom1.dataGridview.Columns[1].DataPropertyName = ComonConst.COMMON_KEY7;
       gridviewCustom1.dataGridview.Columns[1].Name = ComonConst.COMMON_KEY7;

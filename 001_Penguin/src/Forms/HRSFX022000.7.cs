@@ -15,6 +15,8 @@ using System.Resources;
 using System.Windows.Forms;
 using ColorManager = Penguin.AppCode.ThemeManager;
 
+using Penguin.AppCode.ViewModels.HRSFX022000;
+
 namespace Penguin.Forms
 {
     public partial class HRSFX022000 : MDIForm
@@ -385,14 +387,12 @@ namespace Penguin.Forms
                     //start get value of columns
                     if (_Value0 != 0)
                     {
-                        // The zero and non-zero branches build the same text, so choosing "All"
-                        // still produces "= 0"; that only matches every row if the value 0 is
-                        // handled by how the table stores these columns.
                         strQuery += Code.CURRENCY_PAIR_CODE + " = " + _Value0.ToString() + Code.COLUMN_VALUE_FILTER;
                     }
                     else
                     {
-                        strQuery += Code.CURRENCY_PAIR_CODE + " = " + _Value0.ToString() + Code.COLUMN_VALUE_FILTER;
+                        // "All" (0) keeps every row, as the order type's "All" below does.
+                        strQuery += Code.CURRENCY_PAIR_CODE + " <> " + _Value0.ToString() + Code.COLUMN_VALUE_FILTER;
                     }
 
                     if (_Value1 != 0)
@@ -406,38 +406,38 @@ namespace Penguin.Forms
                             // Each clause ends in Code.COLUMN_VALUE_FILTER, which must supply the
                             // joining text between clauses; the execution condition clause, added
                             // last, has none so the expression ends cleanly.
-                            strQuery += " ORDER_METHOD = " + _Value1.ToString() + Code.COLUMN_VALUE_FILTER;
+                            strQuery += " [" + OrderList_DataGridView_Meta.ORDER_METHOD + "] = " + _Value1.ToString() + Code.COLUMN_VALUE_FILTER;
                     }
                     else
                     {
-                        strQuery += " ORDER_METHOD <> " + int.Parse(ORDER_TYPE_1_VALUE) + Code.COLUMN_VALUE_FILTER;
+                        strQuery += " [" + OrderList_DataGridView_Meta.ORDER_METHOD + "] <> " + int.Parse(ORDER_TYPE_1_VALUE) + Code.COLUMN_VALUE_FILTER;
                     }
                 }
                     else
                     {
-                        strQuery += " ORDER_METHOD <> " + _Value1.ToString() + Code.COLUMN_VALUE_FILTER;
+                        strQuery += " [" + OrderList_DataGridView_Meta.ORDER_METHOD + "] <> " + _Value1.ToString() + Code.COLUMN_VALUE_FILTER;
                     }
 
                     if (_Value2 != 0)
                     {
-                        strQuery += " SELL_BUY_TYPE = " + _Value2.ToString() + Code.COLUMN_VALUE_FILTER;
+                        strQuery += " [" + OrderList_DataGridView_Meta.SELLBUY_TYPE + "] = " + _Value2.ToString() + Code.COLUMN_VALUE_FILTER;
                     }
                     else
                     {
-                        strQuery += " SELL_BUY_TYPE = " + _Value2.ToString() + Code.COLUMN_VALUE_FILTER;
+                        strQuery += " [" + OrderList_DataGridView_Meta.SELLBUY_TYPE + "] <> " + _Value2.ToString() + Code.COLUMN_VALUE_FILTER;
                     }
 
                     if (_Value3 != 0)
                     {
-                        strQuery += " EXECUTION_CONDITION = " + _Value3.ToString();
+                        strQuery += " [" + OrderList_DataGridView_Meta.EXECUTION_CONDITION + "] = " + _Value3.ToString();
                     }
                     else
                     {
-                        strQuery += " EXECUTION_CONDITION = " + _Value3.ToString();
+                        strQuery += " [" + OrderList_DataGridView_Meta.EXECUTION_CONDITION + "] <> " + _Value3.ToString();
                     }
                 }
                 //filter
-                rows = this.dtData.Select(this.strQuery, "ORDER_ACCEPTANCE_TIME DESC");
+                rows = this.dtData.Select(this.strQuery, OrderList_DataGridView_Meta.ORDER_RECIEVED_DATE + " DESC");
 
                 //clear datatable
                 this.dtTemp.Rows.Clear();
@@ -460,7 +460,7 @@ namespace Penguin.Forms
                 this.setCheckboxHeaderComment();
 
                 //get height of font for set height of rows and header
-                this.iFontHeight = FontControl.getHeight();
+                this.iFontHeight = CommonUtility.GetFontHeight();
                 if (this.gridviewCustom1.dataGridview.Rows.Count > 0)
                 {
                     // Header and row heights follow the current font height plus 10 pixels of
@@ -489,7 +489,7 @@ namespace Penguin.Forms
         private void SetHeightCellDataGrid()
         {
             // Thiết lập chiều cao cho các cell trong datagridview
-            this.iFontHeight = FontControl.getHeight();
+            this.iFontHeight = CommonUtility.GetFontHeight();
             if (this.gridviewCustom1.dataGridview.Rows.Count > 0)
             {
                 this.gridviewCustom1.dataGridview.ColumnHeadersHeight = this.iFontHeight + 10;
@@ -817,15 +817,15 @@ namespace Penguin.Forms
                     // Position details are filled in only for orders on an existing position with
                     // a non-empty position code, and only when position search results exist;
                     // otherwise an empty PositionParas goes to the dialog.
-                    if (this.gridviewCustom1.dataGridview.Rows[i].Cells["STATE_TYPE"].Value.ToString().Equals(((int)TradingView.STATE_CLASSIFICATION_IN_POSITION).ToString())//持高
-                            && this.gridviewCustom1.dataGridview.Rows[i].Cells["POSITION_CODE"].Value.ToString() != string.Empty
+                    if (this.gridviewCustom1.dataGridview.Rows[i].Cells[OrderList_DataGridView_Meta.ORDER_TYPE].Value.ToString().Equals(((int)TradingView.STATE_CLASSIFICATION_IN_POSITION).ToString())//持高
+                            && this.gridviewCustom1.dataGridview.Rows[i].Cells[OrderList_DataGridView_Meta.POSITION_ID].Value.ToString() != string.Empty
                             && this.obj_Raw.InitPositionSearchService.PositiontSearchDtos != null)
                     {
                         for (int j = 0; j < this.obj_Raw.InitPositionSearchService.PositiontSearchDtos.Count; j++)
                         {
                             // If several results share the position ID, the last match wins,
                             // because the loop does not stop at the first one.
-                            if (this.obj_Raw.InitPositionSearchService.PositiontSearchDtos[j].PositionId != null && this.obj_Raw.InitPositionSearchService.PositiontSearchDtos[j].PositionId.Equals(this.gridviewCustom1.dataGridview.Rows[i].Cells["POSITION_CODE"].Value.ToString()))
+                            if (this.obj_Raw.InitPositionSearchService.PositiontSearchDtos[j].PositionId != null && this.obj_Raw.InitPositionSearchService.PositiontSearchDtos[j].PositionId.Equals(this.gridviewCustom1.dataGridview.Rows[i].Cells[OrderList_DataGridView_Meta.POSITION_ID].Value.ToString()))
                             {
                                 positionParas.positionID = this.obj_Raw.InitPositionSearchService.PositiontSearchDtos[j].PositionId;
                                 positionParas.remainLotNumber = this.obj_Raw.InitPositionSearchService.PositiontSearchDtos[j].ExitPossibleQty;
@@ -834,7 +834,7 @@ namespace Penguin.Forms
                                 // throws here.
                                 positionParas.sellBuyType = int.Parse(this.obj_Raw.InitPositionSearchService.PositiontSearchDtos[j].Side);
                                 positionParas.dealingPrice = this.obj_Raw.InitPositionSearchService.PositiontSearchDtos[j].ExecPrice;
-                                positionParas.currencyPair = this.gridviewCustom1.dataGridview.Rows[i].Cells["CURRENCY_PAIR_NAME"].Value.ToString();
+                                positionParas.currencyPair = this.gridviewCustom1.dataGridview.Rows[i].Cells[OrderList_DataGridView_Meta.TR_SYMBOL_TEXT].Value.ToString();
                                 positionParas.currencyPairCode = this.obj_Raw.InitPositionSearchService.PositiontSearchDtos[j].SymbolCode;
                             }
                         }
@@ -851,20 +851,20 @@ namespace Penguin.Forms
             string key = this.gridviewCustom1.dataGridview.Rows[_rowindex].Cells[Code.COLUMNS_NAME_ORDER_ID].Value.ToString();
             List<OrderParas> listOrderParas = createOrderParas(key);
             PositionParas positionParas = new PositionParas();
-            if (this.gridviewCustom1.dataGridview.Rows[_rowindex].Cells["STATE_TYPE"].Value.ToString().Equals(((int)TradingView.STATE_CLASSIFICATION_IN_POSITION).ToString())//持高
-                            && this.gridviewCustom1.dataGridview.Rows[_rowindex].Cells["POSITION_CODE"].Value.ToString() != string.Empty
+            if (this.gridviewCustom1.dataGridview.Rows[_rowindex].Cells[OrderList_DataGridView_Meta.ORDER_TYPE].Value.ToString().Equals(((int)TradingView.STATE_CLASSIFICATION_IN_POSITION).ToString())//持高
+                            && this.gridviewCustom1.dataGridview.Rows[_rowindex].Cells[OrderList_DataGridView_Meta.POSITION_ID].Value.ToString() != string.Empty
                             && this.obj_Raw.InitPositionSearchService.PositiontSearchDtos != null)
             {
                 for (int j = 0; j < this.obj_Raw.InitPositionSearchService.PositiontSearchDtos.Count; j++)
                 {
-                    if (this.obj_Raw.InitPositionSearchService.PositiontSearchDtos[j].PositionId != null && this.obj_Raw.InitPositionSearchService.PositiontSearchDtos[j].PositionId.Equals(this.gridviewCustom1.dataGridview.Rows[_rowindex].Cells["POSITION_CODE"].Value.ToString()))
+                    if (this.obj_Raw.InitPositionSearchService.PositiontSearchDtos[j].PositionId != null && this.obj_Raw.InitPositionSearchService.PositiontSearchDtos[j].PositionId.Equals(this.gridviewCustom1.dataGridview.Rows[_rowindex].Cells[OrderList_DataGridView_Meta.POSITION_ID].Value.ToString()))
                     {
                         positionParas.positionID = this.obj_Raw.InitPositionSearchService.PositiontSearchDtos[j].PositionId;
                         positionParas.remainLotNumber = this.obj_Raw.InitPositionSearchService.PositiontSearchDtos[j].ExitPossibleQty;
                         positionParas.dealingLotNumber = this.obj_Raw.InitPositionSearchService.PositiontSearchDtos[j].PositionQty;
                         positionParas.sellBuyType = int.Parse(this.obj_Raw.InitPositionSearchService.PositiontSearchDtos[j].Side);
                         positionParas.dealingPrice = this.obj_Raw.InitPositionSearchService.PositiontSearchDtos[j].ExecPrice;
-                        positionParas.currencyPair = this.gridviewCustom1.dataGridview.Rows[_rowindex].Cells["CURRENCY_PAIR_NAME"].Value.ToString();
+                        positionParas.currencyPair = this.gridviewCustom1.dataGridview.Rows[_rowindex].Cells[OrderList_DataGridView_Meta.TR_SYMBOL_TEXT].Value.ToString();
                         positionParas.currencyPairCode = this.obj_Raw.InitPositionSearchService.PositiontSearchDtos[j].SymbolCode;
                     }
                 }

@@ -1,4 +1,6 @@
 using AppStyles = Penguin.AppCode.ThemeManager;
+using Penguin.AppCode.ViewModels.HRSFX022000;
+
 namespace Penguin.Forms
 {
     using System;
@@ -46,7 +48,7 @@ namespace Penguin.Forms
                     }
                     else
                     {
-                        OrderListUSerTemplateSetting.Instance().ColumnList.Add(new GridViewColumnSetting("ColumnCheckbox", this.gridviewCustom1.dataGridview.Columns["ColumnCheckbox"].Width));
+                        OrderListUSerTemplateSetting.Instance().ColumnList.Add(new GridViewColumnSetting("ColumnCheckbox", this.gridviewCustom1.dataGridview.Columns[Code.DG_CHECK_COLUMN_NAME].Width));
                     }
                 }
             }
@@ -76,9 +78,9 @@ namespace Penguin.Forms
 
         protected override void OnClosed(EventArgs e)
         {
-            // This event is reached through Controller and not through this form. While it stays
-            // subscribed, it keeps this form reachable and keeps delivering order updates to it.
-            Controller.MakeOrderInformationLoadCompleted -= new Controller.MakeOrderInformationLoadCompleteHandler(this.PushOrderThread_UpdateOrder);
+            // The static push event would otherwise keep this form reachable and keep delivering
+            // order updates to it.
+            OrderUpdateProcessor.OrderListChanged -= this.PushOrderThread_UpdateOrder;
 
             base.OnClosed(e);
 
@@ -101,7 +103,7 @@ namespace Penguin.Forms
 
         protected override void setupControlsEN()
         {
-            this.BackColor = AppColorTheme.GetInstance().ClrBackGround;
+            this.BackColor = AppStyles.GetInstance().BackColor;
             this.Text = this.rm.GetString("strOrderList", this._culInfo);
             this.mdiControlPanel1.Text = this.rm.GetString("strOrderList", this._culInfo);
 
@@ -132,7 +134,7 @@ namespace Penguin.Forms
                     }
                     else
                     {
-                        oSetting.ListColumnWidth.Add("Checkbox Column:" + this.gridviewCustom1.dataGridview.Columns["Checkbox Column"].Width.ToString());
+                        oSetting.ListColumnWidth.Add("Checkbox Column:" + this.gridviewCustom1.dataGridview.Columns[Code.DG_CHECK_COLUMN_NAME].Width.ToString());
                     }
                 }
             }
@@ -175,7 +177,7 @@ namespace Penguin.Forms
                     }
                     else
                     {
-                        oSetting.ListColumnWidth.Add("ColumnCheckbox," + this.gridviewCustom1.dataGridview.Columns["ColumnCheckbox"].Width.ToString());
+                        oSetting.ListColumnWidth.Add("ColumnCheckbox," + this.gridviewCustom1.dataGridview.Columns[Code.DG_CHECK_COLUMN_NAME].Width.ToString());
                     }
                 }
             }
@@ -719,16 +721,16 @@ namespace Penguin.Forms
             {
                 if (this.gridviewCustom1.dataGridview.Rows[i].Selected)
                 {
-                    if (!this.aLst_OrderIDList.Contains(this.gridviewCustom1.dataGridview.Rows[i].Cells["ColumnOrderID"].Value.ToString()))
+                    if (!this.aLst_OrderIDList.Contains(this.gridviewCustom1.dataGridview.Rows[i].Cells[OrderList_DataGridView_Meta.ORDER_NO].Value.ToString()))
                     {
-                        this.aLst_OrderIDList.Add(this.gridviewCustom1.dataGridview.Rows[i].Cells["ColumnOrderID"].Value.ToString());
+                        this.aLst_OrderIDList.Add(this.gridviewCustom1.dataGridview.Rows[i].Cells[OrderList_DataGridView_Meta.ORDER_NO].Value.ToString());
                     }
                 }
                 else
                 {
-                    if (this.aLst_OrderIDList.Contains(this.gridviewCustom1.dataGridview.Rows[i].Cells["ColumnOrderID"].Value.ToString()))
+                    if (this.aLst_OrderIDList.Contains(this.gridviewCustom1.dataGridview.Rows[i].Cells[OrderList_DataGridView_Meta.ORDER_NO].Value.ToString()))
                     {
-                        this.aLst_OrderIDList.Remove(this.gridviewCustom1.dataGridview.Rows[i].Cells["ColumnOrderID"].Value.ToString());
+                        this.aLst_OrderIDList.Remove(this.gridviewCustom1.dataGridview.Rows[i].Cells[OrderList_DataGridView_Meta.ORDER_NO].Value.ToString());
                     }
                 }
             }
@@ -752,7 +754,7 @@ namespace Penguin.Forms
 
                 for (int i = 0; i < this.gridviewCustom1.dataGridview.Rows.Count; i++)
                 {
-                    if (this.aLst_OrderIDList_Backup.Contains(this.gridviewCustom1.dataGridview.Rows[i].Cells["ColumnOrderID"].Value.ToString()))
+                    if (this.aLst_OrderIDList_Backup.Contains(this.gridviewCustom1.dataGridview.Rows[i].Cells[OrderList_DataGridView_Meta.ORDER_NO].Value.ToString()))
                     {
                         this.gridviewCustom1.dataGridview.Rows[i].Selected = true;
                         this.gridviewCustom1.dataGridview.Rows[i].Cells[0].Value = true;

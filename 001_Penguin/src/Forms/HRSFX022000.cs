@@ -17,6 +17,8 @@ using Penguin.Controls;
 using Penguin.Controls.Components;
 using Penguin.Controls.CustomControl;
 
+using Penguin.AppCode.ViewModels.HRSFX022000;
+
 namespace Penguin.Forms
 {
 	public partial class HRSFX022000 : MDIForm
@@ -609,7 +611,7 @@ namespace Penguin.Forms
 			aLst_OrderIDList = new ArrayList();
 			aLst_OrderIDList_Backup = new ArrayList();
 			defaultColTbSetting();
-			LanguageTranslator.Translate(this, UserSetting.Instance().Language);
+			setupControlsEN();
 			iTabZero = 0;
 			LoadTimeAlert = 1;
 			// The load handler is called directly because the form's own Load event has not fired
@@ -620,7 +622,7 @@ namespace Penguin.Forms
 			// This subscription is made to a static event and is not removed in the code shown.
 			// Anything added here runs for each pushed update as long as the handler stays
 			// attached.
-			PushOrderThread.OrderUpdated += PushOrderThread_UpdateOrder;
+			OrderUpdateProcessor.OrderListChanged += PushOrderThread_UpdateOrder;
 			InitContextMenuOfDisplayStyleButton();
 		}
 
@@ -654,7 +656,7 @@ namespace Penguin.Forms
 			// Default order is currency pair descending, then order ID ascending. ToTable copies
 			// the rows in that order, so the grid can be rebound to a table that is already
 			// sorted.
-			dtTemp.DefaultView.Sort = "Orderlist_2 DESC,Orderlist_0 ASC";
+			dtTemp.DefaultView.Sort = OrderList_DataGridView_Meta.TR_SYMBOL_TEXT + " DESC," + OrderList_DataGridView_Meta.ORDER_NO + " ASC";
 			dtTemp = dtTemp.DefaultView.ToTable();
 			gridviewCustom1.dataGridview.DataSource = dtTemp;
 			base.OnShown(e);
@@ -663,13 +665,13 @@ namespace Penguin.Forms
 			// CurrentCell is not null, which needs at least one row.
 			if (gridviewCustom1.dataGridview.CurrentCell != null && gridviewCustom1.dataGridview.CurrentCell.ColumnIndex == 0)
 			{
-				if (gridviewCustom1.dataGridview.Columns["Orderlist_0"].Visible)
+				if (gridviewCustom1.dataGridview.Columns[OrderList_DataGridView_Meta.ORDER_NO].Visible)
 				{
-					gridviewCustom1.dataGridview.CurrentCell = gridviewCustom1.dataGridview.Rows[0].Cells["Orderlist_0"];
+					gridviewCustom1.dataGridview.CurrentCell = gridviewCustom1.dataGridview.Rows[0].Cells[OrderList_DataGridView_Meta.ORDER_NO];
 				}
 				else
 				{
-					gridviewCustom1.dataGridview.CurrentCell = gridviewCustom1.dataGridview.Rows[0].Cells["Orderlist_2"];
+					gridviewCustom1.dataGridview.CurrentCell = gridviewCustom1.dataGridview.Rows[0].Cells[OrderList_DataGridView_Meta.TR_SYMBOL_TEXT];
 				}
 			}
 			// A saved sort is restored only when the user template has displayed columns and a
@@ -839,20 +841,20 @@ namespace Penguin.Forms
 						// The cell value is compared as a string with the buy code. Anything that
 						// is not buy, including a value whose text has changed, gets the sell
 						// image.
-						gridviewCustom1.dataGridview.Rows[i].Cells["SellBuyImage"].Value = ((!gridviewCustom1.dataGridview.Rows[i].Cells["SellBuyImage"].Value.ToString().Equals(SELLBUY_TYPE_1_VALUE)) ? ColorSetting.getSellImage() : ColorSetting.getBuyImage());
+						gridviewCustom1.dataGridview.Rows[i].Cells[OrderList_DataGridView_Meta.BUY_SELL_IMG].Value = ((!gridviewCustom1.dataGridview.Rows[i].Cells[OrderList_DataGridView_Meta.SELLBUY_TYPE].Value.ToString().Equals(SELLBUY_TYPE_1_VALUE)) ? ColorSetting.getSellImage() : ColorSetting.getBuyImage());
 						continue;
 					case 12:
 						gridviewCustom1.dataGridview.Rows[i].Cells[j].Style.ForeColor = plusValueTextColor;
 						// Selection colour is left alone in selection style 2. Otherwise it
 						// matches the fore colour, so selected text keeps the theme colour.
-						if (AppSetting.SelectionStyle != 2)
+						if (AppCode.fi.acr != 2)
 						{
 							gridviewCustom1.dataGridview.Rows[i].Cells[j].Style.SelectionForeColor = plusValueTextColor;
 						}
 						continue;
 					}
 					gridviewCustom1.dataGridview.Rows[i].Cells[j].Style.ForeColor = commonTextColor;
-					if (AppSetting.SelectionStyle != 2)
+					if (AppCode.fi.acr != 2)
 					{
 						gridviewCustom1.dataGridview.Rows[i].Cells[j].Style.SelectionForeColor = commonTextColor;
 					}
@@ -867,13 +869,13 @@ namespace Penguin.Forms
 					// Equals here compares the boxed cell value with a string, so the column must
 					// hold strings for buy rows to match. Anything else falls through to the sell
 					// image.
-					if (dtTemp.Rows[k]["Orderlist_4"].Equals(SELLBUY_TYPE_1_VALUE))
+					if (dtTemp.Rows[k][OrderList_DataGridView_Meta.SELLBUY_TYPE].ToString().Equals(SELLBUY_TYPE_1_VALUE))
 					{
-						dtTemp.Rows[k]["SellBuyImage"] = ColorSetting.getBuyImage();
+						dtTemp.Rows[k][OrderList_DataGridView_Meta.BUY_SELL_IMG] = ColorSetting.getBuyImage();
 					}
 					else
 					{
-						dtTemp.Rows[k]["SellBuyImage"] = ColorSetting.getSellImage();
+						dtTemp.Rows[k][OrderList_DataGridView_Meta.BUY_SELL_IMG] = ColorSetting.getSellImage();
 					}
 				}
 			}
@@ -881,13 +883,13 @@ namespace Penguin.Forms
 			{
 				for (int l = 0; l < dtData.Rows.Count; l++)
 				{
-					if (dtData.Rows[l]["Orderlist_4"].Equals(SELLBUY_TYPE_1_VALUE))
+					if (dtData.Rows[l][OrderList_DataGridView_Meta.SELLBUY_TYPE].ToString().Equals(SELLBUY_TYPE_1_VALUE))
 					{
-						dtData.Rows[l]["SellBuyImage"] = ColorSetting.getBuyImage();
+						dtData.Rows[l][OrderList_DataGridView_Meta.BUY_SELL_IMG] = ColorSetting.getBuyImage();
 					}
 					else
 					{
-						dtData.Rows[l]["SellBuyImage"] = ColorSetting.getSellImage();
+						dtData.Rows[l][OrderList_DataGridView_Meta.BUY_SELL_IMG] = ColorSetting.getSellImage();
 					}
 				}
 			}
@@ -898,17 +900,18 @@ namespace Penguin.Forms
 		}
 
 		/// <summary>
-		/// Handler for pushed order changes. A push with no new, changed or deleted IDs is ignored,
-		/// so LoadData only runs when something changed. The three arrays are read for their length
-		/// without a null check, so they are expected to be non-null.
+		/// Handler for pushed order changes (OrderUpdateProcessor, the ORD push): a push with no
+		/// removed, added or updated order is ignored, so LoadData only runs when something
+		/// changed. LoadData takes them as (delete, update, insert).
 		/// </summary>
-		private void PushOrderThread_UpdateOrder(object sender, PushOrderThread.OrderUpdatedEventArgs e)
+		private void PushOrderThread_UpdateOrder(object sender, OrderUpdateProcessor.OrderListChangedEventArgs e)
 		{
-			if (e.NewOrderIds.Length != 0 || e.ChangedOrderIds.Length != 0 || e.DeletedOrderIds.Length != 0)
+			Penguin.Data.OrderSearch[] removed = e.Removed ?? new Penguin.Data.OrderSearch[0];
+			Penguin.Data.OrderSearch[] added = e.Added ?? new Penguin.Data.OrderSearch[0];
+			Penguin.Data.OrderSearch[] updated = e.Updated ?? new Penguin.Data.OrderSearch[0];
+			if (added.Length != 0 || updated.Length != 0 || removed.Length != 0)
 			{
-				// The argument order is new, deleted, changed, which is not the order in which
-				// they are checked above.
-				LoadData(e.NewOrderIds, e.DeletedOrderIds, e.ChangedOrderIds);
+				LoadData(removed, updated, added);
 			}
 		}
 	}

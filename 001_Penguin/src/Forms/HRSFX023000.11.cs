@@ -17,6 +17,7 @@ using System.Linq;
 using System.Resources;
 using System.Threading;
 using System.Windows.Forms;
+using PositionLockStatus = Penguin.AppCode.Common.PositionLockStatus;
 
 namespace Penguin.Forms
 {
@@ -75,7 +76,7 @@ namespace Penguin.Forms
 
                 // If the date cannot be parsed, the cell is set to null instead of aborting the
                 // whole row.
-                try { dataRow["ContractDateTime"] = fn.afq(lstInsert[i].ExecDateTime, Settings.Default.RecieveFormDateFormat); } catch { dataRow["ContractDateTime"] = null; }
+                try { dataRow["ContractDateTime"] = fn.afq(lstInsert[i].ExecDateTime, Properties.Settings.Default.RecieveFormDateFormat); } catch { dataRow["ContractDateTime"] = null; }
 
                 dataRow["EntryOrderNumber"] = lstInsert[i].EntryCiOrderId;
                 dataRow["SettleLimit"] = GetSettleLimit(lstInsert[i].PositionId, decimalDigit);
@@ -163,7 +164,7 @@ namespace Penguin.Forms
                         m_tbData.Rows[indexItem]["UnRealizedGourijyunsonYen"] = lstUpdate[i].UnfixedYenProfitLoss;
                         m_tbData.Rows[indexItem]["ManagementCharge"] = lstUpdate[i].OpenSwapProfitLoss;
                         m_tbData.Rows[indexItem]["EvaluationGourijyunsonYen"] = lstUpdate[i].TotalProfitLoss;
-                        try { m_tbData.Rows[indexItem]["ContractDateTime"] = fn.afq(lstUpdate[i].ExecDateTime, Settings.Default.RecieveFormDateFormat); } catch { m_tbData.Rows[indexItem]["ContractDateTime"] = null; }
+                        try { m_tbData.Rows[indexItem]["ContractDateTime"] = fn.afq(lstUpdate[i].ExecDateTime, Properties.Settings.Default.RecieveFormDateFormat); } catch { m_tbData.Rows[indexItem]["ContractDateTime"] = null; }
                         m_tbData.Rows[indexItem]["SettleLimit"] = GetSettleLimit(strPositionId, decimalDigit);
                         m_tbData.Rows[indexItem]["SettleStopLoss"] = GetSettleStopLoss(strPositionId, decimalDigit);
                         m_tbData.Rows[indexItem]["SettleTrail"] = GetSettleTrail(strPositionId, decimalDigit);
@@ -290,7 +291,7 @@ namespace Penguin.Forms
             for (int i = 0; i < gridviewCustom1.dataGridview.Rows.Count; i++)
             {
                 gridviewCustom1.dataGridview.Rows[i].Cells[_oneClickColumnButton.Index].Value = m_rm.GetString("HRSFX023000_BtnOneClickClose", _culInfo);
-                gridviewCustom1.dataGridview.Rows[i].Cells[_oneClickColumnButton.Index].Style.Font = new Font(Setting.Instance().bzm.FontFamily, 9);
+                gridviewCustom1.dataGridview.Rows[i].Cells[_oneClickColumnButton.Index].Style.Font = new Font(hy.axr().bzm.FontFamily, 9);
                 DataGridViewCellCustomLeft buttonCell = (DataGridViewCellCustomLeft)gridviewCustom1.dataGridview.Rows[i].Cells[_oneClickColumnButton.Index];
                 // Rows that already have a procedure type get a disabled close button.
                 if (gridviewCustom1.dataGridview.Rows[i].Cells["ProcedureTypeText"].Value != null &&
@@ -378,7 +379,7 @@ namespace Penguin.Forms
             DataGridViewCellCustomLeft customRightCell = new DataGridViewCellCustomLeft(_theme);
             buttonColumn.CellTemplate = customRightCell;
             buttonColumn.CellTemplate.Style.Padding = new Padding(10);
-            buttonColumn.CellTemplate.Style.SelectionBackColor = Setting.Instance().can;
+            buttonColumn.CellTemplate.Style.SelectionBackColor = hy.axr().can;
 
             return buttonColumn;
         }
@@ -431,7 +432,7 @@ namespace Penguin.Forms
             string sMsg = string.Empty;
             string returnSenderID = string.Empty;
             System.Collections.Generic.List<string> lstMsg = new System.Collections.Generic.List<string>();
-            fe.abn(param.cfp, Setting.Instance().bvf, out resultCode, out resultMess, out sMsg, out lstMsg);
+            JsonData.PCAPINormalOrder(param.cfp, CLOSE_CANCELOTHERORDER, out resultCode, out resultMess, out sMsg, out lstMsg);
             param.cfm = resultCode;
             param.cfn = resultMess;
             if (lstMsg != null)
@@ -477,7 +478,7 @@ namespace Penguin.Forms
         {
             ip<InputOrder> orderParam = new ip<InputOrder>();
             orderParam.cfp = new List<InputOrder>();
-            orderParam.cfp.Add(fe.abg(this._newInputOrder));
+            orderParam.cfp.Add(JsonData.CheckNewOrderTypeAndSetClientRate(this._newInputOrder));
 
             orderParam.cfq = new fj(this, ShowOrder, ShowSuccessMessage);
 
@@ -529,7 +530,7 @@ namespace Penguin.Forms
             string resultMess = string.Empty;
             string returnSenderID = string.Empty;
             // _dotenDealRate is written from the worker thread.
-            fe.abi(param.cfp[0], out resultCode, out resultMess, out this._dotenDealRate, out returnSenderID);
+            JsonData.SendOrder(param.cfp[0], out resultCode, out resultMess, out this._dotenDealRate, out returnSenderID);
             param.cfm = resultCode;
             param.cfn = resultMess;
             param.cfo.Add(returnSenderID);

@@ -687,7 +687,7 @@ namespace Penguin.Forms
                     posPara.dealingLotNumber = posPara.remainLotNumber;
                     // The display price is reformatted with the row's pip unit, which must parse
                     // as an int.
-                    posPara.dealingPrice = CommonUtility.FormatTextBySymbol(this.gridviewCustom1.dataGridview.Rows[i].Cells[(int)SetHeaderDNamePositionManagement.avgDealingPrice4Display].Value.ToString(), int.Parse(this.gridviewCustom1.dataGridview.Rows[i].Cells[(int)SetHeaderDNamePositionManagement.pipUnit4Display].Value.ToString()));
+                    posPara.dealingPrice = CommonUtility.FormatDecimalText(this.gridviewCustom1.dataGridview.Rows[i].Cells[(int)SetHeaderDNamePositionManagement.avgDealingPrice4Display].Value.ToString(), int.Parse(this.gridviewCustom1.dataGridview.Rows[i].Cells[(int)SetHeaderDNamePositionManagement.pipUnit4Display].Value.ToString()));
                     posPara.appraisalRate = this.gridviewCustom1.dataGridview.Rows[i].Cells[(int)SetHeaderDNamePositionManagement.assessmentExchangeRate].Value.ToString();
                     posPara.pipProfitLoss = this.gridviewCustom1.dataGridview.Rows[i].Cells[(int)SetHeaderDNamePositionManagement.profitLossPips].Value.ToString();
                     posPara.positionProfitLoss = this.gridviewCustom1.dataGridview.Rows[i].Cells[(int)SetHeaderDNamePositionManagement.profitLossOfPosition].Value.ToString();

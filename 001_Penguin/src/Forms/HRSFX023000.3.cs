@@ -115,55 +115,55 @@ namespace Penguin.Forms
 
                     // A status matching none of the thirteen constants leaves orderStatus as
                     // DBNull rather than an empty string.
-                    if (lstOrderSearch[i].OrderStatus.Equals(HRSFX023000.ORDER_STATUS_1_VALUE))
+                    if (lstOrderSearch[i].OrderStatus.Equals(this.ORDER_STATUS_1_VALUE))
                     {
                         row["orderStatus"] = m_rm22.GetString("orderStatus1", _culInfo);
                     }
-                    else if (lstOrderSearch[i].OrderStatus.Equals(HRSFX023000.ORDER_STATUS_2_VALUE))
+                    else if (lstOrderSearch[i].OrderStatus.Equals(this.ORDER_STATUS_2_VALUE))
                     {
                         row["orderStatus"] = m_rm22.GetString("orderStatus2", _culInfo);
                     }
-                    else if (lstOrderSearch[i].OrderStatus.Equals(HRSFX023000.ORDER_STATUS_3_VALUE))
+                    else if (lstOrderSearch[i].OrderStatus.Equals(this.ORDER_STATUS_3_VALUE))
                     {
                         row["orderStatus"] = m_rm22.GetString("orderStatus3", _culInfo);
                     }
-                    else if (lstOrderSearch[i].OrderStatus.Equals(HRSFX023000.ORDER_STATUS_4_VALUE))
+                    else if (lstOrderSearch[i].OrderStatus.Equals(this.ORDER_STATUS_4_VALUE))
                     {
                         row["orderStatus"] = m_rm22.GetString("orderStatus4", _culInfo);
                     }
-                    else if (lstOrderSearch[i].OrderStatus.Equals(HRSFX023000.ORDER_STATUS_5_VALUE))
+                    else if (lstOrderSearch[i].OrderStatus.Equals(this.ORDER_STATUS_5_VALUE))
                     {
                         row["orderStatus"] = m_rm22.GetString("orderStatus5", _culInfo);
                     }
-                    else if (lstOrderSearch[i].OrderStatus.Equals(HRSFX023000.ORDER_STATUS_6_VALUE))
+                    else if (lstOrderSearch[i].OrderStatus.Equals(this.ORDER_STATUS_6_VALUE))
                     {
                         row["orderStatus"] = m_rm22.GetString("orderStatus6", _culInfo);
                     }
-                    else if (lstOrderSearch[i].OrderStatus.Equals(HRSFX023000.ORDER_STATUS_7_VALUE))
+                    else if (lstOrderSearch[i].OrderStatus.Equals(this.ORDER_STATUS_7_VALUE))
                     {
                         row["orderStatus"] = m_rm22.GetString("orderStatus7", _culInfo);
                     }
-                    else if (lstOrderSearch[i].OrderStatus.Equals(HRSFX023000.ORDER_STATUS_8_VALUE))
+                    else if (lstOrderSearch[i].OrderStatus.Equals(this.ORDER_STATUS_8_VALUE))
                     {
                         row["orderStatus"] = m_rm22.GetString("orderStatus8", _culInfo);
                     }
-                    else if (lstOrderSearch[i].OrderStatus.Equals(HRSFX023000.ORDER_STATUS_9_VALUE))
+                    else if (lstOrderSearch[i].OrderStatus.Equals(this.ORDER_STATUS_9_VALUE))
                     {
                         row["orderStatus"] = m_rm22.GetString("orderStatus9", _culInfo);
                     }
-                    else if (lstOrderSearch[i].OrderStatus.Equals(HRSFX023000.ORDER_STATUS_10_VALUE))
+                    else if (lstOrderSearch[i].OrderStatus.Equals(this.ORDER_STATUS_10_VALUE))
                     {
                         row["orderStatus"] = m_rm22.GetString("orderStatus10", _culInfo);
                     }
-                    else if (lstOrderSearch[i].OrderStatus.Equals(HRSFX023000.ORDER_STATUS_11_VALUE))
+                    else if (lstOrderSearch[i].OrderStatus.Equals(this.ORDER_STATUS_11_VALUE))
                     {
                         row["orderStatus"] = m_rm22.GetString("orderStatus11", _culInfo);
                     }
-                    else if (lstOrderSearch[i].OrderStatus.Equals(HRSFX023000.ORDER_STATUS_12_VALUE))
+                    else if (lstOrderSearch[i].OrderStatus.Equals(this.ORDER_STATUS_12_VALUE))
                     {
                         row["orderStatus"] = m_rm22.GetString("orderStatus12", _culInfo);
                     }
-                    else if (lstOrderSearch[i].OrderStatus.Equals(HRSFX023000.ORDER_STATUS_13_VALUE))
+                    else if (lstOrderSearch[i].OrderStatus.Equals(this.ORDER_STATUS_13_VALUE))
                     {
                         row["orderStatus"] = m_rm22.GetString("orderStatus13", _culInfo);
                     }
@@ -176,7 +176,7 @@ namespace Penguin.Forms
                 if (lstOrderSearch[i].BuySellType != null)
                 {
                     row["buySellType"] = lstOrderSearch[i].BuySellType;
-                    row["buySellImg"] = ShareFunction.FillTypeBuySellImage(lstOrderSearch[i].BuySellType);
+                    row["buySellImg"] = CommonUtility.GetBuySellImage(lstOrderSearch[i].BuySellType);
                 }
                 else
                 {
@@ -199,39 +199,39 @@ namespace Penguin.Forms
                 if (!string.IsNullOrEmpty(lstOrderSearch[i].OrderSubId))
                 {
                     row["orderSubId"] = lstOrderSearch[i].OrderSubId;
-                    if (lstOrderSearch[i].OrderSubId.Equals(HRSFX023000.ORDER_METHOD_1_VALUE))
+                    if (lstOrderSearch[i].OrderSubId.Equals(this.ORDER_METHOD_1_VALUE))
                     {
                         row["orderSubDiv"] = m_rm22.GetString("ORDER_METHOD_1", _culInfo);
                     }
-                    else if (lstOrderSearch[i].OrderSubId.Equals(HRSFX023000.ORDER_METHOD_2_VALUE))
+                    else if (lstOrderSearch[i].OrderSubId.Equals(this.ORDER_METHOD_2_VALUE))
                     {
                         row["orderSubDiv"] = m_rm22.GetString("ORDER_METHOD_2", _culInfo);
                     }
-                    else if (lstOrderSearch[i].OrderSubId.Equals(HRSFX023000.ORDER_METHOD_3_VALUE))
+                    else if (lstOrderSearch[i].OrderSubId.Equals(this.ORDER_METHOD_3_VALUE))
                     {
                         row["orderSubDiv"] = m_rm22.GetString("ORDER_METHOD_3", _culInfo);
                     }
-                    else if (lstOrderSearch[i].OrderSubId.Equals(HRSFX023000.ORDER_METHOD_4_VALUE))
+                    else if (lstOrderSearch[i].OrderSubId.Equals(this.ORDER_METHOD_4_VALUE))
                     {
                         row["orderSubDiv"] = m_rm22.GetString("ORDER_METHOD_4", _culInfo);
                     }
-                    else if (lstOrderSearch[i].OrderSubId.Equals(HRSFX023000.ORDER_METHOD_5_VALUE))
+                    else if (lstOrderSearch[i].OrderSubId.Equals(this.ORDER_METHOD_5_VALUE))
                     {
                         row["orderSubDiv"] = m_rm22.GetString("ORDER_METHOD_5", _culInfo);
                     }
-                    else if (lstOrderSearch[i].OrderSubId.Equals(HRSFX023000.ORDER_METHOD_6_VALUE))
+                    else if (lstOrderSearch[i].OrderSubId.Equals(this.ORDER_METHOD_6_VALUE))
                     {
                         row["orderSubDiv"] = m_rm22.GetString("ORDER_METHOD_6", _culInfo);
                     }
-                    else if (lstOrderSearch[i].OrderSubId.Equals(HRSFX023000.ORDER_METHOD_7_VALUE))
+                    else if (lstOrderSearch[i].OrderSubId.Equals(this.ORDER_METHOD_7_VALUE))
                     {
                         row["orderSubDiv"] = m_rm22.GetString("ORDER_METHOD_7", _culInfo);
                     }
-                    else if (lstOrderSearch[i].OrderSubId.Equals(HRSFX023000.ORDER_METHOD_8_VALUE))
+                    else if (lstOrderSearch[i].OrderSubId.Equals(this.ORDER_METHOD_8_VALUE))
                     {
                         row["orderSubDiv"] = m_rm22.GetString("ORDER_METHOD_8", _culInfo);
                     }
-                    else if (lstOrderSearch[i].OrderSubId.Equals(HRSFX023000.ORDER_METHOD_9_VALUE))
+                    else if (lstOrderSearch[i].OrderSubId.Equals(this.ORDER_METHOD_9_VALUE))
                     {
                         row["orderSubDiv"] = m_rm22.GetString("ORDER_METHOD_9", _culInfo);
                     }
@@ -246,19 +246,19 @@ namespace Penguin.Forms
                 {
                     row["orderDiv"] = lstOrderSearch[i].OrderDiv;
 
-                    if (lstOrderSearch[i].OrderDiv.Equals(HRSFX023000.ORDER_TYPE_1_VALUE))
+                    if (lstOrderSearch[i].OrderDiv.Equals(this.ORDER_TYPE_1_VALUE))
                     {
                         row["orderDivDiv"] = m_rm22.GetString("ORDER_TYPE_1", _culInfo);
                     }
-                    else if (lstOrderSearch[i].OrderDiv.Equals(HRSFX023000.ORDER_TYPE_2_VALUE))
+                    else if (lstOrderSearch[i].OrderDiv.Equals(this.ORDER_TYPE_2_VALUE))
                     {
                         row["orderDivDiv"] = m_rm22.GetString("ORDER_TYPE_2", _culInfo);
                     }
-                    else if (lstOrderSearch[i].OrderDiv.Equals(HRSFX023000.ORDER_TYPE_3_VALUE))
+                    else if (lstOrderSearch[i].OrderDiv.Equals(this.ORDER_TYPE_3_VALUE))
                     {
                         row["orderDivDiv"] = m_rm22.GetString("ORDER_TYPE_3", _culInfo);
                     }
-                    else if (lstOrderSearch[i].OrderDiv.Equals(HRSFX023000.ORDER_TYPE_4_VALUE))
+                    else if (lstOrderSearch[i].OrderDiv.Equals(this.ORDER_TYPE_4_VALUE))
                     {
                         row["orderDivDiv"] = m_rm22.GetString("ORDER_TYPE_4", _culInfo);
                     }
@@ -272,11 +272,11 @@ namespace Penguin.Forms
                 if (lstOrderSearch[i].Straddle!=null)
                 {
                     row["straddle"] = lstOrderSearch[i].Straddle;
-                    if (lstOrderSearch[i].Straddle.Equals(HRSFX023000.CROSS_ORDER_1_VALUE))
+                    if (lstOrderSearch[i].Straddle.Equals(this.CROSS_ORDER_1_VALUE))
                     {
                         row["straddleDiv"] = m_rm22.GetString("CROSS_ORDER_EXT_1_VALUE", _culInfo);
                     }
-                    else if (lstOrderSearch[i].Straddle.Equals(HRSFX023000.CROSS_ORDER_2_VALUE))
+                    else if (lstOrderSearch[i].Straddle.Equals(this.CROSS_ORDER_2_VALUE))
                     {
                         row["straddleDiv"] = m_rm22.GetString("CROSS_ORDER_EXT_2_VALUE", _culInfo);
                     }
@@ -304,9 +304,9 @@ namespace Penguin.Forms
                     // For execution conditions 5, 6 and 7, the expiry goes into orderExpireDate
                     // and the text is blanked. For every other condition the date column is
                     // blanked and the expiry is shown through orderExpireText.
-                    if (lstOrderSearch[i].OrderType == HRSFX023000.EXECUTION_CONDITION_5_VALUE
-                     || lstOrderSearch[i].OrderType == HRSFX023000.EXECUTION_CONDITION_6_VALUE
-                     || lstOrderSearch[i].OrderType == HRSFX023000.EXECUTION_CONDITION_7_VALUE)
+                    if (lstOrderSearch[i].OrderType == this.EXECUTION_CONDITION_5_VALUE
+                     || lstOrderSearch[i].OrderType == this.EXECUTION_CONDITION_6_VALUE
+                     || lstOrderSearch[i].OrderType == this.EXECUTION_CONDITION_7_VALUE)
                     {
                         if (!string.IsNullOrEmpty(lstOrderSearch[i].OrderExpireDate))
                         {
@@ -327,15 +327,15 @@ namespace Penguin.Forms
                         row["orderExpireDate"] = string.Empty;
                         // An expire type matching none of the four constants leaves
                         // orderExpireText unset, so it stays DBNull.
-                        if (lstOrderSearch[i].OrderExpireType == HRSFX023000.EXPIRATION_1_VALUE)
+                        if (lstOrderSearch[i].OrderExpireType == this.EXPIRATION_1_VALUE)
                         {
                             row["orderExpireText"] = m_rm22.GetString("EXPIRATION_1", _culInfo);
                         }
-                        else if (lstOrderSearch[i].OrderExpireType == HRSFX023000.EXPIRATION_2_VALUE)
+                        else if (lstOrderSearch[i].OrderExpireType == this.EXPIRATION_2_VALUE)
                         {
                             row["orderExpireText"] = m_rm22.GetString("EXPIRATION_2", _culInfo);
                         }
-                        else if (lstOrderSearch[i].OrderExpireType == HRSFX023000.EXPIRATION_3_VALUE)
+                        else if (lstOrderSearch[i].OrderExpireType == this.EXPIRATION_3_VALUE)
                         {
                             // A timed expiry needs both a date and a time. If either is missing,
                             // no text is shown.
@@ -348,7 +348,7 @@ namespace Penguin.Forms
                                 row["orderExpireText"] = null;
 
                         }
-                        else if (lstOrderSearch[i].OrderExpireType == HRSFX023000.EXPIRATION_4_VALUE)
+                        else if (lstOrderSearch[i].OrderExpireType == this.EXPIRATION_4_VALUE)
                         {
                             // Only the date is used for this type, formatted with the date-only
                             // pattern.
@@ -366,55 +366,55 @@ namespace Penguin.Forms
                     // the assignment throws.
                     row["orderType"] = lstOrderSearch[i].OrderType;
 
-                    if (lstOrderSearch[i].OrderType == HRSFX023000.EXECUTION_CONDITION_1_VALUE)
+                    if (lstOrderSearch[i].OrderType == this.EXECUTION_CONDITION_1_VALUE)
                     {
                         row["orderTypeDiv"] = m_rm22.GetString("EXECUTION_CONDITION_1", _culInfo);
                     }
-                    else if (lstOrderSearch[i].OrderType == HRSFX023000.EXECUTION_CONDITION_2_VALUE)
+                    else if (lstOrderSearch[i].OrderType == this.EXECUTION_CONDITION_2_VALUE)
                     {
                         row["orderTypeDiv"] = m_rm22.GetString("EXECUTION_CONDITION_2", _culInfo);
                     }
-                    else if (lstOrderSearch[i].OrderType == HRSFX023000.EXECUTION_CONDITION_3_VALUE)
+                    else if (lstOrderSearch[i].OrderType == this.EXECUTION_CONDITION_3_VALUE)
                     {
                         row["orderTypeDiv"] = m_rm22.GetString("EXECUTION_CONDITION_3", _culInfo);
                     }
-                    else if (lstOrderSearch[i].OrderType == HRSFX023000.EXECUTION_CONDITION_4_VALUE)
+                    else if (lstOrderSearch[i].OrderType == this.EXECUTION_CONDITION_4_VALUE)
                     {
                         row["orderTypeDiv"] = m_rm22.GetString("EXECUTION_CONDITION_4", _culInfo);
                     }
-                    else if (lstOrderSearch[i].OrderType == HRSFX023000.EXECUTION_CONDITION_5_VALUE)
+                    else if (lstOrderSearch[i].OrderType == this.EXECUTION_CONDITION_5_VALUE)
                     {
                         row["orderTypeDiv"] = m_rm22.GetString("EXECUTION_CONDITION_5", _culInfo);
                     }
-                    else if (lstOrderSearch[i].OrderType == HRSFX023000.EXECUTION_CONDITION_6_VALUE)
+                    else if (lstOrderSearch[i].OrderType == this.EXECUTION_CONDITION_6_VALUE)
                     {
                         row["orderTypeDiv"] = m_rm22.GetString("EXECUTION_CONDITION_6", _culInfo);
                     }
-                    else if (lstOrderSearch[i].OrderType == HRSFX023000.EXECUTION_CONDITION_7_VALUE)
+                    else if (lstOrderSearch[i].OrderType == this.EXECUTION_CONDITION_7_VALUE)
                     {
                         row["orderTypeDiv"] = m_rm22.GetString("EXECUTION_CONDITION_7", _culInfo);
                     }
-                    else if (lstOrderSearch[i].OrderType == HRSFX023000.EXECUTION_CONDITION_8_VALUE)
+                    else if (lstOrderSearch[i].OrderType == this.EXECUTION_CONDITION_8_VALUE)
                     {
                         row["orderTypeDiv"] = m_rm22.GetString("EXECUTION_CONDITION_8", _culInfo);
                     }
-                    else if (lstOrderSearch[i].OrderType == HRSFX023000.EXECUTION_CONDITION_9_VALUE)
+                    else if (lstOrderSearch[i].OrderType == this.EXECUTION_CONDITION_9_VALUE)
                     {
                         row["orderTypeDiv"] = m_rm22.GetString("EXECUTION_CONDITION_9", _culInfo);
                     }
-                    else if (lstOrderSearch[i].OrderType == HRSFX023000.EXECUTION_CONDITION_10_VALUE)
+                    else if (lstOrderSearch[i].OrderType == this.EXECUTION_CONDITION_10_VALUE)
                     {
                         row["orderTypeDiv"] = m_rm22.GetString("EXECUTION_CONDITION_10", _culInfo);
                     }
-                    else if (lstOrderSearch[i].OrderType == HRSFX023000.EXECUTION_CONDITION_11_VALUE)
+                    else if (lstOrderSearch[i].OrderType == this.EXECUTION_CONDITION_11_VALUE)
                     {
                         row["orderTypeDiv"] = m_rm22.GetString("EXECUTION_CONDITION_11", _culInfo);
                     }
-                    else if (lstOrderSearch[i].OrderType == HRSFX023000.EXECUTION_CONDITION_12_VALUE)
+                    else if (lstOrderSearch[i].OrderType == this.EXECUTION_CONDITION_12_VALUE)
                     {
                         row["orderTypeDiv"] = m_rm22.GetString("EXECUTION_CONDITION_12", _culInfo);
                     }
-                    else if (lstOrderSearch[i].OrderType == HRSFX023000.EXECUTION_CONDITION_13_VALUE)
+                    else if (lstOrderSearch[i].OrderType == this.EXECUTION_CONDITION_13_VALUE)
                     {
                         row["orderTypeDiv"] = m_rm22.GetString("EXECUTION_CONDITION_13", _culInfo);
                     }
@@ -681,39 +681,39 @@ namespace Penguin.Forms
         /// </summary>
         private void GetTable()
         {
-            // This table feeds the position grid. Each Clone/RoundUp/ForSort column keeps an
-            // alternate form of a price for display or sorting.
+            // This table feeds the position grid. The columns are in the order of the values that
+            // updateData adds for a position.
             m_tbData = new DataTable();
 
-            m_tbData.Columns.Add("marketSequence", typeof(string));
-            m_tbData.Columns.Add("symbolText", typeof(string));
-            m_tbData.Columns.Add("symbolCode", typeof(string));
-            m_tbData.Columns.Add("buyPositionQty", typeof(string));
-            m_tbData.Columns.Add("typeImage", typeof(Bitmap));
-            m_tbData.Columns.Add("typeImageIndex", typeof(int));
-            m_tbData.Columns.Add("positionId", typeof(long));
-            m_tbData.Columns.Add("buyPositionAveragePrice", typeof(double));
-            m_tbData.Columns.Add("buyPositionAveragePriceClone", typeof(double));
+            m_tbData.Columns.Add("PositionId", typeof(string));
+            m_tbData.Columns.Add("SymbolText", typeof(string));
+            m_tbData.Columns.Add("SymbolCode", typeof(string));
+            m_tbData.Columns.Add("SideKBN", typeof(string));
+            m_tbData.Columns.Add("SideText", typeof(Bitmap));
+            m_tbData.Columns.Add("PositionQty", typeof(int));
+            m_tbData.Columns.Add("ExitPossibleQty", typeof(long));
+            m_tbData.Columns.Add("ExecPrice", typeof(double));
+            m_tbData.Columns.Add("EvaluationPrice", typeof(double));
 
-            m_tbData.Columns.Add("buyCurrentPriceForSortCode", typeof(double));
-            m_tbData.Columns.Add("buyCurrentPriceForSortType", typeof(double));
+            m_tbData.Columns.Add("PipGainLoss", typeof(double));
+            m_tbData.Columns.Add("UnRealizedGourijyunsonYen", typeof(double));
 
-            m_tbData.Columns.Add("sellCurrentPriceForSortCode", typeof(double));
-            m_tbData.Columns.Add("sellCurrentPriceForSortType", typeof(double));
+            m_tbData.Columns.Add("ManagementCharge", typeof(double));
+            m_tbData.Columns.Add("EvaluationGourijyunsonYen", typeof(double));
 
-            m_tbData.Columns.Add("buyCurrentPrice", typeof(string));
-            m_tbData.Columns.Add("buyCurrentPriceClone", typeof(string));
-            m_tbData.Columns.Add("buyCurrentPriceRoundUp", typeof(string));
-            m_tbData.Columns.Add("sellCurrentPrice", typeof(string));
-            m_tbData.Columns.Add("sellCurrentPriceClone", typeof(string));
-            m_tbData.Columns.Add("sellCurrentPriceRoundUp", typeof(string));
-            m_tbData.Columns.Add("slippage", typeof(int));
-            m_tbData.Columns.Add("adjThresHold", typeof(int));
-            m_tbData.Columns.Add("aspreadDigit", typeof(string));
-            m_tbData.Columns.Add("closeOrder1", typeof(bool));
-            m_tbData.Columns.Add("orderClose", typeof(string));
-            m_tbData.Columns.Add("fixationClose", typeof(string));
-            m_tbData.Columns.Add("loss_Trail", typeof(string));
+            m_tbData.Columns.Add("ContractDateTime", typeof(string));
+            m_tbData.Columns.Add("SettleLimit", typeof(string));
+            m_tbData.Columns.Add("SettleStopLoss", typeof(string));
+            m_tbData.Columns.Add("SettleTrail", typeof(string));
+            m_tbData.Columns.Add("EntryOrderNumber", typeof(string));
+            m_tbData.Columns.Add("ConversionRateForCalculatingUnrealizedGourijyunsonYen", typeof(string));
+            m_tbData.Columns.Add("SortIndex", typeof(int));
+            m_tbData.Columns.Add("SortSymbolCode", typeof(int));
+            m_tbData.Columns.Add("ProcedureTypeText", typeof(string));
+            m_tbData.Columns.Add("chk", typeof(bool));
+            m_tbData.Columns.Add("SettleActivePrice", typeof(string));
+            m_tbData.Columns.Add("LnLock", typeof(string));
+            m_tbData.Columns.Add("PositionLockStatus", typeof(string));
             // Any failure in loading, sorting or binding is swallowed, so the grid can be left
             // unbound with no message.
             try
@@ -832,11 +832,11 @@ namespace Penguin.Forms
                 // A side of 0 becomes "<> 0", which keeps every row with a nonzero side.
                 if (buySellType != 0)
                 {
-                    m_strQueryFilter += " AND (buySellType = " + buySellType.ToString() + ")";
+                    m_strQueryFilter += " AND (SideKBN = '" + buySellType.ToString() + "')";
                 }
                 else
                 {
-                    m_strQueryFilter += " AND (buySellType <> " + buySellType.ToString() + ")";
+                    m_strQueryFilter += " AND (SideKBN <> '" + buySellType.ToString() + "')";
                 }
 
                 // Setting RowFilter changes which view rows exist, so any earlier selection no

@@ -10,6 +10,7 @@ using Penguin.Core.Data;
 using Penguin.Core.HTTP;
 using Penguin.Data;
 using Penguin.Dialogs;
+using HTTP = Penguin.Core.HTTP.PIXAPI;
 
 namespace Penguin.Forms
 {
@@ -188,7 +189,7 @@ namespace Penguin.Forms
                             Form66.StartPosition = FormStartPosition.Manual;
                             // The location is set by hand because StartPosition is Manual. It is
                             // taken from this form's frame so the window centers on it.
-                            Form66.Location = this.BlGetBoundsInFrameCenter(Form66.Bounds);
+                            Form66.Location = CommonUtility.GetCenterLocation(this, Form66.Bounds);
                             Form66.ShowInTaskbar = false;
                             HRSFX066000.ShowInstance(Form66);
                             Form66.BringToFront();
@@ -224,7 +225,7 @@ namespace Penguin.Forms
                     // bounds, so it never shows at a default spot before being positioned.
                     Form63.Location = new Point(-1000, -1000);
                     Form63.ShowInTaskbar = false;
-                    Form63.Location = this.BlGetBoundsInFrameCenter(Form63.Bounds);
+                    Form63.Location = CommonUtility.GetCenterLocation(this, Form63.Bounds);
                     HRSFX063000.ShowInstance(Form63);
                 }
                 else
@@ -263,7 +264,7 @@ namespace Penguin.Forms
                     Form63.StartPosition = FormStartPosition.Manual;
                     Form63.Location = new Point(-1000, -1000);
                     Form63.ShowInTaskbar = false;
-                    Form63.Location = this.BlGetBoundsInFrameCenter(Form63.Bounds);
+                    Form63.Location = CommonUtility.GetCenterLocation(this, Form63.Bounds);
                     HRSFX063000.ShowInstance(Form63);
                     Form63.BringToFront();
                     Form63.Activate();
@@ -320,7 +321,7 @@ namespace Penguin.Forms
                 Form64.StartPosition = FormStartPosition.Manual;
                 Form64.Location = new Point(-1000, -1000);
                 Form64.ShowInTaskbar = false;
-                Form64.Location = this.BlGetBoundsInFrameCenter(Form64.Bounds);
+                Form64.Location = CommonUtility.GetCenterLocation(this, Form64.Bounds);
                 HRSFX064000.ShowInstance(Form64);
             }
             else
@@ -535,7 +536,7 @@ namespace Penguin.Forms
                 ResourceManager rmCMMSG = new ResourceManager(typeof(Penguin.Languages.CMMSG));
                 // On success the message depends on whether the batch was a lock ("1") or an
                 // unlock.
-                if (result.Response.js == js.bta(135234))
+                if (result.Response.sCode == js.bta(135234))
                 {
                     if (result.LockType == 1.ToString())
                     {
@@ -546,13 +547,13 @@ namespace Penguin.Forms
                         CommonUtility.ShowNoticeMessage(m_rm.GetString(js.bta(136833), _culInfo), null, rmCMMSG.GetString(js.bta(136521), _culInfo), this, 0, null);
                     }
                 }
-                else if (result.Response.js == js.bta(136476))
+                else if (result.Response.sCode == js.bta(136476))
                 {
                     CommonUtility.ShowResponseNotice(_culInfo, result.Response, this);
                 }
-                else if (result.Response.js != string.Empty)
+                else if (result.Response.sCode != string.Empty)
                 {
-                    CommonUtility.ShowNoticeMessage(m_rm.GetString(js.bta(136833), _culInfo), js.bta(135234), result.Response.jz, this, 0, null);
+                    CommonUtility.ShowNoticeMessage(m_rm.GetString(js.bta(136833), _culInfo), js.bta(135234), result.Response.sMessage, this, 0, null);
                 }
             }
         }
@@ -568,7 +569,7 @@ namespace Penguin.Forms
             posLockSevice.SessionId = PDBase.Instance().SessionId;
             posLockSevice.PositionLockDtos = e.Argument as List<PositionLockDto>;
             string strUpDateJson = posLockSevice.ToJson(true);
-            hk ES = check_service.jd(strUpDateJson, strurl);
+            PIXAPIResponse ES = check_service.WebMethod(strUpDateJson, strurl);
             LockResult result = new LockResult();
             // Every DTO in one batch carries the same status, so the first one stands for the
             // whole request. The callers only start the worker with a non-empty list, so index 0
@@ -608,7 +609,7 @@ namespace Penguin.Forms
                             Form63.StartPosition = FormStartPosition.Manual;
                             Form63.Location = new Point(-1000, -1000);
                             Form63.ShowInTaskbar = false;
-                            Form63.Location = this.BlGetBoundsInFrameCenter(Form63.Bounds);
+                            Form63.Location = CommonUtility.GetCenterLocation(this, Form63.Bounds);
                             HRSFX063000.ShowInstance(Form63);
                         }
                         else
@@ -631,7 +632,7 @@ namespace Penguin.Forms
                                 Form66.Owner = (Form)this;
                             }
                             Form66.StartPosition = FormStartPosition.Manual;
-                            Form66.Location = this.BlGetBoundsInFrameCenter(Form66.Bounds);
+                            Form66.Location = CommonUtility.GetCenterLocation(this, Form66.Bounds);
                             Form66.ShowInTaskbar = false;
                             HRSFX066000.ShowInstance(Form66);
                         }
@@ -658,7 +659,7 @@ namespace Penguin.Forms
                         Form64.StartPosition = FormStartPosition.Manual;
                         Form64.Location = new Point(-1000, -1000);
                         Form64.ShowInTaskbar = false;
-                        Form64.Location = this.BlGetBoundsInFrameCenter(Form64.Bounds);
+                        Form64.Location = CommonUtility.GetCenterLocation(this, Form64.Bounds);
                         HRSFX064000.ShowInstance(Form64);
                     }
                     else
@@ -689,7 +690,7 @@ namespace Penguin.Forms
                         Form63.StartPosition = FormStartPosition.Manual;
                         Form63.Location = new Point(-1000, -1000);
                         Form63.ShowInTaskbar = false;
-                        Form63.Location = this.BlGetBoundsInFrameCenter(Form63.Bounds);
+                        Form63.Location = CommonUtility.GetCenterLocation(this, Form63.Bounds);
                         HRSFX063000.ShowInstance(Form63);
                     }
                     else
@@ -714,7 +715,7 @@ namespace Penguin.Forms
                         Form64.StartPosition = FormStartPosition.Manual;
                         Form64.Location = new Point(-1000, -1000);
                         Form64.ShowInTaskbar = false;
-                        Form64.Location = this.BlGetBoundsInFrameCenter(Form64.Bounds);
+                        Form64.Location = CommonUtility.GetCenterLocation(this, Form64.Bounds);
                         HRSFX064000.ShowInstance(Form64);
                     }
                     else

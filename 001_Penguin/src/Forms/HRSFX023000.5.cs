@@ -340,7 +340,7 @@ namespace Penguin.Forms
             strText.AppendLine();
             strText.Append(e.Exception.HelpLink);
 
-            AppCode.MsgBoxUtil.ShowMsgBoxByError(strText.ToString(), AppCode.AppSettings.Instance().CurrentChannel);
+            CommonUtility.ShowErrorDialog(_culInfo, strText.ToString(), this);
 
             // The error flag, the location and the one-click button state are stored before Close,
             // so the reopened list can come back in the same place and state.

@@ -7,6 +7,7 @@ using System.Data;
 using System.Drawing;
 using System.Resources;
 using System.Windows.Forms;
+using Keys = System.Windows.Forms.Keys;
 namespace Penguin.Forms
 {
 	public partial class HRSFX023000 : MDIForm

@@ -18,8 +18,8 @@ using Penguin.AppCode.Data.Setting;
 using Penguin.Controls.Components;
 using System.Drawing;
 using Penguin.Controls.CustomControl;
-using static Penguin.AppCode.AfterInject.RequestDataGridView;
 using System.Drawing.Imaging;
+using GlobalMethod = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.Forms
 {

@@ -506,9 +506,9 @@ namespace Penguin.Forms
         /// <summary>
         /// Order Confirm Event
         /// </summary>
-        private void PushOrderThread_UpdateOrderRate(object sender, PushOrderThreadEventArgs1 e)
+        private void PushOrderThread_UpdateOrderRate(object sender, OrderUpdateProcessor.OrderListResetEventArgs e)
         {
-            UpdateOrder(e.Rows);
+            UpdateOrder(e.Orders);
         }
         /// <summary>
         /// Show the deal acceptance message
@@ -623,11 +623,11 @@ namespace Penguin.Forms
         }
         #endregion
 
-        private void PushOrderThread_UpdateOrder(object sender, PushOrderThreadEventArgs e)
+        private void PushOrderThread_UpdateOrder(object sender, OrderUpdateProcessor.OrderListChangedEventArgs e)
         {
-            updateDataForOrderList(e.receiver, e.function, e.Data);
+            updateDataForOrderList(e.Removed, e.Added, e.Updated);
         }
-        private void PushPositionThread_UpdatePosition(object sender, PushPositionThreadEventArgs e)
+        private void PushPositionThread_UpdatePosition(object sender, PositionUpdateManager.PositionListEventArgs e)
         {
             // MOD/0503 ------------------------->>
             this.m_CheckBoxClickComment = true;
@@ -643,7 +643,7 @@ namespace Penguin.Forms
                     ht.Add(((DataRowView)rw.DataBoundItem)["PositionId"].ToString(), 1);
                 }
 
-                foreach (PositionSearch row in e.Data)
+                foreach (PositionSearch row in e.Removed)
                 {
                     if (ht.Contains(row.PositionId))
                     {
@@ -653,7 +653,7 @@ namespace Penguin.Forms
             }
             // ---------------<<
 
-            LoadData(e.Data, e.receiver, e.function);
+            LoadData(e.Removed, e.Updated, e.Added);
 
             // sort selected data with datagrid
             if (this.gridviewCustom1.dataGridview.SortOrderColumn != SortOrder.None)
@@ -695,9 +695,9 @@ namespace Penguin.Forms
         /// Rate pushes only update values in place, so a repaint is enough and no rebind or
         /// reselect is needed.
         /// </summary>
-        private void PushPositionThread_UpdatePositionRate(object sender, PushPositionThreadEventArgs1 e)
+        private void PushPositionThread_UpdatePositionRate(object sender, PositionUpdateManager.PositionListRefreshEventArgs e)
         {
-            UpdateOriginalTable(e.Data);
+            UpdateOriginalTable(e.Positions);
 
             this.gridviewCustom1.dataGridview.Refresh();
         }
@@ -705,10 +705,10 @@ namespace Penguin.Forms
         {
             InitGridViewData();
             InitGridViewData2();
-            PushPositionThread.UpdatePositionRate += new PushPositionThreadEventHandler1(PushPositionThread_UpdatePositionRate);
-            PushPositionThread.UpdatePosition += new PushPositionThreadEventHandler(PushPositionThread_UpdatePosition);
-            PushOrderThread.UpdateOrder += new PushOrderThreadEventHandler(PushOrderThread_UpdateOrder);
-            PushOrderThread.UpdateOrderRate += new PushOrderThreadEventHandler1(PushOrderThread_UpdateOrderRate);
+            PositionUpdateManager.PositionListRefreshed += new PositionUpdateManager.PositionListRefreshedHandler(PushPositionThread_UpdatePositionRate);
+            PositionUpdateManager.PositionListChanged += new PositionUpdateManager.PositionListChangedHandler(PushPositionThread_UpdatePosition);
+            OrderUpdateProcessor.OrderListChanged += new OrderUpdateProcessor.OrderListChangedEventHandler(PushOrderThread_UpdateOrder);
+            OrderUpdateProcessor.OrderListReset += new OrderUpdateProcessor.OrderListResetEventHandler(PushOrderThread_UpdateOrderRate);
             // Runs the filter once by hand. The event is hooked only at the end of Load, so this
             // call is not repeated by the handler.
             this.cbCurrencyPair_SelectedIndexChanged(this.cbCurrencyPair, null);
@@ -786,7 +786,7 @@ namespace Penguin.Forms
             m_ColListFromTbSettingDown = defaultColTbSetting(this.gridviewCustom2.dataGridview, "OrderListUserSetting", 20);
 
             // [MODIFY 1119]
-            this.splitContainer1.BackColor = Penguin.AppCode.AppPreference.AppColorTheme().SplitterColor;
+            this.splitContainer1.BackColor = Penguin.AppCode.ThemeManager.AppColorTheme().SplitterColor;
 
             this.splitContainer1.BorderStyle = BorderStyle.None;
 

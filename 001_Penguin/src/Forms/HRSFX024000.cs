@@ -8,6 +8,7 @@ using System.Drawing;
 using System.Linq;
 using System.Resources;
 using System.Windows.Forms;
+using Keys = System.Windows.Forms.Keys;
 using Penguin.AppCode;
 using Penguin.AppCode.Data;
 using Penguin.AppCode.Data.Collection;
@@ -17,9 +18,10 @@ using Penguin.Controls;
 using Penguin.Controls.Components;
 using Penguin.Data;
 using Penguin.Dialogs;
-using Penguin.Forms.Chart;
+using Penguin.AppCode.Chart;
 using Penguin.Languages;
 using Penguin.Properties;
+using FxCrDefaultValue = Penguin.AppCode.ThemeManager;
 
 
 
@@ -166,8 +168,8 @@ namespace Penguin.Forms
                 aLst_SummaryColumnWidthOrigin.Add(gvDisplaySummary.dataGridview.Columns[i].Width.ToString());
             }
 			
-			PushPositionThread.UpdatePositionSummaryRate += PushPositionThread_UpdatePositionSummaryRate;
-			PushPositionThread.UpdatePositionSummary += PushPositionThread_UpdatePositionSummary;
+			PositionUpdateManager.PositionSummaryRefreshed += PushPositionThread_UpdatePositionSummaryRate;
+			PositionUpdateManager.PositionSummaryChanged += PushPositionThread_UpdatePositionSummary;
 			
 			ColorSetting.AddEventDesignSettingSaved(SettingsSavingEventHandler);
             btnAllCloseSettlement.Visible = false;
@@ -219,18 +221,51 @@ namespace Penguin.Forms
             mdiControlPanel1.Text = this.Text;
         }
 
-        private void PushPositionThread_UpdatePositionSummaryRate(object sender, PushPositionThread.PositionSummaryRateData e)
+        private void PushPositionThread_UpdatePositionSummaryRate(object sender, PositionUpdateManager.PositionSummaryRefreshEventArgs e)
 		{
-			UpdatePositionSummary(e._lstUpdateEvaluationPrice);
+			UpdatePositionSummary(e.Summaries);
 			InitSummaryGridViewData();
 		}
+		/// <summary>
+		/// A server date text ("2024.01.31", "20240131", with or without the time) as the summary
+		/// and AutoSettlementSetting's header show it: year, month and day joined by separator, and
+		/// with kind other than 2 also the time as HH:mm:ss. A text that holds no date is returned
+		/// as it is.
+		/// </summary>
+		public static string ConfigureDate(string date, int kind, string separator)
+		{
+			if (string.IsNullOrEmpty(date))
+			{
+				return string.Empty;
+			}
+			DateTime value;
+			try
+			{
+				value = fn.afh(date, kind);
+			}
+			catch (FormatException)
+			{
+				return date;
+			}
+			catch (ArgumentOutOfRangeException)
+			{
+				return date;
+			}
+			string text = value.ToString("yyyy", fn.afg) + separator + value.ToString("MM", fn.afg) + separator + value.ToString("dd", fn.afg);
+			if (kind != 2)
+			{
+				text += " " + value.ToString("HH:mm:ss", fn.afg);
+			}
+			return text;
+		}
+
 		#region ShowOrder
 
 		/// <summary>
 		/// Both messages appear only when the deal acceptance setting is 1. They are passed as
-		/// callbacks to SendData.
+		/// callbacks to fj.
 		/// </summary>
-		public void ShowOrder(FxOrderReport report)
+		public void ShowOrder(fm report)
 		{
 			if (OperationSetting.Instance().ShowDealAcceptanceMsg != 1) return;
 			
@@ -262,7 +297,7 @@ namespace Penguin.Forms
 			currencyPairsTextColor = ColorSetting.CurrentThemeSetting.LSCurrencyPairTextColor;
 		}
 		
-		private void PushPositionThread_UpdatePositionSummary(object sender, PushPositionThread.PositionSummaryData e)
+		private void PushPositionThread_UpdatePositionSummary(object sender, PositionUpdateManager.PositionSummaryEventArgs e)
 		{
 			// Rewriting rows can move the grid's scroll position, so both offsets are saved first
 			// and restored afterwards, only while they still fall within the range checks below.
@@ -274,7 +309,7 @@ namespace Penguin.Forms
 				// Delete runs first so removed symbols are not updated, then inserts, then
 				// in-place updates. If anything throws, the handler returns without restoring
 				// scroll or refreshing the buttons.
-				UpdateData(e._lstDelete, e._lstInsert, e._lstUpdate);
+				UpdateData(e.Removed, e.Added, e.Updated);
 				InitSummaryGridViewData();
 			}
 			catch(Exception)
@@ -827,47 +862,47 @@ namespace Penguin.Forms
 		
 		/// <summary>
 		/// Runs off the UI thread and reads only the first exit order's symbol code and side.
-		/// Results travel back in the ForLoop argument, not through form fields.
+		/// Results travel back in the ip argument, not through form fields.
 		/// </summary>
 		private void bgwAllCloseOrder_DoWork(object sender, DoWorkEventArgs e)
 		{
-			ForLoop<ExitOrder> _retVal = e.Argument as ForLoop<ExitOrder>;
+			ip<ExitOrder> _retVal = e.Argument as ip<ExitOrder>;
 			string _strErrorCode = string.Empty;
 			string _strErrorMessage = string.Empty;
 			string _pkNo = string.Empty;
 			List<string> counters = new List<string>();
-			FrameworkCommon.OrderAllClose(m_LstExitOrder[0].InputOrderDtoOfFirst.SymbolCode, m_LstExitOrder[0].InputOrderDtoOfFirst.Side, out _strErrorCode, out _strErrorMessage, out counters);
-			_retVal.ErrorCode = _strErrorCode;
-			_retVal.ErrorMessage = _strErrorMessage;
-			_retVal.cters = counters;
+			JsonData.PCAPIAllExit(m_LstExitOrder[0].InputOrderDtoOfFirst.SymbolCode, m_LstExitOrder[0].InputOrderDtoOfFirst.Side, out _strErrorCode, out _strErrorMessage, out counters);
+			_retVal.cfm = _strErrorCode;
+			_retVal.cfn = _strErrorMessage;
+			_retVal.cfo = counters;
 			e.Result = _retVal;
 		}
 
 		/// <summary>
-		/// Runs on the UI thread. Error code "-2" hands the counters to ShowOrder for 3000. "0"
+		/// Runs on the UI thread. The success code "6" hands the order ids to ShowOrder for 3000. "0"
 		/// shows the package error, and any other non-empty code shows the data failure message;
-		/// those paths then call HideShowDelay. m_iRunningWS is reset on every path.
+		/// those paths then call ads. m_iRunningWS is reset on every path.
 		/// </summary>
 		void bgwAllCloseOrder_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
-			ForLoop<ExitOrder> _retVal = e.Result as ForLoop<ExitOrder>;
-			if (_retVal.ErrorCode == "-2")
+			ip<ExitOrder> _retVal = e.Result as ip<ExitOrder>;
+			if (_retVal.cfm == ApplicationErrorCode.API_ERROR_CODE_SUCCESS)
 			{
-				_retVal._loopHandler.ShowOrder(_retVal.cters, 3000);
+				_retVal.cfq.ado(_retVal.cfo, 3000);
 			}
 			else
 			{
-				if (_retVal.ErrorCode.Equals("0"))
+				if (_retVal.cfm.Equals("0"))
 				{
-					CommonUtility.ShowErrorDialog(_culInfo, _retVal.ErrorMessage, this);
+					CommonUtility.ShowErrorDialog(_culInfo, _retVal.cfn, this);
 				}
-				else if (!string.IsNullOrEmpty(_retVal.ErrorCode))
+				else if (!string.IsNullOrEmpty(_retVal.cfm))
 				{
 					var orderMsg = new ResourceManager(typeof(Penguin.Languages.OrderMessages));
 					CommonUtility.ShowMessage(orderMsg.GetString("get_package_data_fail", _culInfo), null,
-						_retVal.ErrorMessage, this);
+						_retVal.cfn, this);
 				}
-				_retVal._loopHandler.HideShowDelay();
+				_retVal.cfq.ads();
 			}
 			m_iRunningWS = false;
 		}
@@ -1656,10 +1691,10 @@ namespace Penguin.Forms
                             break;
                         }
                     }
-                    ForLoop<ExitOrder> loopHandler = new ForLoop<ExitOrder>();
-                    loopHandler.lstOrders = new List<ExitOrder>(m_LstExitOrder);
-                    loopHandler._loopHandler = new SendData(this, ShowOrder, ShowSuccessMessage);
-                    loopHandler._loopHandler.HandlerCalled();
+                    ip<ExitOrder> loopHandler = new ip<ExitOrder>();
+                    loopHandler.cfp = new List<ExitOrder>(m_LstExitOrder);
+                    loopHandler.cfq = new fj(this, ShowOrder, ShowSuccessMessage);
+                    loopHandler.cfq.adn();
                     BackgroundWorker bgwAllCloseOrder = new BackgroundWorker();
                     bgwAllCloseOrder.DoWork += new DoWorkEventHandler(bgwAllCloseOrder_DoWork);
                     
@@ -2234,8 +2269,8 @@ namespace Penguin.Forms
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
             base.OnFormClosing(e);
-			PushPositionThread.UpdatePositionSummary -= PushPositionThread_UpdatePositionSummary;
-			PushPositionThread.UpdatePositionSummaryRate -= PushPositionThread_UpdatePositionSummaryRate;
+			PositionUpdateManager.PositionSummaryChanged -= PushPositionThread_UpdatePositionSummary;
+			PositionUpdateManager.PositionSummaryRefreshed -= PushPositionThread_UpdatePositionSummaryRate;
 
 			if (CommonValue.g_ByiServer != (int)CommonValue.ServerType.PFGOLD)
             {

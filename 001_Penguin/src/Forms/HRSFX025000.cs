@@ -127,7 +127,7 @@ namespace Penguin.Forms
             InitValueOnLoad();
             // Both subscriptions are to static events and are removed in OnClosed. Without that, a
             // closed window would keep receiving updates.
-            AccountMarginNotifier.MarginUpdated += UpdateMargin;
+            AccountInfoWorker.AccountMarginUpdated += UpdateMargin;
             ColorSetting.AddEventDesignSettingSaved(SettingsSavingEventHandler);
 
         }
@@ -319,16 +319,17 @@ namespace Penguin.Forms
         #endregion Setting
 
         /// <summary>
-        /// Handler for the static AccountMarginNotifier event, wired in the constructor and removed
-        /// in OnClosed. The cell-to-field mapping must stay identical to InitValueOnLoad.
+        /// Handler for the static AccountInfoWorker.AccountMarginUpdated event, wired in the
+        /// constructor and removed in OnClosed. The cell-to-field mapping must stay identical to
+        /// InitValueOnLoad.
         /// </summary>
-        private void UpdateMargin(object sender, AccountMarginNotifier.MarginUpdatedEventArgs e)
+        private void UpdateMargin(object sender, AccountInfoWorker.AccountMarginEventArgs e)
         {
             if (m_LabelsValue.Count == 0)
             {
                 return;
             }
-            AccountMarginInfo accountMarginInfo = e.AccountMarginInfo;
+            AccountMarginInfo accountMarginInfo = e.MarginInfo;
             this.FormatNumber((Label)m_LabelsValue[0], accountMarginInfo.CashAmount, 0);
             this.FormatNumber((Label)m_LabelsValue[1], accountMarginInfo.ReceivedMargin, 0);
             this.FormatNumber((Label)m_LabelsValue[2], accountMarginInfo.OrderCapacity, 0);
@@ -471,7 +472,7 @@ namespace Penguin.Forms
         protected override void OnClosed(EventArgs e)
         {
             base.OnClosed(e);
-            AccountMarginNotifier.MarginUpdated -= UpdateMargin;
+            AccountInfoWorker.AccountMarginUpdated -= UpdateMargin;
             if (m_ResourceManager != null) { m_ResourceManager.ReleaseAllResources(); }
             ColorSetting.RemoveEventDesignSettingSaved(SettingsSavingEventHandler);
             PenguinApplicationSetting.Instance().DefaultSettingFormTemplate.HasForm25000 = true;

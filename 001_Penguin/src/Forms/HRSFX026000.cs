@@ -18,6 +18,7 @@ using Penguin.AppCode.Data;
 using Penguin.Controls.Components;
 using Penguin.Languages;
 using Penguin.AppCode.Data.Setting;
+using HTTPConnector = Penguin.Core.HTTP.PIXAPI;
 
 namespace Penguin.Forms {
     public partial class HRSFX026000 : MDIForm {
@@ -30,6 +31,8 @@ namespace Penguin.Forms {
         #region PRIVATE_PARAMETER
         private string urlNewsSearchService = "";
         private string urlNewsDetailService = "";
+        private PIXAPIResponse respone;
+        private AsyncWorker worker;
         private int vendorId = 0;
         private string newsId = "";
         private DateTime m_ServerDate = new DateTime(2012, 9, 19);
@@ -294,8 +297,8 @@ namespace Penguin.Forms {
                 btnSearch.Enabled = false;
                 cbOrder.Enabled = false;
 
-                worker = new AyscComm(RunNewsSearchWS, CompletedNewsSearchWS);
-                worker.AyscWork();
+                worker = new AsyncWorker(new AsyncWorker.DoWorkProcess(RunNewsSearchWS), new AsyncWorker.AsyncCompleted(CompletedNewsSearchWS));
+                worker.RunWorker();
             }
         }
 
@@ -703,8 +706,8 @@ namespace Penguin.Forms {
             btnSearch.Enabled = false;
             cbDate.Enabled = false;
             cbDeliverySource.Enabled = false;
-            worker = new AyscComm(RunNewsSearchWS, CompletedNewsSearchWS);
-            worker.AyscWork();
+            worker = new AsyncWorker(new AsyncWorker.DoWorkProcess(RunNewsSearchWS), new AsyncWorker.AsyncCompleted(CompletedNewsSearchWS));
+            worker.RunWorker();
         }
 
         public void RunNewsSearchWS() {
@@ -762,9 +765,9 @@ namespace Penguin.Forms {
             HTTPConnector httpConnect = new HTTPConnector();
             // respone is shared with the completion callback. newsList is filled only on OK,
             // otherwise it stays the empty object created above.
-            respone = httpConnect.POST(jsonString, urlNewsSearchService);
-            if (respone.status == OK) {
-                newsList.ParseJson(respone.jsonString);
+            respone = httpConnect.WebMethod(jsonString, urlNewsSearchService);
+            if (respone.sCode == OK) {
+                newsList.ParseJson(respone.sRespJson);
             }
         }
 
@@ -772,7 +775,7 @@ namespace Penguin.Forms {
             if (m_IsFormClosing) { return; }
 
             try {
-                if (respone.status == "OK") {
+                if (respone.sCode == "OK") {
 
                     if (newsList != null && newsList.HeadLineDtos != null) {
                         m_dtData.Rows.Clear();
@@ -782,7 +785,7 @@ namespace Penguin.Forms {
                             if (pageIndex > 1) {
                                 pageIndex = 1;
                                 m_strSelectedId = string.Empty;
-                                worker.AyscWork();
+                                worker.RunWorker();
                             }
                             else {
                                 isFromComboBox = false;
@@ -857,12 +860,12 @@ namespace Penguin.Forms {
                     }
 
                 }
-                else if (respone.status == "INERROR") {
+                else if (respone.sCode == "INERROR") {
                     ResourceManager rm2 = new ResourceManager(typeof(CMMSG));
                     CommonUtility.WriteLog("" + rm2.GetString(ResourceManagement.fetchResourceId(ResourceManagement.MESSAGE_TYPE_ST, ResourceManagement.FORM_ID_26000, ResourceManagement.RESOURCE_TYPE_TEXT, "0048"), _culInfo), hy.axr().cbc);
                 }
-                else if (!respone.status.Equals(string.Empty)) {
-                    CommonUtility.ShowMessage(_rm2.GetString(ResourceManagement.fetchResourceId(ResourceManagement.MESSAGE_TYPE_ST, ResourceManagement.FORM_ID_26000, ResourceManagement.RESOURCE_TYPE_TEXT, "0047"), _culInfo), null, respone.UpdateDataTime, this);
+                else if (!respone.sCode.Equals(string.Empty)) {
+                    CommonUtility.ShowMessage(_rm2.GetString(ResourceManagement.fetchResourceId(ResourceManagement.MESSAGE_TYPE_ST, ResourceManagement.FORM_ID_26000, ResourceManagement.RESOURCE_TYPE_TEXT, "0047"), _culInfo), null, respone.sMessage, this);
                 }
 
                 // After a page change the detail text is cleared, because the selected article is
@@ -931,8 +934,8 @@ namespace Penguin.Forms {
         /// RunNewsDetailWS reads the vendorId and newsId fields, so callers must set them first.
         /// </summary>
         public void starNewsDetailtWorker() {
-            worker = new AyscComm(RunNewsDetailWS, CompletedNewsDetailWS);
-            worker.AyscWork();
+            worker = new AsyncWorker(new AsyncWorker.DoWorkProcess(RunNewsDetailWS), new AsyncWorker.AsyncCompleted(CompletedNewsDetailWS));
+            worker.RunWorker();
         }
 
         public void RunNewsDetailWS() {
@@ -943,10 +946,10 @@ namespace Penguin.Forms {
             newsDetail.SessionId = PDBase.Instance().SessionId;
             string jsonString = newsDetail.ToJson(true);
             HTTPConnector httpConnector = new HTTPConnector();
-            respone = httpConnector.POST(jsonString, urlNewsDetailService);
+            respone = httpConnector.WebMethod(jsonString, urlNewsDetailService);
 
-            if (respone.status == "OK") {
-                newsDetail.ParseJson(respone.jsonString);
+            if (respone.sCode == "OK") {
+                newsDetail.ParseJson(respone.sRespJson);
             }
         }
 
@@ -956,7 +959,7 @@ namespace Penguin.Forms {
 
             txtInfo.SelectionStart = 1;
             txtInfo.ScrollToCaret();
-            if (respone.status == "OK") {
+            if (respone.sCode == "OK") {
                 // Fetched articles are cached for the form's lifetime with no size limit.
                 // getNewsDetail is checked before each fetch.
                 listNewsDetail.Add(newsDetail);

@@ -438,7 +438,7 @@ namespace Penguin.Forms
             //(element)Httpステータスコード
             //(element)取得したJSON
             //(element)サーバ（もしくはProxy）から取得したメッセージ
-            var data = new Penguin.Core.HTTP.__naa52cd823b66ae2f51565341().__n5af0acca57065538ce20fc86(InputParametersJson, PageURL);
+            var data = new Penguin.Core.HTTP.PIXAPI().WebMethod(InputParametersJson, PageURL);
 
             //レスポンスデータを受け渡す            
             e.Result = data;
@@ -463,15 +463,15 @@ namespace Penguin.Forms
             btnSearch.Enabled = true;
             dtServerDate.Enabled = true;
             //受け取ったデータをキャスト
-            var data = e.Result as Penguin.Core.HTTP.__n02b12c6625d8eb937a299901;
+            var data = e.Result as Penguin.Core.HTTP.PIXAPIResponse;
 
             //WEB通信が正常に行われたか調べる
             //ここでのステータスは、Httpステータスコードを判定する
-            if (data.__n9c9f2ae96c0bbc0f4f78bd46 == "OK")
+            if (data.sCode == "OK")
             {
 
                 var swapPointsService = new SecuritiesLiquidationLogService();
-                swapPointsService.ParseJson(data.__n3750e03a0135a49769112a84);
+                swapPointsService.ParseJson(data.sRespJson);
 
                 // If no result list is parsed, the grid keeps the rows from the previous search.
                 if (swapPointsService != null && swapPointsService.SecurListSearchResultDtos != null)
@@ -515,13 +515,13 @@ namespace Penguin.Forms
                     
                 }
             }
-            else if (data.__n9c9f2ae96c0bbc0f4f78bd46 == "ERR")
+            else if (data.sCode == "ERR")
             {
                 Penguin.AppCode.CommonUtility.ShowResponseError(_culInfo, data, this);
             }
-            else if (!(data.__n9c9f2ae96c0bbc0f4f78bd46.Equals(String.Empty)))
+            else if (!(data.sCode.Equals(String.Empty)))
             {
-                Penguin.AppCode.CommonUtility.ShowMessage(_rm2.GetString("CMMSG0007", _culInfo), null, data.__nbc07fdc0d074166add6118ab, this);
+                Penguin.AppCode.CommonUtility.ShowMessage(_rm2.GetString("CMMSG0007", _culInfo), null, data.sMessage, this);
             }
 
             lbDate.ForeColor = Penguin.AppCode.hy.axr().cak;

@@ -1,7 +1,6 @@
 using Penguin.AppCode;
 using Penguin.AppCode.Chart;
 using static Penguin.AppCode.Common;
-using Penguin.AppCode.CONST;
 using Penguin.AppCode.Data;
 using Penguin.AppCode.Interface;
 using Penguin.Controls;
@@ -17,7 +16,6 @@ using System.Drawing.Printing;
 using System.Linq;
 using System.Windows.Forms;
 using static Penguin.AppCode.Chart.CommonValue;
-using static Penguin.AppCode.Common.HayFunc;
 
 
 namespace Penguin.Forms
@@ -86,7 +84,7 @@ namespace Penguin.Forms
             // button's Top plus Height. Each size is set before the next button's Top is computed.
             // For example, a button at Top 0 with Height 30 puts the next one at Top 33.
             var gap = 3;
-            if (_theme == HayConst.Theme.Theme_Sapphire)
+            if (_theme == ThemeManager.BLUE)
             {
                 this.trackBarChangePriceAxis.ForeColor = Color.White;
                 // The toolbar column is the icon width plus 5 pixels, so the buttons fit with a
@@ -363,6 +361,43 @@ namespace Penguin.Forms
         /// </summary>
         /// <param name="sender">The sender.</param>
         /// <param name="e">The <see cref="MouseEventArgs" /> instance containing the event data.</param>
+        /// <summary>
+        /// The wheel over the pair, time-unit and chart-type boxes: like the zoom box, it does
+        /// not change the selection while the scroll lock is on.
+        /// </summary>
+        private void cbbcurrentpair_MouseWheel(object sender, MouseEventArgs e)
+        {
+            Cbbchartzoom_MouseWheel(sender, e);
+        }
+
+        private void cbbtimeunit_MouseWheel(object sender, MouseEventArgs e)
+        {
+            Cbbchartzoom_MouseWheel(sender, e);
+        }
+
+        private void cbbtrade_MouseWheel(object sender, MouseEventArgs e)
+        {
+            Cbbchartzoom_MouseWheel(sender, e);
+        }
+
+        /// <summary>
+        /// A click on one of the boxes brings this chart window to the front of its workspace.
+        /// </summary>
+        private void cbbcurrentpair_MouseClick(object sender, MouseEventArgs e)
+        {
+            BringToFront();
+        }
+
+        private void cbbtimeunit_MouseClick(object sender, MouseEventArgs e)
+        {
+            BringToFront();
+        }
+
+        private void cbbtrade_MouseClick(object sender, MouseEventArgs e)
+        {
+            BringToFront();
+        }
+
         private void Cbbchartzoom_MouseWheel(object sender, MouseEventArgs e)
         {
             // While the scroll lock is on, the wheel event is marked handled, so the wheel does

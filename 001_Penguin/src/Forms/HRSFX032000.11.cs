@@ -198,21 +198,21 @@ namespace Penguin.Forms
             isMagnet = _obj.IsMagnet;
             if (isMagnet)
             {
-                btnMagnet.BackgroundImage = AppResource.GetInstance().MagnetPressedImage;
+                btnMagnet.BackgroundImage = ThemeManager.GetInstance().MagnetOnImage;
             }
             else
             {
-                btnMagnet.BackgroundImage = AppResource.GetInstance().MagnetImage;
+                btnMagnet.BackgroundImage = ThemeManager.GetInstance().MagnetOffImage;
             }
             if (_obj.TrendLineToolIndex > 0)
             {
                 trendLineIndex = _obj.TrendLineToolIndex;
 
-                // The Shutoff tool only makes sense while the tool panel is open. With the panel
-                // closed it falls back to the vertical line tool.
+                // The line setting tool only makes sense while the tool panel is open. With the
+                // panel closed it falls back to the move tool (as in the other template loads).
                 if (trendLineIndex == (int)TrendLineToolType.Shutoff && !isTrendLineToolOpen)
                 {
-                    trendLineIndex = (int)TrendLineToolType.VLine;
+                    trendLineIndex = (int)TrendLineToolType.Move;
                 }
             }
 
@@ -278,7 +278,7 @@ namespace Penguin.Forms
 
                 if (exTrendLineToolIndex == (int)TrendLineToolType.Shutoff)
                 {
-                    exTrendLineToolIndex = (int)TrendLineToolType.VLine;
+                    exTrendLineToolIndex = (int)TrendLineToolType.Move;
                 }
 
                 HRSFX033000.Instance().UpdatePreviousParentStatus(
@@ -386,7 +386,7 @@ namespace Penguin.Forms
                 // The key and text are read from whatever row ended up selected, including the
                 // fallback to index 0.
                 _timeUnitSelectedKey = cbbtimeunit.SelectedValue.ToString();
-                _timeUnitSelectedText = ((DataRowView)cbbtimeunit.SelectedItem).Row["value"].ToString();
+                _timeUnitSelectedText = ((DataRowView)cbbtimeunit.SelectedItem).Row["IntervalTypeDescription"].ToString();
             }
 
             if (OperationSetting.Instance().LinkSetting != 1)
@@ -449,7 +449,7 @@ namespace Penguin.Forms
             cbbtrade.DropDownStyle = ComboBoxStyle.DropDownList;
             // Tick data offers only three chart types. A saved ChartType index that is out of
             // range, or not a number, falls back to 0.
-            if (_timeUnitSelectedKey == ((int)BaseTimeType.TICK).ToString())
+            if (_timeUnitSelectedKey == CommonValue.BarTimeType.TICK.ToString())
             {
                 foreach (var ite in _itemsTimeType2)
                 {
@@ -474,7 +474,7 @@ namespace Penguin.Forms
             }
             if (!_obj.StartDate.Equals(""))
             {
-                dtpdatesel.SelectedDayValue = TypeConvertHelper.ToDateTime(_obj.StartDate, "yyyy/MM/dd");
+                dtpdatesel.SelectedDayValue = ParseStartDate(_obj.StartDate);
                 dtpdatesel.Tag = _obj.StartDateClicked;
                 dtpdatesel.Enabled = true;
                 dtpdatesel.Enable = true;
@@ -490,13 +490,13 @@ namespace Penguin.Forms
                 btnuptodate.Enabled = false;
             }
 
-            // With no saved zoom, 100 is used. Any saved value other than "4" marks the zoom as
-            // changed.
+            // With no saved zoom, 100 is used. Any saved value other than the default marks the
+            // zoom as changed.
             int zoom = 100;
             if (!string.IsNullOrEmpty(_obj.ChartZoom))
             {
                 zoom = int.Parse(_obj.ChartZoom);
-                if (_obj.ChartZoom != "4")
+                if (_obj.ChartZoom != DEFAULT_CHART_ZOOM)
                 {
                     _isDiffZoom = true;
                 }
@@ -519,14 +519,14 @@ namespace Penguin.Forms
             string _s = String.Format(_formatParser, _dPrice);
             // The factor 1.3333334 converts points to pixels at 96 DPI, for example 12 pt becomes
             // 16 px. The string measured is a sample price, 9.00000 in _formatParser format.
-            Font f = new Font(AppResource.GetInstance().ChartFont.FontFamily, _fPriceFontSize * 1.3333334f, GraphicsUnit.Pixel);
+            Font f = new Font(ThemeManager.GetInstance().ChartFont.FontFamily, _fPriceFontSize * 1.3333334f, GraphicsUnit.Pixel);
             Font f1;
             // A size of 17 is drawn bold. Every current-price font is drawn one size smaller than
             // the stored value.
             if (_fCPPriceFontSize == 17)
-                f1 = new Font(AppResource.GetInstance().ChartFont.FontFamily, (_fCPPriceFontSize - 1) * 1.3333334f, FontStyle.Bold, GraphicsUnit.Pixel);
+                f1 = new Font(ThemeManager.GetInstance().ChartFont.FontFamily, (_fCPPriceFontSize - 1) * 1.3333334f, FontStyle.Bold, GraphicsUnit.Pixel);
             else
-                f1 = new Font(AppResource.GetInstance().ChartFont.FontFamily, (_fCPPriceFontSize - 1) * 1.3333334f, GraphicsUnit.Pixel);
+                f1 = new Font(ThemeManager.GetInstance().ChartFont.FontFamily, (_fCPPriceFontSize - 1) * 1.3333334f, GraphicsUnit.Pixel);
             lblCurrentPrice.Font = f1;
 
             SizeF _size = chartStd.drawingGraphics.MeasureString(_s, f);
@@ -543,7 +543,7 @@ namespace Penguin.Forms
             }
 
             float _fTimeFontSize = _cs32000.TimeAxisTextSize;
-            f = new Font(AppResource.GetInstance().ChartFont.FontFamily, _fTimeFontSize * 1.3333334f, GraphicsUnit.Pixel);
+            f = new Font(ThemeManager.GetInstance().ChartFont.FontFamily, _fTimeFontSize * 1.3333334f, GraphicsUnit.Pixel);
             _size = chartStd.drawingGraphics.MeasureString(_s, f);
             // The time axis height is the measured text height minus 6 px, but never less than
             // OneLineHeight15.
@@ -555,14 +555,14 @@ namespace Penguin.Forms
 
             float _topLeftFontSize = _cs32000.TopLeft4ValueTextSize;
 
-            f = new Font(AppResource.GetInstance().ChartFont.FontFamily, _topLeftFontSize * 1.3333334f, GraphicsUnit.Pixel);
+            f = new Font(ThemeManager.GetInstance().ChartFont.FontFamily, _topLeftFontSize * 1.3333334f, GraphicsUnit.Pixel);
             _size = chartStd.drawingGraphics.MeasureString(_s, f);
 
             SetHeightTop4PriceAreaByValue(_size);
 
             float _sizeDisplayTechnical = _cs32000.DisplayTechnicalTextSize;
 
-            f = new Font(AppResource.GetInstance().ChartFont.FontFamily, _sizeDisplayTechnical * 1.3333334f, GraphicsUnit.Pixel);
+            f = new Font(ThemeManager.GetInstance().ChartFont.FontFamily, _sizeDisplayTechnical * 1.3333334f, GraphicsUnit.Pixel);
             _size = chartStd.drawingGraphics.MeasureString(_s, f);
 
             SetHeightMarginTopTechAreaByValue(_size);

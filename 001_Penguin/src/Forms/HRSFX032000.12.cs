@@ -177,11 +177,11 @@ namespace Penguin.Forms
             btnactmove.IsClicked = moveMode == 1;
             if (isMagnet)
             {
-                btnMagnet.BackgroundImage = Deluxe_Helper.Instance().btnMagnetOn;
+                btnMagnet.BackgroundImage = ThemeManager.GetInstance().MagnetOnImage;
             }
             else
             {
-                btnMagnet.BackgroundImage = Deluxe_Helper.Instance().btnMagnetOff;
+                btnMagnet.BackgroundImage = ThemeManager.GetInstance().MagnetOffImage;
             }
 
             if (chartOtherSetting.TrendLineToolIndex > 0)
@@ -343,7 +343,7 @@ namespace Penguin.Forms
             // SelectedValue and SelectedItem are read back from the combo box, so they reflect the
             // fallbacks above.
             _timeUnitSelectedKey = cbbtimeunit.SelectedValue.ToString();
-            _timeUnitSelectedText = ((System.Data.DataRowView)cbbtimeunit.SelectedItem).Row["Description"].ToString();
+            _timeUnitSelectedText = ((System.Data.DataRowView)cbbtimeunit.SelectedItem).Row["IntervalTypeDescription"].ToString();
             #endregion
 
             #region -- Chart Candle Choice --
@@ -415,7 +415,7 @@ namespace Penguin.Forms
             if (!string.IsNullOrEmpty(chartOtherSetting.ChartZoom))
             {
                 chartZoom = int.Parse(chartOtherSetting.ChartZoom);
-                if (chartOtherSetting.ChartZoom != "None")
+                if (chartOtherSetting.ChartZoom != DEFAULT_CHART_ZOOM)
                 {
                     _isDiffZoom = true;
                 }
@@ -440,17 +440,17 @@ namespace Penguin.Forms
             string text = string.Format(_formatParser, theHighestPriceOnAxis);
             // The 1.3333334 factor turns points into pixels at 96/72. For example, size 12 becomes
             // 16 px.
-            Font font = new Font(Deluxe_Helper.Instance().DOT_OT.FontFamily, (t1 * (float) 1.3333334), GraphicsUnit.Pixel);
+            Font font = new Font(ThemeManager.GetInstance().ChartFont.FontFamily, (t1 * (float) 1.3333334), GraphicsUnit.Pixel);
             Font currentRateFont;
             // At size 17 the current rate font is bold. Every current rate font is drawn one size
             // smaller than saved.
             if (t2 == 17)
             {
-                currentRateFont = new Font(Deluxe_Helper.Instance().DOT_OT.FontFamily, ((t2 - 1) * (float)1.3333334), FontStyle.Bold, GraphicsUnit.Pixel);
+                currentRateFont = new Font(ThemeManager.GetInstance().ChartFont.FontFamily, ((t2 - 1) * (float)1.3333334), FontStyle.Bold, GraphicsUnit.Pixel);
             }
             else
             {
-                currentRateFont = new Font(Deluxe_Helper.Instance().DOT_OT.FontFamily, ((t2 - 1) * (float)1.3333334), GraphicsUnit.Pixel);
+                currentRateFont = new Font(ThemeManager.GetInstance().ChartFont.FontFamily, ((t2 - 1) * (float)1.3333334), GraphicsUnit.Pixel);
             }
             lblCurrentPrice.Font = currentRateFont;
             SizeF rectTextSize = chartStd.drawingGraphics.MeasureString(text, font);
@@ -484,7 +484,7 @@ namespace Penguin.Forms
 
             #region --height for TimeAxis
             float t3 = detailCurrentRateSetting.TimeAxisTextSize;
-            font = new Font(Deluxe_Helper.Instance().DOT_OT.FontFamily, (t3 * (float) 1.3333334), GraphicsUnit.Pixel);
+            font = new Font(ThemeManager.GetInstance().ChartFont.FontFamily, (t3 * (float) 1.3333334), GraphicsUnit.Pixel);
             rectTextSize = chartStd.drawingGraphics.MeasureString(text, font);
             // The time axis height is the measured text height minus 6, but never less than
             // OneLineHeight15.
@@ -497,12 +497,12 @@ namespace Penguin.Forms
             #region --calculation HeightTop4PriceArea and IndicatorHeightArea by Value--
             //A4:top 4 value height at the highest
             float t4 = detailCurrentRateSetting.TopLeft4ValueTextSize;
-            font = new Font(Deluxe_Helper.Instance().DOT_OT.FontFamily, (t4 * (float)1.3333334), GraphicsUnit.Pixel);
+            font = new Font(ThemeManager.GetInstance().ChartFont.FontFamily, (t4 * (float)1.3333334), GraphicsUnit.Pixel);
             rectTextSize = chartStd.drawingGraphics.MeasureString(text, font);
             SetHeightTop4PriceAreaByValue(rectTextSize);
             //A5:indicator text size at the highest
             float t5 = detailCurrentRateSetting.DisplayTechnicalTextSize;
-            font = new Font(Deluxe_Helper.Instance().DOT_OT.FontFamily, (t5 * (float) 1.3333334), GraphicsUnit.Pixel);
+            font = new Font(ThemeManager.GetInstance().ChartFont.FontFamily, (t5 * (float) 1.3333334), GraphicsUnit.Pixel);
             rectTextSize = chartStd.drawingGraphics.MeasureString(text, font);
             SetHeightMarginTopTechAreaByValue(rectTextSize);
             #endregion

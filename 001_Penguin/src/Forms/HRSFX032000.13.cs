@@ -245,22 +245,22 @@ namespace Penguin.Forms
             // This reads state from the shared HRSFX033000 instance, so the external trend-line
             // tool's settings are saved with this chart's template.
             chartOtherSetting.IsExternalTrendLineToolOpen = HRSFX033000.Instance().Visible;
-            // Colors are saved as "R|G|B" text. Alpha is dropped, so a restored color is always
+            // Colors are saved as "R.G.B" text. Alpha is dropped, so a restored color is always
             // opaque.
-            chartOtherSetting.SelectedTrendLineColor = colorPanel1.SelectedColor.R.ToString() + "|" +
-                colorPanel1.SelectedColor.G.ToString() + "|" +
+            chartOtherSetting.SelectedTrendLineColor = colorPanel1.SelectedColor.R.ToString() + "." +
+                colorPanel1.SelectedColor.G.ToString() + "." +
                 colorPanel1.SelectedColor.B.ToString();
             chartOtherSetting.TrendLineTool_SelectedLineType = frmEditorLine.LineType;
             chartOtherSetting.TrendLineTool_SelectedLineThichness = frmEditorLine.LineThickness;
-            chartOtherSetting.TrendLineTool_SelectedTrendLineColor = frmEditorLine.LineColor.R.ToString() + "|" +
+            chartOtherSetting.TrendLineTool_SelectedTrendLineColor = frmEditorLine.LineColor.R.ToString() + "." +
                 frmEditorLine.LineColor.G.ToString() +
-                "|" + frmEditorLine.LineColor.B.ToString();
+                "." + frmEditorLine.LineColor.B.ToString();
             chartOtherSetting.TrendLineToolPosition = frmEditorLine.Location;
             chartOtherSetting.ExTrendLineTool_SelectedLineType = HRSFX033000.Instance().SelectedLineType;
             chartOtherSetting.ExTrendLineToolIndex = HRSFX033000.Instance().index;
             chartOtherSetting.ExTrendLineTool_SelectedLineThichness = HRSFX033000.Instance().SelectedLineThickness;
-            chartOtherSetting.ExTrendLineTool_SelectedTrendLineColor = HRSFX033000.Instance().SelectedColor.R.ToString() + "|" +
-                                                                       HRSFX033000.Instance().SelectedColor.G.ToString() + "|" +
+            chartOtherSetting.ExTrendLineTool_SelectedTrendLineColor = HRSFX033000.Instance().SelectedColor.R.ToString() + "." +
+                                                                       HRSFX033000.Instance().SelectedColor.G.ToString() + "." +
                                                                        HRSFX033000.Instance().SelectedColor.B.ToString();
             chartOtherSetting.ExTrendLineToolPosition = HRSFX033000.Instance().Location;
             // A restore index of 0 or more takes precedence over the live selection. This way a

@@ -44,17 +44,17 @@ namespace Penguin.Forms
 					this._rm32000.GetString("9999000026", this._culInfo),
 					this._rm32000.GetString("9999000030", this._culInfo)
 				};
-				string tmpLastTimeUnitSelectedKey = HRSFX032000._timeUnitSelectedKey;
+				string tmpLastTimeUnitSelectedKey = this._timeUnitSelectedKey;
 				int tmpBasicChartIndex = this._basicChartIndex;
-				HRSFX032000._timeUnitSelectedKey = this.cbbtimeunit.SelectedValue.ToString();
-				HRSFX032000._timeUnitSelectedText = ((DataRowView)this.cbbtimeunit.SelectedItem).Row["TEXT"].ToString();
+				this._timeUnitSelectedKey = this.cbbtimeunit.SelectedValue.ToString();
+				this._timeUnitSelectedText = ((DataRowView)this.cbbtimeunit.SelectedItem).Row["IntervalTypeDescription"].ToString();
 				// Detach the handler while the list is rebuilt, so Clear and the SelectedIndex
 				// assignments below do not restart the data thread a second time. It is reattached
 				// once the selection is settled.
 				this.cbbtrade.SelectedIndexChanged -= new EventHandler(this.cbbtrade_SelectedIndexChanged);
 				this.cbbtrade.Items.Clear();
 				this.cbbtrade.DropDownStyle = ComboBoxStyle.DropDownList;
-				if (HRSFX032000._timeUnitSelectedKey == 0.ToString())
+				if (this._timeUnitSelectedKey == 0.ToString())
 				{
 					for (int tmpIndex = 0; tmpIndex < tmpTimeunitForDaily.Length; tmpIndex++)
 					{
@@ -70,12 +70,12 @@ namespace Penguin.Forms
 				}
 				// Leaving the daily unit resets to the first chart type, because the daily list's
 				// indices do not line up with the minute list.
-				if (tmpLastTimeUnitSelectedKey == 0.ToString() && HRSFX032000._timeUnitSelectedKey != tmpLastTimeUnitSelectedKey)
+				if (tmpLastTimeUnitSelectedKey == 0.ToString() && this._timeUnitSelectedKey != tmpLastTimeUnitSelectedKey)
 				{
 					this._basicChartIndex = 0;
 					this.cbbtrade.SelectedIndex = 0;
 				}
-				else if (tmpLastTimeUnitSelectedKey != 0.ToString() && HRSFX032000._timeUnitSelectedKey == 0.ToString())
+				else if (tmpLastTimeUnitSelectedKey != 0.ToString() && this._timeUnitSelectedKey == 0.ToString())
 				{
 					// The daily list has three entries. Going from the minute list, which has
 					// seven, shifts the index down by two so the same type stays selected. For
@@ -92,7 +92,7 @@ namespace Penguin.Forms
 						this.cbbtrade.SelectedIndex = 0;
 					}
 				}
-				else if (tmpLastTimeUnitSelectedKey != 0.ToString() && HRSFX032000._timeUnitSelectedKey != 0.ToString())
+				else if (tmpLastTimeUnitSelectedKey != 0.ToString() && this._timeUnitSelectedKey != 0.ToString())
 				{
 					this.cbbtrade.SelectedIndex = this._basicChartIndex;
 				}
@@ -141,7 +141,7 @@ namespace Penguin.Forms
 					EventCentral.GetInstance().FireLinkEvent(this, new MouseEventArgs(MouseButtons.Left, 1, this.cbAshiLink.SelectedIndex, 0, this.cbbtimeunit.SelectedIndex));
 				}
 				// Reload the time-unit list if its first key is no longer a known interval type.
-				if (!HRSFX032000.dictionaryIntervalType.ContainsKey(int.Parse(((DataRowView)this.cbbtimeunit.Items[0]).Row["KEY"].ToString())))
+				if (!this.dictionaryIntervalType.ContainsKey(int.Parse(((DataRowView)this.cbbtimeunit.Items[0]).Row["IntervalType"].ToString())))
 				{
 					this.loadtimeunit();
 				}
@@ -159,7 +159,7 @@ namespace Penguin.Forms
 				// the configured size scaled by 1.3333334, which is 4/3 and matches the
 				// point-to-pixel ratio at 96 DPI. For example, a size of 9 gives a 12 px font.
 				float tmpSize = ((cChartDetailSetting)this._chartSetting[30]).TopLeft4ValueTextSize;
-				SizeF size = this.chartStd.drawingGraphics.MeasureString("123.456", new Font(PublicFunction.getInstance().fontStd.FontFamily, tmpSize * 1.3333334f, GraphicsUnit.Pixel));
+				SizeF size = this.chartStd.drawingGraphics.MeasureString("123.456", new Font(ThemeManager.GetInstance().ChartFont.FontFamily, tmpSize * 1.3333334f, GraphicsUnit.Pixel));
 				this.SetHeightTop4PriceAreaByValue(size);
 				this._isInitState = true;
 				this.ReStartDataThread(true);
@@ -189,7 +189,7 @@ namespace Penguin.Forms
 
 		private void chartStd_SizeChanged(object sender, EventArgs e)
 		{
-			this.DoDrawBackGroudLayerStdChart();
+			this.DoDrawBackGroudLayerStdChart(this.chartStd.GridBBGD, this.chartStd.Width, this.chartStd.Height);
 			// The background layer is redrawn even with no data. Chart content needs loaded data
 			// and calculated chart data.
 			if (this._dataThread == null || this._dataThread.m_arrData == null || this._dataThread.m_arrData.Count <= 0) return;
@@ -443,7 +443,7 @@ namespace Penguin.Forms
 							// Control.FromHandle returns null for windows not owned by this
 							// process. The WindowFromPoint check alone does not guarantee a
 							// managed control.
-							if(hWnd != IntPtr.Zero && Control.FromHandle(hWnd).IsChildOf(pnlchart)) {
+							if(hWnd != IntPtr.Zero && pnlchart.Contains(Control.FromHandle(hWnd))) {
 								if(_mouseOnChartStd) {
 									if(_mousePointChartStd.X <= chartStd.Width)
 										ChartCrosslineSynchronizationEvent(new ChartCrosslineSynchronizationArgs(_id, _chartDateValue, _basicChartCalc.TrendGetTimeAtX(_mousePointChartStd.X, chartStd.Width, chartStd.Width - (margin_left + margin_right), margin_left, _startViewPort, _viewPortWidth), _chartValue));
@@ -662,14 +662,16 @@ namespace Penguin.Forms
 			ChartQucikFunctionKeyChangeEvent -= new ChartQucikFunctionKeyChangeHandler(this.HRSFX032000_ChartQucikFunctionKeyChangeEvent);
 			ChartCrosslineSynchronizationEvent -= new ChartCrosslineSynchronizationHandler(this.HRSFX032000_ChartCrosslineSynchronizationEvent);
 			UpdateRate500MS -= new UpdateChartEventHandler(this.UpdateChart);
-			PositionManager.PositionEvent -= new PositionManager.PositionHandler(this.UpdatePosition);
-			OrderManager.NotifyForm -= new OrderManager.NotifyFormHandler(this.UpdateOrder);
+			OrderUpdateProcessor.OrderListChanged -= OrderUpdateProcessor_OrderListChanged;
+			OrderUpdateProcessor.OrderListReset -= OrderUpdateProcessor_OrderListReset;
+			PositionUpdateManager.PositionListChanged -= PositionUpdateManager_PositionListChanged;
+			PositionUpdateManager.PositionListRefreshed -= PositionUpdateManager_PositionListRefreshed;
 			cCandleChartCalc.ShowTurningPointEvent -= new cCandleChartCalc.ShowTurningPointAlertHandler(this.cCandleChartCalc_ShowTurningPointEvent);
 			cHeikinAshinChartCalc.ShowTurningPointEvent -= new cHeikinAshinChartCalc.ShowTurningPointAlertHandler(this.cHeikinAshinChartCalc_ShowTurningPointEvent);
 			MDIControlPanel.AfterSeparate -= new MDIControlPanel.AfterSeparateHandler (MDIControlPanel_AfterSeparate);
 			// The last template is saved only when not reset and when data was actually loaded, so
 			// an empty chart does not overwrite saved settings.
-			if (!this._isReset && this._dataThread != null && this._dataThread.m_arrData != null && this._dataThread.m_arrData != null && this._dataThread.m_arrData.Count > 0 && this.OtherChartSetting != null)
+			if (!_isReset && this._dataThread != null && this._dataThread.m_arrData != null && this._dataThread.m_arrData != null && this._dataThread.m_arrData.Count > 0 && this.OtherChartSetting != null)
 			{
 				saveTemplate(SettingTemplateXMLParsers.UpdateLastTemplate(GetTemplateData()));
 			}
@@ -762,10 +764,10 @@ namespace Penguin.Forms
 			}
 			this._frmChartSetting.ReloadObjects();
 			this._frmChartSetting.StartPosition = FormStartPosition.Manual;
-			this._frmChartSetting.Location = this.GetCenterPosition(this._frmChartSetting.Bounds);
+			this._frmChartSetting.Location = Penguin.AppCode.CommonUtility.GetCenterLocation(this, this._frmChartSetting.Bounds);
 			//check and make sure within working area
 			HRSFX002000.MakeValidFormLocation(this._frmChartSetting);
-			this._frmChartSetting.ShowDialog(this.GetDialogOwner());
+			this._frmChartSetting.ShowDialog(Penguin.AppCode.CommonUtility.GetTopMostForm(this));
 			if (this.mFocusedControl != null)
 			{
 				this.mFocusedControl.Focus();
@@ -784,12 +786,12 @@ namespace Penguin.Forms
 			frmminmaxset = new HRSFX032003(this, this._stdMinMax, this.StdFixMinMax, this.StdFixPipMinMax);
 			this.DoGetAlign(true, false);
 			frmminmaxset.StartPosition = FormStartPosition.Manual;
-			frmminmaxset.Location = this.GetCenterPosition(frmminmaxset.Bounds);
+			frmminmaxset.Location = Penguin.AppCode.CommonUtility.GetCenterLocation(this, frmminmaxset.Bounds);
 			//check and make sure within working area
 			HRSFX002000.MakeValidFormLocation(frmminmaxset);
 			// Backup of the min/max state taken before the dialog can change it.
 			isSetMinMaxBackup = IsSetMinMax;
-			frmminmaxset.ShowDialog(this.GetDialogOwner());
+			frmminmaxset.ShowDialog(Penguin.AppCode.CommonUtility.GetTopMostForm(this));
 			if (frmminmaxset.DialogResult == DialogResult.OK)
 			{
 				// Accepting a fixed range leaves move mode and untoggles its button.

@@ -8,7 +8,6 @@ using Penguin.Controls.Components;
 using Penguin.Controls.CustomControl;
 using Penguin.Data;
 using Penguin.Forms;
-using shared.Chart;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -25,9 +24,9 @@ namespace Penguin.Forms
 			btnactchartobj.Refresh();
 			HRSFX032005 hRSFX032005 = new HRSFX032005(this);
 			hRSFX032005.StartPosition = FormStartPosition.Manual;
-			hRSFX032005.Location = this.ChildPositionInScreenByParentPosition(hRSFX032005.Bounds);
+			hRSFX032005.Location = Penguin.AppCode.CommonUtility.GetCenterLocation(this, hRSFX032005.Bounds);
 			HRSFX002000.MakeValidFormLocation(hRSFX032005);
-			hRSFX032005.ShowDialog(this.getIWin32Window());
+			hRSFX032005.ShowDialog(Penguin.AppCode.CommonUtility.GetTopMostForm(this));
 			hRSFX032005.Dispose();
 			if (mFocusedControl != null)
 			{
@@ -62,13 +61,14 @@ namespace Penguin.Forms
 			}
 			if (e.Button == MouseButtons.Right)
 			{
-				// With Ctrl or Shift held and one of these trend-line tools active, switches to
-				// plan mode before the menu is built.
+				// With Ctrl or Shift held and one of these trend-line tools active, the quick
+				// function is ended as on key up (the highlighted line is released) before the
+				// menu is built.
 				if ((ModifierKeys & Keys.Control) == Keys.Control || (ModifierKeys & Keys.Shift) == Keys.Shift)
 				{
 					if (IsActiveTrendLineTool && (TrendlineIndex == 2 || TrendlineIndex == 3 || TrendlineIndex == 4 || TrendlineIndex == 5 || TrendlineIndex == 7 || TrendlineIndex == 6))
 					{
-						HRSFX032000_ChartQucikFunctionKeyChangeEvent(isCallPlanMode: true);
+						HRSFX032000_ChartQucikFunctionKeyChangeEvent(true);
 					}
 				}
 				int num = 5;
@@ -386,7 +386,7 @@ namespace Penguin.Forms
 			}
 			_frmChartSetting.ReloadObjects();
 			_frmChartSetting.StartPosition = FormStartPosition.Manual;
-			_frmChartSetting.Location = this.ChildPositionInScreenByParentPosition(_frmChartSetting.Bounds);
+			_frmChartSetting.Location = Penguin.AppCode.CommonUtility.GetCenterLocation(this, _frmChartSetting.Bounds);
 			HRSFX002000.MakeValidFormLocation(_frmChartSetting);
 			if (cChartCalc != null)
 			{
@@ -494,7 +494,7 @@ namespace Penguin.Forms
 					_frmChartSetting.SelectedTechChart(timeUnitName12);
 				}
 			}
-			_frmChartSetting.ShowDialog(this.getIWin32Window());
+			_frmChartSetting.ShowDialog(Penguin.AppCode.CommonUtility.GetTopMostForm(this));
 			if (mFocusedControl != null)
 			{
 				mFocusedControl.Focus();
@@ -578,9 +578,9 @@ namespace Penguin.Forms
 			bool result = true;
 			Penguin.Dialogs.HRSFX033001 hRSFX033001 = new Penguin.Dialogs.HRSFX033001(cbbcurrentpair.Text);
 			hRSFX033001.StartPosition = FormStartPosition.Manual;
-			hRSFX033001.Location = this.ChildPositionInScreenByParentPosition(hRSFX033001.Bounds);
+			hRSFX033001.Location = Penguin.AppCode.CommonUtility.GetCenterLocation(this, hRSFX033001.Bounds);
 			HRSFX002000.MakeValidFormLocation(hRSFX033001);
-			hRSFX033001.ShowDialog(this.getIWin32Window());
+			hRSFX033001.ShowDialog(Penguin.AppCode.CommonUtility.GetTopMostForm(this));
 			// Any result other than OK means no lines were removed and the dialog answers false.
 			// With OK, "do nothing" also answers false, while the delete choices answer true.
 			if (hRSFX033001.DialogResult == DialogResult.OK)

@@ -427,8 +427,8 @@ namespace Penguin.Forms
                                     if (ordObj.m_strToolTip != null)
                                     {
                                         string strOrderToolTip = ordObj.m_strToolTip;
-                                        // The tooltip string is comma-separated. Field 0 is "+"
-                                        // for buy and anything else for sell. Field 1 is the
+                                        // The tooltip string is comma-separated. Field 0 is the
+                                        // side code, 1 for buy and anything else for sell. Field 1 is the
                                         // transaction type, field 2 the price, field 3 the text
                                         // placed after the price caption, and field 4 the price
                                         // used for market orders. With two or more fields, index 3
@@ -437,7 +437,7 @@ namespace Penguin.Forms
                                         string strSide = string.Empty;
                                         if (strOrderInfo.Length > 1)
                                         {
-                                            if (strOrderInfo[0].Equals("+"))
+                                            if (strOrderInfo[0].Equals(((int)FXAttribSide.Buy).ToString()))
                                             {
                                                 strSide = _rm32000.GetString(RSFX032000CaptionConst.BUYSIDE, _culInfo);
                                             }

@@ -338,7 +338,7 @@ namespace Penguin.Forms
                                                     // the localized marker Language.T("1") removed, so
                                                     // entries carrying that marker still match the
                                                     // stored pair name.
-                                                    if (_trendLineList[i].CurrencyPair == cbbcurrentpair.Text.Replace(Language.T("1"), ""))
+                                                    if (_trendLineList[i].CurrencyPair == cbbcurrentpair.Text.Replace("/", ""))
                                                     {
                                                         _trendLineList.RemoveAt(i);
                                                         numberToDelete--;
@@ -403,7 +403,7 @@ namespace Penguin.Forms
                                                     // skipping horizontal lines and the new line itself.
                                                     // If no line qualifies, isMaxObject stays true and
                                                     // the new line is refused.
-                                                    if (item.CurrencyPair == cbbcurrentpair.Text.Replace(Language.T("1"), "") && !(item is HorizontalLine) && item != _currentTrendLine)
+                                                    if (item.CurrencyPair == cbbcurrentpair.Text.Replace("/", "") && !(item is HorizontalLine) && item != _currentTrendLine)
                                                     {
 
                                                         _trendLineList.Remove(item);
@@ -473,7 +473,7 @@ namespace Penguin.Forms
                                                 var i = 0;
                                                 while (numberToDelete > 0)
                                                 {
-                                                    if (_trendLineList[i].CurrencyPair == cbbcurrentpair.Text.Replace(Language.T("1"), ""))
+                                                    if (_trendLineList[i].CurrencyPair == cbbcurrentpair.Text.Replace("/", ""))
                                                     {
                                                         _trendLineList.RemoveAt(i);
                                                         numberToDelete--;
@@ -525,7 +525,7 @@ namespace Penguin.Forms
                                                 {
                                                     if (numberToDelete == 0)
                                                         break;
-                                                    if (item.CurrencyPair == cbbcurrentpair.Text.Replace(Language.T("1"), "") && !(item is HorizontalLine) && item != _currentTrendLine)
+                                                    if (item.CurrencyPair == cbbcurrentpair.Text.Replace("/", "") && !(item is HorizontalLine) && item != _currentTrendLine)
                                                     {
 
                                                         _trendLineList.Remove(item);
@@ -590,7 +590,7 @@ namespace Penguin.Forms
                                                 var i = 0;
                                                 while (numberToDelete > 0)
                                                 {
-                                                    if (_trendLineList[i].CurrencyPair == cbbcurrentpair.Text.Replace(Language.T("1"), ""))
+                                                    if (_trendLineList[i].CurrencyPair == cbbcurrentpair.Text.Replace("/", ""))
                                                     {
                                                         _trendLineList.RemoveAt(i);
                                                         numberToDelete--;
@@ -642,7 +642,7 @@ namespace Penguin.Forms
                                                 {
                                                     if (numberToDelete == 0)
                                                         break;
-                                                    if (item.CurrencyPair == cbbcurrentpair.Text.Replace(Language.T("1"), "") && !(item is HorizontalLine) && item != _currentTrendLine)
+                                                    if (item.CurrencyPair == cbbcurrentpair.Text.Replace("/", "") && !(item is HorizontalLine) && item != _currentTrendLine)
                                                     {
 
                                                         _trendLineList.Remove(item);
@@ -708,7 +708,7 @@ namespace Penguin.Forms
                                                 var i = 0;
                                                 while (numberToDelete > 0)
                                                 {
-                                                    if (_trendLineList[i].CurrencyPair == cbbcurrentpair.Text.Replace(Language.T("1"), ""))
+                                                    if (_trendLineList[i].CurrencyPair == cbbcurrentpair.Text.Replace("/", ""))
                                                     {
                                                         _trendLineList.RemoveAt(i);
                                                         numberToDelete--;
@@ -760,7 +760,7 @@ namespace Penguin.Forms
                                                 {
                                                     if (numberToDelete == 0)
                                                         break;
-                                                    if (item.CurrencyPair == cbbcurrentpair.Text.Replace(Language.T("1"), "") && !(item is HorizontalLine) && item != _currentTrendLine)
+                                                    if (item.CurrencyPair == cbbcurrentpair.Text.Replace("/", "") && !(item is HorizontalLine) && item != _currentTrendLine)
                                                     {
 
                                                         _trendLineList.Remove(item);

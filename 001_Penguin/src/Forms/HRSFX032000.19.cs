@@ -320,7 +320,7 @@ namespace Penguin.Forms
 								{
 									// Under the limit the copy is kept and only the selection is
 									// cleared.
-									if (Penguin.AppCode.Chart.xutil.CountTrendlineByCurrencyPairText(this._trendLineList, this.cbbcurrentpair.Text) <= this.MaxTrenline)
+									if (Penguin.AppCode.Chart.xutil.CountTrendlineByCurrencyPairText(this._trendLineList, this.cbbcurrentpair.Text) <= MaxTrenline)
 									{
 										this._trendLineList[i].Selected = false;
 									}
@@ -557,7 +557,7 @@ namespace Penguin.Forms
 						{
 							// The check uses >= because the new line is not yet in the list. The
 							// copy path above checks after the copy was already added.
-							if (Penguin.AppCode.Chart.xutil.CountTrendlineByCurrencyPairText(this._trendLineList, this.cbbcurrentpair.Text) >= this.MaxTrenline)
+							if (Penguin.AppCode.Chart.xutil.CountTrendlineByCurrencyPairText(this._trendLineList, this.cbbcurrentpair.Text) >= MaxTrenline)
 							{
 								if (Penguin.AppCode.Data.Setting.ChartTrendlineSetting.Instance().DeleteTrendline.IsNothingDone)
 								{
@@ -645,7 +645,7 @@ namespace Penguin.Forms
 							}
 							// A line is added only if the count is still within the limit after
 							// any removal.
-							if (Penguin.AppCode.Chart.xutil.CountTrendlineByCurrencyPairText(this._trendLineList, this.cbbcurrentpair.Text) <= this.MaxTrenline)
+							if (Penguin.AppCode.Chart.xutil.CountTrendlineByCurrencyPairText(this._trendLineList, this.cbbcurrentpair.Text) <= MaxTrenline)
 							{
 								this._trendLineList.Add(this._currentTrendLine);
 								this._currentTrendLine = null;

@@ -24,7 +24,7 @@ namespace Penguin.Forms
             {
                 if (hrsfx.Visible)
                 {
-                    this.ShowInactiveTopmost(hrsfx);
+                    ShowInactiveTopmost(hrsfx);
                 }
             }
             else if (!this.Attached && hrsfx.Visible)

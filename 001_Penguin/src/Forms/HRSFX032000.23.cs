@@ -8,12 +8,7 @@ using Penguin.AppCode.Data;
 using Penguin.AppCode.SettingTemplate;
 using Penguin.Core;
 
-using static Penguin.Core.Base;
-using static Penguin.AppCode.cChartControler;
-using static Penguin.Properties.ActiveFXWin2CloudInfo;
-using static Penguin.AppCode.StatusOpenOrderDialogInformation;
 using Penguin.AppCode.Chart;
-using static Penguin.Properties.FXTransInfo;
 using Penguin.Data;
 
 namespace Penguin.Forms
@@ -604,7 +599,7 @@ namespace Penguin.Forms
             HRSFX032004 HRSFX032004 = new HRSFX032004();
             RegEventCommentAlert(HRSFX032004);
             HRSFX032004.StartPosition = FormStartPosition.Manual;
-            HRSFX032004.Location = this.CenterShow(HRSFX032004.Bounds);
+            HRSFX032004.Location = Penguin.AppCode.CommonUtility.GetCenterLocation(this, HRSFX032004.Bounds);
             // Runs after centring, so the position is adjusted when the centred location falls
             // outside the valid screen area.
             HRSFX002000.MakeValidFormLocation(HRSFX032004);
@@ -631,7 +626,7 @@ namespace Penguin.Forms
             HRSFX032007_1.ComSetObj = setting;
             HRSFX032007_1.MODE = js.bta(315432);
             HRSFX032007_1.StartPosition = FormStartPosition.Manual;
-            HRSFX032007_1.Location = this.CenterShow(HRSFX032007_1.Bounds);
+            HRSFX032007_1.Location = Penguin.AppCode.CommonUtility.GetCenterLocation(this, HRSFX032007_1.Bounds);
             HRSFX002000.MakeValidFormLocation(HRSFX032007_1);
             // The chosen font size is kept only when the dialog ends with OK; cancelling leaves
             // the previous size.
@@ -657,7 +652,7 @@ namespace Penguin.Forms
             displayAlt.AlertSetObj = setting;
             displayAlt.Mode = HRSFX032006.MODES.Insert;
             displayAlt.StartPosition = FormStartPosition.Manual;
-            displayAlt.Location = this.CenterShow(displayAlt.Bounds);
+            displayAlt.Location = Penguin.AppCode.CommonUtility.GetCenterLocation(this, displayAlt.Bounds);
             HRSFX002000.MakeValidFormLocation(displayAlt);
             displayAlt.ShowDialog(this);
             displayAlt.Dispose();
@@ -669,7 +664,7 @@ namespace Penguin.Forms
         /// </summary>
         private void tsAddBidAlert_Click(object sender, EventArgs e)
         {
-            ChartPoint chartPoint = new ChartPoint();
+            ib chartPoint = new ib();
             AlertSetting setting = new AlertSetting();
             setting.RateValue = _chartValue.ToString();
             setting.RateType = currentCp.SymbolText;
@@ -677,7 +672,7 @@ namespace Penguin.Forms
             // The alert ID is the current time formatted as text. Two alerts created within the
             // resolution of that format would get the same ID.
             setting.IDAlert = DateTime.Now.ToString(js.bta(315413));
-            chartPoint.AddAlert(setting);
+            chartPoint.bin(setting);
 
             OtherChartSetting.IsAlertDisplay = true;
             // The MouseEventArgs with a click count of -2 is not real mouse input; it is what
@@ -690,13 +685,13 @@ namespace Penguin.Forms
         /// </summary>
         private void tsAddAskAlert_Click(object sender, EventArgs e)
         {
-            ChartPoint chartPoint = new ChartPoint();
+            ib chartPoint = new ib();
             AlertSetting setting = new AlertSetting();
             setting.RateValue = _chartValue.ToString();
             setting.RateType = currentCp.SymbolText;
             setting.BidAsk = js.bta(315396);
             setting.IDAlert = DateTime.Now.ToString(js.bta(315398));
-            chartPoint.AddAlert(setting);
+            chartPoint.bin(setting);
 
             OtherChartSetting.IsAlertDisplay = true;
             EventCentral.GetInstance().FireEvent(setting, new MouseEventArgs(MouseButtons.Left, -2, 0, 0, 0));
@@ -724,7 +719,7 @@ namespace Penguin.Forms
 
             rate.mailAddress = email;
             // The request expires one day after the local time at which it was built.
-            rate.expireDate = DateTime.Now.AddDays(1).FormatDateTimeStr();
+            rate.expireDate = DateTime.Now.AddDays(1).ToString("yyyy/MM/dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
             rate.triggerCondition = triggerCondition.ToString();
             // Conditions 1 and 2 use the cursor rate formatted with the chart's price format. Any
             // other condition uses the current bid rate for the pair.
@@ -734,7 +729,7 @@ namespace Penguin.Forms
             }
             else
             {
-                rate.settingPrice = ActiveQuotesInformation.GetRateInformation(currentCp.SymbolCode).BidRate;
+                rate.settingPrice = CommonUtility.GetPriceAndQuotation(currentCp.SymbolCode).BidRate;
             }
             rate.symbolCode = currentCp.SymbolCode;
 

@@ -26,8 +26,7 @@ using Penguin.AppCode.Chart.Trenline;
 using System.IO.Compression;
 using Penguin.Core;
 using Penguin.Core.HTTP;
-using Penguin.Core.HTTP.Request;
-using Penguin.Core.HTTP.Response;
+using MailHttpMapping = Penguin.Core.HTTP.PIXAPI;
 
 namespace Penguin.Forms
 {
@@ -56,7 +55,7 @@ namespace Penguin.Forms
                 // Fetches the user's mail delivery setting from the server only because no default
                 // address is configured locally.
                 var response = Penguin.AppCode.Data.Collection.MailSetting.Instance().UpdateData();
-                if (response.ResponseCode == ActiveFxApi.SUCCESS_CONNECTION) {
+                if (response.sCode == ActiveFxApi.SUCCESS_CONNECTION) {
                     var mailSettingDto = Penguin.AppCode.Data.Collection.MailSetting.Instance().MailDelivery;
                     // The PC address is preferred; the mobile address is used only when the PC
                     // address is empty, and if both are empty the target stays empty and the
@@ -68,24 +67,24 @@ namespace Penguin.Forms
                         targetEmail = mailSettingDto.MailSettingDto.mobileMailAddress;
                     }
                 }
-                else if (response.ResponseCode == ActiveFxApi.FORCE_LOGOUT) {
+                else if (response.sCode == ActiveFxApi.FORCE_LOGOUT) {
                     // A forced logout ends the work here, and the logout alert is marshalled to
                     // the UI thread because this method runs off it.
                     this.BeginInvoke(new MethodInvoker(delegate {
-                        utilityc.DoAlertForceLogoutMsg(_culInfo, response, this);
+                        CommonUtility.ShowMessage(new ResourceManager(typeof(HRSFX014001)).GetString(ERRORCODE_001, _culInfo), null, response.sMessage, this);
 
                     }
                     ));
                     return;
                 }
-                else if (response.ResponseCode != string.Empty)
+                else if (response.sCode != string.Empty)
                 {
                     // Any other non-empty response code is shown as an error and the request is
                     // not sent; an empty code falls through with no address, which reaches the
                     // not-registered message at the end.
                     this.BeginInvoke(new MethodInvoker(delegate
                     {
-                        CommonUtility.ShowMessage(new ResourceManager(typeof(HRSFX014001)).GetString(ERRORCODE_001, _culInfo), null, response.ErrorMessage, this);
+                        CommonUtility.ShowMessage(new ResourceManager(typeof(HRSFX014001)).GetString(ERRORCODE_001, _culInfo), null, response.sMessage, this);
                     }
                     ));
                     return;
@@ -99,9 +98,9 @@ namespace Penguin.Forms
 
                 MailHttpMapping mailHttp = new MailHttpMapping();
                 string url = ActiveFxApi.API_BASE_URL + ActiveFxApi.SPECIFIED_RATE_CONFIRM_UPDATE;
-                var confirmandUpdate = mailHttp.NetworkSTMRequest(updateSTMConfirm, url);
+                var confirmandUpdate = mailHttp.WebMethod(updateSTMConfirm, url);
 
-                if (confirmandUpdate.ResponseCode == ActiveFxApi.SUCCESS_CONNECTION)
+                if (confirmandUpdate.sCode == ActiveFxApi.SUCCESS_CONNECTION)
                 {
                     //get alter all count remaining.
                     var Settingresponse = SpecifiedRateSettingAPI.getSpecifiedRateSetting(PDBase.Instance().SessionId);
@@ -109,10 +108,10 @@ namespace Penguin.Forms
                     // The alert list is read back after a successful update so the dialog can show
                     // how many of the 20 slots are left; if this read fails, the count keeps its
                     // starting value of 20.
-                    if (Settingresponse.ResponseCode == ActiveFxApi.SUCCESS_CONNECTION)
+                    if (Settingresponse.sCode == ActiveFxApi.SUCCESS_CONNECTION)
                     {
                         SpecifiedRateSettingService settingParams = new SpecifiedRateSettingService();
-                        settingParams.ParseJson(Settingresponse.Message);
+                        settingParams.ParseJson(Settingresponse.sRespJson);
                         // A null or empty list leaves the count at 20, so the message reports zero
                         // remaining rather than twenty.
                         if (settingParams.SpecifiedRateSettingDtos != null && settingParams.SpecifiedRateSettingDtos.Count > 0) {
@@ -147,24 +146,24 @@ namespace Penguin.Forms
                     ));
                     return;
                 }
-                else if (confirmandUpdate.ResponseCode == ActiveFxApi.FORCE_LOGOUT)
+                else if (confirmandUpdate.sCode == ActiveFxApi.FORCE_LOGOUT)
                 {
                     this.BeginInvoke(new MethodInvoker(delegate
                     {
-                        utilityc.DoAlertForceLogoutMsg(_culInfo, confirmandUpdate, this);
+                        CommonUtility.ShowMessage(new ResourceManager(typeof(HRSFX014001)).GetString(ERRORCODE_009, _culInfo), null, confirmandUpdate.sMessage, this);
 
                     }
                     ));
                     return;
                 }
-                else if (confirmandUpdate.ResponseCode != string.Empty)
+                else if (confirmandUpdate.sCode != string.Empty)
                 {
                     // Failure codes from the update call get their own error title, which differs
                     // from the one used when the mail setting lookup fails.
                     this.BeginInvoke(new MethodInvoker(delegate
                     {
                         CommonUtility.ShowMessage(new ResourceManager(typeof(HRSFX014001)).GetString(ERRORCODE_009, _culInfo),
-                        null, confirmandUpdate.ErrorMessage, this);
+                        null, confirmandUpdate.sMessage, this);
                     }
                     ));
                     return;
@@ -555,7 +554,7 @@ namespace Penguin.Forms
         private void tsTrendLineToolSetting_Click(object sender, EventArgs e)
         {
             HRSFX002000 frmx = (HRSFX002000)Workspace.Parent;
-            frmx.OpenOrderSettingForm(frmx, HRSFX002000.OrderSettingFormID.SettingTrendLine);
+            frmx.OpenOrderSettingForm(frmx, ORDER_SETTING_TRENDLINE_TOOL_INDEX);
         }
 
         private void toolStripMenuItem9_Click(object sender, System.EventArgs e)
@@ -596,7 +595,7 @@ namespace Penguin.Forms
             }
             else
             {
-                parentFrm.ChartAdd("");
+                parentFrm.ChartAdd("", (ChartOtherSetting)null);
             }
         }
 
@@ -608,7 +607,7 @@ namespace Penguin.Forms
                 // FilterIndex is 1-based, so this preselects the second filter in the localised
                 // filter string.
                 dialog.InitialDirectory = "C:\\";
-                dialog.Filter = rm.GetString(FILE_DIALOG_FILTER_XML, _culInfo);
+                dialog.Filter = DialogFilter(rm.GetString(FILE_DIALOG_FILTER_XML, _culInfo));
                 dialog.FilterIndex = 2;
                 dialog.RestoreDirectory = true;
 
@@ -661,7 +660,7 @@ namespace Penguin.Forms
                 ResourceManager rm = new ResourceManager(typeof(HRSFX031000));
                 dialog.FileName = fileName.Replace(COMMA, HYPHEN);
                 dialog.DefaultExt = FILE_DIALOG_DEFAULT_EXT;
-                dialog.Filter = rm.GetString(FILE_DIALOG_FILTER_CSV, _culInfo);
+                dialog.Filter = DialogFilter(rm.GetString(FILE_DIALOG_FILTER_CSV, _culInfo));
                 dialog.OverwritePrompt = true;
                 dialog.InitialDirectory = FILE_DIALOG_SAVE_EXPORT_TPL_FOLDER;
 
@@ -802,12 +801,11 @@ namespace Penguin.Forms
         #region config template
         public override void LoadSetting()
         {
-            ChartDataCollection chartDataCollection = new ChartDataCollection();
             try
             {
                 // A failed template load is logged and reported but does not stop startup; the
                 // startup template and trend lines are still loaded.
-                chartDataCollection.LoadTemplate();
+                SettingTemplateXMLParsers.CheckInitTemplateList();
             }
             catch (Exception ex)
             {
@@ -852,23 +850,23 @@ namespace Penguin.Forms
                     // to place their start and end points.
                     if (_trendLineList[i] is HorizontalLine) // load cChart Detail setting for start and end point.
                     {
-                        ((HorizontalLine)_trendLineList[i]).Setting = _chartSetting[TwoLineHeight30];
+                        ((HorizontalLine)_trendLineList[i]).Setting = (cChartDetailSetting)_chartSetting[TwoLineHeight30];
                     }
                     else if (_trendLineList[i] is VerticalLine) // load cChart Detail setting for start and end point.
                     {
-                        ((VerticalLine)_trendLineList[i]).Setting = _chartSetting[TwoLineHeight30];
+                        ((VerticalLine)_trendLineList[i]).Setting = (cChartDetailSetting)_chartSetting[TwoLineHeight30];
                     }
                     else if (_trendLineList[i] is FiboReTrace) // load cChart Detail setting for start and end point.
                     {
-                        ((FiboReTrace)_trendLineList[i]).Setting = _chartSetting[TwoLineHeight30];
+                        ((FiboReTrace)_trendLineList[i]).Setting = (cChartDetailSetting)_chartSetting[TwoLineHeight30];
                     }
                     else if (_trendLineList[i] is FiboFan) // load cChart Detail setting for start and end point.
                     {
-                        ((FiboFan)_trendLineList[i]).Setting = _chartSetting[TwoLineHeight30];
+                        ((FiboFan)_trendLineList[i]).Setting = (cChartDetailSetting)_chartSetting[TwoLineHeight30];
                     }
                     else if (_trendLineList[i] is FiboExpansion) // load cChart Detail setting for start and end point.
                     {
-                        ((FiboExpansion)_trendLineList[i]).Setting = _chartSetting[TwoLineHeight30];
+                        ((FiboExpansion)_trendLineList[i]).Setting = (cChartDetailSetting)_chartSetting[TwoLineHeight30];
                     }
                 }
             }

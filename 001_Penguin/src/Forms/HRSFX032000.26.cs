@@ -445,7 +445,7 @@ namespace Penguin.Forms
                 // Ctrl or Shift fires the change event only once. KeyUp clears the flag.
                 if (ChartQucikFunctionKeyChangeEvent != null && !_isKeyDown)
                 {
-                    if (_quickFunctionTrendLine == QuickFunctionEnum.None)
+                    if (_quickFunctionTrendLine == QuickFunctionTrendlineEnum.None)
                         ChartQucikFunctionKeyChangeEvent(false);
                 }
 
@@ -600,36 +600,20 @@ namespace Penguin.Forms
         #region reset and close
         public static void resetFactoryData()
         {
-            // _isReset is set first so other code can see a reset is in progress while the files
-            // are being deleted.
+            // _isReset is set first, so the closing charts do not save their last template while
+            // the settings are being reset.
             _isReset = true;
-            String headerPath = Penguin.AppCode.ApplicationCommonFunction.GetGetWorkSpaceData().m_AppDATAFolderPath + @"\header.txt";
-            string paneName = Penguin.AppCode.ApplicationCommonFunction.SAVEPATH;
-            String otherChartPath = Penguin.AppCode.ApplicationCommonFunction.GetGetWorkSpaceData().m_AppDATAFolderPath + @"\otherchart.txt";
-            String trenlinePath = Penguin.AppCode.ApplicationCommonFunction.GetGetWorkSpaceData().m_AppDATAFolderPath
-                + TrenLineCollection.SAVETRENDLINEPATH;
-            // Each file is checked before deleting, so a reset with no saved settings still
-            // finishes.
-            if (File.Exists(headerPath))
+            // The chart's saved data (trend lines, start-up templates, comments and alerts) lives
+            // in the application setting, which the caller deletes next; the lists are emptied
+            // here so nothing of it is written back while the windows close.
+            AppCode.Chart.Data.ChartSettings chartSettings = PenguinApplicationSetting.Instance().Chart;
+            if (chartSettings != null)
             {
-                File.Delete(headerPath);
-            }
-
-            if (File.Exists(paneName))
-            {
-                File.Delete(paneName);
-            }
-
-            if (File.Exists(otherChartPath))
-            {
-                File.Delete(otherChartPath);
-            }
-            if (File.Exists(trenlinePath))
-            {
-                File.Delete(trenlinePath);
+                chartSettings.TrendlineSettings = new List<Penguin.AppCode.Chart.Trenline.ObjectBase>();
+                chartSettings.StartUpTemplateSettings = new List<Penguin.AppCode.Data.Setting.Chart.StartUpTemplate>();
             }
             // The trend lines in memory and the cached XML documents are cleared too. Otherwise
-            // the old settings would be saved again or reused without the files.
+            // the old settings would be saved again or reused.
             TrenLineCollection.Instance().Clear();
             SettingTemplateXMLParsers.m_Doc = null;
             SettingTemplateXMLParsers.m_DocOtherChart = null;
@@ -689,7 +673,7 @@ namespace Penguin.Forms
             // The mask text is left alone. Any other value is rewritten in yyyyMMdd form when the
             // picker gains focus.
             if (dtpdatesel.Text != "#/@/$")
-                dtpdatesel.Text = dtpdatesel.SelectedDayValue.ToFormatDateYYYYMMDD();
+                dtpdatesel.Text = dtpdatesel.SelectedDayValue.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         private void dtpdatesel_KeyPress(object sender, KeyPressEventArgs e)
@@ -755,7 +739,7 @@ namespace Penguin.Forms
         {
             btnactdesign.IsClicked = true;
             btnactdesign.Refresh();
-            _frmChartSetting.ShowDesignSetting(_id, this);
+            _frmChartSetting.ShowDesignSetting(CommonUtility.GetTopMostForm(this), this);
 
 
             if (mFocusedControl != null)
@@ -925,7 +909,7 @@ namespace Penguin.Forms
             {
                 if (ChartQucikFunctionKeyChangeEvent != null)
                 {
-                    if (_quickFunctionTrendLine == QuickFunctionEnum.None)
+                    if (_quickFunctionTrendLine == QuickFunctionTrendlineEnum.None)
                         ChartQucikFunctionKeyChangeEvent(true);
                 }
             }

@@ -343,9 +343,9 @@ namespace Penguin.Forms
             // so 17 gives 16 * 1.333 ≈ 21.3 px.
             if (curDetailSetting.TopLeft4ValueTextSize == 17F)
             {
-                return new Font(AppFonts.Instance().DefaultFont.FontFamily, (curDetailSetting.TopLeft4ValueTextSize - 1) * 1.3333334F, FontStyle.Bold, GraphicsUnit.Pixel);
+                return new Font(ThemeManager.GetInstance().ChartFont.FontFamily, (curDetailSetting.TopLeft4ValueTextSize - 1) * 1.3333334F, FontStyle.Bold, GraphicsUnit.Pixel);
             }
-            return new Font(AppFonts.Instance().DefaultFont.FontFamily, (curDetailSetting.TopLeft4ValueTextSize - 1) * 1.3333334F, GraphicsUnit.Pixel);
+            return new Font(ThemeManager.GetInstance().ChartFont.FontFamily, (curDetailSetting.TopLeft4ValueTextSize - 1) * 1.3333334F, GraphicsUnit.Pixel);
         }
 
         private bool ValidateDataToDrawStdChart(bool isDraw)

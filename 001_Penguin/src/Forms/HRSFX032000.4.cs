@@ -7,14 +7,12 @@ using System.Windows.Input;
 
 using System.Windows.Forms;
 
-using Controls.Chart;
 using Penguin.AppCode.Chart.ChartSetting;
 
 using Penguin.AppCode;
 using Penguin.AppCode.Chart;
 using Penguin.AppCode.Chart.Trenline;
 using Penguin.Data;
-using Penguin.Data.Chart;
 
 using Control = System.Windows.Forms.Control;
 using System.Configuration;
@@ -44,8 +42,8 @@ namespace Penguin.Forms
             {
                 switch (_basicChartIndex)
                 {
-                    case TradeType.CANDLE:
-                    case TradeType.BAR:
+                    case (int)TradeType.CANDLE_BID:
+                    case (int)TradeType.CANDLE_ASK:
                         objectBasic = new cCandleChartCalc(_dataThread.m_arrData, null, _chartSetting, CurrentcyLut[cbbcurrentpair.Items[_currencyIndex].ToString()], IntervalLut[_timeUnitSelectedKey]);
                         objectBasic.SetTradeType(_basicChartIndex);
                         objectBasic.m_arrOtherChartSetting = OtherChartSetting;
@@ -53,8 +51,8 @@ namespace Penguin.Forms
                         objectBasic.m_arrListMoveAbleObjects = this.loadMoveableObjects(this._runtimeObjectList);
                         break;
 
-                    case TradeType.SLINE:
-                    case TradeType.LINE:
+                    case (int)TradeType.LINE_BID:
+                    case (int)TradeType.LINE_ASK:
                         objectBasic = new cChartLineCalc(_dataThread.m_arrData, null, _chartSetting, CurrentcyLut[cbbcurrentpair.Items[_currencyIndex].ToString()], IntervalLut[_timeUnitSelectedKey]);
                         objectBasic.SetTradeType(_basicChartIndex);
                         objectBasic.m_arrOtherChartSetting = OtherChartSetting;
@@ -62,7 +60,7 @@ namespace Penguin.Forms
                         objectBasic.m_arrListMoveAbleObjects = this.loadMoveableObjects(this._runtimeObjectList);
                         break;
 
-                    case TradeType.DLINE:
+                    case (int)TradeType.BIDASK:
                         objectBasic = new cChartDLineCalc(_dataThread.m_arrData, null, _chartSetting, CurrentcyLut[cbbcurrentpair.Items[_currencyIndex].ToString()], IntervalLut[_timeUnitSelectedKey]);
                         objectBasic.SetTradeType(_basicChartIndex);
                         objectBasic.m_arrOtherChartSetting = OtherChartSetting;
@@ -70,8 +68,8 @@ namespace Penguin.Forms
                         objectBasic.m_arrListMoveAbleObjects = this.loadMoveableObjects(this._runtimeObjectList);
                         break;
 
-                    case TradeType.HAC:
-                    case TradeType.HACC:
+                    case (int)TradeType.HEIKIN_BID:
+                    case (int)TradeType.HEIKIN_ASK:
                         objectBasic = new cHeikinAshinChartCalc(_dataThread.m_arrData, null, _chartSetting, CurrentcyLut[cbbcurrentpair.Items[_currencyIndex].ToString()], IntervalLut[_timeUnitSelectedKey]);
                         objectBasic.SetTradeType(_basicChartIndex);
                         objectBasic.m_arrOtherChartSetting = OtherChartSetting;
@@ -378,7 +376,7 @@ namespace Penguin.Forms
 
             _numStdVisible = 2;
 
-            if (_basicChartIndex == TradeType.HAC || _basicChartIndex == TradeType.HACC)
+            if (_basicChartIndex == (int)TradeType.HEIKIN_BID || _basicChartIndex == (int)TradeType.HEIKIN_ASK)
             {
                 _numStdVisible = _numStdVisible + 1;
             }
@@ -475,7 +473,7 @@ namespace Penguin.Forms
                     }
                 }
 
-                if (i == total && _basicChartIndex != TradeType.HAC && _basicChartIndex != TradeType.HACC)
+                if (i == total && _basicChartIndex != (int)TradeType.HEIKIN_BID && _basicChartIndex != (int)TradeType.HEIKIN_ASK)
                 {
                     _collapseAreaHeight = 0;
                     _isColapseChartHeaderTexArray[8] = false;
@@ -512,7 +510,7 @@ namespace Penguin.Forms
 			{
 				if (true != TrenLineCollection.IsLoaded)
 				{
-					if (System.IO.File.Exists(AppPathSetting.Instance().SavePath + TrenLineCollection.SAVETRENDLINEPATH))
+					if (PenguinApplicationSetting.Instance().Chart.TrendlineSettings != null)
 					{
 						_trendLineList = TrenLineCollection.LoadTrendline();
 						TrenLineCollection.copyTrendline(this._trendLineList);

@@ -112,9 +112,11 @@ namespace Penguin.Forms {
             this.mdiControlPanel1.Text = _rm32000.GetString("msHR032000253", _culInfo);
             this.Text = _rm32000.GetString("msHR032000253", _culInfo);
             
-            this.UpdateRate500MS += new UpdateChartEventHandler(this.UpdateChart);
-            Penguin.AppCode.OrderEvents.OrderUpdated += new AppCode.OrderEvents.OrderUpdatedHandler(UpdateOrder);
-            Penguin.AppCode.PositionEvents.PositionUpdated += new Penguin.AppCode.PositionEvents.PositionUpdatedHandler(this.UpdatePosition);
+            UpdateRate500MS += new UpdateChartEventHandler(this.UpdateChart);
+            Penguin.AppCode.OrderUpdateProcessor.OrderListChanged += OrderUpdateProcessor_OrderListChanged;
+            Penguin.AppCode.OrderUpdateProcessor.OrderListReset += OrderUpdateProcessor_OrderListReset;
+            Penguin.AppCode.PositionUpdateManager.PositionListChanged += PositionUpdateManager_PositionListChanged;
+            Penguin.AppCode.PositionUpdateManager.PositionListRefreshed += PositionUpdateManager_PositionListRefreshed;
 
             chartStd.GotFocus += new System.EventHandler(chartStd_GotFocus);
             mdiControlPanel1.GotFocus += new System.EventHandler(mdiControlPanel1_GotFocus);
@@ -134,7 +136,7 @@ namespace Penguin.Forms {
             // SelectedValue throws. The selected item must be a DataRowView with a TIMEUNITDSP
             // column.
             _timeUnitSelectedKey = cbbtimeunit.SelectedValue.ToString();
-            _timeUnitSelectedText = ((DataRowView)cbbtimeunit.SelectedItem).Row["TIMEUNITDSP"].ToString();
+            _timeUnitSelectedText = ((DataRowView)cbbtimeunit.SelectedItem).Row["IntervalTypeDescription"].ToString();
             //---End
 
             _Sfont = new Font("ＭＳ ゴシック", 10, FontStyle.Bold, GraphicsUnit.Pixel, 128);
@@ -568,7 +570,7 @@ namespace Penguin.Forms {
 
         private bool _isUpToDateTooltip = true;
 
-        private String _dateTimeFormatBasicChartHeader = HRSFX021001.cs_timeFormatYMD;
+        private String _dateTimeFormatBasicChartHeader = "yyyy/MM/dd";
         private String _bidString = "ＢＩＤ";
         private String _askString = "ＢＩＤ";
         private readonly String _colonChar = "：";

@@ -208,7 +208,7 @@ namespace Penguin.Forms {
                 trendlineOnClick.Add(Resources.deattach_trend_white);
             }
 
-            this.BackColor = ApplicationHelper.GetColorScheme()._MenuButtonNormalColor;
+            this.BackColor = ThemeManager.GetInstance().BackColor;
 
             // The magnet button is not in `buttons`. It has its own click handler and keeps its
             // state in `isMagnet` instead of `trendLineIndex`.
@@ -218,7 +218,7 @@ namespace Penguin.Forms {
             this.btnMagnet.Location = new System.Drawing.Point(1, 0);
             this.btnMagnet.Size = new System.Drawing.Size(19, 19);
             this.btnMagnet.Margin = new System.Windows.Forms.Padding(0, 1, 3, 0);
-            this.btnMagnet.BackgroundImage = ApplicationHelper.GetColorScheme()._MenuBtnSubBMagneticUImage;
+            this.btnMagnet.BackgroundImage = ThemeManager.GetInstance().MagnetOffImage;
             this.btnMagnet.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnMagnet.FlatAppearance.BorderSize = 0;
             this.btnMagnet.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(0, 255, 255, 255);
@@ -375,11 +375,11 @@ namespace Penguin.Forms {
             isMagnet = !isMagnet;
             if (isMagnet)
             {
-                this.btnMagnet.BackgroundImage = ApplicationHelper.GetColorScheme()._MenuBtnSubBMagneticDImage;
+                this.btnMagnet.BackgroundImage = ThemeManager.GetInstance().MagnetOnImage;
             }
             else
             {
-                this.btnMagnet.BackgroundImage = ApplicationHelper.GetColorScheme()._MenuBtnSubBMagneticUImage;
+                this.btnMagnet.BackgroundImage = ThemeManager.GetInstance().MagnetOffImage;
             }
         }
 

@@ -477,8 +477,8 @@ namespace Penguin.Forms
 		{
 			this._initialized = true;
 			this.colorPanel1.Visible = true;
-			this.ChartQucikFunctionKeyChangeEvent += this.HRSFX032000_ChartQucikFunctionKeyChangeEvent;
-			this.ChartCrosslineSynchronizationEvent += this.HRSFX032000_ChartCrosslineSynchronizationEvent;
+			ChartQucikFunctionKeyChangeEvent += this.HRSFX032000_ChartQucikFunctionKeyChangeEvent;
+			ChartCrosslineSynchronizationEvent += this.HRSFX032000_ChartCrosslineSynchronizationEvent;
 			this.HandleDataReturn();
 			this.SetScrollLockStatus();
 			base.OnShown(e);

@@ -419,42 +419,55 @@ namespace Penguin.Forms
             ShowTurningPointAlert(currencyPair, interval, tradeType, high, low, endTimeCandle);
         }
 
-        private void UpdatePosition(object sender, PositionUpdateEventArgs e)
+        /// <summary>
+        /// The position list changed (PositionUpdateManager): the position marks are rebuilt from
+        /// the current list and the chart is redrawn. Updates are ignored while a data load is
+        /// running, so the marks are not drawn over a chart that is being rebuilt.
+        /// </summary>
+        private void UpdatePosition(object sender, EventArgs e)
         {
+            if (_isClosed || !IsHandleCreated) return;
             BeginInvoke((MethodInvoker)(() =>
             {
-                // Updates are ignored while a data load is running, so position marks are not
-                // drawn over a chart that is being rebuilt.
-                if (e.PositionDictionary != null && Penguin.AppCode.Data.Collection.Raw.Instance().invokeExcute && this._dataThread != null && this._dataThread.State == cDataThread.RefreshDataStateEnum.INACTIVE)
-                {
-                    var chart = sender as chart;
-                    // Position entries are keyed by form name, chart name and the position suffix,
-                    // so each chart picks up only its own entry.
-                    if (e.PositionDictionary.ContainsKey(_formName + chart.Name + _formatPosition))
-                    {
-                        chart.LoadPositionInformation(e.PositionDictionary[_formName + chart.Name + _formatPosition]);
-                    }
-                    HandleDataReturn(true);
-                }
+                if (_isClosed || _dataThread == null || _dataThread.State != CommonValue.RefreshDataStateEnum.INACTIVE) return;
+                _positionObjectList = loadPositionList();
+                HandleDataReturn();
             }));
         }
 
-        private void UpdateOrder(object sender, OrderUpdateEventArgs e)
+        private void PositionUpdateManager_PositionListChanged(object sender, PositionUpdateManager.PositionListEventArgs e)
         {
-            // Invoke is synchronous here, unlike the BeginInvoke used for positions, so the order
-            // data is applied before the caller continues.
-            Invoke((MethodInvoker)(() =>
+            UpdatePosition(sender, e);
+        }
+
+        private void PositionUpdateManager_PositionListRefreshed(object sender, PositionUpdateManager.PositionListRefreshEventArgs e)
+        {
+            UpdatePosition(sender, e);
+        }
+
+        /// <summary>
+        /// The order list changed (OrderUpdateProcessor): the order marks are rebuilt from the
+        /// current order list and the chart is redrawn, under the same condition as positions.
+        /// </summary>
+        private void UpdateOrder(object sender, EventArgs e)
+        {
+            if (_isClosed || !IsHandleCreated) return;
+            BeginInvoke((MethodInvoker)(() =>
             {
-                if (e.OrderDictionary != null && Raw.Instance().invokeExcute && this._dataThread != null && this._dataThread.State == cDataThread.RefreshDataStateEnum.INACTIVE)
-                {
-                    var chart = sender as chart;
-                    if (e.OrderDictionary.ContainsKey(_formName + chart.Name + _formatOrder))
-                    {
-                        chart.LoadOrderInformation(e.OrderDictionary[_formName + chart.Name + _formatOrder]);
-                    }
-                    HandleDataReturn();
-                }
+                if (_isClosed || _dataThread == null || _dataThread.State != CommonValue.RefreshDataStateEnum.INACTIVE) return;
+                _orderListObjects = UpdateOrderList(RawOrderList.Instance().InitOrderSearchService.OrderSearchDtos.ToArray());
+                HandleDataReturn();
             }));
+        }
+
+        private void OrderUpdateProcessor_OrderListChanged(object sender, OrderUpdateProcessor.OrderListChangedEventArgs e)
+        {
+            UpdateOrder(sender, e);
+        }
+
+        private void OrderUpdateProcessor_OrderListReset(object sender, OrderUpdateProcessor.OrderListResetEventArgs e)
+        {
+            UpdateOrder(sender, e);
         }
 
         public PriceAndQuotation GetPriceAndQuotation(string symbolCode)

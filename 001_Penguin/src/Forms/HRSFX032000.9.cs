@@ -600,7 +600,7 @@ namespace Penguin.Forms
                     // Toggles magnet snapping and swaps the button image to match.
                     case -13:
                         isMagnet = !isMagnet;
-                        btnMagnet.BackgroundImage = isMagnet ? Penguin.AppCode.Resources.Instance().MagnetActive : Penguin.AppCode.Resources.Instance().MagnetInactive;
+                        btnMagnet.BackgroundImage = isMagnet ? ThemeManager.GetInstance().MagnetOnImage : ThemeManager.GetInstance().MagnetOffImage;
                         break;
                     // Trend tool closed. The button is released only when the close did not come
                     // from a click on it, and that flag is consumed here.
@@ -756,13 +756,13 @@ namespace Penguin.Forms
                     string axisValue = string.Format(_formatParser, maxValue);
                     // 1.33333333 converts points to pixels at 96 DPI. For example, 12 pt gives a
                     // 16 px font.
-                    Font fontPriceAxisValue = new Font(Penguin.AppCode.Resources.Instance().ChartFont.FontFamily, upperRightFloatSize * 1.33333333f, GraphicsUnit.Pixel);
+                    Font fontPriceAxisValue = new Font(ThemeManager.GetInstance().ChartFont.FontFamily, upperRightFloatSize * 1.33333333f, GraphicsUnit.Pixel);
                     // A bottom-left size of 17 gets a bold font, and every size is drawn one point
                     // smaller. For example, 17 gives 16 pt, which is about 21.3 px bold.
                     var fontCurrentValue = bottomLeftTextSize == 17
-                        ? new Font(Penguin.AppCode.Resources.Instance().ChartFont.FontFamily, (bottomLeftTextSize - 1) * 1.33333333f, FontStyle.Bold,
+                        ? new Font(ThemeManager.GetInstance().ChartFont.FontFamily, (bottomLeftTextSize - 1) * 1.33333333f, FontStyle.Bold,
                             GraphicsUnit.Pixel)
-                        : new Font(Penguin.AppCode.Resources.Instance().ChartFont.FontFamily, (bottomLeftTextSize - 1) * 1.33333333f, GraphicsUnit.Pixel);
+                        : new Font(ThemeManager.GetInstance().ChartFont.FontFamily, (bottomLeftTextSize - 1) * 1.33333333f, GraphicsUnit.Pixel);
                     lblCurrentPrice.Font = fontCurrentValue;
                     SizeF size = chartStd.drawingGraphics.MeasureString(axisValue, fontPriceAxisValue);
                     // The right margin comes from a fixed table by whole point size. Sizes not
@@ -787,7 +787,7 @@ namespace Penguin.Forms
 
                     setting = (cChartDetailSetting)_chartSetting[30];
                     float timeAxisFloatSize = setting.TimeAxisTextSize;
-                    fontPriceAxisValue = new Font(Penguin.AppCode.Resources.Instance().ChartFont.FontFamily, timeAxisFloatSize * 1.33333333f, GraphicsUnit.Pixel);
+                    fontPriceAxisValue = new Font(ThemeManager.GetInstance().ChartFont.FontFamily, timeAxisFloatSize * 1.33333333f, GraphicsUnit.Pixel);
                     size = chartStd.drawingGraphics.MeasureString(axisValue, fontPriceAxisValue);
                     // The measured height less 6 px of padding, clamped to at least one line
                     // height.
@@ -799,7 +799,7 @@ namespace Penguin.Forms
 
                     setting = (cChartDetailSetting)_chartSetting[30];
                     float upperLeftTextSize = setting.TopLeft4ValueTextSize;
-                    fontPriceAxisValue = new Font(Penguin.AppCode.Resources.Instance().ChartFont.FontFamily, upperLeftTextSize * 1.33333333f, GraphicsUnit.Pixel);
+                    fontPriceAxisValue = new Font(ThemeManager.GetInstance().ChartFont.FontFamily, upperLeftTextSize * 1.33333333f, GraphicsUnit.Pixel);
                     size = chartStd.drawingGraphics.MeasureString(axisValue, fontPriceAxisValue);
                     // The top price area is only resized when the top rate display is shown.
                     if (OtherChartSetting.IsTopRateDisplay)
@@ -809,7 +809,7 @@ namespace Penguin.Forms
 
                     setting = (cChartDetailSetting)_chartSetting[30];
                     float topTextSize = setting.DisplayTechnicalTextSize;
-                    fontPriceAxisValue = new Font(Penguin.AppCode.Resources.Instance().ChartFont.FontFamily, topTextSize * 1.33333333f, GraphicsUnit.Pixel);
+                    fontPriceAxisValue = new Font(ThemeManager.GetInstance().ChartFont.FontFamily, topTextSize * 1.33333333f, GraphicsUnit.Pixel);
                     size = chartStd.drawingGraphics.MeasureString(axisValue, fontPriceAxisValue);
                     SetHeightMarginTopTechAreaByValue(size);
                     break;

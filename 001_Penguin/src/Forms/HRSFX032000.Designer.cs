@@ -267,16 +267,16 @@ namespace Penguin.Forms
             int i = 0;
             switch (chartMode)
             {
-                case (int)Penguin.Enum.ChartMode.Std:
+                case (int)CommonValue.ChartModeEnum.Standard:
                     i = 2;
                     Font font = null;
-                    if (_chartSetting[TwoLineHeight30].TopLeft4ValueTextSize != 17f)
+                    if (((cChartDetailSetting)_chartSetting[TwoLineHeight30]).TopLeft4ValueTextSize != 17f)
                     {
-                        font = new Font(Globals.Instance().axisFont.FontFamily, (_chartSetting[TwoLineHeight30].TopLeft4ValueTextSize - 1f) * 1.333333333f, GraphicsUnit.Pixel);
+                        font = new Font(Globals.Instance().axisFont.FontFamily, (((cChartDetailSetting)_chartSetting[TwoLineHeight30]).TopLeft4ValueTextSize - 1f) * 1.333333333f, GraphicsUnit.Pixel);
                     }
                     else
                     {
-                        font = new Font(Globals.Instance().axisFont.FontFamily, (_chartSetting[TwoLineHeight30].TopLeft4ValueTextSize - 1f) * 1.333333333f, FontStyle.Bold, GraphicsUnit.Pixel);
+                        font = new Font(Globals.Instance().axisFont.FontFamily, (((cChartDetailSetting)_chartSetting[TwoLineHeight30]).TopLeft4ValueTextSize - 1f) * 1.333333333f, FontStyle.Bold, GraphicsUnit.Pixel);
                     }
 
                     string rateString = "";
@@ -354,13 +354,13 @@ namespace Penguin.Forms
                             SetHeightTop4PriceAreaByValue(size80);
 
                             graphics.FillRectangle(
-                                new SolidBrush(_chartSetting[TwoLineHeight30].TopLeft4ValueBackgroundColor),
+                                new SolidBrush(((cChartDetailSetting)_chartSetting[TwoLineHeight30]).TopLeft4ValueBackgroundColor),
                                 1,
                                 1,
                                 (float)allWidth - 3,
                                 this.Top4PriceArea - 2);
                             graphics.FillRectangle(
-                                new SolidBrush(_chartSetting[TwoLineHeight30].DisplayTechnicalDetailBackgroundColor),
+                                new SolidBrush(((cChartDetailSetting)_chartSetting[TwoLineHeight30]).DisplayTechnicalDetailBackgroundColor),
                                 1,
                                 this.Top4PriceArea,
                                 (float)allWidth - 2.5f,
@@ -369,13 +369,13 @@ namespace Penguin.Forms
                             graphics.DrawString(
                                 rateString5line,
                                 font,
-                                new SolidBrush(_chartSetting[TwoLineHeight30].TopLeft4ValueTextColor),
+                                new SolidBrush(((cChartDetailSetting)_chartSetting[TwoLineHeight30]).TopLeft4ValueTextColor),
                                 (float)x,
                                 1);
                             graphics.DrawString(
                                 rateString1line,
                                 font,
-                                new SolidBrush(_chartSetting[TwoLineHeight30].TopLeft4ValueTextColor),
+                                new SolidBrush(((cChartDetailSetting)_chartSetting[TwoLineHeight30]).TopLeft4ValueTextColor),
                                 (float)(x + size20.Width),
                                 Top4PriceArea / 2);
                         }
@@ -387,13 +387,13 @@ namespace Penguin.Forms
                             float x = GetTopRateStartPosition(size50);
 
                             graphics.FillRectangle(
-                                new SolidBrush(_chartSetting[TwoLineHeight30].TopLeft4ValueBackgroundColor),
+                                new SolidBrush(((cChartDetailSetting)_chartSetting[TwoLineHeight30]).TopLeft4ValueBackgroundColor),
                                 1,
                                 1,
                                 (float)allWidth - 3,
                                 this.Top4PriceArea - 2);
                             graphics.FillRectangle(
-                                new SolidBrush(_chartSetting[TwoLineHeight30].DisplayTechnicalDetailBackgroundColor),
+                                new SolidBrush(((cChartDetailSetting)_chartSetting[TwoLineHeight30]).DisplayTechnicalDetailBackgroundColor),
                                 1,
                                 this.Top4PriceArea,
                                 (float)allWidth - 2.5f,
@@ -402,7 +402,7 @@ namespace Penguin.Forms
                             graphics.DrawString(
                                 rateString,
                                 font,
-                                new SolidBrush(_chartSetting[TwoLineHeight30].TopLeft4ValueTextColor),
+                                new SolidBrush(((cChartDetailSetting)_chartSetting[TwoLineHeight30]).TopLeft4ValueTextColor),
                                 (float)x,
                                 1);
                         }
@@ -410,20 +410,20 @@ namespace Penguin.Forms
                     else
                     {
                         graphics.FillRectangle(
-                            new SolidBrush(_chartSetting[TwoLineHeight30].TopLeft4ValueBackgroundColor),
+                            new SolidBrush(((cChartDetailSetting)_chartSetting[TwoLineHeight30]).TopLeft4ValueBackgroundColor),
                             1,
                             1,
                             (float)allWidth - 3,
                             this.Top4PriceArea - 2);
                         graphics.FillRectangle(
-                            new SolidBrush(_chartSetting[TwoLineHeight30].DisplayTechnicalDetailBackgroundColor),
+                            new SolidBrush(((cChartDetailSetting)_chartSetting[TwoLineHeight30]).DisplayTechnicalDetailBackgroundColor),
                             1,
                             this.Top4PriceArea,
                             (float)allWidth - 2.5f,
                             MarginTopTech * ((_numStdVisible - 2)) + _collapseAreaHeight - 0.5f);
                     }
 
-                    if (this._basicChartCalc != null && this._basicChartCalc.GetType().Name.Equals("cChartSettingCandle") && !_isColapseChartHeaderTexArray[(int)Penguin.Enum.ChartMode.Std])
+                    if (this._basicChartCalc != null && this._basicChartCalc.GetType().Name.Equals("cChartSettingCandle") && !_isColapseChartHeaderTexArray[(int)CommonValue.ChartModeEnum.Standard])
                     {
                         this._basicChartCalc.drawHeaderText(graphics, null, null, (double)allWidth, y, this._decimalEffectiveDigit);
                     }
@@ -465,7 +465,7 @@ namespace Penguin.Forms
                         }
                     }
                     break;
-                case (int)Penguin.Enum.ChartMode.Tech1:
+                case (int)CommonValue.ChartModeEnum.TechChart1:
                     i = (int)8;
                     if (_techChartCalc1 != null && (_techChartCalc1.Length > 0))
                     {
@@ -485,7 +485,7 @@ namespace Penguin.Forms
                         }
                     }
                     break;
-                case (int)Penguin.Enum.ChartMode.Tech2:
+                case (int)CommonValue.ChartModeEnum.TechChart2:
                     i = 19;
                     if (_techChartCalc2 != null && (_techChartCalc2.Length > 0))
                     {
@@ -505,7 +505,7 @@ namespace Penguin.Forms
                         }
                     }
                     break;
-                case (int)Penguin.Enum.ChartMode.Tech3:
+                case (int)CommonValue.ChartModeEnum.TechChart3:
                     i = (int)34;
                     if (_techChartCalc3 != null && (_techChartCalc3.Length > 0))
                     {
@@ -525,7 +525,7 @@ namespace Penguin.Forms
                         }
                     }
                     break;
-                case (int)Penguin.Enum.ChartMode.Tech4:
+                case (int)CommonValue.ChartModeEnum.TechChart4:
                     i = 46;
                     if (_techChartCalc4 != null && (_techChartCalc4.Length > 0))
                     {
@@ -545,7 +545,7 @@ namespace Penguin.Forms
                         }
                     }
                     break;
-                case (int)Penguin.Enum.ChartMode.Tech5:
+                case (int)CommonValue.ChartModeEnum.TechChart5:
                     i = 58;
                     if (_techChartCalc5 != null && (_techChartCalc5.Length > 0))
                     {
@@ -565,7 +565,7 @@ namespace Penguin.Forms
                         }
                     }
                     break;
-                case (int)Penguin.Enum.ChartMode.Tech6:
+                case (int)CommonValue.ChartModeEnum.TechChart6:
                     i = 70;
                     if (_techChartCalc6 != null && (_techChartCalc6.Length > 0))
                     {
@@ -585,7 +585,7 @@ namespace Penguin.Forms
                         }
                     }
                     break;
-                case (int)Penguin.Enum.ChartMode.Tech7:
+                case (int)CommonValue.ChartModeEnum.TechChart7:
                     i = 82;
                     if (_techChartCalc7 != null && (_techChartCalc7.Length > 0))
                     {
@@ -605,7 +605,7 @@ namespace Penguin.Forms
                         }
                     }
                     break;
-                case (int)Penguin.Enum.ChartMode.Tech8:
+                case (int)CommonValue.ChartModeEnum.TechChart8:
                     i = 94;
                     if (_techChartCalc8 != null && (_techChartCalc8.Length > 0))
                     {
@@ -675,7 +675,7 @@ namespace Penguin.Forms
                 if (isChecked && OperationSetting.Instance().BidAskStop == (int)CONFIRMFLAG.CHECKED)
                 {
                     ResourceManager rm = new ResourceManager(typeof(OrderMessages));
-                    Penguin.AppCode.Message.ShowMessage(rm.GetString("007400078", Culture),
+                    CommonUtility.ShowMessage(rm.GetString("007400078", Culture),
                         "007700008",
                         String.Format(rm.GetString("007400061", Culture), Environment.NewLine), this);
                 }
@@ -697,7 +697,7 @@ namespace Penguin.Forms
                     varsfm.Owner = _isAttached ? (Form)Workspace.Parent : this;
 
                     varsfm.StartPosition = FormStartPosition.Manual;
-                    varsfm.Location = Penguin.AppCode.Message.getChildFormPosition(this, varsfm.Bounds);
+                    varsfm.Location = CommonUtility.GetCenterLocation(this, varsfm.Bounds);
 
                     HRSFX062000.ShowInstance(varsfm);
                     this.Focus();

@@ -13,7 +13,6 @@ using Penguin.AppCode;
 using Penguin.AppCode.Chart;
 using Penguin.AppCode.Chart.ChartSetting;
 using Penguin.AppCode.Chart.Data;
-using Penguin.AppCode.Chart.Setting;
 using Penguin.AppCode.Chart.Trenline;
 using Penguin.AppCode.Data;
 using Penguin.AppCode.Data.Collection;
@@ -409,8 +408,8 @@ namespace Penguin.Forms
 						DataTable data = cbbtimeunit.DataSource as DataTable;
 
 						DataRow newRow = data.NewRow();
-						newRow["VAL"] = setting.IntervalType;
-						newRow["TXT"] = setting.IntervalText;
+						newRow["IntervalType"] = setting.IntervalType;
+						newRow["IntervalTypeDescription"] = setting.IntervalText;
 
 						data.Rows.InsertAt(newRow, 0);
 						cbbtimeunit.SelectedIndex = 0;
@@ -430,7 +429,7 @@ namespace Penguin.Forms
 				// These fields are read by the chart-type switch below, so this block must run
 				// before it.
 				_timeUnitSelectedKey = cbbtimeunit.SelectedValue.ToString();
-				_timeUnitSelectedText = ((DataRowView)cbbtimeunit.SelectedItem).Row["TXT"].ToString();
+				_timeUnitSelectedText = ((DataRowView)cbbtimeunit.SelectedItem).Row["IntervalTypeDescription"].ToString();
 			}
 
 			#endregion
@@ -536,7 +535,7 @@ namespace Penguin.Forms
 			// the up-to-date button are disabled.
 			if (!setting.StartDate.Equals(""))
 			{
-				dtpdatesel.SelectedDayValue = setting.StartDate.GetDateFromString("M/d/yyyy HH:mm:ss");
+				dtpdatesel.SelectedDayValue = ParseStartDate(setting.StartDate);
 				dtpdatesel.Tag = setting.StartDateClicked;
 				dtpdatesel.Enabled = true;
 				dtpdatesel.Enable = true;
@@ -561,9 +560,9 @@ namespace Penguin.Forms
 			if (!string.IsNullOrEmpty(setting.ChartZoom))
 			{
 				chartZoom = int.Parse(setting.ChartZoom);
-				// A zoom that differs from the master default is flagged, so the chart knows it is
+				// A zoom that differs from the default is flagged, so the chart knows it is
 				// not using the default zoom.
-				if (setting.ChartZoom != ((OperationMasterSetting)OperationMasterSetting.GetSetting(ETradingSetting.TS_MASTER)).GetDefaultZoomString())
+				if (setting.ChartZoom != DEFAULT_CHART_ZOOM)
 				{
 					_isDiffZoom = true;
 				}
@@ -710,7 +709,7 @@ namespace Penguin.Forms
 			#region Refresh graph
 			bool isMinimizeForm = false;
 			var currentLocation = Point.Empty;
-			int currentDayHeight = HRSFX032000.AttachedInfo._size.Height;
+			int currentDayHeight = this.AttachedInfo._size.Height;
 
 			// A minimized window is briefly restored and moved off-screen so layout and the data
 			// reload work on real sizes. The location and minimized state are then put back.
@@ -720,7 +719,7 @@ namespace Penguin.Forms
 				this.WindowState = FormWindowState.Normal;
 				currentLocation = this.Location;
 				this.Location = new Point(10000, 10000);
-				currentDayHeight = HRSFX032000.DetachedInfo._size.Height;
+				currentDayHeight = this.DetachedInfo._size.Height;
 			}
 
 			Size currentSize = Size.Empty;

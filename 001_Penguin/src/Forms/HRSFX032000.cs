@@ -2,12 +2,10 @@ using Penguin.AppCode;
 using Penguin.AppCode.Chart;
 using Penguin.AppCode.Chart.ChartSetting;
 using Penguin.AppCode.Chart.Trenline;
-using Penguin.AppCode.Common.Utils;
 using Penguin.Data;
 using Penguin.AppCode.Data.Setting.Chart;
 using Penguin.AppCode.Data;
 using Penguin.Dialogs;
-using Penguin.AppCode.Common.Model;
 using Penguin.AppCode.Data.Setting;
 using Penguin.Controls;
 using Penguin.Controls.Chart;
@@ -757,7 +755,7 @@ namespace Penguin.Forms
                 DetachedSizeForShowDialog = new Size(this.Width, this.Height);
                 LocationForShowDialog = new Point(Location.X, Location.Y);
                 frmEditorLine.StartPosition = FormStartPosition.Manual;
-                frmEditorLine.Location = Penguin.AppCode.DialogPlacement.GetDialogLocation(this, frmEditorLine.Bounds, false);
+                frmEditorLine.Location = CommonUtility.GetCenterLocation(this, frmEditorLine.Bounds);
             }
 
             frmEditorLine.Visible = true;

@@ -13,6 +13,22 @@ namespace Penguin.Forms
         #region public access setting
 
         /// <summary>
+        /// The technical chart slots (0 = technical chart 1 … 7 = technical chart 8) under the
+        /// names SetControlStatusForTechChart reads them by.
+        /// </summary>
+        private enum EnumTechChart
+        {
+            HeikinAshi = 0,
+            UltimateOscillator = 1,
+            WILLAM = 2,
+            MACD = 3,
+            ROC = 4,
+            RCI = 5,
+            DMI = 6,
+            Psychological = 7
+        }
+
+        /// <summary>
         /// set control visible status for tech chart
         /// </summary>
         private void SetControlStatusForTechChart(int tech, bool status)

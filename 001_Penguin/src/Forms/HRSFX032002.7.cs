@@ -6,7 +6,7 @@ using Penguin.Controls;
 using Penguin.Controls.Chart;
 using Penguin.Dialogs;
 using Penguin.Controls.Components;
-using Resources = Penguin.Public.Properties.Resources;
+using Resources = Penguin.Properties.Resources;
 
 namespace Penguin.Forms
 {
@@ -595,8 +595,8 @@ namespace Penguin.Forms
 
         /// <summary>
         /// Switches the shown panel when a tree item is checked. Radio-button group nodes lead to a
-        /// technical chart chosen by the selected item's Name. Any other node leads to a standard
-        /// chart chosen by the node's Name.
+        /// technical chart chosen by the selected item's Name, the standard group's check boxes to
+        /// the standard chart of their index, any other node to the technical chart of its Name.
         /// </summary>
         private void treeViewRadioBox1_ItemChecked(object sender, TreeViewEventArgs e)
         {
@@ -611,53 +611,17 @@ namespace Penguin.Forms
                 // selected item whenever this event fires for it.
                 SelectTechChart((e.Node as TreeNodeRadioButtonGroup).SelectedItem.Name);
             }
+            else if (e.Node.Parent == nodeGroupStandard)
+            {
+                // A price-chart indicator's check box: its panel is the one of the same index
+                // (SelectStandardChart's cases follow the order of the standard group's nodes).
+                SelectStandardChart(e.Node.Index);
+            }
             else
             {
-                // These names are compared with string.Equals, which is ordinal and
-                // case-sensitive. The tree node Name must match each literal exactly, or the click
-                // changes nothing except showing button4.
-                if (e.Node.Name.Equals("ChartDMI"))
-                {
-                    SelectStandardChart((int)ChartType.DMI);
-                }
-                else if (e.Node.Name.Equals("ChartHeikinAshi"))
-                {
-                    SelectStandardChart((int)ChartType.HeikinAshi);
-                }
-                else if (e.Node.Name.Equals("ChartRateOfDeviation"))
-                {
-                    SelectStandardChart((int)ChartType.RateOfDeviation);
-                }
-                else if (e.Node.Name.Equals("ChartMACD"))
-                {
-                    SelectStandardChart((int)ChartType.MACD);
-                }
-                else if (e.Node.Name.Equals("ChartStochastic"))
-                {
-                    SelectStandardChart((int)ChartType.Stochastic);
-                }
-                else if (e.Node.Name.Equals("ChartRSI"))
-                {
-                    SelectStandardChart((int)ChartType.RSI);
-                }
-                else if (e.Node.Name.Equals("ChartRVI"))
-                {
-                    SelectStandardChart((int)ChartType.RVI);
-                }
-                else if (e.Node.Name.Equals("ChartRCI"))
-                {
-                    SelectStandardChart((int)ChartType.RCI);
-                }
-                else if (e.Node.Name.Equals("ChartROC"))
-                {
-                    SelectStandardChart((int)ChartType.ROC);
-                }
-                else if (e.Node.Name.Equals("ChartPsychological"))
-                {
-                    // The enum member is spelled Psychorogical; it is used here exactly as
-                    // declared.
-                    SelectStandardChart((int)ChartType.Psychorogical);
-                }
+                // Any other node goes by its name to the technical chart panels; a name of no
+                // panel changes nothing except showing button4.
+                SelectTechChart(e.Node.Name);
             }
         }
 

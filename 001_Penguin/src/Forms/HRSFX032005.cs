@@ -291,10 +291,10 @@ namespace Penguin.Forms
             for (int i = 0; i < chartFormList.Count; i++)
             {
                 // Charts in any other FormState are skipped and keep their current settings.
-                if (chartFormList[i].FormState == (int)HRSFX032000.fmState.AffterZero)
+                if (chartFormList[i].FormState == Penguin.Forms.FormState.Open)
                 {
                     if (chartFormList[i].IsAttached && chartFormList[i].AttachedState !=
-                        (int)HRSFX032000.attachedState.minimized)
+                        (int)Penguin.Controls.TabMDI.TAB_STATE.MINIMIZE)
                     {
                         ApplySettingToChart(chartFormList[i]);
                     }

@@ -12,6 +12,7 @@ namespace Penguin.Forms
     using System.Resources;
     using System.Text.RegularExpressions;
     using System.Windows.Forms;
+    using CustomComboBox = Penguin.Controls.HRSFX067000.CustomComboBox.CustomComboBox;
 
     /// <summary>
     /// Comments の新規登録、更新を行うフォームクラスです。
@@ -155,7 +156,7 @@ namespace Penguin.Forms
         /// </summary>
         private void SetTextStyle()
         {
-            Font usingFont = ConfigManager.GetLoadedConfig().CommonFont;
+            Font usingFont = ThemeManager.GetInstance().Font;
 
             lblComment.Font = usingFont;
             lblFont.Font = usingFont;
@@ -312,7 +313,7 @@ namespace Penguin.Forms
         {
             try
             {
-                var csSetBL = new CommentSettingBL();
+                var csSetBL = new ib();
 
                 CommentSetting csSet = new CommentSetting();
                 csSet.IDComment = 1;
@@ -344,7 +345,7 @@ namespace Penguin.Forms
 
                         if (this.MODE.Equals("NEW"))
                         {
-                            csSetBL.ADD_COMMENT_SETTING(csSet);
+                            csSetBL.bik(csSet);
                         }
                         else if (this.MODE.Equals("EDIT"))
                         {
@@ -355,12 +356,12 @@ namespace Penguin.Forms
                             this.ComSetObj.FontColor = this.palColor.BackColor;
                             this.ComSetObj.FontSize = float.Parse(this.cboFontSize.SelectedItem.ToString().Replace("pt", string.Empty));
 
-                            csSetBL.UPDATE_COMMENT_SETTING(this.ComSetObj);
+                            csSetBL.bil(this.ComSetObj);
                         }
                     }
                     else
                     {
-                        csSetBL.ADD_COMMENT_SETTING(csSet);
+                        csSetBL.bik(csSet);
                     }
                 }
 
@@ -389,7 +390,7 @@ namespace Penguin.Forms
         {
             this.btnOK.Text = this.rm.GetString("KAKUTEI", this._culInfo);
             this.btnCancel.Text = this.rm.GetString("CANCEL", this._culInfo);
-            Color backColor = ConfigManager.GetLoadedConfig().DynamicContentsBackground;
+            Color backColor = ThemeManager.GetInstance().BackColor;
 
             this.BackColor = backColor;
 
@@ -402,7 +403,7 @@ namespace Penguin.Forms
                 Control tabControl = this.panel1.Controls[i];
                 if (tabControl.GetType().Equals(typeof(Label)))
                 {
-                    tabControl.ForeColor = ConfigManager.GetLoadedConfig().LabelForeColor;
+                    tabControl.ForeColor = ThemeManager.GetInstance().LabelForeColor;
                 }
             }
         }
@@ -417,7 +418,7 @@ namespace Penguin.Forms
             // This also runs when setInit sets the index, so the text box previews the saved or
             // default size from the start.
             float size = float.Parse(this.cboFontSize.SelectedItem.ToString().Replace("pt", string.Empty));
-            this.txtComment.Font = new Font(ConfigManager.GetLoadedConfig().CommonFont.Name, size);
+            this.txtComment.Font = new Font(ThemeManager.GetInstance().Font.Name, size);
         }
 
         /// <summary>
@@ -467,7 +468,7 @@ namespace Penguin.Forms
             rc.Width = rc.Width - 1;
             rc.Height = rc.Height - 1;
             //using Pen class, draw a border on panel
-            e.Graphics.DrawRectangle(new Pen(ConfigManager.GetLoadedConfig().DynamicContentsForeground, 1), rc);
+            e.Graphics.DrawRectangle(new Pen(ThemeManager.GetInstance().ForeColors, 1), rc);
         }
 
         /// <summary>
@@ -561,7 +562,7 @@ namespace Penguin.Forms
             this.lblComment = new System.Windows.Forms.Label();
             this.cboFontSize = new System.Windows.Forms.ComboBox();
             this.palColor = new Penguin.Controls.HRSFX070000.ColorPanel();
-            this.cboType = new Penguin.Controls.CustomComboBox();
+            this.cboType = new CustomComboBox();
             this.txtComment = new System.Windows.Forms.TextBox();
             this.btnOK = new Penguin.Controls.Components.PCButton();
             this.btnCancel = new Penguin.Controls.Components.PCButton();

@@ -21,6 +21,8 @@ namespace Penguin.Forms
     using System.Text;
     using System.Windows.Forms;
     using System.Xml.XPath;
+    using HTTPHelper = Penguin.Core.HTTP.PIXAPI;
+    using HTTPResult = Penguin.Core.HTTP.PIXAPIResponse;
 
     /// <summary>
     /// Dialog that loads the withdrawable amount and the instant-transfer limits, checks the amount
@@ -109,7 +111,7 @@ namespace Penguin.Forms
             request.SessionId = PDBase.Instance().SessionId;
             string requestJson = request.ToJson(true);
 
-            var result = helper.GetJsonStringUsingPOST(requestJson, apiUrl);
+            var result = helper.WebMethod(requestJson, apiUrl);
             e.Result = result;
         }
 
@@ -124,9 +126,9 @@ namespace Penguin.Forms
             HTTPResult result = e.Result as HTTPResult;
             try
             {
-                if (result.ErrorCode == "DBWPF6074")
+                if (result.sCode == "DBWPF6074")
                 {
-                    this.m_GetBondTransfer.ParseJson(result.JsonString);
+                    this.m_GetBondTransfer.ParseJson(result.sRespJson);
                     if (this.m_ConfirmBondTransfer != null)
                     {
                         this.m_InstantlyUpperLimitAmount = this.m_GetBondTransfer.BondTransferDto.instantlyUpperLimitAmount;
@@ -159,18 +161,18 @@ namespace Penguin.Forms
                     // fields.
                     this.ShowDialog(CommonUtility.GetTopMostForm(Workspace.Parent));
                 }
-                else if (result.ErrorCode == "Error")
+                else if (result.sCode == "Error")
                 {
                     this.m_GetBondTransfer = null;
                     CommonUtility.ShowErrorDialog(this._culInfo, CommonUtility.FormatErrorMessage(result), this);
                     this.Close();
                 }
-                else if (!result.ErrorCode.Equals(string.Empty))
+                else if (!result.sCode.Equals(string.Empty))
                 {
                     this.m_GetBondTransfer = null;
                     CommonUtility.ShowMessage(this.m_ResourceManager.GetString("HRSFX040000.MESSAGEBOX.CAPTION", this._culInfo),
                         this.m_ResourceManager.GetString("HRSFX040000.MESSAGEBOX.TITLE", this._culInfo),
-                        result.ErrorMessage, this);
+                        result.sMessage, this);
                     this.Close();
                 }
             }
@@ -474,7 +476,7 @@ namespace Penguin.Forms
             string apiUrl = hz.bek + hz.bfm;
             HTTPHelper helper = new HTTPHelper();
             string requestJson = request.ToJson(true);
-            e.Result = helper.GetJsonStringUsingPOST(requestJson, apiUrl);
+            e.Result = helper.WebMethod(requestJson, apiUrl);
         }
 
         /// <summary>
@@ -488,9 +490,9 @@ namespace Penguin.Forms
                 return;
             }
             HTTPResult result = e.Result as HTTPResult;
-            if (result.ErrorCode == js.bta(41194))
+            if (result.sCode == js.bta(41194))
             {
-                this.m_ConfirmBondTransfer.ParseJson(result.JsonString);
+                this.m_ConfirmBondTransfer.ParseJson(result.sRespJson);
                 try
                 {
                     // MFA is only considered when a withdrawal password is required. A password
@@ -544,24 +546,24 @@ namespace Penguin.Forms
                 {
                 }
             }
-            else if (result.ErrorCode == js.bta(41125))
+            else if (result.sCode == js.bta(41125))
             {
                 CommonUtility.ShowErrorDialog(this._culInfo, CommonUtility.FormatErrorMessage(result), this);
                 this.ShowDialog(CommonUtility.GetTopMostForm(this));
             }
-            else if (!result.ErrorCode.Equals(string.Empty))
+            else if (!result.sCode.Equals(string.Empty))
             {
-                if (result.ErrorCode == js.bta(41129))
+                if (result.sCode == js.bta(41129))
                 {
-                    CommonUtility.ShowMessage(this.m_ResourceManager.GetString(js.bta(41115), this._culInfo), this.m_ResourceManager.GetString(js.bta(41194), this._culInfo), result.ErrorMessage, this);
+                    CommonUtility.ShowMessage(this.m_ResourceManager.GetString(js.bta(41115), this._culInfo), this.m_ResourceManager.GetString(js.bta(41194), this._culInfo), result.sMessage, this);
                     this.Close();
                 }
-                else if (result.ErrorCode == js.bta(41092))
+                else if (result.sCode == js.bta(41092))
                 {
                     HRSFX031003 dialog = new HRSFX031003();
                     dialog.Text = this.m_ResourceManager.GetString(js.bta(56165), this._culInfo);
                     dialog.StartPosition = FormStartPosition.CenterScreen;
-                    dialog.TextContent = result.ErrorMessage;
+                    dialog.TextContent = result.sMessage;
                     dialog.TextButtonCancel = this.m_ResourceManager.GetString(js.bta(56150), this._culInfo);
                     dialog.TextButtonOK = this.m_ResourceManager.GetString(js.bta(56129), this._culInfo);
                     dialog.StartPosition = FormStartPosition.CenterParent;
@@ -579,7 +581,7 @@ namespace Penguin.Forms
                         this.ShowDialog(CommonUtility.GetTopMostForm(this));
                     }
                 }
-                else if (CommonUtility.ShowMessage(this.m_ResourceManager.GetString(js.bta(41115), this._culInfo), this.m_ResourceManager.GetString(js.bta(41194), this._culInfo), result.ErrorMessage, this) == DialogResult.OK)
+                else if (CommonUtility.ShowMessage(this.m_ResourceManager.GetString(js.bta(41115), this._culInfo), this.m_ResourceManager.GetString(js.bta(41194), this._culInfo), result.sMessage, this) == DialogResult.OK)
                 {
                     this.ShowDialog(CommonUtility.GetTopMostForm(this));
                 }
@@ -600,7 +602,7 @@ namespace Penguin.Forms
                 return;
             }
             HTTPResult result = e.Result as HTTPResult;
-            if (result.ErrorCode == js.bta(56214))
+            if (result.sCode == js.bta(56214))
             {
                 if (fi.acr == 1)
                 {
@@ -629,12 +631,12 @@ namespace Penguin.Forms
                 base.Dispose();
                 return;
             }
-            if (result.ErrorCode == js.bta(55815))
+            if (result.sCode == js.bta(55815))
             {
                 CommonUtility.ShowResponseError(this._culInfo, result, this);
                 return;
             }
-            CommonUtility.ShowMessage(this.m_ResourceManager.GetString(js.bta(55909), this._culInfo), null, result.ErrorMessage, this);
+            CommonUtility.ShowMessage(this.m_ResourceManager.GetString(js.bta(55909), this._culInfo), null, result.sMessage, this);
         }
 
         /// <summary>
@@ -650,7 +652,7 @@ namespace Penguin.Forms
             MFASettingDto setting = new MFASettingDto();
             setting.passwordType = js.bta(55763);
             request.MfaSettingDto = setting;
-            HTTPResult result = helper.GetJsonStringUsingPOST(request.ToJson(true), apiUrl);
+            HTTPResult result = helper.WebMethod(request.ToJson(true), apiUrl);
             e.Result = result;
         }
 

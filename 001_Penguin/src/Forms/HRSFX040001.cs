@@ -11,6 +11,7 @@ using Penguin.Data.MultiFactorAuthenticationService;
 using Penguin.Dialogs;
 using System.Text;
 using System.ComponentModel;
+using HTTP = Penguin.Core.HTTP.PIXAPI;
 
 namespace Penguin.Forms
 {
@@ -131,36 +132,36 @@ namespace Penguin.Forms
 			if (IsDisposed)
 				return;
 
-			Penguin.Core.HTTP.ResultData res = e.Result as Penguin.Core.HTTP.ResultData;
+			Penguin.Core.HTTP.PIXAPIResponse res = e.Result as Penguin.Core.HTTP.PIXAPIResponse;
 
-			if (res.codeInfoList == PDBase.Instance().StatusCode200)
+			if (res.sCode == PDBase.Instance().StatusCode200)
 			{
                 if (CommonState.g_APCVersion == (int)App.CONSUMER_VERSION)
                 {
-                    Common.AlertError(m_ResourceManager.GetString("NF_SAI_DIGITAL", _culInfo),
+                    CommonUtility.ShowMessage(m_ResourceManager.GetString("NF_SAI_DIGITAL", _culInfo),
                                       null, String.Format(m_ResourceManager.GetString("MSG_CM_SAI_0020_C", _culInfo), Environment.NewLine, m_ResourceManager.GetString("NOR_SAI_TORIHIKI", _culInfo)),
                                       this);
                 }
                 else if (CommonState.g_APCVersion == (int)App.PRO_VERSION)
                 {
-                    Common.AlertError(m_ResourceManager.GetString("NF_SAI_DIGITAL", _culInfo),
+                    CommonUtility.ShowMessage(m_ResourceManager.GetString("NF_SAI_DIGITAL", _culInfo),
                                       null, String.Format(m_ResourceManager.GetString("MSG_CM_SAI_0020_P", _culInfo), Environment.NewLine, m_ResourceManager.GetString("REP_SEC_RICH", _culInfo)),
                                       this);
                 }
                 else if (CommonState.g_APCVersion == (int)App.SECURITIES_VERSION)
                 {
-                    Common.AlertError(m_ResourceManager.GetString("NF_SAI_DIGITAL", _culInfo),
+                    CommonUtility.ShowMessage(m_ResourceManager.GetString("NF_SAI_DIGITAL", _culInfo),
                                       null, String.Format(m_ResourceManager.GetString("MSG_CM_SAI_0020_C", _culInfo), Environment.NewLine, m_ResourceManager.GetString("NF_104950", _culInfo)),
                                       this);
                 }
             }
-            else if (res.codeInfoList == PDBase.Instance().StatusCode202)
+            else if (res.sCode == PDBase.Instance().StatusCode202)
 			{
-				Common.AlertShowSystemErrorMain(_culInfo, res, this);
+				CommonUtility.ShowResponseError(_culInfo, res, this);
 			}
 			else
 			{
-				Common.AlertError(m_ResourceManager.GetString("NF_SAI_DIGITAL", _culInfo), null, res.errorMessage, this);
+				CommonUtility.ShowMessage(m_ResourceManager.GetString("NF_SAI_DIGITAL", _culInfo), null, res.sMessage, this);
 			}
 
 			btnMFARequest.Enabled = true;
@@ -176,7 +177,7 @@ namespace Penguin.Forms
 			request.SessionId = Penguin.Data.PDBase.Instance().SessionId;
 			// The code is requested for the trading-password type.
 			request.MfaSettingDto = new MFASettingDto { passwordType = MFASetting.PSWD_TYPE_TORIHIKI };
-			var res = http.POST(request.ToJson(), url);
+			var res = http.WebMethod(request.ToJson(), url);
 			e.Result = res;
 		}
 
@@ -188,7 +189,7 @@ namespace Penguin.Forms
 			var inputString  = ((TextBox)sender).Text;
 			if(!inputString.Equals(string.Empty))
 			{
-				var result = Common.validateAndConvertOnlyNumberString(inputString);
+				var result = CheckUtil.checkKeyNumber(inputString);
 				if(result.Length > 0)
 				{
 					((TextBox)sender).Text = result;
@@ -213,7 +214,7 @@ namespace Penguin.Forms
 			var inputString = ((TextBox)sender).Text;
 			if(!inputString.Equals(string.Empty))
 			{
-				var result = Common.validateAndConvertOnlyNumberString(inputString);
+				var result = CheckUtil.checkKeyNumber(inputString);
 				if (result.Length > 0)
 				{
 					((TextBox)sender).Text = result;
@@ -371,14 +372,14 @@ namespace Penguin.Forms
             dlg.TextContent = tmpMess;
 
             dlg.StartPosition = FormStartPosition.Manual;
-            dlg.Location = Common.GetStartPosition(this, dlg.Bounds);
+            dlg.Location = CommonUtility.GetCenterLocation(this, dlg.Bounds);
 
             // 画面外にはみ出る場合は位置を補正します
             HRSFX002000.MakeValidFormLocation(dlg);
 
             // The dialog is shown modally against the converted owner after being placed next to
             // this form.
-            return dlg.ShowDialog(Common.GetConverter(this));
+            return dlg.ShowDialog(CommonUtility.GetTopMostForm(this));
         }
         #endregion
 
@@ -394,7 +395,7 @@ namespace Penguin.Forms
             if(isDisplayPin && txtPinInput.Text == "")
             {
                 var text = m_ResourceManager.GetString("MSG_CM_VAL_0012", _culInfo);
-                Common.AlertError(m_ResourceManager.GetString("NF_VALIDATE_ERROR", _culInfo), 
+                CommonUtility.ShowMessage(m_ResourceManager.GetString("NF_VALIDATE_ERROR", _culInfo), 
                                   null,
                                   text, 
                                   this);
@@ -403,7 +404,7 @@ namespace Penguin.Forms
             else if(isDisplay2Factor && txt2FactorInput.Text == "")
             {
                 var text = m_ResourceManager.GetString("MSG_CM_VAL_0011", _culInfo);
-				Common.AlertError(m_ResourceManager.GetString("NF_VALIDATE_ERROR", _culInfo),
+				CommonUtility.ShowMessage(m_ResourceManager.GetString("NF_VALIDATE_ERROR", _culInfo),
 								  null,
 								  text,
 								  this);
@@ -461,17 +462,17 @@ namespace Penguin.Forms
 			var url = App.HOST_NAME + PDBase.Instance().URL200_CM_SAI_0015_A;
 			HTTP http = new HTTP();
 			string requestString = request.ToJson();
-			e.Result = http.POST(requestString, url);
+			e.Result = http.WebMethod(requestString, url);
 		}
 
 		private void bgwExecuteBondTransferService_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
-			Penguin.Core.HTTP.ResultData res = e.Result as Penguin.Core.HTTP.ResultData;
-			if (res.codeInfoList == PDBase.Instance().StatusCode200)
+			Penguin.Core.HTTP.PIXAPIResponse res = e.Result as Penguin.Core.HTTP.PIXAPIResponse;
+			if (res.sCode == PDBase.Instance().StatusCode200)
 			{
 				// The response is parsed into the shared m_ExecuteBondTransfer, not into the
 				// request object sent.
-				m_ExecuteBondTransfer.ParseJson(res.responStr);
+				m_ExecuteBondTransfer.ParseJson(res.sRespJson);
 				try
 				{
 					if (null != m_ExecuteBondTransfer)
@@ -492,7 +493,7 @@ namespace Penguin.Forms
 							mess = String.Format(m_ResourceManager.GetString("MSG_CM_INF_0013", _culInfo), Environment.NewLine, m_CashFlowId);
 						}
 
-						if (Common.AlertInform(transactionName,
+						if (CommonUtility.ShowMessage(transactionName,
 										   m_ResourceManager.GetString("PAGE_TITLE_HRS_SFX040001", _culInfo),
 										   mess,
 										   this) == DialogResult.OK)
@@ -513,30 +514,28 @@ namespace Penguin.Forms
 			}
 			else
 			{
-				if (res.codeInfoList == PDBase.Instance().StatusCode202)
+				if (res.sCode == PDBase.Instance().StatusCode202)
 				{
-					// A 202 response is parsed into result data before the system error alert is
-					// shown. The mail request path passes res unparsed.
-					Common.AlertShowSystemErrorMain(_culInfo, Common.ParseResultData(res), this);
+					CommonUtility.ShowResponseError(_culInfo, res, this);
 				}
 				else
 				{
                     String caption = m_ResourceManager.GetString("PAGE_TITLE_HRS_SFX040001", _culInfo);
                     // Uses Contains rather than equality, so any code list that includes this MFA
                     // code gets the secure-entry caption.
-                    if (res.codeInfoList.Contains(PDBase.Instance().CodeMFA3108003))
+                    if (res.sCode.Contains(PDBase.Instance().CodeMFA3108003))
                     {
                         caption = m_ResourceManager.GetString("NF_SECURE_ENTER", _culInfo);
                     }
-                    DialogResult dialogResult = Common.AlertError(caption,
+                    DialogResult dialogResult = CommonUtility.ShowMessage(caption,
                                     m_ResourceManager.GetString("PAGE_TITLE_HRS_SFX040001", _culInfo),
-									res.errorMessage,
+									res.sMessage,
 									this);
 
 					// Only these two codes leave the dialog open and visible again so the user can
 					// re-enter the PIN or code. Any other error closes it once the alert is
 					// confirmed with OK.
-					if (res.codeInfoList == PDBase.Instance().PIN_SECURITY_ERROR || res.codeInfoList == PDBase.Instance().StatusCode20001000)
+					if (res.sCode == PDBase.Instance().PIN_SECURITY_ERROR || res.sCode == PDBase.Instance().StatusCode20001000)
 					{
 						Opacity = 1;
 					}
@@ -552,7 +551,7 @@ namespace Penguin.Forms
 		private void showMessage(String textButton, String textContentCode, String titleCode)
         {
             ResourceManager resourceManager = new ResourceManager(typeof(Penguin.Languages.HRSFX040000));
-            Common.AlertInform(resourceManager.GetString(titleCode, _culInfo),
+            CommonUtility.ShowMessage(resourceManager.GetString(titleCode, _culInfo),
                              resourceManager.GetString("COMMON_HEADER", _culInfo),
                              resourceManager.GetString(textContentCode, _culInfo),
                              this);

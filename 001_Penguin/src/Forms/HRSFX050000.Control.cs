@@ -16,6 +16,7 @@ namespace Penguin.Forms
         private const string FORM_ORDER_HISTORY_TEXT = "OrderHistory";    // Search History           <<< Penguin.Languages.HRSFX050000.resx >>>
         private const string FORM_RECEIPT_TRANSFER_HISTORY_TEXT = "ReceiptTranferHistory";
         private const string FORM_TITLE = "FormTitle";
+        private const string DISPLAY_MESSAGE = "DisplayMessage";
         private const string FORM_DEALING_HISTORY_TEXT = "DealingHistory";// HRSFX050000                <<< Penguin.Languages.HRSFX050000.resx >>>
         private const string SEARCH_HISTORY_LABEL = "SearchHistory_Label";// SearchHistory_Label         <<< Penguin.Languages.HRSFX050000.resx >>>
         private const string CURRENCY_PAIR_LABEL = "CurrencyPair_Label";  // CurrencyPair_Label          <<< Penguin.Languages.HRSFX050000.resx >>>
@@ -551,13 +552,13 @@ namespace Penguin.Forms
         /// </summary>
         protected override void setupControlsEN()
         {
-            groupBox2.BorderColor = Workspace.Instance().CommonColor;
-            groupBox1.BorderColor = Workspace.Instance().CommonColor;
+            groupBox2.BorderColor = ThemeManager.GetInstance().BorderColor;
+            groupBox1.BorderColor = ThemeManager.GetInstance().BorderColor;
             // Theme 0 uses white label text and other themes use black. The background comes from
             // the workspace in both cases.
             if (_theme == 0)
             {
-                BackColor = Workspace.Instance().FormColor;
+                BackColor = ThemeManager.GetInstance().FormColor;
 
                 groupBox2.TextColor = Color.White;
                 lblSearchHistory.ForeColor = Color.White;
@@ -571,7 +572,7 @@ namespace Penguin.Forms
             }
             else
             {
-                BackColor = Workspace.Instance().FormColor;
+                BackColor = ThemeManager.GetInstance().FormColor;
 
                 groupBox2.TextColor = Color.Black;
                 lblSearchHistory.ForeColor = Color.Black;
@@ -622,7 +623,7 @@ namespace Penguin.Forms
                 }
                 catch (Exception e)
                 {
-                    AppCode.CommonUtility.WriteLog(e.StackTrace, Workspace.Instance().ERROR);
+                    AppCode.CommonUtility.WriteLog(e.StackTrace, hy.axr().cbc);
                     AppCode.CommonUtility.ShowErrorCodeMessage(_culInfo, Name, DISPLAY_MESSAGE, this);
                     return;
                 }

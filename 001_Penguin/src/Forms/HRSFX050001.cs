@@ -313,12 +313,12 @@ namespace Penguin.Forms
 
                 //Currency Pair
                 _dgv.Rows[i].Cells[DGV_COL3_NAME].Style.ForeColor = this.currencyPairsTextColor;
-                _dgv.Rows[i].Cells[DGV_COL3_NAME].Style.SelectionForeColor = fi.acr != (int)Common.VERSION.MATRIX ? this.currencyPairsTextColor : PCPDB.Instance().SettlementTextColor;
+                _dgv.Rows[i].Cells[DGV_COL3_NAME].Style.SelectionForeColor = fi.acr != (int)Common.VERSION.MATRIX ? this.currencyPairsTextColor : ThemeManager.GetInstance().TableSelectionTextColor;
 
                 //Sell/Buy
                 if (arrSellBuyCode != null && arrSellBuyCode.Count > i)
                 {
-                    _dgv.Rows[i].Cells[DGV_COL9_NAME].Value = new Bitmap(Common.GetSellBuyIconString(arrSellBuyCode[i]));
+                    _dgv.Rows[i].Cells[DGV_COL9_NAME].Value = new Bitmap(CommonUtility.GetBuySellImage(arrSellBuyCode[i]));
                 }
             }
         }
@@ -465,7 +465,7 @@ namespace Penguin.Forms
             _dgv.AutoGenerateColumns = false;
             _dgv.EnableHeadersVisualStyles = false;
             _dgv.MultiSelect = true;
-            _dgv.ColumnHeadersHeight = Common.GetHeightOfFonts() + 10;
+            _dgv.ColumnHeadersHeight = CommonUtility.GetFontHeight() + 10;
             _dgv.ColumnHeadersBorderStyle = DataGridViewHeaderBorderStyle.Single;
 
             // Column: Execution Day
@@ -795,8 +795,8 @@ namespace Penguin.Forms
             }
             catch (Exception ex)
             {
-                Common.WriteLog(ex.StackTrace, ExceptionLogLevel.ERROR_LOG);
-                Common.showMessage(_culInfo, this.Name, "MSG0505", this);                
+                CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
+                CommonUtility.ShowErrorCodeMessage(_culInfo, this.Name, "MSG0505", this);                
             }
             finally
             {
@@ -1040,14 +1040,14 @@ namespace Penguin.Forms
                         row[DGV_COL7_NAME] = _hrsfx050001RM.GetString("HRSFX050001_0256", _culInfo);
                     else
                         row[DGV_COL7_NAME] = GetExecutionConsText(data[rowIndex].orderType, _culInfo);                               //ORDER TYPE
-                    row[DGV_COL8_NAME] = Common.ConvertRateToString(data[rowIndex].rate, symbolText);                                //RATE
+                    row[DGV_COL8_NAME] = data[rowIndex].rate.Price2InputFormat(symbolText);                                //RATE
                     // The Sell/Buy DataTable column is typed Bitmap. The readable Buy/Sell text is
                     // kept separately in arrSellBuyText for the CSV export.
-                    row[DGV_COL9_NAME] = new Bitmap(Common.GetSellBuyIconString(data[rowIndex].side));                               //Sell/Buy (IsSell)                   
+                    row[DGV_COL9_NAME] = new Bitmap(CommonUtility.GetBuySellImage(data[rowIndex].side));                               //Sell/Buy (IsSell)                   
                     row[DGV_COL10_NAME] = data[rowIndex].execQty;                                                                  //Execution Qty
                     row[DGV_COL11_NAME] = Common.ConvertDateTimeToString(data[rowIndex].newExecDate);                             //VALUATION DATE
-                    row[DGV_COL12_NAME] = Common.ConvertRateToString(data[rowIndex].newExecRate, symbolText);                        //NEW EXECUTION RATE
-                    row[DGV_COL13_NAME] = Common.ConvertRateToString(data[rowIndex].settleExecRate, symbolText);                     //SETTLE EXECUTION RATE
+                    row[DGV_COL12_NAME] = data[rowIndex].newExecRate.Price2InputFormat(symbolText);                        //NEW EXECUTION RATE
+                    row[DGV_COL13_NAME] = data[rowIndex].settleExecRate.Price2InputFormat(symbolText);                     //SETTLE EXECUTION RATE
                     row[DGV_COL14_NAME] = Common.ConvertNumberToString(data[rowIndex].pipProfitLoss);                                //PIP PROFIT LOSS
                     row[DGV_COL15_NAME] = FormatYenExchange(data[rowIndex].yenConvertRate, symbolText);                              //YEN CONVERT RATE
                     row[DGV_COL16_NAME] = Common.ConvertNumberToString(data[rowIndex].totalProfitLoss);                              //TOTAL PROFIT LOSS
@@ -1068,7 +1068,7 @@ namespace Penguin.Forms
                 // The table is bound only after all rows are added, so the grid is rebuilt once.
                 // DataBindingComplete then colors the rows.
                 _dgv.DataSource = _dataTable;
-                int delta = Common.GetHeightOfFonts() + 10;
+                int delta = CommonUtility.GetFontHeight() + 10;
                 // Cell Tags and row heights belong to grid rows, not to the DataTable, so they can
                 // only be set after binding. ExportCSVFile reads the Sell/Buy text from this Tag.
                 for (int i = 0; i < searchCount; i++)
@@ -1412,14 +1412,14 @@ namespace Penguin.Forms
             // _sortName holds the Tag of the sorted column, which is the server-side field name.
             // An empty value means no sort.
             tableSearchCondition.Sortname = _sortName;
-            tableSearchCondition.Sortorder = Common.GetDisplaySortOrderModeString(customDataGrid.dataGridview.SortOrderColumn);
+            tableSearchCondition.Sortorder = CommonUtility.GetSortOrderText(customDataGrid.dataGridview.SortOrderColumn);
             condition.tableResultConditionDto = tableSearchCondition;
 
             webservice.ContractSearchConditionDto = condition;
             webservice.SessionId = PDBase.Instance().SessionId;
             String postquery = webservice.ToJson(true);
 
-            Penguin.Core.HTTP.PenguinHTTPResponse res = new Penguin.Core.HTTP.PenguinHTTPResponse().ExecuteWSRequestByHTTPClient(postquery, URL);
+            Penguin.Core.HTTP.PIXAPIResponse res = new Penguin.Core.HTTP.PIXAPI().WebMethod(postquery, URL);
             // The response is passed to bgwPullApi_RunWorkerCompleted, which BackgroundWorker
             // raises on the UI thread.
             e.Result = res; // set result for later
@@ -1433,17 +1433,17 @@ namespace Penguin.Forms
         private void bgwPullApi_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // Get the result
-            Penguin.Core.HTTP.PenguinHTTPResponse res = e.Result as Penguin.Core.HTTP.PenguinHTTPResponse;
+            Penguin.Core.HTTP.PIXAPIResponse res = e.Result as Penguin.Core.HTTP.PIXAPIResponse;
             // The worker can finish after the form has closed and its grid and table have been
             // disposed, so late results are dropped here.
             if (_isFormClosed || res == null)
             {
                 return;
             }
-            if (res.Message.Equals("200"))
+            if (res.sCode.Equals("200"))
             {
                 ContractSearchService webservice = new ContractSearchService();
-                webservice.ParseJson(res.ResponseBody);
+                webservice.ParseJson(res.sRespJson);
                 if (webservice != null)
                 {
                     int searchCount = 0;
@@ -1458,9 +1458,9 @@ namespace Penguin.Forms
                     }
                     catch (Exception ex)
                     {
-                        Common.WriteLog(ex.StackTrace, ExceptionLogLevel.ERROR_LOG);
+                        CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
                         ProcessWhenInvalidateCaseOrServerError(string.Empty);
-                        Common.showMessage(_culInfo, this.Name, "MSG0501", this);
+                        CommonUtility.ShowErrorCodeMessage(_culInfo, this.Name, "MSG0501", this);
                         return;
                     }
 
@@ -1491,24 +1491,24 @@ namespace Penguin.Forms
                     iEnterMouseClick = 0;
                 }
             }
-            else if (res.Message.Equals("200/Invalid session"))
+            else if (res.sCode.Equals("200/Invalid session"))
             {
                 ProcessWhenInvalidateCaseOrServerError(string.Empty);
-                Common.showMessage(_culInfo, res, this);
+                CommonUtility.ShowResponseError(_culInfo, res, this);
                 iEnterMouseClick = 0;
             }
-            else if (res.Message.Equals("5004"))// Clear existing data & display an error message 
+            else if (res.sCode.Equals("5004"))// Clear existing data & display an error message 
             {
                 ProcessWhenInvalidateCaseOrServerError("5004");
                 iEnterMouseClick = 0;
             }
-            else if (!res.Message.Equals(string.Empty))
+            else if (!res.sCode.Equals(string.Empty))
             {
                 // Any other non-empty message clears the view and reports a connection failure
                 // through Common.ErrorTracking. An empty message changes nothing on screen.
                 ProcessWhenInvalidateCaseOrServerError(string.Empty);
                 ResourceManager rm = new System.Resources.ResourceManager(typeof(Penguin.Languages.CMMSG));
-                Common.ErrorTracking(rm.GetString("CMMSG_0005", _culInfo), "200", res.Message, this); //Display the error message, set the connection failure flag
+                CommonFunction.ShowServerErrorMessage(rm.GetString("CMMSG_0005", _culInfo), "200", res.sCode, this); //Display the error message, set the connection failure flag
                 iEnterMouseClick = 0;
                 rm.ReleaseAllResources();
             }
@@ -1680,10 +1680,10 @@ namespace Penguin.Forms
             {
                 switch (int.Parse(dealingType))
                 {
-                    case (int)Common.DealingType.NEW_DEALING:
+                    case (int)Common.DealingType.Open:
                         text = _hrsfx050001RM.GetString("HRSFX050001_0170", _culInfo);
                         break;
-                    case (int)Common.DealingType.SETTLE:
+                    case (int)Common.DealingType.Close:
                         text = _hrsfx050001RM.GetString("HRSFX050001_0169", _culInfo);
                         break;
                     default:
@@ -1998,7 +1998,7 @@ namespace Penguin.Forms
             }
 
             // Header and row height follow the font: the font height plus 10.
-            int delta = Common.GetHeightOfFonts() + 10;
+            int delta = CommonUtility.GetFontHeight() + 10;
             if (_dgv.RowCount > 0)
             {
                 _dgv.ColumnHeadersHeight = delta;
@@ -2382,7 +2382,7 @@ namespace Penguin.Forms
             else
                 panel1.Size = new System.Drawing.Size(this.Width - 6, this.Height - 25);
 
-            UpdateRowsHeight(Common.GetHeightOfFonts() + 10);
+            UpdateRowsHeight(CommonUtility.GetFontHeight() + 10);
 
             // Reloads only when no request is pending. Before the first response arrives,
             // _isWSCompleted is still false.
@@ -2405,8 +2405,8 @@ namespace Penguin.Forms
             _hrsfx021001.PassCtrl = new Dialogs.HRSFX021001.PassControl(GetDisplayColList);
             _hrsfx021001.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             _hrsfx021001.ShowInTaskbar = false;
-            _hrsfx021001.Location = Common.CalculateLocationForChildForm(this, _hrsfx021001.Bounds);
-            _hrsfx021001.ShowDialog(Common.GetWin32Window(this));
+            _hrsfx021001.Location = CommonUtility.GetCenterLocation(this, _hrsfx021001.Bounds);
+            _hrsfx021001.ShowDialog(CommonUtility.GetTopMostForm(this));
         }
 
         /// <summary>
@@ -2420,11 +2420,11 @@ namespace Penguin.Forms
             {
                 frm.SearchPara = _searchParams;
                 frm.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
-                frm.Location = Common.CalculateLocationForChildForm(this, frm.Bounds);
+                frm.Location = CommonUtility.GetCenterLocation(this, frm.Bounds);
                 frm.ShowInTaskbar = false;
                 // New conditions apply only on OK. Both page fields are reset, so the new search
                 // starts at rows 1–100.
-                if (frm.ShowDialog(Common.GetWin32Window(this)) == System.Windows.Forms.DialogResult.OK)
+                if (frm.ShowDialog(CommonUtility.GetTopMostForm(this)) == System.Windows.Forms.DialogResult.OK)
                 {
                     _searchParams = frm.SearchPara;
                     UpdateFormLabels(_searchParams);
@@ -2634,7 +2634,7 @@ namespace Penguin.Forms
             {
                 //Set color Currency Pair                
                 row.Cells[DGV_COL3_NAME].Style.ForeColor = this.currencyPairsTextColor;
-                row.Cells[DGV_COL3_NAME].Style.SelectionForeColor = fi.acr != (int)Common.VERSION.MATRIX ? this.currencyPairsTextColor : PCPDB.Instance().SettlementTextColor;
+                row.Cells[DGV_COL3_NAME].Style.SelectionForeColor = fi.acr != (int)Common.VERSION.MATRIX ? this.currencyPairsTextColor : ThemeManager.GetInstance().TableSelectionTextColor;
 
                 //Set color Profit Loss, Swap Profit Loss, Settles Profit Loss, Pip Profit Loss
                 if (!string.IsNullOrEmpty(row.Cells[DGV_COL16_NAME].Value.ToString()))
@@ -2703,8 +2703,8 @@ namespace Penguin.Forms
             }
             catch (Exception ex)
             {
-                Common.WriteLog(ex.StackTrace, ExceptionLogLevel.ERROR_LOG);
-                Common.showMessage(_culInfo, this.Name, "MSG0506", this);
+                CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
+                CommonUtility.ShowErrorCodeMessage(_culInfo, this.Name, "MSG0506", this);
             }
         }
 

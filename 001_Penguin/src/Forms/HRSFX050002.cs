@@ -20,6 +20,8 @@ using System.Drawing;
 using System.Resources;
 using System.Text;
 using System.Windows.Forms;
+using FxHttpClient = Penguin.Core.HTTP.PIXAPI;
+using HttpResult = Penguin.Core.HTTP.PIXAPIResponse;
 using static Penguin.AppCode.Data.Workspace;
 
 #endregion Using Directives
@@ -977,7 +979,7 @@ namespace Penguin.Forms
 
 			GOB050011.OrderSearchConditionDto = osc;
 			string strParaJSON = GOB050011.ToJson(true);
-			HttpResult resultHttp = fxHTTP.Post(strParaJSON, strUrl);
+			HttpResult resultHttp = fxHTTP.WebMethod(strParaJSON, strUrl);
 			e.Result = resultHttp;
 		}
 
@@ -995,10 +997,10 @@ namespace Penguin.Forms
 			{
 				return;
 			}
-			if (result.StatusCode.Equals("200"))
+			if (result.sCode.Equals("200"))
 			{
 				Penguin.Data.GetOrderInfomationByCondition GOB050011 = new Penguin.Data.GetOrderInfomationByCondition();
-				GOB050011.ParseJson(result.ResponseText);
+				GOB050011.ParseJson(result.sRespJson);
 
 				if (GOB050011 != null)
 				{
@@ -1019,7 +1021,7 @@ namespace Penguin.Forms
 			{
 				iCount = 0;
 			}
-			if (result.StatusCode.Equals("200"))
+			if (result.sCode.Equals("200"))
 			{
 				if (m_OrderSearchData != null)
 				{
@@ -1077,20 +1079,20 @@ namespace Penguin.Forms
 				// 401 shows the server's message. 408 writes a timeout text that
 				// ActiveControls("408") then replaces with E130005. An empty status shows no
 				// message but still empties the grid.
-				if (result.StatusCode.Equals("401"))
+				if (result.sCode.Equals("401"))
 				{
-					PublicClass.ShowMsgBox(_culInfo, result, this);
+					CommonUtility.ShowResponseError(_culInfo, result, this);
 					ActiveControls("");
 				}
-				else if (result.StatusCode.Equals("408"))
+				else if (result.sCode.Equals("408"))
 				{
 					ResourceManager CMMSGrm = new ResourceManager(typeof(CMMSG));
 					lblTimeNow.Text = CMMSGrm.GetString("E130007", _culInfo);
 					ActiveControls("408");
 				}
-				else if (!result.StatusCode.Equals(""))
+				else if (!result.sCode.Equals(""))
 				{
-					CommonUtility.ShowMessage(new ResourceManager(typeof(CMMSG)).GetString("E140003", _culInfo), "200", result.ErrorMessage, this);
+					CommonUtility.ShowMessage(new ResourceManager(typeof(CMMSG)).GetString("E140003", _culInfo), "200", result.sMessage, this);
 					ActiveControls("");
 				}
 				// After any failure, the grid is unbound and the page combo falls back to the

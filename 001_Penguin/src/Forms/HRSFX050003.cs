@@ -22,6 +22,9 @@ using System.Linq;
 using System.Resources;
 using System.Text;
 using System.Windows.Forms;
+using ConnectionBase = Penguin.Core.HTTP.PIXAPI;
+using ConnectionHTTP = Penguin.Core.HTTP.PIXAPI;
+using HTTPResult = Penguin.Core.HTTP.PIXAPIResponse;
 
 #endregion
 
@@ -571,7 +574,7 @@ namespace Penguin.Forms
             }
             else
             {
-                currentInfoLb.Text = FormatUtil.GetTotalCountText() + _currentInfoText;
+                currentInfoLb.Text = fn.afr() + _currentInfoText;
             }
             // for update(伝票照会)
             cbItemNumber.Visible = true;
@@ -921,11 +924,11 @@ namespace Penguin.Forms
             }
 
             // success
-            if (result.Status.Equals(CONSTANT.FX_HTTP_SUCCESSFUL))
+            if (result.sCode.Equals(CONSTANT.FX_HTTP_SUCCESSFUL))
             {
                 // process the return http result
                 CashFlowHistorySearchService _service = new CashFlowHistorySearchService();
-                _service.ParseJson(result.Response);
+                _service.ParseJson(result.sRespJson);
                 int serviceResultCount;
                 int totalCount = 0;
                 try
@@ -970,24 +973,24 @@ namespace Penguin.Forms
                 iEnterMouseClick = 0;
             }
             // #120個別 担当者会社一致チェック
-            else if (result.Status.Equals(CONSTANT.FX_HTTP_SESSIONCHECK))
+            else if (result.sCode.Equals(CONSTANT.FX_HTTP_SESSIONCHECK))
             {
                 ProcessWhenInvalidateCaseOrServerError(string.Empty);
                 CommonFunction.ShowMessageForSessionCheck(_culInfo, result, this);
                 iEnterMouseClick = 0;
             }
             // SESSION CHECK: ERR800
-            else if (result.Status.Equals(CONSTANT.FX_HTTP_SESSIONERROR))
+            else if (result.sCode.Equals(CONSTANT.FX_HTTP_SESSIONERROR))
             {
                 ProcessWhenInvalidateCaseOrServerError(CONSTANT.FX_HTTP_SESSIONERROR);
                 iEnterMouseClick = 0;
             }
             // error
-            else if (!result.Status.Equals(string.Empty))
+            else if (!result.sCode.Equals(string.Empty))
             {
                 ProcessWhenInvalidateCaseOrServerError(string.Empty);
                 ResourceManager rsCommon = new ResourceManager(typeof(CMMSG));
-                CommonFunction.ShowServerErrorMessage(rsCommon.GetString("CMMSG_005", _culInfo), CONSTANT.FX_HTTP_SUCCESSFUL, result.ErrorCode, this);
+                CommonFunction.ShowServerErrorMessage(rsCommon.GetString("CMMSG_005", _culInfo), CONSTANT.FX_HTTP_SUCCESSFUL, result.sMessage, this);
                 iEnterMouseClick = 0;
                 rsCommon.ReleaseAllResources();
             }
@@ -1049,7 +1052,7 @@ namespace Penguin.Forms
             // Create connection object
             ConnectionBase connection = new ConnectionHTTP();
             // create HTTPResult object to process response data
-            HTTPResult result = connection.Connect(json, URL);
+            HTTPResult result = connection.WebMethod(json, URL);
             // pass result to RunWorkerCompleted method
             e.Result = result;
         }
@@ -1086,7 +1089,7 @@ namespace Penguin.Forms
 
             strTemp.Append("," + _hrsfx050003RM.GetString("HRSFX050003_023", _culInfo));
             ResourceManager resourceCommon = new ResourceManager(typeof(Languages.HRSFX050000));
-            string dateTime = FormatUtil.FormatTimeString(Login.LoginInstance().ServerDatetime, "yyyymmdd");
+            string dateTime = fn.afq(Login.LoginInstance().ServerDatetime, "yyyyMMdd");
             strTemp.Append("," + resourceCommon.GetString("HRSFX050000_012", _culInfo)); // DURATIONTYPE_0
             strTemp.Append("," + resourceCommon.GetString("HRSFX050000_035", _culInfo)); // 期間 
             strTemp.Append("," + resourceCommon.GetString("HRSFX050000_051", _culInfo)); // 入出金種別
@@ -1804,7 +1807,7 @@ namespace Penguin.Forms
         {
             if (_hrsfx021001 == null)
             {
-                _hrsfx021001 = new Dialogs.HRSFX021001(Dialogs.HRSFX021001.WSType.HistorySearch);
+                _hrsfx021001 = new Dialogs.HRSFX021001((int)Dialogs.HRSFX021001.FROM_SCREEN.FROM_SCREEN_RECEIPT_TRANFER_HISTORY);
             }
             // The dialog is kept after closing and refreshed with the current list on every open.
             // GetDisplayColList receives its result.

@@ -257,27 +257,27 @@ namespace Penguin.Forms
         private void bgwPullApi_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             if (_isClosing) { return; }
-            HTTP.__n02b12c6625d8eb937a299901 resultReceive = e.Result as HTTP.__n02b12c6625d8eb937a299901;
-            if (resultReceive.__n9c9f2ae96c0bbc0f4f78bd46.Equals(js.bta(32665)))
+            Penguin.Core.HTTP.PIXAPIResponse resultReceive = e.Result as Penguin.Core.HTTP.PIXAPIResponse;
+            if (resultReceive.sCode.Equals(js.bta(32665)))
             {
                 OrderSearchDetailService orderservice = new OrderSearchDetailService();
-                orderservice.ParseJson(resultReceive.__n3750e03a0135a49769112a84);
+                orderservice.ParseJson(resultReceive.sRespJson);
                 DataTable orderTable = GetTable(orderservice);
                 this.gvOrderChangingList.dataGridview.BindingContext[orderTable].EndCurrentEdit();
                 this.gvOrderChangingList.dataGridview.DataSource = orderTable;
                 FontSize(Workspace.FontSize);//HRSFX050004_Load is called first, so data is null, then bgw is run to get data. GetData call again "FontSize" function
                 this.gvOrderChangingList.dataGridview.ClearSelection();
             }
-            else if (resultReceive.__n9c9f2ae96c0bbc0f4f78bd46.Equals(js.bta(32377)))
+            else if (resultReceive.sCode.Equals(js.bta(32377)))
             {
                 CommonUtility.ShowResponseError(_culInfo, resultReceive, this);
             }
             else
             {
-                if (!resultReceive.__n9c9f2ae96c0bbc0f4f78bd46.Equals(string.Empty))
+                if (!resultReceive.sCode.Equals(string.Empty))
                 {
                     ResourceManager _res = new ResourceManager(typeof(CMMSG));
-                    CommonUtility.ShowMessage(_res.GetString(js.bta(32366), _culInfo), js.bta(32665), resultReceive.__nbc07fdc0d074166add6118ab, this);
+                    CommonUtility.ShowMessage(_res.GetString(js.bta(32366), _culInfo), js.bta(32665), resultReceive.sMessage, this);
                 }
             }
         }
@@ -285,7 +285,7 @@ namespace Penguin.Forms
         private void bgwPullApi_DoWork(object sender, DoWorkEventArgs e)
         {
             String pathApi = hz.bek + hz.bgk;
-            HTTP.__naa52cd823b66ae2f51565341 sendDataCtl = new HTTP.__naa52cd823b66ae2f51565341();
+            Penguin.Core.HTTP.PIXAPI sendDataCtl = new Penguin.Core.HTTP.PIXAPI();
             OrderSearchDetailService sendService = new OrderSearchDetailService();
             sendService.SessionId = PDBase.Instance().SessionId;
             sendService.OrderId = _orderId;
@@ -295,7 +295,7 @@ namespace Penguin.Forms
                 PageRowSize = js.bta(32423)
             };
             string sendJson = sendService.ToJson();
-            HTTP.__n02b12c6625d8eb937a299901 socketData = sendDataCtl.__n5af0acca57065538ce20fc86(sendJson, pathApi);
+            Penguin.Core.HTTP.PIXAPIResponse socketData = sendDataCtl.WebMethod(sendJson, pathApi);
             e.Result = socketData;
         }
         #endregion Load data from API

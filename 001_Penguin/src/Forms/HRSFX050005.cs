@@ -177,6 +177,7 @@ namespace Penguin.Forms
         private bool _enableTooltip;
 
         private Penguin.Dialogs.HRSFX021001 _hrsfx021001;
+        private BackgroundWorker worker;
 
         private DataGridView _dgv;
 
@@ -220,7 +221,7 @@ namespace Penguin.Forms
             ColorSetting.AddEventDesignSettingSaved(SettingsSavingEventHandler);
 
             // 注文照会で取得した建玉情報を更新
-            Penguin.AppCode.OrderPositionInfoUpdater.OrderPositionListUpdated += UpdatePositionList;
+            PositionUpdateManager.PositionListChanged += UpdatePositionList;
 
             _dgv.SelectionChanged += OnSelectionChanged;
             _dgv.CellFormatting += _dgv_CellFormatting;
@@ -448,7 +449,7 @@ namespace Penguin.Forms
                 {
                     _dgv.Rows[i].Cells[DgvCol9Name].Value =
                         new Bitmap(
-                            Common.GetBugaiIconImageFromCdOrConst(
+                            CommonUtility.GetBuySellImage(
                                 _arrSellBuyCode[i]
                             )
                         );
@@ -605,7 +606,7 @@ namespace Penguin.Forms
             _dgv.MouseUp += _dgv_MouseUp;
             _dgv.Scroll += _dgv_Scroll;
             // The font size is applied to the whole panel after the grid events are wired.
-            Penguin.AppCode.Common.ChangeFontSize(pnMain, PenguinAppConfig.Instance().FontSize);
+            CommonUtility.ChangeFont(pnMain, PenguinAppConfig.Instance().FontSize);
         }
 
         private void SetupTheme()
@@ -1728,7 +1729,7 @@ namespace Penguin.Forms
             if (_hrsfx021001 == null)
             {
                 _hrsfx021001 = new Penguin.Dialogs.HRSFX021001(
-                    Penguin.Dialogs.HRSFX021001.ReceiveScreenNo.OrderHistory
+                    (int)Penguin.Dialogs.HRSFX021001.FROM_SCREEN.FROM_SCREEN_DEALING_HISTORY
                 );
             }
 
@@ -1741,8 +1742,8 @@ namespace Penguin.Forms
                 );
             _hrsfx021001.StartPosition = FormStartPosition.Manual;
             _hrsfx021001.ShowInTaskbar = false;
-            _hrsfx021001.Location = Penguin.AppCode.CommonForm.GetChildDefaultPos(this, _hrsfx021001.Bounds);
-            _hrsfx021001.ShowDialog(Penguin.AppCode.CommonForm.GetIWin32WindowFromForm(this));
+            _hrsfx021001.Location = CommonUtility.GetCenterLocation(this, _hrsfx021001.Bounds);
+            _hrsfx021001.ShowDialog(CommonUtility.GetTopMostForm(this));
         }
 
         private void panel1_MouseMove(object sender, MouseEventArgs e)
@@ -1895,8 +1896,8 @@ namespace Penguin.Forms
             }
             catch (Exception ex)
             {
-                Common.ErrLog(ex.StackTrace, PenguinAppConfig.Instance().COLORERR);
-                Common.StatusMsgOut(_culInfo, this.Name, "m_dgv_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)", this);
+                CommonUtility.WriteLog(ex.StackTrace, PenguinAppConfig.Instance().COLORERR);
+                CommonUtility.ShowErrorCodeMessage(_culInfo, this.Name, "m_dgv_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)", this);
             }
         }
 
@@ -1988,11 +1989,11 @@ namespace Penguin.Forms
             }
 
             // Unsubscribing stops static notifiers from calling into the disposed grid.
-            Penguin.AppCode.OrderPositionInfoUpdater.OrderPositionListUpdated -=
+            PositionUpdateManager.PositionListChanged -=
                 UpdatePositionList;
             _hrsfx021001Rm.ReleaseAllResources();
             _hrsfx050005Rm.ReleaseAllResources();
-            AutoDealingInfomationUpdater.AutoDealingInfomationUpdated -=
+            OrderUpdateProcessor.FinishedOrdersReceived -=
                 AutoUpdateDealing;
 
             // Location and size are kept for the default form template. A detached form stores its
@@ -2216,8 +2217,8 @@ namespace Penguin.Forms
                 SessionId = PDBase.Instance().SessionId
             };
             string reqJson = request.ToJson(true);
-            Penguin.Core.HTTP http = new Penguin.Core.HTTP();
-            Penguin.Core.HTTP.HTTPResult getResult = http.Post(reqJson, pt);
+            Penguin.Core.HTTP.PIXAPI http = new Penguin.Core.HTTP.PIXAPI();
+            Penguin.Core.HTTP.PIXAPIResponse getResult = http.WebMethod(reqJson, pt);
             e.Result = getResult;
         }
 
@@ -2225,7 +2226,7 @@ namespace Penguin.Forms
         {
             #region 通信エラー
 
-            var getResult = e.Result as Penguin.Core.HTTP.HTTPResult;
+            var getResult = e.Result as Penguin.Core.HTTP.PIXAPIResponse;
             // A null result or a closed form ends here without touching any control.
             if (getResult == null || this.IsDisposed)
             {
@@ -2236,26 +2237,26 @@ namespace Penguin.Forms
             #region JSONの解析
 
             var response = new Penguin.Core.Data.GetProfitLossPeriodSummary();
-            response.ParseJson(getResult.BodyString);
+            response.ParseJson(getResult.sRespJson);
             #endregion JSONの解析
             #region 取得結果欄の設定
 
             // Only a 200 response fills the labels and publishes the summary. Any other status
             // blanks all six values.
-            if (getResult.HttpStatus.Equals(Penguin.Core.HTTP.Ret200))
+            if (getResult.sCode.Equals(Penguin.Core.HTTP.HttpStatus.Ret200))
             {
-                lblTotalNewLotValue.Text = response.SearchDto.entryExecQty.ToDecimalInt();
-                lblTotalCloseLotValue.Text = response.SearchDto.exitExecQty.ToDecimalInt();
-                lblTotalPipProfitLossValue.Text = response.SearchDto.pipProfitLoss.ToDecimalInt();
-                lblTotalSwapProfitlossValue.Text = response.SearchDto.swapProfitLoss.ToDecimalInt();
-                lblTotalCloseProfitLossValue.Text = response.SearchDto.totalSettledProfitLoss.ToDecimalInt();
-                lblTodayTotalProfitLossValue.Text = response.SearchDto.transactionProfitLoss.ToDecimalInt();
+                lblTotalNewLotValue.Text = Common.ConvertNumberToString(response.SearchDto.entryExecQty);
+                lblTotalCloseLotValue.Text = Common.ConvertNumberToString(response.SearchDto.exitExecQty);
+                lblTotalPipProfitLossValue.Text = Common.ConvertNumberToString(response.SearchDto.pipProfitLoss);
+                lblTotalSwapProfitlossValue.Text = Common.ConvertNumberToString(response.SearchDto.swapProfitLoss);
+                lblTotalCloseProfitLossValue.Text = Common.ConvertNumberToString(response.SearchDto.totalSettledProfitLoss);
+                lblTodayTotalProfitLossValue.Text = Common.ConvertNumberToString(response.SearchDto.transactionProfitLoss);
                 // 取得結果を保持する
                 SearchDto saveDto = response.SearchDto;
                 // The summary is stored in Raw and pushed to PenguinObservableMediator, so other
                 // windows see the same figures.
                 Raw.Instance().GetProfitLossPeriodSummaryInfo.SearchDto = saveDto;
-                PenguinObservableMediator.Instance.UpdateProfitLossSummary(saveDto);
+                AccountInfoWorker.Instance().RaiseProfitLossUpdated(saveDto);
                 ChangeSummaryForeColor();
             }
             else
@@ -2325,7 +2326,7 @@ namespace Penguin.Forms
             #region 通信エラー
 
             // A null result or a closed form ends here with no grid update.
-            var getResult = e.Result as Penguin.Core.HTTP.HTTPResult;
+            var getResult = e.Result as Penguin.Core.HTTP.PIXAPIResponse;
             if (getResult == null || this.IsDisposed)
             {
                 return;
@@ -2336,12 +2337,12 @@ namespace Penguin.Forms
 
             // 実行結果(JSON形式)の解析
             var response = new Penguin.Data.ContractSearchService();
-            response.ParseJson(getResult.BodyString);
+            response.ParseJson(getResult.sRespJson);
 
             #endregion JSONの解析
             #region ポジション
 
-            if (getResult.HttpStatus.Equals(Penguin.Core.HTTP.Ret200))
+            if (getResult.sCode.Equals(Penguin.Core.HTTP.HttpStatus.Ret200))
             {
                 // タイマー stop
                 if (refreshPullTimer != null)
@@ -2360,8 +2361,8 @@ namespace Penguin.Forms
                 }
                 catch (Exception ex)
                 {
-                    Common.ErrLog(ex.StackTrace, PenguinAppConfig.Instance().COLORERR);
-                    Common.StatusMsgOut(_culInfo, this.Name, "m_bgwPullApi_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)", this);
+                    CommonUtility.WriteLog(ex.StackTrace, PenguinAppConfig.Instance().COLORERR);
+                    CommonUtility.ShowErrorCodeMessage(_culInfo, this.Name, "m_bgwPullApi_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)", this);
                     return;
                 }
 
@@ -2390,7 +2391,7 @@ namespace Penguin.Forms
                 int delta = PenguinAppConfig.Instance().CurrentFontSize() + 10;
                 UpdateRowsHeight(delta);
             }
-            else if (getResult.HttpStatus.Equals(Penguin.Core.HTTP.Ret1002))
+            else if (getResult.sCode.Equals(Penguin.Core.HTTP.HttpStatus.Ret1002))
             {
                 // タイマー stop
                 if (refreshPullTimer != null)
@@ -2400,9 +2401,9 @@ namespace Penguin.Forms
                 }
 
                 // Status 1002 stops retrying and only shows the status message.
-                Common.StatusMsgOut(_culInfo, getResult, this);
+                CommonUtility.ShowResponseError(_culInfo, getResult, this);
             }
-            else if (getResult.HttpStatus.Equals(Penguin.Core.HTTP.Ret1001))
+            else if (getResult.sCode.Equals(Penguin.Core.HTTP.HttpStatus.Ret1001))
             {
                 // タイマー 起動／再設定
                 if (refreshPullTimer == null)
@@ -2420,7 +2421,7 @@ namespace Penguin.Forms
                     refreshPullTimer.Enabled = true;
                 }
             }
-            else if (!getResult.HttpStatus.Equals(string.Empty))
+            else if (!getResult.sCode.Equals(string.Empty))
             {
                 // タイマー stop
                 if (refreshPullTimer != null)
@@ -2433,10 +2434,10 @@ namespace Penguin.Forms
 
                 ResourceManager m_cmmsg_rm =
                     new ResourceManager(typeof(Languages.CMMSG));
-                Common.NetworkErrOut(
+                CommonFunction.ShowServerErrorMessage(
                     m_cmmsg_rm.GetString("net_msg_0001", _culInfo),
-                    Penguin.Core.HTTP.Ret200,
-                    getResult.AddInfo,
+                    Penguin.Core.HTTP.HttpStatus.Ret200,
+                    getResult.sMessage,
                     this
                 );
                 m_cmmsg_rm.ReleaseAllResources();
@@ -2609,11 +2610,11 @@ namespace Penguin.Forms
 
             string reqJson = request.ToJson(true);
 
-            Penguin.Core.HTTP http = new Penguin.Core.HTTP();
+            Penguin.Core.HTTP.PIXAPI http = new Penguin.Core.HTTP.PIXAPI();
 
             // POST送信
-            Penguin.Core.HTTP.HTTPResult getResult =
-                http.Post(reqJson, pt);
+            Penguin.Core.HTTP.PIXAPIResponse getResult =
+                http.WebMethod(reqJson, pt);
             e.Result = getResult;
         }
 
@@ -2666,7 +2667,7 @@ namespace Penguin.Forms
                     #region Data Generate
 
                     row["Dealing_history_0"] =
-                        Common.FormatDatetimeByCultureInfo(
+                        Common.ConvertDateTimeToString(
                             data[i].settleExecDate
                         );
                     row["Dealing_history_1"] = data[i].orderId;
@@ -2698,37 +2699,31 @@ namespace Penguin.Forms
                     }
 
                     row["Dealing_history_8"] =
-                        Common.FormatCurPrice(data[i].rate, symbolText);
+                        data[i].rate.Price2InputFormat(symbolText);
                     // Each row gets its own Bitmap, built from the side code.
                     row["Dealing_history_9"] =
                         new Bitmap(
-                            Common.GetBugaiIconImageFromCdOrConst(
+                            CommonUtility.GetBuySellImage(
                                 data[i].side
                             )
                         );
                     row["Dealing_history_10"] = data[i].execQty;
                     row["Dealing_history_11"] =
-                        Common.FormatDatetimeByCultureInfo(
+                        Common.ConvertDateTimeToString(
                             data[i].newExecDate
                         );
                     row["Dealing_history_12"] =
-                        Common.FormatCurPrice(
-                            data[i].newExecRate,
-                            symbolText
-                        );
+                        data[i].newExecRate.Price2InputFormat(symbolText);
                     row["Dealing_history_13"] =
-                        Common.FormatCurPrice(
-                            data[i].settleExecRate,
-                            symbolText
-                        );
+                        data[i].settleExecRate.Price2InputFormat(symbolText);
                     row["Dealing_history_14"] =
-                        data[i].totalProfitLoss.ToDecimalInt();
+                        Common.ConvertNumberToString(data[i].totalProfitLoss);
                     row["Dealing_history_18"] =
-                        data[i].swapProfitLoss.ToDecimalInt();
+                        Common.ConvertNumberToString(data[i].swapProfitLoss);
                     row["Dealing_history_16"] =
-                        data[i].pipProfitLoss.ToDecimalInt();
+                        Common.ConvertNumberToString(data[i].pipProfitLoss);
                     row["Dealing_history_19"] =
-                        data[i].settleProfitLoss.ToDecimalInt();
+                        Common.ConvertNumberToString(data[i].settleProfitLoss);
                     #endregion
                     _dataTable.Rows.Add(row);
                     // This keeps the side code that SettingsSavingEventHandler uses to rebuild the
@@ -2956,7 +2951,7 @@ namespace Penguin.Forms
 
         #region 通知受信
 
-        private void UpdatePositionList(object sender, Penguin.AppCode.OrderPositionInfoUpdater.PositionListUpdatedEventArgs e)
+        private void UpdatePositionList(object sender, PositionUpdateManager.PositionListEventArgs e)
         {
             // This debounces position notifications. Each notification restarts a 1500 ms Forms
             // timer, so a burst triggers one refresh 1500 ms after the last one. Example:
@@ -2995,8 +2990,7 @@ namespace Penguin.Forms
 
         private void AutoUpdateDealing(
             object sender,
-            AutoDealingInfomationUpdater.
-                AutoDealingInfomationUpdateArgs e
+            OrderUpdateProcessor.FinishedOrdersEventArgs e
         )
         {
             #region Error Check
@@ -3067,7 +3061,7 @@ namespace Penguin.Forms
                     }
 
                     row["ContractSearchDtos_settleExecDate"] =
-                        isNewPosition ? String.Empty : Common.FormatDatetimeByCultureInfo(temp.ExecuteDate);
+                        isNewPosition ? String.Empty : Common.ConvertDateTimeToString(temp.ExecuteDate);
                     row["ContractSearchDtos_orderId"] = temp.OrderId;
                     row["ContractSearchDtos_positionId"] = positionId;
                     string symbolText =
@@ -3120,40 +3114,31 @@ namespace Penguin.Forms
                             ? temp.OrderPrice
                             : temp.TriggerPrice;
                     row["ContractSearchDtos_rate"] =
-                        Common.FormatCurPrice(rate, symbolText);
+                        rate.Price2InputFormat(symbolText);
                     row["ContractSearchDtos_side"] =
                         new Bitmap(
-                            Common.GetBugaiIconImageFromCdOrConst(
+                            CommonUtility.GetBuySellImage(
                                 temp.BuySellType
                             )
                         );
                     row["ContractSearchDtos_execQty"] = temp.ExecQty;
                     row["ContractSearchDtos_newntryExecDate"] =
                         isNewPosition
-                            ? Common.FormatDatetimeByCultureInfo(
+                            ? Common.ConvertDateTimeToString(
                                 temp.ExecuteDate
                             )
-                            : Common.FormatDatetimeByCultureInfo(
+                            : Common.ConvertDateTimeToString(
                                 temp1.ExecDateTime
                             );
                     string newnetryExecPrice = temp1.ExecPrice ?? string.Empty;
                     row["ContractSearchDtos_newntryExecRate"] =
                         isNewPosition
-                            ? Common.FormatCurPrice(
-                                temp.ExecPrice,
-                                symbolText
-                            )
-                            : Common.FormatCurPrice(
-                                newnetryExecPrice,
-                                symbolText
-                            );
+                            ? temp.ExecPrice.Price2InputFormat(symbolText)
+                            : newnetryExecPrice.Price2InputFormat(symbolText);
                     row["ContractSearchDtos_settleExecRate"] =
                         isNewPosition
                             ? String.Empty
-                            : Common.FormatCurPrice(
-                                temp.ExecPrice,
-                                symbolText
-                            );
+                            : temp.ExecPrice.Price2InputFormat(symbolText);
                     #endregion Convert
 
                     bool haveSelectRow = _dgv.SelectedRows.Count > 0;
@@ -3204,7 +3189,7 @@ namespace Penguin.Forms
             }
             catch (Exception ex)
             {
-                Common.ErrLog(ex.StackTrace, PenguinAppConfig.Instance().COLORERR);
+                CommonUtility.WriteLog(ex.StackTrace, PenguinAppConfig.Instance().COLORERR);
             }
         }
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using Penguin.AppCode.Exceptions;
 using Penguin.AppCode.Data;
 using Penguin.AppCode.Data.Order;
 using System.Configuration;
@@ -10,6 +9,7 @@ using System.Drawing;
 using Penguin.AppCode;
 using Penguin.Controls;
 using Penguin.Controls.HRSFX060000;
+using Penguin.Controls.SYLENEX060000;
 using Penguin.Controls.Components;
 using Penguin.AppCode.Data.Collection;
 using System.ComponentModel;
@@ -18,10 +18,12 @@ using System.Drawing.Drawing2D;
 using System.Text.RegularExpressions;
 using System.Data;
 using Penguin.Data;
+using HardCoded = Penguin.AppCode.ThemeManager;
+using GlobalCore = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.Forms
 {
-    public class HRSFX060000 : OrderForm
+    public partial class HRSFX060000 : OrderForm
     {
         #region PROPERTIES
         protected override CreateParams CreateParams
@@ -32,11 +34,16 @@ namespace Penguin.Forms
                 // Both extended styles are added to what the base form asks for. WS_EX_COMPOSITED
                 // paints the child controls together to cut flicker during the frequent rate
                 // updates.
-                createdParams.ExStyle |= (int)WinApi.WS_EX_COMPOSITED;
+                createdParams.ExStyle |= (int)WinAPI.WS_EX_COMPOSITED;
                 createdParams.ExStyle |= 0x00080000; // WS_EX_LAYERED
                 return createdParams;
             }
         }
+
+        /// <summary>
+        /// Name of this window with a key of its own (set in the constructor).
+        /// </summary>
+        public string TupleKey { get; private set; }
 
         public String CurrencyPairTrailMargin { get { return currencyPairTrailMargin; } }
         public String CurrencyPairTrailPip { get { return currencyPairTrailPip; } }
@@ -300,7 +307,7 @@ namespace Penguin.Forms
                 {
                     try
                     {
-                        string sellbuySymbol = CurencyPairs.Instance().GetSysmbolCodeFromTextWithMasterIndexSortedList(dr.Cells[HRSCM005000_HeaderCol.CURRENCYPAIR].Value.ToString());
+                        string sellbuySymbol = CurencyPairs.Instance().GetSysmbolCodeFromTextWithMasterIndexSortedList(dr.Cells["Ratelist_0"].Value.ToString());
                         string currencySymbolText = CurencyPairs.Instance().GetSysmbolTextFromCodeWithMasterIndexSortedList(sellbuySymbol);
                         for (int i = 0; i < Workspace.Current.OpenForm.Count; i++)
                         {
@@ -361,9 +368,9 @@ namespace Penguin.Forms
         /// Rate pushes arrive for every pair. LoadData keeps only this pair's bid, ask, sequence
         /// and calculation time.
         /// </summary>
-        private void Raw_UpdateRate(object sender, AppCode.Data.RawEventArgs e)
+        private void Raw_UpdateRate(object sender, TranferEvent e)
         {
-            newRate = e.Rate;
+            newRate = e.Current;
             LoadData();
         }
 
@@ -518,9 +525,9 @@ namespace Penguin.Forms
             }
             catch (Exception ex)
             {
-                CTRACE.Exception(ex.StackTrace, GlobalCore.Instance().CurrentSettingData().language);
+                CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
                 new System.Resources.ResourceManager(typeof(Penguin.Languages.CMMSG));
-                ExceptionHandler.ExceptionHandlerShow(_culInfo, this.Name, "A000011", this);
+                CommonUtility.ShowErrorCodeMessage(_culInfo, this.Name, "A000011", this);
                 this.Close();
             }
         }
@@ -554,7 +561,7 @@ namespace Penguin.Forms
         /// <returns>Posible lot amount</returns>
         private String CalculatePosibleLot()
         {
-            return Common.FormatWithThousandSeparatorOrInvestorUnit(Common.GetPossibleLotAmount(this.strSymbolCode).ToString());
+            return CommonUtility.FormatAmount(CommonUtility.GetPossibleOrderVolume(this.strSymbolCode).ToString());
         }
 
         /// <summary>
@@ -605,9 +612,9 @@ namespace Penguin.Forms
             alertDialog.AlertSetObj = alertSetting;
             alertDialog.Mode = HRSFX032006.MODES.Insert;
             alertDialog.StartPosition = FormStartPosition.Manual;
-            alertDialog.Location = Common.CalculateFormLocationCenterScreen(Workspace.Parent, alertDialog.Bounds);
+            alertDialog.Location = CommonUtility.GetCenterLocation(Workspace.Parent, alertDialog.Bounds);
             HRSFX002000.MakeValidFormLocation(alertDialog);
-            alertDialog.ShowDialog(Common.GetFormShowDialog(Workspace.Parent));
+            alertDialog.ShowDialog(CommonUtility.GetTopMostForm(Workspace.Parent));
             alertDialog.Dispose();
         }
 
@@ -1103,9 +1110,9 @@ namespace Penguin.Forms
                 Penguin.Dialogs.HRSFX060001 dlg = new Dialogs.HRSFX060001(odata);
                 dlg.Size = new Size(267, 247);
                 dlg.StartPosition = FormStartPosition.Manual;
-                dlg.Location = Common.CalculateFormLocationCenterScreen(this, dlg.Bounds);
+                dlg.Location = CommonUtility.GetCenterLocation(this, dlg.Bounds);
                 // The order is sent only on OK. The dialog is disposed in both cases.
-                if (dlg.ShowDialog(Common.GetFormShowDialog(this)) == DialogResult.OK)
+                if (dlg.ShowDialog(CommonUtility.GetTopMostForm(this)) == DialogResult.OK)
                 {
                     SendOrder();
                 }
@@ -1129,29 +1136,29 @@ namespace Penguin.Forms
             {
                 this.Owner.Activate();
             }
-            MultiWorkerParas<InputOrder> mwParas = new MultiWorkerParas<InputOrder>();
+            ip<InputOrder> mwParas = new ip<InputOrder>();
             List<OrderData> lstOrderData = GetListOrderData();
-            mwParas.lstDataParam = new List<InputOrder>();
+            mwParas.cfp = new List<InputOrder>();
             for (int i = 0; i < lstOrderData.Count; i++)
             {
-                mwParas.lstDataParam.Add(GetInuputOrderData(lstOrderData[i]));
+                mwParas.cfp.Add(GetInuputOrderData(lstOrderData[i]));
             }
 
             // Combine specified time send data into one order.
             if (OrderMethod == Common.HRSFX060000_NORMAL || OrderMethod == Common.HRSFX060000_NORMALSPECIFIEDTIME
-                || (OrderMethod == Common.HRSFX060000_STREAMMING && mwParas.lstDataParam.Count == 1))
+                || (OrderMethod == Common.HRSFX060000_STREAMMING && mwParas.cfp.Count == 1))
             {
-                mwParas.lstDataParam[0] = OrderHelper.ConvertSpecifiedTimeSendDataToNormal(mwParas.lstDataParam[0]);
+                mwParas.cfp[0] = OrderHelper.ConvertSpecifiedTimeSendDataToNormal(mwParas.cfp[0]);
             }
             else
             {
-                mwParas.lstDataParam = OrderHelper.ConvertSpecifiedTimeSendDataToIF(mwParas.lstDataParam);
+                mwParas.cfp = OrderHelper.ConvertSpecifiedTimeSendDataToIF(mwParas.cfp);
             }
 
             // The progress and success callbacks are set up before the worker starts, so the reply
             // can be shown once the worker finishes.
-            mwParas._lstSubThread = new MultiThreadOrderShow(this, new MultiThreadOrderShow.ProgressData(ShowOrder), new MultiThreadOrderShow.ProgressSuccessData(ShowSuccessMessage));
-            mwParas._lstSubThread.StartMultiThreadOrderShow();
+            mwParas.cfq = new fj(this, new fj.fk(ShowOrder), new fj.fl(ShowSuccessMessage));
+            mwParas.cfq.adn();
 
             BackgroundWorker worker = new BackgroundWorker();
             worker.DoWork += bgwOrder_DoWork;
@@ -1167,7 +1174,7 @@ namespace Penguin.Forms
         /// <param name="e"></param>
         private void bgwOrder_DoWork(object sender, DoWorkEventArgs e)
         {
-            MultiWorkerParas<InputOrder> mwParas = e.Argument as MultiWorkerParas<InputOrder>;
+            ip<InputOrder> mwParas = e.Argument as ip<InputOrder>;
             string Err = string.Empty;
             string errMsg = string.Empty;
             string executionQty = string.Empty;
@@ -1177,20 +1184,20 @@ namespace Penguin.Forms
             // the worker thread and writes dRateAtOrder through the out parameter.
             if (OrderMethod == Common.HRSFX060000_NORMAL
                     || OrderMethod == Common.HRSFX060000_NORMALSPECIFIEDTIME
-                    || (OrderMethod == Common.HRSFX060000_STREAMMING && mwParas.lstDataParam.Count == 1))
+                    || (OrderMethod == Common.HRSFX060000_STREAMMING && mwParas.cfp.Count == 1))
             {
                 // A single-request order only: the normal, specified-time or one-leg streaming
                 // case already combined by SendOrder.
-                OrderHelper.GetErrConditionFromInputOrder(mwParas.lstDataParam[0], out Err, out errMsg, out dRateAtOrder, out executionQty);
+                OrderHelper.GetErrConditionFromInputOrder(mwParas.cfp[0], out Err, out errMsg, out dRateAtOrder, out executionQty);
             }
             else
             {
-                OrderHelper.GetErrConditionFromInputOrderIFDone_OCO(mwParas.lstDataParam, out Err, out errMsg, out dRateAtOrder, out executionQty);
+                OrderHelper.GetErrConditionFromInputOrderIFDone_OCO(mwParas.cfp, out Err, out errMsg, out dRateAtOrder, out executionQty);
             }
 
-            mwParas.Err = Err;
-            mwParas.errMsg = errMsg;
-            mwParas.lstExecutionQty.Add(executionQty);
+            mwParas.cfm = Err;
+            mwParas.cfn = errMsg;
+            mwParas.cfo.Add(executionQty);
 
             e.Result = mwParas;
         }
@@ -1198,20 +1205,20 @@ namespace Penguin.Forms
         private void bgwOrder_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // Check for errors
-            MultiWorkerParas<InputOrder> mwParas = e.Result as MultiWorkerParas<InputOrder>;
+            ip<InputOrder> mwParas = e.Result as ip<InputOrder>;
 
             // On success the order display keeps running and shows the result, waiting 3000. On
             // every error path it is ended.
-            if (mwParas.Err == A000000.A000000_STRING)
+            if (mwParas.cfm == A000000.A000000_STRING)
             {
                 // Process will be done here
-                mwParas._lstSubThread.StartMultiThreadOrderShowSuccess(mwParas.lstExecutionQty, 3000);
+                mwParas.cfq.ado(mwParas.cfo, 3000);
             }
             else
             {
-                if (mwParas.Err.Equals(A000020.A000020_STRING))
+                if (mwParas.cfm.Equals(A000020.A000020_STRING))
                 {
-                    ExceptionHandler.ExceptionHandlerShow(_culInfo, mwParas.errMsg, this);
+                    CommonUtility.ShowErrorDialog(_culInfo, mwParas.cfn, this);
                     if (streammingUserCtrl != null)
                         streammingUserCtrl.IsDraw = false;
                     if (!chbRemainOrder.Checked)
@@ -1219,14 +1226,14 @@ namespace Penguin.Forms
                         base.Show();
                     }
                 }
-                else if (mwParas.Err.Equals(AP9333.AP9333_STRING))
+                else if (mwParas.cfm.Equals(AP9333.AP9333_STRING))
                 {
                     // The spread error dialog is skipped once the user has asked not to see it
                     // again. The window still comes back either way.
                     if (!PenguinApplicationSetting.Instance().AppSetting.ShowSpreadErrorSetting)
                     {
                         System.Resources.ResourceManager resorceManager = new System.Resources.ResourceManager(typeof(Penguin.Languages.OrderMessages));
-                        Common.ShowCheckMessageDialog(resorceManager.GetString("HRSFX060000_ID_1", _culInfo), null, resorceManager.GetString("HRSFX060000_ID_2", _culInfo),
+                        CommonUtility.ShowCheckMessage(resorceManager.GetString("HRSFX060000_ID_1", _culInfo), null, resorceManager.GetString("HRSFX060000_ID_2", _culInfo),
                             resorceManager.GetString("HRSFX060000_ID_3", _culInfo), this, new Penguin.Dialogs.HRSFX031005.OnCloseDelegateDelegate(OnCloseDialog), false);
                     }
                     if (streammingUserCtrl != null)
@@ -1236,9 +1243,9 @@ namespace Penguin.Forms
                         base.Show();
                     }
                 }
-                else if (!string.IsNullOrEmpty(mwParas.Err))
+                else if (!string.IsNullOrEmpty(mwParas.cfm))
                 {
-                    Common.ShowMessageDialog(new System.Resources.ResourceManager(typeof(Penguin.Languages.OrderMessages)).GetString("HRSFX060000_ID_4", _culInfo), null, mwParas.errMsg, this);
+                    CommonUtility.ShowMessage(new System.Resources.ResourceManager(typeof(Penguin.Languages.OrderMessages)).GetString("HRSFX060000_ID_4", _culInfo), null, mwParas.cfn, this);
                     if (streammingUserCtrl != null)
                         streammingUserCtrl.IsDraw = false;
                     if (!chbRemainOrder.Checked)
@@ -1246,7 +1253,7 @@ namespace Penguin.Forms
                         base.Show();
                     }
                 }
-                mwParas._lstSubThread.EndMultiThreadOrderShow();
+                mwParas.cfq.ads();
             }
 
             // This undoes the switch GetListOrderData made for specified-time orders. It runs on
@@ -1881,11 +1888,11 @@ namespace Penguin.Forms
             this.chkTriggerPrice.Font = HardCoded.Instance().plainFont;
         }
 
-        public void ShowOrder(OrderReport report)
+        public void ShowOrder(fm report)
         {
             if (OperationSetting.Instance().ShowDealAcceptanceMsg == Common.ShowDealAcceptanceMsg_OK)
             {
-                Common.ShowOrderReport(report, _culInfo, this);
+                CommonUtility.ShowOrderResult(report, _culInfo, this);
             }
             if (streammingUserCtrl != null)
                 streammingUserCtrl.IsDraw = false;
@@ -1900,7 +1907,7 @@ namespace Penguin.Forms
             if (OperationSetting.Instance().ShowDealAcceptanceMsg == Common.ShowDealAcceptanceMsg_OK)
             {
                 System.Resources.ResourceManager resorceManager = new System.Resources.ResourceManager(typeof(Penguin.Languages.OrderMessages));
-                Common.ShowMessageDialog(resorceManager.GetString("HRSFX060000_ID_1", _culInfo), null, resorceManager.GetString("HRSFX060000_ID_2", _culInfo), this);
+                CommonUtility.ShowMessage(resorceManager.GetString("HRSFX060000_ID_1", _culInfo), null, resorceManager.GetString("HRSFX060000_ID_2", _culInfo), this);
             }
             if (streammingUserCtrl != null)
                 streammingUserCtrl.IsDraw = false;
@@ -2172,6 +2179,10 @@ namespace Penguin.Forms
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
             base.OnFormClosing(e);
+            if (!e.Cancel)
+            {
+                AccountInfoWorker.AccountMarginUpdated -= PushMarginThread_UpdateMargin;
+            }
         }
 
         private void GetCurrencyPairData(string symbolCode)
@@ -2298,11 +2309,11 @@ namespace Penguin.Forms
             }
             int integerPart = 6 - decimalPoint;
          
-            // The trigger-price input pattern comes from TRIGGER_VALUE_REGEX, filled in with the
+            // The trigger-price input pattern comes from DecimalExpression, filled in with the
             // allowed digit counts. The integer part gets 6 minus the decimal places, so a pair
             // with 3 decimals allows 3 integer digits.
-            _triggerPriceRegex = Common.TRIGGER_VALUE_REGEX.Replace("[0-9]", integerPart.ToString());
-            _triggerPriceRegex = _triggerPriceRegex.Replace("[0-9]", decimalPoint.ToString());
+            _triggerPriceRegex = Common.DecimalExpression.Replace(Common.ReplaceToMaxInt, integerPart.ToString());
+            _triggerPriceRegex = _triggerPriceRegex.Replace(Common.ReplaceToMaxDec, decimalPoint.ToString());
 
           
             // Example with 3 decimals: the factor is 1000, Maximum is 9999999.999 and Increment is
@@ -2398,7 +2409,7 @@ namespace Penguin.Forms
             this.Init();
 
             InitLotList();
-            Common.InitTriggerPriceButtons(this.btnTriggerPriceValue_1, btnTriggerPriceValue_2,
+            CommonUtility.SetupRateButtons(this.btnTriggerPriceValue_1, btnTriggerPriceValue_2,
                 btnTriggerPriceValue_3, btnTriggerPriceValue_extend, ctmnsTriggerPriceList, _culInfo);
             mdidlg.BtnTriggerStateChange += mdidlg_BtnTriggerStateChange;
             mdidlg.BtnTriggerState = false;
@@ -2529,7 +2540,7 @@ namespace Penguin.Forms
                         System.Resources.ResourceManager resorceManagerMsg = new System.Resources.ResourceManager(typeof(Penguin.Languages.OrderMessages));
                         System.Resources.ResourceManager resorceManager = new System.Resources.ResourceManager(typeof(Penguin.Languages.Order));
 
-                        Common.ShowConfirmCheckDialog(resorceManagerSettings.GetString("HRSFX031006_ID_1", _culInfo),
+                        CommonUtility.ShowConfirmMessage(resorceManagerSettings.GetString("HRSFX031006_ID_1", _culInfo),
                             resorceManager.GetString("HRSFX060000_ID_43", _culInfo),
                             resorceManager.GetString("HRSFX060000_ID_44", _culInfo),
                             resorceManagerMsg.GetString("HRSFX060000_ID_1", _culInfo), string.Format(resorceManagerSettings.GetString("HRSFX031006_ID_2", _culInfo), Environment.NewLine), this,
@@ -2541,7 +2552,7 @@ namespace Penguin.Forms
                         System.Resources.ResourceManager resorceManagerMsg = new System.Resources.ResourceManager(typeof(Penguin.Languages.OrderMessages));
                         System.Resources.ResourceManager resorceManager = new System.Resources.ResourceManager(typeof(Penguin.Languages.Order));
 
-                        Common.ShowConfirmCheckDialog(resorceManagerSettings.GetString("HRSFX031006_ID_1", _culInfo), resorceManager.GetString("HRSFX060000_ID_43", _culInfo),
+                        CommonUtility.ShowConfirmMessage(resorceManagerSettings.GetString("HRSFX031006_ID_1", _culInfo), resorceManager.GetString("HRSFX060000_ID_43", _culInfo),
                             resorceManager.GetString("HRSFX060000_ID_44", _culInfo), resorceManagerMsg.GetString("HRSFX060000_ID_1", _culInfo),
                             string.Format(resorceManagerSettings.GetString("HRSFX031006_ID_3", _culInfo), Environment.NewLine),
                             this, new Penguin.Dialogs.HRSFX031006.OnCloseDelegateDelegate(OnCloseCrossOrderWarningDialog), true);
@@ -2588,7 +2599,7 @@ namespace Penguin.Forms
             base.OnShown(e);
             this.Invalidate();
             // The margin push keeps the "possible lot" button current.
-            PushMarginThread.UpdateMargin += new PushMarginThread.UpdateMarginEventHandler(PushMarginThread_UpdateMargin);
+            AccountInfoWorker.AccountMarginUpdated += new AccountInfoWorker.AccountMarginEventHandler(PushMarginThread_UpdateMargin);
             // This records the starting cross-order value after loading is finished, so only
             // changes made by the user count for the warning.
             m_PreCrossOrder = this.CrossOrder;
@@ -2603,7 +2614,7 @@ namespace Penguin.Forms
             btnPossibleLot.Invalidate();
         }
 
-        private void PushMarginThread_UpdateMargin(object sender, AppCode.Data.PushMarginEventArgs e)
+        private void PushMarginThread_UpdateMargin(object sender, AccountInfoWorker.AccountMarginEventArgs e)
         {
             UpdatePossibleLotButton();
         }
@@ -3859,7 +3870,7 @@ namespace Penguin.Forms
         /// </summary>
         public void InitRateList()
         {
-            Common.InitTriggerPriceButtons(this.btnTriggerPriceValue_1, btnTriggerPriceValue_2,
+            CommonUtility.SetupRateButtons(this.btnTriggerPriceValue_1, btnTriggerPriceValue_2,
                btnTriggerPriceValue_3, btnTriggerPriceValue_extend, ctmnsTriggerPriceList, _culInfo);
             // Set setting
             ctrlCommon = GetCommonControl(iOrderMethod);
@@ -3924,7 +3935,7 @@ namespace Penguin.Forms
         private void ctmnsTriggerPriceList_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
             int value = 0;
-            if (Common.IsPlusMinusString(e.ClickedItem.Text, ref value))
+            if (CommonUtility.TryParseInt(e.ClickedItem.Text, ref value))
             {
                 // A "+n" or "-n" button moves the price by n times the smallest price unit. With 3
                 // decimals, "+5" adds 0.005. If the result would go past Maximum, the value is set
@@ -3997,7 +4008,7 @@ namespace Penguin.Forms
         private void btnTriggerPriceValue_Click(object sender, EventArgs e)
         {
             int value = 0;
-            if (Common.IsPlusMinusString(((PCButton)sender).Text, ref value))
+            if (CommonUtility.TryParseInt(((PCButton)sender).Text, ref value))
             {
                 // The same step rule as the trigger menu: n times 10 to the minus
                 // DecimalPlaceFormat, capped at Maximum.

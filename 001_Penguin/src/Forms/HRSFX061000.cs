@@ -8,6 +8,7 @@ using Penguin.Controls.HRSFX061000;
 using Penguin.Data;
 using Penguin.Dialogs;
 using Penguin.Languages;
+using Collection = Penguin.AppCode.Data.Collection;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -383,9 +384,9 @@ namespace Penguin.Forms
         /// <summary>
         /// This runs for every pushed rate of any pair. LoadData filters by the selected pair.
         /// </summary>
-        private void Raw_UpdateRate(object sender, RateEvents.UpdateRateEventArgs e)
+        private void Raw_UpdateRate(object sender, Collection.TranferEvent e)
         {
-            this.newRate = e.newRate;
+            this.newRate = e.Current;
             LoadData();
         }
         

@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using Penguin.AppCode;
 using Penguin.AppCode.Chart;
 using Penguin.AppCode.Data;
@@ -11,15 +11,6 @@ using Penguin.Properties;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using JsonHelper = Penguin.AppCode.JsonHelper;
-using DataConstants = Penguin.AppCode.DataConstants;
-using CONSTANTREQUESTIN = Penguin.AppCode.Data.Common.Constant.ConstantRequestIn;
-using CONSTANTREQUESTOUT = Penguin.AppCode.Data.Common.Constant.ConstantRequestOut;
-using RequestFormat = Penguin.Controls.GridHelper.RequestFormat;
-using Responses = Penguin.AppCode.Data.Responses.Responses;
-using ListViewGridColumns = Penguin.Controls.GridHelper.ListViewGridColumns;
-using QuickOrderColumns = Penguin.AppCode.Data.Collection.QuickOrderColumns;
-using ListViewColumn = Penguin.AppCode.Data.Collection.ListViewColumn;
 using Label = System.Windows.Forms.Label;
 
 namespace Penguin.Forms
@@ -334,7 +325,7 @@ namespace Penguin.Forms
         /// </summary>
         public void ExportLogInformation(String eventLog)
         {
-            ExportFormat.LogInformation(
+            CommonUtility.WriteLog(
                 string.Format(rmForm67000.GetString("msg000067", _culInfo),
                 CurrencyPair,
                 (crossOrderYesRadButton.Checked == true) ? crossOrderYesRadButton.Text : crossOrderNoneRadButton.Text,
@@ -352,7 +343,7 @@ namespace Penguin.Forms
                 th,
                 eventLog,
                 nudAcceptSpread.Value),
-                    PenguinApplication.Instance().ClientProc);
+                    hy.axr().cbc);
         }
         #endregion
 
@@ -393,8 +384,9 @@ namespace Penguin.Forms
         protected override void OnClosed(EventArgs e)
         {
             base.OnClosed(e);
-            PushPositionThread.UpdatePosition -= PushPositionThread_UpdatePosition;
-            PushPositionThread.UpdatePositionRate -= new PushPositionThread.UpdateRateHandler(PushPositionThread_UpdatePositionRate);
+            PositionUpdateManager.PositionListChanged -= PushPositionThread_UpdatePosition;
+            PositionUpdateManager.PositionListRefreshed -= new PositionUpdateManager.PositionListRefreshedHandler(PushPositionThread_UpdatePositionRate);
+            AccountInfoWorker.AccountMarginUpdated -= PushMarginThread_UpdateMargin;
             EventCentral.GetInstance().NotifyLinkHandler -= new CallBackHandle(HRSFX067000_NotifyLinkHandler);
             ColorSetting.RemoveEventDesignSettingSaved(SettingsSavingEventHandler);
             base.Dispose();
@@ -520,7 +512,7 @@ namespace Penguin.Forms
             #region "Base"
             base.setupControlsEN();
             Text = rmForm67000.GetString("msg000006", _culInfo);
-            BackColor = PenguinApplication.Instance().BaseColor;
+            BackColor = hy.axr().cbe;
             // The lot menu's Closed handler is attached here, during control setup.
             contextMenuStripLot.Closed += new ToolStripDropDownClosedEventHandler(contextMenuStripLot_Closed);
             #endregion
@@ -550,7 +542,7 @@ namespace Penguin.Forms
             foreach (Control tmp in list1)
             {
                 tmp.ForeColor = lblAcceptSpread.ForeColor = lotUnitLabel.ForeColor = lbPermissible.ForeColor = lbLotNumber.ForeColor = radBidAskStop.ForeColor = lblPossibleLotTitle.ForeColor =
-                lblPossibleLotExplain.ForeColor = lbCrossOrder.ForeColor = evaluatedProfitLossLabel.ForeColor = totalLabel.ForeColor = PenguinApplication.Instance().SubColor;
+                lblPossibleLotExplain.ForeColor = lbCrossOrder.ForeColor = evaluatedProfitLossLabel.ForeColor = totalLabel.ForeColor = hy.axr().cak;
             }
 
             // The settle buttons and listed labels share the bold 12-point font, while the lot
@@ -559,20 +551,20 @@ namespace Penguin.Forms
             foreach (Control tmp in list2)
             {
                 btnSellSettleOrder.Font = btnBuySettleOrder.Font = btnAllSettleOrder.Font = totalLabel.Font = evaluatedProfitLossLabel.Font = lblAcceptSpread.Font = lbPermissible.Font = lbLotNumber.Font = btnPossibleLot.Font = lblPossibleLotTitle.Font =
-                lblPossibleLotExplain.Font = lbCrossOrder.Font = PenguinApplication.Instance().mf12b;
+                lblPossibleLotExplain.Font = lbCrossOrder.Font = hy.axr().bzs;
             }
-            lotUnitLabel.Font = PenguinApplication.Instance().mf10;
+            lotUnitLabel.Font = hy.axr().bzn;
             ctr_Streaming.ApplyLanguage(_culInfo);
 
             #region RadioButton
-            limitCheckBox.ForeColor = PenguinApplication.Instance().SubColor;
+            limitCheckBox.ForeColor = hy.axr().cak;
             limitCheckBox.Text = rmOrder.GetString("msg000024", _culInfo);
             Control[] list = { crossOrderNoneRadButton, crossOrderYesRadButton, stopLossRadButton, trailRadButton };
             foreach (Control tmp in list)
             {
                 tmp.ForeColor = confirmCurrencyDisplayedCheckBox.ForeColor =
                 isShowPipAreaCheckBox.ForeColor = stop_trailCheckBox.ForeColor = chxShowConfirmDoten.ForeColor = trailRadButton.ForeColor = stopLossRadButton.ForeColor =
-                crossOrderYesRadButton.ForeColor = crossOrderNoneRadButton.ForeColor = PenguinApplication.Instance().SubColor;
+                crossOrderYesRadButton.ForeColor = crossOrderNoneRadButton.ForeColor = hy.axr().cak;
             }
 
             #region ConfirmCurrencyDisplayedCheckBox
@@ -614,9 +606,9 @@ namespace Penguin.Forms
             btnAllSettleOrder.Text = rmForm67000.GetString("msg000040", _culInfo);
             btnSellSettleOrder.Text = rmForm67000.GetString("msg000043", _culInfo);
             // The sell and buy settle buttons take the application's sell and buy price colours.
-            btnSellSettleOrder.ForeColor = PenguinApplication.Instance().SellPrice;
+            btnSellSettleOrder.ForeColor = hy.axr().bzy;
             btnBuySettleOrder.Text = rmForm67000.GetString("msg000045", _culInfo);
-            btnBuySettleOrder.ForeColor = PenguinApplication.Instance().BuyPrice;
+            btnBuySettleOrder.ForeColor = hy.axr().bzv;
             closeButton.Text = rmForm67000.GetString("msg000020", _culInfo);
             // The number formatter is built from the decimal digits of the current currency pair,
             // so it must be rebuilt whenever the pair changes digit count.
@@ -626,10 +618,10 @@ namespace Penguin.Forms
             InitGridLayout();
             evaluatedProfitLossLabel.BackColor = Color.Transparent;
             evaluatedProfitLossPanelBar.Enable3D = true;
-            evaluatedProfitLossPanelBar.BackColor = PenguinApplication.Instance().EvalProfitPanelBarBgColor;
+            evaluatedProfitLossPanelBar.BackColor = hy.axr().can;
             totalLabel.BackColor = Color.Transparent;
             totalPanelBar.Enable3D = true;
-            totalPanelBar.BackColor = PenguinApplication.Instance().ValuationPLPanelBarBgColor;
+            totalPanelBar.BackColor = hy.axr().cap;
 
             // The default stop mode is stop loss, so the stop loss input is shown and the trail
             // input is hidden.

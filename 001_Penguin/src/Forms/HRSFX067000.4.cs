@@ -27,7 +27,7 @@ namespace Penguin.Forms
 			currencyPairComboBox.SelectedIndexChanged += currencyPairComboBox_SelectedIndexChanged;
 
 			// Combobox
-			InitDataForCbbCurrencyPair(needGetHeldSymbol: true);
+			InitDataForCbbCurrencyPair(true);
 			InitDataForCrossOrder();
 
 			// LotNumber
@@ -502,20 +502,20 @@ namespace Penguin.Forms
 				// same applies to SpecTime in the next branch.
 				if (orderData.ExpirationType == 8)
 				{
-					inputOrder.OrderExpireDate = orderData.ExpirationDate.Value.Jugdement80Year(); // Logic OrderSubID
+					inputOrder.OrderExpireDate = orderData.ExpirationDate.Value.ToString("yyyyMMdd", fn.afg); // Logic OrderSubID
 				}
 			}
 			else if (orderData.ExeCondition == 10 || orderData.ExeCondition == 11 || orderData.ExeCondition == 12)
 			{
-				inputOrder.OrderExpireDate = orderData.SpecTime.Value.Jugdement80Year(); // Logic OrderSubID
+				inputOrder.OrderExpireDate = orderData.SpecTime.Value.ToString("yyyyMMdd", fn.afg); // Logic OrderSubID
 				inputOrder.OrderExpireTime = orderData.SpecTime.Value.ToString(js.bta(159890));
 			}
 
 			inputOrder.Side = orderData.SellBuyType.ToString(); // Logic OrderSubID
 			// OpenClose is derived from the straddle tag inverted per sub-ID. It must use the same
 			// radio choice as Straddle above.
-			inputOrder.OpenClose = (int.Parse(crossOrderYesRadButton.Checked ? crossOrderYesRadButton.Tag.ToString()
-																			 : crossOrderNoneRadButton.Tag.ToString())).InvertOpenClose(orderData.OrderSubID).ToString(); // Logic OrderSubID
+			inputOrder.OpenClose = OrderHelper.CheckDealKind(int.Parse(crossOrderYesRadButton.Checked ? crossOrderYesRadButton.Tag.ToString()
+																			 : crossOrderNoneRadButton.Tag.ToString()), orderData.OrderSubID).ToString(); // Logic OrderSubID
 			return inputOrder;
 		}
 		#endregion

@@ -1,6 +1,11 @@
 namespace Penguin.Forms
 {
     using Penguin.AppCode;
+    using eSummaryType = Penguin.AppCode.Common.SummaryType;
+    using eCheckStatus = Penguin.AppCode.Common.UseFunction;
+    using eSide = Penguin.AppCode.Common.SellBuyType;
+    using ePositionLockStatus = Penguin.AppCode.Common.PositionLockStatus;
+    using eSetOrderSubID = Penguin.AppCode.SUBORDER;
     using Penguin.AppCode.Chart;
     using Penguin.AppCode.Data;
     using Penguin.AppCode.Data.Collection;
@@ -467,14 +472,14 @@ namespace Penguin.Forms
                             if (isBuyChange)
                                 item.BackColor = changeBackgroundColor;
                             else
-                                item.BackColor = PenguinPanel.GetColorConfig().BackgroundOrderControl;
+                                item.BackColor = ThemeManager.GetInstance().GlobalControlBackColor;
                         }
                         else if (((MyPanelBar)item).Controls[0].Name == lbSellLot.Name)
                         {
                             if (isSellChange)
                                 item.BackColor = changeBackgroundColor;
                             else
-                                item.BackColor = PenguinPanel.GetColorConfig().BackgroundOrderControl;
+                                item.BackColor = ThemeManager.GetInstance().GlobalControlBackColor;
                         }
                     }
                 }
@@ -551,7 +556,7 @@ namespace Penguin.Forms
 
             // listRejectOrderMessage is filled but is not passed on. Only result and message reach
             // the completion handler.
-            UpdateFx.CallFXTxOrderRepay(m_SymbolCode, strTypeOrder, out result, out message, out listRejectOrderMessage);
+            JsonData.PCAPIAllExit(m_SymbolCode, strTypeOrder, out result, out message, out listRejectOrderMessage);
             resultWS.Result = result;
             resultWS.Message = message;
 
@@ -679,14 +684,14 @@ namespace Penguin.Forms
                 {
                     rect = new Rectangle(2, 2,
                         sPanel.Width - 6, tlPipArea.Bottom - 1);
-                    e.Graphics.DrawRectangle(new Pen(PenguinPanel.GetColorConfig().BorderForm), rect);
+                    e.Graphics.DrawRectangle(new Pen(hy.axr().cbf), rect);
                 }
                 else
                 {
 
                     rect = new Rectangle(2, 2,
                                sPanel.Width - 6, isShowPipAreaCheckBox.Bottom);
-                    e.Graphics.DrawRectangle(new Pen(PenguinPanel.GetColorConfig().BorderForm), rect);
+                    e.Graphics.DrawRectangle(new Pen(hy.axr().cbf), rect);
                 }
 
             }
@@ -715,7 +720,7 @@ namespace Penguin.Forms
 
         private void tlGrid_Paint(object sender, PaintEventArgs e)
         {
-            e.Graphics.DrawRectangle(new Pen(PenguinPanel.GetColorConfig().HorizonDividingLineBase), e.ClipRectangle.Left,
+            e.Graphics.DrawRectangle(new Pen(hy.axr().ccb), e.ClipRectangle.Left,
                 e.ClipRectangle.Top, e.ClipRectangle.Width - 1, e.ClipRectangle.Height - 1);
 
             base.OnPaint(e);
@@ -915,7 +920,7 @@ namespace Penguin.Forms
 
         private void pnGrid_Paint(object sender, PaintEventArgs e)
         {
-            e.Graphics.DrawRectangle(new Pen(PenguinPanel.GetColorConfig().HorizonDividingLineBase), e.ClipRectangle.Left,
+            e.Graphics.DrawRectangle(new Pen(hy.axr().ccb), e.ClipRectangle.Left,
                 e.ClipRectangle.Top, e.ClipRectangle.Width - 2, e.ClipRectangle.Height - 2);
 
             base.OnPaint(e);

@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using Penguin.AppCode.Data.Collection;
 using Penguin.AppCode.Interface;
-using static Penguin.AppCode.Data.Collection.CommonCollection;
-using static Penguin.AppCode.Enum.enuZabbixList;
 
 namespace Penguin.Forms
 {

@@ -1,4 +1,4 @@
-#region
+﻿#region
 
 using System;
 using System.Collections.Generic;
@@ -22,13 +22,10 @@ using Penguin.Controls;
 using Penguin.Controls.Components;
 using Penguin.Controls.CustomControl;
 using Penguin.Data;
-using Penguin.Data.Order;
 using Penguin.Dialogs;
 using Penguin.Languages;
 using static Penguin.AppCode.Data.Collection.CurencyPairs;
 using static Penguin.AppCode.Data.Setting.ColorSetting;
-using Application = Penguin.Application;
-using MessageBox = Penguin.MessageBox;
 using OrderForm = Penguin.Forms.OrderForm;
 
 #endregion
@@ -111,7 +108,7 @@ namespace Penguin.Forms
 		private bool m_IsAutoClose = false;
 		private bool isLoadSetting = false;
 		private bool _isRunDeleteOrder = false;
-		private OrderInputData inputData;
+		private OrderRequestData inputData;
 
 		private bool m_isShowComplete = false;
 		private bool m_isNotFireLinkEvent = false;
@@ -189,8 +186,8 @@ namespace Penguin.Forms
 		private Penguin.Controls.CustomControl.LinkCombobox cbCPLinkWithImage;
 		private Penguin.Controls.HRSFX067000.CustomComboBox.CustomComboBox currencyPairComboBox;
 		private System.Windows.Forms.Label lbCrossOrder;
-		private Penguin.Controls.PCRadioButton crossOrderYesRadButton;
-		private Penguin.Controls.PCRadioButton crossOrderNoneRadButton;
+		private Penguin.Controls.CustomRadiobutton crossOrderYesRadButton;
+		private Penguin.Controls.CustomRadiobutton crossOrderNoneRadButton;
 		private System.Windows.Forms.TableLayoutPanel tlLotCross;
 		private System.Windows.Forms.TableLayoutPanel tlAccepSpread;
 		private System.Windows.Forms.TableLayoutPanel tlPossibleLot;
@@ -242,8 +239,8 @@ namespace Penguin.Forms
 		private Penguin.Controls.CustomCheckbox stop_trailCheckBox;
 		private System.Windows.Forms.FlowLayoutPanel flStopTrail;
 		private System.Windows.Forms.FlowLayoutPanel flEmtpLimit;
-		private Penguin.Controls.PCRadioButton stopLossRadButton;
-		private Penguin.Controls.PCRadioButton trailRadButton;
+		private Penguin.Controls.CustomRadiobutton stopLossRadButton;
+		private Penguin.Controls.CustomRadiobutton trailRadButton;
 		private System.Windows.Forms.RadioButton radBidAskStop;
 		private Penguin.Controls.Components.PCNumericUpDown trailNumbericUpDown;
 		private Penguin.Controls.Components.ResizablePCButton btnPossibleLot;
@@ -291,8 +288,8 @@ namespace Penguin.Forms
 			txtTempStopWidth = (TextBox)stoplossNumbericUpDown.Controls[1];
 			txtTempTrailWidth = (TextBox)trailNumbericUpDown.Controls[1];
 
-			Penguin.AppCode.PushPositionThread.UpdatePositionRateEvent += new Penguin.AppCode.PushPositionThread.UpdatePositionRateHandler(PushPositionThread_UpdatePositionRate);
-			PushPositionThread.UpdatePositionEvent += new PushPositionThread.UpdatePositionHandler(PushPositionThread_UpdatePosition);
+			PositionUpdateManager.PositionListRefreshed += new PositionUpdateManager.PositionListRefreshedHandler(PushPositionThread_UpdatePositionRate);
+			PositionUpdateManager.PositionListChanged += new PositionUpdateManager.PositionListChangedHandler(PushPositionThread_UpdatePosition);
 
 			ColorSetting.AddEventDesignSettingSaved(SettingsSavingEventHandler);
 
@@ -357,14 +354,14 @@ namespace Penguin.Forms
 			// #2260 Explain Form
 			flStopTrail.SetFlowBreak(trailRadButton, true);
 			
-			btnBuySettleOrder.GradientTop =    ResourceSetting.GetInstance().BuySettleGradientTop;
-			btnBuySettleOrder.GradientBottom = ResourceSetting.GetInstance().BuySettleGradientBottom;
+			btnBuySettleOrder.GradientTop =    hy.axr().cfg;
+			btnBuySettleOrder.GradientBottom = hy.axr().cfj;
 
-			btnAllSettleOrder.GradientTop =    ResourceSetting.GetInstance().AllSettleGradientTop;
-			btnAllSettleOrder.GradientBottom = ResourceSetting.GetInstance().AllSettleGradientBottom;
+			btnAllSettleOrder.GradientTop =    hy.axr().cfe;
+			btnAllSettleOrder.GradientBottom = hy.axr().cfh;
 
-			btnSellSettleOrder.GradientTop =    ResourceSetting.GetInstance().SellSettleGradientTop;
-			btnSellSettleOrder.GradientBottom = ResourceSetting.GetInstance().SellSettleGradientBottom;
+			btnSellSettleOrder.GradientTop =    hy.axr().cff;
+			btnSellSettleOrder.GradientBottom = hy.axr().cfi;
 
 			InitInputSetting();
 			#endregion
@@ -426,8 +423,8 @@ namespace Penguin.Forms
 
 		public void InitInputSetting()
 		{
-			FormHelper.DisableBackgroundImage(new Button[] { limitClearButton }, this._culInfo);
-			FormHelper.DisableBackgroundImage(new Button[] { stop_trailClearButton }, this._culInfo);
+			CommonUtility.SetupTrailButtonArray(new Button[] { limitClearButton }, this._culInfo);
+			CommonUtility.SetupTrailButtonArray(new Button[] { stop_trailClearButton }, this._culInfo);
 		}
 
 		#endregion Constructors 
@@ -600,9 +597,9 @@ namespace Penguin.Forms
 			alert.Mode = HRSFX032006.MODES.Insert;
 
 			alert.StartPosition = FormStartPosition.Manual;
-			alert.Location = Penguin.AppCode.FormHelper.GetCenterLocation(Penguin.AppCode.Data.Workspace.Parent, alert.Bounds);
+			alert.Location = CommonUtility.GetCenterLocation(Penguin.AppCode.Data.Workspace.Parent, alert.Bounds);
 			Forms.HRSFX002000.MakeValidFormLocation(alert);
-			alert.ShowDialog(FormHelper.GetOwnerWindow(AppCode.Data.Workspace.Parent));
+			alert.ShowDialog(CommonUtility.GetTopMostForm(AppCode.Data.Workspace.Parent));
 			// ShowDialog does not dispose the form when it closes, so it is disposed here
 			// explicitly.
 			alert.Dispose();
@@ -626,16 +623,16 @@ namespace Penguin.Forms
 				if (chxShowConfirmDoten.Checked)
 				{
 					HRSFX031003 confirmForm = new HRSFX031003();
-					confirmForm.Font = ResourceSetting.GetInstance().DialogFont;
+					confirmForm.Font = hy.axr().bzm;
 					confirmForm.Text = rmForm67000.GetString("HRSFX067000_107", _culInfo);
 					confirmForm.TextContent = rmForm67000.GetString("HRSFX067000_120", _culInfo).Replace("{0}", Environment.NewLine);
 					confirmForm.TextButtonOK = rmForm67000.GetString("HRSFX067000_108", _culInfo);
 					confirmForm.TextButtonCancel = rmForm67000.GetString("HRSFX067000_109", _culInfo);
 					confirmForm.FocusButton(false);
 					confirmForm.StartPosition = FormStartPosition.Manual;
-					confirmForm.Location = FormHelper.GetCenterLocation(this, confirmForm.Bounds);
+					confirmForm.Location = CommonUtility.GetCenterLocation(this, confirmForm.Bounds);
 					Forms.HRSFX002000.MakeValidFormLocation(confirmForm);
-					confirmForm.ShowDialog(FormHelper.GetOwnerWindow(this));
+					confirmForm.ShowDialog(CommonUtility.GetTopMostForm(this));
 					if (confirmForm.DialogResult == DialogResult.OK)
 					{
 						if (m_isShowComplete)
@@ -712,7 +709,7 @@ namespace Penguin.Forms
 				return;
 			}
 
-			inputData = new OrderInputData();
+			inputData = new OrderRequestData();
 
 			inputData.SellBuyType = sellBuyType;
 			inputData.SymbolCode = ctr_Streaming.GetMarketCondtion().SymbolCode;
@@ -739,11 +736,11 @@ namespace Penguin.Forms
 			// last ask. Each rate is formatted to the decimal places of the current symbol.
 			if (sellBuyType == "1")
 			{
-				inputData.Rate = FormHelper.FormatRate(ctr_Streaming.LastBidRate, ctr_Streaming.GetMarketCondtion().SymbolText);
+				inputData.Rate = CommonUtility.FormatBySymbol(ctr_Streaming.LastBidRate, ctr_Streaming.GetMarketCondtion().SymbolText);
 			}
 			else
 			{
-				inputData.Rate = FormHelper.FormatRate(ctr_Streaming.LastAskRate, ctr_Streaming.GetMarketCondtion().SymbolText);
+				inputData.Rate = CommonUtility.FormatBySymbol(ctr_Streaming.LastAskRate, ctr_Streaming.GetMarketCondtion().SymbolText);
 			}
 
 			// The price, sequence number and calculation time are copied out at the moment the
@@ -770,8 +767,8 @@ namespace Penguin.Forms
 			// the worker without it.
 			if (buttonType == 0)
 			{
-				inputData.win = new OrderProcess(this, new OrderProcess.ShowOrderHandler(ShowOrder), new OrderProcess.ShowSuccessMessageHandler(ShowSuccessMessage));
-				inputData.win.Start();
+				inputData.win = new fj(this, new fj.fk(ShowOrder), new fj.fl(ShowSuccessMessage));
+				inputData.win.adn();
 			}
 
 			// The request runs on a BackgroundWorker so the UI thread is not blocked. Its
@@ -812,16 +809,16 @@ namespace Penguin.Forms
 				if (chxShowConfirmDoten.Checked)
 				{
 					HRSFX031003 confirmForm = new HRSFX031003();
-					confirmForm.Font = ResourceSetting.GetInstance().DialogFont;
+					confirmForm.Font = hy.axr().bzm;
 					confirmForm.Text = rmForm67000.GetString("HRSFX067000_113", _culInfo);
 					confirmForm.TextContent = rmForm67000.GetString("HRSFX067000_101", _culInfo).Replace("{0}", Environment.NewLine);
 					confirmForm.TextButtonOK = rmForm67000.GetString("HRSFX067000_114", _culInfo);
 					confirmForm.TextButtonCancel = rmForm67000.GetString("HRSFX067000_115", _culInfo);
 					confirmForm.FocusButton(false);
 					confirmForm.StartPosition = FormStartPosition.Manual;
-					confirmForm.Location = FormHelper.GetCenterLocation(this, confirmForm.Bounds);
+					confirmForm.Location = CommonUtility.GetCenterLocation(this, confirmForm.Bounds);
 					Forms.HRSFX002000.MakeValidFormLocation(confirmForm);
-					confirmForm.ShowDialog(FormHelper.GetOwnerWindow(this));
+					confirmForm.ShowDialog(CommonUtility.GetTopMostForm(this));
 					if (confirmForm.DialogResult == DialogResult.OK)
 					{
 						if (m_isShowComplete)

@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
@@ -8,19 +8,15 @@ using System.Resources;
 using System.Threading;
 using System.Windows.Forms;
 using Penguin.AppCode;
+using ESummaryType = Penguin.AppCode.Common.SummaryType;
 using Penguin.AppCode.Chart;
 using static Penguin.AppCode.Common;
-using Penguin.AppCode.Common.Action;
 using Penguin.AppCode.Data;
-using Penguin.AppCode.Data.AcceptSpread;
 using Penguin.AppCode.Data.Order;
 using Penguin.AppCode.Data.Setting;
 using Penguin.AppCode.Interface;
-using Penguin.AppCode.Network.Result;
 using Penguin.Controls.Components;
 
-using Penguin.Dialogs.HRSFX031005;
-using Penguin.Dialogs.HRSFX031006;
 using Penguin.Languages;
 using Penguin.Controls;
 
@@ -32,20 +28,20 @@ namespace Penguin.Forms
 
         private void bgwDotenOrder_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            DotenOrderData orderResult = e.Result as DotenOrderData;
+            OrderRequestData orderResult = e.Result as OrderRequestData;
             // The completed doten work is routed on its Command text; the first branch shows the
             // accept message, ends the pending state and stops any watcher.
-            if (orderResult.Command.Equals(js.bta(131293)))
+            if (orderResult.Command.Equals(OrderRequestData.RESULT_ERROR))
             {
-                FormHelper.ShowAcceptMessage(_culInfo, orderResult.Message, this);
+                CommonUtility.ShowErrorDialog(_culInfo, orderResult.Message, this);
                 _isRunDeleteOrder = false;
                 if (orderResult.OrderWatcher != null)
                 {
-                    orderResult.OrderWatcher.Stop();
+                    orderResult.OrderWatcher.ads();
                 }
                 inputData = null;
             }
-            else if (orderResult.Command.Equals(js.bta(131219)))
+            else if (orderResult.Command.Equals(OrderRequestData.RESULT_ACCEPTED))
             {
                 // A successful accept with an order number below 1, including text that does not
                 // parse, is treated as done right away and no watcher is started.
@@ -59,7 +55,7 @@ namespace Penguin.Forms
                         // only on the acceptance message setting.
                         if (OperationSetting.Instance().ShowDealAcceptanceMsg == 1 && orderResult.AcceptResult == (int)EAcceptResult.Success)
                         {
-                            FormHelper.ShowInformation(
+                            CommonUtility.ShowMessage(
                                 rmForm67000.GetString(js.bta(131211), _culInfo),
                                 rmForm67000.GetString(js.bta(132989), _culInfo),
                                 string.Format(rmForm67000.GetString(js.bta(132532), _culInfo), Environment.NewLine), this);
@@ -69,13 +65,13 @@ namespace Penguin.Forms
                     }
                     // A valid order number starts the watcher on the order id with a 30000 ms
                     // limit, and _isRunDeleteOrder stays set until the watcher's outcome arrives.
-                    orderResult.OrderWatcher.Start(orderResult.OrderId, 30000);
+                    orderResult.OrderWatcher.ado(new System.Collections.Generic.List<string> { orderResult.OrderId }, 30000);
                 }
                 else
                 {
                     if (OperationSetting.Instance().ShowDealAcceptanceMsg == 1)
                     {
-                        FormHelper.ShowInformation(
+                        CommonUtility.ShowMessage(
                             rmForm67000.GetString(js.bta(131211), _culInfo),
                             rmForm67000.GetString(js.bta(132989), _culInfo),
                             rmForm67000.GetString(js.bta(132526), _culInfo).Replace(js.bta(132220), Environment.NewLine), this);
@@ -91,12 +87,12 @@ namespace Penguin.Forms
                 // This command shows the spread error through a dialog with a "do not show again"
                 // option, unless the user has already turned it off; OnCloseDialog handles its
                 // close.
-                if (orderResult.Command.Equals(js.bta(132179)))
+                if (orderResult.Command.Equals(OrderRequestData.RESULT_SPREAD))
                 {
                     if (!PenguinApplicationSetting.Instance().AppSetting.ShowSpreadErrorSetting)
                     {
                         ResourceManager orderResourceManager = new ResourceManager(typeof(Penguin.Languages.OrderMessages));
-                        FormHelper.ShowNotShowAgainDialog(
+                        CommonUtility.ShowCheckMessage(
                             orderResourceManager.GetString(js.bta(145854), _culInfo),
                             null,
                             orderResourceManager.GetString(js.bta(145801), _culInfo),
@@ -108,13 +104,13 @@ namespace Penguin.Forms
                 }
                 else if (orderResult.AcceptResult == (int)EAcceptResult.Success)
                 {
-                    FormHelper.ShowInformation(
+                    CommonUtility.ShowMessage(
                         rmForm67000.GetString(js.bta(131211), _culInfo),
                         rmForm67000.GetString(js.bta(132989), _culInfo), orderResult.Message, this);
                 }
                 else if (OperationSetting.Instance().ShowDealAcceptanceMsg == 1)
                 {
-                    FormHelper.ShowInformation(
+                    CommonUtility.ShowMessage(
                         rmForm67000.GetString(js.bta(131211), _culInfo),
                         rmForm67000.GetString(js.bta(132989), _culInfo),
                         string.Format(rmForm67000.GetString(js.bta(145499), _culInfo), Environment.NewLine), this);
@@ -123,7 +119,7 @@ namespace Penguin.Forms
                 // Every other non-empty command ends here, so the watcher is stopped and the
                 // pending state reset; an empty Command leaves the state as it is.
                 if (orderResult.OrderWatcher != null)
-                    orderResult.OrderWatcher.Stop();
+                    orderResult.OrderWatcher.ads();
                 inputData = null;
                 _isRunDeleteOrder = false;
             }
@@ -139,7 +135,7 @@ namespace Penguin.Forms
             {
                 wValue = 0;
 
-                if (FormHelper.TryParseInt(((ResizablePCButton)sender).Text, ref wValue))
+                if (CommonUtility.TryParseInt(((ResizablePCButton)sender).Text, ref wValue))
                 {
                     // A button whose text parses as a number adds that many units, capped at
                     // Maximum; any other button text resets the value to zero.
@@ -165,7 +161,7 @@ namespace Penguin.Forms
             {
                 wValue = 0;
 
-                if (FormHelper.TryParseInt(((ResizablePCButton)sender).Text, ref wValue))
+                if (CommonUtility.TryParseInt(((ResizablePCButton)sender).Text, ref wValue))
                 {
 
                     if (this.trailRadButton.Checked)
@@ -221,12 +217,12 @@ namespace Penguin.Forms
 
         private void bgwDotenOrder_DoWork(object sender, DoWorkEventArgs e)
         {
-            DotenOrderData _orderResult;
-            DotenOrderData _orderData = e.Argument as DotenOrderData;
+            OrderRequestData _orderResult;
+            OrderRequestData _orderData = e.Argument as OrderRequestData;
 
             // InvokeAccept fills its results into the same object it receives, which is then
             // passed as the result to RunWorkerCompleted.
-            DotenOrderService.InvokeAccept(_orderData);
+            OrderRequestSender.SendOrder(_orderData);
             _orderResult = _orderData;
             e.Result = _orderResult;
 
@@ -243,12 +239,12 @@ namespace Penguin.Forms
 
             this.UpdateLinkSettingLayout(OperationSetting.Instance().LinkSetting);
 
-            btnBuySettleOrder.GradientTop = OrderButtonColors.Instance().SettleBuyGradientTop;
-            btnBuySettleOrder.GradientBottom = OrderButtonColors.Instance().SettleBuyGradientBottom;
-            btnAllSettleOrder.GradientTop = OrderButtonColors.Instance().SettleAllGradientTop;
-            btnAllSettleOrder.GradientBottom = OrderButtonColors.Instance().SettleAllGradientBottom;
-            btnSellSettleOrder.GradientTop = OrderButtonColors.Instance().SettleSellGradientTop;
-            btnSellSettleOrder.GradientBottom = OrderButtonColors.Instance().SettleSellGradientBottom;
+            btnBuySettleOrder.GradientTop = hy.axr().cfg;
+            btnBuySettleOrder.GradientBottom = hy.axr().cfj;
+            btnAllSettleOrder.GradientTop = hy.axr().cfe;
+            btnAllSettleOrder.GradientBottom = hy.axr().cfh;
+            btnSellSettleOrder.GradientTop = hy.axr().cff;
+            btnSellSettleOrder.GradientBottom = hy.axr().cfi;
 
             if (isLoadSetting)
             {
@@ -510,7 +506,7 @@ namespace Penguin.Forms
         {
             base.OnShown(e);
             if (currencyPairComboBox != null && currencyPairComboBox.SelectedValue != null)
-                strPreCurrencyPair = currencyPairComboBox.SelectedValue.ToString().getSymbolCode();
+                strPreCurrencyPair = Common.getSymbolCode(currencyPairComboBox.SelectedValue.ToString());
 
             // The location is checked only once the form has been moved back from the off-screen
             // point of -1000, -1000.
@@ -602,7 +598,7 @@ namespace Penguin.Forms
 
             ControlBase.ResumeDrawing(this);
             this.Refresh();
-            PushMarginThread.UpdateMargin += new PushMarginThread.UpdateMarginEventHandler(PushMarginThread_UpdateMargin);
+            AccountInfoWorker.AccountMarginUpdated += new AccountInfoWorker.AccountMarginEventHandler(PushMarginThread_UpdateMargin);
             m_PreCrossOrder = this.CrossOrder;
         }
 
@@ -617,7 +613,7 @@ namespace Penguin.Forms
                     ResourceManager orderSettingResourceManager = new ResourceManager(typeof(Penguin.Languages.OrderSetting));
                     ResourceManager orderMessagesResourceManager = new ResourceManager(typeof(Penguin.Languages.OrderMessages));
                     ResourceManager orderResourceManager = new ResourceManager(typeof(Penguin.Languages.Order));
-                    FormHelper.ShowConfirmNotShowAgainDialog(
+                    CommonUtility.ShowConfirmMessage(
                         orderSettingResourceManager.GetString(js.bta(147125), _culInfo),
                         orderResourceManager.GetString(js.bta(147082), _culInfo),
                         orderResourceManager.GetString(js.bta(146773), _culInfo),
@@ -661,7 +657,7 @@ namespace Penguin.Forms
             }
         }
 
-        private void PushMarginThread_UpdateMargin(object sender, PushMarginThread.UpdateMarginEventArgs e)
+        private void PushMarginThread_UpdateMargin(object sender, AccountInfoWorker.AccountMarginEventArgs e)
         {
             this.UpdatePossibleLotButton();
         }

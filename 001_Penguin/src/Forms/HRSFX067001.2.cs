@@ -21,7 +21,6 @@ using Penguin.Dialogs;
 using Penguin.Languages;
 using Penguin.AppCode.Interface;
 using System.Linq;
-using Penguin.AppCode.FixDll.Order;
 namespace Penguin.Forms
 {
 	public partial class HRSFX067001 : OrderForm, IQuickOrder
@@ -151,7 +150,7 @@ namespace Penguin.Forms
 				{
 					HRSFX031003 confirmDialog = new HRSFX031003()
 					{
-						Font = StaticObject.Instance().DefaultFont
+						Font = hy.axr().bzm
 					};
 					confirmDialog.Text = this.rmForm67000.GetString("DISPLAYDOTENMESGBOX_HEADERTEXT", this._culInfo);
 					confirmDialog.TextContent = this.rmForm67000.GetString("DISPLAYDOTENMESGBOX_MESSAGE", this._culInfo).Replace("\\n", Environment.NewLine);
@@ -221,7 +220,7 @@ namespace Penguin.Forms
 				{
 					HRSFX031003 confirmDialog = new HRSFX031003()
 					{
-						Font = StaticObject.Instance().DefaultFont
+						Font = hy.axr().bzm
 					};
 					confirmDialog.Text = this.rmForm67000.GetString("DISPLAYDOTENMESGBOX_HEADERTEXT", this._culInfo);
 					confirmDialog.TextContent = this.rmForm67000.GetString("DISPLAYDOTENMESGBOX_MESSAGE", this._culInfo).Replace("\\n", Environment.NewLine);
@@ -338,8 +337,8 @@ namespace Penguin.Forms
 					// execution reported by the monitor can be missed.
 					if (buttonType == 0)
 					{
-						this.inputData.ExecutionMonitor = new OrderExecutionMonitor(this, new OrderExecutionMonitor.ShowOrderHandler(this.ShowOrder), new OrderExecutionMonitor.ShowSuccessMessageHandler(this.ShowSuccessMessage));
-						this.inputData.ExecutionMonitor.Start();
+						this.inputData.ExecutionMonitor = new fj(this, new fj.fk(this.ShowOrder), new fj.fl(this.ShowSuccessMessage));
+						this.inputData.ExecutionMonitor.adn();
 					}
 					BackgroundWorker backgroundWorker = new BackgroundWorker();
 					backgroundWorker.DoWork += new DoWorkEventHandler(this.bgwDotenOrder_DoWork);
@@ -372,7 +371,7 @@ namespace Penguin.Forms
 				this._isRunDeleteOrder = false;
 				if (argument.ExecutionMonitor != null)
 				{
-					argument.ExecutionMonitor.Stop();
+					argument.ExecutionMonitor.ads();
 				}
 				this.inputData = null;
 			}
@@ -397,7 +396,7 @@ namespace Penguin.Forms
 					// execution through the monitor. The guard is not cleared on this path here.
 					if (orderCount >= 1)
 					{
-						argument.ExecutionMonitor.WaitForExecution(argument.OrderNumber, 30000);
+						argument.ExecutionMonitor.ado(new System.Collections.Generic.List<string> { argument.OrderNumber }, 30000);
 					}
 					else
 					{
@@ -440,7 +439,7 @@ namespace Penguin.Forms
 				// buttons.
 				if (argument.ExecutionMonitor != null)
 				{
-					argument.ExecutionMonitor.Stop();
+					argument.ExecutionMonitor.ads();
 				}
 				this.inputData = null;
 				this._isRunDeleteOrder = false;
@@ -448,13 +447,13 @@ namespace Penguin.Forms
 		}
 
 		/// <summary>
-		/// This runs on a worker thread, so it must not touch controls. OrderSender.Send fills the
+		/// This runs on a worker thread, so it must not touch controls. OrderRequestSender.SendOrder fills the
 		/// result fields on the same object.
 		/// </summary>
 		private void bgwDotenOrder_DoWork(object sender, DoWorkEventArgs e)
 		{
 			Penguin.AppCode.Data.Order.OrderRequestData argument = e.Argument as Penguin.AppCode.Data.Order.OrderRequestData;
-			OrderSender.Send(argument);
+			OrderRequestSender.SendOrder(argument);
 			e.Result = argument;
 		}
 
@@ -469,7 +468,7 @@ namespace Penguin.Forms
 				this._isRunDeleteOrder = true;
 				HRSFX031003 confirmDialog = new HRSFX031003()
 				{
-					Font = StaticObject.Instance().DefaultFont
+					Font = hy.axr().bzm
 				};
 				// The dialog is always created but shown only when confirmation is on. It is
 				// disposed on both paths.
@@ -546,7 +545,7 @@ namespace Penguin.Forms
 				this._isRunDeleteOrder = true;
 				HRSFX031003 confirmDialog = new HRSFX031003()
 				{
-					Font = StaticObject.Instance().DefaultFont
+					Font = hy.axr().bzm
 				};
 				if (this.isConfirmCurrencyDisplayed)
 				{

@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Windows.Forms;
 
 using Penguin.AppCode;
@@ -47,11 +47,11 @@ namespace Penguin.Forms
         }
         
         /// <summary>ポジション受信</summary>
-        private void PushPositionThread_UpdatePositionRate(object sender, pushPosition.pushPositionEventArgs_Rate e)
+        private void PushPositionThread_UpdatePositionRate(object sender, PositionUpdateManager.PositionListRefreshEventArgs e)
         {
-            // Rate pushes go straight to UpdatePanelRatePush; any thread marshalling must happen
-            // inside it.
-            UpdatePanelRatePush(e.MarketCondition);
+            // The every-second revaluation of all positions (raised on the UI thread) goes
+            // straight to UpdatePanelRatePush, which keeps this window's pair.
+            UpdatePanelRatePush(e.Positions);
         }
         /// <summary>
         /// 色設定変更
@@ -71,7 +71,7 @@ namespace Penguin.Forms
         /// 電文を送信します。
         /// ※チャートで使用
         /// </summary>
-        public void ShowOrder(AppCode.Mfreport report)
+        public void ShowOrder(fm report)
         {
             // Only an order request still held in inputData is handled here; otherwise the report
             // is shown as-is and the running flag is cleared.
@@ -92,29 +92,11 @@ namespace Penguin.Forms
                 bool execflg = true;
                 // 注文、訂正のときはリジェクトエラーをチェックする
                 // 送信する売り買いの何れか一方がリジェクトになった場合
-                if (report.reportFlg)
+                if (report.bwv)
                 {
-                    // With one message column, the report counts as accepted only when accessArea
-                    // is non-empty. With several columns, it counts as rejected when the column
-                    // index is 0; any other index keeps it accepted.
-                    if (report.messageColNum == 1)
-                    {
-                        if (!string.IsNullOrEmpty(report.accessArea))
-                        {
-                            execflg = true;
-                        }
-                        else
-                        {
-                            execflg = false;
-                        }
-                    }
-                    else if (report.messageColNum > 1)
-                    {
-                        if (report.messageColIndex == 0)
-                        {
-                            execflg = false;
-                        }
-                    }
+                    // The ORD push reported on the watched orders in time: the request counts as
+                    // rejected when none of them was executed.
+                    execflg = report.bwr > 0;
                 }
                 
                 //リジェクトエラーチェック
@@ -427,19 +409,19 @@ namespace Penguin.Forms
             }
         }
         /// <summary>ポジション受信</summary>
-        private void PushPositionThread_UpdatePosition(object sender, pushPosition.pushPositionEventArgs e)
+        private void PushPositionThread_UpdatePosition(object sender, PositionUpdateManager.PositionListEventArgs e)
         {
             // Position pushes arrive off the UI thread, so panel updates are marshalled onto it
             // with BeginInvoke.
             this.BeginInvoke(new MethodInvoker(delegate()
             {
-                this.UpdatePanelPosition(e.MarketCondition, e.Position);
+                this.UpdatePanelPositionPush(e.Removed ?? new Penguin.Data.PositionSearch[0], e.Updated ?? new Penguin.Data.PositionSearch[0], e.Added ?? new Penguin.Data.PositionSearch[0]);
             }));
         }
         /// <summary>レート受信</summary>
-        private void Raw_UpdateRateAndPosition(object sender, AppCode.pushRate.pushRateEventArgs e)
+        private void Raw_UpdateRateAndPosition(object sender, PositionUpdateManager.PositionListRefreshEventArgs e)
         {
-            UpdatePanelRatePush(e.MarketCondition);
+            UpdatePanelRatePush(e.Positions);
         }
 
         /// <summary>ツールチップの表示／非表示を切り替えます。</summary>
@@ -457,9 +439,10 @@ namespace Penguin.Forms
             // the same method, which matches the one added.
             base.OnClosed(e);
 
-            pushPosition.UpdatePosition -= new AppCode.pushPosition.pushPositionHandler(PushPositionThread_UpdatePosition);
-            pushPosition.UpdatePositionRate -= new AppCode.pushPosition.UpdatePositionHandlerRete(PushPositionThread_UpdatePositionRate);
-            EventCentral.GetInstance().NotifyLinkHandler -= new CallBackHandle(HRSFX067001_NotifyLinkHandler);
+            PositionUpdateManager.PositionListChanged -= new PositionUpdateManager.PositionListChangedHandler(PushPositionThread_UpdatePosition);
+            PositionUpdateManager.PositionListRefreshed -= new PositionUpdateManager.PositionListRefreshedHandler(PushPositionThread_UpdatePositionRate);
+            AccountInfoWorker.AccountMarginUpdated -= PushMarginThread_UpdateMargin;
+            EventCentral.GetInstance().NotifyLinkHandler -= new CallBackHandle(SYLENEX067001_NotifyLinkHandler);
             ColorSetting.RemoveEventDesignSettingSaved(new ColorSettingChangedHandler(this.SettingsSavingEventHandler));
             // Disposing here releases the form as soon as it is closed.
             base.Dispose();

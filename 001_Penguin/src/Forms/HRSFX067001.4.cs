@@ -213,7 +213,7 @@ namespace Penguin.Forms
             {
                 return;
             }
-            OrderRequest<Penguin.Data.InputOrder> inputOrder = new OrderRequest<Penguin.Data.InputOrder>();
+            ip<Penguin.Data.InputOrder> inputOrder = new ip<Penguin.Data.InputOrder>();
             List<OrderData> orderData = GetOrderData();
             inputOrder.Orders = new List<Penguin.Data.InputOrder>();
             for (var i = 0; i < orderData.Count; i++)
@@ -223,17 +223,17 @@ namespace Penguin.Forms
             
             if (inputOrder.Orders.Count == 1)
             {
-                inputOrder.Orders[0] = InputOrderHelper.Prepare(inputOrder.Orders[0]);
+                inputOrder.Orders[0] = JsonData.CheckNewOrderTypeAndSetClientRate(inputOrder.Orders[0]);
             }
             else
             {
-                inputOrder.Orders = InputOrderHelper.PrepareAll(inputOrder.Orders);
+                inputOrder.Orders = JsonData.MakeInputOrderDtoForIFD(inputOrder.Orders);
             }
 
             // The progress display starts on the UI thread before the worker starts. Its callbacks
             // are how results get back to the form.
-            inputOrder.Progress = new OrderProgress(this, new OrderProgress.ShowOrderCallback(this.ShowOrder), new OrderProgress.ShowSuccessMessageCallback(this.ShowSuccessMessage));
-            inputOrder.Progress.Start();
+            inputOrder.Progress = new fj(this, new fj.fk(this.ShowOrder), new fj.fl(this.ShowSuccessMessage));
+            inputOrder.Progress.adn();
 
             BackgroundWorker bgwOrder = new BackgroundWorker();
             bgwOrder.DoWork += new DoWorkEventHandler(bgwOrder_DoWork);
@@ -249,7 +249,7 @@ namespace Penguin.Forms
         /// </summary>
         public void SendOrder(List<OrderData> lstOrderData)
         {
-            OrderRequest<Penguin.Data.InputOrder> inputOrder = new OrderRequest<Penguin.Data.InputOrder>();
+            ip<Penguin.Data.InputOrder> inputOrder = new ip<Penguin.Data.InputOrder>();
             inputOrder.Orders = new List<Penguin.Data.InputOrder>();
             inputOrder.OrderType = 0;
             for (var i = 0; i < lstOrderData.Count; i++)
@@ -259,15 +259,15 @@ namespace Penguin.Forms
             
             if (inputOrder.Orders.Count == 1)
             {
-                inputOrder.Orders[0] = InputOrderHelper.Prepare(inputOrder.Orders[0]);
+                inputOrder.Orders[0] = JsonData.CheckNewOrderTypeAndSetClientRate(inputOrder.Orders[0]);
             }
             else
             {
-                inputOrder.Orders = InputOrderHelper.PrepareAll(inputOrder.Orders);
+                inputOrder.Orders = JsonData.MakeInputOrderDtoForIFD(inputOrder.Orders);
             }
 
-            inputOrder.Progress = new OrderProgress(this, new OrderProgress.ShowOrderCallback(this.ShowOrder), new OrderProgress.ShowSuccessMessageCallback(this.ShowSuccessMessage));
-            inputOrder.Progress.Start();
+            inputOrder.Progress = new fj(this, new fj.fk(this.ShowOrder), new fj.fl(this.ShowSuccessMessage));
+            inputOrder.Progress.adn();
 
             BackgroundWorker bgwOrder = new BackgroundWorker();
             bgwOrder.DoWork += new DoWorkEventHandler(bgwOrder_DoWork);
@@ -797,7 +797,7 @@ namespace Penguin.Forms
             inputOrder.Side = (orderData.SellBuyType).ToString();
             // OpenClose depends on both the straddle choice and the sub ID, so parent and child in
             // one request can get different values.
-            inputOrder.OpenClose = OpenCloseMapper.GetOpenClose(radioButtonCrossOrderYes.Checked ? 1 : 2, orderData.OrderSubID).ToString();
+            inputOrder.OpenClose = OrderHelper.CheckDealKind(radioButtonCrossOrderYes.Checked ? 1 : 2, orderData.OrderSubID).ToString();
             return inputOrder;
         }
         #endregion

@@ -1,6 +1,8 @@
 namespace Penguin.Forms
 {
     using Penguin.AppCode;
+    using PositionLockStatus = Penguin.AppCode.Common.PositionLockStatus;
+    using SideType = Penguin.AppCode.Common.SellBuyType;
     using Penguin.AppCode.Data.Collection;
     using Penguin.AppCode.Data.Setting;
     using Penguin.AppCode.Interface;
@@ -1069,7 +1071,7 @@ namespace Penguin.Forms
                             }
                             else
                             {
-                                ctrBase.BackColor = AppContext.Instance().EvenTableColor;
+                                ctrBase.BackColor = ThemeManager.GetInstance().GlobalControlBackColor;
                             }
                         }
                         else if (((MyPanelBar)ctrBase).Controls[0].Name == lbSellLot.Name)
@@ -1080,7 +1082,7 @@ namespace Penguin.Forms
                             }
                             else
                             {
-                                ctrBase.BackColor = AppContext.Instance().EvenTableColor;
+                                ctrBase.BackColor = ThemeManager.GetInstance().GlobalControlBackColor;
                             }
                         }
                     }

@@ -1,4 +1,5 @@
-using Penguin.AppCode;
+﻿using Penguin.AppCode;
+using CTest = Penguin.AppCode.ApplicationErrorCode;
 using Penguin.AppCode.Chart;
 using Penguin.AppCode.Data.Collection;
 using Penguin.AppCode.Data.Order;
@@ -75,7 +76,7 @@ namespace Penguin.Forms
 
         private void bgwOrder_DoWork(object sender, DoWorkEventArgs e)
         {
-            InputOrderParameter<InputOrder> input_order = e.Argument as InputOrderParameter<InputOrder>;
+            ip<InputOrder> input_order = e.Argument as ip<InputOrder>;
             string result = string.Empty;
             string message = string.Empty;
             string trade_session_id = string.Empty;
@@ -85,12 +86,12 @@ namespace Penguin.Forms
             {
                 // This runs on a worker thread, so it must not touch controls. Results travel back
                 // through e.Result to RunWorkerCompleted.
-                Common.doMakeNormalOrder(input_order.listInputOrderDto[0], out result, out message, out dRateAtOrder, out trade_session_id);
+                JsonData.SendOrder(input_order.listInputOrderDto[0], out result, out message, out dRateAtOrder, out trade_session_id);
                 ExportLogParameter(input_order.listInputOrderDto, true);
             }
             else
             {
-                Common.doMakeCompositOrder(input_order.listInputOrderDto, out result, out message, out dRateAtOrder, out trade_session_id);
+                JsonData.SendOrder(input_order.listInputOrderDto, out result, out message, out dRateAtOrder, out trade_session_id);
                 ExportLogParameter(input_order.listInputOrderDto, false);
             }
 
@@ -104,7 +105,7 @@ namespace Penguin.Forms
 
         private void bgwOrder_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            InputOrderParameter<InputOrder> input_order = e.Result as InputOrderParameter<InputOrder>;
+            ip<InputOrder> input_order = e.Result as ip<InputOrder>;
 
             // On success the handler returns early. The form then stays busy, and the cursor and
             // _isRunDeleteOrder are not reset here. The wait time passed to SetInputOrder depends
@@ -114,18 +115,17 @@ namespace Penguin.Forms
                 if (input_order.dsc == DoneProcess.None)
                 {
                     //SetInputOrder
-                    input_order.form.DoneProcess = DoneProcess.None;
-                    input_order.form.SetInputOrder(input_order.lstTrdSessId, 30000);
+                    input_order.form.ado(input_order.lstTrdSessId, 30000);
                 }
                 else
                 {
-                    input_order.form.SetInputOrder(input_order.lstTrdSessId, 3000);
+                    input_order.form.ado(input_order.lstTrdSessId, 3000);
                 }
                 return;
             }
             else if (input_order.result.Equals(CTest.Result.ERROR))
             {
-                Common.doShowErrorDialog(_culInfo, input_order.message, this);
+                CommonUtility.ShowErrorDialog(_culInfo, input_order.message, this);
                 if (ctr_Streaming != null)
                 {
                     this.ctr_Streaming.IsDraw = false;
@@ -138,7 +138,7 @@ namespace Penguin.Forms
                 if (!PenguinApplicationSetting.Instance().AppSetting.ShowSpreadErrorSetting)
                 {
                     ResourceManager resource = new ResourceManager(typeof(Penguin.Languages.OrderMessages));
-                    Common.doShowOtherErrorDialog(resource.GetString(this._strNM, this._culInfo), null, resource.GetString(this._strASP, this._culInfo),
+                    CommonUtility.ShowCheckMessage(resource.GetString(this._strNM, this._culInfo), null, resource.GetString(this._strASP, this._culInfo),
                                                                        resource.GetString(this._strOPL, this._culInfo), this, new HRSFX031005.OnCloseDelegateDelegate(OnCloseDialog), false);
 
                 }
@@ -153,7 +153,7 @@ namespace Penguin.Forms
                 // still reset.
                 if (!String.IsNullOrEmpty(input_order.result))
                 {
-                    Common.doShowOtherErrorDialog(new ResourceManager(typeof(Penguin.Languages.OrderMessages)).GetString(this._strYRMOCTB, this._culInfo), null, input_order.message, this);
+                    CommonUtility.ShowMessage(new ResourceManager(typeof(Penguin.Languages.OrderMessages)).GetString(this._strYRMOCTB, this._culInfo), null, input_order.message, this);
                     if (ctr_Streaming != null)
                     {
                         this.ctr_Streaming.IsDraw = false;
@@ -162,7 +162,7 @@ namespace Penguin.Forms
             }
             // These two lines run for every non-success outcome, so the form can accept the next
             // order.
-            input_order.form.SetCursorNormal();
+            input_order.form.ads();
             _isRunDeleteOrder = false;
         }
 
@@ -233,7 +233,7 @@ namespace Penguin.Forms
 
                 }
 
-                Common.WritePGLog(strMessage, PenguinApplicationSetting.Instance().AppConfigDir);
+                CommonUtility.WriteLog(strMessage, hy.axr().cbc);
             }
             catch { }
         }
@@ -497,7 +497,7 @@ namespace Penguin.Forms
                 _isRunDeleteOrder = true;
 
                 var form = new HRSFX031003();
-                form.Font = PenguinApplicationSetting.Instance().AppSetting.ApplicationFont;
+                form.Font = hy.axr().bzm;
                 if (isConfirmCurrencyDisplayed)
                 {
                     form.Text = rmForm67000.GetString(this._strACO, this._culInfo);
@@ -506,9 +506,9 @@ namespace Penguin.Forms
                     form.TextButtonCancel = rmForm67000.GetString(this._strCB, this._culInfo);
                     form.FocusButton(false);
                     form.StartPosition = FormStartPosition.Manual;
-                    form.Location = this.GetAppropriateLocation(form.Bounds);
+                    form.Location = CommonUtility.GetCenterLocation(this, form.Bounds);
                     HRSFX002000.MakeValidFormLocation(form);
-                    form.ShowDialog(this.GetDisplayedMainWindow());
+                    form.ShowDialog(CommonUtility.GetTopMostForm(this));
                     if (form.DialogResult == DialogResult.OK)
                     {
                         int sell_order_lot, buying_order_lot;
@@ -601,7 +601,7 @@ namespace Penguin.Forms
             List<string> lstTrdSessId = new List<string>();
 
             //Call webservice
-            Common.doDeleteCurrencyPairOrder(m_SymbolCode, side_classification, out result, out message, out lstTrdSessId);
+            JsonData.PCAPIAllExit(m_SymbolCode, side_classification, out result, out message, out lstTrdSessId);
 
             webservice_result.Result = result;
             webservice_result.Message = message;
@@ -615,21 +615,21 @@ namespace Penguin.Forms
 
             if (result_webservice.Result.Equals(CTest.Result.ERROR))
             {
-                Common.doShowErrorDialog(_culInfo, result_webservice.Message, this);
+                CommonUtility.ShowErrorDialog(_culInfo, result_webservice.Message, this);
             }
             else if (result_webservice.Result.Equals(CTest.Result.SUCCESS))
             {
                 // The acceptance message appears only when ShowDealAcceptanceMsg is 1.
                 if (OperationSetting.Instance().ShowDealAcceptanceMsg == 1)
                 {
-                    Common.doShowOtherErrorDialog(rmForm67000.GetString(this._strOTA, this._culInfo), rmForm67000.GetString(this._strCBCTB, this._culInfo), rmForm67000.GetString(this._strODRTAY, this._culInfo).Replace(@"<br />", System.Environment.NewLine), this);
+                    CommonUtility.ShowMessage(rmForm67000.GetString(this._strOTA, this._culInfo), rmForm67000.GetString(this._strCBCTB, this._culInfo), rmForm67000.GetString(this._strODRTAY, this._culInfo).Replace(@"<br />", System.Environment.NewLine), this);
                 }
             }
             else
             {
                 if (!string.IsNullOrEmpty(result_webservice.Result))
                 {
-                    Common.doShowOtherErrorDialog(rmForm67000.GetString(this._strOTA, this._culInfo), rmForm67000.GetString(this._strCBCTB, this._culInfo), result_webservice.Message, this);
+                    CommonUtility.ShowMessage(rmForm67000.GetString(this._strOTA, this._culInfo), rmForm67000.GetString(this._strCBCTB, this._culInfo), result_webservice.Message, this);
                 }
             }
             // The flag is reset on every outcome so close-all can be used again.
@@ -802,7 +802,7 @@ namespace Penguin.Forms
         {
             // Width and height are reduced by 2 so the right and bottom border lines fall inside
             // the clip area.
-            e.Graphics.DrawRectangle(new Pen(PenguinApplicationSetting.Instance().AppSetting.MaxFormBorderColor), e.ClipRectangle.Left, e.ClipRectangle.Top, e.ClipRectangle.Width - 2, e.ClipRectangle.Height - 2);
+            e.Graphics.DrawRectangle(new Pen(hy.axr().ccb), e.ClipRectangle.Left, e.ClipRectangle.Top, e.ClipRectangle.Width - 2, e.ClipRectangle.Height - 2);
             base.OnPaint(e);
         }
         #endregion Event

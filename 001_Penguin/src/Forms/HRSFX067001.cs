@@ -1,4 +1,4 @@
-#region
+﻿#region
 
 using System;
 using System.Collections.Generic;
@@ -73,7 +73,7 @@ namespace Penguin.Forms
 
         private TextBox txtTempTrailWidth;
 
-        private Penguin.AppCode.Data.Order.QuickOrderInputData inputData;
+        private Penguin.AppCode.Data.Order.OrderRequestData inputData;
 
         private FlowLayoutPanel flMainContainer;
 
@@ -220,7 +220,7 @@ namespace Penguin.Forms
             {
                 this.isConfirmCurrencyDisplayed = value;
                 // Refreshes the header text so it reflects the new confirmation setting.
-                base.UpdateQuickOrderHeaderText(this, null);
+                UpdateQuickOrderHeaderText(this, null);
             }
         }
 
@@ -566,8 +566,8 @@ namespace Penguin.Forms
             this.txtTempLimitWidth = (TextBox)this.numSettlementLimit.Controls[1];
             this.txtTempStopWidth = (TextBox)this.numSettlementToplost.Controls[1];
             this.txtTempTrailWidth = (TextBox)this.numSettlementTrail.Controls[1];
-            Penguin.AppCode.PushPositionThread.UpdatePositionRate += this.PushPositionThread_UpdatePositionRate;
-            Penguin.AppCode.PushPositionThread.UpdatePosition += this.PushPositionThread_UpdatePosition;
+            Penguin.AppCode.PositionUpdateManager.PositionListRefreshed += this.PushPositionThread_UpdatePositionRate;
+            Penguin.AppCode.PositionUpdateManager.PositionListChanged += this.PushPositionThread_UpdatePosition;
             Penguin.AppCode.Data.Setting.ColorSetting.AddEventDesignSettingSaved(new ColorSettingChangedHandler(this.SettingsSavingEventHandler));
             this.btnBuySettleOrder.Click += this.btnBuySettleOrder_Click;
             this.btnSellSettleOrder.Click += this.btnSellSettleOrder_Click;
@@ -614,12 +614,12 @@ namespace Penguin.Forms
             idText = idText.Replace(Penguin.Command.IdExcludedChar3, "");
             ID = this.Name + "_" + idText;
             this.AllowDrop = true;
-            this.btnBuySettleOrder.GradientTop = PenguinResourceIcons.Instance().BuyClosePositionGradientTopColor;
-            this.btnBuySettleOrder.GradientBottom = PenguinResourceIcons.Instance().BuyClosePositionGradientBottomColor;
-            this.btnAllSettleOrder.GradientTop = PenguinResourceIcons.Instance().AllClosePositionGradientTopColor;
-            this.btnAllSettleOrder.GradientBottom = PenguinResourceIcons.Instance().AllClosePositionGradientBottomColor;
-            this.btnSellSettleOrder.GradientTop = PenguinResourceIcons.Instance().SellClosePositionGradientTopColor;
-            this.btnSellSettleOrder.GradientBottom = PenguinResourceIcons.Instance().SellClosePositionGradientBottomColor;
+            this.btnBuySettleOrder.GradientTop = hy.axr().cfg;
+            this.btnBuySettleOrder.GradientBottom = hy.axr().cfj;
+            this.btnAllSettleOrder.GradientTop = hy.axr().cfe;
+            this.btnAllSettleOrder.GradientBottom = hy.axr().cfh;
+            this.btnSellSettleOrder.GradientTop = hy.axr().cff;
+            this.btnSellSettleOrder.GradientBottom = hy.axr().cfi;
         }
 
         #region Event Handler & Event
@@ -637,7 +637,7 @@ namespace Penguin.Forms
                     var rmOrder = new ResourceManager(typeof(Penguin.Languages.Order));
                     // The choice is confirmed in OnCloseCrossOrderWarningDialog; m_PreCrossOrder
                     // is not updated here.
-                    DialogHelper.ShowCloseableMessage(rmOrderSetting.GetString(Penguin.CommandChart.QuickOrderWarningTitle, _culInfo), rmOrder.GetString(Penguin.Command.QuickOrderForecastBeBefited, _culInfo), rmOrder.GetString(Penguin.Command.lbCrossDeaing, _culInfo), rmOrderMessages.GetString(Penguin.Command.oIsNotShowAgain, _culInfo), string.Format(rmOrderSetting.GetString(Penguin.Command.oHoldPositionWarningMessage, _culInfo), Environment.NewLine), this, new Penguin.Dialogs.HRSFX031006.OnCloseDelegateDelegate(OnCloseCrossOrderWarningDialog), true);
+                    CommonUtility.ShowConfirmMessage(rmOrderSetting.GetString(Penguin.CommandChart.QuickOrderWarningTitle, _culInfo), rmOrder.GetString(Penguin.Command.QuickOrderForecastBeBefited, _culInfo), rmOrder.GetString(Penguin.Command.lbCrossDeaing, _culInfo), rmOrderMessages.GetString(Penguin.Command.oIsNotShowAgain, _culInfo), string.Format(rmOrderSetting.GetString(Penguin.Command.oHoldPositionWarningMessage, _culInfo), Environment.NewLine), this, new Penguin.Dialogs.HRSFX031006.OnCloseDelegateDelegate(OnCloseCrossOrderWarningDialog), true);
                 }
                 else
                 {

@@ -1,4 +1,4 @@
-
+﻿
 using Penguin.AppCode;
 using Penguin.AppCode.Data.Order;
 using Penguin.AppCode.Data.Setting;
@@ -7,8 +7,7 @@ using Penguin.Controls;
 using Penguin.Controls.Components;
 using Penguin.Controls.CustomControl;
 using Penguin.Data;
-using Penguin.DataRequest;
-using Penguin.Dialogs.HRSFX031005;
+using static Penguin.Dialogs.HRSFX031005;
 using Penguin.Languages;
 
 using System;
@@ -34,17 +33,17 @@ namespace Penguin.Forms
         }
 
         /// <summary>
-        /// Runs on the UI thread after bgwDotenOrder_DoWork; e.Result is the same QuickOrderRequest
+        /// Runs on the UI thread after bgwDotenOrder_DoWork; e.Result is the same OrderRequestData
         /// that was sent, so its ERROR, result and orderId fields reflect the server reply written
         /// by SendOrder.
         /// </summary>
         private void bgwDotenOrder_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            QuickOrderRequest result = (e.Result as QuickOrderRequest);
+            OrderRequestData result = (e.Result as OrderRequestData);
             // ERROR is dereferenced directly, so SendOrder must leave it non-null; an empty string
             // falls through every branch below and leaves _isRunDeleteOrder and inputData as they
             // were.
-            if (result.ERROR.Equals("remoting"))
+            if (result.ERROR.Equals(OrderRequestData.RESULT_ERROR))
             {
                 AppCode.CommonUtility.ShowErrorDialog(_culInfo, result.exMsg, this);
                 // Clearing _isRunDeleteOrder on every failure path lets the next close-all or
@@ -55,14 +54,14 @@ namespace Penguin.Forms
                 // margin updates.
                 if (result.quickOrderMarginRefresher != null)
                 {
-                    result.quickOrderMarginRefresher.StopUpdateQuickOrderMargin();
+                    result.quickOrderMarginRefresher.ads();
                 }
                 // Dropping inputData discards the failed order's input so it is not reused.
                 this.inputData = null;
             }
             else
             {
-                if (result.ERROR.Equals("comlus_error"))
+                if (result.ERROR.Equals(OrderRequestData.RESULT_ACCEPTED))
                 {
                     // require_confirm of 0 means the server returned an accept count in result
                     // rather than asking for confirmation.
@@ -91,7 +90,7 @@ namespace Penguin.Forms
                             // order id with a value of 30000 instead of being stopped;
                             // _isRunDeleteOrder stays set on this path. The refresher is not
                             // null-checked here, unlike the other branches.
-                            result.quickOrderMarginRefresher.AddOrder(result.orderId, 30000);
+                            result.quickOrderMarginRefresher.ado(new System.Collections.Generic.List<string> { result.orderId }, 30000);
                         }
                     }
                     else
@@ -108,7 +107,7 @@ namespace Penguin.Forms
                 }
                 else if (!string.IsNullOrEmpty(result.ERROR))
                 {
-                    if (result.ERROR.Equals("comlus_mes_error"))
+                    if (result.ERROR.Equals(OrderRequestData.RESULT_SPREAD))
                     {
                         // The spread-error dialog appears only while ShowSpreadErrorSetting is
                         // false; the message text is read from the OrderMessages resources, not
@@ -138,7 +137,7 @@ namespace Penguin.Forms
                     }
                     // Every non-empty, non-comlus_error result ends the order: margin updates stop
                     // and the running flag is cleared, whichever dialog was or was not shown.
-                    if (result.quickOrderMarginRefresher != null) result.quickOrderMarginRefresher.StopUpdateQuickOrderMargin();
+                    if (result.quickOrderMarginRefresher != null) result.quickOrderMarginRefresher.ads();
                     this.inputData = null;
                     this._isRunDeleteOrder = false;
                 }
@@ -151,8 +150,8 @@ namespace Penguin.Forms
         /// </summary>
         private void bgwDotenOrder_DoWork(object sender, DoWorkEventArgs e)
         {
-            QuickOrderRequest param = (e.Argument as QuickOrderRequest);
-            AppCode.OrderRequestSender.SendOrder(param);
+            OrderRequestData param = (e.Argument as OrderRequestData);
+            OrderRequestSender.SendOrder(param);
             e.Result = param;
         }
         #endregion Method Close All Order
@@ -575,7 +574,7 @@ namespace Penguin.Forms
             OnSizeChanged(new EventArgs());
             ControlBase.ResumeDrawing(this);
             this.Refresh();
-            AppCode.PushMarginThread.UpdateMargin += new AppCode.PushMarginThread.UpdateMarginHandler(PushMarginThread_UpdateMargin);
+            AccountInfoWorker.AccountMarginUpdated += new AccountInfoWorker.AccountMarginEventHandler(PushMarginThread_UpdateMargin);
             // The starting cross-order value is taken after loading, so the warning only fires
             // when the user moves away from it.
             m_PreCrossOrder = CrossOrder;
@@ -637,7 +636,7 @@ namespace Penguin.Forms
         /// Raised by PushMarginThread; the button is updated directly, so the event must arrive on
         /// the UI thread.
         /// </summary>
-        private void PushMarginThread_UpdateMargin(object sender, Penguin.AppCode.PushMarginThread.MarginEventArgs e)
+        private void PushMarginThread_UpdateMargin(object sender, AccountInfoWorker.AccountMarginEventArgs e)
         {
             UpdatePossibleLotButton();
         }

@@ -1,4 +1,4 @@
-using Penguin.AppCode;
+﻿using Penguin.AppCode;
 using Penguin.AppCode.Chart;
 using Penguin.AppCode.Data;
 using Penguin.AppCode.Interface;
@@ -341,10 +341,10 @@ namespace Penguin.Forms
     }
 
 
-    private void PushPositionThread_UpdatePositionRate(object sender, PushPositionThread.PushPositionRateUpdateEventArgs e)
+    private void PushPositionThread_UpdatePositionRate(object sender, PositionUpdateManager.PositionListRefreshEventArgs e)
     {
-      // Only the bid rate from the push is passed on to the panel update.
-      UpdatePanelRatePush(e._bidRate);
+      // The every-second revaluation of all positions; the panel keeps its own pair's.
+      UpdatePanelRatePush(e.Positions);
     }
 
     //イベントハンドラ定義
@@ -356,42 +356,14 @@ namespace Penguin.Forms
       updateColorSetting();//設定を更新
     }
 
-    private void PushPositionThread_UpdatePosition(object sender, PushPositionThread.PushPositionUpdateEventArgs e)
+    private void PushPositionThread_UpdatePosition(object sender, PositionUpdateManager.PositionListEventArgs e)
     {
-      // The push thread raises this event off the UI thread, so the work is marshalled with
-      // BeginInvoke before any control is touched. BeginInvoke throws if the window handle does
-      // not exist yet or has been destroyed.
-      this.BeginInvoke(new MethodInvoker(
-          delegate ()
-          {
-            //今回受信したロウデータのFXICと言語IDで絞り込む
-            if (e._clsResult.eFXIC == this.m_FXIC && e._clsResult.eUserLanguage == this.m_languageID)
-            {
-              // Only combo indexes 0 and 1 refresh the summary and the cross-order choices.
-              if (currencyStatusComboBox.SelectedIndex == 0 || currencyStatusComboBox.SelectedIndex == 1)
-              {
-                resultDifferenceDisplay();
-                // With an empty list there is nothing to cross against, so the cross-order radios
-                // and panel5 are hidden. In both branches the choice is reset to "none", so every
-                // push clears any earlier "yes" selection.
-                if (e._VolanteList.Count == 0)
-                {
-                  this.crossOrderNoneRadButton.Hide();
-                  this.crossOrderYesRadButton.Hide();
-                  this.crossOrderNoneRadButton.Checked = true;
-                  this.panel5.Hide();
-                }
-                else
-                {
-                  this.crossOrderNoneRadButton.Show();
-                  this.crossOrderYesRadButton.Show();
-                  this.crossOrderNoneRadButton.Checked = true;
-                  this.panel5.Show();
-                }
-              }
-            }
-          }
-      ));
+      // The push carries every position that changed (removed/updated/added) and is marshalled
+      // onto the UI thread; UpdatePanelPositionPush keeps only this window's pair.
+      this.BeginInvoke(new MethodInvoker(delegate ()
+      {
+        UpdatePanelPositionPush(e.Removed ?? new Penguin.Data.PositionSearch[0], e.Updated ?? new Penguin.Data.PositionSearch[0], e.Added ?? new Penguin.Data.PositionSearch[0]);
+      }));
     }
 
 

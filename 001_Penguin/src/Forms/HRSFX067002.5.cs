@@ -16,7 +16,7 @@ using Penguin.Controls;
 using Penguin.Controls.Components;
 using Penguin.Controls.HRSFX067000;
 using Penguin.Data;
-using Penguin.Dialogs.HRSFX031005;
+using static Penguin.Dialogs.HRSFX031005;
 using Penguin.Languages;
 using OrderData = Penguin.AppCode.Data.OrderData;
 
@@ -674,11 +674,11 @@ namespace Penguin.Forms
 				}
 				if (eventData.cfp.Count == 1)
 				{
-					eventData.cfp[0] = fe.abg(eventData.cfp[0]);
+					eventData.cfp[0] = JsonData.CheckNewOrderTypeAndSetClientRate(eventData.cfp[0]);
 				}
 				else
 				{
-					eventData.cfp = fe.abj(eventData.cfp);
+					eventData.cfp = JsonData.MakeInputOrderDtoForIFD(eventData.cfp);
 				}
 				// The callback object is created and started before the worker runs, so that
 				// ShowOrder or ShowSuccessMessage can receive the result.
@@ -707,11 +707,11 @@ namespace Penguin.Forms
 				{
 					if (eventData.cfp.Count == 1)
 					{
-						eventData.cfp[0] = fe.abg(eventData.cfp[0]);
+						eventData.cfp[0] = JsonData.CheckNewOrderTypeAndSetClientRate(eventData.cfp[0]);
 					}
 					else
 					{
-						eventData.cfp = fe.abj(eventData.cfp);
+						eventData.cfp = JsonData.MakeInputOrderDtoForIFD(eventData.cfp);
 					}
 					eventData.cfq = new fj(this, new fj.fk(this.ShowOrder), new fj.fl(this.ShowSuccessMessage));
 					eventData.cfq.adn();

@@ -83,7 +83,7 @@ namespace Penguin.Forms
             List<string> lstNextparam = new List<string>();
             // This runs on the BackgroundWorker thread, so it must not touch controls. The outcome
             // travels to RunWorkerCompleted through e.Result.
-            fe.abq(m_SymbolCode, orderNo,out result,out resulfMessage,out lstNextparam);
+            JsonData.PCAPIAllExit(m_SymbolCode, orderNo,out result,out resulfMessage,out lstNextparam);
 
             resulf.Result = result;
             resulf.Message = resulfMessage;

@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Configuration;
@@ -94,7 +94,7 @@ namespace Penguin.Forms
 		private bool m_IsAutoClose;
 		private bool isLoadSetting;
 		private bool _isRunDeleteOrder;
-		private Penguin.AppCode.Data.Order.iq inputData;
+		private Penguin.AppCode.Data.Order.OrderRequestData inputData;
 		private bool m_isShowComplete;
 		private bool isShowAcceptSpread;
 		private bool isShowPossibleLot;
@@ -302,8 +302,8 @@ namespace Penguin.Forms
 			txtTempStopWidth = (TextBox)stoplossNumbericUpDown.Controls[1];
 			txtTempTrailWidth = (TextBox)trailNumbericUpDown.Controls[1];
 
-			gm.PushPositionRateEvent += new gm.UpdatePositionRateHandler(PushPositionThread_UpdatePositionRate);
-			gm.PushPositionEvent += new gm.UpdatePositionHandler(PushPositionThread_UpdatePosition);
+			PositionUpdateManager.PositionListRefreshed += new PositionUpdateManager.PositionListRefreshedHandler(PushPositionThread_UpdatePositionRate);
+			PositionUpdateManager.PositionListChanged += new PositionUpdateManager.PositionListChangedHandler(PushPositionThread_UpdatePosition);
 
 			ColorSetting.AddEventDesignSettingSaved(SettingsSavingEventHandler);
 
@@ -699,7 +699,7 @@ namespace Penguin.Forms
 				return;
 			}
 
-			inputData = new Penguin.AppCode.Data.Order.iq();
+			inputData = new Penguin.AppCode.Data.Order.OrderRequestData();
 			inputData.cfw = sellBuyType;
 			inputData.SymbolCode = ctr_Streaming.GetMarketCondtion().SymbolCode;
 			inputData.cfz = "2";

@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Windows.Forms;
 using Penguin.AppCode;
 using Penguin.AppCode.Chart;
@@ -444,7 +444,7 @@ namespace Penguin.Forms
 		/// </summary>
 		public void ExportLogInformation(string eventLog)
 		{
-			FXDebug.WriteLog(string.Format(rmForm67000.GetString(js.bta(144252), _culInfo), new object[]
+			CommonUtility.WriteLog(string.Format(rmForm67000.GetString(js.bta(144252), _culInfo), new object[]
 			{
 				m_CurrencyPair,
 				crossOrderYesRadButton.Checked ? crossOrderYesRadButton.Text : crossOrderNoneRadButton.Text,
@@ -462,7 +462,7 @@ namespace Penguin.Forms
 				ID,
 				eventLog,
 				nudAcceptSpread.Value
-			}), FXLogCategory.Instance().Cbc);
+			}), hy.axr().cbc);
 		}
 
 		protected override void OnMouseLeave(EventArgs e)
@@ -482,8 +482,9 @@ namespace Penguin.Forms
 		protected override void OnClosed(EventArgs e)
 		{
 			base.OnClosed(e);
-			PushPositionThread.UpdatePosition -= PushPositionThread_UpdatePosition;
-			PushPositionThread.UpdatePositionRate -= PushPositionThread_UpdatePositionRate;
+			PositionUpdateManager.PositionListChanged -= PushPositionThread_UpdatePosition;
+			PositionUpdateManager.PositionListRefreshed -= PushPositionThread_UpdatePositionRate;
+			AccountInfoWorker.AccountMarginUpdated -= PushMarginThread_UpdateMargin;
 			EventCentral.GetInstance().NotifyLinkHandler -= HRSFX067002_NotifyLinkHandler;
 			ColorSetting.RemoveEventDesignSettingSaved(SettingsSavingEventHandler);
 			base.Dispose();
@@ -579,7 +580,7 @@ namespace Penguin.Forms
 		/// </summary>
 		private void SetQuickOrderRateMethod()
 		{
-			if (_displayRateMethod == Common.QuickOrderDisplayRateMethod.WholeRate)
+			if (_displayRateMethod == (int)Common.QuickOrderRateMethod.Background)
 			{
 				((ToolStripMenuItem)((ToolStripMenuItem)mdidlg.DisplayStyleContextMenu.Items[0]).DropDownItems[0]).Checked = true;
 				((ToolStripMenuItem)((ToolStripMenuItem)mdidlg.DisplayStyleContextMenu.Items[0]).DropDownItems[1]).Checked = false;

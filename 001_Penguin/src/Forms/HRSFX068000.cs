@@ -570,19 +570,19 @@ namespace Penguin.Forms
         /// values with the new ones to pick the flash direction, and the loop below overwrites
         /// those cells.
         /// </summary>
-        private void Raw_UpdateRate(object sender, RateNotifier.RateEventArgs e)
+        private void Raw_UpdateRate(object sender, TranferEvent e)
         {
-            newRate = e.Rate;
+            newRate = e.Current;
             LoadData();
             foreach (DataGridViewRow row in grdOrderList.dataGridview.Rows)
             {
-                if (row.Cells[js.bta(145137)].Value.Equals(e.Rate.MarketCondition.SymbolCode))
+                if (row.Cells[js.bta(145137)].Value.Equals(e.Current.MarketCondition.SymbolCode))
                 {
-                    row.Cells[js.bta(144765)].Value = e.Rate.PriceQuotation.BidRate;
-                    row.Cells[js.bta(144721)].Value = e.Rate.PriceQuotation.AskRate;
-                    double spread = CalculateSpread(e.Rate.PriceQuotation, e.Rate.MarketCondition.DecimalEffectDigit);
+                    row.Cells[js.bta(144765)].Value = e.Current.PriceQuotation.BidRate;
+                    row.Cells[js.bta(144721)].Value = e.Current.PriceQuotation.AskRate;
+                    double spread = CalculateSpread(e.Current.PriceQuotation, e.Current.MarketCondition.DecimalEffectDigit);
                     row.Cells[js.bta(144706)].Value = spread.ToString(js.bta(144702));
-                    row.Cells[js.bta(144889)].Value = CommonUtility.FormatPrice(e.Rate.MarketCondition.LotAmount);
+                    row.Cells[js.bta(144889)].Value = CommonUtility.FormatPrice(e.Current.MarketCondition.LotAmount);
                 }
             }
         }

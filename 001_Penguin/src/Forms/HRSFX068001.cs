@@ -14,7 +14,6 @@ using Penguin.Dialogs;
 
 using System.Web.Configuration;
 using static Penguin.AppCode.Common;
-using Penguin.AppCode.Setting.Theme;
 using System.Text.RegularExpressions;
 using ThemeSetting = Penguin.AppCode.ThemeManager;
 
@@ -98,7 +97,7 @@ namespace Penguin.Forms
 
                         // The dialog answers through OnCloseCrossOrderWarningDialog. The selection
                         // stays on 2 until the user's answer either keeps or reverts it.
-                        MessageDialog.Show(rmgOrderSetting.GetString("cm_Warning", _culInfo),
+                        CommonUtility.ShowConfirmMessage(rmgOrderSetting.GetString("cm_Warning", _culInfo),
                             rmgLabel.GetString("order_Yes", _culInfo),
                             rmgLabel.GetString("order_No", _culInfo),
                             rmgMessage.GetString("order_WarningMessage", _culInfo),

@@ -13,7 +13,6 @@ using Penguin.Dialogs;
 
 using System.Web.Configuration;
 using static Penguin.AppCode.Common;
-using Penguin.AppCode.Setting.Theme;
 
 using System.Data;
 using Penguin.AppCode.Data.Setting;

@@ -466,11 +466,11 @@ namespace Penguin.Forms
 
         #region Raw_UpdateRate
 
-        private void Raw_UpdateRate(object sender, PushRateThread.UpdateRateEventArgs e)
+        private void Raw_UpdateRate(object sender, TranferEvent e)
         {
             // The rate is stored before LoadData runs, because LoadData reads it from this field.
             // Rates for other pairs are ignored there.
-            newRate = e.Rate;
+            newRate = e.Current;
             LoadData();
         }
         #endregion

@@ -17,6 +17,7 @@ using Penguin.AppCode;
 using Penguin.Dialogs;
 using Penguin.Languages;
 using Order = Penguin.AppCode.Data.Order;
+using Collection = Penguin.AppCode.Data.Collection;
 using OrderData = Penguin.AppCode.Data.OrderData;
 using PRadioButton = Penguin.Controls.CustomRadiobutton;
 using PCheckBox = Penguin.Controls.CustomCheckbox;
@@ -522,9 +523,9 @@ namespace Penguin.Forms
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void Raw_UpdateRate(object sender, UpdateRateEventArgs e)
+        private void Raw_UpdateRate(object sender, Collection.TranferEvent e)
         {
-            newRate = e.Rate;
+            newRate = e.Current;
             LoadData();
         }
 

@@ -243,10 +243,10 @@ namespace Penguin.Forms
 
 
 
-            this.BackColor = ColorSchemaProvider.GetColorSchema().HowFrameColorForResearchForms;
+            this.BackColor = ThemeManager.GetInstance().BackColor;
 
-            this.mainPanel.BackColor = ColorSchemaProvider.GetColorSchema().ChartSettingMenuPanelBackColor;
-            this.childPanel.BackColor = ColorSchemaProvider.GetColorSchema().ChartSettingMenuPanelBackColor;
+            this.mainPanel.BackColor = ThemeManager.GetInstance().BackColor;
+            this.childPanel.BackColor = ThemeManager.GetInstance().BackColor;
 
 
             //Child control
@@ -655,8 +655,8 @@ namespace Penguin.Forms
             HRSFX032008 dialogSetDefaultData = new HRSFX032008(this);
             dialogSetDefaultData.StartPosition = FormStartPosition.Manual;
             //2012/04/19 For PC which has dual display setting 
-            dialogSetDefaultData.Location = Penguin.AppCode.GlobalCommon.FindValidFormLocationInScreen(this, dialogSetDefaultData.Bounds);
-            dialogSetDefaultData.ShowDialog(Penguin.AppCode.GlobalCommon.MainForm(this));
+            dialogSetDefaultData.Location = CommonUtility.GetCenterLocation(this, dialogSetDefaultData.Bounds);
+            dialogSetDefaultData.ShowDialog(CommonUtility.GetTopMostForm(this));
             // A form shown with ShowDialog is hidden, not disposed, when it closes, so it is
             // disposed here.
             dialogSetDefaultData.Dispose();
@@ -708,8 +708,8 @@ namespace Penguin.Forms
         /// </summary>
         private bool IsChartFormOpeningAndNotAttachedMinimized(HRSFX032000 chartForm)
         {
-            if (chartForm.FormState == FormState.Opened &&
-                ((chartForm.IsAttached && chartForm.AttachedState != AttachedState.Minimized) ||
+            if (chartForm.FormState == Penguin.Forms.FormState.Open &&
+                ((chartForm.IsAttached && chartForm.AttachedState != (int)Penguin.Controls.TabMDI.TAB_STATE.MINIMIZE) ||
                 (chartForm.IsAttached == false && chartForm.WindowState != FormWindowState.Minimized)))
             {
                 return true;

@@ -12,6 +12,7 @@ using Penguin.AppCode;
 using Penguin.Data.PasswordService;
 using Penguin.Data;
 using ProjectColor = Penguin.AppCode.ThemeManager;
+using HTTP = Penguin.Core.HTTP.PIXAPI;
 
 namespace Penguin.Forms
 {
@@ -39,7 +40,7 @@ namespace Penguin.Forms
             }
         }
 
-        private System.Resources.ResourceManager rm = new System.Resources.ResourceManager(typeof(HRSFX016000));
+        private System.Resources.ResourceManager rm = new System.Resources.ResourceManager(typeof(Penguin.Languages.HRSFX016000));
         private string message = "";
         private string messageTitle = "";
         /// <summary>
@@ -90,20 +91,20 @@ namespace Penguin.Forms
             getUserUpdateRequestDto.SessionId = PDBase.Instance().SessionId;
             string subURL = FxConfigurationUtil.rootURL0 + "api/FAuthenticationSetting/Get/";
             HTTP http = new HTTP();
-            Penguin.Core.HTTP.Result httpResult = http.RestfulService(getUserUpdateRequestDto.ToJson(true), subURL);
-            if (httpResult.ResultCode == "AFI5007")
+            Penguin.Core.HTTP.PIXAPIResponse httpResult = http.WebMethod(getUserUpdateRequestDto.ToJson(true), subURL);
+            if (httpResult.sCode == "AFI5007")
             {
                 BeginInvoke((MethodInvoker)delegate ()
                 {
                 });
             }
-            else if (httpResult.ResultCode != "RFS2001")
+            else if (httpResult.sCode != "RFS2001")
             {
                 BeginInvoke((MethodInvoker)delegate ()
                 {
                 });
             }
-            getUserUpdateRequestDto.ParseJson(httpResult.ResultString);
+            getUserUpdateRequestDto.ParseJson(httpResult.sRespJson);
             e.Result = getUserUpdateRequestDto;
         }
         #endregion
@@ -166,7 +167,7 @@ namespace Penguin.Forms
                 return;
             }
             //Has error
-            CMMsg.showMessage(messageTitle, null, message, null);
+            CommonUtility.ShowMessage(messageTitle, null, message, null);
         }
 
         #endregion

@@ -8,14 +8,40 @@ using System.Windows.Forms;
 using Penguin.AppCode;
 using Penguin.AppCode.Data;
 using Penguin.Controls;
-using Penguin.Controls.Redevx8MDIFunctionControl;
 using FormInfo = Penguin.AppCode.Data.Workspace.FormInfo;
 #endregion
 
 namespace Penguin.Forms
 {
+    /// <summary>
+    /// AttachedState of a window docked to a side of the workspace, as the main window's
+    /// arrangement names it (the same state as MDIForm.AttachState.Attach).
+    /// </summary>
+    public enum Attached
+    {
+        Left = MDIForm.AttachState.Attach
+    }
+
     public class MDIForm : MasterForm
     {
+        /// <summary>
+        /// AttachedState of a window in its workspace, by the names the main window uses
+        /// (TabMDI.TAB_STATE).
+        /// </summary>
+        public enum State
+        {
+            Normal = TabMDI.TAB_STATE.NORMAL
+        }
+
+        /// <summary>
+        /// AttachedState of a window docked to a side of the workspace. Only the normal, minimized
+        /// and maximized states of TabMDI.TAB_STATE are ever set, so a window never holds it.
+        /// </summary>
+        public static class AttachState
+        {
+            public const int Attach = 3;
+        }
+
         [StructLayout(LayoutKind.Sequential, CharSet = System.Runtime.InteropServices.CharSet.Auto)]
         public struct WINDOWPOS
         {

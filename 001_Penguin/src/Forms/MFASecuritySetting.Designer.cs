@@ -13,7 +13,7 @@ namespace Penguin.Forms
         private System.Windows.Forms.Label lblIntro;
         private Controls.CustomControl.CustomPanel pnContent;
         private System.Windows.Forms.TextBox txtPinInput;
-        private Controls.DisableEffectCheckbox chkEnableTwoFactor;
+        private Cytara.Controls.DisableEffectCheckbox chkEnableTwoFactor;
 
         /// <summary>
         /// 使用中のリソースをすべてクリーンアップします。
@@ -39,7 +39,7 @@ namespace Penguin.Forms
             this.btnDecide = new Controls.Components.PCButton();
             this.btnClose = new Controls.Components.PCButton();
             this.pnContent = new Controls.CustomControl.CustomPanel();
-            this.chkEnableTwoFactor = new Controls.DisableEffectCheckbox();
+            this.chkEnableTwoFactor = new Cytara.Controls.DisableEffectCheckbox();
             this.txtPinInput = new System.Windows.Forms.TextBox();
             this.lblPinTitle = new System.Windows.Forms.Label();
             this.lblEnterMessage = new System.Windows.Forms.Label();

@@ -15,6 +15,8 @@ using Penguin.Data.PasswordService;
 using Penguin.Dialogs;
 using Penguin.Languages;
 using ActiveFXThemeColor = Penguin.AppCode.ThemeManager;
+using HTTPRequest = Penguin.Core.HTTP.PIXAPI;
+using HTTPResponse = Penguin.Core.HTTP.PIXAPIResponse;
 
 #region Penguin.Forms
 
@@ -26,7 +28,7 @@ namespace Penguin.Forms
         /// Both dialogs read their strings from the resource set of HRSFX016000, so the keys used
         /// here must exist there.
         /// </summary>
-        private System.Resources.ResourceManager rm = new ResourceManager(typeof(HRSFX016000));
+        private System.Resources.ResourceManager rm = new ResourceManager(typeof(Penguin.Languages.HRSFX016000));
         private string message = "";
         private string messageTitle = "";
         private string oldText = string.Empty;
@@ -98,26 +100,26 @@ namespace Penguin.Forms
             HTTPRequest httpRequest = new HTTPRequest();
             GetSetting database = new GetSetting();
             database.SessionId = PDBase.Instance().SessionId;
-            HTTPResponse respone = httpRequest.HTTP_POST_JsonConvert(database.ToJson(true), strURLAPI);
+            HTTPResponse respone = httpRequest.WebMethod(database.ToJson(true), strURLAPI);
             // Lowercase "false" means a server-reported error. Any other value except "True" gets
             // the generic message with the response's error text.
-            if (respone.Result == "false")
+            if (respone.sCode == "false")
             {
                 this.BeginInvoke(new MethodInvoker(delegate ()
                 {
-                    MessageBoxCommon.ShowOKError(_culInfo, respone, this);
+                    CommonUtility.ShowResponseError(_culInfo, respone, this);
                 }));
             }
-            else if (respone.Result != "True")
+            else if (respone.sCode != "True")
             {
                 this.BeginInvoke(new MethodInvoker(delegate ()
                 {
-                    CommonUtility.ShowMessage(rm.GetString("PSE-08072-E", _culInfo), null, respone.Error, this);
+                    CommonUtility.ShowMessage(rm.GetString("PSE-08072-E", _culInfo), null, respone.sMessage, this);
                 }));
             }
 
             // Parsing happens even after an error, so LoadData still receives an object.
-            database.ParseJson(respone.Data);
+            database.ParseJson(respone.sRespJson);
             e.Result = database;
         }
 
@@ -130,9 +132,9 @@ namespace Penguin.Forms
             string strPinText = ((TextBox)sender).Text;
             if (!strPinText.Equals(string.Empty))
             {
-                // The text is accepted only when IsNumeric returns a nonempty string. That string
+                // The text is accepted only when checkKeyNumber returns a nonempty string. That string
                 // is written back and becomes the new rollback value.
-                string strNumber = MessageBoxCommon.IsNumeric(strPinText);
+                string strNumber = CheckUtil.checkKeyNumber(strPinText);
                 if (strNumber.Length > 0)
                 {
                     ((TextBox)sender).Text = strNumber;
@@ -195,7 +197,7 @@ namespace Penguin.Forms
             settingDto.passwordType = "2";// This value is fixed
             database.SecurePassword = txtPinInput.Text.Trim();
             database.MfaSettingDto = settingDto;
-            HTTPResponse respone2 = httpRequest.HTTP_POST_JsonConvert(database.ToJson(true), strURLAPI);
+            HTTPResponse respone2 = httpRequest.WebMethod(database.ToJson(true), strURLAPI);
             e.Result = respone2;
         }
 
@@ -208,21 +210,21 @@ namespace Penguin.Forms
             HTTPResponse responeData = e.Result as HTTPResponse;
             // This endpoint's success check compares against lowercase "true", unlike the "True"
             // used for the settings fetch.
-            if (responeData.Result == "true")
+            if (responeData.sCode == "true")
             {
                 CommonUtility.ShowMessage(rm.GetString("QR002-M-001", _culInfo), null, rm.GetString("QR002-M-001", _culInfo), this);
                 DialogResult = DialogResult.OK;
             }
-            else if (responeData.Result == "false")
+            else if (responeData.sCode == "false")
             {
-                MessageBoxCommon.ShowOKError(_culInfo, responeData, this);
+                CommonUtility.ShowResponseError(_culInfo, responeData, this);
             }
-            else if (responeData.Result == "3")
+            else if (responeData.sCode == "3")
             {
                 HRSFX031003 confirmationDialog = new HRSFX031003();
                 confirmationDialog.Text = rm.GetString("QR002-E-057", _culInfo);
                 confirmationDialog.StartPosition = FormStartPosition.CenterScreen;
-                confirmationDialog.TextContent = responeData.Error + "\n" + "\n" + responeData.Error1;
+                confirmationDialog.TextContent = responeData.sMessage + "\n" + "\n" + responeData.sStatus;
                 confirmationDialog.TextButtonCancel = rm.GetString("QR002-E-065", _culInfo);
                 confirmationDialog.TextButtonOK = rm.GetString("QR002-E-049", _culInfo);
                 // This later assignment overrides the CenterScreen set above, so the confirmation
@@ -239,7 +241,7 @@ namespace Penguin.Forms
             }
             else
             {
-                CommonUtility.ShowMessage(rm.GetString("QR002-E-019", _culInfo), null, responeData.Error, this);
+                CommonUtility.ShowMessage(rm.GetString("QR002-E-019", _culInfo), null, responeData.sMessage, this);
             }
         }
 

@@ -295,6 +295,15 @@ namespace Penguin.Forms
         {
             ControlBase.ResumeDrawing(this);
         }
+
+        /// <summary>
+        /// The window's part of the log line the main window writes when it loads the window's
+        /// saved setting: the window's name.
+        /// </summary>
+        public string GetLogPath()
+        {
+            return Name;
+        }
         #endregion
 
         #region Events

@@ -14,6 +14,8 @@ using Penguin.Core.HTTP;
 using Penguin.Core.Security;
 using Penguin.Data;
 using Penguin.Languages;
+using PenguinHttp = Penguin.Core.HTTP.PIXAPI;
+using PenguinHttpResponse = Penguin.Core.HTTP.PIXAPIResponse;
 
 namespace Penguin.Forms
 {
@@ -143,15 +145,15 @@ namespace Penguin.Forms
             service.SessionId = PDBase.Instance().SessionId;
             string jsonRequest = service.ToJson(true);
             PenguinHttp http = new PenguinHttp();
-            PenguinHttpResponse response = http.PostRequest(jsonRequest, server);
+            PenguinHttpResponse response = http.WebMethod(jsonRequest, server);
             // The JSON is parsed only on success, but the result and message are copied either way
             // so the completion handler can test them.
-            if (response.Result == Constants.Result_Success)
+            if (response.sCode == Constants.Result_Success)
             {
-                service.ParseJson(response.JsonData);
+                service.ParseJson(response.sRespJson);
             }
-            service.Result = response.Result;
-            service.Messeage = response.Messeage;
+            service.Result = response.sCode;
+            service.Messeage = response.sMessage;
             e.Result = service;
         }
 
@@ -184,7 +186,7 @@ namespace Penguin.Forms
                         line = sr.ReadLine();
                         if (line != null)
                         {
-                            line = Cipher.Decrypt(line);
+                            line = AesHelper.Decrypt(line);
                         }
                         sr.Close();
 

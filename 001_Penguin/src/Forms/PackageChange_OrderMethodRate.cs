@@ -82,21 +82,21 @@ namespace Penguin.Forms
             ResourceManager rm = new ResourceManager(typeof(Penguin.Languages.OrderSetting));
             this.Width = 273;
             this.Height = 130;
-            this.BackColor = ColorSetting.GetInstance().MasterDialogBackColor;
+            this.BackColor = Penguin.Dialogs.Settings.BackGroundColor;
 
             // Groupbox
             gpMain = new CustomGroupBox();
             gpMain.Text = string.Empty;
             gpMain.Width = 243;
             gpMain.Height = 57;
-            gpMain.BorderColor = ColorSetting.GetInstance().MasterDialogBorderLine;
-            gpMain.TextColor = ColorSetting.GetInstance().MasterDialogLabelForeColor;
+            gpMain.BorderColor = Penguin.Dialogs.Settings.BorderColor;
+            gpMain.TextColor = Penguin.Dialogs.Settings.TextFontColor;
             gpMain.Location = new Point(8, 5);
 
             // Label
             lblLimitPip = new Label();
             lblLimitPip.Text = rm.GetString("lblPackageChangeLimitPip", _culInfo);
-            lblLimitPip.ForeColor = ColorSetting.GetInstance().MasterDialogLabelForeColor;
+            lblLimitPip.ForeColor = Penguin.Dialogs.Settings.TextFontColor;
             lblLimitPip.AutoSize = true;
             lblLimitPip.Size = new Size(50, 12);
             lblLimitPip.Location = new Point(9, 6);
@@ -129,7 +129,7 @@ namespace Penguin.Forms
             // Label
             lblStopPip = new Label();
             lblStopPip.Text = rm.GetString("lblPackageChangeStopPip", _culInfo);
-            lblStopPip.ForeColor = ColorSetting.GetInstance().MasterDialogLabelForeColor;
+            lblStopPip.ForeColor = Penguin.Dialogs.Settings.TextFontColor;
             lblStopPip.AutoSize = true;
             lblStopPip.Size = new Size(35, 12);
             lblStopPip.Location = new Point(9, 32);

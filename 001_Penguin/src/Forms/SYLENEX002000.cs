@@ -21,12 +21,20 @@ using Penguin.AppCode.Interface;
 using Penguin.AppCode.Data;
 using Penguin.Core.HTTP;
 using Penguin.Data;
-using Penguin.Constants;
+using Constant = Penguin.AppCode.Constants.Constant;
 using System.Linq;
+using CommonHttp = Penguin.Core.HTTP.PIXAPI;
+using CHttpResponse = Penguin.Core.HTTP.PIXAPIResponse;
+using SYLENEX031002 = Penguin.Dialogs.HRSFX031002;
+using SYLENEX031003 = Penguin.Dialogs.HRSFX031003;
 
 namespace Penguin.Forms
 {
-    public partial class SYLENEX002000 : MasterForm
+    /// <summary>
+    /// More of the main window: the handler bodies that the menu, the title bar and the display
+    /// bar call. Other files name the main window SYLENEX002000 as well.
+    /// </summary>
+    public partial class HRSFX002000 : MasterForm
     {
         /// <summary>
         /// The style of the main window, that is the current theme.
@@ -58,7 +66,7 @@ namespace Penguin.Forms
             string programTempDir = Path.GetTempPath() + System.Reflection.Assembly.GetEntryAssembly().GetName().Name;
 
             OpenFileDialog dialog = new OpenFileDialog();
-            dialog.InitialDirectory = global::Penguin.Constants.Settings.LocalApplicationData;
+            dialog.InitialDirectory = Constants.Settings.LocalApplicationData;
             dialog.Filter = rm.GetString("m_dialog_filter", _culInfo);
             // FilterIndex is 1-based. A value of 2 selects the second filter pair in the localized
             // filter string, so that string must contain at least two pairs.
@@ -86,9 +94,9 @@ namespace Penguin.Forms
                     try
                     {
                         //로컬에 config 파일의 백업.
-                        ProgramData.copyAndOverwriteDirectory(programDataDir, programTempDir, true);
+                        CommonUtility.CopyDirectory(programDataDir, programTempDir, true);
                         //기존파일 삭제
-                        ProgramData.deleteDirectory(programDataDir, true);
+                        CommonUtility.DeleteFiles(programDataDir, true);
 
                         //보안을 위해 기존의 settings 파일을 다른이름으로 저장
                         if (File.Exists(Path.Combine(programDataDir, "settings.xml")))
@@ -113,10 +121,10 @@ namespace Penguin.Forms
                         }
 
                         //config 파일 새로 import가 성공했는지 체크
-                        if (!ProgramData.IsConfigurationFileExist())
+                        if (!CommonUtility.CheckCustomSetting())
                         {
                             //에러 발생시 롤백.
-                            ProgramData.copyAndOverwriteDirectory(programTempDir, programDataDir, true);
+                            CommonUtility.CopyDirectory(programTempDir, programDataDir, true);
 
                             ResourceManager msgrm = new ResourceManager(typeof(Penguin.Languages.SYLENEX002000));
                             String txt = msgrm.GetString("sm003", _culInfo);
@@ -132,7 +140,7 @@ namespace Penguin.Forms
 
                             // The temp copy is removed only after the rollback has used it.
                             // Deleting it before the copy would leave nothing to restore from.
-                            ProgramData.deleteDirectory(programTempDir);
+                            CommonUtility.DeleteDirectory(programTempDir);
                             return;
                         }
 
@@ -156,7 +164,7 @@ namespace Penguin.Forms
 
                         // The temp copy is deleted last, after the backup archive has been written
                         // from it.
-                        ProgramData.deleteDirectory(programTempDir);
+                        CommonUtility.DeleteDirectory(programTempDir);
                     }
                     catch (Exception ex)
                     {
@@ -197,7 +205,7 @@ namespace Penguin.Forms
                 dialog.DefaultExt = ".zip";
                 dialog.Filter = rm.GetString("m_dialog_filter", _culInfo);
                 dialog.OverwritePrompt = true;
-                dialog.InitialDirectory = @Constants.Settings.LocalApplicationData;
+                dialog.InitialDirectory = Constants.Settings.LocalApplicationData;
 
                 // Only Cancel aborts. Any other result goes on to export to dialog.FileName.
                 if (dialog.ShowDialog() == DialogResult.Cancel)
@@ -208,7 +216,7 @@ namespace Penguin.Forms
                 // Export zips a copy in the temp folder rather than the live data folder. This
                 // lets the archive be written while other code may still be writing settings
                 // files.
-                ProgramData.copyAndOverwriteDirectory(programDataDir, programTempDir, true);
+                CommonUtility.CopyDirectory(programDataDir, programTempDir, true);
                 //만약 파일이 생성되어있으면 삭제
                 if (File.Exists(dialog.FileName))
                 {
@@ -219,16 +227,16 @@ namespace Penguin.Forms
                 }
                 ZipFile.CreateFromDirectory(programTempDir, dialog.FileName, System.IO.Compression.CompressionLevel.Fastest, true);
 
-                ProgramData.deleteDirectory(programTempDir);
+                CommonUtility.DeleteDirectory(programTempDir);
             }
             catch (Exception ex)
             {
                 Console.WriteLine(ex.StackTrace);
 
                 //exception 발생하면 원위치로 복구시키기
-                IOManager.directory_create(programDataDir);
+                Directory.CreateDirectory(programDataDir);
 
-                ProgramData.copyAndOverwriteDirectory(programTempDir, programDataDir, true);
+                CommonUtility.CopyDirectory(programTempDir, programDataDir, true);
 
                 ResourceManager msgrm = new ResourceManager(typeof(Penguin.Languages.SYLENEX001000));
                 String txt = msgrm.GetString("sm002", _culInfo);
@@ -266,31 +274,31 @@ namespace Penguin.Forms
 
             if (name == "SYLENEX02000")
             {
-                mForm = Workspace.Current.SYLENEX02000;
+                mForm = Workspace.Current.HRSFX02000;
             }
             else if (name == "SYLENEX02100")
             {
-                mForm = Workspace.Current.SYLENEX02100;
+                mForm = Workspace.Current.HRSFX02100;
             }
             else if (name == "SYLENEX02200")
             {
-                mForm = Workspace.Current.SYLENEX02200;
+                mForm = Workspace.Current.HRSFX02200;
             }
             else if (name == "SYLENEX02300")
             {
-                mForm = Workspace.Current.SYLENEX02300;
+                mForm = Workspace.Current.HRSFX02300;
             }
             else if (name == "SYLENEX02400")
             {
-                mForm = Workspace.Current.SYLENEX02400;
+                mForm = Workspace.Current.HRSFX02400;
             }
             else if (name == "SYLENEX02500")
             {
-                mForm = Workspace.Current.SYLENEX02500;
+                mForm = Workspace.Current.HRSFX02500;
             }
             else if (name == "SYLENEX02600" || name == "SYLENEX02679")
             {
-                mForm = Workspace.Current.SYLENEX02600;
+                mForm = Workspace.Current.HRSFX02600;
             }
             else if (name.Contains("EconomicIndicator"))
             {
@@ -298,19 +306,19 @@ namespace Penguin.Forms
             }
             else if (name.Contains("SYLENEX02800"))
             {
-                mForm = Workspace.Current.SYLENEX02800;
+                mForm = Workspace.Current.HRSFX02800;
             }
             else if (name.Contains("SYLENEX02900"))
             {
-                mForm = Workspace.Current.SYLENEX02900;
+                mForm = Workspace.Current.HRSFX02900;
             }
             else if (name == "Search_MenuView")
             {
-                mForm = Workspace.Current.SYLENEX02800;
+                mForm = Workspace.Current.HRSFX02800;
             }
             else if (name == "YS_Search_MenuView")
             {
-                mForm = Workspace.Current.SYLENEX02900;
+                mForm = Workspace.Current.HRSFX02900;
             }
             else if (name == "SYLENEX03300")
             {
@@ -338,16 +346,16 @@ namespace Penguin.Forms
             }
             else if (name.Contains("SYLENEX032000"))
             {
-                for (int i = 0; i < Workspace.Current.SYLENEX032000Collection.Count; i++)
+                for (int i = 0; i < Workspace.Current.HRSFX032000Collection.Count; i++)
                 {
-                    if (Workspace.Current.SYLENEX032000Collection[i].MenuItem.Name == name)
+                    if (Workspace.Current.HRSFX032000Collection[i].MenuItem.Name == name)
                     {
-                        mForm = Workspace.Current.SYLENEX032000Collection[i];
+                        mForm = Workspace.Current.HRSFX032000Collection[i];
                         break;
                     }
-                    if (Workspace.Current.SYLENEX032000Collection[i].MenuItemWindowManagement.Name == name)
+                    if (Workspace.Current.HRSFX032000Collection[i].MenuItemWindowManagement.Name == name)
                     {
-                        mForm = Workspace.Current.SYLENEX032000Collection[i];
+                        mForm = Workspace.Current.HRSFX032000Collection[i];
                         break;
                     }
                 }
@@ -436,27 +444,27 @@ namespace Penguin.Forms
             if (name.Contains("OrderRequest"))
             {
                 //2) Quick Order Submenu Arrow
-                for (int i = 0; i < Workspace.SYLENEX06700Collection.Count; i++)
+                for (int i = 0; i < Workspace.HRSFX06700Collection.Count; i++)
                 {
-                    if (Workspace.SYLENEX06700Collection[i].MenuItem.Name == name)
+                    if (Workspace.HRSFX06700Collection[i].MenuItem.Name == name)
                     {
-                        orderForm = Workspace.SYLENEX06700Collection[i];
+                        orderForm = Workspace.HRSFX06700Collection[i];
                         break;
                     }
                 }
-                for (int i = 0; i < Workspace.SYLENEX067001Collection.Count; i++)
+                for (int i = 0; i < Workspace.HRSFX067001Collection.Count; i++)
                 {
-                    if (Workspace.SYLENEX067001Collection[i].MenuItem.Name == name)
+                    if (Workspace.HRSFX067001Collection[i].MenuItem.Name == name)
                     {
-                        orderForm = Workspace.SYLENEX067001Collection[i];
+                        orderForm = Workspace.HRSFX067001Collection[i];
                         break;
                     }
                 }
-                for (int i = 0; i < Workspace.SYLENEX067002Collection.Count; i++)
+                for (int i = 0; i < Workspace.HRSFX067002Collection.Count; i++)
                 {
-                    if (Workspace.SYLENEX067002Collection[i].MenuItem.Name == name)
+                    if (Workspace.HRSFX067002Collection[i].MenuItem.Name == name)
                     {
-                        orderForm = Workspace.SYLENEX067002Collection[i];
+                        orderForm = Workspace.HRSFX067002Collection[i];
                         break;
                     }
                 }
@@ -475,11 +483,11 @@ namespace Penguin.Forms
 
             if (name.Contains("SYLENEX060"))
             {
-                for (int i = 0; i < Workspace.SYLENEX06000Collection.Count; i++)
+                for (int i = 0; i < Workspace.HRSFX06000Collection.Count; i++)
                 {
-                    if (Workspace.SYLENEX06000Collection[i].MenuItemWindowManagement.Name == name)
+                    if (Workspace.HRSFX06000Collection[i].MenuItemWindowManagement.Name == name)
                     {
-                        orderForm = Workspace.SYLENEX06000Collection[i];
+                        orderForm = Workspace.HRSFX06000Collection[i];
                         break;
                     }
                 }
@@ -567,7 +575,7 @@ namespace Penguin.Forms
                             }
                             ExecuteSubCommandOrderForm(formSubMenuView as OrderForm, tempMdiControlPanel, item);
                         }
-                        else if (formSubMenuView is SYLENEX060000)
+                        else if (formSubMenuView is HRSFX060000)
                         {
                             MDIDialogResizable tempMdiControlPanel = new MDIDialogResizable();
                             for (int i = 0; i < formSubMenuView.Controls.Count; i++)
@@ -871,7 +879,7 @@ namespace Penguin.Forms
                 // The chart requests serialize with ToJson(false), and the deposit and account
                 // requests use ToJson(true). Each endpoint expects its own form.
                 string body = linkChart.ToJson(false);
-                CHttpResponse httpResponse = commonHttp.PostJsonHTTP(body, url);
+                CHttpResponse httpResponse = commonHttp.WebMethod(body, url);
                 e.Result = httpResponse;
             }
             catch (Exception ex)
@@ -893,8 +901,8 @@ namespace Penguin.Forms
                 if (httpResponse != null)
                 {
                     OneTimeUrlPredictiveChart oneTimeUrlPredictiveChart = new OneTimeUrlPredictiveChart();
-                    oneTimeUrlPredictiveChart.ParseJson(httpResponse.bodyResponse);
-                    if (httpResponse.responseResult == "200")
+                    oneTimeUrlPredictiveChart.ParseJson(httpResponse.sRespJson);
+                    if (httpResponse.sCode == "200")
                     {
                         if (oneTimeUrlPredictiveChart != null)
                         {
@@ -927,15 +935,15 @@ namespace Penguin.Forms
                             }
                         }
                     }
-                    else if (httpResponse.responseResult == "500")
+                    else if (httpResponse.sCode == "500")
                     {
-                        Utility.PopupMessage(_culInfo, httpResponse, this);
+                        CommonUtility.ShowResponseError(_culInfo, httpResponse, this);
                     }
-                    else if (!httpResponse.responseResult.Equals(string.Empty))
+                    else if (!httpResponse.sCode.Equals(string.Empty))
                     {
                         ResourceManager msgrm = new ResourceManager(typeof(Penguin.Languages.CMMSG));
                         String txt = msgrm.GetString("noti_title_comtoal_sys_error", _culInfo);
-                        CommonUtility.ShowMessage(txt, "200", httpResponse.bodyResponse, this);
+                        CommonUtility.ShowMessage(txt, "200", httpResponse.sRespJson, this);
                     }
                 }
             }
@@ -955,7 +963,7 @@ namespace Penguin.Forms
                 OneTimeUrlSLChart linkChart = new OneTimeUrlSLChart();
                 linkChart.SessionId = PDBase.Instance().SessionId;
                 string body = linkChart.ToJson(false);
-                CHttpResponse httpResponse = commonHttp.PostJsonHTTP(body, url);
+                CHttpResponse httpResponse = commonHttp.WebMethod(body, url);
                 e.Result = httpResponse;
 
             }
@@ -973,8 +981,8 @@ namespace Penguin.Forms
                 if (httpResponse != null)
                 {
                     OneTimeUrlSLChart oneTimeUrlSLChart = new OneTimeUrlSLChart();
-                    oneTimeUrlSLChart.ParseJson(httpResponse.bodyResponse);
-                    if (httpResponse.responseResult == "200")
+                    oneTimeUrlSLChart.ParseJson(httpResponse.sRespJson);
+                    if (httpResponse.sCode == "200")
                     {
                         if (oneTimeUrlSLChart != null)
                         {
@@ -1007,15 +1015,15 @@ namespace Penguin.Forms
                             }
                         }
                     }
-                    else if (httpResponse.responseResult == "500")
+                    else if (httpResponse.sCode == "500")
                     {
-                        Utility.PopupMessage(_culInfo, httpResponse, this);
+                        CommonUtility.ShowResponseError(_culInfo, httpResponse, this);
                     }
-                    else if (!httpResponse.responseResult.Equals(string.Empty))
+                    else if (!httpResponse.sCode.Equals(string.Empty))
                     {
                         ResourceManager msgrm = new ResourceManager(typeof(Penguin.Languages.CMMSG));
                         String txt = msgrm.GetString("noti_title_comtoal_sys_error", _culInfo);
-                        CommonUtility.ShowMessage(txt, "200", httpResponse.bodyResponse, this);
+                        CommonUtility.ShowMessage(txt, "200", httpResponse.sRespJson, this);
                     }
                 }
             }
@@ -1035,7 +1043,7 @@ namespace Penguin.Forms
                 OneTimeUrlDeposit oneTimeUrlDeposit = new OneTimeUrlDeposit();
                 oneTimeUrlDeposit.SessionId = PDBase.Instance().SessionId;
                 string body = oneTimeUrlDeposit.ToJson(true);
-                CHttpResponse httpResponse = commonHttp.PostJsonHTTP(body, url);
+                CHttpResponse httpResponse = commonHttp.WebMethod(body, url);
                 e.Result = httpResponse;
             }
             catch (Exception ex)
@@ -1054,14 +1062,14 @@ namespace Penguin.Forms
             {
                 CHttpResponse httpResponse = e.Result as CHttpResponse;
                 OneTimeUrlDeposit oneTimeUrlDeposit = new OneTimeUrlDeposit();
-                oneTimeUrlDeposit.ParseJson(httpResponse.bodyResponse);
-                if (httpResponse.responseResult == "200")
+                oneTimeUrlDeposit.ParseJson(httpResponse.sRespJson);
+                if (httpResponse.sCode == "200")
                 {
                     if (oneTimeUrlDeposit != null)
                     {
                         // The user's browser setting decides whether the deposit link opens in
                         // Internet Explorer or the default browser.
-                        if (WebBrowserSetting.Instance().WebBrowser == SETTING_SYLENEX.WebBrowser.IE)
+                        if (WebBrowserSetting.Instance().WebBrowser == (int)Common.WebBrowserSetting.IE)
                         {
                             OpenWebWithIEBrowser(oneTimeUrlDeposit.OneTimeURL);
                         }
@@ -1071,15 +1079,15 @@ namespace Penguin.Forms
                         }
                     }
                 }
-                else if (httpResponse.responseResult == "500")
+                else if (httpResponse.sCode == "500")
                 {
-                    Utility.PopupMessage(_culInfo, httpResponse, this);
+                    CommonUtility.ShowResponseError(_culInfo, httpResponse, this);
                 }
-                else if (!httpResponse.responseResult.Equals(string.Empty))
+                else if (!httpResponse.sCode.Equals(string.Empty))
                 {
                     ResourceManager msgrm = new ResourceManager(typeof(Penguin.Languages.CMMSG));
                     String txt = msgrm.GetString("noti_title_comtoal_sys_cannot_change_password", _culInfo);
-                    CommonUtility.ShowMessage(txt, "200", httpResponse.bodyResponse, this);
+                    CommonUtility.ShowMessage(txt, "200", httpResponse.sRespJson, this);
                 }
             }
             catch (Exception ex)
@@ -1097,7 +1105,7 @@ namespace Penguin.Forms
                 OneTimeUrlDocAgreementLog oneTimeUrlDocAgreementLog = new OneTimeUrlDocAgreementLog();
                 oneTimeUrlDocAgreementLog.SessionId = PDBase.Instance().SessionId;
                 string body = oneTimeUrlDocAgreementLog.ToJson(true);
-                CHttpResponse httpResponse = commonHttp.PostJsonHTTP(body, url);
+                CHttpResponse httpResponse = commonHttp.WebMethod(body, url);
                 e.Result = httpResponse;
             }
             catch (Exception ex)
@@ -1112,8 +1120,8 @@ namespace Penguin.Forms
             {
                 CHttpResponse httpResponse = e.Result as CHttpResponse;
                 OneTimeUrlDocAgreementLog oneTimeUrlDocAgreementLog = new OneTimeUrlDocAgreementLog();
-                oneTimeUrlDocAgreementLog.ParseJson(httpResponse.bodyResponse);
-                if (httpResponse.responseResult == "200")
+                oneTimeUrlDocAgreementLog.ParseJson(httpResponse.sRespJson);
+                if (httpResponse.sCode == "200")
                 {
                     if (oneTimeUrlDocAgreementLog != null)
                     {
@@ -1123,15 +1131,15 @@ namespace Penguin.Forms
                         OpenWebBroser(oneTimeUrlDocAgreementLog.OneTimeURL, ref frm_Link_DocAgreementLog, size);
                     }
                 }
-                else if (httpResponse.responseResult == "500")
+                else if (httpResponse.sCode == "500")
                 {
-                    Utility.PopupMessage(_culInfo, httpResponse, this);
+                    CommonUtility.ShowResponseError(_culInfo, httpResponse, this);
                 }
-                else if (!httpResponse.responseResult.Equals(string.Empty))
+                else if (!httpResponse.sCode.Equals(string.Empty))
                 {
                     ResourceManager msgrm = new ResourceManager(typeof(Penguin.Languages.CMMSG));
                     String txt = msgrm.GetString("noti_title_comtoal_sys_error_cannot_inquiry", _culInfo);
-                    CommonUtility.ShowMessage(txt, "200", httpResponse.bodyResponse, this);
+                    CommonUtility.ShowMessage(txt, "200", httpResponse.sRespJson, this);
                 }
             }
             catch (Exception ex)
@@ -1153,7 +1161,7 @@ namespace Penguin.Forms
                 OneTimeUrlBankAccount oneTimeUrlBankAccount = new OneTimeUrlBankAccount();
                 oneTimeUrlBankAccount.SessionId = PDBase.Instance().SessionId;
                 string body = oneTimeUrlBankAccount.ToJson(true);
-                CHttpResponse httpResponse = commonHttp.PostJsonHTTP(body, url);
+                CHttpResponse httpResponse = commonHttp.WebMethod(body, url);
                 e.Result = httpResponse;
             }
             catch (Exception exc)

@@ -8,6 +8,8 @@ using System.Drawing.Design;
 using System.Linq;
 using System.Resources;
 using System.Windows.Forms;
+using SYLENEX061000 = Penguin.Forms.HRSFX061000;
+using SYLENEX062000 = Penguin.Forms.HRSFX062000;
 
 
 namespace Penguin.Forms
@@ -15,7 +17,7 @@ namespace Penguin.Forms
     /// <summary>
 	/// 画面操作用クラス
 	/// </summary>
-  public partial  class SYLENEX023000 : MDIForm
+  public partial  class HRSFX023000 : MDIForm
     {
         #region 分割バーの描画処理
         /// <summary>
@@ -39,10 +41,10 @@ namespace Penguin.Forms
 
                 x1 = splitContainer1.Width - 4;
 
-                e.Graphics.DrawLine(new Pen(AppCode.ThemeColorSetting.Instance().SplitterLowerLineColor,
+                e.Graphics.DrawLine(new Pen(AppCode.ThemeManager.Instance().SplitterLowerLineColor,
                                      1F), y3, y2, x1, y2);
 
-                e.Graphics.DrawLine(new Pen(AppCode.ThemeColorSetting.Instance().SplitterUpperLineColor,
+                e.Graphics.DrawLine(new Pen(AppCode.ThemeManager.Instance().SplitterUpperLineColor,
                                      1F), y3, y1, x1, y1);
             }
         }
@@ -426,10 +428,10 @@ namespace Penguin.Forms
             AppCode.Data.Setting.ColorSetting.RemoveEventDesignSettingSaved(
            new ColorSettingChangedHandler(this.SettingsSavingEventHandler));
             // Remove the current event delegate
-            Penguin.AppCode.PushPositionThread.UpdatePosition -= new AppCode.PushPositionThread.UpdatePositionHandler(PushPositionThread_UpdatePosition);
-            Penguin.AppCode.PushPositionThread.UpdatePositionRate -= new AppCode.PushPositionThread.UpdatePositionRateHandler(PushPositionThread_UpdatePositionRate);
-            Penguin.AppCode.PushOrderThread.UpdateOrder -= new AppCode.PushOrderThread.UpdateOrderHandler(PushOrderThread_UpdateOrder);
-            Penguin.AppCode.PushOrderThread.UpdateOrderRate -= new AppCode.PushOrderThread.UpdateOrderRateHandler(PushOrderThread_UpdateOrderRate);
+            Penguin.AppCode.PositionUpdateManager.PositionListChanged -= new AppCode.PositionUpdateManager.PositionListChangedHandler(PushPositionThread_UpdatePosition);
+            Penguin.AppCode.PositionUpdateManager.PositionListRefreshed -= new AppCode.PositionUpdateManager.PositionListRefreshedHandler(PushPositionThread_UpdatePositionRate);
+            Penguin.AppCode.OrderUpdateProcessor.OrderListChanged -= new AppCode.OrderUpdateProcessor.OrderListChangedEventHandler(PushOrderThread_UpdateOrder);
+            Penguin.AppCode.OrderUpdateProcessor.OrderListReset -= new AppCode.OrderUpdateProcessor.OrderListResetEventHandler(PushOrderThread_UpdateOrderRate);
 
             //ResourceManager Resoure Dispose
             if (m_rm != null)
@@ -771,7 +773,7 @@ namespace Penguin.Forms
             {
                 //Code Fix Bug 2102 [#GEN423]-  [SYLENEX023000 注文一覧画面] 注文のキャンセル限月訂正ができない不具合修正 START
                 ResourceManager res = new ResourceManager(typeof(Penguin.Languages.OrderMessages));
-                SpecialCommon.CompatMessageBox(res.GetString("N800003", Culture), "N800004", string.Format(res.GetString("N800005", Culture), Environment.NewLine), this);
+                CommonUtility.ShowMessage(res.GetString("N800003", Culture), "N800004", string.Format(res.GetString("N800005", Culture), Environment.NewLine), this);
             }
             else
             {
@@ -788,7 +790,7 @@ namespace Penguin.Forms
                 // its own bounds. This keeps it from appearing at a default position first.
                 form.Location = new Point(-1000, -1000);
                 form.ShowInTaskbar = false;
-                form.Location = SpecialCommon.getCenterPosition(this, form.Bounds);
+                form.Location = CommonUtility.GetCenterLocation(this, form.Bounds);
                 SYLENEX061000.ShowInstance(form);
             }
         }
@@ -802,7 +804,7 @@ namespace Penguin.Forms
                 form.Owner = (Form)this;
             form.StartPosition = FormStartPosition.Manual;
             // Unlike the change dialog, this one is centred at once without an off-screen start.
-            form.Location = SpecialCommon.getCenterPosition(this, form.Bounds);
+            form.Location = CommonUtility.GetCenterLocation(this, form.Bounds);
             form.ShowInTaskbar = false;
             SYLENEX062000.ShowInstance(form);
         }
@@ -842,7 +844,7 @@ namespace Penguin.Forms
             }
 
             Bitmap buff = null;
-            Bitmap imgHeader1 = Penguin.AppCode.Common.CreateBitmapImageFromString(this.Text + Penguin.AppCode.Settings.Resources.STRING1 +
+            Bitmap imgHeader1 = Penguin.AppCode.Common.CreateBitmapImageFromString(this.Text + SettingsResources.STRING1 +
                   string.Format("{0}　{1}", cbCurrencyPair.Text, cboSellBuy.Text), w, 0);
 
             if ((Grid1_w > 0 && Grid1_h > 0))
@@ -876,7 +878,7 @@ namespace Penguin.Forms
                 w = Grid1_w;
             }
 
-            Bitmap imgHeader2 = Penguin.AppCode.Common.CreateBitmapImageFromString(this.m_rm.GetString(Penguin.AppCode.Settings.Resources.STRING38,
+            Bitmap imgHeader2 = Penguin.AppCode.Common.CreateBitmapImageFromString(this.m_rm.GetString(SettingsResources.STRING38,
                                          this._culInfo), w, 0);
             buff = Common.MergeTwoImages(buff, imgHeader2);
 

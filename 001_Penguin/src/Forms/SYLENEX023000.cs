@@ -17,10 +17,12 @@ using Penguin.AppCode.Data.Order;
 using Penguin.AppCode.Data.Setting;
 using Penguin.Properties;
 using ThemeColors = Penguin.AppCode.ThemeManager;
+using SYLENEX002000 = Penguin.Forms.HRSFX002000;
+using SYLENEX065000 = Penguin.Forms.HRSFX065000;
 
 namespace Penguin.Forms
 {
-    public partial class SYLENEX023000 : MDIForm
+    public partial class HRSFX023000 : MDIForm
     {
         #region Setup Controls Language and Format
         protected override void setupControlsEN() //language
@@ -852,12 +854,12 @@ namespace Penguin.Forms
                 // cached position data, so the data is read while the position is still listed.
                 _newInputOrder = CreateInputOrder(strPositionID);
 
-                OrderOrReplace<ExitOrder> parameters = new OrderOrReplace<ExitOrder>();
-                parameters.Orders = Encode.ReplaceValue(lstExitOrders);
+                ip<ExitOrder> parameters = new ip<ExitOrder>();
+                parameters.Orders = JsonData.ReChangeExitOrderType(lstExitOrders);
                 // ShowOrder and ShowSuccessMessage are the callbacks for the order result; the
                 // instance id is set so the result can be matched to this request.
-                parameters.CallBackFn = new FXCallback(this, ShowOrder, ShowSuccessMessage);
-                parameters.CallBackFn.SetInstanaceId();
+                parameters.cfq = new fj(this, ShowOrder, ShowSuccessMessage);
+                parameters.cfq.adn();
 
                 BackgroundWorker worker = new BackgroundWorker();
                 worker.DoWork += new DoWorkEventHandler(bgwCloseOrder_DoWork);

@@ -16,7 +16,7 @@ namespace Penguin.Forms {
 	using System.Web;
 	using System.Windows.Forms;
 
-	public partial class SYLENEX032000 : MDIForm, IPDateTimePickerDelegate {
+	public partial class HRSFX032000 : MDIForm, IPDateTimePickerDelegate {
 
 		#region trendline
 		/// <summary>

@@ -16,13 +16,14 @@ using Penguin.Controls.Components;
 using Penguin.Controls;
 using Penguin.Dialogs;
 using System.Globalization;
+using SYLENEX002000 = Penguin.Forms.HRSFX002000;
 
 namespace Penguin.Forms
 {
     /// <summary>
     /// This form is for deleting Order.
     /// </summary>
-    public class SYLENEX062000 : OrderForm
+    public class HRSFX062000 : OrderForm
     {
         #region constants declare
         /// <summary>
@@ -217,7 +218,7 @@ namespace Penguin.Forms
         /// <summary>
         /// Column Table ID.
         /// </summary>
-        private const string COLUMN_TABLE_ID = "ID_Column";
+        private const string COLUMN_TABLE_ID = COLUMN_TABLE_ORDERID;
 
         /// <summary>
         /// Column Table Position ID.
@@ -738,7 +739,7 @@ namespace Penguin.Forms
         /// <summary>
         /// Form order delete instance.
         /// </summary>
-        private static SYLENEX062000 formInstance;
+        private static HRSFX062000 formInstance;
 
         /// <summary>
         /// Minus value (red) of exchange rate
@@ -810,16 +811,16 @@ namespace Penguin.Forms
         {
             // This returns the instance kept by ShowInstance. It stays null until ShowInstance has
             // been called once.
-            get { return SYLENEX062000.formInstance; }
+            get { return HRSFX062000.formInstance; }
         }
 
         #endregion
 
         #region constructor
         /// <summary>
-        /// Initializes a new instance of the SYLENEX062000 class.
+        /// Initializes a new instance of the HRSFX062000 class.
         /// </summary>
-        public SYLENEX062000()
+        public HRSFX062000()
         {
             // The colour fields are filled before the controls are created. The later grid setup
             // and setupControlsEN read these fields.
@@ -836,7 +837,7 @@ namespace Penguin.Forms
             setupControlsEN();
 
             //setup size font
-            SetFontType(this, ThemeColorManager.Instance.Font);
+            SetFontType(this, ThemeManager.GetInstance().Font);
 
             // All captions are loaded from the SYLENEX062000 resources in the form's culture.
             this.Text = this.rm.GetString(FORM_TITLE, _culInfo);
@@ -859,10 +860,10 @@ namespace Penguin.Forms
         }
 
         /// <summary>
-        /// Initializes a new instance of the SYLENEX062000 class.
+        /// Initializes a new instance of the HRSFX062000 class.
         /// </summary>
         /// <param name="sOrderID">Order ID</param>
-        public SYLENEX062000(string sOrderID)
+        public HRSFX062000(string sOrderID)
         {
             this.InitColorSetting();
 
@@ -888,9 +889,9 @@ namespace Penguin.Forms
             // Bind data to the gridview.  
             this.gridviewCustom1.dataGridview.DataSource = this.dtData;
 
-            this.gridviewCustom1.dataGridview.Columns[COLUMN_TABLE_CURRENCYPAIR_VALUE].CellTemplate.Style.ForeColor = this.currencyPairsTextColor;//通貨ペア表示テキスト
+            this.gridviewCustom1.dataGridview.Columns[COLUMN_TABLE_CURRENCYPAIR].CellTemplate.Style.ForeColor = this.currencyPairsTextColor;//通貨ペア表示テキスト
 
-            this.gridviewCustom1.dataGridview.Columns[COLUMN_TABLE_SPECIFIEDRATE_VALUE].CellTemplate.Style.ForeColor = this.plusValueTextColor;//指定レート
+            this.gridviewCustom1.dataGridview.Columns[COLUMN_TABLE_SPECIFIEDRATE].CellTemplate.Style.ForeColor = this.plusValueTextColor;//指定レート
 
             // Focus is enabled on both buttons only in the constructors that load order data.
             this.btnCancel.EnableFocus = true;
@@ -904,18 +905,35 @@ namespace Penguin.Forms
         }
 
         /// <summary>
-        /// Initializes a new instance of the SYLENEX062000 class.
+        /// Initializes a new instance of the HRSFX062000 class.
         /// </summary>
         /// <param name="dtTemp">DataTable</param>
-        public SYLENEX062000(DataTable dtTemp)
+        public HRSFX062000(DataTable dtTemp)
         {
             this.InitColorSetting();
 
             this.InitializeComponent();
 
-            // The caller's table is copied, so the SellBuyImage values written below do not change
-            // the caller's rows.
-            this.dtData = dtTemp.Copy();
+            // The caller's rows give the orders to cancel by their order ID, column 0 as
+            // btnDelete_Click reads it (the order list passes its own table). Each order is shown
+            // as GetTable builds it, so both constructors show the same columns.
+            this.dtData = null;
+            foreach (DataRow row in dtTemp.Rows)
+            {
+                DataTable orderTable = this.GetTable(row[0].ToString());
+                if (this.dtData == null)
+                {
+                    this.dtData = orderTable;
+                }
+                else if (this.dtData.Select(COLUMN_TABLE_ORDERID + " = " + row[0]).Length == 0)
+                {
+                    this.dtData.Merge(orderTable);
+                }
+            }
+            if (this.dtData == null)
+            {
+                this.dtData = this.GetTable(string.Empty);
+            }
    
             //Load language message from resource file
             this.rm = new ResourceManager(typeof(Penguin.Languages.SYLENEX062000));
@@ -927,7 +945,7 @@ namespace Penguin.Forms
             this.InitGridviewComponent();
 
             // This is the same column as COLUMN_TABLE_ID. The rows are shown in ID order.
-            this.dtData.DefaultView.Sort = "ID_Column";
+            this.dtData.DefaultView.Sort = COLUMN_TABLE_ID;
 
             // Each row's image is set from its SellBuyType: "1" gives the buy image and "2" gives
             // the sell image. Any other value leaves that row's SellBuyImage cell as it came from
@@ -936,13 +954,13 @@ namespace Penguin.Forms
             {
                 for (int iCount = 0; iCount < this.dtData.Rows.Count; iCount++)
                 {
-                    if (this.dtData.Rows[iCount]["SellBuyType"].Equals("1"))
+                    if (this.dtData.Rows[iCount][COLUMN_TABLE_SELLBUY].Equals("1"))
                     {
-                        this.dtData.Rows[iCount]["SellBuyImage"] = ColorSetting.getBuyImageDefault();
+                        this.dtData.Rows[iCount][COLUMN_TABLE_SELLBUYIMAGE] = ColorSetting.getBuyImageDefault();
                     }
-                    else if (this.dtData.Rows[iCount]["SellBuyType"].Equals("2"))
+                    else if (this.dtData.Rows[iCount][COLUMN_TABLE_SELLBUY].Equals("2"))
                     {
-                        this.dtData.Rows[iCount]["SellBuyImage"] = ColorSetting.getSellImageDefault();
+                        this.dtData.Rows[iCount][COLUMN_TABLE_SELLBUYIMAGE] = ColorSetting.getSellImageDefault();
                     }
                 }
             }
@@ -953,9 +971,9 @@ namespace Penguin.Forms
             // Bind data to the gridview.  
             this.gridviewCustom1.dataGridview.DataSource = this.dtData;
 
-            this.gridviewCustom1.dataGridview.Columns["PairTextTemp"].CellTemplate.Style.ForeColor = this.currencyPairsTextColor;//通貨ペア表示テキスト
+            this.gridviewCustom1.dataGridview.Columns[COLUMN_TABLE_CURRENCYPAIR].CellTemplate.Style.ForeColor = this.currencyPairsTextColor;//通貨ペア表示テキスト
 
-            this.gridviewCustom1.dataGridview.Columns["Orderlist_11_Value"].CellTemplate.Style.ForeColor = this.plusValueTextColor;//指定レート
+            this.gridviewCustom1.dataGridview.Columns[COLUMN_TABLE_SPECIFIEDRATE].CellTemplate.Style.ForeColor = this.plusValueTextColor;//指定レート
 
             this.btnCancel.EnableFocus = true;
             this.btnDelete.EnableFocus = true;
@@ -980,26 +998,26 @@ namespace Penguin.Forms
             // on both OrderID and OrderSubID.
             for (int iRowsCnt = 0; iRowsCnt < this.gridviewCustom1.dataGridview.Rows.Count; iRowsCnt++)
             {
-                this.gridviewCustom1.dataGridview.Rows[iRowsCnt].Cells["PairTextTemp"].Style.ForeColor = this.currencyPairsTextColor;//通貨ペア表示テキスト
-                this.gridviewCustom1.dataGridview.Rows[iRowsCnt].Cells["Orderlist_11_Value"].Style.ForeColor = this.plusValueTextColor;//指定レート
+                this.gridviewCustom1.dataGridview.Rows[iRowsCnt].Cells[COLUMN_TABLE_CURRENCYPAIR].Style.ForeColor = this.currencyPairsTextColor;//通貨ペア表示テキスト
+                this.gridviewCustom1.dataGridview.Rows[iRowsCnt].Cells[COLUMN_TABLE_SPECIFIEDRATE].Style.ForeColor = this.plusValueTextColor;//指定レート
                 // The image cell is taken once per grid row and filled by the first matching data
                 // row.
-                DataGridViewImageCell cellIamgeB = this.gridviewCustom1.dataGridview.Rows[iRowsCnt].Cells["SellBuyImage"] as DataGridViewImageCell;
+                DataGridViewImageCell cellIamgeB = this.gridviewCustom1.dataGridview.Rows[iRowsCnt].Cells[COLUMN_TABLE_SELLBUYIMAGE] as DataGridViewImageCell;
                 if (this.dtData != null)
                 {
                     for (int iRowCnt = 0; iRowCnt < this.dtData.Rows.Count; iRowCnt++)
                     {
-                        // Only the first data row whose OrderID and OrderSubID both match is used.
+                        // Only the first data row whose order ID matches is used.
                         // The loop stops at that row even when its SellBuyType is neither "1" nor
                         // "2".
-                        if (this.dtData.Rows[iRowCnt]["OrderID"].Equals(this.gridviewCustom1.dataGridview.Rows[iRowsCnt].Cells["OrderID"]) && this.dtData.Rows[iRowCnt]["OrderSubID"].Equals(this.gridviewCustom1.dataGridview.Rows[iRowsCnt].Cells["OrderSubID"]))
+                        if (this.dtData.Rows[iRowCnt][COLUMN_TABLE_ORDERID].ToString().Equals(this.gridviewCustom1.dataGridview.Rows[iRowsCnt].Cells[COLUMN_TABLE_ORDERID].Value.ToString()))
                         {
-                            if (this.dtData.Rows[iRowCnt]["SellBuyType"].Equals("1"))
+                            if (this.dtData.Rows[iRowCnt][COLUMN_TABLE_SELLBUY].Equals("1"))
                             {
                                 cellIamgeB.Value = ColorSetting.getBuyImageDefault();
                                 break;
                             }
-                            else if (this.dtData.Rows[iRowCnt]["SellBuyType"].Equals("2"))
+                            else if (this.dtData.Rows[iRowCnt][COLUMN_TABLE_SELLBUY].Equals("2"))
                             {
                                 cellIamgeB.Value = ColorSetting.getSellImageDefault();
                                 break;
@@ -1033,13 +1051,13 @@ namespace Penguin.Forms
             {
                 for (int iCount = 0; iCount < this.dtData.Rows.Count; iCount++)
                 {
-                    if (this.dtData.Rows[iCount]["SellBuyType"].Equals("1"))
+                    if (this.dtData.Rows[iCount][COLUMN_TABLE_SELLBUY].Equals("1"))
                     {
-                        this.dtData.Rows[iCount]["SellBuyImage"] = ColorSetting.getBuyImageDefault();
+                        this.dtData.Rows[iCount][COLUMN_TABLE_SELLBUYIMAGE] = ColorSetting.getBuyImageDefault();
                     }
-                    else if (this.dtData.Rows[iCount]["SellBuyType"].Equals("2"))
+                    else if (this.dtData.Rows[iCount][COLUMN_TABLE_SELLBUY].Equals("2"))
                     {
-                        this.dtData.Rows[iCount]["SellBuyImage"] = ColorSetting.getSellImageDefault();
+                        this.dtData.Rows[iCount][COLUMN_TABLE_SELLBUYIMAGE] = ColorSetting.getSellImageDefault();
                     }
                 }
             }
@@ -1051,8 +1069,8 @@ namespace Penguin.Forms
             // set on the rows that exist after rebinding.
             for (int iRowsCnt = 0; iRowsCnt < this.gridviewCustom1.dataGridview.Rows.Count; iRowsCnt++)
             {
-                this.gridviewCustom1.dataGridview.Rows[iRowsCnt].Cells["PairTextTemp"].Style.ForeColor = this.currencyPairsTextColor;//通貨ペア表示テキスト
-                this.gridviewCustom1.dataGridview.Rows[iRowsCnt].Cells["Orderlist_11_Value"].Style.ForeColor = this.plusValueTextColor;//指定レート
+                this.gridviewCustom1.dataGridview.Rows[iRowsCnt].Cells[COLUMN_TABLE_CURRENCYPAIR].Style.ForeColor = this.currencyPairsTextColor;//通貨ペア表示テキスト
+                this.gridviewCustom1.dataGridview.Rows[iRowsCnt].Cells[COLUMN_TABLE_SPECIFIEDRATE].Style.ForeColor = this.plusValueTextColor;//指定レート
             }
         }
 
@@ -1128,44 +1146,74 @@ namespace Penguin.Forms
         /// <param name="e">Event args</param>
         public void RunLD(object sender, DoWorkEventArgs e)
         {
-            // A fresh result object is created for each run, so no status is carried over from an
-            // earlier deletion.
-            ServiceResult<InputOrder> tempOrd = new ServiceResult<InputOrder>();
-            string service;
+            // Runs on the worker thread with the distinct order ID list btnDelete_Click passed to
+            // RunWorkerAsync. The order-cancel request (OrderDeleteService) answers "6" when the
+            // orders were cancelled and "ERR" when the server could not be reached; the status is
+            // turned into this form's codes (ORDER_DELETE_SERVICE / ORDER_SEARCH_SERVICE / the
+            // server's code) so CompletedLD reads one result on the UI thread.
+            string returnCode;
             string message;
-            // This runs on the worker thread. It receives the distinct order ID list that
-            // btnDelete_Click passed to RunWorkerAsync. DeleteOrders returns its status and
-            // message through out parameters, and they are packed into one ServiceResult so
-            // CompletedLD can read both on the UI thread.
-            AppCode.OrderServices.DeleteOrders(e.Argument as List<string>, out service, out message);
-            tempOrd.AppStatus = service;
-            tempOrd.Message = message;
-
-            // Whatever is stored here is what CompletedLD gets from e.Result. If DeleteOrders
-            // throws, no result is stored, and the exception comes back to CompletedLD when it
-            // reads e.Result.
-            e.Result = tempOrd;
+            JsonData.PCAPISingleOrderDelete(e.Argument as List<string>, out returnCode, out message);
+            e.Result = new DeleteResult(ToDeleteStatus(returnCode), message);
         }
+
+        /// <summary>
+        /// Result of the cancel request as CompletedLD reads it.
+        /// </summary>
+        internal sealed class DeleteResult
+        {
+            public DeleteResult(string appStatus, string message)
+            {
+                AppStatus = appStatus ?? string.Empty;
+                Message = message ?? string.Empty;
+            }
+
+            public string AppStatus { get; private set; }
+            public string Message { get; private set; }
+        }
+
+        /// <summary>
+        /// The cancel request's result code as this form's status: "6" (accepted) =
+        /// ORDER_DELETE_SERVICE, "ERR" (no connection) = ORDER_SEARCH_SERVICE, any other code is
+        /// kept (shown as an error with the server's message).
+        /// </summary>
+        internal static string ToDeleteStatus(string returnCode)
+        {
+            if (returnCode == ORDER_ACCEPTED_CODE)
+            {
+                return ORDER_DELETE_SERVICE.ToString();
+            }
+            if (string.IsNullOrEmpty(returnCode) || returnCode == CONNECTION_ERROR_CODE)
+            {
+                return ORDER_SEARCH_SERVICE.ToString();
+            }
+            return returnCode;
+        }
+
+        /// <summary>Result code of an accepted order request (JsonData).</summary>
+        private const string ORDER_ACCEPTED_CODE = "6";
+        /// <summary>Result code of a request that did not reach the server (PIXAPI).</summary>
+        private const string CONNECTION_ERROR_CODE = "ERR";
 
         /// <summary>
         /// This method use for show instance
         /// </summary>
         /// <param name="form">form type</param>
-        public static void ShowInstance(SYLENEX062000 form)
+        public static void ShowInstance(HRSFX062000 form)
         {
             bool isNewValue = false;
 
             // The single shared instance is replaced only when none is stored yet or the stored
-            // one reports FormState.IAMDEAD. Otherwise the passed form is neither stored nor
+            // one reports FormState.Close. Otherwise the passed form is neither stored nor
             // shown, and the existing dialog stays as it is.
-            if (SYLENEX062000.formInstance == null)
+            if (HRSFX062000.formInstance == null)
             {
-                SYLENEX062000.formInstance = form;
+                HRSFX062000.formInstance = form;
                 isNewValue = true;
             }
-            else if (SYLENEX062000.formInstance.FormState == FormState.IAMDEAD)
+            else if (HRSFX062000.formInstance.FormState == Penguin.Forms.FormState.Close)
             {
-                SYLENEX062000.formInstance = form;
+                HRSFX062000.formInstance = form;
                 isNewValue = true;
             }
 
@@ -1173,10 +1221,10 @@ namespace Penguin.Forms
             // dialog exists does nothing.
             if (isNewValue)
             {
-                SYLENEX002000.MakeValidFormLocation(SYLENEX062000.formInstance);
+                SYLENEX002000.MakeValidFormLocation(HRSFX062000.formInstance);
                 // Show is modeless, so this method returns at once and the caller keeps running
                 // while the dialog is open.
-                SYLENEX062000.formInstance.Show();
+                HRSFX062000.formInstance.Show();
             }
         }
 
@@ -1187,7 +1235,7 @@ namespace Penguin.Forms
         /// <param name="e">Event args</param>
         public void CompletedLD(object sender, RunWorkerCompletedEventArgs e)
         {
-            ServiceResult<InputOrder> inputOrd = e.Result as ServiceResult<InputOrder>;
+            DeleteResult inputOrd = e.Result as DeleteResult;
             // The status is compared as text with the service constants. "1"
             // (ORDER_DELETE_SERVICE) means the deletion succeeded and the dialog closes. "0"
             // (ORDER_SEARCH_SERVICE) goes to connection-error handling. Any other non-empty value
@@ -1300,11 +1348,11 @@ namespace Penguin.Forms
         /// </summary>
         protected override void setupControlsEN()
         {
-            // The back and text colours come from ThemeColorManager when the form is built. Later
+            // The back and text colours come from the current theme when the form is built. Later
             // theme saves are handled by SettingsSavingEventHandler.
-            this.BackColor = ThemeColorManager.Instance.DialogBackColor;
-            this.lblConfirmMessage.ForeColor = ThemeColorManager.Instance.CommonTextColor;
-            this.panel1.BorderColor = ThemeColorManager.Instance.SeparatorLineColor;
+            this.BackColor = ThemeManager.GetInstance().DialogBackColor;
+            this.lblConfirmMessage.ForeColor = ThemeManager.GetInstance().TextColor;
+            this.panel1.BorderColor = hy.axr().cbf;
             this.gridviewCustom1.dataGridview.EnableHeadersVisualStyles = false;
             // This reads rm, so rm must already be assigned when setupControlsEN runs. The
             // constructors set it just before calling this.
@@ -1540,40 +1588,40 @@ namespace Penguin.Forms
             RawOrderList ordlis = RawOrderList.Instance();
             DataTable myDataTable = new DataTable();
    
-            myDataTable.Columns.Add("ID_Column", System.Type.GetType("System.Int64"));
-            myDataTable.Columns.Add("Orderlist_1", typeof(string));
-            myDataTable.Columns.Add("PairText", typeof(string));
-            myDataTable.Columns.Add("PairTextTemp", typeof(int));
-            myDataTable.Columns.Add("OrderDiv_value", typeof(string));
+            myDataTable.Columns.Add(COLUMN_TABLE_ORDERID, System.Type.GetType("System.Int64"));
+            myDataTable.Columns.Add(COLUMN_TABLE_ORDERSTATUS, typeof(string));
+            myDataTable.Columns.Add(COLUMN_TABLE_CURRENCYPAIR, typeof(string));
+            myDataTable.Columns.Add(COLUMN_TABLE_CURRENCYPAIR_VALUE, typeof(int));
+            myDataTable.Columns.Add(COLUMN_TABLE_ORDERMETHOD, typeof(string));
             myDataTable.Columns.Add("OrderSubID", typeof(int));
-            myDataTable.Columns.Add("SellBuyType", typeof(string));
-            myDataTable.Columns.Add("SellBuyImage", typeof(System.Drawing.Bitmap));
-            myDataTable.Columns.Add("Orderlist_6", typeof(string));
-            myDataTable.Columns.Add("OrderDiv", typeof(int));
-            myDataTable.Columns.Add("Straddle_value", typeof(string));
-            myDataTable.Columns.Add("Straddle", typeof(int));
-            myDataTable.Columns.Add("BuySell", typeof(string));
-            myDataTable.Columns.Add("Orderlist_2", typeof(string));
-            myDataTable.Columns.Add("Orderlist_4", typeof(string));
-            myDataTable.Columns.Add("Orderlist_3", typeof(int));
-            myDataTable.Columns.Add("Rate_Value", typeof(string));
-            myDataTable.Columns.Add("Rate_ValueTemp", typeof(string));
-            myDataTable.Columns.Add("col_activatePrice", typeof(string));
-            myDataTable.Columns.Add("Amount_Value", typeof(string));
-            myDataTable.Columns.Add("Orderlist_13", typeof(string));
-            myDataTable.Columns.Add("Orderlist_12", typeof(string));
-            myDataTable.Columns.Add("col_activateDateTime", typeof(string));
-            myDataTable.Columns.Add("col_RepeatEndDate", typeof(string));
-            myDataTable.Columns.Add("OrderExpireType", typeof(int));
-            myDataTable.Columns.Add("Expiration_value", typeof(string));
-            myDataTable.Columns.Add("Orderlist_15", typeof(string));
+            myDataTable.Columns.Add(COLUMN_TABLE_SELLBUY, typeof(string));
+            myDataTable.Columns.Add(COLUMN_TABLE_SELLBUYIMAGE, typeof(System.Drawing.Bitmap));
+            myDataTable.Columns.Add(COLUMN_TABLE_ORDERTYPE, typeof(string));
+            myDataTable.Columns.Add(COLUMN_TABLE_ORDERMETHOD_VALUE, typeof(int));
+            myDataTable.Columns.Add(COLUMN_TABLE_CROSSORDER, typeof(string));
+            myDataTable.Columns.Add(COLUMN_TABLE_CROSSORDER_VALUE, typeof(int));
+            myDataTable.Columns.Add(COL_CLOSE_OPTION, typeof(string));
+            myDataTable.Columns.Add(COL_FIFO, typeof(string));
+            myDataTable.Columns.Add(COLUMN_TABLE_EXECUTIONCONDITION, typeof(string));
+            myDataTable.Columns.Add(COLUMN_TABLE_EXECUTIONCONDITION_VALUE, typeof(int));
+            myDataTable.Columns.Add(COLUMN_TABLE_SPECIFIEDRATE, typeof(string));
+            myDataTable.Columns.Add(COLUMN_TABLE_TRAIL, typeof(string));
+            myDataTable.Columns.Add(COLUMN_ACTIVATE_PRICE, typeof(string));
+            myDataTable.Columns.Add(COLUMN_TABLE_LOTNUMBER, typeof(string));
+            myDataTable.Columns.Add(COLUMN_TABLE_ORDERMARGINAMOUNT, typeof(string));
+            myDataTable.Columns.Add(COLUMN_TABLE_ORDERACCEPTANCEDATETIME, typeof(string));
+            myDataTable.Columns.Add(COLUMN_ACTIVATE_DATETIME, typeof(string));
+            myDataTable.Columns.Add(COLUMN_TABLE_EXPIRATION, typeof(string));
+            myDataTable.Columns.Add(COLUMN_TABLE_EXPIRATION_VALUE, typeof(int));
+            myDataTable.Columns.Add(COLUMN_TABLE_TIMESPECIFYING, typeof(string));
+            myDataTable.Columns.Add(COLUMN_TABLE_ALLOWEDSLIP, typeof(string));
             myDataTable.Columns.Add("OrderIDSubID", typeof(string));
-            myDataTable.Columns.Add("PositionID", typeof(string));
-            myDataTable.Columns.Add("SortQtyTemp", typeof(int));
-            myDataTable.Columns.Add("SortPriceTemp", typeof(float));
-            myDataTable.Columns.Add("SortAdjPriceTemp", typeof(float));
-            myDataTable.Columns.Add("SortMarginTemp", typeof(long));
-            myDataTable.Columns.Add("Orderlist_16", typeof(long));
+            myDataTable.Columns.Add(COLUMN_TABLE_POSITION_ID, typeof(string));
+            myDataTable.Columns.Add(COLUMN_TABLE_LOTNUMBER_VALUE, typeof(int));
+            myDataTable.Columns.Add(COLUMN_TABLE_SPECIFIEDRATE_VALUE, typeof(float));
+            myDataTable.Columns.Add(COLUMN_TABLE_TRAIL_VALUE, typeof(float));
+            myDataTable.Columns.Add(COLUMN_TABLE_ORDERMARGINAMOUNT_VALUE, typeof(long));
+            myDataTable.Columns.Add(COLUMN_TABLE_PIPSPREAD, typeof(long));
 
             // When the search result has no list, the table comes back empty but with its full
             // schema, so binding still works.
@@ -1589,57 +1637,57 @@ namespace Penguin.Forms
                         DataRow dtRowHeart = myDataTable.NewRow();
                         // ID_Column is Int64 while OrderId is text. The DataRow converts the value
                         // on assignment, so the ID must be numeric text.
-                        dtRowHeart["ID_Column"] = ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderId;
+                        dtRowHeart[COLUMN_TABLE_ORDERID] = ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderId;
 
                         // Each status code maps to a localized text. A code not listed leaves
                         // Orderlist_1 empty (DBNull).
                         if (ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderStatus.Equals("1"))
                         {
-                            dtRowHeart["Orderlist_1"] = objLg.GetString("SYLENEX062000_1", this._culInfo);//"注文中"
+                            dtRowHeart[COLUMN_TABLE_ORDERSTATUS] = objLg.GetString("SYLENEX062000_1", this._culInfo);//"注文中"
                         }
                         else if (ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderStatus.Equals("3"))
                         {
-                            dtRowHeart["Orderlist_1"] = objLg.GetString("GENERAL_STR_ALLOW_SLIP", this._culInfo);//"訂正中"
+                            dtRowHeart[COLUMN_TABLE_ORDERSTATUS] = objLg.GetString("GENERAL_STR_ALLOW_SLIP", this._culInfo);//"訂正中"
                         }
                         else if (ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderStatus.Equals("17"))
                         {
-                            dtRowHeart["Orderlist_1"] = objLg.GetString("GENERAL_STR_ACCEPTING", this._culInfo);//"受付中"
+                            dtRowHeart[COLUMN_TABLE_ORDERSTATUS] = objLg.GetString("GENERAL_STR_ACCEPTING", this._culInfo);//"受付中"
                         }
                         else if (ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderStatus.Equals("18"))
                         {
-                            dtRowHeart["Orderlist_1"] = objLg.GetString("GENERAL_STR_POSITION", this._culInfo);//"発注中"
+                            dtRowHeart[COLUMN_TABLE_ORDERSTATUS] = objLg.GetString("GENERAL_STR_POSITION", this._culInfo);//"発注中"
                         }
                         else if (ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderStatus.Equals("19"))
                         {
-                            dtRowHeart["Orderlist_1"] = objLg.GetString("SYLENEX062000_5", this._culInfo);//"取消中"
+                            dtRowHeart[COLUMN_TABLE_ORDERSTATUS] = objLg.GetString("SYLENEX062000_5", this._culInfo);//"取消中"
                         }
                         else if (ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderStatus.Equals("20"))
                         {
-                            dtRowHeart["Orderlist_1"] = objLg.GetString("GENERAL_STR_DELETING", this._culInfo);//"削除中"
+                            dtRowHeart[COLUMN_TABLE_ORDERSTATUS] = objLg.GetString("GENERAL_STR_DELETING", this._culInfo);//"削除中"
                         }
                         else if (ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderStatus.Equals("10"))
                         {
-                            dtRowHeart["Orderlist_1"] = objLg.GetString("SYLENEX062000_6", this._culInfo);//"期限切れ"
+                            dtRowHeart[COLUMN_TABLE_ORDERSTATUS] = objLg.GetString("SYLENEX062000_6", this._culInfo);//"期限切れ"
                         }
                         else if (ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderStatus.Equals("9"))
                         {
-                            dtRowHeart["Orderlist_1"] = objLg.GetString("GENERAL_EXCUTION_STIP", this._culInfo);//"一部約定"
+                            dtRowHeart[COLUMN_TABLE_ORDERSTATUS] = objLg.GetString("GENERAL_EXCUTION_STIP", this._culInfo);//"一部約定"
                         }
                         else if (ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderStatus.Equals("8"))
                         {
-                            dtRowHeart["Orderlist_1"] = objLg.GetString("SYLENEX062000_8", this._culInfo);//"取消"
+                            dtRowHeart[COLUMN_TABLE_ORDERSTATUS] = objLg.GetString("SYLENEX062000_8", this._culInfo);//"取消"
                         }
                         else if (ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderStatus.Equals("23"))
                         {
-                            dtRowHeart["Orderlist_1"] = objLg.GetString("GENERAL_STR_ORDER_STATUS_23", this._culInfo);
+                            dtRowHeart[COLUMN_TABLE_ORDERSTATUS] = objLg.GetString("GENERAL_STR_ORDER_STATUS_23", this._culInfo);
                         }
                         else if (ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderStatus.Equals("24"))
                         {
-                            dtRowHeart["Orderlist_1"] = objLg.GetString("GENERAL_STR_ORDER_STATUS_24", this._culInfo);
+                            dtRowHeart[COLUMN_TABLE_ORDERSTATUS] = objLg.GetString("GENERAL_STR_ORDER_STATUS_24", this._culInfo);
                         }
                         else if (ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderStatus.Equals("26"))
                         {
-                            dtRowHeart["Orderlist_1"] = objLg.GetString("GENERAL_STR_ORDER_STATUS_26", this._culInfo);
+                            dtRowHeart[COLUMN_TABLE_ORDERSTATUS] = objLg.GetString("GENERAL_STR_ORDER_STATUS_26", this._culInfo);
                         }
 
                         // SellBuyType is copied only when present. The image below is chosen from
@@ -1647,21 +1695,21 @@ namespace Penguin.Forms
                         // no image.
                         if (!string.IsNullOrEmpty(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].BuySellType))
                         {
-                            dtRowHeart["SellBuyType"] = ordlis.InitOrderSearchService.OrderSearchDtos[iCount].BuySellType;
+                            dtRowHeart[COLUMN_TABLE_SELLBUY] = ordlis.InitOrderSearchService.OrderSearchDtos[iCount].BuySellType;
                         }
 
                         if (ordlis.InitOrderSearchService.OrderSearchDtos[iCount].BuySellType.Equals("1"))
                         {
-                            dtRowHeart["SellBuyImage"] = ColorSetting.getBuyImageDefault();
+                            dtRowHeart[COLUMN_TABLE_SELLBUYIMAGE] = ColorSetting.getBuyImageDefault();
                         }
                         else if (ordlis.InitOrderSearchService.OrderSearchDtos[iCount].BuySellType.Equals("2"))
                         {
-                            dtRowHeart["SellBuyImage"] = ColorSetting.getSellImageDefault();
+                            dtRowHeart[COLUMN_TABLE_SELLBUYIMAGE] = ColorSetting.getSellImageDefault();
                         }
 
                         if (!string.IsNullOrEmpty(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].SymbolCode))
                         {
-                            dtRowHeart["PairTextTemp"] = ordlis.InitOrderSearchService.OrderSearchDtos[iCount].SymbolCode;
+                            dtRowHeart[COLUMN_TABLE_CURRENCYPAIR_VALUE] = ordlis.InitOrderSearchService.OrderSearchDtos[iCount].SymbolCode;
                         }
 
                         // PairText is found by a linear search of the currency master, and the
@@ -1671,7 +1719,7 @@ namespace Penguin.Forms
                         {
                             if (ordlis.InitOrderSearchService.OrderSearchDtos[iCount].SymbolCode == CurencyPairs.Instance().Master[iSymbolCount].SymbolCode)
                             {
-                                dtRowHeart["PairText"] = CurencyPairs.Instance().Master[iSymbolCount].SymbolText;
+                                dtRowHeart[COLUMN_TABLE_CURRENCYPAIR] = CurencyPairs.Instance().Master[iSymbolCount].SymbolText;
                                 break;
                             }
                         }
@@ -1685,80 +1733,80 @@ namespace Penguin.Forms
                         // cell empty.
                         if (ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderSubId.Equals("1"))
                         {
-                            dtRowHeart["OrderDiv_value"] = objLg.GetString("SYLENEX062000_10", this._culInfo);//"買"
+                            dtRowHeart[COLUMN_TABLE_ORDERMETHOD] = objLg.GetString("SYLENEX062000_10", this._culInfo);//"買"
                         }
                         else if (ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderSubId.Equals("2"))
                         {
-                            dtRowHeart["OrderDiv_value"] = objLg.GetString("SYLENEX062000_9", this._culInfo);//"売"
+                            dtRowHeart[COLUMN_TABLE_ORDERMETHOD] = objLg.GetString("SYLENEX062000_9", this._culInfo);//"売"
                         }
                         else if (ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderSubId.Equals("4"))
                         {
-                            dtRowHeart["OrderDiv_value"] = objLg.GetString("GENERAL_STR_REPAIR", this._culInfo);//"訂正"
+                            dtRowHeart[COLUMN_TABLE_ORDERMETHOD] = objLg.GetString("GENERAL_STR_REPAIR", this._culInfo);//"訂正"
                         }
                         else if (ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderSubId.Equals("10"))
                         {
-                            dtRowHeart["OrderDiv_value"] = objLg.GetString("GENERAL_STR_TWO_END_ORDER", this._culInfo);//"新規反対"
+                            dtRowHeart[COLUMN_TABLE_ORDERMETHOD] = objLg.GetString("GENERAL_STR_TWO_END_ORDER", this._culInfo);//"新規反対"
                         }
                         else if (ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderSubId.Equals("11"))
                         {
-                            dtRowHeart["OrderDiv_value"] = objLg.GetString("PROGRAM_ORDER_TRAIL", this._culInfo);//"トレール"
+                            dtRowHeart[COLUMN_TABLE_ORDERMETHOD] = objLg.GetString("PROGRAM_ORDER_TRAIL", this._culInfo);//"トレール"
                         }
                         else if (ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderSubId.Equals("12"))
                         {
-                            dtRowHeart["OrderDiv_value"] = objLg.GetString("GENERAL_STR_ONE_END_ORDER", this._culInfo);//"建玉決済"
+                            dtRowHeart[COLUMN_TABLE_ORDERMETHOD] = objLg.GetString("GENERAL_STR_ONE_END_ORDER", this._culInfo);//"建玉決済"
                         }
                         else if (ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderSubId.Equals("13"))
                         {
-                            dtRowHeart["OrderDiv_value"] = objLg.GetString("GENERAL_STR_POSITION_EXE_CLOSE", this._culInfo);//"建玉決済"
+                            dtRowHeart[COLUMN_TABLE_ORDERMETHOD] = objLg.GetString("GENERAL_STR_POSITION_EXE_CLOSE", this._culInfo);//"建玉決済"
                         }
                         else if (ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderSubId.Equals("14"))
                         {
-                            dtRowHeart["OrderDiv_value"] = objLg.GetString("GENERAL_STR_ONE_EXCUTE", this._culInfo);//"建玉決済"
+                            dtRowHeart[COLUMN_TABLE_ORDERMETHOD] = objLg.GetString("GENERAL_STR_ONE_EXCUTE", this._culInfo);//"建玉決済"
                         }
                         else if (ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderSubId.Equals("15"))
                         {
-                            dtRowHeart["OrderDiv_value"] = objLg.GetString("GENERAL_STR_INTERVAL", this._culInfo);//"繰返し発注"
+                            dtRowHeart[COLUMN_TABLE_ORDERMETHOD] = objLg.GetString("GENERAL_STR_INTERVAL", this._culInfo);//"繰返し発注"
                         }
 
                         if (!string.IsNullOrEmpty(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderDiv))
                         {
-                            dtRowHeart["OrderDiv"] = ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderDiv;
+                            dtRowHeart[COLUMN_TABLE_ORDERMETHOD_VALUE] = ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderDiv;
                         }
 
                         // OrderDiv "1", "2" and "3" map to the texts in Orderlist_6. Other values
                         // leave it empty.
                         if (ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderDiv.Equals("1"))
                         {
-                            dtRowHeart["Orderlist_6"] = objLg.GetString("GENERAL_STR_NEWS_ORDER", this._culInfo);//"新規発注"
+                            dtRowHeart[COLUMN_TABLE_ORDERTYPE] = objLg.GetString("GENERAL_STR_NEWS_ORDER", this._culInfo);//"新規発注"
                         }
                         else if (ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderDiv.Equals("2"))
                         {
-                            dtRowHeart["Orderlist_6"] = objLg.GetString("GENERAL_STR_CROSS_ORDER", this._culInfo);//"クロス注文"
+                            dtRowHeart[COLUMN_TABLE_ORDERTYPE] = objLg.GetString("GENERAL_STR_CROSS_ORDER", this._culInfo);//"クロス注文"
                         }
                         else if (ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderDiv.Equals("3"))
                         {
-                            dtRowHeart["Orderlist_6"] = objLg.GetString("STR_CROSS_ORDER_URA", this._culInfo);//"クロス注文裏"
+                            dtRowHeart[COLUMN_TABLE_ORDERTYPE] = objLg.GetString("STR_CROSS_ORDER_URA", this._culInfo);//"クロス注文裏"
                         }
 
                         if (!string.IsNullOrEmpty(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].Straddle))
                         {
-                            dtRowHeart["Straddle"] = ordlis.InitOrderSearchService.OrderSearchDtos[iCount].Straddle;
+                            dtRowHeart[COLUMN_TABLE_CROSSORDER_VALUE] = ordlis.InitOrderSearchService.OrderSearchDtos[iCount].Straddle;
                         }
 
                         // Straddle "1" and "2" map to the texts in Straddle_value. Other values
                         // leave it empty.
                         if (ordlis.InitOrderSearchService.OrderSearchDtos[iCount].Straddle.Equals("1"))
                         {
-                            dtRowHeart["Straddle_value"] = objLg.GetString("GENERAL_STR_RESIDUAL", this._culInfo);//"残り"
+                            dtRowHeart[COLUMN_TABLE_CROSSORDER] = objLg.GetString("GENERAL_STR_RESIDUAL", this._culInfo);//"残り"
                         }
                         else if (ordlis.InitOrderSearchService.OrderSearchDtos[iCount].Straddle.Equals("2"))
                         {
-                            dtRowHeart["Straddle_value"] = objLg.GetString("GENERAL_STR_ALL", this._culInfo);//"全部"
+                            dtRowHeart[COLUMN_TABLE_CROSSORDER] = objLg.GetString("GENERAL_STR_ALL", this._culInfo);//"全部"
                         }
 
                         if (!string.IsNullOrEmpty(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderExpireType))
                         {
-                            dtRowHeart["OrderExpireType"] = ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderExpireType;
+                            dtRowHeart[COLUMN_TABLE_EXPIRATION_VALUE] = ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderExpireType;
                         }
 
                         // For order types 10, 11 and 12 the expiry date and time go into
@@ -1773,37 +1821,37 @@ namespace Penguin.Forms
                                 // Date and time are joined with one space before formatting. For
                                 // example, "2020/01/02" and "10:00:00" become "2020/01/02
                                 // 10:00:00" before FormatDateTime runs.
-                                dtRowHeart["Expiration_value"] = AppCode.fn.afq(string.Format("{0} {1}", ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderExpireDate, ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderExpireTime), "yyyy/MM/dd  HH:mm:ss");
-                                dtRowHeart["col_RepeatEndDate"] = string.Empty;
+                                dtRowHeart[COLUMN_TABLE_TIMESPECIFYING] = AppCode.fn.afq(string.Format("{0} {1}", ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderExpireDate, ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderExpireTime), "yyyy/MM/dd  HH:mm:ss");
+                                dtRowHeart[COLUMN_TABLE_EXPIRATION] = string.Empty;
                             }
                         }
                         else
                         {
-                            dtRowHeart["Expiration_value"] = string.Empty;
+                            dtRowHeart[COLUMN_TABLE_TIMESPECIFYING] = string.Empty;
                             // Expire type "1" and "3" give fixed texts, "6" gives date and time,
                             // and "8" gives the date only. Any other type leaves col_RepeatEndDate
                             // empty.
                             switch (ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderExpireType)
                             {
                                 case "1":
-                                    dtRowHeart["col_RepeatEndDate"] = objLg.GetString("GENERAL_EXPIRATION_LIMIT_TYPE_TODAY", this._culInfo);//"今日中"
+                                    dtRowHeart[COLUMN_TABLE_EXPIRATION] = objLg.GetString("GENERAL_EXPIRATION_LIMIT_TYPE_TODAY", this._culInfo);//"今日中"
                                     break;
                                 case "3":
-                                    dtRowHeart["col_RepeatEndDate"] = objLg.GetString("GENERAL_EXPIRATION_LIMIT_TYPE_END_OF_THIS_MONTH", this._culInfo);//"今月末"
+                                    dtRowHeart[COLUMN_TABLE_EXPIRATION] = objLg.GetString("GENERAL_EXPIRATION_LIMIT_TYPE_END_OF_THIS_MONTH", this._culInfo);//"今月末"
                                     break;
                                 case "6":
                                     // Type "6" needs both the date and the time. If either is
                                     // missing the cell stays empty.
                                     if (!string.IsNullOrEmpty(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderExpireDate) && !string.IsNullOrEmpty(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderExpireTime))
                                     {
-                                        dtRowHeart["col_RepeatEndDate"] = AppCode.fn.afq(string.Format("{0} {1}", ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderExpireDate, ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderExpireTime), "yyyy/MM/dd  HH:mm:ss");
+                                        dtRowHeart[COLUMN_TABLE_EXPIRATION] = AppCode.fn.afq(string.Format("{0} {1}", ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderExpireDate, ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderExpireTime), "yyyy/MM/dd  HH:mm:ss");
                                     }
 
                                     break;
                                 case "8":
                                     if (!string.IsNullOrEmpty(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderExpireDate))
                                     {
-                                        dtRowHeart["col_RepeatEndDate"] = AppCode.fn.afq(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderExpireDate, "yyyy/MM/dd");
+                                        dtRowHeart[COLUMN_TABLE_EXPIRATION] = AppCode.fn.afq(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderExpireDate, "yyyy/MM/dd");
                                     }
 
                                     break;
@@ -1812,62 +1860,62 @@ namespace Penguin.Forms
 
                         if (!string.IsNullOrEmpty(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderType))
                         {
-                            dtRowHeart["Orderlist_3"] = ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderType;
+                            dtRowHeart[COLUMN_TABLE_EXECUTIONCONDITION_VALUE] = ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderType;
                         }
 
                         // OrderType maps to a localized text in Orderlist_4. Unlisted types leave
                         // it empty.
                         if (ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderType == "1")
                         {
-                            dtRowHeart["Orderlist_4"] = objLg.GetString("GENERAL_STR_SATUSUTE", this._culInfo);//"成行"
+                            dtRowHeart[COLUMN_TABLE_EXECUTIONCONDITION] = objLg.GetString("GENERAL_STR_SATUSUTE", this._culInfo);//"成行"
                         }
                         else if (ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderType == "2")
                         {
-                            dtRowHeart["Orderlist_4"] = objLg.GetString("GENERAL_STR_LIMIT_ORDER", this._culInfo);//"指値"
+                            dtRowHeart[COLUMN_TABLE_EXECUTIONCONDITION] = objLg.GetString("GENERAL_STR_LIMIT_ORDER", this._culInfo);//"指値"
                         }
                         else if (ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderType == "3")
                         {
-                            dtRowHeart["Orderlist_4"] = objLg.GetString("ORDER_STOP", this._culInfo);//"逆指値"
+                            dtRowHeart[COLUMN_TABLE_EXECUTIONCONDITION] = objLg.GetString("ORDER_STOP", this._culInfo);//"逆指値"
                         }
                         else if (ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderType == "9")
                         {
-                            dtRowHeart["Orderlist_4"] = objLg.GetString("SYLENEX062000_31", this._culInfo);//"ストレート"
+                            dtRowHeart[COLUMN_TABLE_EXECUTIONCONDITION] = objLg.GetString("SYLENEX062000_31", this._culInfo);//"ストレート"
                         }
                         else if (ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderType == "10")
                         {
-                            dtRowHeart["Orderlist_4"] = objLg.GetString("SYLENEX062000_22", this._culInfo);//"ストレート"
+                            dtRowHeart[COLUMN_TABLE_EXECUTIONCONDITION] = objLg.GetString("SYLENEX062000_22", this._culInfo);//"ストレート"
                         }
                         else if (ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderType == "11")
                         {
-                            dtRowHeart["Orderlist_4"] = objLg.GetString("GENERAL_STR_TRAIL", this._culInfo);//"トレ－ル"
+                            dtRowHeart[COLUMN_TABLE_EXECUTIONCONDITION] = objLg.GetString("GENERAL_STR_TRAIL", this._culInfo);//"トレ－ル"
                         }
                         else if (ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderType == "12")
                         {
-                            dtRowHeart["Orderlist_4"] = objLg.GetString("GENERAL_STR_STRADDLE", this._culInfo);//"両建て"
+                            dtRowHeart[COLUMN_TABLE_EXECUTIONCONDITION] = objLg.GetString("GENERAL_STR_STRADDLE", this._culInfo);//"両建て"
                         }
                         else if (ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderType == "13")
                         {
-                            dtRowHeart["Orderlist_4"] = objLg.GetString("GENERAL_STR_ORDER_TYPE_13", this._culInfo);
+                            dtRowHeart[COLUMN_TABLE_EXECUTIONCONDITION] = objLg.GetString("GENERAL_STR_ORDER_TYPE_13", this._culInfo);
                         }
                         else if (ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderType == "14")
                         {
-                            dtRowHeart["Orderlist_4"] = objLg.GetString("GENERAL_STR_ORDER_TYPE_14", this._culInfo);
+                            dtRowHeart[COLUMN_TABLE_EXECUTIONCONDITION] = objLg.GetString("GENERAL_STR_ORDER_TYPE_14", this._culInfo);
                         }
                         else if (ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderType == "15")
                         {
-                            dtRowHeart["Orderlist_4"] = objLg.GetString("GENERAL_STR_ORDER_TYPE_15", this._culInfo);
+                            dtRowHeart[COLUMN_TABLE_EXECUTIONCONDITION] = objLg.GetString("GENERAL_STR_ORDER_TYPE_15", this._culInfo);
                         }
                         else if (ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderType == "16")
                         {
-                            dtRowHeart["Orderlist_4"] = objLg.GetString("GENERAL_STR_ORDER_TYPE_16", this._culInfo);
+                            dtRowHeart[COLUMN_TABLE_EXECUTIONCONDITION] = objLg.GetString("GENERAL_STR_ORDER_TYPE_16", this._culInfo);
                         }
                         else if (ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderType == "17")
                         {
-                            dtRowHeart["Orderlist_4"] = objLg.GetString("GENERAL_STR_ORDER_TYPE_17", this._culInfo);
+                            dtRowHeart[COLUMN_TABLE_EXECUTIONCONDITION] = objLg.GetString("GENERAL_STR_ORDER_TYPE_17", this._culInfo);
                         }
                         else if (ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderType == "18")
                         {
-                            dtRowHeart["Orderlist_4"] = objLg.GetString("GENERAL_STR_ORDER_TYPE_18", this._culInfo);
+                            dtRowHeart[COLUMN_TABLE_EXECUTIONCONDITION] = objLg.GetString("GENERAL_STR_ORDER_TYPE_18", this._culInfo);
                         }
 
                         // The trigger price takes priority over the order price. SortPriceTemp
@@ -1877,34 +1925,34 @@ namespace Penguin.Forms
                         {
                             // RoundRate uses PairText to decide the rounding, so PairText must be
                             // filled before this line. The symbol lookup above does that.
-                            dtRowHeart["Rate_Value"] = CommonUtility.FormatPrice(CommonUtility.FormatTextBySymbol(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].TriggerPrice, dtRowHeart["PairText"].ToString()));
-                            dtRowHeart["SortPriceTemp"] = float.Parse(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].TriggerPrice);
+                            dtRowHeart[COLUMN_TABLE_SPECIFIEDRATE] = CommonUtility.FormatPrice(CommonUtility.FormatTextBySymbol(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].TriggerPrice, dtRowHeart[COLUMN_TABLE_CURRENCYPAIR].ToString()));
+                            dtRowHeart[COLUMN_TABLE_SPECIFIEDRATE_VALUE] = float.Parse(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].TriggerPrice);
                         }
                         else if (ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderPrice != null && ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderPrice != string.Empty)
                         {
-                            dtRowHeart["Rate_Value"] = CommonUtility.FormatPrice(CommonUtility.FormatTextBySymbol(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderPrice, dtRowHeart["PairText"].ToString()));
-                            dtRowHeart["SortPriceTemp"] = float.Parse(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderPrice);
+                            dtRowHeart[COLUMN_TABLE_SPECIFIEDRATE] = CommonUtility.FormatPrice(CommonUtility.FormatTextBySymbol(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderPrice, dtRowHeart[COLUMN_TABLE_CURRENCYPAIR].ToString()));
+                            dtRowHeart[COLUMN_TABLE_SPECIFIEDRATE_VALUE] = float.Parse(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderPrice);
                         }
                         else
                         {
-                            dtRowHeart["Rate_Value"] = string.Empty;
-                            dtRowHeart["SortPriceTemp"] = 0f;
+                            dtRowHeart[COLUMN_TABLE_SPECIFIEDRATE] = string.Empty;
+                            dtRowHeart[COLUMN_TABLE_SPECIFIEDRATE_VALUE] = 0f;
                         }
 
                         // The adjusted price is optional. When it is missing, Rate_ValueTemp and
                         // SortAdjPriceTemp stay empty.
                         if (!string.IsNullOrEmpty(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].AdjPrice))
                         {
-                            dtRowHeart["Rate_ValueTemp"] = CommonUtility.FormatPrice(CommonUtility.FormatTextBySymbol(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].AdjPrice, dtRowHeart["PairText"].ToString()));
-                            dtRowHeart["SortAdjPriceTemp"] = float.Parse(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].AdjPrice);
+                            dtRowHeart[COLUMN_TABLE_TRAIL] = CommonUtility.FormatPrice(CommonUtility.FormatTextBySymbol(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].AdjPrice, dtRowHeart[COLUMN_TABLE_CURRENCYPAIR].ToString()));
+                            dtRowHeart[COLUMN_TABLE_TRAIL_VALUE] = float.Parse(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].AdjPrice);
                         }
 
                         if (ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderQty != null && ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderQty != string.Empty)
                         {
-                            dtRowHeart["Amount_Value"] = ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderQty;
+                            dtRowHeart[COLUMN_TABLE_LOTNUMBER] = ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderQty;
                             // Thousands separators are removed before parsing. For example,
                             // "1,000" is displayed as given but sorts as 1000.
-                            dtRowHeart["SortQtyTemp"] = int.Parse(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderQty.Replace(",", ""));
+                            dtRowHeart[COLUMN_TABLE_LOTNUMBER_VALUE] = int.Parse(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderQty.Replace(",", ""));
                         }
 
                         if (ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderRequiredMargin != null && ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderRequiredMargin != string.Empty)
@@ -1912,19 +1960,19 @@ namespace Penguin.Forms
                             // The margin is reparsed and shown with invariant thousands separators
                             // and no decimals. For example, "12345.6" displays as "12,346", while
                             // SortMarginTemp keeps the parsed value.
-                            dtRowHeart["Orderlist_13"] = double.Parse(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderRequiredMargin.Replace(",", "")).ToString("#,0", CultureInfo.InvariantCulture);
-                            dtRowHeart["SortMarginTemp"] = double.Parse(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderRequiredMargin.Replace(",", ""));
+                            dtRowHeart[COLUMN_TABLE_ORDERMARGINAMOUNT] = double.Parse(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderRequiredMargin.Replace(",", "")).ToString("#,0", CultureInfo.InvariantCulture);
+                            dtRowHeart[COLUMN_TABLE_ORDERMARGINAMOUNT_VALUE] = double.Parse(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderRequiredMargin.Replace(",", ""));
                         }
 
                         if (ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderReceivedDate != null && ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderReceivedDate != string.Empty)
                         {
-                            dtRowHeart["Orderlist_12"] = AppCode.fn.afq(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderReceivedDate, "yyyy/MM/dd  HH:mm:ss");
+                            dtRowHeart[COLUMN_TABLE_ORDERACCEPTANCEDATETIME] = AppCode.fn.afq(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderReceivedDate, "yyyy/MM/dd  HH:mm:ss");
                         }
 
                         // Slippage, PositionId and PipSpread are copied without formatting.
-                        dtRowHeart["Orderlist_15"] = ordlis.InitOrderSearchService.OrderSearchDtos[iCount].Slippage;
+                        dtRowHeart[COLUMN_TABLE_ALLOWEDSLIP] = ordlis.InitOrderSearchService.OrderSearchDtos[iCount].Slippage;
 
-                        dtRowHeart["PositionID"] = ordlis.InitOrderSearchService.OrderSearchDtos[iCount].PositionId;
+                        dtRowHeart[COLUMN_TABLE_POSITION_ID] = ordlis.InitOrderSearchService.OrderSearchDtos[iCount].PositionId;
 
                         // The two IDs are joined without a separator. For example, order "100"
                         // with sub ID "2" gives "1002".
@@ -1932,40 +1980,40 @@ namespace Penguin.Forms
 
                         if (!string.IsNullOrEmpty(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].PipSpread))
                         {
-                            dtRowHeart["Orderlist_16"] = ordlis.InitOrderSearchService.OrderSearchDtos[iCount].PipSpread;
+                            dtRowHeart[COLUMN_TABLE_PIPSPREAD] = ordlis.InitOrderSearchService.OrderSearchDtos[iCount].PipSpread;
                         }
 
                         if (!string.IsNullOrEmpty(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].CloseSeq))
                         {
                             // BuySell holds the close-sequence text only when CloseSeq is present.
-                            dtRowHeart["BuySell"] = CommonUtility.GetSettlementOrderText(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].CloseSeq, objLg);
+                            dtRowHeart[COL_CLOSE_OPTION] = CommonUtility.GetSettlementOrderText(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].CloseSeq, objLg);
                         }
 
                         // Only CloseOption "2" writes the FIFO text. Any other option leaves
                         // Orderlist_2 empty.
                         if (ordlis.InitOrderSearchService.OrderSearchDtos[iCount].CloseOption.Equals(2.ToString()))
                         {
-                            dtRowHeart["Orderlist_2"] = objLg.GetString("RSOP_POSITION_FIFO", this._culInfo); //FIFO
+                            dtRowHeart[COL_FIFO] = objLg.GetString("RSOP_POSITION_FIFO", this._culInfo); //FIFO
                         }
 
                         // An empty activation price or date-time is written as an empty string
                         // rather than left as DBNull.
                         if (!string.IsNullOrEmpty(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].ActivatePrice))
                         {
-                            dtRowHeart["col_activatePrice"] = CommonUtility.FormatPrice(CommonUtility.FormatTextBySymbol(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].ActivatePrice, dtRowHeart["PairText"].ToString()));
+                            dtRowHeart[COLUMN_ACTIVATE_PRICE] = CommonUtility.FormatPrice(CommonUtility.FormatTextBySymbol(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].ActivatePrice, dtRowHeart[COLUMN_TABLE_CURRENCYPAIR].ToString()));
                         }
                         else
                         {
-                            dtRowHeart["col_activatePrice"] = string.Empty;
+                            dtRowHeart[COLUMN_ACTIVATE_PRICE] = string.Empty;
                         }
 
                         if (!string.IsNullOrEmpty(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].ActivateDateTime))
                         {
-                            dtRowHeart["col_activateDateTime"] = AppCode.fn.afq(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].ActivateDateTime, "yyyy/MM/dd  HH:mm:ss");
+                            dtRowHeart[COLUMN_ACTIVATE_DATETIME] = AppCode.fn.afq(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].ActivateDateTime, "yyyy/MM/dd  HH:mm:ss");
                         }
                         else
                         {
-                            dtRowHeart["col_activateDateTime"] = string.Empty;
+                            dtRowHeart[COLUMN_ACTIVATE_DATETIME] = string.Empty;
                         }
 
                         // The row is added only after every field is filled. A parse failure above

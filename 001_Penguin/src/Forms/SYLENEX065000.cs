@@ -15,10 +15,11 @@ using System.Resources;
 using System.Windows.Forms;
 using Penguin.AppCode.Data.Order;
 using static Penguin.Messages;
+using SYLENEX002000 = Penguin.Forms.HRSFX002000;
 
 namespace Penguin.Forms
 {
-    public class SYLENEX065000 : OrderForm
+    public partial class HRSFX065000 : OrderForm
     {
         private const string COLUMN_SELLBUYTYPE = "SellBuyType_Value";
         private const string COLUMN_SYMBOLCODE = "SymBolCode_Value";
@@ -38,7 +39,7 @@ namespace Penguin.Forms
         /// </summary>
         private DataTable table = new DataTable();
 
-        private static SYLENEX065000 formInstance = null;
+        private static HRSFX065000 formInstance = null;
 
         private Control _currentToolTipControl = null;
 
@@ -57,7 +58,7 @@ namespace Penguin.Forms
 
         private Color commonTextColor;
 
-        public SYLENEX065000()
+        public HRSFX065000()
         {
             // Window painting is locked before controls are built; the lock is released in
             // OnShown. The constructor that takes a list does not take this lock.
@@ -68,7 +69,7 @@ namespace Penguin.Forms
             this.Init();
             this.gvPosition.SetDisplayRowsNumber(6);
 
-            PushPositionThread.UpdatePositionSummary += new PushPositionThread.UpdatePositionSummaryHandler(PushPositionThread_UpdatePositionSummary);
+            PositionUpdateManager.PositionSummaryChanged += new PositionUpdateManager.PositionSummaryChangedHandler(PushPositionThread_UpdatePositionSummary);
 
             // Listen for setting changes
             ColorSetting.AddEventDesignSettingSaved(SettingsSavingEventHandler);
@@ -84,7 +85,7 @@ namespace Penguin.Forms
 
             // Registers this form in the workspace before drawing is resumed and the position is
             // adjusted on screen.
-            Workspace.SYLENEX06500 = this;
+            Workspace.HRSFX06500 = this;
             ControlBase.SuspendDrawing(this);
 
             // Releases the lock taken in the parameterless constructor.
@@ -99,7 +100,7 @@ namespace Penguin.Forms
         /// 【建立画面】
         /// </summary>
         /// <param name="listCloseOrder"></param>
-        public SYLENEX065000(List<AllCloseOrderParas> listCloseOrder)
+        public HRSFX065000(List<AllCloseOrderParas> listCloseOrder)
         {
             InitColorSetting();
             this.InitializeComponent();
@@ -109,7 +110,7 @@ namespace Penguin.Forms
             this.Init();
             gvPosition.SetDisplayRowsNumber(6);
 
-            PushPositionThread.UpdatePositionSummary += new PushPositionThread.UpdatePositionSummaryHandler(PushPositionThread_UpdatePositionSummary);
+            PositionUpdateManager.PositionSummaryChanged += new PositionUpdateManager.PositionSummaryChangedHandler(PushPositionThread_UpdatePositionSummary);
 
             // Listen for setting changes
             ColorSetting.AddEventDesignSettingSaved(SettingsSavingEventHandler);
@@ -165,14 +166,14 @@ namespace Penguin.Forms
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void PushPositionThread_UpdatePositionSummary(object sender, PushPositionThread.UpdatePositionSummaryHandlerEventArgs e)
+        private void PushPositionThread_UpdatePositionSummary(object sender, PositionUpdateManager.PositionSummaryEventArgs e)
         {
             // Position pushes arrive off the UI thread, so the grid update is marshalled onto the
             // form's thread. BeginInvoke needs a window handle and throws if the form has been
             // disposed before the handler is removed.
             this.BeginInvoke((MethodInvoker)delegate
             {
-                UpdateData(e.lstdelPosition, e.lstinsPosition, e.lstupdPosition);
+                UpdateData(e.Removed, e.Added, e.Updated);
             });
         }
 
@@ -233,7 +234,7 @@ namespace Penguin.Forms
         /// Keeps one live instance: a new form is shown only when there is none or the previous one
         /// is destroyed; otherwise the passed form is not shown.
         /// </summary>
-        public static void ShowInstance(SYLENEX065000 form)
+        public static void ShowInstance(HRSFX065000 form)
         {
             var showForm = false;
 
@@ -244,7 +245,7 @@ namespace Penguin.Forms
                 formInstance = form;
                 showForm = true;
             }
-            else if (formInstance.FormState == WindowState.ws_Destroyed)
+            else if (formInstance.FormState == Penguin.Forms.FormState.Close)
             {
                 formInstance = form;
                 showForm = true;
@@ -265,7 +266,7 @@ namespace Penguin.Forms
         {
             get
             {
-                return SYLENEX065000.formInstance;
+                return HRSFX065000.formInstance;
             }
         }
 
@@ -980,7 +981,7 @@ namespace Penguin.Forms
             base.OnFormClosing(e);
             // The push handler is removed on closing so that no further pushes queue BeginInvoke
             // calls on a form that is about to be disposed.
-            PushPositionThread.UpdatePositionSummary -= new PushPositionThread.UpdatePositionSummaryHandler(PushPositionThread_UpdatePositionSummary);
+            PositionUpdateManager.PositionSummaryChanged -= new PositionUpdateManager.PositionSummaryChangedHandler(PushPositionThread_UpdatePositionSummary);
         }
 
         #endregion
@@ -1029,10 +1030,21 @@ namespace Penguin.Forms
             string _strMsgId = string.Empty;
             string _strMsgCharResult = string.Empty;
             List<string> _exceptionResult = new List<string>();
-            // The bulk close is sent with empty arguments; only the message id and text are read
-            // back, and the exception list is not used.
-            OrderRequest.SendAllCloseOrderByOrderAsync(string.Empty, string.Empty, out _strMsgId, out _strMsgCharResult, out _exceptionResult);
+            // The close of all positions (AllSettlementService) is sent with an empty symbol and
+            // side; the accepted code "6" becomes NORMAL_TRADE, a refusal
+            // EXCEPTION_IN_SENDING_CLOSE_BUY_SELL with the server's message.
+            string _strCode;
+            JsonData.PCAPIAllExit(string.Empty, string.Empty, out _strCode, out _strMsgCharResult, out _exceptionResult);
+            if (_strCode == ApplicationErrorCode.API_ERROR_CODE_SUCCESS)
+            {
+                _strMsgId = MessageId.NORMAL_TRADE;
+            }
+            else if (!string.IsNullOrEmpty(_strCode))
+            {
+                _strMsgId = MessageId.EXCEPTION_IN_SENDING_CLOSE_BUY_SELL;
+            }
             orderExitData.MessageId = _strMsgId;
+            orderExitData.OrderIds = _exceptionResult;
             orderExitData.MessageString = _strMsgCharResult;
             e.Result = orderExitData;
         }
@@ -1179,7 +1191,7 @@ namespace Penguin.Forms
             {
                 this.btnOrder.Enabled = false;
             }
-            this.mdidlg.OrderSettingItemOpenIndex = (int)Penguin.AppCode.Data.Setting.itemKey.OrderSetting.OrderSettingItem.AllClose;
+            this.mdidlg.OrderSettingItemOpenIndex = (int)Common.OrderSettingItemEnum.ALL_SETTLEMENT_ORDER_SETTING;
         }
 
         /// <summary>
@@ -1272,7 +1284,7 @@ namespace Penguin.Forms
                     }
                     catch (Exception c)
                     {
-                        CommonTool.ShowLogMessage(c.StackTrace, SYLENEX002000.GetSYLENEXStyle().LogErrorTextColor);
+                        CommonUtility.WriteLog(c.StackTrace, hy.axr().cbc);
                         CommonUtility.ShowErrorCodeMessage(_culInfo, this.Name, Penguin.Messages.MessageId.MESSCOMMON03NE00007, this);
                         return 0;
                     }

@@ -1,4 +1,4 @@
-using Penguin.Languages;
+﻿using Penguin.Languages;
 using OrderData = Penguin.AppCode.Data.OrderData;
 using System;
 using System.Collections.Generic;
@@ -8,11 +8,14 @@ using System.Linq;
 using System.Resources;
 using System.Windows.Forms;
 using Penguin.AppCode;
+using ConAPP = Penguin.AppCode.ApplicationErrorCode;
+using OrderSubID = Penguin.AppCode.Common.OrderSubID;
+using OrderExeCondition = Penguin.AppCode.Common.OrderType;
+using SellBuyCondition = Penguin.AppCode.Common.SellBuyType;
 using Penguin.AppCode.Data;
 using Penguin.AppCode.Data.Setting;
 using Penguin.AppCode.Interface;
 using Penguin.Data;
-using Penguin.Dialogs.SYLENEX031005;
 using Penguin.AppCode.Data.Collection;
 using Penguin.Controls;
 using Penguin.Controls.SYLENEX067000.CustomComboBox;
@@ -23,7 +26,7 @@ using System.CodeDom.Compiler;
 
 namespace Penguin.Forms
 {
-    public partial class SYLENEX067000 : OrderForm, IQuickOrder
+    public partial class HRSFX067000 : OrderForm, IQuickOrder
     {
         #region currencyPairName changed event
 
@@ -60,10 +63,10 @@ namespace Penguin.Forms
 
                         dr = dtCurrencyPair.NewRow();
                         dr["SymbolCode"] = strPreCurrencyPair;
-                        dr["SymbolName"] = strPreCurrencyPair.GetSymbolText();
+                        dr["SymbolName"] = Common.GetSymbolText(strPreCurrencyPair);
                         dtCurrencyPair.Rows.Add(dr);
 
-                        data.Add(strPreCurrencyPair.GetSymbolText());
+                        data.Add(Common.GetSymbolText(strPreCurrencyPair));
                     }
                     else {
                         strCurNotExistSetting = string.Empty;
@@ -84,19 +87,19 @@ namespace Penguin.Forms
                 // resize the box to fit it.
                 if (currencyPairComboBox.DropDownControl == null)
                 {
-                    Penguin.Controls.SYLENEX067000.MyDropDownControl dd = new Penguin.Controls.SYLENEX067000.MyDropDownControl(data);
+                    Penguin.Controls.HRSFX067000.MyDropDownControl dd = new Penguin.Controls.HRSFX067000.MyDropDownControl(data);
 
                     dd.Parent = currencyPairComboBox.DropDownControl;
 
                     currencyPairComboBox.AllowResizeDropDown = false;
-                    currencyPairComboBox.DropDownSizeMode = Penguin.Controls.SYLENEX067000.CustomComboBox.CustomComboBox.SizeMode.UseControlSize;
+                    currencyPairComboBox.DropDownSizeMode = Penguin.Controls.HRSFX067000.CustomComboBox.CustomComboBox.SizeMode.UseControlSize;
                     currencyPairComboBox.DropDownControl = dd;
 
                     currencyPairComboBox.DataSource = data;
                 }
                 else
                 {
-                    ((Penguin.Controls.SYLENEX067000.MyDropDownControl)currencyPairComboBox.DropDownControl).SetData(data);
+                    ((Penguin.Controls.HRSFX067000.MyDropDownControl)currencyPairComboBox.DropDownControl).SetData(data);
                     currencyPairComboBox.DataSource = data;
                     currencyPairComboBox.ResizeControlByMyDropDownControl(currencyPairComboBox.DropDownControl);
                 }
@@ -483,11 +486,11 @@ namespace Penguin.Forms
             // returned objects are what gets sent.
             if (input.cfp.Count == 1)
             {
-                input.cfp[0] = fe.abg(input.cfp[0]);
+                input.cfp[0] = JsonData.CheckNewOrderTypeAndSetClientRate(input.cfp[0]);
             }
             else
             {
-                input.cfp = fe.abj(input.cfp);
+                input.cfp = JsonData.MakeInputOrderDtoForIFD(input.cfp);
             }
 
             // The callbacks are created before the worker starts, so they exist by the time
@@ -519,11 +522,11 @@ namespace Penguin.Forms
             }
             if (input.cfp.Count == 1)
             {
-                input.cfp[0] = fe.abg(input.cfp[0]);
+                input.cfp[0] = JsonData.CheckNewOrderTypeAndSetClientRate(input.cfp[0]);
             }
             else
             {
-                input.cfp = fe.abj(input.cfp);
+                input.cfp = JsonData.MakeInputOrderDtoForIFD(input.cfp);
             }
             input.cfq = new fj(this, new fj.fk(ShowOrder), new fj.fl(ShowSuccessMessage));
             input.cfq.adn();
@@ -547,13 +550,13 @@ namespace Penguin.Forms
             // This mirrors the split in SendOrder, so the two checks must stay in step.
             if (input.cfp.Count == 1)
             {
-                fe.abi(input.cfp[0], out exceptionName, out exceptionMessage, out dRateAtOrder, out orderNumber);
+                JsonData.SendOrder(input.cfp[0], out exceptionName, out exceptionMessage, out dRateAtOrder, out orderNumber);
                 //Log parameter
                 ExportLogParameter(input.cfp, true);
             }
             else
             {
-                fe.abl(input.cfp, out exceptionName, out exceptionMessage, out dRateAtOrder, out orderNumber);
+                JsonData.SendOrder(input.cfp, out exceptionName, out exceptionMessage, out dRateAtOrder, out orderNumber);
                 ExportLogParameter(input.cfp, false);
             }
 
@@ -632,7 +635,6 @@ namespace Penguin.Forms
                 if (input.cfl == 0)
                 {
                     // Show Retry Screen
-                    input.cfq.bwm = 0;
                     input.cfq.ado(input.cfo, 30000);
                 }
                 else
@@ -651,7 +653,7 @@ namespace Penguin.Forms
                 if (PenguinApplicationSetting.Instance().AppSetting.ShowSpreadErrorSetting != true)
                 {
                     ResourceManager rm = new ResourceManager(typeof(OrderMessages));
-                    SYLENEX031005 dialog = CommonUtility.ShowCheckMessage(rm.GetString("W_ORD_0189", _culInfo), null, rm.GetString("W_ORD_0190", _culInfo), rm.GetString("W_ORD_0783", _culInfo), this, OnCloseDialog, false);
+                    CommonUtility.ShowCheckMessage(rm.GetString("W_ORD_0189", _culInfo), null, rm.GetString("W_ORD_0190", _culInfo), rm.GetString("W_ORD_0783", _culInfo), this, OnCloseDialog, false);
                 }
                 if (ctr_Streaming != null) ctr_Streaming.IsDraw = false;
             }

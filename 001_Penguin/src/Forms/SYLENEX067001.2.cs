@@ -13,7 +13,7 @@ namespace Penguin.Forms
     /// <summary>
     /// Form for quick order
     /// </summary>
-    public partial class SYLENEX067001 : OrderForm, Penguin.AppCode.Interface.IQuickOrder
+    public partial class HRSFX067001 : OrderForm, Penguin.AppCode.Interface.IQuickOrder
     {
         /// <summary>
         /// Init grid layout

@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Concurrent;
 using System.Data;
 using System.Drawing;
@@ -6,6 +6,7 @@ using System.IO.Compression;
 using System.Threading;
 using System.Windows.Forms;
 using Penguin.AppCode;
+using AppConfig = Penguin.AppCode.ThemeManager;
 using Penguin.AppCode.Chart;
 using Penguin.AppCode.Data.Setting;
 using Penguin.AppCode.Interface;
@@ -14,11 +15,10 @@ using Penguin.Controls;
 using Penguin.Languages;
 using System.Resources;
 using static Penguin.AppCode.Common;
-using static Penguin.AppCode.Caller;
 
 namespace Penguin.Forms
 {
-    public partial class SYLENEX067001 : OrderForm, IQuickOrder
+    public partial class HRSFX067001 : OrderForm, IQuickOrder
     {
 		#region Methods
 
@@ -39,7 +39,7 @@ namespace Penguin.Forms
             {
                 if (this.Location.Y != -1000)
                 {
-                    SYLENEX002000.MakeValidFormLocation(this);
+                    HRSFX002000.MakeValidFormLocation(this);
                 }
             }
             // The link and mouse handlers are attached here rather than in the constructor, so
@@ -90,11 +90,11 @@ namespace Penguin.Forms
 			changeBackgroundTimer.Tick += changeBackgroundTimer_Tick;
 
 			// Margin pushes refresh the possible-lot button.
-			PushMarginThread.UpdateMargin += PushMarginThread_UpdateMargin;
+			AccountInfoWorker.AccountMarginUpdated += PushMarginThread_UpdateMargin;
 			// Records the cross-order state at show time as the baseline for later comparisons.
 			m_PreCrossOrder = CrossOrder;
 		}
-		private void PushMarginThread_UpdateMargin(object sender, PushMarginThread.MarginEventArgs e)
+		private void PushMarginThread_UpdateMargin(object sender, AccountInfoWorker.AccountMarginEventArgs e)
 		{
 			UpdatePossibleLotButton();
 		}
@@ -422,7 +422,7 @@ namespace Penguin.Forms
 			var childControl = panelControl.GetChildAtPoint(e.Location);
 			if (childControl != null)
 			{
-				if ((childControl is Penguin.Controls.Components.ResizablePCButton || childControl is Penguin.Controls.SYLENEX067000.CustomButton_Doten) && !childControl.Enabled && _currentToolTipControl != childControl)
+				if ((childControl is Penguin.Controls.Components.ResizablePCButton || childControl is Penguin.Controls.HRSFX067000.CustomButton_Doten) && !childControl.Enabled && _currentToolTipControl != childControl)
 				{
 					var strToolTip = ttMain.GetToolTip(childControl);
 					// Shown just below the button for 5 seconds.
@@ -448,7 +448,7 @@ namespace Penguin.Forms
 		{
 			// The arguments are positional, so their order must match the placeholders in the
 			// "strQuickOrderScreenInformation" resource string.
-			ExportControlDataLog(string.Format(rmForm67000.GetString("strQuickOrderScreenInformation", _culInfo),
+			CommonUtility.WriteLog(string.Format(rmForm67000.GetString("strQuickOrderScreenInformation", _culInfo),
 				m_CurrencyPair,
 				(radioButtonCrossOrderYes.Checked ? radioButtonCrossOrderYes.Text : radioButtonCrossOrderNo.Text),
 				cbLotNumber.Value,

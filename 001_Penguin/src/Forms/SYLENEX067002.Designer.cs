@@ -1,15 +1,15 @@
 namespace Penguin.Forms
 {
-	public partial class SYLENEX067002 : OrderForm, Penguin.AppCode.Interface.IQuickOrder
+	public partial class HRSFX067002 : OrderForm, Penguin.AppCode.Interface.IQuickOrder
 	{
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
-			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SYLENEX067002));
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(HRSFX067002));
 			this.flMainContainer = new Penguin.Controls.CustomControl.CustomFlowPanel();
 			this.tlCurrency = new System.Windows.Forms.TableLayoutPanel();
 			this.cbCPLinkWithImage = new Penguin.Controls.CustomControl.LinkCombobox();
-			this.currencyPairComboBox = new Penguin.Controls.SYLENEX067000.CustomComboBox.CustomComboBox();
+			this.currencyPairComboBox = new Penguin.Controls.HRSFX067000.CustomComboBox.CustomComboBox();
 			this.lbCrossOrder = new System.Windows.Forms.Label();
 			this.crossOrderYesRadButton = new Penguin.Controls.CustomRadiobutton();
 			this.crossOrderNoneRadButton = new Penguin.Controls.CustomRadiobutton();
@@ -39,7 +39,7 @@ namespace Penguin.Forms
 			this.acceptSpreadSubButton = new Penguin.Controls.Components.ResizablePCButton();
 			this.acceptSpreadClearButton = new Penguin.Controls.Components.ResizablePCButton();
 			this.tlStreaming = new Penguin.Controls.CustomControl.CustomPanel();
-			this.ctr_Streaming = new Penguin.Controls.SYLENEX067000.StreamingResizable(this);
+			this.ctr_Streaming = new Penguin.Controls.HRSFX067000.StreamingResizable(this);
 			this.tlGrid = new System.Windows.Forms.TableLayoutPanel();
 			this.tlEvalutionProfit = new System.Windows.Forms.TableLayoutPanel();
 			this.totalPanelBar = new Penguin.Controls.MyPanelBar();
@@ -48,8 +48,8 @@ namespace Penguin.Forms
 			this.evaluatedProfitLossLabel = new System.Windows.Forms.Label();
 			this.chxShowConfirmDoten = new Penguin.Controls.CustomCheckbox();
 			this.tlDoten = new System.Windows.Forms.TableLayoutPanel();
-			this.btnBuyDoten = new Penguin.Controls.SYLENEX067000.CustomButton_Doten();
-			this.btnSellDoten = new Penguin.Controls.SYLENEX067000.CustomButton_Doten();
+			this.btnBuyDoten = new Penguin.Controls.HRSFX067000.CustomButton_Doten();
+			this.btnSellDoten = new Penguin.Controls.HRSFX067000.CustomButton_Doten();
 			this.confirmCurrencyDisplayedCheckBox = new Penguin.Controls.CustomCheckbox();
 			this.tlCloseOrder = new System.Windows.Forms.TableLayoutPanel();
 			this.btnBuySettleOrder = new Penguin.Controls.Components.ResizablePCButton();

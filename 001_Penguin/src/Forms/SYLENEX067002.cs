@@ -1,4 +1,7 @@
-using Penguin.AppCode;
+﻿using Penguin.AppCode;
+using ExpirationType = Penguin.AppCode.Common.Expiration;
+using OrderSubID = Penguin.AppCode.Common.OrderSubID;
+using ExecutionCondition = Penguin.AppCode.Common.OrderType;
 using Penguin.AppCode.Data;
 using Penguin.AppCode.Data.Collection;
 using Penguin.AppCode.Data.Order;
@@ -16,7 +19,7 @@ using System.Windows.Forms;
 
 namespace Penguin.Forms
 {
-    public partial class SYLENEX067002 : OrderForm, IQuickOrder
+    public partial class HRSFX067002 : OrderForm, IQuickOrder
     {
         /// <summary>
         /// Update color setting
@@ -574,7 +577,7 @@ namespace Penguin.Forms
         {
             // Runs on a worker thread; it must not touch controls, and hands all results back
             // through e.Result.
-            OrderWorkerParameter<InputOrder> orderParam = e.Argument as OrderWorkerParameter<InputOrder>;
+            ip<InputOrder> orderParam = e.Argument as ip<InputOrder>;
 
             string strErorCode = string.Empty;
             string strMessage = string.Empty;
@@ -584,13 +587,13 @@ namespace Penguin.Forms
             if (orderParam.inputList.Count == 1)
             {
                 // The rate at order time is written straight into a field from the worker thread.
-                APICallHelper.CallActiveFXOrderSyncNormal(orderParam.inputList[0], out strErorCode, out strMessage, out this.dRateAtOrder, out strTransactionID);
+                JsonData.SendOrder(orderParam.inputList[0], out strErorCode, out strMessage, out this.dRateAtOrder, out strTransactionID);
                 // The parameters are logged after the call returns, whether or not it succeeded.
                 ExportLogParameter(orderParam.inputList, true);
             }
             else
             {
-                APICallHelper.CallActiveFXOrderSyncComposit(orderParam.inputList, out strErorCode, out strMessage, out this.dRateAtOrder, out strTransactionID);
+                JsonData.SendOrder(orderParam.inputList, out strErorCode, out strMessage, out this.dRateAtOrder, out strTransactionID);
                 ExportLogParameter(orderParam.inputList, false);
             }
 
@@ -642,7 +645,7 @@ namespace Penguin.Forms
                     strParam += compositOrder.ToJson(true);
                 }
 
-                CommandAction.WriteUserLog(strParam, UserLogSetting.Instance().ParameterLogFilePath);
+                CommonUtility.WriteLog(strParam, hy.axr().cbc);
             }
             catch
             {
@@ -657,28 +660,27 @@ namespace Penguin.Forms
         private void bgwOrder_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // Show message order result
-            OrderWorkerParameter<InputOrder> orderParam = e.Result as OrderWorkerParameter<InputOrder>;
+            ip<InputOrder> orderParam = e.Result as ip<InputOrder>;
             // On success the method returns before UnlockControl, so controls stay locked on that
             // path.
             if (orderParam.ServerErrorCode == ApplicationErrorCode.API_ERROR_CODE_SUCCESS)
             {
                 if (orderParam.HaveError == 0)
                 {
-                    orderParam.OrderForm._iCounterDeleteOrder = 0; // reset counter when click order btn (market_btn).
                     // A clean result shows the message for 30000 ms; a success with errors shows
                     // it for 3000 ms.
-                    orderParam.OrderForm.ShowMessage(orderParam.TransactionID, 30000);
+                    orderParam.OrderForm.ado(orderParam.TransactionID, 30000);
                     return;
                 }
                 else
                 {
-                    orderParam.OrderForm.ShowMessage(orderParam.TransactionID, 3000);
+                    orderParam.OrderForm.ado(orderParam.TransactionID, 3000);
                     return;
                 }
             }
             else if (orderParam.ServerErrorCode.Equals(ApplicationErrorCode.OPERATOR_CANCEL))
             {
-                CommandAction.ERROR_MESSAGE(_culInfo, orderParam.ServerMessage, this);
+                CommonUtility.ShowErrorDialog(_culInfo, orderParam.ServerMessage, this);
                 if (ctr_Streaming != null)
                     ctr_Streaming.IsDraw = false;
             }
@@ -689,20 +691,20 @@ namespace Penguin.Forms
                 {
                     // Show spread dialog
                     ResourceManager rmOrderMessages = new ResourceManager(typeof(OrderMessages));
-                    CommandAction.ERROR_MESSAGE(rmOrderMessages.GetString(MasterError.ERROR_CODE_SPREAD, _culInfo), null, rmOrderMessages.GetString(MasterMessages.STRING_OK, _culInfo), rmOrderMessages.GetString(MasterMessages.STRING_NO, _culInfo), this, OnCloseDialog, false);
+                    CommonUtility.ShowCheckMessage(rmOrderMessages.GetString(MasterError.ERROR_CODE_SPREAD, _culInfo), null, rmOrderMessages.GetString(MasterMessages.STRING_OK, _culInfo), rmOrderMessages.GetString(MasterMessages.STRING_NO, _culInfo), this, OnCloseDialog, false);
                 }
                 if (ctr_Streaming != null)
                     ctr_Streaming.IsDraw = false;
             }
             else if (!string.IsNullOrEmpty(orderParam.ServerErrorCode))
             {
-                CommandAction.ERROR_MESSAGE(new ResourceManager(typeof(OrderMessages)).GetString(MasterError.ERROR_CODE_DEFAULT, _culInfo), null, orderParam.ServerMessage, this);
+                CommonUtility.ShowMessage(new ResourceManager(typeof(OrderMessages)).GetString(MasterError.ERROR_CODE_DEFAULT, _culInfo), null, orderParam.ServerMessage, this);
                 if (ctr_Streaming != null)
                     ctr_Streaming.IsDraw = false;
             }
 
             // Reset state lock control
-            orderParam.OrderForm.UnlockControl();
+            orderParam.OrderForm.ads();
             _isRunDeleteOrder = false;
         }
 
@@ -812,7 +814,7 @@ namespace Penguin.Forms
             inputOrder.Side = orderData.SellBuyType.ToString();
             // The same cross-order Tag used for Straddle decides open or close together with the
             // sub ID.
-            inputOrder.OpenClose = CommandAction.GetOpenClose(int.Parse(crossOrderYesRadButton.Checked ? crossOrderYesRadButton.Tag.ToString() : crossOrderNoneRadButton.Tag.ToString()), orderData.OrderSubID).ToString();
+            inputOrder.OpenClose = OrderHelper.CheckDealKind(int.Parse(crossOrderYesRadButton.Checked ? crossOrderYesRadButton.Tag.ToString() : crossOrderNoneRadButton.Tag.ToString()), orderData.OrderSubID).ToString();
 
             return inputOrder;
         }

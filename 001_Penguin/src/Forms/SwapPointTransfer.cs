@@ -11,7 +11,6 @@ using System.Resources;
 using System.Reflection;
 using System.Windows.Forms;
 using Penguin.AppCode;
-using Penguin.AppCode.Define;
 using Penguin.AppCode.Data;
 using Penguin.AppCode.Data.Collection;
 using Penguin.AppCode.Data.Setting;
@@ -23,6 +22,7 @@ using Penguin.Data;
 using Penguin.Dialogs;
 using Penguin.Languages;
 using DesignTheme = Penguin.AppCode.ThemeManager;
+using BaseResponse = Penguin.Core.HTTP.PIXAPIResponse;
 
 
 #endregion
@@ -32,7 +32,7 @@ namespace Penguin.Forms
 	/// <summary>
 	/// Swap point transfer form.
 	/// </summary>
-	public class SwapPointTransfer : OrderForm
+	public partial class SwapPointTransfer : OrderForm
 	{
 		#region member
 
@@ -220,7 +220,7 @@ namespace Penguin.Forms
             m_DgvObject.CellFormatting += M_DgvObject_CellFormatting;
 
             // This subscribes to a static event. It is undone in OnFormClosing.
-            PushPositionThread.UpdatePosition += PushPositionThread_UpdatePosition;
+            PositionUpdateManager.PositionListChanged += PushPositionThread_UpdatePosition;
             ColorSetting.AddEventDesignSettingSaved(SettingsSavingEventHandler);
 
             btnCancel.EnableFocus = true;
@@ -431,13 +431,13 @@ namespace Penguin.Forms
         /// </summary>
         /// <param name="sender">sender</param>
         /// <param name="e">pushed position lists</param>
-        private void PushPositionThread_UpdatePosition(object sender, PushPositionThread.PushPositionThreadEventArgs e)
+        private void PushPositionThread_UpdatePosition(object sender, PositionUpdateManager.PositionListEventArgs e)
         {
             // The push event may be raised off the UI thread. BeginInvoke marshals the grid and
             // label updates onto the form's thread without blocking the pusher.
             BeginInvoke(new MethodInvoker(delegate()
             {
-                UpdatePosition(e.lstDelete, e.lstInsert, e.lstUpdate);
+                UpdatePosition(e.Removed, e.Added, e.Updated);
             }));
         }
 
@@ -1408,7 +1408,7 @@ namespace Penguin.Forms
             tf.SessionId = PDBase.Instance().SessionId;
             string sendData = tf.ToJson(true);
 
-            BaseResponse respBase = commuFX.PostToServer(url, sendData);
+            BaseResponse respBase = new PIXAPI().WebMethod(sendData, url);
             e.Result = respBase;
         }
 
@@ -1417,7 +1417,7 @@ namespace Penguin.Forms
             BaseResponse respBase = e.Result as BaseResponse;
 
             // The result is read as BaseResponse. If DoWork threw, e.Result holds no response.
-            if (respBase.Meta.Status == MetaStatus.Success)
+            if (respBase.sCode == MetaStatus.Success)
             {
                 Close();
             }
@@ -1426,16 +1426,16 @@ namespace Penguin.Forms
                 // On a session error the alert is shown and the form becomes visible again. Other
                 // non-empty statuses show the server message with no caption. An empty status
                 // leaves the form hidden.
-                if (respBase.Meta.Status.Equals(MetaStatus.SessionNG))
+                if (respBase.sCode.Equals(MetaStatus.SessionNG))
                 {
                     Common.ShowAlertMessage(_culInfo, respBase, this);
                     Show();
                 }
-                else if (!String.IsNullOrEmpty(respBase.Meta.Status))
+                else if (!String.IsNullOrEmpty(respBase.sCode))
                 {
                     string caption = null;
 
-                    Common.ShowMessage(caption, null, respBase.GetResponseMessage(), this);
+                    Common.ShowMessage(caption, null, respBase.sMessage, this);
                     Show();
                 }
             }
@@ -1664,7 +1664,7 @@ namespace Penguin.Forms
             base.OnFormClosing(e);
             // The push and theme events are static. Detaching them here stops a closed form from
             // being kept alive and called.
-            PushPositionThread.UpdatePosition -= PushPositionThread_UpdatePosition;
+            PositionUpdateManager.PositionListChanged -= PushPositionThread_UpdatePosition;
             ColorSetting.RemoveEventDesignSettingSaved(SettingsSavingEventHandler);
         }
 

@@ -33,6 +33,12 @@ namespace Penguin.Forms
         /// written to ShownFootTypes.
         /// </summary>
         ArrayList chkFootTypes;
+
+        /// <summary>
+        /// Pattern a typed rate must match (HorizontalControl and the Fibonacci controls): at most
+        /// {DigitsPrice} digits before the point and {DigitsQuantity} after it.
+        /// </summary>
+        private const string RATE_INPUT_PATTERN = @"^\d{0,{DigitsPrice}}(\.\d{0,{DigitsQuantity}})?$";
         private bool isRevert = false;
         /// <summary>
         /// FormOwnerClosing is the resting value and means a real close. Any other value makes
@@ -86,7 +92,7 @@ namespace Penguin.Forms
         private Label lineTypeLabel;
         private Label thicknessLabel;
         private ComboBox lineTypeComboBox;
-        private Penguin.Controls.SYLENEX070000.ColorPanel colorPanel;
+        private Penguin.Controls.HRSFX070000.ColorPanel colorPanel;
         private Label colorLabel;
         private PCButton btnResetDisplay;
         private CustomCheckbox chk10sec;
@@ -167,23 +173,23 @@ namespace Penguin.Forms
             if (this.tabMain.SelectedTab.Name == this.tabStandard.Name)
             {
                 this.Size = new Size(310, 190);
-                this.tabStandard.ForeColor = KeyManager.GetInstance().twatblack;
-                this.tabDisplay.ForeColor = KeyManager.GetInstance().twatwhite;
-                this.tabInitial.ForeColor = KeyManager.GetInstance().twatwhite;
+                this.tabStandard.ForeColor = Color.Black;
+                this.tabDisplay.ForeColor = Color.White;
+                this.tabInitial.ForeColor = Color.White;
             }
             else if (this.tabMain.SelectedTab.Name == this.tabDisplay.Name)
             {
                 this.Size = new Size(310, 270);
-                this.tabStandard.ForeColor = KeyManager.GetInstance().twatwhite;
-                this.tabInitial.ForeColor = KeyManager.GetInstance().twatwhite;
-                this.tabDisplay.ForeColor = KeyManager.GetInstance().twatblack;
+                this.tabStandard.ForeColor = Color.White;
+                this.tabInitial.ForeColor = Color.White;
+                this.tabDisplay.ForeColor = Color.Black;
             }
             else if (this.tabMain.SelectedTab.Name == this.tabInitial.Name)
             {
                 this.Size = new Size(350, 270);
-                this.tabStandard.ForeColor = KeyManager.GetInstance().twatwhite;
-                this.tabInitial.ForeColor = KeyManager.GetInstance().twatblack;
-                this.tabDisplay.ForeColor = KeyManager.GetInstance().twatwhite;
+                this.tabStandard.ForeColor = Color.White;
+                this.tabInitial.ForeColor = Color.Black;
+                this.tabDisplay.ForeColor = Color.White;
             }
 
             // This must run after the checkbox handlers are attached. It checks every box, which
@@ -362,16 +368,16 @@ namespace Penguin.Forms
             if (this.tabMain.SelectedTab.Name == tabStandard.Name)
             {
                 this.Size = new Size(310, 200);
-                this.tabStandard.ForeColor = KeyManager.GetInstance().twatblack;
-                this.tabDisplay.ForeColor = KeyManager.GetInstance().twatwhite;
-                this.tabInitial.ForeColor = KeyManager.GetInstance().twatwhite;
+                this.tabStandard.ForeColor = Color.Black;
+                this.tabDisplay.ForeColor = Color.White;
+                this.tabInitial.ForeColor = Color.White;
             }
             else if (this.tabMain.SelectedTab.Name == tabDisplay.Name)
             {
                 this.Size = new Size(310, 280);
-                this.tabStandard.ForeColor = KeyManager.GetInstance().twatwhite;
-                this.tabInitial.ForeColor = KeyManager.GetInstance().twatwhite;
-                this.tabDisplay.ForeColor = KeyManager.GetInstance().twatblack;
+                this.tabStandard.ForeColor = Color.White;
+                this.tabInitial.ForeColor = Color.White;
+                this.tabDisplay.ForeColor = Color.Black;
             }
             else if (this.tabMain.SelectedTab.Name == tabInitial.Name)
             {
@@ -379,9 +385,9 @@ namespace Penguin.Forms
                 // The size set just before is the default. The type-specific height then overrides
                 // it.
                 this.SetHeightByLineType();
-                this.tabStandard.ForeColor = KeyManager.GetInstance().twatwhite;
-                this.tabInitial.ForeColor = KeyManager.GetInstance().twatblack;
-                this.tabDisplay.ForeColor = KeyManager.GetInstance().twatwhite;
+                this.tabStandard.ForeColor = Color.White;
+                this.tabInitial.ForeColor = Color.Black;
+                this.tabDisplay.ForeColor = Color.White;
             }
         }
 
@@ -566,10 +572,10 @@ namespace Penguin.Forms
                 resource.GetString("SolidTextID", base._culInfo), resource.GetString("DotTextID", base._culInfo), resource.GetString("DashTextID", base._culInfo)});
             this.lineTypeComboBox.SelectedIndex = 0;
 
-            this.BackColor = KeyManager.GetInstance().clrDarkBlue;
-            Color labelForeColor = KeyManager.GetInstance().clrLightBlue;
+            this.BackColor = ThemeManager.GetInstance().BackColor;
+            Color labelForeColor = ThemeManager.GetInstance().LabelForeColor;
             this.colorLabel.ForeColor = this.lblFootTypeDisplay.ForeColor = this.chkShowAllFoolType.ForeColor = this.chk10sec.ForeColor = this.chk1Min.ForeColor = this.chk5min.ForeColor = this.chk10min.ForeColor = this.chk15min.ForeColor = this.chk30min.ForeColor = this.chk60min.ForeColor = this.chk2hour.ForeColor = this.chk4hour.ForeColor = this.chk8hour.ForeColor = this.chk12hour.ForeColor = this.chkDay.ForeColor = this.chkWeek.ForeColor = this.chkMonth.ForeColor = this.thicknessLabel.ForeColor = this.lineTypeLabel.ForeColor = labelForeColor;
-            this.colorLabel.Font = this.lblFootTypeDisplay.Font = this.chkShowAllFoolType.Font = this.chk10sec.Font = this.chk1Min.Font = this.chk5min.Font = this.chk10min.Font = this.chk15min.Font = this.chk30min.Font = this.chk60min.Font = this.chk2hour.Font = this.chk4hour.Font = this.chk8hour.Font = this.chk12hour.Font = this.chkDay.Font = this.chkWeek.Font = this.chkMonth.Font = this.thicknessLabel.Font = this.lineTypeLabel.Font = KeyManager.GetInstance().fntGothic9SRegular;
+            this.colorLabel.Font = this.lblFootTypeDisplay.Font = this.chkShowAllFoolType.Font = this.chk10sec.Font = this.chk1Min.Font = this.chk5min.Font = this.chk10min.Font = this.chk15min.Font = this.chk30min.Font = this.chk60min.Font = this.chk2hour.Font = this.chk4hour.Font = this.chk8hour.Font = this.chk12hour.Font = this.chkDay.Font = this.chkWeek.Font = this.chkMonth.Font = this.thicknessLabel.Font = this.lineTypeLabel.Font = ThemeManager.GetInstance().Font;
 
             // Under this condition the button text is black.
             if ((AppGlobals.rd == 3) && (_theme == 0))
@@ -582,7 +588,7 @@ namespace Penguin.Forms
 
             this.colorPanel.BackColor = Color.White;
 
-            Color clr = KeyManager.GetInstance().clrDarkBlue;
+            Color clr = ThemeManager.GetInstance().BackColor;
             this.BackColor = clr;
             this.tabMain.BackColor = clr;
 
@@ -647,7 +653,7 @@ namespace Penguin.Forms
                     // empty. Both are then passed to the display control as they are.
                     for (int i = 0; i < CurencyPairs.Instance().Master.Count; i++)
                     {
-                        if (CurencyPairs.Instance().Master[i].SymbolText.Replace(CommonSymbols.SLACH, "") == this._selectedTrendLine.CurrencyPair)
+                        if (CurencyPairs.Instance().Master[i].SymbolText.Replace("/", "") == this._selectedTrendLine.CurrencyPair)
                         {
                             _decimalDigit = int.Parse(CurencyPairs.Instance().Master[i].DecimalEffectiveDigit);
 
@@ -655,7 +661,7 @@ namespace Penguin.Forms
                             // digit to 10. For example, 3 effective digits gives 7 for
                             // {DigitsPrice} and 3 for {DigitsQuantity}.
                             int newDigit = 10 - _decimalDigit;
-                            digitsAfterPoint = KeyManager.GetInstance().strFormatDigitAfterPoint.Replace(@"{DigitsPrice}", newDigit.ToString());
+                            digitsAfterPoint = RATE_INPUT_PATTERN.Replace(@"{DigitsPrice}", newDigit.ToString());
                             digitsAfterPoint = digitsAfterPoint.Replace(@"{DigitsQuantity}", _decimalDigit.ToString());
 
                             break;
@@ -1159,7 +1165,7 @@ namespace Penguin.Forms
             this.lineTypeLabel = new Label();
             this.thicknessLabel = new Label();
             this.lineTypeComboBox = new ComboBox();
-            this.colorPanel = new Penguin.Controls.SYLENEX070000.ColorPanel();
+            this.colorPanel = new Penguin.Controls.HRSFX070000.ColorPanel();
             this.colorLabel = new Label();
             this.tabDisplay = new TabPage();
             this.chk10sec = new CustomCheckbox();

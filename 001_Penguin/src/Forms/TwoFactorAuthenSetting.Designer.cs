@@ -9,7 +9,7 @@ namespace Penguin.Forms
         private Controls.Components.PCButton btnClose;
         private System.Windows.Forms.Label lblIntro;
         private Controls.CustomControl.CustomPanel pnContent;
-        private Controls.DisableEffectCheckbox chkEnableTwoFactor;
+        private Cytara.Controls.DisableEffectCheckbox chkEnableTwoFactor;
 
         /// <summary>
         /// 使用中のリソースをすべてクリーンアップします。
@@ -32,7 +32,7 @@ namespace Penguin.Forms
         private void InitializeComponent() {
             this.btnClose = new Controls.Components.PCButton();
             this.pnContent = new Controls.CustomControl.CustomPanel();
-            this.chkEnableTwoFactor = new Controls.DisableEffectCheckbox();
+            this.chkEnableTwoFactor = new Cytara.Controls.DisableEffectCheckbox();
             this.lblIntro = new System.Windows.Forms.Label();
             this.pnContent.SuspendLayout();
             this.SuspendLayout();

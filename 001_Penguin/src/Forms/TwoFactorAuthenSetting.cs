@@ -14,12 +14,14 @@ using Penguin.Data.PasswordService;
 using Penguin.Dialogs;
 using Penguin.Languages;
 using ActiveFXThemeColor = Penguin.AppCode.ThemeManager;
+using HTTPRequest = Penguin.Core.HTTP.PIXAPI;
+using HTTPResponse = Penguin.Core.HTTP.PIXAPIResponse;
 
 namespace Penguin.Forms
 {
     public partial class TwoFactorAuthenSetting : MasterDialog
     {
-        private System.Resources.ResourceManager rm = new ResourceManager(typeof(HRSFX016000));
+        private System.Resources.ResourceManager rm = new ResourceManager(typeof(Penguin.Languages.HRSFX016000));
         private string message = "";
         private string messageTitle = "";
         public string QRCode = "";
@@ -114,7 +116,7 @@ namespace Penguin.Forms
             }
             settingDto.authenticationCodeType = "2";// This value is fixed
             database.MfaSettingForLoginDto = settingDto;
-            HTTPResponse respone2 = httpRequest.HTTP_POST_JsonConvert(database.ToJson(true), strURLAPI);
+            HTTPResponse respone2 = httpRequest.WebMethod(database.ToJson(true), strURLAPI);
             e.Result = respone2;
         }
 
@@ -127,10 +129,10 @@ namespace Penguin.Forms
             HTTPResponse responeData = e.Result as HTTPResponse;
             // On success, the caller reads the server's setup data from the public QRCode and
             // SecretKey fields after an OK result.
-            if (responeData.Result == "True")
+            if (responeData.sCode == "True")
             {
                 MFAUpdateSettingForLoginService loginService = new MFAUpdateSettingForLoginService();
-                loginService.ParseJson(responeData.Data);
+                loginService.ParseJson(responeData.sRespJson);
                 // An empty QR code is treated as a failure. The dialog closes with Cancel so the
                 // caller does not use empty setup data.
                 if (loginService.QRCode == "")
@@ -143,13 +145,13 @@ namespace Penguin.Forms
                 SecretKey = loginService.SecretKey;
                 DialogResult = DialogResult.OK;
             }
-            else if (responeData.Result == "False")
+            else if (responeData.sCode == "False")
             {
-                MessageBoxCommon.ShowOKError(_culInfo, responeData, this);
+                CommonUtility.ShowResponseError(_culInfo, responeData, this);
             }
             else
             {
-                CommonUtility.ShowMessage(rm.GetString("SFX012-E-008", _culInfo), null, responeData.Error, this);
+                CommonUtility.ShowMessage(rm.GetString("SFX012-E-008", _culInfo), null, responeData.sMessage, this);
             }
         }
 

@@ -13,6 +13,7 @@ using Penguin.AppCode;
 using Penguin.Data.MultiFactorAuthenticationService;
 using Penguin.Data;
 using ProjectColor = Penguin.AppCode.ThemeManager;
+using HTTP = Penguin.Core.HTTP.PIXAPI;
 
 namespace Penguin.Forms
 {
@@ -35,13 +36,13 @@ namespace Penguin.Forms
         private MDIButton picCopyButton;
         private TextBox txtAuthenKeyInput;
 
-        private System.Resources.ResourceManager rm = new System.Resources.ResourceManager(typeof(HRSFX016000));
+        private System.Resources.ResourceManager rm = new System.Resources.ResourceManager(typeof(Penguin.Languages.HRSFX016000));
         private string message = "";
         private string messageTitle = "";
         private string oldText = string.Empty;
         /// <summary>
-        /// qrCode is a Base64-encoded image and may be null or empty, in which case no image is
-        /// shown.
+        /// qrCode is the key URI to show as a QR code and may be null or empty, in which case no
+        /// image is shown.
         /// </summary>
         public TwoFactorQRCodeAuthen(string qrCode, string secretKey)
         {
@@ -68,8 +69,8 @@ namespace Penguin.Forms
 
         #region load data
         /// <summary>
-        /// Convert.FromBase64String throws on malformed text and Image.FromStream throws on data
-        /// that is not an image; neither is caught here, so a bad qrCode fails the constructor.
+        /// qrCode is the key URI of the authenticator app (otpauth://...); the picture is its QR
+        /// code, drawn with QRCoder.
         /// </summary>
         private void LoadData(string qrCode, string secretKey)
         {
@@ -77,12 +78,8 @@ namespace Penguin.Forms
 
             if (!string.IsNullOrEmpty(qrCode))
             {
-                // The stream is disposed right after loading; GDI+ can need the source stream for
-                // as long as the Image lives.
-                using (var ms = new System.IO.MemoryStream(Convert.FromBase64String(qrCode)))
-                {
-                    picQRCode.Image = Image.FromStream(ms);
-                }
+                byte[] png = new QRCoder.PngByteQRCode(new QRCoder.QRCodeGenerator().CreateQrCode(qrCode, QRCoder.QRCodeGenerator.ECCLevel.Q)).GetGraphic(4);
+                picQRCode.Image = new Bitmap(new System.IO.MemoryStream(png));
             }
         }
 
@@ -152,7 +149,7 @@ namespace Penguin.Forms
             else
             {
                 //Has error
-                CMMsg.showMessage(messageTitle, null, message, this);
+                CommonUtility.ShowMessage(messageTitle, null, message, this);
             }
         }
 
@@ -173,7 +170,7 @@ namespace Penguin.Forms
                 authenticationCodeType = "TIMER_BASED"
             };
 
-            Penguin.Core.HTTP.Result httpResult = http.RestfulService(mfaVerifyAuthenticationCode.ToJson(true), subURL);
+            Penguin.Core.HTTP.PIXAPIResponse httpResult = http.WebMethod(mfaVerifyAuthenticationCode.ToJson(true), subURL);
             e.Result = httpResult;
         }
 
@@ -190,28 +187,28 @@ namespace Penguin.Forms
 
             // If DoWork threw, reading e.Result throws; otherwise httpResult is the Result object
             // set in DoWork.
-            Penguin.Core.HTTP.Result httpResult = e.Result as Penguin.Core.HTTP.Result;
+            Penguin.Core.HTTP.PIXAPIResponse httpResult = e.Result as Penguin.Core.HTTP.PIXAPIResponse;
             // RFS2001 is the success code here; only then does the dialog close with OK, after the
             // confirmation message.
-            if (httpResult.ResultCode == "RFS2001")
+            if (httpResult.sCode == "RFS2001")
             {
-                CMMsg.showMessage(rm.GetString("HRSFX016000_011", _culInfo), null, rm.GetString("HRSFX016000_027", _culInfo), this);
+                CommonUtility.ShowMessage(rm.GetString("HRSFX016000_011", _culInfo), null, rm.GetString("HRSFX016000_027", _culInfo), this);
 
                 DialogResult = DialogResult.OK;
                 return;
             }
-            else if (httpResult.ResultCode == "AFI5007")
+            else if (httpResult.sCode == "AFI5007")
             {
                 // AFI5007 goes to the overload that builds its own message from the result; the
                 // dialog stays open.
-                CMMsg.showMessage(_culInfo, httpResult, this);
+                CommonUtility.ShowResponseError(_culInfo, httpResult, this);
                 return;
             }
             else
             {
                 // Any other code shows the server's message and keeps the dialog open for another
                 // try.
-                CMMsg.showMessage(rm.GetString("HRSFX016000_005", _culInfo), null, httpResult.resultMessage, this);
+                CommonUtility.ShowMessage(rm.GetString("HRSFX016000_005", _culInfo), null, httpResult.sMessage, this);
                 return;
             }
         }

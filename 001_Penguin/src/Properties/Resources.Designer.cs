@@ -38,6 +38,28 @@ namespace Penguin.Properties
             }
         }
 
+        /// <summary>
+        /// Default name of the workspace that a move-and-copy of a workspace creates.
+        /// </summary>
+        internal static string BackUpToNewWorkspaceDefaultName
+        {
+            get
+            {
+                return ResourceManager.GetString("BackUpToNewWorkspaceDefaultName", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        /// Digit-group separator of the quantities in the order list.
+        /// </summary>
+        internal static string COMMA
+        {
+            get
+            {
+                return ResourceManager.GetString("COMMA", resourceCulture);
+            }
+        }
+
         internal static global::System.Drawing.Bitmap _1_blue
         {
             get

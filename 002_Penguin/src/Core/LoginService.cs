@@ -2,6 +2,8 @@ using System.Collections;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Penguin.Core.HTTP;
+using HttpPost = Penguin.Core.HTTP.PIXAPI;
+using ApiResultDto = Penguin.Core.HTTP.PIXAPIResponse;
 
 namespace Penguin.Core
 {
@@ -139,7 +141,7 @@ namespace Penguin.Core
             //HTTPリクエスト文を作成
             HttpPost httpPost = new HttpPost();
             //リクエスト文実行
-            return httpPost.request(getJson(), uri);
+            return httpPost.WebMethod(getJson(), uri);
         }//login() メソッド
 
 

@@ -36,9 +36,9 @@ namespace Penguin.Data
       get { 
         // Reflection walks every public instance field, so any field added later counts toward
         // this check without further changes.
-        foreach (var field in this.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
+        foreach (var @field in this.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
         {
-          if (field.GetValue(this) == null)
+          if (@field.GetValue(this) == null)
           {
             // A single null field makes the whole value count as empty, even when the rest are
             // set.

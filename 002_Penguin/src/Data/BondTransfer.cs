@@ -62,15 +62,15 @@ namespace Penguin.Data
             {
                 // GetFields lists fields only, so the wrapping properties below are not visited
                 // twice.
-                foreach (var field in this.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
+                foreach (var @field in this.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
                 {
-                    if (field.GetValue(this) == null)
+                    if (@field.GetValue(this) == null)
                     {
-                        if (field.FieldType.Name == "String")
+                        if (@field.FieldType.Name == "String")
                         {
                             // Boxes this struct so the reflective write is kept.
                             object obj = this;
-                            field.SetValue(obj, "");
+                            @field.SetValue(obj, "");
                             // Writes the changed box back into this instance.
                             this = (BondTransfer)obj;
                         }

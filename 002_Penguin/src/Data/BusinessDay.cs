@@ -31,16 +31,16 @@ namespace Penguin.Data
             {
                 // Only public instance fields are visited. The getter itself is a property, so
                 // GetFields never returns it.
-                foreach (var field in this.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
+                foreach (var @field in this.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
                 {
-                    if (field.GetValue(this) == null)
+                    if (@field.GetValue(this) == null)
                     {
-                        if (field.FieldType.Name == "String")
+                        if (@field.FieldType.Name == "String")
                         {
                             // A struct has to be boxed for FieldInfo.SetValue to change it. Called
                             // on the unboxed value, SetValue would only change a temporary copy.
                             object obj = this;
-                            field.SetValue(obj, "");
+                            @field.SetValue(obj, "");
                             // Copies the changed box back into this instance. Without this step
                             // the empty strings would be lost.
                             this = (BusinessDay)obj;

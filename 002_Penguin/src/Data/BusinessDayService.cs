@@ -44,13 +44,13 @@ namespace Penguin.Data
                 if (businessDayDto.HasValue)
                 {
                     JObject businessDayDtoObj = new JObject();
-                    businessDayDtoObj.Add(new JProperty(BUSINESSDAYDTO_STARTDATE, businessDayDto.StartDate));
-                    businessDayDtoObj.Add(new JProperty(BUSINESSDAYDTO_DAYCOUNT, businessDayDto.DayCount));
-                    jsonObj.Add(new JProperty(REQUESTAPI_BUSINESSDAYDTO, businessDayDtoObj));
+                    businessDayDtoObj.Add(new JProperty(STARTDATE, businessDayDto.StartDate));
+                    businessDayDtoObj.Add(new JProperty(DAYCOUNT, businessDayDto.DayCount));
+                    jsonObj.Add(new JProperty(BUSINESSDAYDTO, businessDayDtoObj));
                 }
                 if (_sessionId != null)
                 {
-                    jsonObj.Add(new JProperty(REQUESTAPI_SESSIONID, _sessionId));
+                    jsonObj.Add(new JProperty(SESSIONID, _sessionId));
                 }
             }
             else
@@ -58,10 +58,10 @@ namespace Penguin.Data
                 // Without null filtering, the nested DTO and session id are always written, so a
                 // null session id goes out as a JSON null.
                 JObject businessDayDtoObj = new JObject();
-                businessDayDtoObj.Add(new JProperty(BUSINESSDAYDTO_STARTDATE, businessDayDto.StartDate));
-                businessDayDtoObj.Add(new JProperty(BUSINESSDAYDTO_DAYCOUNT, businessDayDto.DayCount));
-                jsonObj.Add(new JProperty(REQUESTAPI_BUSINESSDAYDTO, businessDayDtoObj));
-                jsonObj.Add(new JProperty(REQUESTAPI_SESSIONID, _sessionId));
+                businessDayDtoObj.Add(new JProperty(STARTDATE, businessDayDto.StartDate));
+                businessDayDtoObj.Add(new JProperty(DAYCOUNT, businessDayDto.DayCount));
+                jsonObj.Add(new JProperty(BUSINESSDAYDTO, businessDayDtoObj));
+                jsonObj.Add(new JProperty(SESSIONID, _sessionId));
             }
             return JsonConvert.SerializeObject(jsonObj);
 

@@ -75,15 +75,15 @@ namespace Penguin.Data
             get
             {
                 // Only public string fields are changed. The struct-typed field is never null.
-                foreach (var field in this.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
+                foreach (var @field in this.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
                 {
-                    if (field.GetValue(this) == null)
+                    if (@field.GetValue(this) == null)
                     {
-                        if (field.FieldType.Name == "String")
+                        if (@field.FieldType.Name == "String")
                         {
                             // Boxing lets SetValue change this struct.
                             object obj = this;
-                            field.SetValue(obj, "");
+                            @field.SetValue(obj, "");
                             // Writes the box back into this.
                             this = (CashFlowSearchConditionDto)obj;
                         }

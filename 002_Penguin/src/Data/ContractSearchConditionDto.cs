@@ -66,15 +66,15 @@ namespace Penguin.Data
             {
                 // Only public string fields are changed. A struct-typed field is never null and is
                 // skipped.
-                foreach (var field in this.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
+                foreach (var @field in this.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
                 {
-                    if (field.GetValue(this) == null)
+                    if (@field.GetValue(this) == null)
                     {
-                        if (field.FieldType.Name == "String")
+                        if (@field.FieldType.Name == "String")
                         {
                             // Boxes this so SetValue changes a kept copy.
                             object obj = this;
-                            field.SetValue(obj, "");
+                            @field.SetValue(obj, "");
                             // Unboxes back into this.
                             this = (ContractSearchConditionDto)obj;
                         }

@@ -149,16 +149,16 @@ namespace Penguin.Data
             get
             {
                 // Every field is a string, so every one left out is filled.
-                foreach (var field in this.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
+                foreach (var @field in this.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
                 {
                     // Only null fields change. Values already received, including "0", are kept.
-                    if (field.GetValue(this) == null)
+                    if (@field.GetValue(this) == null)
                     {
-                        if (field.FieldType.Name == "String")
+                        if (@field.FieldType.Name == "String")
                         {
                             // The struct has to be boxed for SetValue to change it.
                             object obj = this;
-                            field.SetValue(obj, "");
+                            @field.SetValue(obj, "");
                             // Writes the box back so the filled fields stay on this.
                             this = (ContractSearchDto)obj;
                         }

@@ -49,15 +49,15 @@ namespace Penguin.Data
 
                 // Reached only when both nested orders passed. Only PositionId, a string, can be
                 // filled here.
-                foreach (var field in fields)
+                foreach (var @field in fields)
                 {
-                    if (field.GetValue(this) == null)
+                    if (@field.GetValue(this) == null)
                     {
-                        if (field.FieldType.Name == "String")
+                        if (@field.FieldType.Name == "String")
                         {
                             // Boxes this struct for SetValue.
                             object obj = this;
-                            field.SetValue(obj, "");
+                            @field.SetValue(obj, "");
                             // Writes the box back into this.
                             this = (ExitOrder)obj;
                         }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Penguin.Data;
+using OrderSearchService = Penguin.Data.GetOrderInfomationByCondition;
 
 namespace Penguin.Data
 {
@@ -11,6 +12,11 @@ namespace Penguin.Data
     /// </summary>
     public class GetOrderInfomationByCondition : PDBase
     {
+        /// <summary>
+        /// Symbol code of the server's loss-cut entries, which are not orders of the customer.
+        /// </summary>
+        public const string EXCLUDE_SYMBOLCODE = "losscutOTCFlg";
+
         /// <summary>
         /// These fields are protected, so subclasses can read and replace the condition and the
         /// results directly.

@@ -57,15 +57,15 @@ namespace Penguin.Data
             {
                 // GetValue boxes the int fields. A boxed int is never null, so they always fail
                 // the next test.
-                foreach (var field in this.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
+                foreach (var @field in this.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
                 {
-                    if (field.GetValue(this) == null)
+                    if (@field.GetValue(this) == null)
                     {
-                        if (field.FieldType.Name == "String")
+                        if (@field.FieldType.Name == "String")
                         {
                             // Boxes this so SetValue can change the struct.
                             object obj = this;
-                            field.SetValue(obj, "");
+                            @field.SetValue(obj, "");
                             // Writes the box back into this.
                             this = (HeadLineDto)obj;
                         }
@@ -129,16 +129,16 @@ namespace Penguin.Data
             get
             {
                 // Visits seven int fields. None passes the null test.
-                foreach (var field in this.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
+                foreach (var @field in this.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
                 {
-                    if (field.GetValue(this) == null)
+                    if (@field.GetValue(this) == null)
                     {
-                        if (field.FieldType.Name == "String")
+                        if (@field.FieldType.Name == "String")
                         {
                             // Reached only for a null string field, which this struct does not
                             // have.
                             object obj = this;
-                            field.SetValue(obj, "");
+                            @field.SetValue(obj, "");
                             // Copies the box back into this. No string field exists here, so
                             // nothing changes.
                             this = (PagingResultDto)obj;

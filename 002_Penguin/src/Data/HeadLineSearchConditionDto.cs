@@ -58,15 +58,15 @@ namespace Penguin.Data
             {
                 // Visits the two dates, the List and the nested struct. Only the dates are typed
                 // String.
-                foreach (var field in this.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
+                foreach (var @field in this.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
                 {
-                    if (field.GetValue(this) == null)
+                    if (@field.GetValue(this) == null)
                     {
-                        if (field.FieldType.Name == "String")
+                        if (@field.FieldType.Name == "String")
                         {
                             // Boxing is needed for SetValue on a struct.
                             object obj = this;
-                            field.SetValue(obj, "");
+                            @field.SetValue(obj, "");
                             // Copies the box back into this.
                             this = (HeadLineSearchConditionDto)obj;
                         }

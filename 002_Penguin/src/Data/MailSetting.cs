@@ -213,17 +213,17 @@ namespace Penguin.Data
             {
                 // Visits all public string fields, including both addresses and each paired
                 // Web/Mobile flag.
-                foreach (var field in this.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
+                foreach (var @field in this.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
                 {
                     // Only null fields are changed. A flag already set, even to "", is kept.
-                    if (field.GetValue(this) == null)
+                    if (@field.GetValue(this) == null)
                     {
-                        if (field.FieldType.Name == "String")
+                        if (@field.FieldType.Name == "String")
                         {
                             // The struct is boxed so that SetValue changes a copy that can be
                             // kept.
                             object obj = this;
-                            field.SetValue(obj, "");
+                            @field.SetValue(obj, "");
                             // Copies the box back into this. Every filled flag is kept in one
                             // pass.
                             this = (MailSetting)obj;

@@ -90,15 +90,15 @@ namespace Penguin.Data
             get
             {
                 // Visits the int vendorId and eight strings. Only the strings can change.
-                foreach (var field in this.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
+                foreach (var @field in this.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
                 {
-                    if (field.GetValue(this) == null)
+                    if (@field.GetValue(this) == null)
                     {
-                        if (field.FieldType.Name == "String")
+                        if (@field.FieldType.Name == "String")
                         {
                             // Boxing is required for SetValue on a struct.
                             object obj = this;
-                            field.SetValue(obj, "");
+                            @field.SetValue(obj, "");
                             // Unboxes back into this so the filled fields stay.
                             this = (NewsDetail)obj;
                         }

@@ -91,7 +91,7 @@ namespace Penguin.Data
             {
                 for (int j = 0; j < data.pos.Length; j++)
                 {
-                    PositionSettlementDto positionSettlementDto = data.pos[j];
+                    Penguin.Core.Websocket.PositionSettlementDto positionSettlementDto = data.pos[j];
                     PositionSearch positionSearch = default(PositionSearch);
                     positionSearch.PositionId = positionSettlementDto.id;
                     positionSearch.Version = positionSettlementDto.v;

@@ -49,6 +49,16 @@ namespace Penguin.Data
             set { _sessionId = value; }
         }
 
+        // Paths of the MFA PIN mail and bond transfer requests (after App.HOST_NAME) and the result
+        // codes that their callers compare.
+        public string URL200_CM_SAI_0020_A { get { return "MFAPinCodeMailRequest"; } }
+        public string URL200_CM_SAI_0015_A { get { return "ExecuteBondTransfer"; } }
+        public string StatusCode200 { get { return "200"; } }
+        public string StatusCode202 { get { return "202"; } }
+        public string StatusCode20001000 { get { return "20001000"; } }
+        public string CodeMFA3108003 { get { return "3108003"; } }
+        public string PIN_SECURITY_ERROR { get { return "PIN_SECURITY_ERROR"; } }
+
         /**
          * Json型文字列生成メソッド（オブジェクト型値取得)
          * @param ignoreNullValue 引数なしの場合false true:空欄値を無視する
@@ -58,6 +68,11 @@ namespace Penguin.Data
         {
             string result = "";
             return result;
+        }
+
+        public string ToJson()
+        {
+            return ToJson(false);
         }
 
         /**

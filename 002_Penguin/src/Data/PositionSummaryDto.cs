@@ -44,15 +44,15 @@ namespace Penguin.Data
             get
             {
                 // Visits the two strings and the list. The entries in the list are not visited.
-                foreach (var field in this.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
+                foreach (var @field in this.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
                 {
-                    if (field.GetValue(this) == null)
+                    if (@field.GetValue(this) == null)
                     {
-                        if (field.FieldType.Name == "String")
+                        if (@field.FieldType.Name == "String")
                         {
                             // Boxing is needed for SetValue on a struct.
                             object obj = this;
-                            field.SetValue(obj, "");
+                            @field.SetValue(obj, "");
                             // Copies the box back into this.
                             this = (PositionSummaryDto)obj;
                         }
@@ -281,16 +281,16 @@ namespace Penguin.Data
             get
             {
                 // Visits all public string fields, including the WithoutLockPosition values.
-                foreach (var field in this.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
+                foreach (var @field in this.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
                 {
                     // Only null fields change. Values received as "0" are kept.
-                    if (field.GetValue(this) == null)
+                    if (@field.GetValue(this) == null)
                     {
-                        if (field.FieldType.Name == "String")
+                        if (@field.FieldType.Name == "String")
                         {
                             // Boxes this so SetValue changes a copy that can be kept.
                             object obj = this;
-                            field.SetValue(obj, "");
+                            @field.SetValue(obj, "");
                             // Writes the box back into this instance.
                             this = (OtcPositionSummaryDto)obj;
                         }

@@ -79,15 +79,15 @@ namespace Penguin.Data
             get
             {
                 // Visits the six strings and MarketCondition. Only the strings can change.
-                foreach (var field in this.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
+                foreach (var @field in this.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
                 {
-                    if (field.GetValue(this) == null)
+                    if (@field.GetValue(this) == null)
                     {
-                        if (field.FieldType.Name == "String")
+                        if (@field.FieldType.Name == "String")
                         {
                             // Boxes this so SetValue changes a copy that can be kept.
                             object obj = this;
-                            field.SetValue(obj, "");
+                            @field.SetValue(obj, "");
                             // Writes the box back into this.
                             this = (Rate)obj;
                         }

@@ -82,16 +82,16 @@ namespace Penguin.Data
             get
             {
                 // Visits all seven public string fields.
-                foreach (var field in this.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
+                foreach (var @field in this.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
                 {
                     // Only null fields change. Joined values received with '+' are kept unchanged.
-                    if (field.GetValue(this) == null)
+                    if (@field.GetValue(this) == null)
                     {
-                        if (field.FieldType.Name == "String")
+                        if (@field.FieldType.Name == "String")
                         {
                             // Boxes this so SetValue changes a copy that can be kept.
                             object obj = this;
-                            field.SetValue(obj, "");
+                            @field.SetValue(obj, "");
                             // Copies the box back into this instance.
                             this = (SpecifiedRateSettingDto)obj;
                         }

@@ -24,17 +24,17 @@ namespace Penguin.Data
 		{
 			get
 			{
-				foreach (var field in this.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public))
+				foreach (var @field in this.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public))
 				{
 					// Only string fields are touched. Nested struct fields are neither null nor
 					// strings, so they are skipped.
-					if (field.GetValue(this) == null && field.FieldType.Name == "String")
+					if (@field.GetValue(this) == null && @field.FieldType.Name == "String")
 					{
                         // FieldInfo.SetValue on a struct needs a boxed instance. The box is
                         // changed and then unboxed back into this, because a direct call would
                         // change only a temporary copy.
                         object formatedValue = this;
-                        field.SetValue(formatedValue, "");
+                        @field.SetValue(formatedValue, "");
                         this = (UserInfo)formatedValue;
 					}
 				}
@@ -59,12 +59,12 @@ namespace Penguin.Data
 		{
 			get
 			{
-				foreach (var field in this.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public))
+				foreach (var @field in this.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public))
 				{
-					if (field.GetValue(this) == null && field.FieldType.Name == "String")
+					if (@field.GetValue(this) == null && @field.FieldType.Name == "String")
 					{
                         object formatedValue = this;
-                        field.SetValue(formatedValue, "");
+                        @field.SetValue(formatedValue, "");
                         this = (PasswordInfo)formatedValue;
 					}
 				}
@@ -82,12 +82,12 @@ namespace Penguin.Data
 		{
 			get
 			{
-				foreach (var field in this.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public))
+				foreach (var @field in this.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public))
 				{
-					if (field.GetValue(this) == null && field.FieldType.Name == "String")
+					if (@field.GetValue(this) == null && @field.FieldType.Name == "String")
 					{
                         object formatedValue = this;
-                        field.SetValue(formatedValue, "");
+                        @field.SetValue(formatedValue, "");
                         this = (LoginInfo)formatedValue;
 					}
 				}
@@ -107,12 +107,12 @@ namespace Penguin.Data
 		{
 			get
 			{
-				foreach (var field in this.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public))
+				foreach (var @field in this.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public))
 				{
-					if (field.GetValue(this) == null && field.FieldType.Name == "String")
+					if (@field.GetValue(this) == null && @field.FieldType.Name == "String")
 					{
                         object formatedValue = this;
-                        field.SetValue(formatedValue, "");
+                        @field.SetValue(formatedValue, "");
                         this = (ServerSavedSettingDto)formatedValue;
 					}
 				}
@@ -130,12 +130,12 @@ namespace Penguin.Data
 		{
 			get
 			{
-				foreach (var field in this.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public))
+				foreach (var @field in this.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public))
 				{
-					if (field.GetValue(this) == null && field.FieldType.Name == "String")
+					if (@field.GetValue(this) == null && @field.FieldType.Name == "String")
 					{
                         object formatedValue = this;
-                        field.SetValue(formatedValue, "");
+                        @field.SetValue(formatedValue, "");
                         this = (PositionLockDto)formatedValue;
 					}
 				}
@@ -157,12 +157,12 @@ namespace Penguin.Data
 		{
 			get
 			{
-				foreach (var field in this.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public))
+				foreach (var @field in this.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public))
 				{
-					if (field.GetValue(this) == null && field.FieldType.Name == "String")
+					if (@field.GetValue(this) == null && @field.FieldType.Name == "String")
 					{
                         object formatedValue = this;
-                        field.SetValue(formatedValue, "");
+                        @field.SetValue(formatedValue, "");
                         this = (Agreement)formatedValue;
 					}
 				}
@@ -196,12 +196,12 @@ namespace Penguin.Data
 		{
 			get
 			{
-				foreach (var field in this.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public))
+				foreach (var @field in this.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public))
 				{
-					if (field.GetValue(this) == null && field.FieldType.Name == "String")
+					if (@field.GetValue(this) == null && @field.FieldType.Name == "String")
 					{
                         object formatedValue = this;
-                        field.SetValue(formatedValue, "");
+                        @field.SetValue(formatedValue, "");
                         this = (MarketConditions)formatedValue;
 					}
 				}
@@ -263,12 +263,12 @@ namespace Penguin.Data
 		{
 			get
 			{
-				foreach (var field in this.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public))
+				foreach (var @field in this.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public))
 				{
-					if (field.GetValue(this) == null && field.FieldType.Name == "String")
+					if (@field.GetValue(this) == null && @field.FieldType.Name == "String")
 					{
                         object formatedValue = this;
-                        field.SetValue(formatedValue, "");
+                        @field.SetValue(formatedValue, "");
                         this = (OrderSearch)formatedValue;
 					}
 				}
@@ -279,18 +279,20 @@ namespace Penguin.Data
 
 	public struct ClosingOrderSearchCondition
 	{
+		public const string POSITIONID = "positionId";
+
 		public string PositionId;
 
 		public bool HasValue
 		{
 			get
 			{
-				foreach (var field in this.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public))
+				foreach (var @field in this.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public))
 				{
-					if (field.GetValue(this) == null && field.FieldType.Name == "String")
+					if (@field.GetValue(this) == null && @field.FieldType.Name == "String")
 					{
                         object formatedValue = this;
-                        field.SetValue(formatedValue, "");
+                        @field.SetValue(formatedValue, "");
                         this = (ClosingOrderSearchCondition)formatedValue;
 					}
 				}
@@ -316,18 +318,18 @@ namespace Penguin.Data
 			get
 			{
 				var fields = this.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public);
-				// Each nested HasValue runs on the field in place, so its null strings become ""
+				// Each nested HasValue runs on the @field in place, so its null strings become ""
 				// in this struct. Because those calls always return true, the early returns are
 				// never taken.
 				if (!OrderDetailDtoOfFirst.HasValue) return false;
 				if (!OrderDetailDtoOfSecond.HasValue) return false;
 				if (!OrderDetailDtoOfThird.HasValue) return false;
-				foreach (var field in fields)
+				foreach (var @field in fields)
 				{
-					if (field.GetValue(this) == null && field.FieldType.Name == "String")
+					if (@field.GetValue(this) == null && @field.FieldType.Name == "String")
 					{
                         object formatedValue = this;
-                        field.SetValue(formatedValue, "");
+                        @field.SetValue(formatedValue, "");
                         this = (OrderDetail)formatedValue;
 					}
 				}
@@ -338,6 +340,13 @@ namespace Penguin.Data
 
     public struct TableResultCondition
     {
+        // JSON keys of the paging condition of the order searches.
+        public const string TABLERESULTCONDITIONDTO = "tableResultConditionDto";
+        public const string PAGEROWSIZE = "pageRowSize";
+        public const string PAGEINDEX = "pageIndex";
+        public const string SORTNAME = "sortname";
+        public const string SORTORDER = "sortorder";
+
         public string PageRowSize;
         public string PageIndex;
         public string Sortname;
@@ -347,12 +356,12 @@ namespace Penguin.Data
         {
             get
             {
-                foreach (var field in this.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public))
+                foreach (var @field in this.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public))
                 {
-                    if (field.GetValue(this) == null && field.FieldType.Name == "String")
+                    if (@field.GetValue(this) == null && @field.FieldType.Name == "String")
                     {
                         object formatedValue = this;
-                        field.SetValue(formatedValue, "");
+                        @field.SetValue(formatedValue, "");
                         this = (TableResultCondition)formatedValue;
                     }
                 }
@@ -375,12 +384,12 @@ namespace Penguin.Data
         {
             get
             {
-                foreach (var field in this.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public))
+                foreach (var @field in this.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public))
                 {
-                    if (field.GetValue(this) == null && field.FieldType.Name == "String")
+                    if (@field.GetValue(this) == null && @field.FieldType.Name == "String")
                     {
                         object formatedValue = this;
-                        field.SetValue(formatedValue, "");
+                        @field.SetValue(formatedValue, "");
                         this = (PagingResult)formatedValue;
                     }
                 }
@@ -391,6 +400,17 @@ namespace Penguin.Data
 
     public struct OrderSearchCondition
     {
+        // JSON keys of the order search condition.
+        public const string ORDERRECEIVEDDATETIMEFROM = "orderReceivedDateTimeFrom";
+        public const string ORDERRECEIVEDDATETIMETO = "orderReceivedDateTimeTo";
+        public const string EXECDATETIMEFROM = "execDateTimeFrom";
+        public const string EXECDATETIMETO = "execDateTimeTo";
+        public const string SYMBOLCODE = "symbolCode";
+        public const string ORDERDIV = "orderDiv";
+        public const string SIDE = "side";
+        public const string ORDERSTATUS = "orderStatus";
+        public const string ORDERSUBID = "orderSubId";
+
         public string OrderReceivedDateTimeFrom;
         public string OrderReceivedDateTimeTo;
         public string ExecDateTimeFrom;
@@ -414,12 +434,12 @@ namespace Penguin.Data
                 // tableResultConditionDto.HasValue always returns true, so this check only
                 // triggers the in-place normalisation of the nested paging fields.
                 if (!tableResultConditionDto.HasValue) return false;
-                foreach (var field in fields)
+                foreach (var @field in fields)
                 {
-                    if (field.GetValue(this) == null && field.FieldType.Name == "String")
+                    if (@field.GetValue(this) == null && @field.FieldType.Name == "String")
                     {
                         object formatedValue = this;
-                        field.SetValue(formatedValue, "");
+                        @field.SetValue(formatedValue, "");
                         this = (OrderSearchCondition)formatedValue;
                     }
                 }
@@ -441,12 +461,12 @@ namespace Penguin.Data
 		{
 			get
 			{
-				foreach (var field in this.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public))
+				foreach (var @field in this.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public))
 				{
-					if (field.GetValue(this) == null && field.FieldType.Name == "String")
+					if (@field.GetValue(this) == null && @field.FieldType.Name == "String")
 					{
                         object formatedValue = this;
-                        field.SetValue(formatedValue, "");
+                        @field.SetValue(formatedValue, "");
                         this = (ProfitLossSummarySearchConditionDto)formatedValue;
 					}
 				}
@@ -471,12 +491,12 @@ namespace Penguin.Data
 		{
 			get
 			{
-				foreach (var field in this.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public))
+				foreach (var @field in this.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public))
 				{
-					if (field.GetValue(this) == null && field.FieldType.Name == "String")
+					if (@field.GetValue(this) == null && @field.FieldType.Name == "String")
 					{
                         object formatedValue = this;
-                        field.SetValue(formatedValue, "");
+                        @field.SetValue(formatedValue, "");
                         this = (SearchDto)formatedValue;
 					}
 				}
@@ -521,14 +541,14 @@ namespace Penguin.Data
 		{
 			get
 			{
-				foreach (var field in this.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public))
+				foreach (var @field in this.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public))
 				{
 					// The name check excludes a field by name; any other null string field is
 					// still set to "".
-					if (field.GetValue(this) == null && field.FieldType.Name == "String" && field.Name != "trustInstructTypeOfSpeedOver")
+					if (@field.GetValue(this) == null && @field.FieldType.Name == "String" && @field.Name != "trustInstructTypeOfSpeedOver")
 					{
                         object formatedValue = this;
-                        field.SetValue(formatedValue, "");
+                        @field.SetValue(formatedValue, "");
                         this = (InputOrder)formatedValue;
 					}
 				}
@@ -562,12 +582,12 @@ namespace Penguin.Data
 		{
 			get
 			{
-				foreach (var field in this.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public))
+				foreach (var @field in this.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public))
 				{
-					if (field.GetValue(this) == null && field.FieldType.Name == "String")
+					if (@field.GetValue(this) == null && @field.FieldType.Name == "String")
 					{
                         object formatedValue = this;
-                        field.SetValue(formatedValue, "");
+                        @field.SetValue(formatedValue, "");
                         this = (PriceAndQuotation)formatedValue;
 					}
 				}

@@ -50,7 +50,7 @@ namespace Penguin.Data
         /// <remarks>
         /// 証券検索結果
         /// </remarks>
-        public List<SecurSearchResultDtos> securSearchResultDtos;
+        public List<SecurListSearchResultDto> securSearchResultDtos;
 
 
         /// <summary>
@@ -64,15 +64,15 @@ namespace Penguin.Data
             get
             {
                 // Visits five fields. The int and the List never pass the String check.
-                foreach (var field in this.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
+                foreach (var @field in this.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
                 {
-                    if (field.GetValue(this) == null)
+                    if (@field.GetValue(this) == null)
                     {
-                        if (field.FieldType.Name == "String")
+                        if (@field.FieldType.Name == "String")
                         {
                             // Boxing lets SetValue change this struct.
                             object obj = this;
-                            field.SetValue(obj, "");
+                            @field.SetValue(obj, "");
                             // Copies the box back into this.
                             this = (SwapPoint)obj;
                         }

@@ -79,18 +79,18 @@ namespace Penguin.Data
             {
                 // Only public instance fields are visited, and only those typed string are
                 // changed.
-                foreach (var field in this.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
+                foreach (var @field in this.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
                 {
-                    if (field.GetValue(this) == null)
+                    if (@field.GetValue(this) == null)
                     {
                         // The type is matched by its short name "String", so only System.String
                         // fields qualify.
-                        if (field.FieldType.Name == "String")
+                        if (@field.FieldType.Name == "String")
                         {
                             // Boxes this struct so SetValue writes into the box rather than a
                             // temporary copy.
                             object obj = this;
-                            field.SetValue(obj, "");
+                            @field.SetValue(obj, "");
                             // Writes the box back into this. Later fields in the loop then read
                             // the updated value.
                             this = (chartDataDtos)obj;
@@ -176,16 +176,16 @@ namespace Penguin.Data
             get
             {
                 // All nine fields are strings, so every null field of a candle is filled.
-                foreach (var field in this.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
+                foreach (var @field in this.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
                 {
-                    if (field.GetValue(this) == null)
+                    if (@field.GetValue(this) == null)
                     {
-                        if (field.FieldType.Name == "String")
+                        if (@field.FieldType.Name == "String")
                         {
                             // Boxing is needed because SetValue on a value type changes only a
                             // boxed copy.
                             object obj = this;
-                            field.SetValue(obj, "");
+                            @field.SetValue(obj, "");
                             // Unboxes the changed copy back into this instance.
                             this = (chartLogDtos)obj;
                         }
@@ -250,18 +250,18 @@ namespace Penguin.Data
             {
                 // Visits symbolCode, chartType, makingType, chartLogDtosCnt and chartLogDtos. Only
                 // the four strings can be changed.
-                foreach (var field in this.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
+                foreach (var @field in this.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
                 {
                     // A null chartLogDtos passes this test but fails the String check below, so it
                     // is left null.
-                    if (field.GetValue(this) == null)
+                    if (@field.GetValue(this) == null)
                     {
-                        if (field.FieldType.Name == "String")
+                        if (@field.FieldType.Name == "String")
                         {
                             // Boxes this struct so the reflective write lands in a copy that can
                             // be kept.
                             object obj = this;
-                            field.SetValue(obj, "");
+                            @field.SetValue(obj, "");
                             // Copies the box back into this. The candles inside the list are not
                             // visited, so their own HasValue has to be called separately.
                             this = (chartDtos)obj;
@@ -324,16 +324,16 @@ namespace Penguin.Data
             get
             {
                 // Only public instance fields are visited. All six are strings.
-                foreach (var field in this.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
+                foreach (var @field in this.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
                 {
-                    if (field.GetValue(this) == null)
+                    if (@field.GetValue(this) == null)
                     {
-                        if (field.FieldType.Name == "String")
+                        if (@field.FieldType.Name == "String")
                         {
                             // Boxing lets SetValue change the struct. Without it the change would
                             // be made on a discarded copy.
                             object obj = this;
-                            field.SetValue(obj, "");
+                            @field.SetValue(obj, "");
                             // Stores the changed copy back into this instance.
                             this = (pastChartDataDtos)obj;
                         }
@@ -406,16 +406,16 @@ namespace Penguin.Data
             get
             {
                 // Every field is a string, so every null field is filled.
-                foreach (var field in this.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
+                foreach (var @field in this.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
                 {
-                    if (field.GetValue(this) == null)
+                    if (@field.GetValue(this) == null)
                     {
-                        if (field.FieldType.Name == "String")
+                        if (@field.FieldType.Name == "String")
                         {
                             // The struct is boxed so that SetValue has a shared object to write
                             // into.
                             object obj = this;
-                            field.SetValue(obj, "");
+                            @field.SetValue(obj, "");
                             // Unboxes the result back into this.
                             this = (pastChartLogDtos)obj;
                         }
@@ -476,15 +476,15 @@ namespace Penguin.Data
             {
                 // Only the four string fields can be changed. The List of past candles is skipped
                 // by the type check.
-                foreach (var field in this.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
+                foreach (var @field in this.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
                 {
-                    if (field.GetValue(this) == null)
+                    if (@field.GetValue(this) == null)
                     {
-                        if (field.FieldType.Name == "String")
+                        if (@field.FieldType.Name == "String")
                         {
                             // Boxes this so the reflective write is kept.
                             object obj = this;
-                            field.SetValue(obj, "");
+                            @field.SetValue(obj, "");
                             // Copies the box back. The candles in the list keep their own null
                             // fields until their own HasValue runs.
                             this = (pastChartDtos)obj;
@@ -565,15 +565,15 @@ namespace Penguin.Data
             get
             {
                 // Visits only public instance fields, all strings here.
-                foreach (var field in this.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
+                foreach (var @field in this.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
                 {
-                    if (field.GetValue(this) == null)
+                    if (@field.GetValue(this) == null)
                     {
-                        if (field.FieldType.Name == "String")
+                        if (@field.FieldType.Name == "String")
                         {
                             // Boxing is required for FieldInfo.SetValue to change a struct.
                             object obj = this;
-                            field.SetValue(obj, "");
+                            @field.SetValue(obj, "");
                             // Writes the changed box back into this instance.
                             this = (tickChartDataDtos)obj;
                         }
@@ -643,15 +643,15 @@ namespace Penguin.Data
             get
             {
                 // Visits the four strings and the list. Only the strings are changed.
-                foreach (var field in this.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
+                foreach (var @field in this.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
                 {
-                    if (field.GetValue(this) == null)
+                    if (@field.GetValue(this) == null)
                     {
-                        if (field.FieldType.Name == "String")
+                        if (@field.FieldType.Name == "String")
                         {
                             // Boxes this so SetValue changes something that can be copied back.
                             object obj = this;
-                            field.SetValue(obj, "");
+                            @field.SetValue(obj, "");
                             // Copies the box back into this.
                             this = (tickDtos)obj;
                         }
@@ -703,16 +703,16 @@ namespace Penguin.Data
             get
             {
                 // All four fields are strings, so any of them may be filled.
-                foreach (var field in this.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
+                foreach (var @field in this.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
                 {
-                    if (field.GetValue(this) == null)
+                    if (@field.GetValue(this) == null)
                     {
-                        if (field.FieldType.Name == "String")
+                        if (@field.FieldType.Name == "String")
                         {
                             // Boxing is needed; SetValue on an unboxed struct would change a copy
                             // only.
                             object obj = this;
-                            field.SetValue(obj, "");
+                            @field.SetValue(obj, "");
                             // Unboxes back into this so the empty strings stay.
                             this = (tickLogDtos)obj;
                         }
@@ -812,15 +812,15 @@ namespace Penguin.Data
             {
                 // Visits every public instance field. The List field never matches the String
                 // check.
-                foreach (var field in this.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
+                foreach (var @field in this.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
                 {
-                    if (field.GetValue(this) == null)
+                    if (@field.GetValue(this) == null)
                     {
-                        if (field.FieldType.Name == "String")
+                        if (@field.FieldType.Name == "String")
                         {
                             // Boxes this struct for the reflective write.
                             object obj = this;
-                            field.SetValue(obj, "");
+                            @field.SetValue(obj, "");
                             // Copies the change back into this instance.
                             this = (tickRateDtos)obj;
                         }

@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Resources;
 using System.Drawing.Drawing2D;
 
+using ChartHitTest = Penguin.AppCode.CommonUtility;
 namespace Penguin.AppCode.Chart
 {
     /// <summary>
@@ -441,21 +442,21 @@ namespace Penguin.AppCode.Chart
                     // Calculation nearest lines for mouse position.
                     if (itemIndex < (_iStart + (_iNum - 1)))
                     {
-                        if ((bool)arrToggles[(int)ChartConst.BollingerBandsToggles.USE_STANDARD] && ChartHitTest.IsOntheMousePoint(arrStandardPointData[pointIndex + 1], allPoints[0], pMousePoint))
+                        if ((bool)arrToggles[(int)ChartConst.BollingerBandsToggles.USE_STANDARD] && ChartHitTest.IsOnLine(arrStandardPointData[pointIndex + 1], allPoints[0], pMousePoint))
                             isOnMouseMove = true;
                         // Checks stop at the first line hit. Each band is tested on both its upper
                         // and its lower line.
                         if ((bool)arrToggles[(int)ChartConst.BollingerBandsToggles.USE_PRE_A] && !isOnMouseMove &&
-                            (ChartHitTest.IsOntheMousePoint(arrPreAPoint1Data[pointIndex + 1], allPoints[1], pMousePoint) || // line for upper deviation
-                             ChartHitTest.IsOntheMousePoint(arrPreAPoint2Data[pointIndex + 1], allPoints[2], pMousePoint)))   // line for lower deviation
+                            (ChartHitTest.IsOnLine(arrPreAPoint1Data[pointIndex + 1], allPoints[1], pMousePoint) || // line for upper deviation
+                             ChartHitTest.IsOnLine(arrPreAPoint2Data[pointIndex + 1], allPoints[2], pMousePoint)))   // line for lower deviation
                             isOnMouseMove = true;
                         if ((bool)arrToggles[(int)ChartConst.BollingerBandsToggles.USE_PRE_B] && !isOnMouseMove &&
-                            (ChartHitTest.IsOntheMousePoint(arrPreBPoint1Data[pointIndex + 1], allPoints[3], pMousePoint) || // line for upper deviation
-                             ChartHitTest.IsOntheMousePoint(arrPreBPoint2Data[pointIndex + 1], allPoints[4], pMousePoint)))   // line for lower deviation
+                            (ChartHitTest.IsOnLine(arrPreBPoint1Data[pointIndex + 1], allPoints[3], pMousePoint) || // line for upper deviation
+                             ChartHitTest.IsOnLine(arrPreBPoint2Data[pointIndex + 1], allPoints[4], pMousePoint)))   // line for lower deviation
                             isOnMouseMove = true;
                         if ((bool)arrToggles[(int)ChartConst.BollingerBandsToggles.USE_PRE_C] && !isOnMouseMove &&
-                            (ChartHitTest.IsOntheMousePoint(arrPreCPoint1Data[pointIndex + 1], allPoints[5], pMousePoint) || // line for upper deviation
-                             ChartHitTest.IsOntheMousePoint(arrPreCPoint2Data[pointIndex + 1], allPoints[6], pMousePoint)))   // line for lower deviation
+                            (ChartHitTest.IsOnLine(arrPreCPoint1Data[pointIndex + 1], allPoints[5], pMousePoint) || // line for upper deviation
+                             ChartHitTest.IsOnLine(arrPreCPoint2Data[pointIndex + 1], allPoints[6], pMousePoint)))   // line for lower deviation
                             isOnMouseMove = true;
                     }
                 }
@@ -479,7 +480,7 @@ namespace Penguin.AppCode.Chart
 
                 // Assigned rather than OR-ed. This is safe only because the !isOnMouseMove guard
                 // lets this run just while the flag is still false.
-                isOnMouseMove = ChartHitTest.IsOntheMousePointOfPolygons(arrFillingPoints, pMousePoint);
+                isOnMouseMove = ChartHitTest.IsInPolygon(arrFillingPoints, pMousePoint);
             }
             if ((bool)arrToggles[FillingPreBToggleIndex] && (bool)arrToggles[(int)ChartConst.BollingerBandsToggles.USE_PRE_B] && !isOnMouseMove)
             {
@@ -491,7 +492,7 @@ namespace Penguin.AppCode.Chart
                     arrFillingPoints.Add(arrPreBPoint2Data[i]);
                 }
 
-                isOnMouseMove = ChartHitTest.IsOntheMousePointOfPolygons(arrFillingPoints, pMousePoint);
+                isOnMouseMove = ChartHitTest.IsInPolygon(arrFillingPoints, pMousePoint);
             }
             if ((bool)arrToggles[FillingPreCToggleIndex] && (bool)arrToggles[(int)ChartConst.BollingerBandsToggles.USE_PRE_C] && !isOnMouseMove)
             {
@@ -503,7 +504,7 @@ namespace Penguin.AppCode.Chart
                     arrFillingPoints.Add(arrPreCPoint2Data[i]);
                 }
 
-                isOnMouseMove = ChartHitTest.IsOntheMousePointOfPolygons(arrFillingPoints, pMousePoint);
+                isOnMouseMove = ChartHitTest.IsInPolygon(arrFillingPoints, pMousePoint);
             }
 
             // Order must match BollingerBandsPointIndex, which drawLines uses to pick each list.
@@ -827,7 +828,7 @@ namespace Penguin.AppCode.Chart
             if (((cChartDetailSetting)m_arrSetting[(int)ChartConst.TabType.CANDLE]).DisplayTechnicalTextSize == 17)
             {
                 textFont = new Font(
-                    AppFont.GetInstance().TechnicalFont.FontFamily,
+                    ThemeManager.GetInstance().ChartFont.FontFamily,
                     (((cChartDetailSetting)m_arrSetting[(int)ChartConst.TabType.CANDLE]).DisplayTechnicalTextSize - 1) * 1.3333334f,
                     FontStyle.Bold,
                     GraphicsUnit.Pixel);
@@ -835,7 +836,7 @@ namespace Penguin.AppCode.Chart
             else
             {
                 textFont = new Font(
-                    AppFont.GetInstance().TechnicalFont.FontFamily,
+                    ThemeManager.GetInstance().ChartFont.FontFamily,
                     (((cChartDetailSetting)m_arrSetting[(int)ChartConst.TabType.CANDLE]).DisplayTechnicalTextSize - 1) * 1.3333334f,
                     GraphicsUnit.Pixel);
             }
@@ -862,7 +863,7 @@ namespace Penguin.AppCode.Chart
             if (((cChartDetailSetting)m_arrSetting[(int)ChartConst.TabType.CANDLE]).DisplayTechnicalTextSize == 17)
             {
                 font = new Font(
-                    AppFont.GetInstance().TechnicalFont.FontFamily,
+                    ThemeManager.GetInstance().ChartFont.FontFamily,
                     (((cChartDetailSetting)m_arrSetting[(int)ChartConst.TabType.CANDLE]).DisplayTechnicalTextSize - 1) * 1.3333334f,
                     FontStyle.Bold,
                     GraphicsUnit.Pixel);
@@ -870,7 +871,7 @@ namespace Penguin.AppCode.Chart
             else
             {
                 font = new Font(
-                    AppFont.GetInstance().TechnicalFont.FontFamily,
+                    ThemeManager.GetInstance().ChartFont.FontFamily,
                     (((cChartDetailSetting)m_arrSetting[(int)ChartConst.TabType.CANDLE]).DisplayTechnicalTextSize - 1) * 1.3333334f,
                     GraphicsUnit.Pixel);
             }

@@ -309,6 +309,81 @@ namespace Penguin.AppCode.Chart
         }
 
         /// <summary>
+        /// Bar lengths in minutes as the chart's interval text holds them (IntervalLut of
+        /// HRSFX032000): 0 is the tick chart and -1 the 10-second chart.
+        /// </summary>
+        public const int INTERVAL_VAL_TICK = 0;
+        public const int INTERVAL_VAL_10S = -1;
+        public const int INTERVAL_VAL_1M = 1;
+        public const int INTERVAL_VAL_5M = 5;
+        public const int INTERVAL_VAL_10M = 10;
+        public const int INTERVAL_VAL_15M = 15;
+        public const int INTERVAL_VAL_30M = 30;
+        public const int INTERVAL_VAL_1H = 60;
+        public const int INTERVAL_VAL_2H = 120;
+        public const int INTERVAL_VAL_4H = 240;
+        public const int INTERVAL_VAL_8H = 480;
+        public const int INTERVAL_VAL_12H = 720;
+        public const int INTERVAL_VAL_1DAY = 1440;
+        public const int INTERVAL_VAL_1WEEK = 10080;
+        public const int INTERVAL_VAL_1MONTH = 43200;
+
+        /// <summary>
+        /// Interval codes a feed holds (ChartConst.INTERVALCODE_*), and the start-time variants
+        /// of the 2, 4, 8 and 12 hour bars (ECHART_KEY.T2H16H ...).
+        /// </summary>
+        public const int INTERVAL_TYPE_1m = ChartConst.INTERVALCODE_1M;
+        public const int INTERVAL_TYPE_5m = ChartConst.INTERVALCODE_5M;
+        public const int INTERVAL_TYPE_10m = ChartConst.INTERVALCODE_10M;
+        public const int INTERVAL_TYPE_15m = ChartConst.INTERVALCODE_15M;
+        public const int INTERVAL_TYPE_30m = ChartConst.INTERVALCODE_30M;
+        public const int INTERVAL_TYPE_60m = ChartConst.INTERVALCODE_60M;
+        public const int INTERVAL_TYPE_120m = ChartConst.INTERVALCODE_2H;
+        public const int INTERVAL_TYPE_240m = ChartConst.INTERVALCODE_4H;
+        public const int INTERVAL_TYPE_720m = ChartConst.INTERVALCODE_12H;
+        public const int INTERVAL_TYPE_1440m = ChartConst.INTERVALCODE_1D;
+        public const int INTERVAL_TYPE_10080m = ChartConst.INTERVALCODE_1W;
+        public const int INTERVAL_TYPE_43200m = ChartConst.INTERVALCODE_1MON;
+        public const int INTERVAL_TYPE_10s = ChartConst.INTERVALCODE_10S;
+        public const int INTERVAL_TYPE_10s_FX = 14;
+        public const int INTERVAL_TYPE_120m_FX = 16;
+        public const int INTERVAL_TYPE_240m_FX = 17;
+        public const int INTERVAL_TYPE_480m_FX = 18;
+        public const int INTERVAL_TYPE_720m_FX = 19;
+
+        /// <summary>
+        /// Kinds a feed passes to its listeners: the first load (or a reload) and a pushed update.
+        /// </summary>
+        public const int CHART_EVENT_INIT = (int)ChartDataEventEnum.INITIAL_DATA;
+        public const int CHART_EVENT_DATA = (int)ChartDataEventEnum.TICK_DATA;
+
+        /// <summary>
+        /// Separator of the parts of a feed key.
+        /// </summary>
+        public const string SEPRATOR_KEY_ITEM = "_";
+
+        /// <summary>
+        /// Time-unit keys of the chart's time combo box, as numbers: TICK.ToString() is the key
+        /// "0" the form compares _timeUnitSelectedKey with.
+        /// </summary>
+        public static class BarTimeType
+        {
+            public const int TICK = ChartConst.INTERVALCODE_TICK;
+        }
+
+        /// <summary>
+        /// Brands of the trading server; the screens show a few brand-specific parts
+        /// (g_ByiServer holds the brand this build serves).
+        /// </summary>
+        public enum ServerType
+        {
+            Standard = 0,
+            PFGOLD = 1
+        }
+
+        public static int g_ByiServer = (int)ServerType.Standard;
+
+        /// <summary>
         /// Enum for refresh data state
         /// </summary>
         public enum RefreshDataStateEnum : int

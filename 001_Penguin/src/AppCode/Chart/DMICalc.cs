@@ -743,31 +743,31 @@ namespace Penguin.AppCode.Chart
                         pen.Color = (Color)colors[i];
                         switch ((int) lineStyles[i])
                         {
-                            case (int)STYLE_TYPE.LINE:
+                            case (int)ChartConst.LineStyleIndex.NORMAL:
                                 pen.Width = (float) (int) lineWidths[i];
                                 break;
 
-                            case (int)STYLE_TYPE.LINE_BROKEN:
+                            case (int)ChartConst.LineStyleIndex.DASH:
                                 pen.DashStyle = DashStyle.Dash;
                                 pen.Width = (float) (int) lineWidths[i];
                                 break;
 
-                            case (int)STYLE_TYPE.LINE_BROKEN_DOT:
+                            case (int)ChartConst.LineStyleIndex.DOTTED:
                                 pen.DashStyle = DashStyle.DashDot;
                                 pen.Width = (float) (int) lineWidths[i];
                                 break;
 
                             // The wide styles ignore m_arrLineWidth and always use width 2.
-                            case (int)STYLE_TYPE.LINE_WIDE:
+                            case (int)ChartConst.LineStyleIndex.NORMAL_THICK:
                                 pen.Width = 2f;
                                 break;
 
-                            case (int)STYLE_TYPE.LINE_WIDE_BROKEN:
+                            case (int)ChartConst.LineStyleIndex.DASH_THICK:
                                 pen.DashStyle = DashStyle.Dash;
                                 pen.Width = 2f;
                                 break;
 
-                            case (int)STYLE_TYPE.LINE_WIDE_BROKEN_DOT:
+                            case (int)ChartConst.LineStyleIndex.DOTTED_THICK:
                                 pen.DashStyle = DashStyle.DashDot;
                                 pen.Width = 2f;
                                 break;

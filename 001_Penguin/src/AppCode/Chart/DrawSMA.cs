@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Resources;
 using Penguin.Languages;
 
+using ChartHitTest = Penguin.AppCode.CommonUtility;
 namespace Penguin.AppCode.Chart
 {
 	public class SMAData : cChartCalcData
@@ -439,7 +440,7 @@ namespace Penguin.AppCode.Chart
 							// are toggled off.
 							if (i < _iStart + _iNum - 1 && ((bool)arrToggles[j]))
 							{
-								if (ChartHitTest.checkChartDetailCrossover(_arrRenderPoits[j][index2 + 1], _arrRenderPoits[j][index2], this.pMousePoint))
+								if (ChartHitTest.IsOnLine(_arrRenderPoits[j][index2 + 1], _arrRenderPoits[j][index2], this.pMousePoint))
 								{
 									this.isOnMouseMove = true;
 								}
@@ -535,11 +536,11 @@ namespace Penguin.AppCode.Chart
 			// bold, and the pixel size is (size - 1) * 4/3.
 			if (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize == 17)
 			{
-				font_Small = new Font(form.getForm().fontCollection.FontFamily, (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize - 1) * 1.3333334f, FontStyle.Bold, GraphicsUnit.Pixel);
+				font_Small = new Font(ThemeManager.GetInstance().ChartFont.FontFamily, (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize - 1) * 1.3333334f, FontStyle.Bold, GraphicsUnit.Pixel);
 			}
 			else
 			{
-				font_Small = new Font(form.getForm().fontCollection.FontFamily, (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize - 1) * 1.3333334f, GraphicsUnit.Pixel);
+				font_Small = new Font(ThemeManager.GetInstance().ChartFont.FontFamily, (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize - 1) * 1.3333334f, GraphicsUnit.Pixel);
 			}
 			ResourceManager res = new ResourceManager(typeof(HRSFX032000CSV));
 
@@ -572,11 +573,11 @@ namespace Penguin.AppCode.Chart
 			Font font_Small = null;
 			if (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize == 17)
 			{
-				font_Small = new Font(form.getForm().fontCollection.FontFamily, (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize - 1) * 1.3333334f, FontStyle.Bold, GraphicsUnit.Pixel);
+				font_Small = new Font(ThemeManager.GetInstance().ChartFont.FontFamily, (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize - 1) * 1.3333334f, FontStyle.Bold, GraphicsUnit.Pixel);
 			}
 			else
 			{
-				font_Small = new Font(form.getForm().fontCollection.FontFamily, (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize - 1) * 1.3333334f, GraphicsUnit.Pixel);
+				font_Small = new Font(ThemeManager.GetInstance().ChartFont.FontFamily, (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize - 1) * 1.3333334f, GraphicsUnit.Pixel);
 			}
 			if (!m_bIsShowCrossLine)
 			{

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Resources;
 using System.Text;
 
+using ChartGeometry = Penguin.AppCode.CommonUtility;
 namespace Penguin.AppCode.Chart
 {
     /// <summary>
@@ -252,7 +253,7 @@ namespace Penguin.AppCode.Chart
                         if (Last < _iStart + _iNum - 1)
                         {
                             if ((bool)tempArrayList[0] == true &&
-                                ChartGeometry.IsPointNearLine(listPoints_short[idx + 1], p_short, pMousePoint))
+                                ChartGeometry.IsOnLine(listPoints_short[idx + 1], p_short, pMousePoint))
                             {
                                 isOnMouseMove = true;
                             }
@@ -261,14 +262,14 @@ namespace Penguin.AppCode.Chart
                             // a yes or no.
                             if ((bool)tempArrayList[1] == true &&
                                 isOnMouseMove == false && 
-                                ChartGeometry.IsPointNearLine(listPoints_mid[idx + 1], p_mid, pMousePoint))
+                                ChartGeometry.IsOnLine(listPoints_mid[idx + 1], p_mid, pMousePoint))
                             {
                                 isOnMouseMove = true;
                             }
 
                             if ((bool)tempArrayList[2] == true &&
                                 isOnMouseMove == false && 
-                                ChartGeometry.IsPointNearLine(listPoints_long[idx + 1], p_long, pMousePoint))
+                                ChartGeometry.IsOnLine(listPoints_long[idx + 1], p_long, pMousePoint))
                             {
                                 isOnMouseMove = true;
                             }
@@ -352,21 +353,21 @@ namespace Penguin.AppCode.Chart
                         if (Last < _iStart + _iNum - 1)
                         {
                             if ((bool)tempArrayList[0] == true &&
-                                ChartGeometry.IsPointNearLine(listPoints_short[idx + 1], p_short, pMousePoint))
+                                ChartGeometry.IsOnLine(listPoints_short[idx + 1], p_short, pMousePoint))
                             {
                                 isOnMouseMove = true;
                             }
 
                             if ((bool)tempArrayList[1] == true &&
                                 isOnMouseMove == false && 
-                                ChartGeometry.IsPointNearLine(listPoints_mid[idx + 1], p_mid, pMousePoint))
+                                ChartGeometry.IsOnLine(listPoints_mid[idx + 1], p_mid, pMousePoint))
                             {
                                 isOnMouseMove = true;
                             }
 
                             if ((bool)tempArrayList[2] == true &&
                                 isOnMouseMove == false && 
-                                ChartGeometry.IsPointNearLine(listPoints_long[idx + 1], p_long, pMousePoint))
+                                ChartGeometry.IsOnLine(listPoints_long[idx + 1], p_long, pMousePoint))
                             {
                                 isOnMouseMove = true;
                             }
@@ -441,25 +442,25 @@ namespace Penguin.AppCode.Chart
                     // listed leaves a solid black-colored pen of width 1 with the chosen color.
                     switch((int)arrLineStyles[i])
                     {
-                        case (int)cChartDetailSetting.LineSylte.Solid:
+                        case (int)ChartConst.LineStyleIndex.NORMAL:
                             tempPen.Width = (float)((int)arrLineWidths[i]);
                             break;
-                        case (int)cChartDetailSetting.LineSylte.Dash:
+                        case (int)ChartConst.LineStyleIndex.DASH:
                             tempPen.DashStyle = DashStyle.Dash;
                             tempPen.Width = (float)((int)arrLineWidths[i]);
                             break;
-                        case (int)cChartDetailSetting.LineSylte.DashDot:
+                        case (int)ChartConst.LineStyleIndex.DOTTED:
                             tempPen.DashStyle = DashStyle.DashDot;
                             tempPen.Width = (float)((int)arrLineWidths[i]);
                             break;
-                        case (int)cChartDetailSetting.LineSylte.SolidBold:
+                        case (int)ChartConst.LineStyleIndex.NORMAL_THICK:
                             tempPen.Width = (float)2;
                             break;
-                        case (int)cChartDetailSetting.LineSylte.DashBold:
+                        case (int)ChartConst.LineStyleIndex.DASH_THICK:
                             tempPen.DashStyle = DashStyle.Dash;
                             tempPen.Width = (float)2;
                             break;
-                        case (int)cChartDetailSetting.LineSylte.DashDotBold:
+                        case (int)ChartConst.LineStyleIndex.DOTTED_THICK:
                             tempPen.DashStyle = DashStyle.DashDot;
                             tempPen.Width = (float)2;
                             break;
@@ -480,14 +481,14 @@ namespace Penguin.AppCode.Chart
             // the size minus 1, times 4/3, turns points into pixels.
             if (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize == 17f)
             {
-                tempfont = new Font(AppWF.g_TagClipBoard.TextFont.FontFamily,
+                tempfont = new Font(ThemeManager.GetInstance().ChartFont.FontFamily,
                                     (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize - 1f) * 1.3333334f,
                                     FontStyle.Bold,
                                     GraphicsUnit.Pixel);
             }
             else
             {
-                tempfont = new Font(AppWF.g_TagClipBoard.TextFont.FontFamily,
+                tempfont = new Font(ThemeManager.GetInstance().ChartFont.FontFamily,
                                     (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize - 1f) * 1.3333334f,
                                     GraphicsUnit.Pixel);
             }
@@ -527,14 +528,14 @@ namespace Penguin.AppCode.Chart
             Font tempfont = null;
             if (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize == 17f)
             {
-                tempfont = new Font(AppWF.g_TagClipBoard.TextFont.FontFamily,
+                tempfont = new Font(ThemeManager.GetInstance().ChartFont.FontFamily,
                                     (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize - 1f) * 1.3333334f,
                                     FontStyle.Bold,
                                     GraphicsUnit.Pixel);
             }
             else
             {
-                tempfont = new Font(AppWF.g_TagClipBoard.TextFont.FontFamily,
+                tempfont = new Font(ThemeManager.GetInstance().ChartFont.FontFamily,
                                     (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize - 1f) * 1.3333334f,
                                     GraphicsUnit.Pixel);
             }

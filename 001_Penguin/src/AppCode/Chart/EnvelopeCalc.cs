@@ -1033,13 +1033,13 @@ namespace Penguin.AppCode.Chart
             // pixels, so 17 becomes about 21.3 px.
             if (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize == 17f)
             {
-                font = new Font(FX_Form.instance.baseFont.FontFamily
+                font = new Font(ThemeManager.GetInstance().ChartFont.FontFamily
                     , (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize - 1) * 1.3333334f
                     , FontStyle.Bold, GraphicsUnit.Pixel);
             }
             else
             {
-                font = new Font(FX_Form.instance.baseFont.FontFamily
+                font = new Font(ThemeManager.GetInstance().ChartFont.FontFamily
                   , (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize - 1) * 1.3333334f
                   , GraphicsUnit.Pixel);
             }

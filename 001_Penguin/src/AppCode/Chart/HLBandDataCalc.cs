@@ -537,30 +537,30 @@ namespace Penguin.AppCode.Chart
                         // unknown style code leaves the pen solid at width 1 in the chosen colour.
                         switch ((int)LineStyleArray[i])
                         {
-                            case (int)ChartSetting.LineStyle.SOLID:
+                            case (int)ChartConst.LineStyleIndex.NORMAL:
                                 pen.Width = (int)LineWidthArray[i];
                                 break;
 
-                            case (int)ChartSetting.LineStyle.DASH:
+                            case (int)ChartConst.LineStyleIndex.DASH:
                                 pen.DashStyle = DashStyle.Dash;
                                 pen.Width = (int)LineWidthArray[i];
                                 break;
 
-                            case (int)ChartSetting.LineStyle.DASH_DOT:
+                            case (int)ChartConst.LineStyleIndex.DOTTED:
                                 pen.DashStyle = DashStyle.DashDot;
                                 pen.Width = (int)LineWidthArray[i];
                                 break;
 
-                            case (int)ChartSetting.LineStyle.SOLID_THICK:
+                            case (int)ChartConst.LineStyleIndex.NORMAL_THICK:
                                 pen.Width = 2;
                                 break;
 
-                            case (int)ChartSetting.LineStyle.DASH_THICK:
+                            case (int)ChartConst.LineStyleIndex.DASH_THICK:
                                 pen.DashStyle = DashStyle.Dash;
                                 pen.Width = 2;
                                 break;
 
-                            case (int)ChartSetting.LineStyle.DASH_DOT_THICK:
+                            case (int)ChartConst.LineStyleIndex.DOTTED_THICK:
                                 pen.DashStyle = DashStyle.DashDot;
                                 pen.Width = 2;
                                 break;

@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Collections;
 using System.Resources;
 
+using ChartGeometry = Penguin.AppCode.CommonUtility;
 namespace Penguin.AppCode.Chart
 {
     class IchimokuCalc : cChartCalc
@@ -842,11 +843,11 @@ namespace Penguin.AppCode.Chart
             //表示文字サイズと太字を表示するか表示しないかを判定する。//var.317　表示する
             if (((cChartDetailSetting)m_arrSetting[(int)ChartConst.ChartDetailSettingIndex.TV_DISP_INFO_IT]).DisplayTechnicalTextSize == (float)17)
             {
-                font = new Font(MainForm.m_MainForm.ArialBoldFont.FontFamily, (((cChartDetailSetting)m_arrSetting[(int)ChartConst.ChartDetailSettingIndex.TV_DISP_INFO_IT]).DisplayTechnicalTextSize - 1) * 1.3333334F, FontStyle.Bold, GraphicsUnit.Pixel);
+                font = new Font(ThemeManager.GetInstance().ChartFont.FontFamily, (((cChartDetailSetting)m_arrSetting[(int)ChartConst.ChartDetailSettingIndex.TV_DISP_INFO_IT]).DisplayTechnicalTextSize - 1) * 1.3333334F, FontStyle.Bold, GraphicsUnit.Pixel);
             }
             else//318 表示しない
             {
-                font = new Font(MainForm.m_MainForm.ArialBoldFont.FontFamily, (((cChartDetailSetting)m_arrSetting[(int)ChartConst.ChartDetailSettingIndex.TV_DISP_INFO_IT]).DisplayTechnicalTextSize - 1) * 1.3333334F, GraphicsUnit.Pixel);
+                font = new Font(ThemeManager.GetInstance().ChartFont.FontFamily, (((cChartDetailSetting)m_arrSetting[(int)ChartConst.ChartDetailSettingIndex.TV_DISP_INFO_IT]).DisplayTechnicalTextSize - 1) * 1.3333334F, GraphicsUnit.Pixel);
             }
 
             string[] arrHeaderText = new string[6]
@@ -882,11 +883,11 @@ namespace Penguin.AppCode.Chart
             {
                 // Text size is in points, and ×1.3333334 (96/72) converts it to pixels after
                 // subtracting 1. Example: 17 → 16 × 1.3333 ≈ 21.33 px, in bold only for size 17.
-                font = new Font(MainForm.m_MainForm.ArialBoldFont.FontFamily, (((cChartDetailSetting)m_arrSetting[(int)ChartConst.ChartDetailSettingIndex.TV_DISP_INFO_IT]).DisplayTechnicalTextSize - 1) * 1.3333334F, FontStyle.Bold, GraphicsUnit.Pixel);
+                font = new Font(ThemeManager.GetInstance().ChartFont.FontFamily, (((cChartDetailSetting)m_arrSetting[(int)ChartConst.ChartDetailSettingIndex.TV_DISP_INFO_IT]).DisplayTechnicalTextSize - 1) * 1.3333334F, FontStyle.Bold, GraphicsUnit.Pixel);
             }
             else//318 表示しない
             {
-                font = new Font(MainForm.m_MainForm.ArialBoldFont.FontFamily, (((cChartDetailSetting)m_arrSetting[(int)ChartConst.ChartDetailSettingIndex.TV_DISP_INFO_IT]).DisplayTechnicalTextSize - 1) * 1.3333334F, GraphicsUnit.Pixel);
+                font = new Font(ThemeManager.GetInstance().ChartFont.FontFamily, (((cChartDetailSetting)m_arrSetting[(int)ChartConst.ChartDetailSettingIndex.TV_DISP_INFO_IT]).DisplayTechnicalTextSize - 1) * 1.3333334F, GraphicsUnit.Pixel);
             }
 
 

@@ -620,32 +620,32 @@ namespace Penguin.AppCode.Chart
 
 					switch ((int)arrLineStyle[i])
 					{
-						case (int)ClsChartSettingBase.ENmLineStyle.solidLine:
+						case (int)ChartConst.LineStyleIndex.NORMAL:
 							pen.Width = (int)arrLineWidth[i];
 							break;
 
-						case (int)ClsChartSettingBase.ENmLineStyle.brokenLine:
+						case (int)ChartConst.LineStyleIndex.DASH:
 							pen.DashStyle = DashStyle.Dash;
 							pen.Width = (int)arrLineWidth[i];
 							break;
 
-						case (int)ClsChartSettingBase.ENmLineStyle.alternateLongandShortLine:
+						case (int)ChartConst.LineStyleIndex.DOTTED:
 							pen.DashStyle = DashStyle.DashDot;
 							pen.Width = (int)arrLineWidth[i];
 							break;
 
 						// The "bold2" styles use a fixed 2-pixel width and ignore the configured
 						// width.
-						case (int)ClsChartSettingBase.ENmLineStyle.solidbold2Lin:
+						case (int)ChartConst.LineStyleIndex.NORMAL_THICK:
 							pen.Width = 2.0f;
 							break;
 
-						case (int)ClsChartSettingBase.ENmLineStyle.brokenLinebold2Line:
+						case (int)ChartConst.LineStyleIndex.DASH_THICK:
 							pen.DashStyle = DashStyle.Dash;
 							pen.Width = 2.0f;
 							break;
 
-						case (int)ClsChartSettingBase.ENmLineStyle.alternateLongandShortLinebold2Line:
+						case (int)ChartConst.LineStyleIndex.DOTTED_THICK:
 							pen.DashStyle = DashStyle.DashDot;
 							pen.Width = 2.0f;
 							break;

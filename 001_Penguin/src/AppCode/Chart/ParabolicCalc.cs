@@ -625,25 +625,25 @@ namespace Penguin.AppCode.Chart
                     PointF[] arrPoints = (PointF[])_arrayPoints[i];
                     switch ((int)arrLineStyle[i])
                     {
-                        case (int)cChartCanvas.LINE_STRAIGHT:
+                        case (int)ChartConst.LineStyleIndex.NORMAL:
                             _Pen.Width = (int)arrLineWidth[i];
                             break;
-                        case (int)cChartCanvas.LINE_DASH:
+                        case (int)ChartConst.LineStyleIndex.DASH:
                             _Pen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
                             _Pen.Width = (int)arrLineWidth[i];
                             break;
-                        case (int)cChartCanvas.LINE_ONE_DOT_CHAIN:
+                        case (int)ChartConst.LineStyleIndex.DOTTED:
                             _Pen.DashStyle = System.Drawing.Drawing2D.DashStyle.DashDot;
                             _Pen.Width = (int)arrLineWidth[i];
                             break;
-                        case (int)cChartCanvas.LINE_BOLD:
+                        case (int)ChartConst.LineStyleIndex.NORMAL_THICK:
                             _Pen.Width = 2;
                             break;
-                        case (int)cChartCanvas.LINE_BOLD_DASH:
+                        case (int)ChartConst.LineStyleIndex.DASH_THICK:
                             _Pen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
                             _Pen.Width = 2;
                             break;
-                        case (int)cChartCanvas.LINE_BOLD_ONE_DOT_CHAIN:
+                        case (int)ChartConst.LineStyleIndex.DOTTED_THICK:
                             _Pen.DashStyle = System.Drawing.Drawing2D.DashStyle.DashDot;
                             _Pen.Width = 2;
                             break;

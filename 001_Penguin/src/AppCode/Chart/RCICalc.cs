@@ -337,11 +337,11 @@ namespace Penguin.AppCode.Chart
             // gives 16 px.
             if (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize == 17)
             {
-                wft = new Font(cApp.wfSetting.FontFamily, (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize - 1) * (4f / 3), FontStyle.Bold, GraphicsUnit.Pixel);
+                wft = new Font(ThemeManager.GetInstance().ChartFont.FontFamily, (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize - 1) * (4f / 3), FontStyle.Bold, GraphicsUnit.Pixel);
             }
             else
             {
-                wft = new Font(cApp.wfSetting.FontFamily, (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize - 1) * (4f / 3), GraphicsUnit.Pixel);
+                wft = new Font(ThemeManager.GetInstance().ChartFont.FontFamily, (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize - 1) * (4f / 3), GraphicsUnit.Pixel);
             }
 
             ResourceManager rm = new ResourceManager(typeof(HRSFX032000CSV));
@@ -377,11 +377,11 @@ namespace Penguin.AppCode.Chart
 
             if (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize == 17)
             {
-                wft = new Font(cApp.wfSetting.FontFamily, (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize - 1) * (4f / 3), FontStyle.Bold, GraphicsUnit.Pixel);
+                wft = new Font(ThemeManager.GetInstance().ChartFont.FontFamily, (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize - 1) * (4f / 3), FontStyle.Bold, GraphicsUnit.Pixel);
             }
             else
             {
-                wft = new Font(cApp.wfSetting.FontFamily, (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize - 1) * (4f / 3), GraphicsUnit.Pixel);
+                wft = new Font(ThemeManager.GetInstance().ChartFont.FontFamily, (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize - 1) * (4f / 3), GraphicsUnit.Pixel);
             }
 
             // Without the cross line, the header shows values at m_ValidID. With the cross line,

@@ -8,6 +8,7 @@ using System.Resources;
 
 #endregion
 
+using FontSettings = Penguin.AppCode.ThemeManager;
 namespace Penguin.AppCode.Chart
 {
     /// <summary>

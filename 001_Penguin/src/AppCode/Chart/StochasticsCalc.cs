@@ -51,6 +51,11 @@ namespace Penguin.AppCode.Chart
         private double _shortTerm = 9.0;       // %Kの期間
         private double _midTerm = 3.0;       // %Dの期間
         private double _longTerm = 3.0;     // 全ストの期間
+        /// <summary>
+        /// Header format of the %K, %D and Slow %D values, and the text shown for a missing value.
+        /// </summary>
+        private string m_PriceDecimalEffectiveDigit = "#,0.000";
+        private string m_DefaultCalcText = "---";
         #endregion
 
         #region DataCalc

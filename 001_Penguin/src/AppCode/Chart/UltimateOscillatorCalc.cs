@@ -522,11 +522,11 @@ namespace Penguin.AppCode.Chart
 			{
 				// The text size is reduced by 1 and multiplied by 4/3 to turn points into pixels
 				// at 96 DPI. For example, 13 becomes 16 px. Size 17 alone is drawn in bold.
-				headerFont = new Font(FXCommon.GetInstance().MyForm.FontFamily, (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize - 1) * 1.3333334f, FontStyle.Bold, GraphicsUnit.Pixel);
+				headerFont = new Font(ThemeManager.GetInstance().ChartFont.FontFamily, (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize - 1) * 1.3333334f, FontStyle.Bold, GraphicsUnit.Pixel);
 			}
 			else
 			{
-				headerFont = new Font(FXCommon.GetInstance().MyForm.FontFamily, (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize - 1) * 1.3333334f, GraphicsUnit.Pixel);
+				headerFont = new Font(ThemeManager.GetInstance().ChartFont.FontFamily, (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize - 1) * 1.3333334f, GraphicsUnit.Pixel);
 			}
 
 			//文字列情報
@@ -570,11 +570,11 @@ namespace Penguin.AppCode.Chart
 			Font headerFont;
 			if (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize == 17f)
 			{
-				headerFont = new Font(FXCommon.GetInstance().MyForm.FontFamily, (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize - 1) * 1.3333334f, FontStyle.Bold, GraphicsUnit.Pixel);
+				headerFont = new Font(ThemeManager.GetInstance().ChartFont.FontFamily, (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize - 1) * 1.3333334f, FontStyle.Bold, GraphicsUnit.Pixel);
 			}
 			else
 			{
-				headerFont = new Font(FXCommon.GetInstance().MyForm.FontFamily, (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize - 1) * 1.3333334f, GraphicsUnit.Pixel);
+				headerFont = new Font(ThemeManager.GetInstance().ChartFont.FontFamily, (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize - 1) * 1.3333334f, GraphicsUnit.Pixel);
 			}
 
 

@@ -339,11 +339,11 @@ namespace Penguin.AppCode.Chart
             // = 21.33 px. Setting slot 30 must hold a cChartDetailSetting.
             if (((cChartDetailSetting)(this.m_arrSetting[30])).DisplayTechnicalTextSize == 17)
             {
-                headerTextFont = new Font(jalmerex.MainForm.GetInstance().DefaultFont.FontFamily, (((cChartDetailSetting)(this.m_arrSetting[30])).DisplayTechnicalTextSize - 1) * (72 / 54F), FontStyle.Bold, GraphicsUnit.Pixel);
+                headerTextFont = new Font(ThemeManager.GetInstance().ChartFont.FontFamily, (((cChartDetailSetting)(this.m_arrSetting[30])).DisplayTechnicalTextSize - 1) * (72 / 54F), FontStyle.Bold, GraphicsUnit.Pixel);
             }
             else
             {
-                headerTextFont = new Font(jalmerex.MainForm.GetInstance().DefaultFont.FontFamily, (((cChartDetailSetting)(this.m_arrSetting[30])).DisplayTechnicalTextSize - 1) * (72 / 54F), GraphicsUnit.Pixel);
+                headerTextFont = new Font(ThemeManager.GetInstance().ChartFont.FontFamily, (((cChartDetailSetting)(this.m_arrSetting[30])).DisplayTechnicalTextSize - 1) * (72 / 54F), GraphicsUnit.Pixel);
             }
             ResourceManager _rm = new ResourceManager(typeof(Languages.HRSFX032000CSV));
             string[] _strHeaderText = { 
@@ -372,11 +372,11 @@ namespace Penguin.AppCode.Chart
             Font headerTextFont;
             if (((cChartDetailSetting)(this.m_arrSetting[30])).DisplayTechnicalTextSize == 17)
             {
-                headerTextFont = new Font(jalmerex.MainForm.GetInstance().DefaultFont.FontFamily, (((cChartDetailSetting)(this.m_arrSetting[30])).DisplayTechnicalTextSize - 1) * (72 / 54F), FontStyle.Bold, GraphicsUnit.Pixel);
+                headerTextFont = new Font(ThemeManager.GetInstance().ChartFont.FontFamily, (((cChartDetailSetting)(this.m_arrSetting[30])).DisplayTechnicalTextSize - 1) * (72 / 54F), FontStyle.Bold, GraphicsUnit.Pixel);
             }
             else
             {
-                headerTextFont = new Font(jalmerex.MainForm.GetInstance().DefaultFont.FontFamily, (((cChartDetailSetting)(this.m_arrSetting[30])).DisplayTechnicalTextSize - 1) * (72 / 54F), GraphicsUnit.Pixel);
+                headerTextFont = new Font(ThemeManager.GetInstance().ChartFont.FontFamily, (((cChartDetailSetting)(this.m_arrSetting[30])).DisplayTechnicalTextSize - 1) * (72 / 54F), GraphicsUnit.Pixel);
             }
             
 
@@ -476,21 +476,21 @@ namespace Penguin.AppCode.Chart
                         // an unknown style keeps a 1 px solid pen.
                         switch ((int)arrLineStyle[i])
                         {
-                            case (int)PenStyle.psSolid: theLine.Width = (int)arrLineWidth[i];
+                            case (int)ChartConst.LineStyleIndex.NORMAL: theLine.Width = (int)arrLineWidth[i];
                                 break;
-                            case (int)PenStyle.psDash: theLine.DashStyle = DashStyle.Dash;
+                            case (int)ChartConst.LineStyleIndex.DASH: theLine.DashStyle = DashStyle.Dash;
                                 theLine.Width = (int)arrLineWidth[i];
                                 break;
-                            case (int)PenStyle.psDot: theLine.DashStyle = DashStyle.DashDot;
+                            case (int)ChartConst.LineStyleIndex.DOTTED: theLine.DashStyle = DashStyle.DashDot;
                                 theLine.Width = (int)arrLineWidth[i];
                                 break;
-                            case (int)PenStyle.psSolid2: 
+                            case (int)ChartConst.LineStyleIndex.NORMAL_THICK: 
                                 theLine.Width = 2;
                                 break;
-                            case (int)PenStyle.psDash2: theLine.DashStyle = DashStyle.Dash;
+                            case (int)ChartConst.LineStyleIndex.DASH_THICK: theLine.DashStyle = DashStyle.Dash;
                                 theLine.Width = 2;
                                 break;
-                            case (int)PenStyle.psDot2: theLine.DashStyle = DashStyle.DashDot;
+                            case (int)ChartConst.LineStyleIndex.DOTTED_THICK: theLine.DashStyle = DashStyle.DashDot;
                                 theLine.Width = 2;
                                 break;
                         }

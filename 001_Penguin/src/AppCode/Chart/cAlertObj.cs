@@ -4,13 +4,15 @@ using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Windows.Forms;
 using Penguin.AppCode.SettingTemplate;
-using Penguin.Extensions;
 using Penguin.Forms;
 using Penguin.Properties;
 using FontSetting = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.AppCode.Chart
 {
+    using SYLENEX002000 = Penguin.Forms.HRSFX002000;
+    using SYLENEX032004 = Penguin.Forms.HRSFX032004;
+
     /// <summary>
     /// Alert-line overlay with a draggable bell icon. Setting must be assigned before UpdateStatus,
     /// OnDraw or the mouse handlers run, because they read it without a null check.
@@ -285,11 +287,11 @@ namespace Penguin.AppCode.Chart
                     m_frm.RegEventCommentAlert(frm);
 
                 frm.StartPosition = FormStartPosition.Manual;
-                frm.Location = m_frm.getParentCenterFromForm(frm.Bounds);
+                frm.Location = Penguin.AppCode.CommonUtility.GetCenterLocation(m_frm, frm.Bounds);
 
                 SYLENEX002000.MakeValidFormLocation(frm);
 
-                frm.ShowDialog(m_frm.GetParentForm());
+                frm.ShowDialog(Penguin.AppCode.CommonUtility.GetTopMostForm(m_frm));
                 frm.Dispose();
                 return true;
             }
@@ -369,14 +371,14 @@ namespace Penguin.AppCode.Chart
             if(bid_ask.Equals(StringResource.Get("Image.BidAskImage.Ask")))
             {
                 Bitmap bmp = new Bitmap(Resources.chart_icon_bell_ask, 16, 16);
-                bmp.SetTargetColorTransparent(this.bgColor);
+                bmp.MakeTransparent(this.bgColor);
                 text = StringResource.Get("BidAskAbv.Ask");
                 img = bmp;
             }
             else
             {
                 Bitmap bmp = new Bitmap(Resources.chart_icon_bell_bit, 16, 16);
-                bmp.SetTargetColorTransparent(this.bgColor);
+                bmp.MakeTransparent(this.bgColor);
                 text = StringResource.Get("BidAskAbv.Bid");
                 img = bmp;
             }
@@ -507,7 +509,7 @@ namespace Penguin.AppCode.Chart
                     }
                     // The offset is stored as a ratio of the chart width minus 68 px. For example,
                     // imgX -200 with width 868 gives -0.25.
-                    this.Setting.RatioImgX = this.m_Sel.imgX / (double)(((SYLENEX032000)parent).chartStd.Width - 63 - 5);
+                    this.Setting.RatioImgX = this.m_Sel.imgX / (double)(((HRSFX032000)parent).chartStd.Width - 63 - 5);
                 }
             }
             // The drag copy is always discarded and the direction reset to None, whether or not

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 
 using Penguin.AppCode.Chart.BasicChart;
 
+using CommonSetting = Penguin.AppCode.ThemeManager;
 namespace Penguin.AppCode.Chart
 {
     /// <summary>
@@ -503,7 +504,7 @@ namespace Penguin.AppCode.Chart
 
             drawCurrentPriceLine(_Gd, _AllWidth, _AllHeight, _Width, _Height, minmax, _X, _Y, m_arrSetting, m_TradeType, _DecimalEffectiveDigit);
 
-            long unit = xutil.GetUnit(minmax[0], minmax[1]);
+            double unit = xutil.GetUnit(minmax[0], minmax[1]);
             // Each candle gets a slot of _Width/_iNum. The body takes 80% and linewidth is the 10%
             // margin on each side. For example, _Width 500 and _iNum 50 give slot 10, body 8 and
             // margin 1.

@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 
+using FontProvider = Penguin.AppCode.ThemeManager;
 namespace Penguin.AppCode.Chart
 {
     public class cChartDLineCalc : cChartCalc

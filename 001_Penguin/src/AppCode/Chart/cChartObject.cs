@@ -13,7 +13,7 @@ namespace Penguin.AppCode.Chart
     {
         #region public prop
 
-        public SYLENEX032000 m_frm;
+        public HRSFX032000 m_frm;
 
         /// <summary>
         /// Creation time is the default position on the time axis.

@@ -678,7 +678,7 @@ namespace Penguin.AppCode.Chart
         /// This is the only constructor that passes an EventCentral to the base class. The other
         /// two use the base's parameterless constructor.
         /// </summary>
-        public cChartStochastic(Penguin.Control.EventCentral _eventCentral, int chartID)
+        public cChartStochastic(EventCentral _eventCentral, int chartID)
             : base(_eventCentral)
         {
             cCHARTTOCHASTICID = chartID;

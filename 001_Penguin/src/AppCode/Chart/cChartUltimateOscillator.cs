@@ -159,7 +159,7 @@ namespace Penguin.AppCode.Chart
         }
         #endregion Properties
 
-        public cChartUltimateOscillator(Penguin.Control.EventCentral _eventCentral, int chartID)
+        public cChartUltimateOscillator(EventCentral _eventCentral, int chartID)
             : base(_eventCentral)
         {
             cCHARTULTIMATEOSCILLATORID = chartID;

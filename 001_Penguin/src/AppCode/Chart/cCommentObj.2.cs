@@ -5,11 +5,13 @@ using System.Windows.Forms;
 using Penguin.AppCode.SettingTemplate;
 using Penguin.Forms;
 using Penguin.Properties;
-using Penguin.Extensions;
 using FontSetting = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.AppCode.Chart
 {
+    using SYLENEX002000 = Penguin.Forms.HRSFX002000;
+    using SYLENEX032004 = Penguin.Forms.HRSFX032004;
+
     /// <summary>
     /// Comment overlay anchored under the candle whose time span contains DateComment. It is drawn
     /// either as a text box or as an emotion icon.
@@ -341,11 +343,11 @@ namespace Penguin.AppCode.Chart
                     m_frm.RegEventCommentAlert(frm);
 
                 frm.StartPosition = FormStartPosition.Manual;
-                frm.Location = m_frm.getParentCenterFromForm(frm.Bounds);
+                frm.Location = Penguin.AppCode.CommonUtility.GetCenterLocation(m_frm, frm.Bounds);
 
                 SYLENEX002000.MakeValidFormLocation(frm);
 
-                frm.ShowDialog(m_frm.GetParentForm());
+                frm.ShowDialog(Penguin.AppCode.CommonUtility.GetTopMostForm(m_frm));
                 frm.Dispose();
                 return true;
             }

@@ -28,15 +28,16 @@ namespace Penguin.AppCode.Chart
         }
 
         public bool IsDrawFrame;
-        public Penguin.AppCode.DATA.enumPricingPairs mCurrentPricingPair;
+        /// <summary>Symbol text of the pair the comment belongs to (as CommentSetting.RateType).</summary>
+        public string mCurrentPricingPair;
         public int mId;
         public string Name;
         public enumCommentCaption mPostionType;
         public PointF mPosition;
         private bool mIsDisplay;
         /// <summary>
-        /// Changing this asks the owning form to refresh the checked state for mCurrentPricingPair,
-        /// so m_frm must be assigned before the value changes.
+        /// Changing this asks the owning form to redraw the comments of mCurrentPricingPair (a
+        /// comment without an owning form only keeps the value).
         /// </summary>
         public bool IsDisplay
         {
@@ -51,7 +52,7 @@ namespace Penguin.AppCode.Chart
                 if (mIsDisplay != value)
                 {
                     mIsDisplay = value;
-                    m_frm.UpdateChecked(mCurrentPricingPair);
+                    if (m_frm != null) m_frm.UpdateChecked(mCurrentPricingPair);
                 }
             }
         }

@@ -145,7 +145,7 @@ namespace Penguin.AppCode.Chart
                     x = m_MousePointTech8.X;
                     y = m_MousePointTech8.Y;
                 }
-                Color mycolor = cConfig.s_fgcolor;
+                Color mycolor = ThemeManager.GetInstance().TextColor;
                 if (_setting != null)
                 {
                     mycolor = _setting.ColorCrosslineLine;
@@ -192,12 +192,12 @@ namespace Penguin.AppCode.Chart
                         }
                     }
                     _SpanPen.Width = _LineType;
-                    var rightColor = cConfig.Instance.TextColor;
+                    var rightColor = ThemeManager.GetInstance().TextColor;
 
                     // Converts points to pixels at 96 DPI after shrinking by 2, e.g. size 14 gives
                     // (14-2)*96/72 = 16 px. Integer division applies if the size property is an
                     // int.
-                    var _font = new Font(cConfig.Instance.BasicFont.FontFamily,
+                    var _font = new Font(ThemeManager.GetInstance().ChartFont.FontFamily,
                         (ChartDetailSetting.PriceCrossLineTextSize - 2) * 96 / 72,
                         GraphicsUnit.Pixel);
 
@@ -292,7 +292,7 @@ namespace Penguin.AppCode.Chart
                         break;
                 }
 
-                SizeF sf = graphic.MeasureString(timeString, cConfig.Instance.BasicFont);
+                SizeF sf = graphic.MeasureString(timeString, ThemeManager.GetInstance().ChartFont);
                 // The label sits in the time-axis band above marginTop, which is
                 // TimeAxisHeightArea tall.
                 float pointY = marginTop - m_frm.TimeAxisHeightArea;
@@ -307,7 +307,7 @@ namespace Penguin.AppCode.Chart
                 // Measured with BasicFont for centring, but drawn with this size-derived font. The
                 // box size comes from sf1 (this font) while centring uses sf, so the two can
                 // differ.
-                var f = new System.Drawing.Font(cConfig.Instance.BasicFont.FontFamily,
+                var f = new System.Drawing.Font(ThemeManager.GetInstance().ChartFont.FontFamily,
                                                     (ChartDetailSetting.TimeCrossLineTextSize - 2) * 96 / 72,
                                                     GraphicsUnit.Pixel);
                 var timeTextMargin = m_frm.TimeAxisHeightArea - 2;

@@ -219,7 +219,7 @@ namespace Penguin.AppCode.Chart
 			{
 				int num13 = 0;
 				cChartDetailSetting cChartDetailSetting = (cChartDetailSetting)(object)this.m_arrSetting[30];
-				Font textFont = new Font(cSystem.cCurSys.m_Normal_Font.FontFamily, cChartDetailSetting.CurrentRateTextSize, GraphicsUnit.Pixel);
+				Font textFont = new Font(ThemeManager.GetInstance().ChartFont.FontFamily, cChartDetailSetting.CurrentRateTextSize, GraphicsUnit.Pixel);
 				Color currentRateTextColor = cChartDetailSetting.CurrentRateTextColor;
 				cChartDTickCalcData cChartDTickCalcData2 = (cChartDTickCalcData)this.m_arrChartCalcData[this.m_ValidID];
 				// The loop runs twice, and its entry never changes between passes, so each marker

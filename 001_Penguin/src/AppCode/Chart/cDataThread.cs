@@ -180,6 +180,19 @@ namespace Penguin.AppCode.Chart
             }
         }
 
+        /// <summary>
+        /// Length of one bar of the feed's interval (10 seconds for code 15, otherwise the
+        /// interval's minutes).
+        /// </summary>
+        protected TimeSpan BarLength
+        {
+            get
+            {
+                if (double.Parse(m_strInterval) == 15) return TimeSpan.FromSeconds(10);
+                return TimeSpan.FromMinutes(double.Parse(getmapinterval(m_strInterval)));
+            }
+        }
+
         public void AddItem(cChartData _Item)
         {
             // m_iAct must be set before AdjustData, which picks the chart price from it.

@@ -7,7 +7,6 @@ using FontManager = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.AppCode.Chart
 {
-	using BasicChart = Penguin.AppCode.Chart.BasicChart;
 
 	public class cHeikinAshinChartCalc : cChartCalc
 	{

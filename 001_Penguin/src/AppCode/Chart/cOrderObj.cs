@@ -10,6 +10,7 @@ namespace Penguin.AppCode.Chart
 	using System.Drawing.Drawing2D;
 	using System.Resources;
 	using System.Windows.Forms;
+	using SYLENEX002000 = Penguin.Forms.HRSFX002000;
 
     /// <summary>
     /// Chart object that groups up to four order entries sharing one order id and draws them as
@@ -417,11 +418,11 @@ namespace Penguin.AppCode.Chart
                                     // 145.2 becomes "145.200".
                                     string strValue = string.Format("{0:F" + _DecimalNumber.ToString() + "}", dValue);
 
-                                    Font text_font = UserPreference.Instance().m_smallfont;
+                                    Font text_font = ThemeManager.GetInstance().ChartFont;
 
                                     //20180707 measure the drawing letter size
                                     SizeF size = _Gd.MeasureString(strValue, text_font);
-                                    text_font = new Font(UserPreference.Instance().m_smallfont.FontFamily, (float)7.2, UserPreference.Instance().m_smallfont.Style);
+                                    text_font = new Font(ThemeManager.GetInstance().ChartFont.FontFamily, (float)7.2, ThemeManager.GetInstance().ChartFont.Style);
 
 
                                     //20180707 drawing order
@@ -792,8 +793,8 @@ namespace Penguin.AppCode.Chart
                     // The X position is saved as a fraction of the chart width minus 68 px, so it
                     // survives resizing. For example, a width of 800 gives 732, and an image X of
                     // 366 gives a ratio of 0.5.
-                    double PriceRatio = (double)m_Sel.m_iImgX / (((SYLENEX032000)parent).chartStd.Width - 63 - 5);
-                    double ATPriceRatio = (double)m_Sel.m_iAPImgX / (((SYLENEX032000)parent).chartStd.Width - 63 - 5);
+                    double PriceRatio = (double)m_Sel.m_iImgX / (((HRSFX032000)parent).chartStd.Width - 63 - 5);
+                    double ATPriceRatio = (double)m_Sel.m_iAPImgX / (((HRSFX032000)parent).chartStd.Width - 63 - 5);
 
                     OrderSearch orderSearchDto = default(OrderSearch);
                     validPos = false;
@@ -872,11 +873,11 @@ namespace Penguin.AppCode.Chart
                                                 // Negative values are replaced by 0 before the pips
                                                 // format is applied.
                                                 var specifiedVal = (m_Sel.m_dfNewValue > 0) ? m_Sel.m_dfNewValue : zeroVal;
-                                                or.specifiedRate = GlobalUtils.ApplyDefaultPIPS(specifiedVal.ToString(), or.currencyPair);
+                                                or.specifiedRate = specifiedVal.ToString(xutil.doCreateParserFormatDoubleToString(xutil.getDecimalEffectiveDigit(or.currencyPair, false)));
                                             }
                                             else
                                             {
-                                                or.activePrice = GlobalUtils.ApplyDefaultPIPS(m_Sel.m_dfNewValue.ToString(), or.currencyPair);
+                                                or.activePrice = m_Sel.m_dfNewValue.ToString(xutil.doCreateParserFormatDoubleToString(xutil.getDecimalEffectiveDigit(or.currencyPair, false)));
                                             }
                                         }
                                         orderParasList.Add(where[dictKey]);
@@ -904,7 +905,7 @@ namespace Penguin.AppCode.Chart
                                     if (readyToRate && OperationSetting.Instance().BidAskStop == 2)
                                     {
                                         ResourceManager msgrm = new ResourceManager(typeof(Penguin.Languages.OrderMessages));
-                                        GlobalUtils.ShowMessageBox(msgrm.GetString("37264", Workspace.Parent.Culture), js.bta(309721), string.Format(msgrm.GetString("18033", Workspace.Parent.Culture), Environment.NewLine), Workspace.Parent);
+                                        CommonUtility.ShowMessage(msgrm.GetString("37264", Workspace.Parent.Culture), js.bta(309721), string.Format(msgrm.GetString("18033", Workspace.Parent.Culture), Environment.NewLine), Workspace.Parent);
                                         break;
                                     }
 

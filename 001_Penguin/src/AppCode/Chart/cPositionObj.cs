@@ -664,7 +664,7 @@ namespace Penguin.AppCode.Chart
                 // The y coordinate maps the entry price into the plot's min/max range. The entry
                 // time must match the exact given format or ParseExact throws.
                 double yy = (double)_Y + xutil.MapValueToY(_Min, _Max, _Height, double.Parse(m_PositionObj.ExecPrice), true);
-                DateTime dt = DateTime.ParseExact(m_PositionObj.ExecDateTime, "yyyy/MM/dd HH:mm:ss", Singleton.GetInstance<cResourceManager2>().LanguageDT);
+                DateTime dt = DateTime.ParseExact(m_PositionObj.ExecDateTime, "yyyy/MM/dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
 
                 if (DateTime.Compare(dt, d1) >= 0 && DateTime.Compare(dt, d2) < 0)
                 {
@@ -684,22 +684,22 @@ namespace Penguin.AppCode.Chart
 
                                 switch (obj.GetType().Name)
                                 {
-                                    case E.CANDLECALCDATA:
+                                    case jsChartCalcClass.CANDLECALCDATA:
                                         cChartCandleCalcData cc = (cChartCandleCalcData)obj;
                                         entryDate = cc.m_Date;
                                         entryDate2 = cc.m_DateEnd;
                                         break;
-                                    case E.DLINECALCDATA:
+                                    case jsChartCalcClass.DLINECALCDATA:
                                         cChartDLineCalcData dc = (cChartDLineCalcData)obj;
                                         entryDate = dc.m_Date;
                                         entryDate2 = dc.m_DateEnd;
                                         break;
-                                    case E.LINECALCDATA:
+                                    case jsChartCalcClass.LINECALCDATA:
                                         cChartLineCalcData lc = (cChartLineCalcData)obj;
                                         entryDate = lc.m_Date;
                                         entryDate2 = lc.m_DateEnd;
                                         break;
-                                    case E.HEIKINASHINCALCDATA:
+                                    case jsChartCalcClass.HEIKINASHINCALCDATA:
                                         cChartHeikinAshinCalcData hc = (cChartHeikinAshinCalcData)obj;
                                         entryDate = hc.m_Date;
                                         entryDate2 = hc.m_DateEnd;

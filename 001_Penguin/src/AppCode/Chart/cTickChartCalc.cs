@@ -64,7 +64,7 @@ namespace Penguin.AppCode.Chart
             string _strInterval)       //정보요청용.
     :   base(_arrOrgData, _Setting, _arrSetting, _strCurrencyPairIndex, _strInterval)
         {
-            m_DataType = ChartAPI.enumChartType.CT_TICK;
+            m_DataType = 0;
         }
         /// <summary>
         /// Builds one cChartTickCalcData per raw tick, keeping the raw order and index; an empty
@@ -351,9 +351,9 @@ namespace Penguin.AppCode.Chart
             {
                 int iOrder = 0;
 
-                cChartDetailSetting _Setting_RateText = (cChartDetailSetting)m_arrSetting[(int)SETTING_COMMON.RATETEXT];
+                cChartDetailSetting _Setting_RateText = (cChartDetailSetting)m_arrSetting[30];
 
-                Font currnetRateFont = new Font(AppGlobal.GetInstance().RateFont.FontFamily, _Setting_RateText.CurrentRateTextSize, GraphicsUnit.Pixel);
+                Font currnetRateFont = new Font(ThemeManager.GetInstance().ChartFont.FontFamily, _Setting_RateText.CurrentRateTextSize, GraphicsUnit.Pixel);
 
                 Color currnetRateColor = _Setting_RateText.CurrentRateTextColor;
 
@@ -369,9 +369,9 @@ namespace Penguin.AppCode.Chart
 
                     switch (m_TradeType)
                     {
-                        case (int)eTradingType.Dealing:
-                        case (int)eTradingType.SwapTrade:
-                        case (int)eTradingType.OptionTrade:
+                        case 0:
+                        case 2:
+                        case 5:
                             if (iOrder == 0) //Ask부터 그리기
                             {
                                 ChartUtils.DrawAskIcon(chart, _Gd, _AllWidth, arrMinMax,
@@ -383,9 +383,9 @@ namespace Penguin.AppCode.Chart
                                         _Width, _Height, _X, _Y, currnetRateFont.Size, _DecimalEffectiveDigit, (float)dLength, clrDraw1Past, currnetRateColor);
                             }
                             break;
-                        case (int)eTradingType.DealingV2:
-                        case (int)eTradingType.SwapTradeV2:
-                        case (int)eTradingType.OnlineFX:
+                        case 1:
+                        case 3:
+                        case 6:
                             if (iOrder == 0) //Bid부터 그리기
                             {
                                 ChartUtils.DrawBidIcon(chart, _Gd, _AllWidth, arrMinMax,

@@ -1841,7 +1841,7 @@ namespace Penguin.AppCode.Chart
         /// then one row per period. Cancel returns without creating a file. I/O errors are
         /// swallowed, so the user gets no message.
         /// </summary>
-        public void SaveCsv(Penguin.Forms.SYLENEX032000 sylenex032000)
+        public void SaveCsv(Penguin.Forms.HRSFX032000 sylenex032000)
         {
             // 入力欄の小数点以下の桁数を取得する
 

@@ -11,7 +11,7 @@ using System.Windows.Forms;
 using Penguin.AppCode.Data;
 using Penguin.AppCode.SettingTemplate;
 using Penguin.Forms;
-using Penguin.Dialogs.SYLENEX031002;
+using SYLENEX031002 = Penguin.Dialogs.HRSFX031002;
 
 namespace Penguin.AppCode.Chart
 {
@@ -100,11 +100,11 @@ namespace Penguin.AppCode.Chart
         /// <param name="curText">currency text</param>
         /// <param name="lstCur">List currency</param>
         /// <returns>currency code, or empty string</returns>
-        public static String findCurCode(string curText, List<Data.Collection.CURRENCYPAIR> lstCur)
+        public static String findCurCode(string curText, List<AppCode.Data.Collection.CURRENCYPAIR> lstCur)
         {
             if (lstCur != null)
             {
-                foreach (Data.Collection.CURRENCYPAIR cur in lstCur)
+                foreach (AppCode.Data.Collection.CURRENCYPAIR cur in lstCur)
                 {
                     if (cur.SymbolText == curText)
                     {
@@ -232,7 +232,7 @@ namespace Penguin.AppCode.Chart
         public static int getDecimalEffectiveDigit(string currencyPairText, Boolean isSlash)
         {
             // Searches the master pair list and returns 3 decimal places when no pair matches.
-            foreach (Data.Collection.CURRENCYPAIR cur in Data.Collection.CurencyPairs.Instance().Master)
+            foreach (AppCode.Data.Collection.CURRENCYPAIR cur in AppCode.Data.Collection.CurencyPairs.Instance().Master)
             {
                 if (isSlash)
                 {
@@ -352,7 +352,7 @@ namespace Penguin.AppCode.Chart
             }
         }
 
-        public static void ShowAlertDialog(AlertSetting alertSetting, ResourceManager rm, CultureInfo _culInfo, MasterForm _parent, String _formatDecimal, OnCloseDelegateDelegate onCloseAlert = null)
+        public static void ShowAlertDialog(AlertSetting alertSetting, ResourceManager rm, CultureInfo _culInfo, MasterForm _parent, String _formatDecimal, SYLENEX031002.OnCloseDelegateDelegate onCloseAlert = null)
         {
             String currencyText = alertSetting.RateType;
             String bidAskText = alertSetting.BidAsk == "True" ? "Bid" : "Ask";
@@ -362,7 +362,7 @@ namespace Penguin.AppCode.Chart
                 + " "
                 + rm.GetString("AlertSetting", _culInfo) + " " + rm.GetString("ConfirmChangeAlertSetting", _culInfo)
                 , currencyText, bidAskText, rateText);
-            SYLENEX031002.ShowALert(rm.GetString("ErrorTitle", _culInfo), rm.GetString("MenuItem1", _culInfo), _alertMessage + rm.GetString("YouWantChangeCurrentAlertSetting", _culInfo), _parent, 0, onCloseAlert);
+            CommonUtility.ShowNoticeMessage(rm.GetString("ErrorTitle", _culInfo), rm.GetString("MenuItem1", _culInfo), _alertMessage + rm.GetString("YouWantChangeCurrentAlertSetting", _culInfo), _parent, 0, onCloseAlert);
 
         }
 
@@ -370,7 +370,7 @@ namespace Penguin.AppCode.Chart
         {
             
             String _alertMessage = String.Format(rm.GetString("TurningPointMessage", _culInfo), new object[] { currencyText, interval, String.Format(_formatDecimal, rate), isHigh ? rm.GetString("TurningPointMessageHigh", _culInfo) : rm.GetString("TurningPointMessageLow", _culInfo) });
-            SYLENEX031002.ShowALert(rm.GetString("TurningPointTitle", _culInfo), rm.GetString("TurningPointMessageTitle", _culInfo), _alertMessage + rm.GetString("TurningPointMessageNote", _culInfo), _parent, 1);
+            CommonUtility.ShowNoticeMessage(rm.GetString("TurningPointTitle", _culInfo), rm.GetString("TurningPointMessageTitle", _culInfo), _alertMessage + rm.GetString("TurningPointMessageNote", _culInfo), _parent, 1);
 
         }
         /// <summary>

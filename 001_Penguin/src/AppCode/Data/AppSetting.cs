@@ -15,6 +15,33 @@ namespace Penguin.AppCode.Data
             get { return "Alert"; }
         }
 
+        /// <summary>
+        /// Colours of the notice and log-out dialogs, from the applied theme.
+        /// </summary>
+        public AppColorSetting ColorSetting
+        {
+            get { return _colorSetting; }
+        }
+
+        /// <summary>
+        /// Font of the dialogs, from the applied theme.
+        /// </summary>
+        public AppCultureSetting CultureSetting
+        {
+            get { return _cultureSetting; }
+        }
+
+        /// <summary>
+        /// Colour scheme of the screens: the applied theme index (AppConfig.Theme).
+        /// </summary>
+        public static int ColorScheme
+        {
+            get { return Setting.AppConfig.Instance.Theme; }
+        }
+
+        private AppColorSetting _colorSetting = new AppColorSetting();
+        private AppCultureSetting _cultureSetting = new AppCultureSetting();
+
         public static AppSetting GetInstance()
         {
             if (_instance == null)
@@ -26,6 +53,41 @@ namespace Penguin.AppCode.Data
 
         private AppSetting()
         {
+        }
+    }
+
+    public class AppColorSetting
+    {
+        /// <summary>Background of the dialogs.</summary>
+        public System.Drawing.Color PaleGray
+        {
+            get { return hy.axr().cbe; }
+        }
+
+        /// <summary>Text of the dialogs.</summary>
+        public System.Drawing.Color BlackishGray
+        {
+            get { return hy.axr().cak; }
+        }
+
+        /// <summary>Frame lines of the dialogs.</summary>
+        public System.Drawing.Color LineGreen
+        {
+            get { return hy.axr().cbf; }
+        }
+
+        /// <summary>Header bars of the dialogs.</summary>
+        public System.Drawing.Color SlightlyFadedGreen
+        {
+            get { return hy.axr().cap; }
+        }
+    }
+
+    public class AppCultureSetting
+    {
+        public System.Drawing.Font CurrentFont
+        {
+            get { return hy.axr().bzm; }
         }
     }
 }

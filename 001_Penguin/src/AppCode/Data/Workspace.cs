@@ -72,6 +72,29 @@ namespace Penguin.AppCode.Data
         public const string FORM050006 = "frm050006";
         public const string FORMAUTODEALING = "frmAutoDealing";
         public const string FORM060000 = "frm060000";
+        public const string FORM065000 = "frm065000";
+        public const string FORM069000 = "frm069000";
+        public const string FORM067000 = "frm067000";
+        public const string FORM067001 = "frm067001";
+        public const string FORM067002 = "frm067002";
+        public const string FORM067003 = "frm067003";
+        public const string FORM067004 = "frm067004";
+        public const string FORM067005 = "frm067005";
+        public const string FORM067006 = "frm067006";
+        public const string FORM067007 = "frm067007";
+        public const string FORM067008 = "frm067008";
+        public const string FORM067009 = "frm067009";
+        public const string FORM067010 = "frm067010";
+        public const string FORM067011 = "frm067011";
+        public const string FORM067012 = "frm067012";
+        /// <summary>
+        /// Key of the workspace name in the table read by LoadFromHash.
+        /// </summary>
+        private const string NAME = "NAME";
+        /// <summary>
+        /// Separator of the parts of a window's menu item name.
+        /// </summary>
+        private const string SPLASH = "/";
         #endregion
 
         #region Variable

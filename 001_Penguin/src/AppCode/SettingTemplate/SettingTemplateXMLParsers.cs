@@ -169,10 +169,10 @@ namespace Penguin.AppCode.SettingTemplate
                 PenguinApplicationSetting.Instance().Chart.ChartTemplateSettings.Add(templateIDT2);
 
                 cChartGeneralSetting settings = new cChartGeneralSetting();
-                // Skin 3 gets a light grey background and explicit grid and cycle-line colours.
-                // Every other skin gets a white background with the minor and subsidiary lines
+                // Variant 3 (fi.acr) gets a light grey background and explicit grid and cycle-line colours.
+                // Every other variant gets a white background with the minor and subsidiary lines
                 // switched off.
-                if (CommonBusiness.System_Skin_Color == 3)
+                if (fi.acr == 3)
                 {
                     settings.ColorBackground = System.Drawing.Color.FromArgb(242, 242, 245);
                     settings.ColorVerticalMin = System.Drawing.Color.FromArgb(220, 220, 220);

@@ -9,6 +9,8 @@ using ThemeSettings = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.Controls.Chart
 {
+
+    using ColorPanel = Penguin.Controls.HRSFX070000.ColorPanel;
 	public class ChartAllSetting : VirtualChartControl
 	{
 		public ChartAllSetting()

@@ -118,9 +118,9 @@ namespace Penguin.Controls.Chart
         public override void ApplyLanguage(CultureInfo info)
         {
             base.ApplyLanguage(info);
-            this.chkAdvanceSetting.Font = AppCore.GI.SystemDefaultFont;
-            this.chkUseShift.Font = AppCore.GI.SystemDefaultFont;
-            this.lblShift.Font = AppCore.GI.SystemDefaultFont;
+            this.chkAdvanceSetting.Font = Penguin.AppCode.ThemeManager.GetInstance().Font;
+            this.chkUseShift.Font = Penguin.AppCode.ThemeManager.GetInstance().Font;
+            this.lblShift.Font = Penguin.AppCode.ThemeManager.GetInstance().Font;
 
             this.customGroupBox1.Text = rm.GetString("HRSFX032002_00001", info);
             this.cbxStandardLine.Text = rm.GetString("HRSFX032002_00005", info);
@@ -193,20 +193,20 @@ namespace Penguin.Controls.Chart
         public override void ApplyTheme(int theme)
         {
             base.ApplyTheme(theme);
-            this.BackColor = AppCore.GI.ReadcaTitleBackgroundColor;
-            this.customGroupBox1.TextColor = AppCore.GI.ReadcaContentTextColor;
-            this.cbxStandardLine.ForeColor = AppCore.GI.ReadcaContentTextColor;
-            this.cbxDeviationA.ForeColor = AppCore.GI.ReadcaContentTextColor;
-            this.cbxDeviationB.ForeColor = AppCore.GI.ReadcaContentTextColor;
-            this.chkAdvanceSetting.ForeColor = AppCore.GI.ReadcaContentTextColor;
-            this.chkUseShift.ForeColor = AppCore.GI.ReadcaContentTextColor;
-            this.lblShift.ForeColor = AppCore.GI.ReadcaContentTextColor;
-            this.cbxConvergence.ForeColor = AppCore.GI.ReadcaContentTextColor;
-            this.cbxDeviationAFill.ForeColor = AppCore.GI.ReadcaContentTextColor;
-            this.cbxDeviationBFill.ForeColor = AppCore.GI.ReadcaContentTextColor;
-            this.customGroupBox1.BorderColor = AppCore.GI.ReadcaContentLineColor;
-            this.cbxDeviationC.ForeColor = AppCore.GI.ReadcaContentTextColor;
-            this.cbxDeviationCFill.ForeColor = AppCore.GI.ReadcaContentTextColor;
+            this.BackColor = Penguin.AppCode.ThemeManager.GetInstance().BackColor;
+            this.customGroupBox1.TextColor = Penguin.AppCode.ThemeManager.GetInstance().ForeColors;
+            this.cbxStandardLine.ForeColor = Penguin.AppCode.ThemeManager.GetInstance().ForeColors;
+            this.cbxDeviationA.ForeColor = Penguin.AppCode.ThemeManager.GetInstance().ForeColors;
+            this.cbxDeviationB.ForeColor = Penguin.AppCode.ThemeManager.GetInstance().ForeColors;
+            this.chkAdvanceSetting.ForeColor = Penguin.AppCode.ThemeManager.GetInstance().ForeColors;
+            this.chkUseShift.ForeColor = Penguin.AppCode.ThemeManager.GetInstance().ForeColors;
+            this.lblShift.ForeColor = Penguin.AppCode.ThemeManager.GetInstance().ForeColors;
+            this.cbxConvergence.ForeColor = Penguin.AppCode.ThemeManager.GetInstance().ForeColors;
+            this.cbxDeviationAFill.ForeColor = Penguin.AppCode.ThemeManager.GetInstance().ForeColors;
+            this.cbxDeviationBFill.ForeColor = Penguin.AppCode.ThemeManager.GetInstance().ForeColors;
+            this.customGroupBox1.BorderColor = Penguin.AppCode.ThemeManager.GetInstance().ColorBorder;
+            this.cbxDeviationC.ForeColor = Penguin.AppCode.ThemeManager.GetInstance().ForeColors;
+            this.cbxDeviationCFill.ForeColor = Penguin.AppCode.ThemeManager.GetInstance().ForeColors;
         }
 
         /// <summary>

@@ -240,14 +240,14 @@ namespace Penguin.Controls.Chart
         public override void ApplyTheme(int theme)
         {
             base.ApplyTheme(theme);
-            this.BackColor = StartInfo.chartColor().BACKGROUND;
-            this.groupBox1.TextColor = StartInfo.chartColor().CHARTLABEL2;
-            this.label1.ForeColor = StartInfo.chartColor().CHARTLABEL2;
-            this.cbxDIPlus.ForeColor = StartInfo.chartColor().CHARTLABEL2;
-            this.cbxDIMinus.ForeColor = StartInfo.chartColor().CHARTLABEL2;
-            this.cbxADX.ForeColor = StartInfo.chartColor().CHARTLABEL2;
-            this.cbxADXR.ForeColor = StartInfo.chartColor().CHARTLABEL2;
-            this.groupBox1.BorderColor = StartInfo.chartColor().INDICATOR;
+            this.BackColor = Penguin.AppCode.ThemeManager.GetInstance().BackColor;
+            this.groupBox1.TextColor = Penguin.AppCode.ThemeManager.GetInstance().ForeColors;
+            this.label1.ForeColor = Penguin.AppCode.ThemeManager.GetInstance().ForeColors;
+            this.cbxDIPlus.ForeColor = Penguin.AppCode.ThemeManager.GetInstance().ForeColors;
+            this.cbxDIMinus.ForeColor = Penguin.AppCode.ThemeManager.GetInstance().ForeColors;
+            this.cbxADX.ForeColor = Penguin.AppCode.ThemeManager.GetInstance().ForeColors;
+            this.cbxADXR.ForeColor = Penguin.AppCode.ThemeManager.GetInstance().ForeColors;
+            this.groupBox1.BorderColor = Penguin.AppCode.ThemeManager.GetInstance().ColorBorder;
         }
         #endregion for theme
 

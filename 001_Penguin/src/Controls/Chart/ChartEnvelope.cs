@@ -10,6 +10,8 @@ using Penguin.Languages;
 using ThemeValue = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.Controls.Chart {
+
+    using ColorPanel = Penguin.Controls.HRSFX070000.ColorPanel;
 	/// <summary>
 	/// ChartEnvelope
 	/// </summary>
@@ -694,15 +696,15 @@ namespace Penguin.Controls.Chart {
 		private CustomCheckbox cbDeviationHFill;
 		private CustomCheckbox cbDeviationGFill;
 		private CustomCheckbox cbDeviationFFill;
-		private HRSFX070000.LineWidthCombobox cbbStandardLineWidth;
-		private HRSFX070000.LineWidthCombobox cbbDeviationALineWidth;
-		private HRSFX070000.LineWidthCombobox cbbDeviationBLineWidth;
-		private HRSFX070000.LineWidthCombobox cbbDeviationCLineWidth;
-		private HRSFX070000.LineWidthCombobox cbbDeviationDLineWidth;
-		private HRSFX070000.LineWidthCombobox cbbDeviationELineWidth;
-		private HRSFX070000.LineWidthCombobox cbbDeviationFLineWidth;
-		private HRSFX070000.LineWidthCombobox cbbDeviationGLineWidth;
-		private HRSFX070000.LineWidthCombobox cbbDeviationHLineWidth;
+		private LineWidthCombobox cbbStandardLineWidth;
+		private LineWidthCombobox cbbDeviationALineWidth;
+		private LineWidthCombobox cbbDeviationBLineWidth;
+		private LineWidthCombobox cbbDeviationCLineWidth;
+		private LineWidthCombobox cbbDeviationDLineWidth;
+		private LineWidthCombobox cbbDeviationELineWidth;
+		private LineWidthCombobox cbbDeviationFLineWidth;
+		private LineWidthCombobox cbbDeviationGLineWidth;
+		private LineWidthCombobox cbbDeviationHLineWidth;
 
 		/// <summary>
 		/// 設計工具支援所需的方法 - 請勿使用程式碼編輯器修改
@@ -715,14 +717,14 @@ namespace Penguin.Controls.Chart {
 			this.cbDeviationC = new Penguin.Controls.CustomCheckbox();
 			this.cbDeviationD = new Penguin.Controls.CustomCheckbox();
 			this.cbDeviationDFill = new Penguin.Controls.CustomCheckbox();
-			this.txtDeviationC = new Penguin.Controls.HRSFX032002TextBox();
+			this.txtDeviationC = new Penguin.Controls.Chart.HRSFX032002TextBox();
 			this.cbDeviationCFill = new Penguin.Controls.CustomCheckbox();
-			this.txtDeviationD = new Penguin.Controls.HRSFX032002TextBox();
+			this.txtDeviationD = new Penguin.Controls.Chart.HRSFX032002TextBox();
 			this.colorDeviationE = new Penguin.Controls.HRSFX070000.ColorPanel();
 			this.colorDeviationC = new Penguin.Controls.HRSFX070000.ColorPanel();
 			this.cbxDeviationE = new System.Windows.Forms.ComboBox();
 			this.colorDeviationD = new Penguin.Controls.HRSFX070000.ColorPanel();
-			this.txtDeviationE = new Penguin.Controls.HRSFX032002TextBox();
+			this.txtDeviationE = new Penguin.Controls.Chart.HRSFX032002TextBox();
 			this.cbxDeviationC = new System.Windows.Forms.ComboBox();
 			this.cbDeviationE = new Penguin.Controls.CustomCheckbox();
 			this.cbxDeviationD = new System.Windows.Forms.ComboBox();
@@ -739,36 +741,36 @@ namespace Penguin.Controls.Chart {
 			this.colorDeviationB = new Penguin.Controls.HRSFX070000.ColorPanel();
 			this.colorDeviationA = new Penguin.Controls.HRSFX070000.ColorPanel();
 			this.colorStandardLine = new Penguin.Controls.HRSFX070000.ColorPanel();
-			this.txtDeviationB = new Penguin.Controls.HRSFX032002TextBox();
-			this.txtDeviationA = new Penguin.Controls.HRSFX032002TextBox();
-			this.txtStandardLine = new Penguin.Controls.HRSFX032002TextBox();
+			this.txtDeviationB = new Penguin.Controls.Chart.HRSFX032002TextBox();
+			this.txtDeviationA = new Penguin.Controls.Chart.HRSFX032002TextBox();
+			this.txtStandardLine = new Penguin.Controls.Chart.HRSFX032002TextBox();
 			this.cbDeviationB = new Penguin.Controls.CustomCheckbox();
 			this.cbDeviationA = new Penguin.Controls.CustomCheckbox();
 			this.cbStandardLine = new Penguin.Controls.CustomCheckbox();
 			this.cbDeviationF = new Penguin.Controls.CustomCheckbox();
 			this.cbDeviationG = new Penguin.Controls.CustomCheckbox();
-			this.txtDeviationF = new Penguin.Controls.HRSFX032002TextBox();
-			this.txtDeviationG = new Penguin.Controls.HRSFX032002TextBox();
+			this.txtDeviationF = new Penguin.Controls.Chart.HRSFX032002TextBox();
+			this.txtDeviationG = new Penguin.Controls.Chart.HRSFX032002TextBox();
 			this.colorDeviationH = new Penguin.Controls.HRSFX070000.ColorPanel();
 			this.colorDeviationF = new Penguin.Controls.HRSFX070000.ColorPanel();
 			this.cbxDeviationH = new System.Windows.Forms.ComboBox();
 			this.colorDeviationG = new Penguin.Controls.HRSFX070000.ColorPanel();
-			this.txtDeviationH = new Penguin.Controls.HRSFX032002TextBox();
+			this.txtDeviationH = new Penguin.Controls.Chart.HRSFX032002TextBox();
 			this.cbxDeviationF = new System.Windows.Forms.ComboBox();
 			this.cbDeviationH = new Penguin.Controls.CustomCheckbox();
 			this.cbxDeviationG = new System.Windows.Forms.ComboBox();
 			this.cbDeviationHFill = new Penguin.Controls.CustomCheckbox();
 			this.cbDeviationGFill = new Penguin.Controls.CustomCheckbox();
 			this.cbDeviationFFill = new Penguin.Controls.CustomCheckbox();
-			this.cbbStandardLineWidth = new Penguin.Controls.HRSFX070000.LineWidthCombobox();
-			this.cbbDeviationALineWidth = new Penguin.Controls.HRSFX070000.LineWidthCombobox();
-			this.cbbDeviationBLineWidth = new Penguin.Controls.HRSFX070000.LineWidthCombobox();
-			this.cbbDeviationCLineWidth = new Penguin.Controls.HRSFX070000.LineWidthCombobox();
-			this.cbbDeviationDLineWidth = new Penguin.Controls.HRSFX070000.LineWidthCombobox();
-			this.cbbDeviationELineWidth = new Penguin.Controls.HRSFX070000.LineWidthCombobox();
-			this.cbbDeviationFLineWidth = new Penguin.Controls.HRSFX070000.LineWidthCombobox();
-			this.cbbDeviationGLineWidth = new Penguin.Controls.HRSFX070000.LineWidthCombobox();
-			this.cbbDeviationHLineWidth = new Penguin.Controls.HRSFX070000.LineWidthCombobox();
+			this.cbbStandardLineWidth = new Penguin.Controls.LineWidthCombobox();
+			this.cbbDeviationALineWidth = new Penguin.Controls.LineWidthCombobox();
+			this.cbbDeviationBLineWidth = new Penguin.Controls.LineWidthCombobox();
+			this.cbbDeviationCLineWidth = new Penguin.Controls.LineWidthCombobox();
+			this.cbbDeviationDLineWidth = new Penguin.Controls.LineWidthCombobox();
+			this.cbbDeviationELineWidth = new Penguin.Controls.LineWidthCombobox();
+			this.cbbDeviationFLineWidth = new Penguin.Controls.LineWidthCombobox();
+			this.cbbDeviationGLineWidth = new Penguin.Controls.LineWidthCombobox();
+			this.cbbDeviationHLineWidth = new Penguin.Controls.LineWidthCombobox();
 			this.groupBox1.SuspendLayout();
 			this.pnAdvanceSetting.SuspendLayout();
 			this.pnCalcMethod.SuspendLayout();

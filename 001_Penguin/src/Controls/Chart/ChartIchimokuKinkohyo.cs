@@ -11,6 +11,8 @@ using System.Windows.Forms;
 
 namespace Penguin.Controls.Chart
 {
+
+    using ColorPanel = Penguin.Controls.HRSFX070000.ColorPanel;
 	/// <summary>
 	/// Settings panel for the cloud-style trend indicator. It has five lines (standard, deflector,
 	/// prior span A, prior span B, lagging span) and a cloud. Each line has a toggle, a period, a

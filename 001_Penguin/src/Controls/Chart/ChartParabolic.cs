@@ -25,9 +25,9 @@ namespace Penguin.Controls.Chart
         private CustomGroupBox customGroupBox1;
         private System.Windows.Forms.ComboBox cbBuy;
         private Penguin.Controls.HRSFX070000.ColorPanel colorBuy;
-        private Penguin.Controls.HRSFX032002TextBox txtAccelerationFactor;
-        private Penguin.Controls.HRSFX032002TextBox txtMaxValue;
-        private Penguin.Controls.HRSFX032002TextBox txtInitialValue;
+        private Penguin.Controls.Chart.HRSFX032002TextBox txtAccelerationFactor;
+        private Penguin.Controls.Chart.HRSFX032002TextBox txtMaxValue;
+        private Penguin.Controls.Chart.HRSFX032002TextBox txtInitialValue;
         private System.Windows.Forms.CheckBox cbxSell;
         private System.Windows.Forms.CheckBox cbxBuy;
         private System.Windows.Forms.ComboBox cbSell;
@@ -474,7 +474,7 @@ namespace Penguin.Controls.Chart
         }
         private void InitializeComponent()
         {
-            this.customGroupBox1 = new Penguin.Controls.Chart.CustomGroupBox();
+            this.customGroupBox1 = new Penguin.Controls.CustomGroupBox();
             this.label3 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
@@ -484,11 +484,11 @@ namespace Penguin.Controls.Chart
             this.cbBuy = new System.Windows.Forms.ComboBox();
             this.colorSell = new Penguin.Controls.HRSFX070000.ColorPanel();
             this.colorBuy = new Penguin.Controls.HRSFX070000.ColorPanel();
-            this.txtAccelerationFactor = new Penguin.Controls.HRSFX032002TextBox();
-            this.txtMaxValue = new Penguin.Controls.HRSFX032002TextBox();
-            this.txtInitialValue = new Penguin.Controls.HRSFX032002TextBox();
-            this.cbbSellLineWidth = new Penguin.Controls.Chart.LineWidthCombobox();
-            this.cbbBuyLineWidth = new Penguin.Controls.Chart.LineWidthCombobox();
+            this.txtAccelerationFactor = new Penguin.Controls.Chart.HRSFX032002TextBox();
+            this.txtMaxValue = new Penguin.Controls.Chart.HRSFX032002TextBox();
+            this.txtInitialValue = new Penguin.Controls.Chart.HRSFX032002TextBox();
+            this.cbbSellLineWidth = new Penguin.Controls.LineWidthCombobox();
+            this.cbbBuyLineWidth = new Penguin.Controls.LineWidthCombobox();
             this.customGroupBox1.SuspendLayout();
             this.SuspendLayout();
             // 

@@ -700,21 +700,21 @@ namespace Penguin.Controls.Chart
 		/// </summary>
 		private void InitializeComponent()
 		{
-			this.groupBox1 = new Penguin.Controls.HRSFX070000.CustomGroupBox();
+			this.groupBox1 = new Penguin.Controls.CustomGroupBox();
 			this.pnAdvanceSetting = new System.Windows.Forms.Panel();
 			this.chkAdvanceSetting = new Penguin.Controls.CustomCheckbox();
-			this.cbbPCIPercentSlowLineWidth = new Penguin.Controls.HRSFX070000.LineWidthCombobox();
-			this.cbbPCIPercentLineWidth = new Penguin.Controls.HRSFX070000.LineWidthCombobox();
-			this.cbbPCILineWidth = new Penguin.Controls.HRSFX070000.LineWidthCombobox();
+			this.cbbPCIPercentSlowLineWidth = new Penguin.Controls.LineWidthCombobox();
+			this.cbbPCIPercentLineWidth = new Penguin.Controls.LineWidthCombobox();
+			this.cbbPCILineWidth = new Penguin.Controls.LineWidthCombobox();
 			this.cbPCIPercentSlow = new System.Windows.Forms.ComboBox();
 			this.cbPCIPercent = new System.Windows.Forms.ComboBox();
 			this.cbPCI = new System.Windows.Forms.ComboBox();
 			this.colorPCIPercentSlow = new Penguin.Controls.HRSFX070000.ColorPanel();
 			this.colorPCIPercent = new Penguin.Controls.HRSFX070000.ColorPanel();
 			this.colorPCI = new Penguin.Controls.HRSFX070000.ColorPanel();
-			this.txtPCIPercentSlow = new Penguin.Controls.HRSFX070000.HRSFX032002TextBox();
-			this.txtPCIPercent = new Penguin.Controls.HRSFX070000.HRSFX032002TextBox();
-			this.txtPCI = new Penguin.Controls.HRSFX070000.HRSFX032002TextBox();
+			this.txtPCIPercentSlow = new Penguin.Controls.Chart.HRSFX032002TextBox();
+			this.txtPCIPercent = new Penguin.Controls.Chart.HRSFX032002TextBox();
+			this.txtPCI = new Penguin.Controls.Chart.HRSFX032002TextBox();
 			this.cbxPCIPercentSlow = new Penguin.Controls.CustomCheckbox();
 			this.cbxPCIPercent = new Penguin.Controls.CustomCheckbox();
 			this.cbxPCI = new Penguin.Controls.CustomCheckbox();
@@ -728,11 +728,11 @@ namespace Penguin.Controls.Chart
 			this.cp3rdLine = new Penguin.Controls.HRSFX070000.ColorPanel();
 			this.cp2ndLine = new Penguin.Controls.HRSFX070000.ColorPanel();
 			this.cp1stLine = new Penguin.Controls.HRSFX070000.ColorPanel();
-			this.txtScale5thLine = new Penguin.Controls.HRSFX070000.HRSFX032002TextBox();
-			this.txtScale4thLine = new Penguin.Controls.HRSFX070000.HRSFX032002TextBox();
-			this.txtScale3rdLine = new Penguin.Controls.HRSFX070000.HRSFX032002TextBox();
-			this.txtScale2ndLine = new Penguin.Controls.HRSFX070000.HRSFX032002TextBox();
-			this.txtScale1stLine = new Penguin.Controls.HRSFX070000.HRSFX032002TextBox();
+			this.txtScale5thLine = new Penguin.Controls.Chart.HRSFX032002TextBox();
+			this.txtScale4thLine = new Penguin.Controls.Chart.HRSFX032002TextBox();
+			this.txtScale3rdLine = new Penguin.Controls.Chart.HRSFX032002TextBox();
+			this.txtScale2ndLine = new Penguin.Controls.Chart.HRSFX032002TextBox();
+			this.txtScale1stLine = new Penguin.Controls.Chart.HRSFX032002TextBox();
 			this.chkScale5thLine = new Penguin.Controls.CustomCheckbox();
 			this.chkScale4thLine = new Penguin.Controls.CustomCheckbox();
 			this.chkScale3rdLine = new Penguin.Controls.CustomCheckbox();

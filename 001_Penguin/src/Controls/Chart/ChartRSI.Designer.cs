@@ -9,6 +9,9 @@ using Penguin.Controls.HRSFX070000;
 
 namespace Penguin.Controls.Chart
 {
+
+
+    using ColorPanel = Penguin.Controls.HRSFX070000.ColorPanel;
     partial class ChartRSI
     {
         /// <summary> 
@@ -37,7 +40,7 @@ namespace Penguin.Controls.Chart
         /// </summary>
         private void InitializeComponent()
         {
-            this.groupBox1 = new Penguin.Controls.HRSFX070000.CustomGroupBox();
+            this.groupBox1 = new Penguin.Controls.CustomGroupBox();
             this.cbLongTerm = new System.Windows.Forms.ComboBox();
             this.cbMidTerm = new System.Windows.Forms.ComboBox();
             this.cbShortTerm = new System.Windows.Forms.ComboBox();
@@ -72,9 +75,9 @@ namespace Penguin.Controls.Chart
             this.chkScale3rdLine = new Penguin.Controls.CustomCheckbox();
             this.chkScale2ndLine = new Penguin.Controls.CustomCheckbox();
             this.chkScale1stLine = new Penguin.Controls.CustomCheckbox();
-            this.cbbLongLineWidth = new Penguin.Controls.Chart.LineWidthCombobox();
-            this.cbbMidLineWidth = new Penguin.Controls.Chart.LineWidthCombobox();
-            this.cbbShortLineWidth = new Penguin.Controls.Chart.LineWidthCombobox();
+            this.cbbLongLineWidth = new Penguin.Controls.LineWidthCombobox();
+            this.cbbMidLineWidth = new Penguin.Controls.LineWidthCombobox();
+            this.cbbShortLineWidth = new Penguin.Controls.LineWidthCombobox();
             this.groupBox1.SuspendLayout();
             this.pnAdvanceSetting.SuspendLayout();
             this.SuspendLayout();

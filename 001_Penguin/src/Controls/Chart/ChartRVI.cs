@@ -9,6 +9,10 @@ using Penguin.Languages;
 
 namespace Penguin.Controls.Chart
 {
+
+    using SYLENEX032002TextBox = Penguin.Controls.Chart.HRSFX032002TextBox;
+
+    using SYLENEX070000 = Penguin.Controls.HRSFX070000;
 	/// <summary>
 	/// Settings panel for the RVI line and its signal line. ApplyLanguage fills every combo box, so
 	/// it must run before loadDataFromObject sets any SelectedIndex.
@@ -139,11 +143,11 @@ namespace Penguin.Controls.Chart
 		public override void ApplyTheme(int theme)
 		{
 			base.ApplyTheme(theme);
-			this.BackColor = Common.style_controler().tools_background;
-			this.groupBox1.TextColor = Common.style_controler().tools_font;
-			this.cbxRVITerm.ForeColor = Common.style_controler().tools_font;
-			this.cbxSignalTerm.ForeColor = Common.style_controler().tools_font;
-			this.groupBox1.BorderColor = Common.style_controler().pane_setting_line;
+			this.BackColor = Penguin.AppCode.ThemeManager.GetInstance().BackColor;
+			this.groupBox1.TextColor = Penguin.AppCode.ThemeManager.GetInstance().ForeColors;
+			this.cbxRVITerm.ForeColor = Penguin.AppCode.ThemeManager.GetInstance().ForeColors;
+			this.cbxSignalTerm.ForeColor = Penguin.AppCode.ThemeManager.GetInstance().ForeColors;
+			this.groupBox1.BorderColor = Penguin.AppCode.ThemeManager.GetInstance().ColorBorder;
 		}
 
 		public void loadDataFromObject(cChartRVI objSimple)

@@ -281,17 +281,17 @@ namespace Penguin.Controls.Chart
             // and type a new value.
             if (String.IsNullOrEmpty(textBox.Text))
                 return;
-            else if (textBox.Text != HS_Params.STRING_TO_PREVENT_NULL)
+            else if (textBox.Text != "-")
             {
-                // While the text contains HS_Params.STRING_TO_PREVENT_NULL, the limit is raised by
+                // While the text contains "-", the limit is raised by
                 // one so that marker does not use up one of the SHIFT_TEXTBOX_MAXLENGTH
                 // characters. The next branch lowers it again once the marker is gone.
                 if (textBox.MaxLength == SHIFT_TEXTBOX_MAXLENGTH &&
-                    textBox.Text.Contains(HS_Params.STRING_TO_PREVENT_NULL))
+                    textBox.Text.Contains("-"))
                 {
                     textBox.MaxLength = SHIFT_TEXTBOX_MAXLENGTH + 1;
                 }
-                else if (!textBox.Text.Contains(HS_Params.STRING_TO_PREVENT_NULL) &&
+                else if (!textBox.Text.Contains("-") &&
                          textBox.MaxLength != SHIFT_TEXTBOX_MAXLENGTH)
                 {
                     textBox.MaxLength = SHIFT_TEXTBOX_MAXLENGTH;
@@ -299,12 +299,12 @@ namespace Penguin.Controls.Chart
                 Double enterValue;
                 if (Double.TryParse(textBox.Text, out enterValue))
                 {
-                    // A zero is replaced with HS_Params.STRING_HAS_VALUE_ZERO_BEFORE rather than
+                    // A zero is replaced with "-0" rather than
                     // kept as typed. The caret is moved to the end so further typing appends after
                     // it.
                     if (enterValue == 0)
                     {
-                        textBox.Text = HS_Params.STRING_HAS_VALUE_ZERO_BEFORE;
+                        textBox.Text = "-0";
                         textBox.SelectionStart = textBox.Text.Length;
                     }
                     else if (enterValue > CommonValue.maxScaleValue)
@@ -344,7 +344,7 @@ namespace Penguin.Controls.Chart
                 // When the box holds exactly the marker string, the text is left alone and Tag is
                 // set to the zero replacement, so a later rollback restores that rather than the
                 // marker.
-                textBox.Tag = HS_Params.STRING_HAS_VALUE_ZERO_BEFORE;
+                textBox.Tag = "-0";
             }
         }
 
@@ -408,16 +408,16 @@ namespace Penguin.Controls.Chart
         public override void ApplyTheme(int theme)
         {
             base.ApplyTheme(theme);
-            this.BackColor = Statics.ThemeColor.BackColors;
-            this.groupBox1.TextColor = Statics.ThemeColor.ForeColors;
-            this.cbxShortTerm.ForeColor = Statics.ThemeColor.ForeColors;
-            this.cbxMidTerm.ForeColor = Statics.ThemeColor.ForeColors;
-            this.cbxLongTerm.ForeColor = Statics.ThemeColor.ForeColors;
-            this.groupBox1.BorderColor = Statics.ThemeColor.ColorBorder;
-            this.pnAdvanceSetting.ForeColor = Statics.ThemeColor.ForeColors;
-            this.chkAdvanceSetting.ForeColor = Statics.ThemeColor.ForeColors;
+            this.BackColor = Penguin.AppCode.ThemeManager.GetInstance().BackColor;
+            this.groupBox1.TextColor = Penguin.AppCode.ThemeManager.GetInstance().ForeColors;
+            this.cbxShortTerm.ForeColor = Penguin.AppCode.ThemeManager.GetInstance().ForeColors;
+            this.cbxMidTerm.ForeColor = Penguin.AppCode.ThemeManager.GetInstance().ForeColors;
+            this.cbxLongTerm.ForeColor = Penguin.AppCode.ThemeManager.GetInstance().ForeColors;
+            this.groupBox1.BorderColor = Penguin.AppCode.ThemeManager.GetInstance().ColorBorder;
+            this.pnAdvanceSetting.ForeColor = Penguin.AppCode.ThemeManager.GetInstance().ForeColors;
+            this.chkAdvanceSetting.ForeColor = Penguin.AppCode.ThemeManager.GetInstance().ForeColors;
             this.chkScale1stLine.ForeColor = this.chkScale2ndLine.ForeColor = this.chkScale3rdLine.ForeColor = this.chkScale4thLine.ForeColor = this.chkScale5thLine.ForeColor
-                = this.chkAdvanceSetting.ForeColor = Statics.ThemeColor.ForeColors;
+                = this.chkAdvanceSetting.ForeColor = Penguin.AppCode.ThemeManager.GetInstance().ForeColors;
         }
 
         /// <summary>
@@ -649,16 +649,16 @@ namespace Penguin.Controls.Chart
 
         private void InitializeComponent()
         {
-            this.groupBox1 = new Penguin.AppCode.CustomGroupBox();
+            this.groupBox1 = new Penguin.Controls.CustomGroupBox();
             this.cbLongTerm = new System.Windows.Forms.ComboBox();
             this.cbMidTerm = new System.Windows.Forms.ComboBox();
             this.cbShortTerm = new System.Windows.Forms.ComboBox();
             this.colorLongTerm = new Penguin.Controls.HRSFX070000.ColorPanel();
             this.colorMidTerm = new Penguin.Controls.HRSFX070000.ColorPanel();
             this.colorShortTerm = new Penguin.Controls.HRSFX070000.ColorPanel();
-            this.txtLongTerm = new Penguin.AppCode.HRSFX032002TextBox();
-            this.txtMidTerm = new Penguin.AppCode.HRSFX032002TextBox();
-            this.txtShortTerm = new Penguin.AppCode.HRSFX032002TextBox();
+            this.txtLongTerm = new Penguin.Controls.Chart.HRSFX032002TextBox();
+            this.txtMidTerm = new Penguin.Controls.Chart.HRSFX032002TextBox();
+            this.txtShortTerm = new Penguin.Controls.Chart.HRSFX032002TextBox();
             this.cbxLongTerm = new Penguin.Controls.CustomCheckbox();
             this.cbxMidTerm = new Penguin.Controls.CustomCheckbox();
             this.cbxShortTerm = new Penguin.Controls.CustomCheckbox();
@@ -684,9 +684,9 @@ namespace Penguin.Controls.Chart
             this.chkScale3rdLine = new Penguin.Controls.CustomCheckbox();
             this.chkScale2ndLine = new Penguin.Controls.CustomCheckbox();
             this.chkScale1stLine = new Penguin.Controls.CustomCheckbox();
-            this.cbbLongLineWidth = new Penguin.AppCode.LineWidthCombobox();
-            this.cbbMidLineWidth = new Penguin.AppCode.LineWidthCombobox();
-            this.cbbShortLineWidth = new Penguin.AppCode.LineWidthCombobox();
+            this.cbbLongLineWidth = new Penguin.Controls.LineWidthCombobox();
+            this.cbbMidLineWidth = new Penguin.Controls.LineWidthCombobox();
+            this.cbbShortLineWidth = new Penguin.Controls.LineWidthCombobox();
             this.groupBox1.SuspendLayout();
             this.pnAdvanceSetting.SuspendLayout();
             this.SuspendLayout();

@@ -11,6 +11,8 @@ using Theme = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.Controls.Chart
 {
+
+    using SYLENEX032002TextBox = Penguin.Controls.Chart.HRSFX032002TextBox;
     /// <summary>
     /// Panel for the short, mid and long term lines, each with an on/off toggle, a period of up to
     /// three digits, a colour, a line style and a width. Values move between the panel and
@@ -337,9 +339,9 @@ namespace Penguin.Controls.Chart
             this.cbLongTerm = new System.Windows.Forms.ComboBox();
             this.cbMidTerm = new System.Windows.Forms.ComboBox();
             this.cbShortTerm = new System.Windows.Forms.ComboBox();
-            this.colorLongTerm = new Penguin.Controls.SYLENEX070000.ColorPanel();
-            this.colorMidTerm = new Penguin.Controls.SYLENEX070000.ColorPanel();
-            this.colorShortTerm = new Penguin.Controls.SYLENEX070000.ColorPanel();
+            this.colorLongTerm = new Penguin.Controls.HRSFX070000.ColorPanel();
+            this.colorMidTerm = new Penguin.Controls.HRSFX070000.ColorPanel();
+            this.colorShortTerm = new Penguin.Controls.HRSFX070000.ColorPanel();
             this.txtLongTerm = new SYLENEX032002TextBox();
             this.txtMidTerm = new SYLENEX032002TextBox();
             this.txtShortTerm = new SYLENEX032002TextBox();
@@ -560,9 +562,9 @@ namespace Penguin.Controls.Chart
         private System.Windows.Forms.ComboBox cbLongTerm;
         private System.Windows.Forms.ComboBox cbMidTerm;
         private System.Windows.Forms.ComboBox cbShortTerm;
-        private Penguin.Controls.SYLENEX070000.ColorPanel colorLongTerm;
-        private Penguin.Controls.SYLENEX070000.ColorPanel colorMidTerm;
-        private Penguin.Controls.SYLENEX070000.ColorPanel colorShortTerm;
+        private Penguin.Controls.HRSFX070000.ColorPanel colorLongTerm;
+        private Penguin.Controls.HRSFX070000.ColorPanel colorMidTerm;
+        private Penguin.Controls.HRSFX070000.ColorPanel colorShortTerm;
         private SYLENEX032002TextBox txtLongTerm;
         private SYLENEX032002TextBox txtMidTerm;
         private SYLENEX032002TextBox txtShortTerm;

@@ -287,24 +287,24 @@ namespace Penguin.Controls.Chart
             base.ApplyTheme(theme);
 
             // 背景色
-            this.BackColor = cFXCommonMethod.Def().themeClass.BackColor;
+            this.BackColor = Penguin.AppCode.ThemeManager.GetInstance().BackColor;
 
             // 固定文字色
-            this.customGroupBox1.TextColor = cFXCommonMethod.Def().themeClass.FixChartMenuFontColor;
+            this.customGroupBox1.TextColor = Penguin.AppCode.ThemeManager.GetInstance().ForeColors;
             // The checkbox captions use the same fixed menu font colour as the group title.
-            this.cbxSpanA.ForeColor = cFXCommonMethod.Def().themeClass.FixChartMenuFontColor;
-            this.cbxSpanB.ForeColor = cFXCommonMethod.Def().themeClass.FixChartMenuFontColor;
-            this.cbxCloud.ForeColor = cFXCommonMethod.Def().themeClass.FixChartMenuFontColor;
-            this.cbxLateLine.ForeColor = cFXCommonMethod.Def().themeClass.FixChartMenuFontColor;
+            this.cbxSpanA.ForeColor = Penguin.AppCode.ThemeManager.GetInstance().ForeColors;
+            this.cbxSpanB.ForeColor = Penguin.AppCode.ThemeManager.GetInstance().ForeColors;
+            this.cbxCloud.ForeColor = Penguin.AppCode.ThemeManager.GetInstance().ForeColors;
+            this.cbxLateLine.ForeColor = Penguin.AppCode.ThemeManager.GetInstance().ForeColors;
 
 
             // The group border follows the theme's separator colour rather than the black set in
             // the designer.
-            this.customGroupBox1.BorderColor = cFXCommonMethod.Def().themeClass.SeparateLineColor1;
+            this.customGroupBox1.BorderColor = Penguin.AppCode.ThemeManager.GetInstance().ColorBorder;
 
             // The cloud labels are themed like the checkboxes so that all captions match.
-            this.lblCloud1.ForeColor = cFXCommonMethod.Def().themeClass.FixChartMenuFontColor;
-            this.lblCloud2.ForeColor = cFXCommonMethod.Def().themeClass.FixChartMenuFontColor;
+            this.lblCloud1.ForeColor = Penguin.AppCode.ThemeManager.GetInstance().ForeColors;
+            this.lblCloud2.ForeColor = Penguin.AppCode.ThemeManager.GetInstance().ForeColors;
         }
 
         /// <summary>

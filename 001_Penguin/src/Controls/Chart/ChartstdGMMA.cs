@@ -10,6 +10,8 @@ using System.Resources;
 
 namespace Penguin.Controls.Chart
 {
+
+    using ColorPanel = Penguin.Controls.HRSFX070000.ColorPanel;
     public class ChartstdGMMA : VirtualChartControl
     {
         private bool _visibleGMMA;

@@ -628,7 +628,7 @@ namespace Penguin.Controls.Chart
 		/// </summary>
 		private void InitializeComponent()
 		{
-			this.groupBox1 = new Penguin.Controls.Chart.CustomGroupBox();
+			this.groupBox1 = new Penguin.Controls.CustomGroupBox();
 			this.pnAdvanceSetting = new System.Windows.Forms.Panel();
 			this.termALineTypeDropDownList = new System.Windows.Forms.ComboBox();
 			this.termEShiftTextBox = new System.Windows.Forms.TextBox();
@@ -679,14 +679,14 @@ namespace Penguin.Controls.Chart
 			this.checkBox3 = new Penguin.Controls.CustomCheckbox();
 			this.checkBox2 = new Penguin.Controls.CustomCheckbox();
 			this.checkBox1 = new Penguin.Controls.CustomCheckbox();
-			this.cbbShortLineWidth = new Penguin.Controls.Chart.LineWidthCombobox();
-			this.cbbMidLineWidth = new Penguin.Controls.Chart.LineWidthCombobox();
-			this.cbbLongLineWidth = new Penguin.Controls.Chart.LineWidthCombobox();
-			this.termALineWidthDropDownList = new Penguin.Controls.Chart.LineWidthCombobox();
-			this.termBLineWidthDropDownList = new Penguin.Controls.Chart.LineWidthCombobox();
-			this.termCLineWidthDropDownList = new Penguin.Controls.Chart.LineWidthCombobox();
-			this.termDLineWidthDropDownList = new Penguin.Controls.Chart.LineWidthCombobox();
-			this.termELineWidthDropDownList = new Penguin.Controls.Chart.LineWidthCombobox();
+			this.cbbShortLineWidth = new Penguin.Controls.LineWidthCombobox();
+			this.cbbMidLineWidth = new Penguin.Controls.LineWidthCombobox();
+			this.cbbLongLineWidth = new Penguin.Controls.LineWidthCombobox();
+			this.termALineWidthDropDownList = new Penguin.Controls.LineWidthCombobox();
+			this.termBLineWidthDropDownList = new Penguin.Controls.LineWidthCombobox();
+			this.termCLineWidthDropDownList = new Penguin.Controls.LineWidthCombobox();
+			this.termDLineWidthDropDownList = new Penguin.Controls.LineWidthCombobox();
+			this.termELineWidthDropDownList = new Penguin.Controls.LineWidthCombobox();
 			this.groupBox1.SuspendLayout();
 			this.pnAdvanceSetting.SuspendLayout();
 			this.pnCalcMethod.SuspendLayout();
@@ -1460,7 +1460,7 @@ namespace Penguin.Controls.Chart
 		#endregion
 
 		private System.ComponentModel.IContainer components;
-		private Penguin.Controls.Chart.CustomGroupBox groupBox1;
+		private Penguin.Controls.CustomGroupBox groupBox1;
 		private System.Windows.Forms.ComboBox comboBox3;
 		private System.Windows.Forms.ComboBox comboBox2;
 		private System.Windows.Forms.ComboBox comboBox1;
@@ -1511,14 +1511,14 @@ namespace Penguin.Controls.Chart
 		private System.Windows.Forms.RadioButton radClose;
 		private System.Windows.Forms.RadioButton radLow;
 		private System.Windows.Forms.RadioButton radHigh;
-		private Penguin.Controls.Chart.LineWidthCombobox cbbLongLineWidth;
-		private Penguin.Controls.Chart.LineWidthCombobox cbbMidLineWidth;
-		private Penguin.Controls.Chart.LineWidthCombobox cbbShortLineWidth;
-		private Penguin.Controls.Chart.LineWidthCombobox termELineWidthDropDownList;
-		private Penguin.Controls.Chart.LineWidthCombobox termDLineWidthDropDownList;
-		private Penguin.Controls.Chart.LineWidthCombobox termCLineWidthDropDownList;
-		private Penguin.Controls.Chart.LineWidthCombobox termBLineWidthDropDownList;
-		private Penguin.Controls.Chart.LineWidthCombobox termALineWidthDropDownList;
+		private Penguin.Controls.LineWidthCombobox cbbLongLineWidth;
+		private Penguin.Controls.LineWidthCombobox cbbMidLineWidth;
+		private Penguin.Controls.LineWidthCombobox cbbShortLineWidth;
+		private Penguin.Controls.LineWidthCombobox termELineWidthDropDownList;
+		private Penguin.Controls.LineWidthCombobox termDLineWidthDropDownList;
+		private Penguin.Controls.LineWidthCombobox termCLineWidthDropDownList;
+		private Penguin.Controls.LineWidthCombobox termBLineWidthDropDownList;
+		private Penguin.Controls.LineWidthCombobox termALineWidthDropDownList;
 
 	}
 }

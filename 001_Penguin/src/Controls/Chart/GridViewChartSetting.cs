@@ -16,7 +16,7 @@ namespace Penguin.Controls.Chart
 {
     public class GridViewChartSetting : VirtualChartControl
     {
-        readonly ResourceManager rm = new ResourceManager(typeof(HRSFX072000));
+        readonly ResourceManager rm = new ResourceManager(typeof(Penguin.Languages.HRSFX072000));
         private List<Control> lstRowControl = new List<Control>();
         private List<Control> lstRowLeftControl = new List<Control>();
         private List<Control> lstRowCenterControl = new List<Control>();
@@ -136,8 +136,8 @@ namespace Penguin.Controls.Chart
             // The container raises this when its own auto-scroll moves, which keeps the header in
             // line with the content.
             panelContainer.Scroll += panelContainer_Scroll;
-            panel1.BackColor = Account.CurrentTheme.BodyBgColor;
-            panel1.BorderColor = Account.CurrentTheme.GridLineColor;
+            panel1.BackColor = Penguin.AppCode.ThemeManager.GetInstance().BackColor;
+            panel1.BorderColor = Penguin.AppCode.ThemeManager.GetInstance().ColorBorder;
         }
         #region event
         /// <summary>
@@ -165,11 +165,11 @@ namespace Penguin.Controls.Chart
         {
             base.ApplyTheme(theme);
 
-            groupBoxChartSetting.TextColor = Account.CurrentTheme.HeaderTextColor;
+            groupBoxChartSetting.TextColor = Penguin.AppCode.ThemeManager.GetInstance().ForeColors;
             groupBoxChartSetting.BorderColor = Color.Black;
-            panelHeader.BackColor = Account.CurrentTheme.FormBgColor;
-            panelVSCrollBar.BackColor = Account.CurrentTheme.FormBgColor;
-            panelContainer.BackColor = Account.CurrentTheme.ColumnBgColor;
+            panelHeader.BackColor = Penguin.AppCode.ThemeManager.GetInstance().BackColor;
+            panelVSCrollBar.BackColor = Penguin.AppCode.ThemeManager.GetInstance().BackColor;
+            panelContainer.BackColor = Penguin.AppCode.ThemeManager.GetInstance().HeaderBackColor;
         }
 
         /// <summary>
@@ -356,8 +356,8 @@ namespace Penguin.Controls.Chart
         {
             // Even rows use the even colour and draw their right border in the odd colour, and odd
             // rows do the reverse, so the border always contrasts with its own row.
-            Color evenBgColor = Account.CurrentTheme.GridEvenRowBgColor;
-            Color oddBgColor = Account.CurrentTheme.GridOddRowBgColor;
+            Color evenBgColor = Penguin.AppCode.ThemeManager.GetInstance().BackColor;
+            Color oddBgColor = Penguin.AppCode.ThemeManager.GetInstance().HeaderBackColor;
             for (int i = 0; i < ROWS; i++)
             {
                 // These are the font sizes offered for rows that have a text size. All six,
@@ -730,7 +730,7 @@ namespace Penguin.Controls.Chart
         #region event handle
         private void panelHeader_Paint(object sender, PaintEventArgs e)
         {
-            using (Pen pen = new Pen(Account.CurrentTheme.GridLineColor))
+            using (Pen pen = new Pen(Penguin.AppCode.ThemeManager.GetInstance().ColorBorder))
             {
                 e.Graphics.SmoothingMode = SmoothingMode.HighSpeed;
                 Rectangle rect = panelHeader.DisplayRectangle;
@@ -739,7 +739,7 @@ namespace Penguin.Controls.Chart
         }
         private void panelContainer_Paint(object sender, PaintEventArgs e)
         {
-            using (Pen pen = new Pen(Account.CurrentTheme.GridLineColor))
+            using (Pen pen = new Pen(Penguin.AppCode.ThemeManager.GetInstance().ColorBorder))
             {
                 e.Graphics.SmoothingMode = SmoothingMode.HighSpeed;
                 Rectangle rect = panelContainer.DisplayRectangle;
@@ -978,7 +978,7 @@ namespace Penguin.Controls.Chart
         }
         void panelVSCrollBar_Paint(object sender, PaintEventArgs e)
         {
-            using (Pen pen = new Pen(Account.CurrentTheme.GridLineColor))
+            using (Pen pen = new Pen(Penguin.AppCode.ThemeManager.GetInstance().ColorBorder))
             {
                 e.Graphics.SmoothingMode = SmoothingMode.HighSpeed;
                 Rectangle rect = panelVSCrollBar.DisplayRectangle;

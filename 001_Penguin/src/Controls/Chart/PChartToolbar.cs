@@ -37,7 +37,7 @@ namespace Penguin.Controls.Chart
             Rectangle rect = this.ClientRectangle;
             Graphics surface = pevent.Graphics;
 
-            surface.Clear(ResourceHandler.GetInstance()._clrBackground);
+            surface.Clear(Penguin.AppCode.ThemeManager.GetInstance().BackColor);
             // Nearest-neighbour sampling keeps hard pixel edges when the image is stretched to the
             // client rectangle.
             surface.InterpolationMode = InterpolationMode.NearestNeighbor;

@@ -1,5 +1,6 @@
 namespace Penguin.Controls.Chart
 {
+    using ColorPanel = Penguin.Controls.HRSFX070000.ColorPanel;
     using AppCode;
     using AppCode.Data;
     using AppCode.Data.Setting;
@@ -105,7 +106,7 @@ namespace Penguin.Controls.Chart
             this.SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             this.SetStyle(ControlStyles.UserPaint, true);
             // Must follow InitializeComponent, which creates colorPanel.
-            this.colorPanel.BorderColor = Gear.ColorSetting.LSControlBorderSetting;
+            this.colorPanel.BorderColor = Penguin.AppCode.ThemeManager.GetInstance().ColorBorder;
         }
 
         private void InitColorSetting()
@@ -115,7 +116,7 @@ namespace Penguin.Controls.Chart
 
         private void SetThemes()
         {
-            this.lbChartSettingItem.Font = Gear.ColorSetting.LSCommonFont;
+            this.lbChartSettingItem.Font = Penguin.AppCode.ThemeManager.GetInstance().Font;
             this.lbChartSettingItem.ForeColor = this.commonTextColor;
             // With the designer sizes, (93/2 - 20/2, 25/2 - 20/2) gives (36, 2).
             this.colorPanel.Location = new Point((this.myPanelBar2.Width / 2) - (this.colorPanel.Width / 2), (this.myPanelBar2.Height / 2) - (this.colorPanel.Height / 2));

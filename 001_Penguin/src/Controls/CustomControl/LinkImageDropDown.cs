@@ -409,7 +409,7 @@ namespace Penguin.Controls.CustomControl
             {
                 this.SetItemSelected(currentItem.Tag.ToString());
 
-                ((ToolStripDropDown)((ResizableDropDownContainer)this.Parent).Parent).Close();
+                ((ToolStripDropDown)((Controls.HRSFX067000.CustomComboBox.ResizableDropDownContainer)this.Parent).Parent).Close();
             }
             else if (this.Parent != null && this.Parent is ToolStripDropDown)
             {

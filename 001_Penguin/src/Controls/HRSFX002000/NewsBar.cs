@@ -23,6 +23,7 @@ using Penguin.Data;
 using Penguin.Core;
 using Penguin.Core.HTTP;
 using Penguin.Languages;
+using HttpRequest = Penguin.Core.HTTP.PIXAPI;
 
 namespace Penguin.Controls.HRSFX002000
 {
@@ -44,7 +45,16 @@ namespace Penguin.Controls.HRSFX002000
         private const int TEXT_SCROLL_STEP = 1;
 
         private string urlNewsSearchService = "";
+
+        private PIXAPIResponse respone;
         private NewsSearchRequireVendorIdService _newsService;
+        private AsyncWorker worker;
+
+        /// <summary>
+        /// The news vendors of the headline request, "number,vendor" entries in request order.
+        /// </summary>
+        private const String VENDORID_SETTING_LIST = "1,00006LEB;2,01529PST;3,00067PST;4,1189PST;5,00257PST";
+        private const char VENDOR_INFO_SEPERATOR_CHAR = ';';
 
         private CultureInfo _culInfo;
         private List<NewsItemClass> _newsItems;
@@ -64,7 +74,7 @@ namespace Penguin.Controls.HRSFX002000
             this._getNewsTimer = new Timer();
 
             this.urlNewsSearchService = ""; 
-            _font = new System.Drawing.Font(hz.bac, 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(128)));
+            _font = new System.Drawing.Font(hy.axr().bzm.FontFamily, 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(128)));
 
             InitializeComponent();
 
@@ -374,10 +384,10 @@ namespace Penguin.Controls.HRSFX002000
             
             String jsonReq = this._newsService.ToJson(true);
             HttpRequest httpReq = new HttpRequest();
-            respone = httpReq.Post(jsonReq, this.urlNewsSearchService);
-            if (respone.ResultCode == HttpResponseCode.OK)
+            respone = httpReq.WebMethod(jsonReq, this.urlNewsSearchService);
+            if (respone.sCode == HttpResponseCode.OK)
             {
-                this._newsService.ParseJson(respone.JsonStr);
+                this._newsService.ParseJson(respone.sRespJson);
             }  
         }
 
@@ -393,7 +403,7 @@ namespace Penguin.Controls.HRSFX002000
             {
                 if (respone != null)
                 {
-                    if (respone.ResultCode == HttpResponseCode.OK)
+                    if (respone.sCode == HttpResponseCode.OK)
                     {
                         if (this._newsService != null && this._newsService.HeadLineDtos != null)
                         {
@@ -415,7 +425,7 @@ namespace Penguin.Controls.HRSFX002000
                                     // defaults.
                                     if (!String.IsNullOrEmpty(news.annouceDate))
                                 {
-                                        annouceDateTime = news.annouceDate.BuildForInternal(1);
+                                        annouceDateTime = fn.afh(news.annouceDate, 1);
                                         newsItem.FullTime = annouceDateTime.ToString("dd MMM yyyy HH:mm", fn.afg);
                                         newsItem.Time = annouceDateTime.ToString("HH:mm");
                                 }
@@ -430,16 +440,16 @@ namespace Penguin.Controls.HRSFX002000
                             }
                         }
                     }
-                    else if (respone.ResultCode == HttpResponseCode.SESSION_EXPIRED)
+                    else if (respone.sCode == HttpResponseCode.SESSION_EXPIRED)
                     {
                         ResourceManager rm = new ResourceManager(typeof(CMMSG));
-                        ShowMessageBox("ERR_CMF00084" + "\n" + rm.GetString(CMID.CMF00084, this._culInfo), hy.axr().cbc);
+                        WriteLog("ERR_CMF00084" + "\n" + rm.GetString(CMID.CMF00084, this._culInfo), hy.axr().cbc);
 
                     }
-                    else if (!respone.ResultCode.Equals(string.Empty))
+                    else if (!respone.sCode.Equals(string.Empty))
                     {
                         ResourceManager rm = new ResourceManager(typeof(CMMSG));
-                        ShowMessageBox(rm.GetString(CMID.CMF00039, this._culInfo), null, respone.ResultMessage, Penguin.AppCode.Data.Workspace.Parent);
+                        ShowMessage(rm.GetString(CMID.CMF00039, this._culInfo), null, respone.sMessage, Penguin.AppCode.Data.Workspace.Parent);
                     }
                 }
             }

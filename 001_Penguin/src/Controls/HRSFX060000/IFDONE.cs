@@ -1,5 +1,6 @@
 using CustomRadioButton = Penguin.Controls.CustomRadiobutton;
 using ThemeProperties = Penguin.AppCode.ThemeManager;
+using Penguin.Controls.SYLENEX060000;
 namespace Penguin.Controls.HRSFX060000
 {
     using Penguin.AppCode;
@@ -512,12 +513,12 @@ namespace Penguin.Controls.HRSFX060000
             // in pip mode with both values empty.
             if (configArrItemDONE.Length >= 3)
             {
-                if (configArrItemDONE[2] == Globals.COMMAUPPER)
+                if (Globals.COMMA + configArrItemDONE[2] == Globals.COMMAUPPER)
                 {
                     isRate = true;
                     specRateTemp = string.IsNullOrEmpty(configArrItemDONE[1]) ? string.Empty : configArrItemDONE[1];
                 }
-                else if (configArrItemDONE[2] == Globals.COMMALOWER)
+                else if (Globals.COMMA + configArrItemDONE[2] == Globals.COMMALOWER)
                 {
                     isRate = false;
                     specRateDiffTemp = string.IsNullOrEmpty(configArrItemDONE[1]) ? string.Empty : configArrItemDONE[1];
@@ -888,7 +889,7 @@ namespace Penguin.Controls.HRSFX060000
         {
             int intVal;
             //kiểm tra có phải là số không? Nếu không phải là số thì set giá thành 0
-            if (e.ClickedItem.Text.tryParse(out intVal))
+            if (int.TryParse(e.ClickedItem.Text, out intVal))
             {
                 // One step of the smallest displayed unit. For example, with DecimalPlaceFormat 3
                 // and an item reading "5", the width grows by 5 × 0.001 = 0.005 and is clamped to
@@ -932,7 +933,7 @@ namespace Penguin.Controls.HRSFX060000
         private void btTrailValue_Click(object sender, EventArgs e)
         {
             int intVal;
-            if (((PCButton)sender).Text.tryParse(out intVal))
+            if (int.TryParse(((PCButton)sender).Text, out intVal))
             {
                 // Adds the button's number in smallest units and clamps to Maximum. A non-numeric
                 // caption clears both the value and the text.

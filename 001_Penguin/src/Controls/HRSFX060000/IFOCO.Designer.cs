@@ -28,11 +28,11 @@ namespace Penguin.Controls.HRSFX060000
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.flPanelMain = new Penguin.Controls.HRSFX060000.PFlowLayoutPanel();
+            this.flPanelMain = new Penguin.Controls.PFlowLayoutPanel();
             this.IfTitleLabel = new System.Windows.Forms.Label();
             this.panelIfContainer = new Penguin.Controls.CustomControl.CustomPanel();
             this.panelLimit = new Penguin.Controls.CustomControl.CustomPanel();
-            this.ctrlOCO1RateAndPipDiff = new Penguin.Controls.HRSFX060000.RateAndPipDiff();
+            this.ctrlOCO1RateAndPipDiff = new Penguin.Controls.SYLENEX060000.RateAndPipDiff();
             this.pictureBoxSellBuyOCO1 = new System.Windows.Forms.PictureBox();
             this.lblExeConditionTitleOco1 = new System.Windows.Forms.Label();
             this.userCtrlOCO1Title_New = new System.Windows.Forms.Label();
@@ -42,9 +42,9 @@ namespace Penguin.Controls.HRSFX060000
             this.lblExeConditionTitleOco2 = new System.Windows.Forms.Label();
             this.pictureBoxSellBuyOCO2 = new System.Windows.Forms.PictureBox();
             this.customPanel2 = new System.Windows.Forms.FlowLayoutPanel();
-            this.trailRadButton = new Penguin.AppCode.Controls.PersistancedRadioButton();
-            this.stopLossRadButton = new Penguin.AppCode.Controls.PersistancedRadioButton();
-            this.bidAskStopRadButton = new Penguin.AppCode.Controls.PersistancedRadioButton();
+            this.trailRadButton = new Penguin.Controls.CustomRadiobutton();
+            this.stopLossRadButton = new Penguin.Controls.CustomRadiobutton();
+            this.bidAskStopRadButton = new Penguin.Controls.CustomRadiobutton();
             this.panelTopLossTrail = new Penguin.Controls.CustomControl.CustomPanel();
             this.pnlTrail = new Penguin.Controls.CustomControl.CustomPanel();
             this.btnTrailValue_3 = new Penguin.Controls.Components.PCButton();
@@ -54,7 +54,7 @@ namespace Penguin.Controls.HRSFX060000
             this.nudOCO2TrailWidth_New = new Penguin.Controls.Components.PCNumericUpDown();
             this.btnTrailValue_Extend = new Penguin.Controls.Components.PCCircleButton();
             this.toolTipIFOCO = new System.Windows.Forms.ToolTip(this.components);
-            this.ctrlOCO2RateAndPipDiff = new Penguin.Controls.HRSFX060000.RateAndPipDiff();
+            this.ctrlOCO2RateAndPipDiff = new Penguin.Controls.SYLENEX060000.RateAndPipDiff();
             this.ctmnsTrailList = new System.Windows.Forms.ContextMenuStrip();
             this.flPanelMain.SuspendLayout();
             this.panelLimit.SuspendLayout();
@@ -433,9 +433,9 @@ namespace Penguin.Controls.HRSFX060000
         public Penguin.Controls.Components.PCNumericUpDown nudOCO2TrailWidth_New;
         private CustomControl.CustomPanel panelIfContainer;
         private CustomControl.CustomPanel panelLimit;
-        private AppCode.Controls.PersistancedRadioButton stopLossRadButton;
-        private AppCode.Controls.PersistancedRadioButton bidAskStopRadButton;
-        private AppCode.Controls.PersistancedRadioButton trailRadButton;
+        private CustomRadiobutton stopLossRadButton;
+        private CustomRadiobutton bidAskStopRadButton;
+        private CustomRadiobutton trailRadButton;
         private System.Windows.Forms.FlowLayoutPanel customPanel2;
         private System.Windows.Forms.Label lblExeConditionTitleOco2;
         private System.Windows.Forms.Label lblExeConditionTitleOco1;
@@ -446,9 +446,9 @@ namespace Penguin.Controls.HRSFX060000
         private Penguin.Controls.Components.PCCircleButton btnTrailValue_Extend;
         private System.Windows.Forms.Label lblTrailTitile;
         private CustomControl.CustomPanel customPanel4;
-        private RateAndPipDiff ctrlOCO1RateAndPipDiff;
+        private SYLENEX060000.RateAndPipDiff ctrlOCO1RateAndPipDiff;
         private CustomControl.CustomPanel panelTopLossTrail;
-        private RateAndPipDiff ctrlOCO2RateAndPipDiff;
+        private SYLENEX060000.RateAndPipDiff ctrlOCO2RateAndPipDiff;
         private System.Windows.Forms.ContextMenuStrip ctmnsTrailList;
     }
 }

@@ -12,6 +12,7 @@ using Penguin.AppCode.Data.Setting;
 using Penguin.Forms;
 using System.Drawing;
 using Penguin.Controls.HRSFX060000;
+using Penguin.Controls.SYLENEX060000;
 using Penguin.Controls.Components;
 using ThemeSettings = Penguin.AppCode.ThemeManager;
 namespace Penguin.Controls.HRSFX060000
@@ -412,7 +413,7 @@ namespace Penguin.Controls.HRSFX060000
         private void ctmnsTrailList_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
             int _temp = 0;
-            if (UserControlCommon.IsNumberBigThanZero(e.ClickedItem.Text, ref _temp))
+            if (CommonUtility.TryParseInt(e.ClickedItem.Text, ref _temp))
             {
                 // One menu unit is the smallest step at the current precision. For example, with
                 // DecimalPlaceFormat 3, an item of 50 adds 50 × 0.001 = 0.050.
@@ -456,7 +457,7 @@ namespace Penguin.Controls.HRSFX060000
         private void btTrailValue_Click(object sender, EventArgs e)
         {
             int _temp = 0;
-            if (UserControlCommon.IsNumberBigThanZero(((PCButton)sender).Text, ref _temp))
+            if (CommonUtility.TryParseInt(((PCButton)sender).Text, ref _temp))
             {
 
                 // Same step and clamping as the context menu items.
@@ -623,13 +624,12 @@ namespace Penguin.Controls.HRSFX060000
             {
                 decimalPlaces = _parentForm.CtrlCurrencyPairBox.GetDecimalPlaces();
                 int temp = 10 - decimalPlaces;
-                // The regex placeholders get 7 - decimalPlaces for "m" and decimalPlaces for "n".
-                // For example, 3 places give 4 and 3, the same digit split as the 9999.999
-                // maximum. string.Replace changes every "m" and "n" in the pattern, so the pattern
-                // must use those letters only as placeholders.
+                // The integer part of the pattern gets 7 - decimalPlaces digits and the decimal
+                // part decimalPlaces. For example, 3 places give 4 and 3, the same digit split as
+                // the 9999.999 maximum.
                 temp = 7 - decimalPlaces;
-                strExpTrailWidth = UserCtrlRegexVariable.strExpTrailWidth.Replace("m", temp.ToString());
-                strExpTrailWidth = strExpTrailWidth.Replace("n", decimalPlaces.ToString());
+                strExpTrailWidth = Common.DecimalExpression.Replace(Common.ReplaceToMaxInt, temp.ToString());
+                strExpTrailWidth = strExpTrailWidth.Replace(Common.ReplaceToMaxDec, decimalPlaces.ToString());
 
                 ctrlOCO1RateAndPipDiff.UpdateDecimalPlaces(decimalPlaces, _parentForm.GetBidAskRate(OCO1SellBuyType, OCO1ExeCondition), _parentForm.SymbolCode);
                 ctrlOCO2RateAndPipDiff.UpdateDecimalPlaces(decimalPlaces, _parentForm.GetBidAskRate(OCO2SellBuyType, OCO2ExeCondition), _parentForm.SymbolCode);

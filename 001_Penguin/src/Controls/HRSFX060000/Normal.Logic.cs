@@ -1,3 +1,5 @@
+using Penguin.Controls.SYLENEX060000;
+
 namespace Penguin.Controls.HRSFX060000 {
     /// <summary>
     /// Order-entry panel for a day order. It places one CtrlCommon under a translated title and

@@ -1,3 +1,5 @@
+using Penguin.Controls.SYLENEX060000;
+
 namespace Penguin.Controls.HRSFX060000 {
     /// <summary>
     /// Order-entry panel for a time-limited order (ORDER_DAY_LIMIT). Unlike Normal, it keeps no

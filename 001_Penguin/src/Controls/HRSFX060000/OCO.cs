@@ -11,6 +11,7 @@ using Penguin.AppCode.Data;
 using Penguin.AppCode.Data.Collection;
 using Penguin.Controls.Components;
 using Penguin.Forms;
+using Penguin.Controls.SYLENEX060000;
 using Penguin.Languages;
 using OrderData = Penguin.AppCode.Data.OrderData;
 using ThemeProvider = Penguin.AppCode.ThemeManager;

@@ -12,6 +12,7 @@ using System.Resources;
 using System.Globalization;
 using Penguin.Properties;
 using Penguin.Controls.Components;
+using Penguin.Controls.SYLENEX060000;
 namespace Penguin.Controls.HRSFX060000
 {
     /// <summary>
@@ -221,7 +222,7 @@ namespace Penguin.Controls.HRSFX060000
                     lblDispRateDiff.Text = ((TextBox)nudSpecRatePip.Controls[1]).Text = rateDiff.ToString();
 
                     // 指値/逆指値のレートを表示
-                    decimal limitRateValue = rateDiff.CalculateRate(m_bidOrAskRateValue, m_sellBuyType, m_exeConditionValue, m_decimalPlaces);
+                    decimal limitRateValue = Common.CalculateRate(rateDiff, m_bidOrAskRateValue, m_sellBuyType, m_exeConditionValue, m_decimalPlaces);
 
                     // Out-of-range rates are clamped so Value stays within Minimum and Maximum.
                     // Below the minimum the text is blanked rather than showing 0.
@@ -238,7 +239,7 @@ namespace Penguin.Controls.HRSFX060000
                     else
                     {
                         nudSpecRate.Value = limitRateValue;
-                        ((TextBox)nudSpecRate.Controls[1]).Text = lblDispRate.Text = limitRateValue.ToString().CalculateRoundPrice(m_decimalPlaces);
+                        ((TextBox)nudSpecRate.Controls[1]).Text = lblDispRate.Text = CommonUtility.FormatDecimalText(limitRateValue.ToString(), m_decimalPlaces);
                     }
                 }
 
@@ -320,7 +321,7 @@ namespace Penguin.Controls.HRSFX060000
                     decimal rateDiff = 0;
                     // A pip text that does not parse is converted as 0 pips.
                     decimal.TryParse(((TextBox)nudSpecRatePip.Controls[1]).Text, out rateDiff);
-                    decimal specRate = rateDiff.CalculateRate(m_bidOrAskRateValue, m_sellBuyType, m_exeConditionValue, m_decimalPlaces);
+                    decimal specRate = Common.CalculateRate(rateDiff, m_bidOrAskRateValue, m_sellBuyType, m_exeConditionValue, m_decimalPlaces);
 
                     // A negative derived rate is shown as blank rather than clamped to a number.
                     if (specRate < decimal.Zero)
@@ -331,8 +332,8 @@ namespace Penguin.Controls.HRSFX060000
                     }
                     else
                     {
-                        ((TextBox)nudSpecRate.Controls[1]).Text = specRate.ToString().CalculateRoundPrice(m_decimalPlaces);
-                        lblDispRate.Text = specRate.ToString().CalculateRoundPrice(m_decimalPlaces);
+                        ((TextBox)nudSpecRate.Controls[1]).Text = CommonUtility.FormatDecimalText(specRate.ToString(), m_decimalPlaces);
+                        lblDispRate.Text = CommonUtility.FormatDecimalText(specRate.ToString(), m_decimalPlaces);
                     }
 
                     // Only this branch raises the update event; deriving pips from the rate below
@@ -349,7 +350,7 @@ namespace Penguin.Controls.HRSFX060000
                     decimal.TryParse(((TextBox)nudSpecRate.Controls[1]).Text, out specRate);
                     // The text below uses G29, which drops trailing zeros, e.g. 12.50 prints as
                     // 12.5.
-                    decimal rateDiff = specRate.CalculateRatePiP(m_bidOrAskRateValue, m_sellBuyType, m_exeConditionValue, m_decimalPlaces);
+                    decimal rateDiff = Common.CalculateRatePiP(specRate, m_bidOrAskRateValue, m_sellBuyType, m_exeConditionValue, m_decimalPlaces);
 
                     // パース
                     ((TextBox)nudSpecRatePip.Controls[1]).Text = rateDiff.ToString("G29");
@@ -395,7 +396,7 @@ namespace Penguin.Controls.HRSFX060000
                 ((TextBox)nudSpecRatePip.Controls[1]).Text = rateDiff.ToString("F");
 
                 // 指値/逆指値のレートを表示
-                decimal limitRateValue = rateDiff.CalculateRate(m_bidOrAskRateValue, m_sellBuyType, m_exeConditionValue, m_decimalPlaces);
+                decimal limitRateValue = Common.CalculateRate(rateDiff, m_bidOrAskRateValue, m_sellBuyType, m_exeConditionValue, m_decimalPlaces);
 
                 if (limitRateValue < nudSpecRate.Minimum)
                 {
@@ -411,9 +412,9 @@ namespace Penguin.Controls.HRSFX060000
                 }
                 else
                 {
-                    lblDispRate.Text = limitRateValue.ToString().CalculateRoundPrice(m_decimalPlaces);
+                    lblDispRate.Text = CommonUtility.FormatDecimalText(limitRateValue.ToString(), m_decimalPlaces);
                     nudSpecRate.Value = limitRateValue;
-                    ((TextBox)nudSpecRate.Controls[1]).Text = limitRateValue.ToString().CalculateRoundPrice(m_decimalPlaces);
+                    ((TextBox)nudSpecRate.Controls[1]).Text = CommonUtility.FormatDecimalText(limitRateValue.ToString(), m_decimalPlaces);
                 }
 
                 this.CallRaiseEventUpdateExpectedProfitLoss();
@@ -453,7 +454,7 @@ namespace Penguin.Controls.HRSFX060000
                     // decimal.Parse throws if specRateValue is not a number. An empty value leaves
                     // isFirstRate true, so the defaults are applied later.
                     nudSpecRate.Value = decimal.Parse(specRateValue);
-                    lblDispRate.Text = specRateValue.CalculateRoundPrice(decimalPlaces);
+                    lblDispRate.Text = CommonUtility.FormatDecimalText(specRateValue, decimalPlaces);
                     this.isFirstRate = false;
                 }
                 else
@@ -543,7 +544,7 @@ namespace Penguin.Controls.HRSFX060000
         private void btnRateValue_Click(object sender, EventArgs e)
         {
             Int32 moveValue = 0;
-            if (((PCButton)sender).Text.IsNumberString(ref moveValue))
+            if (CommonUtility.TryParseInt(((PCButton)sender).Text, ref moveValue))
             {
                 // One step is one unit of the last displayed decimal, e.g. DecimalPlaceFormat 3
                 // with a +5 button moves the rate by 0.005. The sum is capped at Maximum.
@@ -567,7 +568,7 @@ namespace Penguin.Controls.HRSFX060000
         private void btnRateDiffValue_Click(object sender, EventArgs e)
         {
             Int32 moveValue = 0;
-            if (((PCButton)sender).Text.IsNumberString(ref moveValue))
+            if (CommonUtility.TryParseInt(((PCButton)sender).Text, ref moveValue))
             {
                 if (this.nudSpecRatePip.Maximum < this.nudSpecRatePip.Value + (decimal)moveValue)
                 {
@@ -652,7 +653,7 @@ namespace Penguin.Controls.HRSFX060000
         private void ctmnsRateList_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
             Int32 moveValue = 0;
-            if (e.ClickedItem.Text.IsNumberString(ref moveValue))
+            if (CommonUtility.TryParseInt(e.ClickedItem.Text, ref moveValue))
             {
                 decimal basePipValue = (decimal)Math.Pow(10, -(this.nudSpecRate.DecimalPlaceFormat));
                 if (this.nudSpecRate.Maximum < this.nudSpecRate.Value + ((decimal)moveValue * basePipValue))
@@ -676,7 +677,7 @@ namespace Penguin.Controls.HRSFX060000
         {
             Int32 moveValue = 0;
 
-            if (e.ClickedItem.Text.IsNumberString(ref moveValue))
+            if (CommonUtility.TryParseInt(e.ClickedItem.Text, ref moveValue))
             {
                 if (this.nudSpecRatePip.Maximum < this.nudSpecRatePip.Value + (decimal)moveValue)
                 {
@@ -726,8 +727,8 @@ namespace Penguin.Controls.HRSFX060000
         {
             // Uses the culture stored by ApplyLanguage, so ApplyLanguage has to run first;
             // otherwise _culInfo is still null.
-            btnRateValue_1.RightClick(btnRateValue_2, btnRateValue_3, btnRateValue_Extend, ctmnsRateList, this._culInfo);
-            btnRateDiffValue_1.RightClickPip(btnRateDiffValue_2, btnRateDiffValue_3, btnRateDiffValue_Extend, ctmnsRateDiffList, this._culInfo);
+            CommonUtility.SetupRateButtons(btnRateValue_1, btnRateValue_2, btnRateValue_3, btnRateValue_Extend, ctmnsRateList, this._culInfo);
+            CommonUtility.SetupTrailButtons(btnRateDiffValue_1, btnRateDiffValue_2, btnRateDiffValue_3, btnRateDiffValue_Extend, ctmnsRateDiffList, this._culInfo);
         }
 
         /// <summary>
@@ -770,13 +771,13 @@ namespace Penguin.Controls.HRSFX060000
                 int exeConditionValue = this.m_exeConditionValue;
 
                 // 変換Pip数
-                decimal rateDiff = inputTextBoxValue.CalculateRatePiP(m_bidOrAskRateValue, m_sellBuyType, exeConditionValue, m_decimalPlaces);
+                decimal rateDiff = Common.CalculateRatePiP(inputTextBoxValue, m_bidOrAskRateValue, m_sellBuyType, exeConditionValue, m_decimalPlaces);
                 // "N" adds group separators and the culture's default decimals, e.g. 1234.5
                 // becomes 1,234.50.
                 lblDispRateDiff.Text = rateDiff.ToString("N");
                 ((TextBox)nudSpecRatePip.Controls[1]).Text = rateDiff.ToString("N");
 
-                lblDispRate.Text = inputTextBoxValue.ToString().CalculateRoundPrice(m_decimalPlaces);
+                lblDispRate.Text = CommonUtility.FormatDecimalText(inputTextBoxValue.ToString(), m_decimalPlaces);
 
                 if(this.RaiseEventUpdateExpectedProfitLoss != null )
                 {
@@ -851,7 +852,7 @@ namespace Penguin.Controls.HRSFX060000
                 int exeConditionValue = this.m_exeConditionValue;
 
                 // 変換指値・逆指値
-                decimal specRate = rateDiff.CalculateRate(m_bidOrAskRateValue, m_sellBuyType, exeConditionValue, m_decimalPlaces);
+                decimal specRate = Common.CalculateRate(rateDiff, m_bidOrAskRateValue, m_sellBuyType, exeConditionValue, m_decimalPlaces);
 
                 if (specRate < decimal.Zero)
                 {
@@ -861,8 +862,8 @@ namespace Penguin.Controls.HRSFX060000
                 }
                 else
                 {
-                    lblDispRate.Text = specRate.ToString().CalculateRoundPrice(m_decimalPlaces);
-                    ((TextBox)nudSpecRate.Controls[1]).Text = specRate.ToString().CalculateRoundPrice(m_decimalPlaces);
+                    lblDispRate.Text = CommonUtility.FormatDecimalText(specRate.ToString(), m_decimalPlaces);
+                    ((TextBox)nudSpecRate.Controls[1]).Text = CommonUtility.FormatDecimalText(specRate.ToString(), m_decimalPlaces);
                 }
 
                 this.CallRaiseEventUpdateExpectedProfitLoss();

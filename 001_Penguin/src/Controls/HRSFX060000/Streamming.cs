@@ -13,7 +13,6 @@ using Penguin.Controls.Components;
 using Penguin.Controls.CustomControl;
 using Penguin.Data;
 using Penguin.Forms;
-using Penguin.Dialogs.HRSFX031005;
 using Penguin.Languages;
 using OrderData = Penguin.AppCode.Data.OrderData;
 using PCCheckBox = Penguin.Controls.CustomCheckbox;
@@ -589,16 +588,16 @@ namespace Penguin.Controls.HRSFX060000
         }
 
         //Update Ask n Bid rate on correct currencyPair
-        private void Raw_UpdateRate(object sender, RateEvents.RawEventArgs e)
+        private void Raw_UpdateRate(object sender, TranferEvent e)
         {
             // Only ticks for this panel's own symbol are passed on.
-            if (e.MrktCondition.MarketCondition.SymbolCode.Equals(m_MarketCondition.SymbolCode))
+            if (e.Current.MarketCondition.SymbolCode.Equals(m_MarketCondition.SymbolCode))
             {
                 OnTickData(
-                    e.MrktCondition.PriceQuotation.BidRate,
-                    e.MrktCondition.PriceQuotation.AskRate,
-                    e.MrktCondition.PriceQuotation.Seq,
-                    e.MrktCondition.PriceQuotation.CalcTime
+                    e.Current.PriceQuotation.BidRate,
+                    e.Current.PriceQuotation.AskRate,
+                    e.Current.PriceQuotation.Seq,
+                    e.Current.PriceQuotation.CalcTime
                 );
             }
         }

@@ -106,10 +106,10 @@ namespace Penguin.Controls.HRSFX060001
 
 		private void SetThemes()
 		{
-			base.BackColor = ActiveFX.OrderTheme.BackCtrlColor;
+			base.BackColor = hy.axr().cbe;
 			// The Done labels inherit this font and colour from panelDone.
-			this.IfTitleLabel.Font = (this.panelDone.Font = ActiveFX.OrderTheme.TextMSMBoldFont);
-			this.IfTitleLabel.ForeColor = (this.panelDone.ForeColor = ActiveFX.OrderTheme.TitleColor);
+			this.IfTitleLabel.Font = (this.panelDone.Font = ThemeManager.GetInstance().BoldFont);
+			this.IfTitleLabel.ForeColor = (this.panelDone.ForeColor = hy.axr().cak);
 		}
 
 		public override void ApplyLanguage(CultureInfo info)

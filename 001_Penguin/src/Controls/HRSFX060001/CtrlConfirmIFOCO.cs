@@ -1,5 +1,6 @@
 using Penguin.AppCode;
 using Penguin.AppCode.Data;
+using Setting = Penguin.AppCode.Data.Setting;
 using Penguin.Dialogs;
 using System;
 using System.Collections.Generic;
@@ -319,9 +320,9 @@ namespace Penguin.Controls.HRSFX060001
         {
             // Theme colours and fonts are read once here; SetThemes is private and is called only
             // from the constructor.
-            this.BackColor = Setting.User.getUser().ForeColor1;//背景色
-            this.panelOCO1.Font = this.panelOCO2.Font = this.IFTitleLabel.Font = Setting.User.getUser().FormFontS;
-            this.panelOCO1.ForeColor = this.panelOCO2.ForeColor = this.IFTitleLabel.ForeColor = Setting.User.getUser().BackColorP15;
+            this.BackColor = hy.axr().cbe;//背景色
+            this.panelOCO1.Font = this.panelOCO2.Font = this.IFTitleLabel.Font = hy.axr().bzm;
+            this.panelOCO1.ForeColor = this.panelOCO2.ForeColor = this.IFTitleLabel.ForeColor = hy.axr().cak;
 
 
         }

@@ -18,7 +18,7 @@ namespace Penguin.Controls.HRSFX061000
         private OrderParas m_NormalParas;
         private bool m_IsLoadComplete;
 
-        private HRSFX061000 _parentForm;
+        private Penguin.Forms.HRSFX061000 _parentForm;
         /// <summary> 
         /// 必要なデザイナー変数です。
         /// </summary>
@@ -42,7 +42,7 @@ namespace Penguin.Controls.HRSFX061000
 
         #region Constructors(1)
 
-        public CtrlChangeOrderNormal(HRSFX061000 parentForm)
+        public CtrlChangeOrderNormal(Penguin.Forms.HRSFX061000 parentForm)
         {
             this._parentForm = parentForm;
             InitializeComponent();
@@ -77,7 +77,7 @@ namespace Penguin.Controls.HRSFX061000
             // list are left to other controls.
             int index = _parentForm.ChangeOrderParas.ListOrderParas.FindIndex(orderParas =>
             {
-                if (orderParas.orderMethod == (int)EnumOrderMethod.Normal)
+                if (orderParas.orderMethod == (int)Common.OrderSubID.Normal)
                     return true;
 
                 return false;
@@ -89,18 +89,18 @@ namespace Penguin.Controls.HRSFX061000
             m_NormalParas = _parentForm.ChangeOrderParas.ListOrderParas[index];
 
             //执行条件
-            if (m_NormalParas.executionCondition == (int)EnumExecutionCondition.IFD
-                || m_NormalParas.executionCondition == (int)EnumExecutionCondition.IFO
-                || m_NormalParas.executionCondition == (int)EnumExecutionCondition.OCA
+            if (m_NormalParas.executionCondition == (int)Common.OrderType.TriggerLimit
+                || m_NormalParas.executionCondition == (int)Common.OrderType.TriggerStop
+                || m_NormalParas.executionCondition == (int)Common.OrderType.TriggerTrail
                 )
             {
                 // IFD, IFO and OCA orders get the ISOCO_Normal slider layout. Every other
                 // execution condition falls to ISO_Normal.
-                m_CtrlCommon = new CtrlChangeOrderCommon((int)EnumSliderInfo.ISOCO_Normal, m_NormalParas, _parentForm);
+                m_CtrlCommon = new CtrlChangeOrderCommon((int)OrderParams.OrderMethod.Normal, m_NormalParas, _parentForm);
             }
             else
             {
-                m_CtrlCommon = new CtrlChangeOrderCommon((int)EnumSliderInfo.ISO_Normal, m_NormalParas, _parentForm);
+                m_CtrlCommon = new CtrlChangeOrderCommon((int)OrderParams.OrderMethod.Normal, m_NormalParas, _parentForm);
             }
 
             panelContainer.Controls.Add(m_CtrlCommon);
@@ -146,7 +146,7 @@ namespace Penguin.Controls.HRSFX061000
             // which object receives the edits.
             int index = changeOrderParas.ListOrderParas.FindIndex(orderParas =>
             {
-                if (orderParas.orderMethod == (int)EnumOrderMethod.Normal)
+                if (orderParas.orderMethod == (int)Common.OrderSubID.Normal)
                     return true;
 
                 return false;
@@ -174,11 +174,11 @@ namespace Penguin.Controls.HRSFX061000
 
         public void SetThemes()
         {
-            this.BackColor = Global.Theme.SimpleBackColor;
-            flPanelContainer.BackColor = Global.Theme.SimpleBackColor;
-            panelContainer.BackColor = Global.Theme.SimpleBackColor;
-            labelTitle.ForeColor = Global.Theme.TitleFont;
-            labelTitle.Font = Global.Theme.SimpleLabelFont;
+            this.BackColor = hy.axr().cbe;
+            flPanelContainer.BackColor = hy.axr().cbe;
+            panelContainer.BackColor = hy.axr().cbe;
+            labelTitle.ForeColor = hy.axr().cak;
+            labelTitle.Font = hy.axr().bzm;
         }
 
         public override void Tooltip(bool enable)

@@ -235,14 +235,14 @@ namespace Penguin.Controls.HRSFX061000
 
             // Both legs are located by order method, not by position in the list. If either is
             // missing, the method stops before the shared editor is built.
-            int index = _parentForm.ChangeOrderParas.ListOrderParas.FindIndex(orderParas => orderParas.orderMethod == (int)ORDER_METHOD.OCO1);
+            int index = _parentForm.ChangeOrderParas.ListOrderParas.FindIndex(orderParas => orderParas.orderMethod == (int)Common.OrderSubID.OCO1);
             if (index == -1)
             {
                 return;
             }
             m_OCO1OrderParas = _parentForm.ChangeOrderParas.ListOrderParas[index];
 
-            index = _parentForm.ChangeOrderParas.ListOrderParas.FindIndex(orderParas => orderParas.orderMethod == (int)ORDER_METHOD.OCO2);
+            index = _parentForm.ChangeOrderParas.ListOrderParas.FindIndex(orderParas => orderParas.orderMethod == (int)Common.OrderSubID.OCO2);
             if (index == -1)
             {
                 return;
@@ -256,7 +256,7 @@ namespace Penguin.Controls.HRSFX061000
 
             // The first leg is edited by the shared change-order editor, which owns saving and
             // validating that leg.
-            m_CtrlCommon = new CtrlChangeOrderCommon((int)ORDER_METHOD.OCO, m_OCO1OrderParas, _parentForm);
+            m_CtrlCommon = new CtrlChangeOrderCommon((int)Common.OrderMethod.OCO, m_OCO1OrderParas, _parentForm);
             panelOCO1Container.Controls.Add(m_CtrlCommon);
 
             SetDataForOCO2();
@@ -265,7 +265,7 @@ namespace Penguin.Controls.HRSFX061000
 
         private void SetDataForOCO2()
         {
-            if (m_OCO2OrderParas.sellBuyType == (int)SELL_BUY.SELL)
+            if (m_OCO2OrderParas.sellBuyType == (int)Common.SellBuyType.Sell)
             {
                 rdOCO2Sell.Checked = true;
             }
@@ -353,7 +353,7 @@ namespace Penguin.Controls.HRSFX061000
             decimalsPlaceFormat = _parentForm.FormatDecimalPlaces;
 
             // get OCO1 info
-            int idx1 = changeOrderParas.ListOrderParas.FindIndex(orderParas => orderParas.orderMethod == (int)ORDER_METHOD.OCO1);
+            int idx1 = changeOrderParas.ListOrderParas.FindIndex(orderParas => orderParas.orderMethod == (int)Common.OrderSubID.OCO1);
             if (idx1 >= 0)
             {
                 OrderParas oCO1OrderParas = changeOrderParas.ListOrderParas[idx1];
@@ -364,7 +364,7 @@ namespace Penguin.Controls.HRSFX061000
                 expirationType = oCO1OrderParas.expirationType;
             }
 
-            int idx2 = changeOrderParas.ListOrderParas.FindIndex(orderParas => orderParas.orderMethod == (int)ORDER_METHOD.OCO2);
+            int idx2 = changeOrderParas.ListOrderParas.FindIndex(orderParas => orderParas.orderMethod == (int)Common.OrderSubID.OCO2);
             if (idx2 >= 0)
             {
                 OrderParas oCO2OrderParas = changeOrderParas.ListOrderParas[idx2];
@@ -465,7 +465,7 @@ namespace Penguin.Controls.HRSFX061000
             }
             if (!isOk)
             {
-                Common.ShowErrorMessage(errorTitle, "JAJBaw==", errorMessage, _parentForm);
+                CommonUtility.ShowMessage(errorTitle, "JAJBaw==", errorMessage, _parentForm);
             }
             return isOk;
         }
@@ -567,7 +567,7 @@ namespace Penguin.Controls.HRSFX061000
             lblTrailTitle.Text = resmgrOrder.GetString("JAJC7w==", info);
             // The bid/ask stop caption depends on the first leg's side. This requires the first
             // leg to be loaded before language is applied.
-            if (m_OCO1OrderParas.sellBuyType == (int)SELL_BUY.SELL)
+            if (m_OCO1OrderParas.sellBuyType == (int)Common.SellBuyType.Sell)
             {
                 conditionBidAskStopRadButton.Text = resmgrOrder.GetString("JAJFMg==", info);
             }
@@ -730,7 +730,7 @@ namespace Penguin.Controls.HRSFX061000
         private void ctmnsTrailList_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
             int intValOutput = 0;
-            if (Common.CheckInputTypeValue(e.ClickedItem.Text, ref intValOutput))
+            if (CommonUtility.TryParseInt(e.ClickedItem.Text, ref intValOutput))
             {
                 // One step in the smallest displayed unit. Example: 3 places gives 0.001, so a
                 // menu value of 5 adds 0.005.
@@ -774,7 +774,7 @@ namespace Penguin.Controls.HRSFX061000
         private void btnTrailValue_Click(object sender, EventArgs e)
         {
             int intValOutput = 0;
-            if (Common.CheckInputTypeValue((sender as PCButton).Text, ref intValOutput))
+            if (CommonUtility.TryParseInt((sender as PCButton).Text, ref intValOutput))
             {
                 // Same step and clamp as the menu path; the step comes from the button caption
                 // times the smallest unit.
@@ -812,7 +812,7 @@ namespace Penguin.Controls.HRSFX061000
 
         public void InitInputSetting()
         {
-            Common.InitInputSettingCtrls(btnTrailValue_1, btnTrailValue_2, btnTrailValue_3, btnTrailValue_Extend, ctmnsTrailList, _parentForm.Culture);
+            CommonUtility.SetupTrailButtons(btnTrailValue_1, btnTrailValue_2, btnTrailValue_3, btnTrailValue_Extend, ctmnsTrailList, _parentForm.Culture);
             if (ctrlOCO2RateAndRateDiff != null)
             {
                 ctrlOCO2RateAndRateDiff.InitInputSetting();

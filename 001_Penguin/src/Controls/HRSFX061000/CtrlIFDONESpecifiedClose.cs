@@ -249,7 +249,7 @@ namespace Penguin.Controls.HRSFX061000
 		
 		private PCRadioButton expire4RadButton;
 		
-		private Penguin.Controls.HRSFX060000.RatePLAndRateDiff ctrlRatePLAndRateDiff;
+		private Penguin.Controls.SYLENEX060000.RatePLAndRateDiff ctrlRatePLAndRateDiff;
 		
 		private CustomPanel panelCommon;
 		
@@ -696,7 +696,7 @@ namespace Penguin.Controls.HRSFX061000
 				if (this.m_DoneParas.executionCondition == 3 || this.m_DoneParas.executionCondition == 17 || m_DoneParas.executionCondition == 2)
 				{
 					msg = string.Format(resource.GetString("msgCheckRatePLAndRateDiff", culture), Environment.NewLine);
-					CommonUtility.ShowMessage(title, Common.SaveErrorLogMesage, msg, _parentForm);
+					CommonUtility.ShowMessage(title, null, msg, _parentForm);
 
 					return false;
 				}
@@ -708,7 +708,7 @@ namespace Penguin.Controls.HRSFX061000
 				if (this.m_DoneParas.executionCondition == 9)
 				{
 					msg = resource.GetString("msgCheckTrailWidth", culture);
-					CommonUtility.ShowMessage(title, Common.SaveErrorLogMesage, msg, _parentForm);
+					CommonUtility.ShowMessage(title, null, msg, _parentForm);
 
 					return false;
 				}
@@ -720,7 +720,7 @@ namespace Penguin.Controls.HRSFX061000
 					if ((dtpExpiration.SelectedDayText == null))
 					{
 						msg = resource.GetString("msgCheckExpirationDate", culture);
-						CommonUtility.ShowMessage(title, Common.SaveErrorLogMesage, msg, _parentForm);
+						CommonUtility.ShowMessage(title, null, msg, _parentForm);
 
 						return false;
 					}
@@ -733,7 +733,7 @@ namespace Penguin.Controls.HRSFX061000
 					if ((dtpExpiration.SelectedDayText == null))
 					{
 						msg = resource.GetString("msgCheckExpirationDate", culture);
-						CommonUtility.ShowMessage(title, Common.SaveErrorLogMesage, msg, _parentForm);
+						CommonUtility.ShowMessage(title, null, msg, _parentForm);
 
 						return false;
 					}
@@ -743,7 +743,7 @@ namespace Penguin.Controls.HRSFX061000
 								|| string.IsNullOrEmpty(this.txtExpireMinute.Text))))
 					{
 						msg = resource.GetString("msgCheckClosingTime", culture);
-						CommonUtility.ShowMessage(title, Common.SaveErrorLogMesage, msg, _parentForm);
+						CommonUtility.ShowMessage(title, null, msg, _parentForm);
 
 						return false;
 					}
@@ -1283,7 +1283,7 @@ namespace Penguin.Controls.HRSFX061000
 			this.components = new global::System.ComponentModel.Container();
 			global::System.ComponentModel.ComponentResourceManager resources = new global::System.ComponentModel.ComponentResourceManager(typeof(Penguin.Controls.HRSFX061000.CtrlIFDONESpecifiedClose));
 			this.panelLimit_Stop = new Penguin.Controls.CustomControl.CustomPanel();
-			this.ctrlRatePLAndRateDiff = new Penguin.Controls.HRSFX060000.RatePLAndRateDiff();
+			this.ctrlRatePLAndRateDiff = new Penguin.Controls.SYLENEX060000.RatePLAndRateDiff();
 			this.panelCommon = new Penguin.Controls.CustomControl.CustomPanel();
 			this.labelTitle = new System.Windows.Forms.Label();
 			this.lblExeConditionTitle = new System.Windows.Forms.Label();

@@ -16,7 +16,6 @@ namespace Penguin.Controls.HRSFX061000 {
    using AppCode;
    using AppCode.Data;
    using AppCode.Data.Setting;
-   using Message;
    using Languages;
    using Components;
    using CustomControl;
@@ -176,8 +175,8 @@ namespace Penguin.Controls.HRSFX061000 {
             // per expiry type in ShowHideControlByExpiration.
             dtpSpecTime.setEnableWeekend(true);
          } catch (Exception ex) {
-            Penguin.AppCode.log.error(ex.StackTrace, Skin.Instance().IsDebuggerMode);
-            Msg.Error(null, this.Name, MessageText.IncorrectOrderSettingMessage, this._parentForm);
+            CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
+            CommonUtility.ShowErrorDialog(_parentForm.Culture, ex.Message, this._parentForm);
             return;
          }
          // Returning here skips the rest of the setup, including m_IsLoadComplete.
@@ -562,7 +561,7 @@ namespace Penguin.Controls.HRSFX061000 {
          decimal dealingPrice = m_dealingPrice;
          // With UseNewBidAsk, the current bid/ask replaces the dealing price as the base of the
          // calculation.
-         if (_parentForm.CalculateByCurrentRate == CalculateByCurrentRate.UseNewBidAsk)
+         if (_parentForm.CalculateByCurrentRate == 0)
             dealingPrice = decimal.Parse(_parentForm.BidAskRate);
          ctrlRatePLAndRateDiff.CalculateRateOrRateDiff(decimal.Parse(_parentForm.GetBidAskRate(m_DoneParas.sellBuyType, m_DoneParas.executionCondition)),
                                                        _parentForm.SellBuyType, dealingPrice, _parentForm.LotNumberValue);
@@ -583,7 +582,7 @@ namespace Penguin.Controls.HRSFX061000 {
          if (m_DoneParas.executionCondition == 14 || m_DoneParas.executionCondition == 16 || m_DoneParas.executionCondition == 15) {
             if (_parentForm.ActivePrice == 0) {
                errorMessage = rm.GetString("msg_EnterActiveRate", info);
-               Msg.Error(caption, OrderMessages.InvalidData, errorMessage, _parentForm);
+               CommonUtility.ShowMessage(caption, null, errorMessage, _parentForm);
                return false;
             }
          }
@@ -591,7 +590,7 @@ namespace Penguin.Controls.HRSFX061000 {
          if (RateValue <= 0 || string.IsNullOrEmpty(ctrlRatePLAndRateDiff.GetInfo().SpecRate)) {
             if (m_DoneParas.executionCondition == Common.LimitExeCondition || m_DoneParas.executionCondition == Common.BidAskStop || m_DoneParas.executionCondition == Common.StopExeCondition || m_DoneParas.executionCondition == 14 || m_DoneParas.executionCondition == 15 || m_DoneParas.executionCondition == Common.TimeAndLimitExeCondition || m_DoneParas.executionCondition == Common.TimeAndStopExeCondition) {
                errorMessage = string.Format(rm.GetString("msg_LimitStopRateIsEmpty", info), Environment.NewLine);
-               Msg.Error(caption, OrderMessages.InvalidData, errorMessage, _parentForm);
+               CommonUtility.ShowMessage(caption, null, errorMessage, _parentForm);
                return false;
             }
          }
@@ -600,7 +599,7 @@ namespace Penguin.Controls.HRSFX061000 {
          if (TrailWidthValue <= 0 || string.IsNullOrEmpty(((TextBox)nudTrailWidth.Controls[1]).Text)) {//TSL
             if (m_DoneParas.executionCondition == Common.TSLExeConditions || m_DoneParas.executionCondition == 16) {
                errorMessage = rm.GetString("msg_EnterTrailWidth", info);
-               Msg.Error(caption, OrderMessages.InvalidData, errorMessage, _parentForm);
+               CommonUtility.ShowMessage(caption, null, errorMessage, _parentForm);
                return false;
             }
          }
@@ -613,7 +612,7 @@ namespace Penguin.Controls.HRSFX061000 {
                || m_DoneParas.executionCondition == 16 || m_DoneParas.executionCondition == Common.TSLExeConditions)
                if (dtpExpiration.SelectedDayText == null) {
                   errorMessage = rm.GetString("msg_EnterExpiration", info);
-                  Msg.Error(caption, OrderMessages.InvalidData, errorMessage, _parentForm);
+                  CommonUtility.ShowMessage(caption, null, errorMessage, _parentForm);
                   return false;
                }
          } else if (this.Expiration == Common.expireGTT) {
@@ -623,12 +622,12 @@ namespace Penguin.Controls.HRSFX061000 {
                || m_DoneParas.executionCondition == 16 || m_DoneParas.executionCondition == Common.TSLExeConditions) {
                if (dtpExpiration.SelectedDayText == null) {
                   errorMessage = rm.GetString("msg_EnterExpiration", info);
-                  Msg.Error(caption, OrderMessages.InvalidData, errorMessage, _parentForm);
+                  CommonUtility.ShowMessage(caption, null, errorMessage, _parentForm);
                   return false;
                }
                if (string.IsNullOrEmpty(this.txtExpireHour.Text) || string.IsNullOrEmpty(this.txtExpireMinute.Text)) {
                   errorMessage = rm.GetString("msg_EnterExpirationTime", info);
-                  Msg.Error(caption, OrderMessages.InvalidData, errorMessage, _parentForm);
+                  CommonUtility.ShowMessage(caption, null, errorMessage, _parentForm);
                   return false;
                }
             }
@@ -640,12 +639,12 @@ namespace Penguin.Controls.HRSFX061000 {
             // picker.
             if (dtpSpecTime.SelectedDayText == null) {
                errorMessage = rm.GetString("msg_EnterExpiration", info);
-               Msg.Error(caption, OrderMessages.InvalidData, errorMessage, _parentForm);
+               CommonUtility.ShowMessage(caption, null, errorMessage, _parentForm);
                return false;
             }
             if (string.IsNullOrEmpty(this.txtHour.Text) || string.IsNullOrEmpty(this.txtMinute.Text)) {
                errorMessage = rm.GetString("msg_EnterExpirationTime", info);
-               Msg.Error(caption, OrderMessages.InvalidData, errorMessage, _parentForm);
+               CommonUtility.ShowMessage(caption, null, errorMessage, _parentForm);
                return false;
             }
          }
@@ -969,7 +968,7 @@ namespace Penguin.Controls.HRSFX061000 {
       /// <param name="e"></param>
       private void ctmnsTrailList_ItemClicked(object sender, ToolStripItemClickedEventArgs e) {
          int indexOfClickedItem = 0;
-         if (Common.IsIntFromString(e.ClickedItem.Text, ref indexOfClickedItem) == true) {
+         if (CommonUtility.TryParseInt(e.ClickedItem.Text, ref indexOfClickedItem) == true) {
             // Menu items add steps of the smallest price unit. Example: with 3 decimal places,
             // item "5" adds 0.005. The result is capped at Maximum.
             decimal increment = (decimal)Math.Pow(10, -nudTrailWidth.DecimalPlaceFormat);
@@ -1000,7 +999,7 @@ namespace Penguin.Controls.HRSFX061000 {
 
       private void btnTrailValue_Click(object sender, EventArgs e) {
          int value = 0;
-         if (Common.IsIntFromString(((PCButton)sender).Text, ref value)) {
+         if (CommonUtility.TryParseInt(((PCButton)sender).Text, ref value)) {
             // Same step rule as the context menu. A button with non-numeric text resets the width
             // to 0.
             decimal increment = (decimal)Math.Pow(10, -nudTrailWidth.DecimalPlaceFormat);
@@ -1029,7 +1028,7 @@ namespace Penguin.Controls.HRSFX061000 {
       /// </summary>
       public void InitInputSetting() {
          //init data for three buttons which contain the value for trail width
-         Common.SetTrailPriceForButton(btnTrailValue_1, btnTrailValue_2, btnTrailValue_3, btnTrailValue_Extend, ctmnsTrailList, _parentForm.Culture);
+         CommonUtility.SetupTrailButtons(btnTrailValue_1, btnTrailValue_2, btnTrailValue_3, btnTrailValue_Extend, ctmnsTrailList, _parentForm.Culture);
          if (ctrlRatePLAndRateDiff != null) {
             ctrlRatePLAndRateDiff.InitInputSetting();
          }
@@ -1190,7 +1189,7 @@ namespace Penguin.Controls.HRSFX061000 {
       private CustomPanel pnlExpireTime;
       private CustomPanel panelLimit_Stop;
       private CustomPanel panelTrailWidth;
-      private Penguin.Controls.HRSFX060000.RatePLAndRateDiff ctrlRatePLAndRateDiff;
+      private Penguin.Controls.SYLENEX060000.RatePLAndRateDiff ctrlRatePLAndRateDiff;
       private PCCircleButton btnTrailValue_Extend;
       private System.Windows.Forms.ContextMenuStrip ctmnsTrailList;
 
@@ -1237,7 +1236,7 @@ namespace Penguin.Controls.HRSFX061000 {
          this.dtpExpiration = new PDateTimePicker();
          this.toolTipNormal = new System.Windows.Forms.ToolTip(this.components);
          this.timer1 = new System.Windows.Forms.Timer(this.components);
-         this.ctrlRatePLAndRateDiff = new Penguin.Controls.HRSFX060000.RatePLAndRateDiff();
+         this.ctrlRatePLAndRateDiff = new Penguin.Controls.SYLENEX060000.RatePLAndRateDiff();
          this.btnTrailValue_Extend = new PCCircleButton();
          this.ctmnsTrailList = new System.Windows.Forms.ContextMenuStrip();
          this.panelIfTitle.SuspendLayout();

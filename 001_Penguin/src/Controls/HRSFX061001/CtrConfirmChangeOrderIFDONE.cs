@@ -82,7 +82,7 @@ namespace Penguin.Controls.HRSFX061001
 			// ignored.
 			m_IfParas = _parentForm.ChangeOrderParas.ListOrderParas[indexIF];
 
-			m_CtrlCommon = new CtrlConfirmChangeOrderCommon(CtrlConfirmChangeOrderCommon.OrderMethod.IfOrder, m_IfParas);
+			m_CtrlCommon = new CtrlConfirmChangeOrderCommon((int)AppCode.Common.OrderMethod.IF_DONE, m_IfParas);
 			this.panelIfContainer.Controls.Add(m_CtrlCommon);
 
             // DONEに書かれている設定値のデータセット
@@ -129,8 +129,8 @@ namespace Penguin.Controls.HRSFX061001
 
 			// The rate and trail titles sit on the same row, so exactly one is made visible; a
 			// condition matching neither branch leaves both titles and the sample value untouched.
-			if (m_DoneParas.executionCondition == (int)AppCode.Data.Setting.ConfigSetting.Yakujyouni.OnlyLimit ||
-				m_DoneParas.executionCondition == (int)AppCode.Data.Setting.ConfigSetting.Yakujyouni.WithLimitEmergency ||
+			if (m_DoneParas.executionCondition == (int)AppCode.Common.OrderType.Limit ||
+				m_DoneParas.executionCondition == (int)AppCode.Common.OrderType.Stop ||
 				m_DoneParas.executionCondition == EXECUTIONCONDITION_YAKUJYOUNI)
 			{
 				this.lblDoneRateTitle.Visible = true;
@@ -147,7 +147,7 @@ namespace Penguin.Controls.HRSFX061001
 					lblDispDoneRateOrTrail.Text = m_DoneParas.pipSpread;
 				}
 			}
-			else if (m_DoneParas.executionCondition == (int)AppCode.Data.Setting.ConfigSetting.Yakujyouni.Trailing)
+			else if (m_DoneParas.executionCondition == (int)AppCode.Common.OrderType.Trail)
 			{
 				this.lblDoneRateTitle.Visible = false;
 				this.lblDoneTrailTitle.Visible = true;

@@ -27,6 +27,18 @@ namespace Penguin.Controls.HRSFX061001
     public class CtrConfirmChangeOrderIFOCO
         : ControlBase
     {
+        /// <summary>
+        /// Execution conditions of the OCO legs as this confirmation names them: LMT limit,
+        /// STOP stop, STLMT bid/ask stop (its text depends on the side), TRAIL trail.
+        /// </summary>
+        private static class OrderType
+        {
+            public const int LMT = (int)Common.OrderType.Limit;
+            public const int STOP = (int)Common.OrderType.Stop;
+            public const int STLMT = (int)Common.OrderType.BIDASKStoploss;
+            public const int TRAIL = (int)Common.OrderType.Trail;
+        }
+
         #region フィールド
         /// <summary> 親フォームインスタンス </summary>
         Dialogs.HRSFX061001 _parentForm = null;
@@ -121,7 +133,7 @@ namespace Penguin.Controls.HRSFX061001
             m_IfParas = _parentForm.ChangeOrderParas.ListOrderParas[pos];
             // This is the only place the shared control is created, which is why ControlCommon and
             // ApplyLanguage have to handle null.
-            m_CtrlCommon = new CtrlConfirmChangeOrderCommon(Common.ExchangeMode.FxExchage, m_IfParas);
+            m_CtrlCommon = new CtrlConfirmChangeOrderCommon((int)Common.OrderMethod.IF_OCO, m_IfParas);
             this.panelIfContainer.Controls.Add(m_CtrlCommon);
 
             //OCO1&OCO2表示の場合のみ
@@ -156,7 +168,7 @@ namespace Penguin.Controls.HRSFX061001
             /////////////////////////////////////////////////////////
             // 注文取引区分セット
             // 　引数で受けた値によって表記を変更する
-            oco1SellBuyPicture.Image = m_OCO1Paras.sellBuyType == ((short)Common.OrderSide.Ask) ?
+            oco1SellBuyPicture.Image = m_OCO1Paras.sellBuyType == Common.SELL ?
                                                   ColorSetting.getSellImageDefault() : ColorSetting.getBuyImageDefault();
             /////////////////////////////////////////////////////////
             /////////////////////////////////////////////////////////
@@ -175,7 +187,7 @@ namespace Penguin.Controls.HRSFX061001
                 else
                 {
                     ResourceManager rm = new ResourceManager(typeof(Order));
-                    if (m_OCO1Paras.sellBuyType == (short)Common.OrderSide.Ask)
+                    if (m_OCO1Paras.sellBuyType == Common.SELL)
                     {
                         disporderExeCondition = rm.GetString("STR_OrderExeConditionAskSet", this._parentForm.Culture);
                     }
@@ -230,7 +242,7 @@ namespace Penguin.Controls.HRSFX061001
             /////////////////////////////////////////////////////////
             // 注文取引区分セット
             // 　引数で受けた値によって表記を変更する
-            oco2SellBuyPicture.Image = m_OCO2Paras.sellBuyType == ((short)Common.OrderSide.Ask) ?
+            oco2SellBuyPicture.Image = m_OCO2Paras.sellBuyType == Common.SELL ?
                                                               ColorSetting.getSellImageDefault() : ColorSetting.getBuyImageDefault();
             ///////////////////////////////
             // 約定条件セット
@@ -244,7 +256,7 @@ namespace Penguin.Controls.HRSFX061001
                 else
                 {
                     ResourceManager rm = new ResourceManager(typeof(Order));
-                    if (m_OCO2Paras.sellBuyType == (short)Common.OrderSide.Ask)
+                    if (m_OCO2Paras.sellBuyType == Common.SELL)
                     {
                         disporderExeCondition = rm.GetString("STR_OrderExeConditionAskSet", this._parentForm.Culture);
                     }
@@ -258,7 +270,7 @@ namespace Penguin.Controls.HRSFX061001
             // 約定条件セット
             ///////////////////////////////
             //set rate or trail
-            if ((m_OCO2Paras.executionCondition == OrderType.LMT) || (m_OCO2Paras.executionCondition == OrderType.STLMT))
+            if ((m_OCO2Paras.executionCondition == OrderType.LMT) || (m_OCO2Paras.executionCondition == OrderType.STOP) || (m_OCO2Paras.executionCondition == OrderType.STLMT))
             {
                 lblOCO2RateTitle.Visible = true;
                 lblOCO2TrailTitle.Visible = false;
@@ -281,7 +293,7 @@ namespace Penguin.Controls.HRSFX061001
                     lblOCO2DispRateOrTrail.Text = m_OCO2Paras.pipSpread;
                 }
             }
-            else if (m_OCO2Paras.executionCondition == OrderType.STOP)
+            else if (m_OCO2Paras.executionCondition == OrderType.TRAIL)
             {
                 lblOCO2RateTitle.Visible = false;
                 lblPipTitleOco2.Visible = false;

@@ -60,16 +60,16 @@ namespace Penguin.Controls.HRSFX061001
                 return;
             }
 
-            // Only the first entry whose orderMethod is cn.cwz.cdp is shown; any later matching
+            // Only the first entry whose orderMethod is the normal leg (OrderSubID.Normal) is shown; any later matching
             // entries are ignored.
-            int index = _parentForm.ChangeOrderParas.ListOrderParas.FindIndex(x => x.orderMethod == cn.cwz.cdp);
+            int index = _parentForm.ChangeOrderParas.ListOrderParas.FindIndex(x => x.orderMethod == (int)Common.OrderSubID.Normal);
             if (index == -1)
             {
                 return;
             }
 
             m_NormalParas = _parentForm.ChangeOrderParas.ListOrderParas[index];
-            m_CtrlCommon = new CtrlConfirmChangeOrderCommon(cn.cwz.cdp, m_NormalParas);
+            m_CtrlCommon = new CtrlConfirmChangeOrderCommon((int)Common.OrderMethod.Normal, m_NormalParas);
             this.panelContainer.Controls.Add(m_CtrlCommon);
 
             SetThemes();

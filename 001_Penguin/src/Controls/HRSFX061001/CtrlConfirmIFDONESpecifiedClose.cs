@@ -22,6 +22,21 @@ namespace Penguin.Controls.HRSFX061001
     /// </summary>
     public class CtrlConfirmIFDONESpecifiedClose : ControlBase
     {
+        /// <summary>
+        /// Keys of the Languages.Order texts of this confirmation (value = key in Order.resx).
+        /// </summary>
+        private static class TextKeys
+        {
+            public const string TrailingBuy = "TrailingBuy";
+            public const string TrailingSell = "TrailingSell";
+            public const string DetailThresholdOrder_IFDONEThresholdChange = "DetailThresholdOrder_IFDONEThresholdChange";
+            public const string HISTORY_SELL_BUY_LABEL = "HISTORY_SELL_BUY_LABEL";
+            public const string HISTORY_EXECUTION_COND_LABEL = "HISTORY_EXECUTION_COND_LABEL";
+            public const string EXCHANGE_RATE_LIMIT = "EXCHANGE_RATE_LIMIT";
+            public const string HISTORY_TRALE = "HISTORY_TRALE";
+            public const string HISTORY_TERM_LABEL = "HISTORY_TERM_LABEL";
+        }
+
         private OrderParas m_DoneParas;
         private Dialogs.HRSFX061001 _parentForm;
         private IContainer components;
@@ -103,11 +118,11 @@ namespace Penguin.Controls.HRSFX061001
                     // TrailingBuy string and a Buy order the TrailingSell one.
                     if (m_DoneParas.sellBuyType == FXLibHRS.SellBuyType.Sell)
                     {
-                        execution = resm.GetString(AppCode.Keys.TrailingBuy, _parentForm.Culture);
+                        execution = resm.GetString(TextKeys.TrailingBuy, _parentForm.Culture);
                     }
                     else
                     {
-                        execution = resm.GetString(AppCode.Keys.TrailingSell, _parentForm.Culture);
+                        execution = resm.GetString(TextKeys.TrailingSell, _parentForm.Culture);
                     }
                 }
             }
@@ -236,12 +251,12 @@ namespace Penguin.Controls.HRSFX061001
         {
             base.ApplyLanguage(info);
             ResourceManager resm = new ResourceManager(typeof(Penguin.Languages.Order));
-            this.labelTitle.Text = resm.GetString(AppCode.Keys.DetailThresholdOrder_IFDONEThresholdChange, info);
-            this.lblSellBuyTitle.Text = resm.GetString(AppCode.Keys.HISTORY_SELL_BUY_LABEL, info);
-            this.lblExeConditionTitle.Text = resm.GetString(AppCode.Keys.HISTORY_EXECUTION_COND_LABEL, info);
-            this.lblRateTitle.Text = resm.GetString(AppCode.Keys.EXCHANGE_RATE_LIMIT, info);
-            this.lblTrailTitle.Text = resm.GetString(AppCode.Keys.HISTORY_TRALE, info);
-            this.lblExpirationTitle.Text = resm.GetString(AppCode.Keys.HISTORY_TERM_LABEL, info);
+            this.labelTitle.Text = resm.GetString(TextKeys.DetailThresholdOrder_IFDONEThresholdChange, info);
+            this.lblSellBuyTitle.Text = resm.GetString(TextKeys.HISTORY_SELL_BUY_LABEL, info);
+            this.lblExeConditionTitle.Text = resm.GetString(TextKeys.HISTORY_EXECUTION_COND_LABEL, info);
+            this.lblRateTitle.Text = resm.GetString(TextKeys.EXCHANGE_RATE_LIMIT, info);
+            this.lblTrailTitle.Text = resm.GetString(TextKeys.HISTORY_TRALE, info);
+            this.lblExpirationTitle.Text = resm.GetString(TextKeys.HISTORY_TERM_LABEL, info);
         }
         #endregion
 

@@ -124,7 +124,7 @@ namespace Penguin.Controls.HRSFX061001
                 // shows it unformatted until it is set again.
                 if (!String.IsNullOrEmpty(m_CurrencyPair))
                 {
-                    lblDealingPrice.Text = AppCode.utl.convertPriceFormat(m_DealingPrice.ToString(), m_CurrencyPair);
+                    lblDealingPrice.Text = CommonUtility.FormatTextBySymbol(m_DealingPrice.ToString(), m_CurrencyPair);
                 }
                 else
                 {
@@ -141,7 +141,7 @@ namespace Penguin.Controls.HRSFX061001
                 // text colour from SetThemes.
                 try
                 {
-                    this.lblAppraisalProfitLoss.Text = utl.convertFormatToTwo(value);
+                    this.lblAppraisalProfitLoss.Text = CommonUtility.FormatAmount(value);
                     // double.Parse uses the current culture. Exactly 0 takes the zero colour; any
                     // value above or below takes the plus or minus colour.
                     double objValue = double.Parse(value.ToString());

@@ -8,8 +8,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Text;
 using System.Windows.Forms;
-using Penguin.AppCode.Common.Log;
-using Penguin.AppCode.Common.Modules;
+using ColorThemeSetting = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.Controls.HRSFX063000
 {
@@ -276,7 +275,7 @@ namespace Penguin.Controls.HRSFX063000
             if (closingLotNum <= 0)
             {
                 Message = rm.GetString("PleaseInputClosingLot", ci);
-                CommonUtility.ShowMessage(Title, MessageBoxIcon.Warning, Message, _parentForm);
+                CommonUtility.ShowMessage(Title, null, Message, _parentForm);
                 return false;
             }
 
@@ -289,7 +288,7 @@ namespace Penguin.Controls.HRSFX063000
             if (closingLotNum > remainLot)
             {
                 Message = rm.GetString("PleaseInputClosingLot2", ci);
-                CommonUtility.ShowMessage(Title, MessageBoxIcon.Warning, Message, _parentForm);
+                CommonUtility.ShowMessage(Title, null, Message, _parentForm);
                 return false;
             }
 

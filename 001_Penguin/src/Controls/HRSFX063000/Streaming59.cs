@@ -15,7 +15,7 @@ using Penguin.AppCode;
 using Penguin.AppCode.Data.Setting;
 using Penguin.AppCode.Data.Collection;
 using Penguin.AppCode.Data;
-using Penguin.Dialogs.HRSFX031005;
+using PenguinWin2Activator = Penguin.AppCode.ThemeManager;
 using Penguin.Languages;
 using Penguin.Forms;
 
@@ -243,17 +243,17 @@ namespace Penguin.Controls.HRSFX063000
             this.currencyControl2.Invalidate();
         }
 
-        private void Raw_UpdateRate(object sender, UpdateRateEventArg e)
+        private void Raw_UpdateRate(object sender, TranferEvent e)
         {
             // Updates for other currency pairs are skipped. m_MarketCondition must be set before
             // the first tick arrives.
-            if (e.CurrencyPair.MarketCondition.SymbolCode.Equals(m_MarketCondition.SymbolCode))
+            if (e.Current.MarketCondition.SymbolCode.Equals(m_MarketCondition.SymbolCode))
             {
                 this.OnTickData(
-                    e.CurrencyPair.PriceQuotation.BidRate,
-                    e.CurrencyPair.PriceQuotation.AskRate,
-                    e.CurrencyPair.PriceQuotation.Seq,
-                    e.CurrencyPair.PriceQuotation.CalcTime);
+                    e.Current.PriceQuotation.BidRate,
+                    e.Current.PriceQuotation.AskRate,
+                    e.Current.PriceQuotation.Seq,
+                    e.Current.PriceQuotation.CalcTime);
             }
         }
 

@@ -394,7 +394,7 @@ namespace Penguin.Controls.HRSFX064000
             {
                 // Any failure here logs, shows a message and leaves Init before anything else is
                 // set, so m_IsLoadComplete stays false.
-                CrashReport.CrashLog(ex.StackTrace, Data.Environment.Instance().Language);
+                CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
                 CommonUtility.ShowErrorCodeMessage(null, this.Name, SystemMessages.MessageText(MessageID.MessageCommon_11), _parentForm);
                 return;
             }

@@ -263,14 +263,14 @@ namespace Penguin.Controls.HRSFX064000
             currencyControl2.Invalidate();
         }
 
-        private void Raw_UpdateRate(object sender, Data.Arguments.UpdateRateArgs e)
+        private void Raw_UpdateRate(object sender, TranferEvent e)
         {
             // Quotes for every symbol arrive here; only those for the symbol of m_MarketCondition
             // are passed on.
-            if (e.QData.MarketCondition.SymbolCode.Equals(m_MarketCondition.SymbolCode))
+            if (e.Current.MarketCondition.SymbolCode.Equals(m_MarketCondition.SymbolCode))
             {
-                OnTickData(e.QData.PriceQuotation.BidRate, e.QData.PriceQuotation.AskRate, e.QData.PriceQuotation.Seq,
-                            e.QData.PriceQuotation.CalcTime);
+                OnTickData(e.Current.PriceQuotation.BidRate, e.Current.PriceQuotation.AskRate, e.Current.PriceQuotation.Seq,
+                            e.Current.PriceQuotation.CalcTime);
             }
         }
 

@@ -407,7 +407,7 @@ namespace Penguin.Controls.HRSFX064001
             this.panelCommon = new Penguin.Controls.CustomControl.CustomPanel();
             this.lblDispExeCondition = new System.Windows.Forms.Label();
             this.lblDispSellBuy = new System.Windows.Forms.Label();
-            this.userCtrlTitle = new Penguin.Controls.HRSFX064001.UserControl2();
+            this.userCtrlTitle = new Penguin.Controls.UserControl2();
             this.lblExeConditionTitle = new System.Windows.Forms.Label();
             this.lblSellBuyTitle = new System.Windows.Forms.Label();
             this.flPanelContainer = new System.Windows.Forms.FlowLayoutPanel();

@@ -8,6 +8,7 @@ using System.Globalization;
 using System.Resources;
 using System.Windows.Forms;
 using AppTheme = Penguin.AppCode.ThemeManager;
+using Penguin.Controls.HRSFX064000;
 
 namespace Penguin.Controls.HRSFX064001
 {

@@ -90,7 +90,7 @@ namespace Penguin.Controls.HRSFX067000
             // controls directly. The interval is read once here, so later changes to the option
             // setting do not apply.
             _animationTimer = new System.Windows.Forms.Timer();
-            _animationTimer.Interval = GlobalSetting.CurrentOptionSetting.MarketTickAnimationTime;
+            _animationTimer.Interval = ThemeManager.GetInstance().AnimationInterval;
             _animationTimer.Tick += AnimationAction_Tick;
             _animationTimer.Start();
 
@@ -200,7 +200,7 @@ namespace Penguin.Controls.HRSFX067000
 
             e.Graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
 
-            using (System.Drawing.SolidBrush brush = new SolidBrush(GlobalSetting.CurrentThemeSetting.SOSpreadBackgroundColor))
+            using (System.Drawing.SolidBrush brush = new SolidBrush(ColorSetting.CurrentThemeSetting.SOGeneralTextColor))
             {
                 System.Drawing.Font font = new System.Drawing.Font("Arial Bold", 16.333332f * font_Ratio, FontStyle.Regular, GraphicsUnit.Pixel);
                 if (_parentForm != null && _parentForm is HRSFX067001)
@@ -324,12 +324,12 @@ namespace Penguin.Controls.HRSFX067000
         {
             if (arrow > 0)
             {
-                color = ColorHelper.Increment(arrow, backgroundColor, ColorBgDown, ColorBgUp);
+                color = CommonUtility.GetGradientColor(arrow, backgroundColor, ColorBgDown, ColorBgUp);
                 arrow--;
             }
             else if (arrow < 0)
             {
-                color = ColorHelper.Increment(arrow, backgroundColor, ColorBgDown, ColorBgUp);
+                color = CommonUtility.GetGradientColor(arrow, backgroundColor, ColorBgDown, ColorBgUp);
                 arrow++;
             }
             return arrow;
@@ -579,13 +579,13 @@ namespace Penguin.Controls.HRSFX067000
             }
         }
 
-        private void Raw_UpdateRate(object sender, RateUpdate.ValueArg e)
+        private void Raw_UpdateRate(object sender, TranferEvent e)
         {
             // Every rate update reaches this handler, so only the ones for this control's symbol
             // are applied.
-            if (e.Data.MarketCondition.SymbolCode.Equals(this.m_MarketCondition.SymbolCode))
+            if (e.Current.MarketCondition.SymbolCode.Equals(this.m_MarketCondition.SymbolCode))
             {
-                OnTickData(e.Data.PriceQuotation.BidRate, e.Data.PriceQuotation.AskRate, e.Data.PriceQuotation.Seq, e.Data.PriceQuotation.CalcTime);
+                OnTickData(e.Current.PriceQuotation.BidRate, e.Current.PriceQuotation.AskRate, e.Current.PriceQuotation.Seq, e.Current.PriceQuotation.CalcTime);
             }
         }
     }

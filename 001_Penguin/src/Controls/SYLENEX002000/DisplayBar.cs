@@ -1,6 +1,8 @@
 using Penguin.AppCode;
 using static Penguin.AppCode.Common;
 using Penguin.Controls.DragDropLib;
+using PTransparent = Penguin.Controls.TransparentPanel;
+using ViewMemory = Penguin.AppCode.ThemeManager;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -8,7 +10,7 @@ using System.Drawing;
 using System.Globalization;
 using System.Resources;
 using System.Windows.Forms;
-namespace Penguin.Controls.SYLENEX002000
+namespace Penguin.Controls.HRSFX002000
 {
 	using Data = Penguin.AppCode.Data;
 
@@ -83,8 +85,8 @@ namespace Penguin.Controls.SYLENEX002000
 		}
 		private void DisplayBar_MouseDoubleClick(object sender, MouseEventArgs e)
 		{
-			// The workspace parent must be the SYLENEX002000 form, or this cast throws.
-			Forms.SYLENEX002000 syleNex = (Forms.SYLENEX002000)Data.Workspace.Parent;
+			// The workspace parent must be the main window (HRSFX002000), or this cast throws.
+			Forms.HRSFX002000 syleNex = (Forms.HRSFX002000)Data.Workspace.Parent;
 			syleNex.OpenOrderSettingForm(syleNex, 14);
 		}
 		private void PushMarginThread_UpdatePeriodSummary(object sender, fs.PushMarginThread_UpdatePeriodSummaryArgs e)
@@ -146,7 +148,7 @@ namespace Penguin.Controls.SYLENEX002000
 			this.tmDrag = null;
 			if (this.numberOfMouseDown == 2)
 			{
-				Forms.SYLENEX002000 syleNex = (Forms.SYLENEX002000)Data.Workspace.Parent;
+				Forms.HRSFX002000 syleNex = (Forms.HRSFX002000)Data.Workspace.Parent;
 				syleNex.OpenOrderSettingForm(syleNex, 14);
 			}
 			this.numberOfMouseDown = 0;

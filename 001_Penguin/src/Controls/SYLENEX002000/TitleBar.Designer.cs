@@ -1,4 +1,4 @@
-namespace Penguin.Controls.SYLENEX002000 {
+namespace Penguin.Controls.HRSFX002000 {
     partial class TitleBar {
         /// <summary> 
         /// 必要なデザイナ変数です。

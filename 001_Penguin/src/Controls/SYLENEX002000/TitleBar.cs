@@ -1,5 +1,5 @@
 using Theme = Penguin.AppCode.ThemeManager;
-namespace Penguin.Controls.SYLENEX002000 {
+namespace Penguin.Controls.HRSFX002000 {
     using System;
     using System.Drawing;
     using System.Drawing.Drawing2D;
@@ -133,7 +133,7 @@ namespace Penguin.Controls.SYLENEX002000 {
             // A null or empty login time leaves date empty, while the label and colon are still
             // shown.
             if (Login.LoginInstance().UserInfoDto.LoginDateTime != null && Login.LoginInstance().UserInfoDto.LoginDateTime != "") {
-                date = Formatter.FormatDateTime(Login.LoginInstance().UserInfoDto.LoginDateTime, "M/d HH:mm");
+                date = AppCode.fn.afm(Login.LoginInstance().UserInfoDto.LoginDateTime, 1, "M/d HH:mm");
             } else {
                 date = "";
             }
@@ -290,11 +290,11 @@ namespace Penguin.Controls.SYLENEX002000 {
 
         /// <summary>
         /// Only the left button acts. The pending flag is cleared and the icon set unlit before the
-        /// form opens the list. The parent must be Penguin.Forms.SYLENEX002000 or the cast throws.
+        /// form opens the list. The parent must be Penguin.Forms.HRSFX002000 or the cast throws.
         /// </summary>
         private void notifyButton_Click(object sender, EventArgs e) {
             if (((MouseEventArgs)e).Button == MouseButtons.Left) {
-                Penguin.Forms.SYLENEX002000 form = (Penguin.Forms.SYLENEX002000)this.Parent;
+                Penguin.Forms.HRSFX002000 form = (Penguin.Forms.HRSFX002000)this.Parent;
 
                 this.HaveNotifivation = false;
                 this.UpdateNotification(false);

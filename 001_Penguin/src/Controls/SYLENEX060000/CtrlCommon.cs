@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using Penguin.Controls.Components;
 using Penguin.AppCode;
 using Penguin.Forms;
+using Penguin.Controls.HRSFX060000;
 using Penguin.Data;
 using Penguin.AppCode.Data.Collection;
 using System.Collections.Generic;
@@ -68,7 +69,7 @@ namespace Penguin.Controls.SYLENEX060000
         string strTempTrailWidth;
         string strTempTrailWidthNew;
         System.Globalization.CultureInfo _culInfo;
-        Penguin.Forms.SYLENEX060000 _parentForm;
+        Penguin.Forms.HRSFX060000 _parentForm;
         bool m_IsMenuShowed;
         bool m_IsAutoClose;
 
@@ -204,7 +205,7 @@ namespace Penguin.Controls.SYLENEX060000
         /// Controls must exist before SetThemes styles them and before the inner text boxes are
         /// captured.
         /// </summary>
-        public CtrlCommon(int orderMethod, OrderItem orderParas, Penguin.Forms.SYLENEX060000 parentForm)
+        public CtrlCommon(int orderMethod, OrderItem orderParas, Penguin.Forms.HRSFX060000 parentForm)
         {
             _parentForm = parentForm;
             m_OrderParas = orderParas;
@@ -2377,7 +2378,7 @@ namespace Penguin.Controls.SYLENEX060000
                     System.Globalization.CultureInfo culInfo = _parentForm.Culture;
                     if (!IsDisposed)
                     {
-                        CommonUtility.ShowMessage(rm.GetString("N_CMMSG_317", culInfo), null, rm.GetString("N_CMMSG_157", culInfo), (Penguin.Forms.SYLENEX060000)this.TopLevelControl);
+                        CommonUtility.ShowMessage(rm.GetString("N_CMMSG_317", culInfo), null, rm.GetString("N_CMMSG_157", culInfo), (Penguin.Forms.HRSFX060000)this.TopLevelControl);
                     }
                 }
             }

@@ -8,6 +8,8 @@ using System.Globalization;
 using System.Resources;
 using System.Windows.Forms;
 using PCButton = Penguin.Controls.Components.PCButton;
+using PCCircleButton = Penguin.Controls.Components.PCCircleButton;
+using ConfigurationData = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.Controls.SYLENEX060000
 {
@@ -633,7 +635,7 @@ namespace Penguin.Controls.SYLENEX060000
         public void InitInputSetting()
         {
             CommonUtility.SetupRateButtons(btnRateValue_1, btnRateValue_2, btnRateValue_3, btnRateValue_Extend, ctmnsRateList, this.culInfo);
-            InputHelper.InitPipDiffButtons(btnPipDiffValue_1, btnPipDiffValue_2, btnPipDiffValue_3, btnPipDiffValue_Extend, ctmnsPipDiffList, this.culInfo);
+            CommonUtility.SetupTrailButtons(btnPipDiffValue_1, btnPipDiffValue_2, btnPipDiffValue_3, btnPipDiffValue_Extend, ctmnsPipDiffList, this.culInfo);
         }
 
         private void btnValueExtend_Click(object sender, EventArgs e)
@@ -977,7 +979,7 @@ namespace Penguin.Controls.SYLENEX060000
         {
             // The helper reports the caret position through startIndex, which RatePip_TextChanged
             // uses when it rolls back an edit.
-            bool ret = Penguin.Forms.SYLENEX063000.ProcessKeyDownInRateDiffNumbericUD((TextBox)nudSpecRatePip.Controls[1], e, out this.startIndex);
+            bool ret = Penguin.Forms.HRSFX063000.ProcessKeyDownInRateDiffNumbericUD((TextBox)nudSpecRatePip.Controls[1], e, out this.startIndex);
             if (ret)
             {
                 e.SuppressKeyPress = true;

@@ -41,7 +41,7 @@ namespace Penguin.Controls.SYLENEX061000
         public int _second;
         public bool _isShowed;
         private bool m_IsLoadComplete;
-        private Penguin.Forms.SYLENEX061000 _parentForm;
+        private Penguin.Forms.HRSFX061000 _parentForm;
         private bool m_IsMenuShowed;
         private bool m_IsAutoClose;
 
@@ -127,7 +127,7 @@ namespace Penguin.Controls.SYLENEX061000
             get { return (int)OrderExpirationType.GTC; }
         }
 
-        public CtrChangeOrderIFDONE(Penguin.Forms.SYLENEX061000 parentForm)
+        public CtrChangeOrderIFDONE(Penguin.Forms.HRSFX061000 parentForm)
         {
             this._parentForm = parentForm;
             InitializeComponent();

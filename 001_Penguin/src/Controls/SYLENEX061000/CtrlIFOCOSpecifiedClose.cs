@@ -20,6 +20,7 @@ using Penguin.AppCode.Data;
 using Setting = Penguin.AppCode.Data.Setting;
 using System.Globalization;
 using System.Text.RegularExpressions;
+using AppEnvironment = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.Controls.SYLENEX061000 {
     /// <summary>
@@ -74,7 +75,7 @@ namespace Penguin.Controls.SYLENEX061000 {
         /// when the user switches between expiry types.
         /// </summary>
         DateTime? ExpireDate = null;
-        private Penguin.Forms.SYLENEX061000 _parentForm;
+        private Penguin.Forms.HRSFX061000 _parentForm;
         private bool m_IsMenuShowed;
         private bool m_IsAutoClose;
         #endregion
@@ -207,7 +208,7 @@ namespace Penguin.Controls.SYLENEX061000 {
             }
         }
         #endregion
-        public CtrlIFOCOSpecifiedClose(Penguin.Forms.SYLENEX061000 parentForm) {
+        public CtrlIFOCOSpecifiedClose(Penguin.Forms.HRSFX061000 parentForm) {
             _parentForm = parentForm;
             InitializeComponent();
             // Index 1 is taken as the editable text box inside the numeric control. The
@@ -239,7 +240,7 @@ namespace Penguin.Controls.SYLENEX061000 {
                 }
             } catch (Exception ex) {
                 CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
-                CommonUtility.ShowErrorCodeMessage(null, this.Name, Resources.msMsgError_65906, _parentForm);
+                CommonUtility.ShowErrorDialog(_parentForm.Culture, ex.Message, _parentForm);
                 return;
             }
 
@@ -759,7 +760,7 @@ namespace Penguin.Controls.SYLENEX061000 {
             // This check runs for every first-leg condition, trail included.
             if (OCO1RateValue <= 0 || string.IsNullOrEmpty(ctrlOCO1RatePLAndRateDiff.GetInfo().SpecRate)) {
                 message = lang.GetString("Req_Input_InvalidOCO1Rate", culture);
-                CommonUtility.ShowMessage(messageBoxTitle, Resources.msMsgInformation, message, _parentForm);
+                CommonUtility.ShowMessage(messageBoxTitle, null, message, _parentForm);
                 return false;
             }
 
@@ -769,7 +770,7 @@ namespace Penguin.Controls.SYLENEX061000 {
                 if (( m_OCO2Paras.executionCondition == Common.Specified_close) ||
                     (m_OCO2Paras.executionCondition == Common.BidAskStopOrder)) {
                     message = lang.GetString("Req_Input_InvalidOCO2Rate", culture);
-                    CommonUtility.ShowMessage(messageBoxTitle, Resources.msMsgInformation, message, _parentForm);
+                    CommonUtility.ShowMessage(messageBoxTitle, null, message, _parentForm);
                     return false;
                 }
             }
@@ -778,7 +779,7 @@ namespace Penguin.Controls.SYLENEX061000 {
             if (nudOCO2TrailWidth.Value <= 0 || string.IsNullOrEmpty(((TextBox)nudOCO2TrailWidth.Controls[1]).Text)) {
                 if (m_OCO2Paras.executionCondition == Common.Trail_close) {
                     message = lang.GetString("Req_Input_InvalidOCO2TrailWidth", culture);
-                    CommonUtility.ShowMessage(messageBoxTitle, Resources.msMsgInformation, message, _parentForm);
+                    CommonUtility.ShowMessage(messageBoxTitle, null, message, _parentForm);
                     return false;
                 }
             }
@@ -788,19 +789,19 @@ namespace Penguin.Controls.SYLENEX061000 {
             if (this.ExpirationOCO1 == Common.Specified_Date) {
                 if (dtpOCO1Expiration.SelectedDayText == null) {
                     message = lang.GetString("OCO_Date_Expand", culture);
-                    CommonUtility.ShowMessage(messageBoxTitle, Resources.msMsgInformation, message, _parentForm);
+                    CommonUtility.ShowMessage(messageBoxTitle, null, message, _parentForm);
                     return false;
                 }
             } else if (this.ExpirationOCO1 == Common.OMonth) {
                 if (dtpOCO1Expiration.SelectedDayText == null) {
                     message = lang.GetString("OCO_Date_Expand", culture);
-                    CommonUtility.ShowMessage(messageBoxTitle, Resources.msMsgInformation, message, _parentForm);
+                    CommonUtility.ShowMessage(messageBoxTitle, null, message, _parentForm);
                     return false;
                 }
 
                 if (string.IsNullOrEmpty(txtExpireHour.Text) || string.IsNullOrEmpty(txtExpireMinute.Text)) {
                     message = lang.GetString("Fill_Hour_Min_OCO", culture);
-                    CommonUtility.ShowMessage(messageBoxTitle, Resources.msMsgInformation, message, _parentForm);
+                    CommonUtility.ShowMessage(messageBoxTitle, null, message, _parentForm);
                     return false;
                 }
             }

@@ -27,7 +27,7 @@ namespace Penguin.Controls.SYLENEX061001
         /// </summary>
         private OrderParas m_DoneParas;
 
-        private Penguin.Dialogs.SYLENEX061001 _parentForm;
+        private Penguin.Dialogs.HRSFX061001 _parentForm;
 
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.Label lblRateTitle;
@@ -61,7 +61,7 @@ namespace Penguin.Controls.SYLENEX061001
         /// <summary>
         /// parentForm must not be null, because Load reads ChangeOrderParas and Culture from it.
         /// </summary>
-        public CtrlConfirmNormalSpecifiedClose(Penguin.Dialogs.SYLENEX061001 parentForm)
+        public CtrlConfirmNormalSpecifiedClose(Penguin.Dialogs.HRSFX061001 parentForm)
         {
             _parentForm = parentForm;
             InitializeComponent();

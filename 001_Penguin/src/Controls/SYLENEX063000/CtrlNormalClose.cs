@@ -19,6 +19,7 @@ using Penguin.AppCode;
 using Penguin.Data;
 using Penguin.Properties;
 using Penguin.Controls.CustomControl;
+using Penguin.Controls.HRSFX063000;
 using CustomRadioButton = Penguin.Controls.CustomRadiobutton;
 
 namespace Penguin.Controls.SYLENEX063000
@@ -126,7 +127,7 @@ namespace Penguin.Controls.SYLENEX063000
         private string _normalTitle;
         private string _timeNormalTitle;
         private Control m_CurrentToolTipControl = null;
-        private Penguin.Forms.SYLENEX063000 _parentForm;
+        private Penguin.Forms.HRSFX063000 _parentForm;
         /// <summary>
         /// Last date picked in the expiry picker. It is put back when the user switches between the
         /// two expiry types that show the picker.
@@ -408,7 +409,7 @@ namespace Penguin.Controls.SYLENEX063000
         /// <summary>
         /// Initialization
         /// </summary>
-        public CtrlNormalClose(int positionSellBuyType, int exeCondition, Penguin.Forms.SYLENEX063000 parentForm)
+        public CtrlNormalClose(int positionSellBuyType, int exeCondition, Penguin.Forms.HRSFX063000 parentForm)
         {
             _parentForm = parentForm;
             // Closing a buy position means selling and closing a sell position means buying, so
@@ -1406,30 +1407,30 @@ namespace Penguin.Controls.SYLENEX063000
 
         private void SetThemes()
         {
-            this.BackColor = AppCode.AppContext.Instance().ContentBackColor;
+            this.BackColor = AppCode.ThemeManager.Instance().ContentBackColor;
 
-            titleLabel.ForeColor = lblTrailWidth.ForeColor = conditionFlowPanel.ForeColor = condition1RadButton.ForeColor = condition2RadButton.ForeColor = condition3RadButton.ForeColor = condition4RadButton.ForeColor = condition5RadButton.ForeColor = expirationFlowPanel.ForeColor = AppCode.AppContext.Instance().LabelColor;
-            lblExeCondition.ForeColor = AppCode.AppContext.Instance().LabelColor;
-            lblExpiration.ForeColor = AppCode.AppContext.Instance().LabelColor;
-            lblTittleSpecTime.ForeColor = AppCode.AppContext.Instance().LabelColor;
-            lblSpeHour.ForeColor = AppCode.AppContext.Instance().LabelColor;
-            lblSpecMinute.ForeColor = AppCode.AppContext.Instance().LabelColor;
-            lblExpireHour.ForeColor = AppCode.AppContext.Instance().LabelColor;
-            lblExpireMinute.ForeColor = AppCode.AppContext.Instance().LabelColor;
+            titleLabel.ForeColor = lblTrailWidth.ForeColor = conditionFlowPanel.ForeColor = condition1RadButton.ForeColor = condition2RadButton.ForeColor = condition3RadButton.ForeColor = condition4RadButton.ForeColor = condition5RadButton.ForeColor = expirationFlowPanel.ForeColor = AppCode.ThemeManager.Instance().LabelColor;
+            lblExeCondition.ForeColor = AppCode.ThemeManager.Instance().LabelColor;
+            lblExpiration.ForeColor = AppCode.ThemeManager.Instance().LabelColor;
+            lblTittleSpecTime.ForeColor = AppCode.ThemeManager.Instance().LabelColor;
+            lblSpeHour.ForeColor = AppCode.ThemeManager.Instance().LabelColor;
+            lblSpecMinute.ForeColor = AppCode.ThemeManager.Instance().LabelColor;
+            lblExpireHour.ForeColor = AppCode.ThemeManager.Instance().LabelColor;
+            lblExpireMinute.ForeColor = AppCode.ThemeManager.Instance().LabelColor;
 
-            conditionFlowPanel.Font = expirationFlowPanel.Font = titleLabel.Font = condition1RadButton.Font = condition2RadButton.Font = condition3RadButton.Font = condition4RadButton.Font = condition5RadButton.Font = lblTrailWidth.Font = AppCode.AppContext.Instance().NormalFont11;
-            lblExeCondition.Font = AppCode.AppContext.Instance().NormalFont11;
-            lblExpiration.Font = AppCode.AppContext.Instance().NormalFont11;
-            lblTittleSpecTime.Font = AppCode.AppContext.Instance().NormalFont11;
-            lblSpeHour.Font = AppCode.AppContext.Instance().NormalFont11;
-            lblSpecMinute.Font = AppCode.AppContext.Instance().NormalFont11;
-            lblExpireHour.Font = AppCode.AppContext.Instance().NormalFont11;
-            lblExpireMinute.Font = AppCode.AppContext.Instance().NormalFont11;
-            nudTrailWidth.Font = AppCode.AppContext.Instance().NormalFont11;
-            dtpExpiration.Font = AppCode.AppContext.Instance().NormalFont11;
-            dtpSpecTime.Font = AppCode.AppContext.Instance().NormalFont11;
-            txtHour.Font = AppCode.AppContext.Instance().NormalFont11;
-            txtMinute.Font = AppCode.AppContext.Instance().NormalFont11;
+            conditionFlowPanel.Font = expirationFlowPanel.Font = titleLabel.Font = condition1RadButton.Font = condition2RadButton.Font = condition3RadButton.Font = condition4RadButton.Font = condition5RadButton.Font = lblTrailWidth.Font = AppCode.ThemeManager.Instance().NormalFont11;
+            lblExeCondition.Font = AppCode.ThemeManager.Instance().NormalFont11;
+            lblExpiration.Font = AppCode.ThemeManager.Instance().NormalFont11;
+            lblTittleSpecTime.Font = AppCode.ThemeManager.Instance().NormalFont11;
+            lblSpeHour.Font = AppCode.ThemeManager.Instance().NormalFont11;
+            lblSpecMinute.Font = AppCode.ThemeManager.Instance().NormalFont11;
+            lblExpireHour.Font = AppCode.ThemeManager.Instance().NormalFont11;
+            lblExpireMinute.Font = AppCode.ThemeManager.Instance().NormalFont11;
+            nudTrailWidth.Font = AppCode.ThemeManager.Instance().NormalFont11;
+            dtpExpiration.Font = AppCode.ThemeManager.Instance().NormalFont11;
+            dtpSpecTime.Font = AppCode.ThemeManager.Instance().NormalFont11;
+            txtHour.Font = AppCode.ThemeManager.Instance().NormalFont11;
+            txtMinute.Font = AppCode.ThemeManager.Instance().NormalFont11;
         }
 
         #endregion

@@ -14,6 +14,7 @@ using System.Diagnostics;
 using System.Resources;
 using System.Linq;
 using PenguinTheme = Penguin.AppCode.ThemeManager;
+using Penguin.Controls.HRSFX063000;
 
 namespace Penguin.Controls.SYLENEX063000
 {
@@ -62,7 +63,7 @@ namespace Penguin.Controls.SYLENEX063000
         /// The last picked expiration date, or null when none.
         /// </summary>
         private DateTime? ExpireDate;
-        private Penguin.Forms.SYLENEX063000 _parentForm;
+        private Penguin.Forms.HRSFX063000 _parentForm;
         private bool m_IsMenuShowed;
         private bool m_IsAutoClose;
         #endregion
@@ -230,7 +231,7 @@ namespace Penguin.Controls.SYLENEX063000
         /// Only controls and images are set up here; data is filled on Load, as the note in Init
         /// explains.
         /// </summary>
-        public CtrlOCOClose(int positionSellBuyType, Penguin.Forms.SYLENEX063000 parentForm)
+        public CtrlOCOClose(int positionSellBuyType, Penguin.Forms.HRSFX063000 parentForm)
         {
             this._parentForm = parentForm;
 
@@ -790,7 +791,7 @@ namespace Penguin.Controls.SYLENEX063000
             if (this.RateValueOCO1 <= 0 || String.IsNullOrEmpty(ctrlOCO1RatePLAndRateDiff.GetInfo().SpecRate))
             {
                 content = resource.GetString(nameof(Penguin.Languages.OrderMessages.Order_MessageInvalidLimitRate), info);
-                CommonMessage.Instance.MessageInformation(regStrYes, nameof(Penguin.Languages.Common.Script_Title_OK), content, _parentForm);
+                CommonMessage.Instance.MessageInformation(regStrYes, "Script_Title_OK", content, _parentForm);
                 return false;
             }
 
@@ -800,7 +801,7 @@ namespace Penguin.Controls.SYLENEX063000
                 if (this.dtpOCO1Expiration.SelectedDayText == null)
                 {
                     content = resource.GetString(nameof(Penguin.Languages.OrderMessages.Order_MessageInvalidExpirationDay), info);
-                    CommonMessage.Instance.MessageInformation(regStrYes, nameof(Penguin.Languages.Common.Script_Title_OK), content, _parentForm);
+                    CommonMessage.Instance.MessageInformation(regStrYes, "Script_Title_OK", content, _parentForm);
                     return false;
                 }
             }
@@ -809,13 +810,13 @@ namespace Penguin.Controls.SYLENEX063000
                 if (this.dtpOCO1Expiration.SelectedDayText == null)
                 {
                     content = resource.GetString(nameof(Penguin.Languages.OrderMessages.Order_MessageInvalidExpirationDay), info);
-                    CommonMessage.Instance.MessageInformation(regStrYes, nameof(Penguin.Languages.Common.Script_Title_OK), content, _parentForm);
+                    CommonMessage.Instance.MessageInformation(regStrYes, "Script_Title_OK", content, _parentForm);
                     return false;
                 }
                 if (string.IsNullOrEmpty(this.txtExpireHour.Text) || string.IsNullOrEmpty(this.txtExpireMinute.Text))
                 {
                     content = resource.GetString(nameof(Penguin.Languages.OrderMessages.Order_MessageInputCorrectExpirationTime), info);
-                    CommonMessage.Instance.MessageInformation(regStrYes, nameof(Penguin.Languages.Common.Script_Title_OK), content, _parentForm);
+                    CommonMessage.Instance.MessageInformation(regStrYes, "Script_Title_OK", content, _parentForm);
                     return false;
                 }
             }
@@ -825,7 +826,7 @@ namespace Penguin.Controls.SYLENEX063000
                 if (this.RateValueOCO2 <= 0 || String.IsNullOrEmpty(ctrlOCO2RatePLAndRateDiff.GetInfo().SpecRate))
                 {
                     content = resource.GetString(nameof(Penguin.Languages.OrderMessages.Order_MessageInvalidLimitRate), info);
-                    CommonMessage.Instance.MessageInformation(regStrYes, nameof(Penguin.Languages.Common.Script_Title_OK), content, _parentForm);
+                    CommonMessage.Instance.MessageInformation(regStrYes, "Script_Title_OK", content, _parentForm);
                     return false;
                 }
             }
@@ -835,7 +836,7 @@ namespace Penguin.Controls.SYLENEX063000
                 if (this.nudOCO2TrailWidth.Value <= 0)
                 {
                     content = resource.GetString(nameof(Penguin.Languages.OrderMessages.Order_MessageInvalidTrailWidth), info);
-                    CommonMessage.Instance.MessageInformation(regStrYes, nameof(Penguin.Languages.Common.Script_Title_OK), content, _parentForm);
+                    CommonMessage.Instance.MessageInformation(regStrYes, "Script_Title_OK", content, _parentForm);
                     return false;
                 }
             }

@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Globalization;
 using System.Resources;
 using System.Windows.Forms;
+using UISettings = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.Controls.SYLENEX063001
 {

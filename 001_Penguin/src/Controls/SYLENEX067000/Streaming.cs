@@ -86,7 +86,7 @@ namespace Penguin.Controls.SYLENEX067000
             _animationTimer = new Timer();
             // The timer runs for the control's whole life, not only while a flash is active. It is
             // stopped in Streaming_Disposed.
-            _animationTimer.Interval = SharedModule.GetInstance().ANIMATION_TICK;
+            _animationTimer.Interval = ThemeManager.GetInstance().AnimationInterval;
             _animationTimer.Tick += AnimationAction_Tick;
             _animationTimer.Start();
             this.Disposed += Streaming_Disposed;
@@ -168,15 +168,15 @@ namespace Penguin.Controls.SYLENEX067000
 
             e.Graphics.TextRenderingHint = TextRenderingHint.AntiAlias;
 
-            using (var brush = new SolidBrush(SharedModule.GetInstance().COLOR_SPREAD_FORE))
+            using (var brush = new SolidBrush(ColorSetting.CurrentThemeSetting.SOGeneralTextColor))
             {
                 //Draw Spread
-                Font customFont = new Font(SharedModule.FONT_NAME_GOTHIC, 17.333332f, FontStyle.Regular, GraphicsUnit.Pixel);
+                Font customFont = new Font(ThemeManager.GetInstance().FontNormal.FontFamily, 17.333332f, FontStyle.Regular, GraphicsUnit.Pixel);
                 // Spread is |bid - ask| scaled by 10^(DecimalEffectDigit - 1). For example, bid
                 // 110.123 and ask 110.126 with digit 3 give 0.003 * 100 = 0.3. int.Parse throws if
                 // DecimalEffectDigit is not numeric.
                 double spreadValue = Math.Abs(m_lastBidRate - m_lastAskRate) * Math.Pow(10d, int.Parse(m_MarketCondition.DecimalEffectDigit) - 1);
-                string spread = spreadValue.ToString(SharedModule.SPREAD_FORMAT);
+                string spread = spreadValue.ToString("N2");
                 float width = e.Graphics.MeasureString(spread, customFont).Width;
                 e.Graphics.DrawString(spread, customFont, brush, new PointF((pnlSpread.Width - width) / 2 - 1, 30f));
             }
@@ -283,12 +283,12 @@ namespace Penguin.Controls.SYLENEX067000
             color = new Color();
             if (arrow > 0)
             {
-                color = ColorHelper.ColorGradient(arrow, backgroundColor, ColorBgDown, ColorBgUp);
+                color = CommonUtility.GetGradientColor(arrow, backgroundColor, ColorBgDown, ColorBgUp);
                 arrow--;
             }
             else if (arrow < 0)
             {
-                color = ColorHelper.ColorGradient(arrow, backgroundColor, ColorBgDown, ColorBgUp);
+                color = CommonUtility.GetGradientColor(arrow, backgroundColor, ColorBgDown, ColorBgUp);
                 arrow++;
             }
             return arrow;
@@ -425,17 +425,17 @@ namespace Penguin.Controls.SYLENEX067000
             if (mouseArg.Button != MouseButtons.Left || !_orderSafetyTimer.IsSafety())
                 return;
             
-            if (_parentForm is Penguin.Forms.SYLENEX067000)
+            if (_parentForm is Penguin.Forms.HRSFX067000)
             {
-                ((Penguin.Forms.SYLENEX067000)_parentForm).ExportLogInformation(LogInformationConst.MouseDownAskOrder);
+                ((Penguin.Forms.HRSFX067000)_parentForm).ExportLogInformation(LogInformationConst.MouseDownAskOrder);
             }
-            else if (_parentForm is Penguin.Forms.SYLENEX067001)
+            else if (_parentForm is Penguin.Forms.HRSFX067001)
             {
-                ((Penguin.Forms.SYLENEX067001)_parentForm).ExportLogInformation(LogInformationConst.MouseDownAskOrder);
+                ((Penguin.Forms.HRSFX067001)_parentForm).ExportLogInformation(LogInformationConst.MouseDownAskOrder);
             }
-            else if (_parentForm is Penguin.Forms.SYLENEX067002)
+            else if (_parentForm is Penguin.Forms.HRSFX067002)
             {
-                ((Penguin.Forms.SYLENEX067002)_parentForm).ExportLogInformation(LogInformationConst.MouseDownAskOrder);
+                ((Penguin.Forms.HRSFX067002)_parentForm).ExportLogInformation(LogInformationConst.MouseDownAskOrder);
             }
 
             currencyControl_SendOrder(SellBuyType.Sell, (CtrlCurrency.TagInfo)currencyCtrlSell.Tag);
@@ -447,30 +447,30 @@ namespace Penguin.Controls.SYLENEX067000
             if (mouseArg.Button != MouseButtons.Left || !_orderSafetyTimer.IsSafety())
                 return;
             
-            if (_parentForm is Penguin.Forms.SYLENEX067000)
+            if (_parentForm is Penguin.Forms.HRSFX067000)
             {
-                ((Penguin.Forms.SYLENEX067000)_parentForm).ExportLogInformation(LogInformationConst.MouseDownBidOrder);
+                ((Penguin.Forms.HRSFX067000)_parentForm).ExportLogInformation(LogInformationConst.MouseDownBidOrder);
             }
-            else if (_parentForm is Penguin.Forms.SYLENEX067001)
+            else if (_parentForm is Penguin.Forms.HRSFX067001)
             {
-                ((Penguin.Forms.SYLENEX067001)_parentForm).ExportLogInformation(LogInformationConst.MouseDownBidOrder);
+                ((Penguin.Forms.HRSFX067001)_parentForm).ExportLogInformation(LogInformationConst.MouseDownBidOrder);
             }
-            else if (_parentForm is Penguin.Forms.SYLENEX067002)
+            else if (_parentForm is Penguin.Forms.HRSFX067002)
             {
-                ((Penguin.Forms.SYLENEX067002)_parentForm).ExportLogInformation(LogInformationConst.MouseDownBidOrder);
+                ((Penguin.Forms.HRSFX067002)_parentForm).ExportLogInformation(LogInformationConst.MouseDownBidOrder);
             }
 
             currencyControl_SendOrder(SellBuyType.Buy, (CtrlCurrency.TagInfo)currencyCtrlBuy.Tag);
         }
 
-        private void Raw_UpdateRate(object sender, RawData.UpdateRateEventArgs e)
+        private void Raw_UpdateRate(object sender, TranferEvent e)
         {
             // Every symbol's update reaches here, so only ticks for this control's symbol are
             // applied.
-            if (e.P1.MarketCondition.SymbolCode.Equals(m_MarketCondition.SymbolCode))
+            if (e.Current.MarketCondition.SymbolCode.Equals(m_MarketCondition.SymbolCode))
             {
-                OnTickData(e.P1.PriceQuotation.BidRate, e.P1.PriceQuotation.AskRate, e.P1.PriceQuotation.Seq,
-                    e.P1.PriceQuotation.CalcTime);
+                OnTickData(e.Current.PriceQuotation.BidRate, e.Current.PriceQuotation.AskRate, e.Current.PriceQuotation.Seq,
+                    e.Current.PriceQuotation.CalcTime);
             }
         }
     }

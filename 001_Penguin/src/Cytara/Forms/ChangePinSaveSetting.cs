@@ -1,14 +1,13 @@
 using PCButton = Penguin.Controls.Components.PCButton;
-namespace Cytara.Forms {
+namespace Penguin.Forms {
     using System;
     using System.Text;
     using System.Windows.Forms;
     using System.Drawing;
     using Cytara.Controls;
-    using Cytara.Controls.CustomControl;
+    using Penguin.Controls.CustomControl;
     using Cytara.AppCode;
     using Cytara;
-    using Cytara.Controls.Components;
 
     public class ChangePinSaveSetting : Penguin.Dialogs.MasterDialog {
         private System.ComponentModel.IContainer components = null;
@@ -264,8 +263,8 @@ namespace Cytara.Forms {
 
         private void InitializeComponent()
         {
-            this.btnDecide = new Cytara.Controls.Components.PCButton();
-            this.btnClose = new Cytara.Controls.Components.PCButton();
+            this.btnDecide = new PCButton();
+            this.btnClose = new PCButton();
             this.pnContent = new Penguin.Controls.CustomControl.CustomPanel();
             this.radDisableSetting = new System.Windows.Forms.RadioButton();
             this.textBox_input = new System.Windows.Forms.TextBox();

@@ -8,15 +8,15 @@ using System.Windows.Forms;
 using System.Reflection;
 using System.Drawing;
 using System.ComponentModel;
-using Cytara.AppCode;
-using Cytara.Data;
-using Cytara.Controls;
-using Cytara.Controls.Components;
-using Cytara.Controls.CustomControl;
+using Penguin.AppCode;
+using Penguin.Data;
+using Penguin.Controls;
+using Penguin.Controls.Components;
+using Penguin.Controls.CustomControl;
 using PCButton = Penguin.Controls.Components.PCButton;
 #endregion // using
 
-namespace Cytara.Forms {
+namespace Penguin.Forms {
     public partial class HRSFX023000 : MDIForm {
         #region constants
         private const string FORM_TITLE = "Form_Title";
@@ -408,7 +408,7 @@ namespace Cytara.Forms {
         private int m_isOnClick = 0;
         private int m_iNotMove = 0;
         private int _isOneClickOpen = 0;
-        private Cytara.Data.InputOrder _newInputOrder;
+        private Penguin.Data.InputOrder _newInputOrder;
         private DataGridViewButtonColumn _dotenColumnButton;
         private DataGridViewButtonColumn _oneClickColumnButton;
 
@@ -595,7 +595,7 @@ namespace Cytara.Forms {
 
             #endregion
             //current add for Color setting for the channging color of the design setting
-            Cytara.AppCode.Data.Setting.ColorSetting.AddEventDesignSettingSaved(new AppCode.Data.Setting.ColorSettingChangedHandler(SettingsSavingEventHandler));
+            Penguin.AppCode.Data.Setting.ColorSetting.AddEventDesignSettingSaved(new AppCode.Data.Setting.ColorSettingChangedHandler(SettingsSavingEventHandler));
 
             #region add assigned "EnableFocus" for button controls
             clOrder.EnableFocus = true;

@@ -1,4 +1,4 @@
-namespace Cytara.Forms
+namespace Penguin.Forms
 {
     partial class HRSFX066000
     {
@@ -18,17 +18,17 @@ namespace Cytara.Forms
             this.components = new System.ComponentModel.Container();
             this.panelMain = new System.Windows.Forms.Panel();
             this.tbpanelButton = new System.Windows.Forms.TableLayoutPanel();
-            this.btnOrder = new Cytara.Controls.Components.PCButton();
-            this.btnCancel = new Cytara.Controls.Components.PCButton();
+            this.btnOrder = new Penguin.Controls.Components.PCButton();
+            this.btnCancel = new Penguin.Controls.Components.PCButton();
             this.panelConfirm = new System.Windows.Forms.Panel();
             this.chbDisplayConfirm = new Penguin.Controls.CustomCheckbox();
             this.chbRemainOrder = new Penguin.Controls.CustomCheckbox();
             this.panelContainer = new System.Windows.Forms.Panel();
-            this.gvPosition = new Cytara.Controls.DataGridViewWithScrollBar();
+            this.gvPosition = new Penguin.Controls.DataGridViewWithScrollBar();
             this.lblExeCondition = new System.Windows.Forms.Label();
             this.lblTitleExeCondition = new System.Windows.Forms.Label();
-            this.lblTitleCloseOrder = new Cytara.Controls.UserControl2();
-            this.lblTitleClosingObjPosition = new Cytara.Controls.UserControl2();
+            this.lblTitleCloseOrder = new Penguin.Controls.UserControl2();
+            this.lblTitleClosingObjPosition = new Penguin.Controls.UserControl2();
             this.toolTipHRSFX066000 = new System.Windows.Forms.ToolTip(this.components);
             this.panelMain.SuspendLayout();
             this.tbpanelButton.SuspendLayout();
@@ -208,17 +208,17 @@ namespace Cytara.Forms
 
         private System.Windows.Forms.Panel panelMain;
         private System.Windows.Forms.Panel panelContainer;
-        private Cytara.Controls.UserControl2 lblTitleClosingObjPosition;
+        private Penguin.Controls.UserControl2 lblTitleClosingObjPosition;
         private System.Windows.Forms.Label lblExeCondition;
         private System.Windows.Forms.Label lblTitleExeCondition;
-        private Cytara.Controls.UserControl2 lblTitleCloseOrder;
+        private Penguin.Controls.UserControl2 lblTitleCloseOrder;
         private System.Windows.Forms.Panel panelConfirm;
         private System.Windows.Forms.CheckBox chbDisplayConfirm;
         private Penguin.Controls.CustomCheckbox chbRemainOrder;
         private System.Windows.Forms.TableLayoutPanel tbpanelButton;
-        private Cytara.Controls.Components.PCButton btnOrder;
-        private Cytara.Controls.Components.PCButton btnCancel;
+        private Penguin.Controls.Components.PCButton btnOrder;
+        private Penguin.Controls.Components.PCButton btnCancel;
         private System.Windows.Forms.ToolTip toolTipHRSFX066000;
-        private Cytara.Controls.DataGridViewWithScrollBar gvPosition;
+        private Penguin.Controls.DataGridViewWithScrollBar gvPosition;
     }
 }

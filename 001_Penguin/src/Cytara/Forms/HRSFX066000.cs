@@ -4,20 +4,20 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Resources;
 using System.Windows.Forms;
-using Cytara.Controls;
-using Cytara.AppCode;
-using Cytara.AppCode.Data;
-using Cytara.AppCode.Data.Collection;
-using Cytara.AppCode.Data.Order;
-using Cytara.AppCode.Data.Setting;
-using Cytara.Controls;
-using Cytara.Data;
-using Cytara.Dialogs;
+using Penguin.Controls;
+using Penguin.AppCode;
+using Penguin.AppCode.Data;
+using Penguin.AppCode.Data.Collection;
+using Penguin.AppCode.Data.Order;
+using Penguin.AppCode.Data.Setting;
+using Penguin.Controls;
+using Penguin.Data;
+using Penguin.Dialogs;
 using Penguin.Languages;
-using hrsComFx13000 = Cytara.AppCode;
+using hrsComFx13000 = Penguin.AppCode;
 using CustomCheckbox = Penguin.Controls.CustomCheckbox;
 
-namespace Cytara.Forms
+namespace Penguin.Forms
 {
 	/// <summary>
 	/// HRSFX066000:決済注文確認
@@ -139,18 +139,18 @@ namespace Cytara.Forms
 
             // These are static events, so they hold a reference to this form until OnClosed
             // unsubscribes. Without that, a closed form would keep getting price pushes.
-            LifeStyleEconomy.RefreshPositionCloseOrderPage += PushPositionThread_UpdatePositionRate;
-            LifeStyleEconomy.RefreshPositionCloseOrderPageWithData += PushPositionThread_UpdatePosition;
+            PositionUpdateManager.PositionListRefreshed += PushPositionThread_UpdatePositionRate;
+            PositionUpdateManager.PositionListChanged += PushPositionThread_UpdatePosition;
             // Saving a colour theme re-reads the colours and repaints the grid while the form is
             // open.
             ColorSetting.AddEventDesignSettingSaved(SettingsSavingEventHandler);
         }
 
-        private void PushPositionThread_UpdatePositionRate(object sender, LifeStyleEconomy.RefreshPositionEventArgs e)
+        private void PushPositionThread_UpdatePositionRate(object sender, PositionUpdateManager.PositionListRefreshEventArgs e)
         {
             // A rate push only updates values. The delete list is null, so no rows are removed
             // here.
-            RefreshData(null, e.UpdatePosition);
+            RefreshData(null, e.Positions);
         }
 
         private void ShowSuccessMessage()
@@ -182,14 +182,14 @@ namespace Cytara.Forms
             currencyPairsTextColor = ColorSetting.CurrentThemeSetting.LSCurrencyPairTextColor;
         }
 
-        private void PushPositionThread_UpdatePosition(object sender, LifeStyleEconomy.RefreshPositionDataEventArgs e)
+        private void PushPositionThread_UpdatePosition(object sender, PositionUpdateManager.PositionListEventArgs e)
         {
             // BeginInvoke queues the row removal on the form's UI thread, which needs the window
             // handle to exist. The Order button is disabled once every row has been removed,
             // because there is nothing left to send.
             this.BeginInvoke(new MethodInvoker(delegate
             {
-                RefreshData(e.DeletePosition, null);
+                RefreshData(e.Removed, null);
                 if (gvPosition.DataGridView.Rows.Count == 0)
                 {
                     btnOrder.Enabled = false;
@@ -312,7 +312,7 @@ namespace Cytara.Forms
 			gvPosition.DataGridView.RowsDefaultCellStyle.ForeColor = commonTextColor;
 
 			// 数量の入力制限：数値入力制限
-            string fxExpressionRegular = hrsComFx13000.strConst.CONST_EXPRESSIONREGULAR_VARIABLELENGTH.Replace(strConst.CONST_EXPRESSIONREGULAR_FIXVALUE_PATTERN, CommonFx13000.MAX_ORDER_LOT_DIGIT.ToString());
+            string fxExpressionRegular = hrsComFx13000.strConst.CONST_EXPRESSIONREGULAR_VARIABLELENGTH.Replace(strConst.CONST_EXPRESSIONREGULAR_FIXVALUE_PATTERN, CloseOrderFormat.MAX_ORDER_LOT_DIGIT.ToString());
 			
             // This style is built but never assigned to a column here.
             DataGridViewCellStyle dgvCellStyle = new DataGridViewCellStyle();
@@ -499,7 +499,7 @@ namespace Cytara.Forms
                 // 決済注文一覧行の展開
                 DateTime dealingDateTime = DateTime.Now;
                 // The DateTime.Now value above is always replaced by the parsed dealing time.
-                dealingDateTime = Penguin.AppCode.fn.afi(m_listCloseOrder[i].dealingDateTime, CommonFx13000.DATE_FORMAT);
+                dealingDateTime = Penguin.AppCode.fn.afj(m_listCloseOrder[i].dealingDateTime);
 
                 // The remaining lot and the close quantity both start from closedLOT. The value
                 // order must match the column order set in InitDataGridViewColumns.
@@ -513,7 +513,7 @@ namespace Cytara.Forms
                             Penguin.AppCode.CommonUtility.FormatPrice(m_listCloseOrder[i].appraisalProfitLoss),
                             Penguin.AppCode.CommonUtility.FormatPrice(m_listCloseOrder[i].expectedProfitLoss),
                             m_listCloseOrder[i].tradeUnit,
-                            dealingDateTime.ToString(CommonFx13000.TIME_FORMAT, Penguin.AppCode.fn.afg)
+                            dealingDateTime.ToString(CloseOrderFormat.TIME_FORMAT, Penguin.AppCode.fn.afg)
                     );
 
 
@@ -927,7 +927,7 @@ namespace Cytara.Forms
             // The request is built from the grid, not from m_listCloseOrder, so it reflects the
             // current rows and quantities.
             List<ExitOrder> listExitOrder = GetListExitOrder();
-            exitOrder.Parameters = CommonFx13000.convRequestJson(listExitOrder);
+            exitOrder.Parameters = JsonData.ReChangeExitOrderType(listExitOrder);
 
 			// 決済注文対象建玉決済依頼実行
 			BackgroundWorker bgw1 = new BackgroundWorker();
@@ -953,8 +953,10 @@ namespace Cytara.Forms
                         
             List<string> responseList = new List<string>();
 
-            CommonFx13000.ORDER_Request(exitOrder.Parameters,
-                                       SQLStrings.PATH_244002, out responseStatus, out message, out errorCaptionStr, out responseList);
+            // PositionExitOrderService; the other orders of the positions are not cancelled.
+            JsonData.PCAPINormalOrder(exitOrder.Parameters, SQLStrings.CANCEL_OTHER_ORDER,
+                                       out responseStatus, out message, out errorCaptionStr, out responseList);
+            exitOrder.OrderIds = responseList;
             
             // 業務処理関連 - 詳細応答
             exitOrder.MessageDetail = responseStatus;
@@ -986,7 +988,7 @@ namespace Cytara.Forms
 				if (exitOrder.MessageDetail.Equals(SQLStrings.USERAPI_RET_CODE_ERR_SET_BIZ_MULTIPLE))
 				{
 					// 再ログインの警告メッセージを表示
-					CommonProcess.PopUpReLogin(_culInfo, exitOrder.StatusDetail, this);
+					Penguin.AppCode.CommonUtility.ShowErrorDialog(_culInfo, exitOrder.StatusDetail, this);
 					this.Show();
 				}
 				else
@@ -1311,9 +1313,9 @@ namespace Cytara.Forms
                             String temp = gvPosition.DataGridView[6, j].Value.ToString();
                             // The conversion text is removed before decimal.Parse. The formatted
                             // text could not be parsed with it in place.
-                            if (temp.Contains(CommonFx13000.FXHAR006000_CONVET_STRING_VALUE))
+                            if (temp.Contains(CloseOrderFormat.FXHAR006000_CONVET_STRING_VALUE))
                             {
-                                temp = temp.Replace(CommonFx13000.FXHAR006000_CONVET_STRING_VALUE, string.Empty);
+                                temp = temp.Replace(CloseOrderFormat.FXHAR006000_CONVET_STRING_VALUE, string.Empty);
                             }
 
                             if (decimal.Parse(temp) > 0)
@@ -1333,9 +1335,9 @@ namespace Cytara.Forms
                         if (!string.IsNullOrEmpty(gvPosition.DataGridView[7, j].Value.ToString()))
                         {
                             String temp = gvPosition.DataGridView[7, j].Value.ToString();
-                            if (temp.Contains(CommonFx13000.FXHAR006000_CONVET_STRING_VALUE))
+                            if (temp.Contains(CloseOrderFormat.FXHAR006000_CONVET_STRING_VALUE))
                             {
-                                temp = temp.Replace(CommonFx13000.FXHAR006000_CONVET_STRING_VALUE, string.Empty);
+                                temp = temp.Replace(CloseOrderFormat.FXHAR006000_CONVET_STRING_VALUE, string.Empty);
                             }
 
                             if (decimal.Parse(temp) > 0)
@@ -1383,8 +1385,8 @@ namespace Cytara.Forms
             base.OnClosed(e);
 
             ColorSetting.RemoveEventDesignSettingSaved(SettingsSavingEventHandler);
-            LifeStyleEconomy.RefreshPositionCloseOrderPage -= PushPositionThread_UpdatePositionRate;
-            LifeStyleEconomy.RefreshPositionCloseOrderPageWithData -= PushPositionThread_UpdatePosition;
+            PositionUpdateManager.PositionListRefreshed -= PushPositionThread_UpdatePositionRate;
+            PositionUpdateManager.PositionListChanged -= PushPositionThread_UpdatePosition;
         }
   
         #endregion

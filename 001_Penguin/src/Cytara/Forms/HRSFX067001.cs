@@ -1,27 +1,13 @@
-using static Cytara.AppCode.QuickOrderCommon;
 using Cytara.AppCode;
-using Cytara.AppCode.Collection;
-using Cytara.AppCode.Core;
 using Cytara.AppCode.Data;
 using Cytara.AppCode.Data.Collection;
-using Cytara.AppCode.Data.Json;
-using Cytara.AppCode.Data.Json.Collection;
-using Cytara.AppCode.Data.Json.Delivery;
-using Cytara.AppCode.Data.Json.Feature;
-using Cytara.AppCode.Data.Json.Notice;
-using Cytara.AppCode.Data.Json.OrderReq;
-using Cytara.AppCode.Data.Json.Sign;
-using Cytara.AppCode.Data.Json.SignSelect;
-using Cytara.AppCode.Extend;
-using Cytara.AppCode.gm;
-using Cytara.AppCode.Interface;
-using Cytara.AppCode.Rest;
-using Cytara.AppCode.Socket;
+using Penguin.AppCode.Data.Collection;
+using Penguin.AppCode.Interface;
 using System;
 using System.IO.Compression;
 using System.Windows.Forms;
 
-namespace Cytara.Forms
+namespace Penguin.Forms
 {
     public partial class HRSFX067001 : OrderForm, IQuickOrder
     {

@@ -265,11 +265,11 @@ namespace Penguin.Core.Data
                     GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public);
 
                 //1つでも値を保持していれば、propertyは値を持っていることになる（Json生成条件）
-                foreach (System.Reflection.FieldInfo field in fields)
+                foreach (System.Reflection.FieldInfo @field in fields)
                 {
                     // Reflection reads only public instance fields, which here are the four
                     // strings.
-                    if (field.GetValue(this) != null)
+                    if (@field.GetValue(this) != null)
                     {
                         return true;
                     }
@@ -342,11 +342,11 @@ namespace Penguin.Core.Data
 
 
                 //全てのフィールドが値を保持していればtrueを返す
-                foreach (System.Reflection.FieldInfo field in fields)
+                foreach (System.Reflection.FieldInfo @field in fields)
                 {
                     // All nine public string fields must be non-null for true; one missing value
                     // in a parsed entry makes it false.
-                    if (field.GetValue(this) == null)
+                    if (@field.GetValue(this) == null)
                     {
                         return false;
                     }

@@ -30,6 +30,16 @@ namespace Penguin.Core.Data
         /// </summary>
         private const string SWAP_TRANSFER_POSITION_DTOS = "swapTransferPositionDtos";
 
+        /// <summary>
+        /// セッションID
+        /// </summary>
+        private const string SESSIONID = "sessionId";
+
+        /// <summary>
+        /// オペレーションNo
+        /// </summary>
+        private const string OPERATIONNUMBER = "operationNumber";
+
         #endregion
 
         #region メンバ変数

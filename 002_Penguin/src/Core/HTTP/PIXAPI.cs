@@ -79,6 +79,11 @@ namespace Penguin.Core.HTTP {
 
         private System.Diagnostics.Stopwatch stopWatch;
         private System.Timers.Timer websocketHBTimer;
+        /// <summary>
+        /// Set while the settings folder is being replaced (settings import): WebMethod then sends
+        /// nothing and returns an empty code and message.
+        /// </summary>
+        public static bool Stop_AllCommonHttp = false;
         public static bool ENABLE_DEBUG = true;
         public static string DEBUG_LEVEL = Log.LOG_CORE;
         public static bool RELEASE_BUILD = false;
@@ -155,6 +160,9 @@ namespace Penguin.Core.HTTP {
         /// </summary>
         public PIXAPIResponse WebMethod(string postData, string url) {
             API_DebugLog($"WebMethod APIResponse: Call PIXAPIResponse for URL: {url}", Equals(DEBUG_LEVEL, Log.LOG_VERBOSE));
+            if (Stop_AllCommonHttp) {
+                return new PIXAPIResponse { sCode = String.Empty, sMessage = String.Empty };
+            }
             string s = "";
 
             HttpWebRequest webRequest = (HttpWebRequest)WebRequest.Create(url);

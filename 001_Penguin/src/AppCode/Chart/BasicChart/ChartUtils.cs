@@ -1,6 +1,7 @@
 using System.Drawing;
 using System.Drawing.Drawing2D;
 
+using ChartFontSettings = Penguin.AppCode.ThemeManager;
 namespace Penguin.AppCode.Chart.BasicChart
 {
     /// <summary>

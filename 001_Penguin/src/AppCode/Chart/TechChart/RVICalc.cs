@@ -300,7 +300,7 @@ namespace Penguin.AppCode.Chart.TechChart
 		{
 			base.OnMouseMove(x, y);
 			isOnHeaderMouseMove = false;
-			new Font(Config.G_strFont, (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize - 1f) * (4f / 3f), (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize == 17f) ? FontStyle.Bold : FontStyle.Regular, GraphicsUnit.Pixel);
+			new Font(ThemeManager.GetInstance().ChartFont.FontFamily, (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize - 1f) * (4f / 3f), (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize == 17f) ? FontStyle.Bold : FontStyle.Regular, GraphicsUnit.Pixel);
 			ResourceManager resourceManager = new ResourceManager(typeof(Penguin.Languages.HRSFX032000CSV));
 			string[] array = new string[]
 			{
@@ -332,11 +332,11 @@ namespace Penguin.AppCode.Chart.TechChart
 				Font font;
 				if (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize == 17f)
                 {
-					font = new Font(Config.G_strFont, (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize - 1f) * (4f / 3f), FontStyle.Bold, GraphicsUnit.Pixel);
+					font = new Font(ThemeManager.GetInstance().ChartFont.FontFamily, (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize - 1f) * (4f / 3f), FontStyle.Bold, GraphicsUnit.Pixel);
 				}
 				else
 				{
-					font = new Font(Config.G_strFont, (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize - 1f) * (4f / 3f), GraphicsUnit.Pixel);
+					font = new Font(ThemeManager.GetInstance().ChartFont.FontFamily, (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize - 1f) * (4f / 3f), GraphicsUnit.Pixel);
 				}
 				// Without a cross line the header shows the values at m_ValidID. Otherwise it
 				// keeps the values already set in m_TechValue1/2.

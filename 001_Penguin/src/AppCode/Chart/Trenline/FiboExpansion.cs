@@ -64,7 +64,7 @@ namespace Penguin.AppCode.Chart.Trenline
         /// </summary>
         public FiboExpansion()
         {
-            this.trendLineType = ActiveForex.mdl.Common.mdlConstants.TrendLines.enumTrendLineType.FiboExpand;
+            this.trendLineType = VertexTrendLineType;
             this._isCheckStartExtendLine = false;
             this._isCheckEndExtendLine = false;
             // A new drawing starts temporary, so DrawVertexLine recomputes the vertex from the
@@ -97,7 +97,7 @@ namespace Penguin.AppCode.Chart.Trenline
         /// </summary>
         public FiboExpansion(cChartDetailSetting detailSetting)
         {
-            this.trendLineType = ActiveForex.mdl.Common.mdlConstants.TrendLines.enumTrendLineType.FiboExpand;
+            this.trendLineType = VertexTrendLineType;
             this._isCheckStartExtendLine = false;
             this._isCheckEndExtendLine = false;
             this.isTemporaryLine = true;
@@ -131,20 +131,20 @@ namespace Penguin.AppCode.Chart.Trenline
             if (ChartTrendlineSetting.Instance().FiboExpanLine.DisplaySetting == 1)
             {
                 //Initialize hide all foot type
-                this.ShownFootTypes.Add(mdlStock.mdlStockInfo.enumTimeFrame.Name.W52.ToString(), false);
-                this.ShownFootTypes.Add(mdlStock.mdlStockInfo.enumTimeFrame.Name.D1.ToString(), false);
-                this.ShownFootTypes.Add(mdlStock.mdlStockInfo.enumTimeFrame.Name.M1.ToString(), false);
-                this.ShownFootTypes.Add(mdlStock.mdlStockInfo.enumTimeFrame.Name.M2.ToString(), false);
-                this.ShownFootTypes.Add(mdlStock.mdlStockInfo.enumTimeFrame.Name.M3.ToString(), false);
-                this.ShownFootTypes.Add(mdlStock.mdlStockInfo.enumTimeFrame.Name.M4.ToString(), false);
-                this.ShownFootTypes.Add(mdlStock.mdlStockInfo.enumTimeFrame.Name.M5.ToString(), false);
-                this.ShownFootTypes.Add(mdlStock.mdlStockInfo.enumTimeFrame.Name.M6.ToString(), false);
-                this.ShownFootTypes.Add(mdlStock.mdlStockInfo.enumTimeFrame.Name.M10.ToString(), false);
-                this.ShownFootTypes.Add(mdlStock.mdlStockInfo.enumTimeFrame.Name.M15.ToString(), false);
-                this.ShownFootTypes.Add(mdlStock.mdlStockInfo.enumTimeFrame.Name.M30.ToString(), false);
-                this.ShownFootTypes.Add(mdlStock.mdlStockInfo.enumTimeFrame.Name.H1.ToString(), false);
-                this.ShownFootTypes.Add(mdlStock.mdlStockInfo.enumTimeFrame.Name.H2.ToString(), false);
-                this.ShownFootTypes.Add(mdlStock.mdlStockInfo.enumTimeFrame.Name.H4.ToString(), false);
+                this.ShownFootTypes.Add(((int)eTrendTimeInterval.tti15m).ToString(), false);
+                this.ShownFootTypes.Add(((int)eTrendTimeInterval.tti1d).ToString(), false);
+                this.ShownFootTypes.Add(((int)eTrendTimeInterval.tti2d).ToString(), false);
+                this.ShownFootTypes.Add(((int)eTrendTimeInterval.tti3d).ToString(), false);
+                this.ShownFootTypes.Add(((int)eTrendTimeInterval.tti4h).ToString(), false);
+                this.ShownFootTypes.Add(((int)eTrendTimeInterval.tti5h).ToString(), false);
+                this.ShownFootTypes.Add(((int)eTrendTimeInterval.tti6h).ToString(), false);
+                this.ShownFootTypes.Add(((int)eTrendTimeInterval.tti7h).ToString(), false);
+                this.ShownFootTypes.Add(((int)eTrendTimeInterval.tti8h).ToString(), false);
+                this.ShownFootTypes.Add(((int)eTrendTimeInterval.tti9h).ToString(), false);
+                this.ShownFootTypes.Add(((int)eTrendTimeInterval.tti30m).ToString(), false);
+                this.ShownFootTypes.Add(((int)eTrendTimeInterval.tti1m).ToString(), false);
+                this.ShownFootTypes.Add(((int)eTrendTimeInterval.tti1w).ToString(), false);
+                this.ShownFootTypes.Add(((int)eTrendTimeInterval.tti1Month).ToString(), false);
                 // interval_key must be one of the keys added above; any other key would be added
                 // as an extra entry set to true.
                 this.ShownFootTypes[interval_key] = true;
@@ -153,7 +153,7 @@ namespace Penguin.AppCode.Chart.Trenline
             else if (ChartTrendlineSetting.Instance().FiboExpanLine.DisplaySetting == 2)
             {
                 //Initialize show from default interval type
-                string[] key_arr = new string[] { mdlStock.mdlStockInfo.enumTimeFrame.Name.W52.ToString(), mdlStock.mdlStockInfo.enumTimeFrame.Name.D1.ToString(), mdlStock.mdlStockInfo.enumTimeFrame.Name.M1.ToString(), mdlStock.mdlStockInfo.enumTimeFrame.Name.M2.ToString(), mdlStock.mdlStockInfo.enumTimeFrame.Name.M3.ToString(), mdlStock.mdlStockInfo.enumTimeFrame.Name.M4.ToString(), mdlStock.mdlStockInfo.enumTimeFrame.Name.M5.ToString(), mdlStock.mdlStockInfo.enumTimeFrame.Name.M6.ToString(), mdlStock.mdlStockInfo.enumTimeFrame.Name.M10.ToString(), mdlStock.mdlStockInfo.enumTimeFrame.Name.M15.ToString(), mdlStock.mdlStockInfo.enumTimeFrame.Name.M30.ToString(), mdlStock.mdlStockInfo.enumTimeFrame.Name.H1.ToString(), mdlStock.mdlStockInfo.enumTimeFrame.Name.H2.ToString(), mdlStock.mdlStockInfo.enumTimeFrame.Name.H4.ToString() };
+                string[] key_arr = new string[] { ((int)eTrendTimeInterval.tti15m).ToString(), ((int)eTrendTimeInterval.tti1d).ToString(), ((int)eTrendTimeInterval.tti2d).ToString(), ((int)eTrendTimeInterval.tti3d).ToString(), ((int)eTrendTimeInterval.tti4h).ToString(), ((int)eTrendTimeInterval.tti5h).ToString(), ((int)eTrendTimeInterval.tti6h).ToString(), ((int)eTrendTimeInterval.tti7h).ToString(), ((int)eTrendTimeInterval.tti8h).ToString(), ((int)eTrendTimeInterval.tti9h).ToString(), ((int)eTrendTimeInterval.tti30m).ToString(), ((int)eTrendTimeInterval.tti1m).ToString(), ((int)eTrendTimeInterval.tti1w).ToString(), ((int)eTrendTimeInterval.tti1Month).ToString() };
                 bool isShow = true;
                 for (int i = 0; i < key_arr.Length; i++)
                 {
@@ -319,7 +319,7 @@ namespace Penguin.AppCode.Chart.Trenline
             }
             catch (Exception ex)
             {
-                Penguin.AppCode4.Business.cCommon.PublishErrorNotice(ex.StackTrace, AppGlobal.Instance().ErrorSource);
+                CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
             }
 
             return end_Y;
@@ -333,7 +333,7 @@ namespace Penguin.AppCode.Chart.Trenline
             Color noteColor = this._color;
             if (this.mDetailSetting != null)
             {
-                noteFont = new Font(AppGlobal.Instance().DefaultFont.FontFamily, mDetailSetting.FiboExpanValueTextSize, FontStyle.Regular, GraphicsUnit.Pixel, 128);
+                noteFont = new Font(ThemeManager.GetInstance().ChartFont.FontFamily, mDetailSetting.FiboExpanValueTextSize, FontStyle.Regular, GraphicsUnit.Pixel, 128);
             }
             #endregion [Init value]
             //Vertex Check
@@ -349,7 +349,7 @@ namespace Penguin.AppCode.Chart.Trenline
             // Each level extends from the vertex by the trend's signed move; for vertex 1.1618 and
             // move +0.1000, the 161.8% level is 1.1618 + 0.1618 = 1.3236.
             double calculated_price = vertexPrice + ((this._endPrice - this._startPrice) * Percentage);
-            line_StartPoint.Y = (float)this.xutil.MapValueToY_Trenline(_Min, _Max, _AllHeight - (_top + _bottom), calculated_price, true) + _top;
+            line_StartPoint.Y = (float)xutil.MapValueToY_Trenline(_Min, _Max, _AllHeight - (_top + _bottom), calculated_price, true) + _top;
             using (Pen blackPen = CreatePenForDraw())
             {
 
@@ -380,7 +380,7 @@ namespace Penguin.AppCode.Chart.Trenline
                 {
                     if (isDisplayRateOrRatio)
                     {
-                        string calcPrice = "R=" + Penguin.AppCode4.Business.cCommon.FormatFXNum(calculated_price, _decimalDigit);
+                        string calcPrice = "R=" + string.Format(xutil.doCreateParserFormatDoubleToString(_decimalDigit), calculated_price);
                         // DisplaySide 6 splits the labels: price at the line's start, percentage
                         // at the right edge, both just above the line.
                         if (this.DisplaySide == 6)

@@ -3,7 +3,6 @@ using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Xml.Serialization;
-using static Penguin.Class.toSetColor;
 
 namespace Penguin.AppCode.Chart.Trenline
 {
@@ -349,7 +348,7 @@ namespace Penguin.AppCode.Chart.Trenline
 
                 if (mDetailSetting != null)
                 {
-                    font1 = new Font(DataCentral.Instance.ChartFont.FontFamily, mDetailSetting.FiboFanValueTextSize, FontStyle.Regular, GraphicsUnit.Pixel, 128);
+                    font1 = new Font(ThemeManager.GetInstance().ChartFont.FontFamily, mDetailSetting.FiboFanValueTextSize, FontStyle.Regular, GraphicsUnit.Pixel, 128);
                 }
 
                 // Example: 0.618 gives "61.8%"; up to four decimals are kept and trailing zeros

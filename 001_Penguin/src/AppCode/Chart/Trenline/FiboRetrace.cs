@@ -3,7 +3,6 @@ using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Xml.Serialization;
-using static Penguin.Class.toSetColor;
 
 namespace Penguin.AppCode.Chart.Trenline
 {
@@ -198,7 +197,7 @@ namespace Penguin.AppCode.Chart.Trenline
 
                 if (mDetailSetting != null)
                 {
-                    font1 = new Font(DataCentral.Instance.ChartFont.FontFamily, mDetailSetting.FiboRetraceValueTextSize, FontStyle.Regular, GraphicsUnit.Pixel, 128);
+                    font1 = new Font(ThemeManager.GetInstance().ChartFont.FontFamily, mDetailSetting.FiboRetraceValueTextSize, FontStyle.Regular, GraphicsUnit.Pixel, 128);
                 }
 
                 PointF start = new PointF((float)start1, (float)start2 + _top);
@@ -300,7 +299,7 @@ namespace Penguin.AppCode.Chart.Trenline
             catch (Exception ex)
             {
                 // - show log
-                Info.Service.infoDumpError.DumpError(ex.StackTrace, DataCentral.Instance.ExceptionError);
+                CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
             }
         }
 

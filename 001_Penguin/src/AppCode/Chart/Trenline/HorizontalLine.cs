@@ -235,10 +235,10 @@ namespace Penguin.AppCode.Chart.Trenline
 		        Color bgColor = Color.White;
                 // Default font is the scale font minus 1.5 px. A detail setting overrides the size
                 // with HorizontalPriceTextSize.
-                Font font = new Font(ChartFontManager.Instance().DefaultFont.FontFamily, ChartFontManager.Instance().ScaleFont.Size - 1.5f, FontStyle.Regular, GraphicsUnit.Pixel, (byte)128);
+                Font font = new Font(ThemeManager.GetInstance().ChartFont.FontFamily, ThemeManager.GetInstance().ChartFont.Size - 1.5f, FontStyle.Regular, GraphicsUnit.Pixel, (byte)128);
 		        if(mDetailSetting != null)
 		        {
-			        font = new Font(ChartFontManager.Instance().DefaultFont.FontFamily, mDetailSetting.HorizontalPriceTextSize, FontStyle.Regular, GraphicsUnit.Pixel, (byte)128);
+			        font = new Font(ThemeManager.GetInstance().ChartFont.FontFamily, mDetailSetting.HorizontalPriceTextSize, FontStyle.Regular, GraphicsUnit.Pixel, (byte)128);
 		        }
                 StringFormat sf = new StringFormat();
                 sf.Alignment = StringAlignment.Center;

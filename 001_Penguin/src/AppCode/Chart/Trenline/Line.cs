@@ -264,11 +264,11 @@ namespace Penguin.AppCode.Chart.Trenline
 		    {
 		    	// Extends toward the right edge by default. When the start lies left of the end,
 		    	// it extends to the left edge instead, so the ray leaves past the start point.
-		    	PointF mPointFrom = TrendlineGeometry.GetIntersection(new PointF((float)start1, (float)start2), new PointF((float)end1, (float)end2),
+		    	PointF mPointFrom = IntersectionPoint(new PointF((float)start1, (float)start2), new PointF((float)end1, (float)end2),
 				    	new PointF((float)_AllWidth, 0), new PointF((float)_AllWidth, (float)_AllHeight));
 		    	if (start1 < end1)
 		    	{
-			   	mPointFrom = TrendlineGeometry.GetIntersection(new PointF((float)start1, (float)start2), new PointF((float)end1, (float)end2),
+			   	mPointFrom = IntersectionPoint(new PointF((float)start1, (float)start2), new PointF((float)end1, (float)end2),
 					  new PointF(0, 0), new PointF(0, (float)_AllHeight));
 		    	}
 		    	// This changes the shared pen, so the end extension and any later uses inherit
@@ -295,13 +295,13 @@ namespace Penguin.AppCode.Chart.Trenline
 		    }
 		    if(IsCheckEndExtendLine == true)
 		    {
-		    	PointF mPointFrom = TrendlineGeometry.GetIntersection(new PointF((float)start1, (float)start2), new PointF((float)end1, (float)end2),
+		    	PointF mPointFrom = IntersectionPoint(new PointF((float)start1, (float)start2), new PointF((float)end1, (float)end2),
 				    	new PointF((float)_AllWidth, 0), new PointF((float)_AllWidth, (float)_AllHeight));
 		    	// It extends past the end point. That means the left edge only when the end lies
 		    	// left of the start.
 		    	if (end1 < start1)
 		    	{
-			    	mPointFrom = TrendlineGeometry.GetIntersection(new PointF((float)start1, (float)start2), new PointF((float)end1, (float)end2),
+			    	mPointFrom = IntersectionPoint(new PointF((float)start1, (float)start2), new PointF((float)end1, (float)end2),
 					new PointF(0, 0), new PointF(0, (float)_AllHeight));
 		    	}
 

@@ -40,7 +40,7 @@ namespace Penguin.AppCode.Chart.Trenline
             _nearStartPoint = false;
             _nearEndPoint = false;
             IsMoving = false;
-            trendLineType = cTrendLine.VERTICAL_LINE;
+            trendLineType = 4;
             _isCheckStartExtendLine = false;
             _isCheckEndExtendLine = false;
 
@@ -66,7 +66,7 @@ namespace Penguin.AppCode.Chart.Trenline
             _nearStartPoint = false;
             _nearEndPoint = false;
             IsMoving = false;
-            trendLineType = cTrendLine.VERTICAL_LINE;
+            trendLineType = 4;
             _isCheckStartExtendLine = false;
             _isCheckEndExtendLine = false;
 

@@ -8,6 +8,8 @@ using Penguin.Data;
 using System.Globalization;
 using System.Resources;
 using Penguin.Forms;
+using HTTPManager = Penguin.Core.HTTP.PIXAPI;
+using ResponseClass = Penguin.Core.HTTP.PIXAPIResponse;
 
 namespace Penguin.AppCode.Data.Collection
 {
@@ -50,9 +52,9 @@ namespace Penguin.AppCode.Data.Collection
         /// 廣告自動決済設定照会
         /// </summary>
         /// <returns></returns>
-        public ChangeClass.ConnectResult GetAutoSettlementSetting()
+        public PIXAPIResponse GetAutoSettlementSetting()
         {
-            ChangeClass.ConnectResult connectResult = new ChangeClass.ConnectResult();
+            PIXAPIResponse connectResult = new PIXAPIResponse();
 
             #region 広告自動決済設定照会
             string url = String.Concat(CommConst.BASEURL,CommConst.AUTOSETTLEMENTSETTING);
@@ -62,22 +64,22 @@ namespace Penguin.AppCode.Data.Collection
             _getSetting.SessionId = PDBase.Instance().SessionId;
 
             string xmlSendData = _getSetting.ToJson(true);
-            ResponseClass response = http.sendRequest(xmlSendData, url);
+            ResponseClass response = http.WebMethod(xmlSendData, url);
             // The body is parsed only on an OK status; on any other status the DTO is left as
             // newly created.
-            if (response.ResultObject == HttpStatus.STATUS_OK)
+            if (response.sCode == HttpStatus.STATUS_OK)
             {
-                _getSetting.ParseJson(response.ResponseBody);
+                _getSetting.ParseJson(response.sRespJson);
             }
 
-            connectResult.Result = response.ResultObject;
-            connectResult.Message = response.ResultMessage;
-            connectResult.Cause = response.ErrorCause;
+            connectResult.sCode = response.sCode;
+            connectResult.sMessage = response.sMessage;
+            connectResult.sStatus = response.sStatus;
             #endregion
 
             // HeaderText is rebuilt only on success, so after a failure it still holds the text
             // from the last good fetch.
-            if (connectResult.Result == HttpStatus.STATUS_OK)
+            if (connectResult.sCode == HttpStatus.STATUS_OK)
             {
                 SetHeaderText();
             }

@@ -7,6 +7,8 @@ using Penguin.Languages;
 using System.Globalization;
 using System.Resources;
 using Penguin.Forms;
+using HTTPManager = Penguin.Core.HTTP.PIXAPI;
+using ResponseClass = Penguin.Core.HTTP.PIXAPIResponse;
 
 namespace Penguin.AppCode.Data.Collection
 {
@@ -61,25 +63,25 @@ namespace Penguin.AppCode.Data.Collection
 				HTTPManager hTTPManager = new HTTPManager();
 				this._getBondTransfer.SessionId = PDBase.Instance().SessionId;
 				string xmlSendData = this._getBondTransfer.ToJson(true);
-				ResponseClass responseClass = hTTPManager.sendRequest(xmlSendData, url);
-				if (responseClass.ResultObject == "200")
+				ResponseClass responseClass = hTTPManager.WebMethod(xmlSendData, url);
+				if (responseClass.sCode == "200")
 				{
-					this._getBondTransfer.ParseJson(responseClass.ResponseBody);
+					this._getBondTransfer.ParseJson(responseClass.sRespJson);
 				}
 				else
 				{
-					if (responseClass.ResultObject == "565")
+					if (responseClass.sCode == "565")
 					{
-						this.message = responseClass.MatchErrCause();
+						this.message = responseClass.sMessage;
 						this._getBondTransfer = null;
 					}
 					else
 					{
-						this.message = responseClass.ResultMessage;
+						this.message = responseClass.sMessage;
 						this._getBondTransfer = null;
 					}
 				}
-				this.result = responseClass.ResultObject;
+				this.result = responseClass.sCode;
 			}
 			catch (Exception ex)
 			{
@@ -105,25 +107,25 @@ namespace Penguin.AppCode.Data.Collection
 			bondTransferDto.CashFlowType = cashFlowType;
 			this._confirmBondTransfer.BondTransferDto = bondTransferDto;
 			string xmlSendData = this._confirmBondTransfer.ToJson(false);
-			ResponseClass responseClass = hTTPManager.sendRequest(xmlSendData, url);
-			if (responseClass.ResultObject == "500")
+			ResponseClass responseClass = hTTPManager.WebMethod(xmlSendData, url);
+			if (responseClass.sCode == "500")
 			{
-				this._confirmBondTransfer.ParseJson(responseClass.ResponseBody);
+				this._confirmBondTransfer.ParseJson(responseClass.sRespJson);
 			}
 			else
 			{
-				if (responseClass.ResultObject == "523")
+				if (responseClass.sCode == "523")
 				{
-					this.message = responseClass.MatchErrCause();
+					this.message = responseClass.sMessage;
 					this._confirmBondTransfer = null;
 				}
 				else
 				{
-					this.message = responseClass.ResultMessage;
+					this.message = responseClass.sMessage;
 					this._confirmBondTransfer = null;
 				}
 			}
-			this.result = responseClass.ResultObject;
+			this.result = responseClass.sCode;
 			return this._confirmBondTransfer;
 		}
 		/// <summary>
@@ -141,25 +143,25 @@ namespace Penguin.AppCode.Data.Collection
 			bondTransferDto.CashFlowType = cashFlowType;
 			this._executeBondTransfer.BondTransferDto = bondTransferDto;
 			string xmlSendData = this._executeBondTransfer.ToJson(false);
-			ResponseClass responseClass = hTTPManager.sendRequest(xmlSendData, url);
-			if (responseClass.ResultObject == "200")
+			ResponseClass responseClass = hTTPManager.WebMethod(xmlSendData, url);
+			if (responseClass.sCode == "200")
 			{
-				this._executeBondTransfer.ParseJson(responseClass.ResponseBody);
+				this._executeBondTransfer.ParseJson(responseClass.sRespJson);
 			}
 			else
 			{
-				if (responseClass.ResultObject == "554")
+				if (responseClass.sCode == "554")
 				{
-					this.message = responseClass.MatchErrCause();
+					this.message = responseClass.sMessage;
 					this._executeBondTransfer = null;
 				}
 				else
 				{
-					this.message = responseClass.ResultMessage;
+					this.message = responseClass.sMessage;
 					this._executeBondTransfer = null;
 				}
 			}
-			this.result = responseClass.ResultObject;
+			this.result = responseClass.sCode;
 			return this._executeBondTransfer;
 		}
 	}

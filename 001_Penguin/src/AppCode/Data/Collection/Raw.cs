@@ -12,7 +12,11 @@ using Penguin.Core.Data;
 using Penguin.Core.HTTP;
 using Penguin.Data;
 using Penguin.Forms;
-using Penguin.Object;
+using RateHub = Penguin.AppCode.hc;
+using AppState = Penguin.AppCode.hy;
+using Tools = Penguin.AppCode.fn;
+using SYLENEX032000 = Penguin.Forms.HRSFX032000;
+using OnCloseDelegateDelegate = Penguin.Dialogs.HRSFX031002.OnCloseDelegateDelegate;
 
 namespace Penguin.AppCode.Data.Collection
 {
@@ -48,13 +52,13 @@ namespace Penguin.AppCode.Data.Collection
       // Removing any existing subscription first means a second construction never
       // double-registers this handler. The re-add below then leaves exactly one subscription for
       // this instance.
-      RateHub.RateReceived -= new RateHub.RateEventHandler(this.updateRate);
+      RateHub.byg -= new RateHub.hi(this.updateRate);
       this._nowprice = new GetInitPriceListAndSettings();
       this._nowprice.PriceAndQuotationDtos = new List<PriceAndQuotation>();
       this.initializedPrice = false;
       this._accountReferenceService = new AccountReferenceService();
       this._getProfitLossPeriodSummary = new GetProfitLossPeriodSummary();
-      RateHub.RateReceived += new RateHub.RateEventHandler(this.updateRate);
+      RateHub.byg += new RateHub.hi(this.updateRate);
     }
 
     /// <summary>
@@ -63,17 +67,17 @@ namespace Penguin.AppCode.Data.Collection
     /// notify and check alerts. Before the initial price list has loaded, the rate only patches
     /// that list.
     /// </summary>
-    private void updateRate(object sender, RateHub.RateEventArgs newRate)
+    private void updateRate(object sender, RateHub.hd newRate)
     {
-      if (!RateHub.Instance().IsConnected)
+      if (!RateHub.anr().byf)
         return;
       PushRate pushRate1 = new PushRate();
       List<PushRate> pushRateList = new List<PushRate>();
       List<PositionSearch> positionSearchList = new List<PositionSearch>();
       List<string> stringList = new List<string>();
       List<OtcPositionSummaryDto> list1 = new List<OtcPositionSummaryDto>();
-      Rate newRate1 = newRate.Rate;
-      CURRENCYPAIR pairWithMasterIndexSortedList = CurencyPairs.Instance().GetCurrencyPairWithMasterIndexSortedList(newRate.Rate.symbolCode);
+      Rate newRate1 = newRate.byr;
+      CURRENCYPAIR pairWithMasterIndexSortedList = CurencyPairs.Instance().GetCurrencyPairWithMasterIndexSortedList(newRate.byr.symbolCode);
       if (pairWithMasterIndexSortedList != null)
       {
         newRate1.MarketCondition = pairWithMasterIndexSortedList.MarketCondition;
@@ -81,7 +85,7 @@ namespace Penguin.AppCode.Data.Collection
       }
       // The quote is saved before the initializedPrice check, so rates that arrive during start-up
       // are still recorded.
-      Transfer.SavePriceAndQuotationBasedOnForexPair(newRate.Rate);
+      Transfer.SavePriceAndQuotationBasedOnForexPair(newRate.byr);
       if (this.initializedPrice)
       {
         List<Rate> rateCollection = new List<Rate>();
@@ -89,7 +93,7 @@ namespace Penguin.AppCode.Data.Collection
         Transfer.TransferChartRateData(rateCollection);
         ChartDataManager.UpdateTickChartData(rateCollection);
         ChartDataManager.UpdateRateForCandleChartData();
-        pushRate1.PriceQuotation = this.GetPriceAndQuotation(newRate.Rate.symbolCode);
+        pushRate1.PriceQuotation = this.GetPriceAndQuotation(newRate.byr.symbolCode);
         // Pairs whose symbol text contains this marker are handled in the other direction. Every
         // master pair whose quote side (text after '/') equals this pair's base side becomes
         // related. Only these related codes go into stringList, so only they take part in the
@@ -168,7 +172,7 @@ namespace Penguin.AppCode.Data.Collection
           }
           catch (Exception ex)
           {
-            ASPLogger.Instance().writeLine(ex.StackTrace, AppState.Instance().ErrorLogName);
+            CommonUtility.WriteLog(ex.StackTrace, AppState.axr().cbc);
           }
         }
         if (CurencyPairs.Instance().MarginCalculatingSystem == 2.ToString())
@@ -206,7 +210,7 @@ namespace Penguin.AppCode.Data.Collection
         RawPosition.Instance().LstPositionSummary_Copy = RawPosition.Instance().InitPositionSummary.PositiontSummaryDto.otcPoisitionSummaryDtos.GetRange(0, RawPosition.Instance().InitPositionSummary.PositiontSummaryDto.otcPoisitionSummaryDtos.Count);
         // Nothing is raised until the workspace is ready, but all data above has already been
         // updated by then.
-        if (RateHub.IsWorkspaceReady)
+        if (RateHub.amu)
         {
           TranferEvent tranferEvent = new TranferEvent();
           tranferEvent.Current = pushRate1;
@@ -228,7 +232,7 @@ namespace Penguin.AppCode.Data.Collection
         }
       }
       else
-        Transfer.UpdateInitPriceListSettingFromRate(newRate.Rate);
+        Transfer.UpdateInitPriceListSettingFromRate(newRate.byr);
     }
 
     /// <summary>
@@ -385,21 +389,21 @@ namespace Penguin.AppCode.Data.Collection
     /// swap P/L, with an empty value counting as 0. Example: "1200" and "-300" become "900". A
     /// value that is not a valid long throws. On failure the cached service is left unchanged.
     /// </summary>
-    public ResultObject UpdateAccount()
+    public PIXAPIResponse UpdateAccount()
     {
-      ResultObject resultObject = new ResultObject();
-      string url = PenguinApplicationSetting.Instance().Server.ActiveWebUrl + PenguinApplicationSetting.Instance().Server.ActiveWebApiMapping.updateAccount;
+      PIXAPIResponse resultObject = new PIXAPIResponse();
+      string url = hz.bek + "AccountReferenceService";
 
-      RequestObject<AccountReferenceService> rqobj = new RequestObject<AccountReferenceService>();
-      rqobj.Obj = new AccountReferenceService();
-      rqobj.Obj.SessionId = PDBase.Instance().SessionId;
+      AccountReferenceService rqobj = new AccountReferenceService();
+      rqobj.SessionId = PDBase.Instance().SessionId;
 
-      var responseObject = PenguinClient.Instance.Proxy.UpdateAccount(rqobj);
+      var responseObject = new PIXAPI().WebMethod(rqobj.ToJson(true), url);
 
 
-      if (responseObject.ResultStatus == "success")
+      if (responseObject.sCode == HTTPRESULT.SUCCESS_CODE)
       {
-        AccountReferenceService obj = responseObject.Obj;
+        AccountReferenceService obj = rqobj;
+        obj.ParseJson(responseObject.sRespJson);
         AccountMarginInfo accountMarginInfoDto = obj.AccountMarginInfoDto;
         long num1 = 0;
         long num2 = 0L;
@@ -414,17 +418,17 @@ namespace Penguin.AppCode.Data.Collection
         this._accountReferenceService = obj;
       }
 
-      resultObject.ResultStatus = responseObject.ResultStatus;
-      resultObject.Message = responseObject.Message;
-      resultObject.MessageDetail = responseObject.MessageDetail;
+      resultObject.sCode = responseObject.sCode;
+      resultObject.sMessage = responseObject.sMessage;
+      resultObject.sStatus = responseObject.sStatus;
       return resultObject;
     }
 
-    public ResultObject GetPeriodSummary()
+    public PIXAPIResponse GetPeriodSummary()
     {
-      ResultObject resultObject = new ResultObject();
+      PIXAPIResponse resultObject = new PIXAPIResponse();
 
-      string url = PenguinApplicationSetting.Instance().Server.ActiveWebUrl + PenguinApplicationSetting.Instance().Server.ActiveWebApiMapping.getPeriodSummary;
+      string url = hz.bek + "GetProfitLossPeriodSummary";
 
       ProfitLossSummarySearchConditionDto searchConditionDto = new ProfitLossSummarySearchConditionDto();
       searchConditionDto.sumRange = js.bta(300039);
@@ -432,7 +436,7 @@ namespace Penguin.AppCode.Data.Collection
       searchConditionDto.cashFlowType = "";
       searchConditionDto.cashFlowDivision = "";
       // beginOfMonth1 comes from the server clock, while flag1 and dateTimeTo use the local clock.
-      DateTime beginOfMonth1 = Tools.GetFirstDateOfMonth(Login.LoginInstance().ServerDatetime, 1);
+      DateTime beginOfMonth1 = Tools.afh(Login.LoginInstance().ServerDatetime, 1);
       int month = beginOfMonth1.Month;
       int daysInMonth = DateTime.DaysInMonth(beginOfMonth1.Year, beginOfMonth1.Month);
       string str = js.bta(300043);
@@ -441,7 +445,7 @@ namespace Penguin.AppCode.Data.Collection
 
       if (Penguin.AppCode.Data.Setting.MarginStatusSetting.Instance().IsStartFromSummerTime)
       {
-        if (AppState.Instance().IsSummerTimeActive)
+        if (AppState.axr().bzg)
           str = js.bta(300231);
         else
           str = js.bta(300209);
@@ -449,15 +453,15 @@ namespace Penguin.AppCode.Data.Collection
       // When summer time is active, any hour after 0 sets flag1. Otherwise flag1 needs an hour
       // after 7. If summer time is active at hour 0, the else-if still runs and fails, so flag1
       // stays false.
-      if (AppState.Instance().IsSummerTimeActive && DateTime.Now.Hour > 0)
+      if (AppState.axr().bzg && DateTime.Now.Hour > 0)
         flag1 = true;
       else if (DateTime.Now.Hour > 7)
         flag1 = true;
       // If BusinessDays is null, the else branch indexes it and throws NullReferenceException.
-      if (PenguinApplicationSetting.Instance().Login.BusinessDays != null && (string.IsNullOrEmpty(PenguinApplicationSetting.Instance().Login.BusinessDays[0]) || string.IsNullOrEmpty(PenguinApplicationSetting.Instance().Login.BusinessDays[1])))
+      if (Login.LoginInstance().BusinessDays != null && (string.IsNullOrEmpty(Login.LoginInstance().BusinessDays[0]) || string.IsNullOrEmpty(Login.LoginInstance().BusinessDays[1])))
       {
         if (string.IsNullOrEmpty(Login.LoginInstance().ServerDatetime) || Login.LoginInstance().ServerDatetime.Length <= 10)
-          searchConditionDto.dateTimeFrom = Tools.TransDatetime2StringByParentherse(now) + str;
+          searchConditionDto.dateTimeFrom = Tools.afp(now) + str;
         else if (flag1)
           searchConditionDto.dateTimeFrom = beginOfMonth1.ToString(js.bta(299960)) + str;
         else
@@ -466,8 +470,8 @@ namespace Penguin.AppCode.Data.Collection
 
       else
       {
-        string[] businessDays = PenguinApplicationSetting.Instance().Login.BusinessDays;
-        DateTime dt = Tools.GetFirstDateOfMonth(businessDays[1], 2);
+        string[] businessDays = Login.LoginInstance().BusinessDays.ToArray();
+        DateTime dt = Tools.afh(businessDays[1], 2);
         int num2 = DateTime.Compare(beginOfMonth1, dt);
         // When the month start is before the second business day's month start, flag1 picks the
         // previous day. The sense is inverted compared with the branch above.
@@ -486,20 +490,18 @@ namespace Penguin.AppCode.Data.Collection
       GetProfitLossPeriodSummary lossPeriodSummary = new GetProfitLossPeriodSummary();
       lossPeriodSummary.ProfitLossSummarySearchConditionDto = searchConditionDto;
       lossPeriodSummary.SessionId = PDBase.Instance().SessionId;
-      RequestObject<GetProfitLossPeriodSummary> requestObj = new RequestObject<GetProfitLossPeriodSummary>();
-      requestObj.Obj = lossPeriodSummary;
-
-      var responseObject = PenguinClient.Instance.Proxy.GetPeriodSummary(requestObj);
+      var responseObject = new PIXAPI().WebMethod(lossPeriodSummary.ToJson(true), url);
 
 
-      if (responseObject.ResultStatus == "success")
+      if (responseObject.sCode == HTTPRESULT.SUCCESS_CODE)
       {
-        this._getProfitLossPeriodSummary = responseObject.Obj;
+        lossPeriodSummary.ParseJson(responseObject.sRespJson);
+        this._getProfitLossPeriodSummary = lossPeriodSummary;
 
       }
-      resultObject.ResultStatus = responseObject.ResultStatus;
-      resultObject.Message = responseObject.Message;
-      resultObject.MessageDetail = responseObject.MessageDetail;
+      resultObject.sCode = responseObject.sCode;
+      resultObject.sMessage = responseObject.sMessage;
+      resultObject.sStatus = responseObject.sStatus;
       return resultObject;
     }
 
@@ -509,25 +511,25 @@ namespace Penguin.AppCode.Data.Collection
     /// if it is higher and the stored low if it is lower. An empty server high or low clears that
     /// field. initializedPrice is set only on success, but the yen rate is refreshed either way.
     /// </summary>
-    public ResultObject UpdateInitPriceListSetting()
+    public PIXAPIResponse UpdateInitPriceListSetting()
     {
-      ResultObject resultObject = new ResultObject();
-      string url = PenguinApplicationSetting.Instance().Server.ActiveWebUrl + PenguinApplicationSetting.Instance().Server.ActiveWebApiMapping.updateInitPriceListSetting;
+      PIXAPIResponse resultObject = new PIXAPIResponse();
+      string url = hz.bek + "GetInitPriceListAndSettings";
       List<string> stringList = new List<string>();
       for (int index = 0; index < CurencyPairs.Instance().Master.Count; ++index)
         stringList.Add(CurencyPairs.Instance().Master[index].SymbolCode);
 
-      RequestObject<GetInitPriceListAndSettings> req = new RequestObject<GetInitPriceListAndSettings>();
-      req.Obj = new GetInitPriceListAndSettings();
-      req.Obj.SymbolCode = stringList;
-      req.Obj.CompanyId = Login.LoginInstance().CompanyId;
-      req.Obj.Locale = Login.LoginInstance().Locale;
-      req.Obj.Chanel = Login.LoginInstance().Channel;
-      req.Obj.SessionId = PDBase.Instance().SessionId;
-      var responseObject = PenguinClient.Instance.Proxy.UpdateInitPriceListSetting(req);
-      if (responseObject.ResultStatus == "success")
+      GetInitPriceListAndSettings req = new GetInitPriceListAndSettings();
+      req.SymbolCode = stringList;
+      req.CompanyId = Login.LoginInstance().CompanyId;
+      req.Locale = Login.LoginInstance().Locale;
+      req.Chanel = Login.LoginInstance().Channel;
+      req.SessionId = PDBase.Instance().SessionId;
+      var responseObject = new PIXAPI().WebMethod(req.ToJson(true), url);
+      if (responseObject.sCode == HTTPRESULT.SUCCESS_CODE)
       {
-        foreach (PriceAndQuotation priceAndQuotation1 in responseObject.Obj.PriceAndQuotationDtos)
+        req.ParseJson(responseObject.sRespJson);
+        foreach (PriceAndQuotation priceAndQuotation1 in req.PriceAndQuotationDtos)
         {
           for (int index = 0; index < _nowprice.PriceAndQuotationDtos.Count; index++)
           {
@@ -535,13 +537,13 @@ namespace Penguin.AppCode.Data.Collection
             {
               // FIRST_RATE is seeded from the first matched quote, and only while its symbolCode
               // is empty.
-              if (string.IsNullOrEmpty(RateHub.FIRST_RATE.symbolCode))
+              if (string.IsNullOrEmpty(RateHub.amy.symbolCode))
               {
-                RateHub.FIRST_RATE.symbolCode = priceAndQuotation1.SymbolCode;
-                RateHub.FIRST_RATE.seq = priceAndQuotation1.Seq;
-                RateHub.FIRST_RATE.bidRate = priceAndQuotation1.BidRate;
-                RateHub.FIRST_RATE.askRate = priceAndQuotation1.AskRate;
-                RateHub.FIRST_RATE.calcTime = priceAndQuotation1.CalcTime;
+                RateHub.amy.symbolCode = priceAndQuotation1.SymbolCode;
+                RateHub.amy.seq = priceAndQuotation1.Seq;
+                RateHub.amy.bidRate = priceAndQuotation1.BidRate;
+                RateHub.amy.askRate = priceAndQuotation1.AskRate;
+                RateHub.amy.calcTime = priceAndQuotation1.CalcTime;
               }
               PriceAndQuotation priceAndQuotation2 = priceAndQuotation1;
               double high = 0.0;
@@ -591,9 +593,9 @@ namespace Penguin.AppCode.Data.Collection
         }
         this.initializedPrice = true;
       }
-      resultObject.ResultStatus = responseObject.ResultStatus;
-      resultObject.Message = responseObject.Message;
-      resultObject.MessageDetail = responseObject.MessageDetail;
+      resultObject.sCode = responseObject.sCode;
+      resultObject.sMessage = responseObject.sMessage;
+      resultObject.sStatus = responseObject.sStatus;
       RawPosition.Instance().UpdateYenConverRate();
       return resultObject;
     }

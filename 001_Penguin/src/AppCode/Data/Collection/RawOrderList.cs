@@ -6,6 +6,7 @@ using System.Linq;
 using Penguin.Core.Data;
 using Penguin.Core.HTTP;
 using Penguin.Data;
+using EvalResult = Penguin.Core.HTTP.PIXAPIResponse;
 
 
 namespace Penguin.AppCode.Data.Collection
@@ -38,6 +39,13 @@ namespace Penguin.AppCode.Data.Collection
 
         const string SORT_ORDER_ASCENDING = "ASC";
         const string SORT_ORDER_DESCENDING = "DESC";
+
+        // Order status filter of the order search for every live order, and the order types whose
+        // expiry is shown as the specified time.
+        const string Order_ALL = "9999";
+        const string IFD = "10";
+        const string OCO = "11";
+        const string IFDONE = "17";
 
         const int Expried_BY_SPECIFIYING = 6;
         const int Expried_BY_THE_END_OF_THE_TOKYO_MARKET = 8;
@@ -87,7 +95,7 @@ namespace Penguin.AppCode.Data.Collection
 
         /// <summary>
         /// Fetches all orders, with no pair filter and no sort, and replaces the cached service
-        /// object. The replacement happens even when the response code is not "A0000". In that case
+        /// object. The replacement happens even when the response code is not the success code. In that case
         /// the new service has not parsed anything, so its list is whatever the service type starts
         /// with.
         /// </summary>
@@ -95,22 +103,22 @@ namespace Penguin.AppCode.Data.Collection
         {
             EvalResult result = new EvalResult {  };
             string url = C2Global.HttpsUrl + API.URL.GetOderInfo;
-            __naa52cd823b66ae2f51565341 client = new __naa52cd823b66ae2f51565341(); //Core
+            PIXAPI client = new PIXAPI(); //Core
             GetOrderInfomationByCondition service = new GetOrderInfomationByCondition();//Data
             service.SessionId = Penguin.Data.PDBase.Instance().SessionId;
             service.OrderSearchConditionDto = new OrderSearchCondition { SymbolCode = string.Empty, OrderStatus = Order_ALL, tableResultConditionDto = new TableResultCondition { Sortname = string.Empty, Sortorder = string.Empty } };
             string param = service.ToJson(true);
-            __n02b12c6625d8eb937a299901 output = client.__n5af0acca57065538ce20fc86(param, url);
-            if (output.__n9c9f2ae96c0bbc0f4f78bd46 == "A0000")
+            PIXAPIResponse output = client.WebMethod(param, url);
+            if (output.sCode == HTTPRESULT.SUCCESS_CODE)
             {
-                service.ParseJson(output.__n3750e03a0135a49769112a84);
+                service.ParseJson(output.sRespJson);
             }
             // The new service is swapped in before the trigger-price pass below. That pass reads
             // through Instance(), so it works on this freshly loaded list.
             _orderSearchService = service;
-            result.code = output.__n9c9f2ae96c0bbc0f4f78bd46;
-            result.message = output.__nbc07fdc0d074166add6118ab;
-            result.description = output.__nac604c3ff41ee254e6d5d064;
+            result.sCode = output.sCode;
+            result.sMessage = output.sMessage;
+            result.sStatus = output.sStatus;
            // StartFF03EnhanceがStopの注文への対応
             for (int i = 0; i < Instance().InitOrderSearchService.OrderSearchDtos.Count; i++)
             {
@@ -217,12 +225,12 @@ namespace Penguin.AppCode.Data.Collection
                         if (_orderSearchService.OrderSearchDtos[i].OrderExpireType.Equals(Expried_BY_THE_END_OF_THE_TOKYO_MARKET.ToString()))
                         {
                             var temp = _orderSearchService.OrderSearchDtos[i].OrderExpireDate;
-                            obj.expirationText = Common.FormatYMDhm(temp, 2, "/");
+                            obj.expirationText = fn.afm(temp, 2, "yyyy/MM/dd");
                         }
                         else if (_orderSearchService.OrderSearchDtos[i].OrderExpireType.Equals(Expried_BY_SPECIFIYING.ToString()))
                         {
                             var temp = _orderSearchService.OrderSearchDtos[i].OrderExpireDate + "." + _orderSearchService.OrderSearchDtos[i].OrderExpireTime;
-                            obj.expirationText = Common.FormatYMDhm(temp, 0, "/");
+                            obj.expirationText = fn.afm(temp, 0, "yyyy/MM/dd HH:mm");
                         }
                     }
 
@@ -236,11 +244,11 @@ namespace Penguin.AppCode.Data.Collection
                             // count leaves specifyingTime unset.
                             if (time.Split('.').Length == 5)
                             {
-                                obj.specifyingTime = Common.FormatYMDhm(time, 0, "/");
+                                obj.specifyingTime = fn.afm(time, 0, "yyyy/MM/dd HH:mm");
                             }
                             else if (time.Split('.').Length == 6)
                             {
-                                obj.specifyingTime = Common.FormatYMDhms(time, "/");
+                                obj.specifyingTime = fn.afm(time, 0, "yyyy/MM/dd HH:mm:ss");
                             }
                         }
                     }
@@ -411,29 +419,29 @@ namespace Penguin.AppCode.Data.Collection
         /// <summary>
         /// Fetches the summary and then overwrites its per-pair figures from the cached position
         /// list. UpdatePositionSearch should therefore run first, or stale positions feed the
-        /// totals. Note that success here is "00000", not "A0000".
+        /// totals.
         /// </summary>
         public EvalResult UpdatePositionSumary()
         {
             EvalResult result = new EvalResult { };
 
             string url = C2Global.HttpsUrl + API.URL.PositionSummary;
-            __naa52cd823b66ae2f51565341 client = new __naa52cd823b66ae2f51565341(); //Core
+            PIXAPI client = new PIXAPI(); //Core
             PositionSummary service = new PositionSummary();
             service.SessionId = Penguin.Data.PDBase.Instance().SessionId; //Data 
             service.SymbloCode = "";
             string param = service.ToJson(true);
-            __n02b12c6625d8eb937a299901 output = client.__n5af0acca57065538ce20fc86(param, url);
-            if (output.__n9c9f2ae96c0bbc0f4f78bd46 == "00000")
+            PIXAPIResponse output = client.WebMethod(param, url);
+            if (output.sCode == HTTPRESULT.SUCCESS_CODE)
             {
-                service.ParseJson(output.__n3750e03a0135a49769112a84);
+                service.ParseJson(output.sRespJson);
                 _posSummary = service;
                 InitPositionSummaryWhenLoad();
                 lstPositionSummary_Copy = _posSummary.PositiontSummaryDto.otcPoisitionSummaryDtos.GetRange(0, _posSummary.PositiontSummaryDto.otcPoisitionSummaryDtos.Count);
             }
-            result.code = output.__n9c9f2ae96c0bbc0f4f78bd46;
-            result.message = output.__nbc07fdc0d074166add6118ab;
-            result.description = output.__nac604c3ff41ee254e6d5d064;
+            result.sCode = output.sCode;
+            result.sMessage = output.sMessage;
+            result.sStatus = output.sStatus;
             return result;
         }
 
@@ -718,7 +726,7 @@ namespace Penguin.AppCode.Data.Collection
         }
 
         /// <summary>
-        /// Replaces the cached positions and their copy only when the code is "A0000". A failed
+        /// Replaces the cached positions and their copy only when the code is the success code. A failed
         /// call leaves the previous data in place.
         /// </summary>
         public EvalResult UpdatePositionSearch()
@@ -726,15 +734,15 @@ namespace Penguin.AppCode.Data.Collection
             EvalResult result = new EvalResult { };
 
             string url = C2Global.HttpsUrl + API.URL.GetPositionInfo;
-            __naa52cd823b66ae2f51565341 client = new __naa52cd823b66ae2f51565341(); //Core
+            PIXAPI client = new PIXAPI(); //Core
             PositionInfomationByCondition service = new PositionInfomationByCondition();
             service.SessionId = Penguin.Data.PDBase.Instance().SessionId;
             service.PositionSearchConditionDto = new PositionSearchCondition { SymbolCode = string.Empty };
             string param = service.ToJson(true);
-            __n02b12c6625d8eb937a299901 output = client.__n5af0acca57065538ce20fc86(param, url);
-            if (output.__n9c9f2ae96c0bbc0f4f78bd46 == "A0000")
+            PIXAPIResponse output = client.WebMethod(param, url);
+            if (output.sCode == HTTPRESULT.SUCCESS_CODE)
             {
-                service.ParseJson(output.__n3750e03a0135a49769112a84);
+                service.ParseJson(output.sRespJson);
                 _posSearchService = service;
 
                 if (_posSearchService.PositiontSearchDtos != null)
@@ -742,9 +750,9 @@ namespace Penguin.AppCode.Data.Collection
                     lstPositionSearch_Copy = _posSearchService.PositiontSearchDtos.GetRange(0, _posSearchService.PositiontSearchDtos.Count);
                 }
             }
-            result.code = output.__n9c9f2ae96c0bbc0f4f78bd46;
-            result.message = output.__nbc07fdc0d074166add6118ab;
-            result.description = output.__nac604c3ff41ee254e6d5d064;
+            result.sCode = output.sCode;
+            result.sMessage = output.sMessage;
+            result.sStatus = output.sStatus;
             return result;
         }
 

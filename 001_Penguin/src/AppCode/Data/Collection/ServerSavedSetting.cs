@@ -2,6 +2,9 @@ using Penguin.AppCode.Data.Setting;
 using Penguin.Core;
 using Penguin.Core.HTTP;
 using Penguin.Data;
+using HttpRequestHelper = Penguin.Core.HTTP.PIXAPI;
+using HttpResult = Penguin.Core.HTTP.PIXAPIResponse;
+using RuningResult = Penguin.Core.HTTP.PIXAPIResponse;
 
 namespace Penguin.AppCode.Data.Collection
 {
@@ -39,18 +42,18 @@ namespace Penguin.AppCode.Data.Collection
             _serSavedSettingService = new ServerSavedSettingService();
             _serSavedSettingService.SessionId = PDBase.Instance().SessionId;
             string _strRequest = _serSavedSettingService.ToJson(true);
-            HttpResult _res2 = hrh.Post(_strRequest, _url);
-            if (_res2.Result == HttpResultCode.Success)
+            HttpResult _res2 = hrh.WebMethod(_strRequest, _url);
+            if (_res2.sCode == HttpResultCode.Success)
             {
-                _serSavedSettingService.ParseJson(_res2.Content);
+                _serSavedSettingService.ParseJson(_res2.sRespJson);
                 ServerSavedSettingDto _serverSavedSettingDto = _serSavedSettingService.ServerSavedSettingDto;
 
                 InitValueSetting.Instance().LoadServerSaveSettingData(_serverSavedSettingDto);
                 OperationSetting.Instance().LoadServerSaveSettingData(_serverSavedSettingDto);
             }
-            _res.Result = _res2.Result;
-            _res.Content = _res2.Content;
-            _res.ErrorMessage = _res2.ErrorMessage;
+            _res.sCode = _res2.sCode;
+            _res.sRespJson = _res2.sRespJson;
+            _res.sMessage = _res2.sMessage;
             return _res;
         }
         public static ServerSavedSetting ServerSaveSettingInstance()

@@ -10,21 +10,21 @@ namespace Penguin.AppCode.Data.Collection
     /// </summary>
     public class SpecifiedRateSettingAPI
     {
-        public static __n02b12c6625d8eb937a299901 getSpecifiedRateSetting(string sessionId)
+        public static PIXAPIResponse getSpecifiedRateSetting(string sessionId)
         {
             SpecifiedRateSettingService service = new SpecifiedRateSettingService();
             string url = C2Global.HttpsUrl + API.URL.GetSpecifiedRateSetting;
-            __naa52cd823b66ae2f51565341 client = new __naa52cd823b66ae2f51565341(); //Core
+            PIXAPI client = new PIXAPI(); //Core
             service.SessionId = sessionId;
             string param = service.ToJson(true);
-            return client.__n5af0acca57065538ce20fc86(param, url);
+            return client.WebMethod(param, url);
         }
 
-        public static __n02b12c6625d8eb937a299901 cancelSetting(string settingId)
+        public static PIXAPIResponse cancelSetting(string settingId)
         {
 
             string url = C2Global.HttpsUrl + API.URL.CancelSetting;
-            __naa52cd823b66ae2f51565341 client = new __naa52cd823b66ae2f51565341(); //Core
+            PIXAPI client = new PIXAPI(); //Core
             CancelSetting service = new CancelSetting
             {
                 SpecifiedRateSettingDto = new SpecifiedRateSettingDto
@@ -36,13 +36,13 @@ namespace Penguin.AppCode.Data.Collection
             // Serialized with false, unlike the read call's true. Any change to either flag should
             // keep the two calls' formats in step.
             string param = service.ToJson(false);
-            return client.__n5af0acca57065538ce20fc86(param, url);
+            return client.WebMethod(param, url);
         }
 
-        public static __n02b12c6625d8eb937a299901 confirmAndUpdate(SpecifiedRateSettingDto specifiedRateSetting)
+        public static PIXAPIResponse confirmAndUpdate(SpecifiedRateSettingDto specifiedRateSetting)
         {
             string url = C2Global.HttpsUrl + API.URL.ConfirmAndUpdate;
-            __naa52cd823b66ae2f51565341 client = new __naa52cd823b66ae2f51565341(); //Core
+            PIXAPI client = new PIXAPI(); //Core
 
             ConfirmAndUpdate service = new ConfirmAndUpdate
             {
@@ -51,7 +51,7 @@ namespace Penguin.AppCode.Data.Collection
             };
 
             string param = service.ToJson(false);
-            return client.__n5af0acca57065538ce20fc86(param, url);
+            return client.WebMethod(param, url);
         }
     }
 }

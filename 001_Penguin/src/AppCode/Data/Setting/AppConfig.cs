@@ -246,7 +246,7 @@ namespace Penguin.AppCode.Data.Setting
                 try
                 {
                     var settingString =
-                         Core.Security.AESEncrypt.Decrypt(File.ReadAllText(fileName));
+                         Core.Security.AesHelper.Decrypt(File.ReadAllText(fileName));
 
                     // The lookbehind matches the key only directly after "(" and captures up to
                     // the next ")". A value containing ")" is therefore cut short.
@@ -311,7 +311,7 @@ namespace Penguin.AppCode.Data.Setting
             var fileName = Path.Combine(_filePath, FILE_NAME);
             try
             {
-                File.WriteAllText(fileName, Core.Security.AESEncrypt.Encrypt(toFile.ToString()));
+                File.WriteAllText(fileName, Core.Security.AesHelper.Encrypt(toFile.ToString()));
             }
             catch
             {
@@ -343,9 +343,9 @@ namespace Penguin.AppCode.Data.Setting
                 _appLanguage = Penguin.Settings.Application.Default.Language;
                 _appTheme = Penguin.Settings.Application.Default.Theme;
                 // These two values are stored encrypted, unlike the Application values.
-                _language = Core.Security.AESEncrypt.Decrypt(Penguin.Settings.HRSFX001000.Default.Language);
+                _language = Core.Security.AesHelper.Decrypt(Penguin.Settings.HRSFX001000.Default.Language);
                 // A failure here leaves the fields assigned above already updated.
-                _theme = int.Parse(Core.Security.AESEncrypt.Decrypt(Penguin.Settings.HRSFX001000.Default.Theme));
+                _theme = int.Parse(Core.Security.AesHelper.Decrypt(Penguin.Settings.HRSFX001000.Default.Theme));
             }
             catch
             {

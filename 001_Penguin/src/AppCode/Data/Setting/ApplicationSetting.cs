@@ -295,6 +295,10 @@ namespace Penguin.AppCode.Data.Setting
             get { return _notShowCrossOrderWarningSetting; }
             set { _notShowCrossOrderWarningSetting = value; }
         }
+        /// <summary>
+        /// Decimal places of the average rates of the standard quick order: "1" one, else two.
+        /// </summary>
+        public string PriceDecimalDigit { get; set; }
         public string TrendlineToolDisplaySetting
         {
             get { return _TrendlineToolDisplaySetting; }

@@ -6,6 +6,12 @@ namespace Penguin.AppCode.Data.Setting
     /// </summary>
     public class ChartTrendlineSetting : SettingBase
     {
+        /// <summary>
+        /// Line types of the extension of a straight line (items of LineControl's start and end
+        /// type combo boxes).
+        /// </summary>
+        public enum eLinetype { Dotted = 0, Solid = 1, Dashed = 2 }
+
         #region Field
         private static ChartTrendlineSetting m_ChartTrendlineSetting;
 

@@ -11,6 +11,24 @@ namespace Penguin.AppCode.Data.Setting
     /// </summary>
     public class OperationSetting : SettingBase
     {
+        /// <summary>
+        /// Values of ShowConfirm*Screen: show the confirmation screen, or not.
+        /// </summary>
+        public enum ShowConfirmScreen
+        {
+            Display = 1,
+            NotDisplay = 0
+        }
+
+        /// <summary>
+        /// Values of ShowDealAcceptanceMsg: show the message that an order was accepted, or not.
+        /// </summary>
+        public enum DealAcceptanceMsg
+        {
+            Display = 1,
+            NotDisplay = 0
+        }
+
         private int m_RemainOrderScreen;
 
         private int m_RemainStreammingOrderScreen;

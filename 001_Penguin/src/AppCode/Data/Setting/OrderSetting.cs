@@ -19,6 +19,27 @@ namespace Penguin.AppCode.Data.Setting
             FORCECLOSE = 3
         }
 
+        /// <summary>
+        /// Order type (orderType) of the IFD order that the chart's order markers cannot move
+        /// vertically: the trigger limit leg.
+        /// </summary>
+        public enum FORDERTYPE
+        {
+            IFD = (int)Common.OrderType.TriggerLimit
+        }
+
+        /// <summary>
+        /// Order sub-ids (orderSubId) of the take-profit and stop legs of an OCO order, alone and
+        /// after an IFD (Common.OrderSubID OCO1/OCO2, DONE_OCO1/DONE_OCO2).
+        /// </summary>
+        public enum FORDERSUBID
+        {
+            TAKE_PROFIT_ORDER = (int)Common.OrderSubID.OCO1,
+            STOP_ORDER = (int)Common.OrderSubID.OCO2,
+            TAKE_PROFIT_ORDER2 = (int)Common.OrderSubID.DONE_OCO1,
+            STOP_ORDER2 = (int)Common.OrderSubID.DONE_OCO2
+        }
+
         private static OrderSetting m_OrderSetting;
 
         /// <summary>

@@ -187,7 +187,7 @@ namespace Penguin.Controls.Chart.HRSFX072000
                         | System.Windows.Forms.AnchorStyles.Bottom)
                         | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
-            this.dgvMain.BackgroundColor = ConstantData.themeColor().BackgroundCell;
+            this.dgvMain.BackgroundColor = ThemeManager.GetInstance().BackColor;
             this.dgvMain.BgGridView = System.Drawing.Color.Empty;
             this.dgvMain.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.dgvMain.CellBorderStyle = System.Windows.Forms.DataGridViewCellBorderStyle.None;
@@ -211,12 +211,12 @@ namespace Penguin.Controls.Chart.HRSFX072000
             this.dgvMain.Size = new System.Drawing.Size(410, 360);
             this.dgvMain.TabIndex = 4;
             this.dgvMain.UserKeyDown = false;
-            this.dgvMain.RowsDefaultCellStyle = ControlStyleHelper.GetDataGridViewCellStyle(DataGridViewContentAlignment.NotSet, ConstantData.themeColor().BackgroundCell,
-                                                   new Font(ConstantData.themeColor().FormsFont.FontFamily, ConstantData.themeColor().FormsFont.Size, FontStyle.Regular, GraphicsUnit.Point, ((byte)(128))),
-                                                   ConstantData.themeColor().FormsColor);
-            this.dgvMain.ColumnHeadersDefaultCellStyle = ControlStyleHelper.GetDataGridViewCellStyle(DataGridViewContentAlignment.MiddleCenter, ConstantData.themeColor().BGGridViewColumnHeader,
-                                                   new Font(ConstantData.themeColor().FormsFont.FontFamily, ConstantData.themeColor().FormsFont.Size, FontStyle.Regular, GraphicsUnit.Point, ((byte)(128))),
-                                                   ConstantData.themeColor().FormsColor);
+            this.dgvMain.RowsDefaultCellStyle = CommonUtility.CreateCellStyle(DataGridViewContentAlignment.NotSet, ThemeManager.GetInstance().BackColor,
+                                                   new Font(ThemeManager.GetInstance().Font.FontFamily, ThemeManager.GetInstance().Font.Size, FontStyle.Regular, GraphicsUnit.Point, ((byte)(128))),
+                                                   ThemeManager.GetInstance().ForeColors);
+            this.dgvMain.ColumnHeadersDefaultCellStyle = CommonUtility.CreateCellStyle(DataGridViewContentAlignment.MiddleCenter, ThemeManager.GetInstance().HeaderBackColor,
+                                                   new Font(ThemeManager.GetInstance().Font.FontFamily, ThemeManager.GetInstance().Font.Size, FontStyle.Regular, GraphicsUnit.Point, ((byte)(128))),
+                                                   ThemeManager.GetInstance().ForeColors);
             this.dgvMain.SelectionChanged += new System.EventHandler(this.dgvMain_SelectionChanged);
             this.dgvMain.CellEnter += new DataGridViewCellEventHandler(this.dgvMain_CellEnter);
 
@@ -358,7 +358,7 @@ namespace Penguin.Controls.Chart.HRSFX072000
             // pixels 0..w+1, which is one pixel around the grid on every side.
             Size currentSize = new Size(this.dgvMain.Size.Width + 1, this.dgvMain.Size.Height + 1);
             Rectangle currenRec = new Rectangle(new Point(0, 0), currentSize);
-            e.Graphics.DrawRectangle(new Pen(ConstantData.themeColor().borderColor), currenRec);
+            e.Graphics.DrawRectangle(new Pen(ThemeManager.GetInstance().ColorBorder), currenRec);
         }
 
         /// <summary>
@@ -374,8 +374,8 @@ namespace Penguin.Controls.Chart.HRSFX072000
             this.ColumnName.HeaderText = rm.GetString("div_chartSettingName", info);
             this.ColumnColorPicker.HeaderText = rm.GetString("div_chartSettingColor", info);
             this.ColumnSize.HeaderText = rm.GetString("div_chartSettingSize", info);
-            Color oddColor = ConstantData.themeColor().BackgroundCell;
-            Color evenColor = ConstantData.themeColor().BackgroundCell2;
+            Color oddColor = ThemeManager.GetInstance().BackColor;
+            Color evenColor = ThemeManager.GetInstance().HeaderBackColor;
             // Each call appends ROWS new rows. Indexing Rows[i] hits the new row only if the grid
             // was empty before the loop.
             for (int i = 0; i < ROWS; i++)
@@ -398,9 +398,9 @@ namespace Penguin.Controls.Chart.HRSFX072000
         {
             base.ApplyTheme(theme);
 
-            this.groupBoxChartSetting.TextColor = ConstantData.themeColor().FormsColor;
-            this.groupBoxChartSetting.BorderColor = ConstantData.themeColor().borderColor;
-            this.panelContainer.BackColor = ConstantData.themeColor().BackgroundCell;
+            this.groupBoxChartSetting.TextColor = ThemeManager.GetInstance().ForeColors;
+            this.groupBoxChartSetting.BorderColor = ThemeManager.GetInstance().ColorBorder;
+            this.panelContainer.BackColor = ThemeManager.GetInstance().BackColor;
         }
 
         /// <summary>

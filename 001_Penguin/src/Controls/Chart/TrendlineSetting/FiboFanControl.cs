@@ -9,7 +9,7 @@ using System.Text.RegularExpressions;
 using Penguin.Controls.CustomControl;
 using Penguin.AppCode.Data;
 using Penguin.Languages;
-using Penguin.Forms.TrendLineSetting;
+using static Penguin.Forms.TrendLineSetting;
 
 namespace Penguin.Controls.Chart.TrendlineSetting
 {
@@ -73,7 +73,7 @@ namespace Penguin.Controls.Chart.TrendlineSetting
             lblFanStartSec.Text = rm.GetString("textSec", _culInfo);
             lblFanEndSec.Text = rm.GetString("textSec", _culInfo);
 
-            Color lblForeColor = CFunction.GetInstance().ColorAbout;
+            Color lblForeColor = Penguin.AppCode.ThemeManager.GetInstance().ForeColors;
             this.radFanDisplay_No.ForeColor = lblForeColor;
             this.radFanDisplay_Yes.ForeColor = lblForeColor;
             this.lblFanDisplayValue.ForeColor = lblForeColor;
@@ -96,7 +96,7 @@ namespace Penguin.Controls.Chart.TrendlineSetting
             this.lblFanStartTime.ForeColor = lblForeColor;
             this.lblFanStartRate.ForeColor = lblForeColor;
             this.lblFanStartHour.ForeColor = lblFanStartMin.ForeColor = lblForeColor;
-            lblFanStartHour.Font = lblFanStartMin.Font = CFunction.GetInstance().FontAbout;
+            lblFanStartHour.Font = lblFanStartMin.Font = Penguin.AppCode.ThemeManager.GetInstance().Font;
             this.lblFanStartRate.Font = lblFanStartHour.Font;
             this.lblFanStartTime.Font = lblFanStartHour.Font;
             this.lblFanStartPoint.Font = lblFanStartHour.Font;
@@ -128,8 +128,8 @@ namespace Penguin.Controls.Chart.TrendlineSetting
             // are left unchanged.
             if(_decimalDigit > 0)
             {
-                this.txtFanStartRate.Text = _selectedTrendLine.StartPrice.ToString().RoundString(_decimalDigit);
-                this.txtFanEndRate.Text = _selectedTrendLine.EndPrice.ToString().RoundString(_decimalDigit);
+                this.txtFanStartRate.Text = CommonUtility.FormatDecimalText(_selectedTrendLine.StartPrice.ToString(), _decimalDigit);
+                this.txtFanEndRate.Text = CommonUtility.FormatDecimalText(_selectedTrendLine.EndPrice.ToString(), _decimalDigit);
             }
 
             this.dtFanStartDate.SelectedDayValue = _selectedTrendLine.StartTime;
@@ -291,7 +291,7 @@ namespace Penguin.Controls.Chart.TrendlineSetting
                 string messageContent = resLangSetting.GetString("MSG_INPUT_DATE", culInfo);
                 string strButtonCloseText = resLangSetting.GetString("MSG_BUTTON_CLOSE", culInfo);
                 // The message box is owned by Workspace.Parent, and the caller gets false.
-                messageContent.TryGetMessageBox("", strButtonCloseText, Workspace.Parent);
+                CommonUtility.ShowMessage("", strButtonCloseText, messageContent, Workspace.Parent);
                 return false;
             }
             return true;

@@ -97,11 +97,11 @@ namespace Penguin.Controls.Chart.TrendlineSetting
             #region Setup Font Color
             // Colors and fonts come from the current preference each time this runs, so calling
             // again picks up changed preferences.
-            lblRetraceStartHour.ForeColor = lblRetraceStartMin.ForeColor = lblRetraceStartSec.ForeColor = lblRetraceEndHour.ForeColor = lblRetraceEndMin.ForeColor = lblRetraceEndSec.ForeColor = lblRetraceStartRate.ForeColor = chkRetrace_000.ForeColor = chkRetrace_1000.ForeColor = chkRetrace_1618.ForeColor = chkRetrace_236.ForeColor = chkRetrace_2618.ForeColor = chkRetrace_382.ForeColor = chkRetrace_4236.ForeColor = chkRetrace_500.ForeColor = chkRetrace_618.ForeColor = chkRetrace_786.ForeColor = chkRetrace_default.ForeColor = lblRetraceDisplaySide.ForeColor = lblRetraceDisplayValue.ForeColor = lblRetraceEndPoint.ForeColor = lblRetraceEndRate.ForeColor = lblRetraceEndTime.ForeColor = lblRetraceLevel.ForeColor = lblRetraceStartPoint.ForeColor = lblRetraceStartTime.ForeColor = radRetrace_DisplayValue.ForeColor = radRetrace_Left.ForeColor = radRetrace_NoDisplayValue.ForeColor = radRetrace_Opposite.ForeColor = radRetrace_Right.ForeColor = Common.SelectedPreference.Chart_FontFrontColor;
+            lblRetraceStartHour.ForeColor = lblRetraceStartMin.ForeColor = lblRetraceStartSec.ForeColor = lblRetraceEndHour.ForeColor = lblRetraceEndMin.ForeColor = lblRetraceEndSec.ForeColor = lblRetraceStartRate.ForeColor = chkRetrace_000.ForeColor = chkRetrace_1000.ForeColor = chkRetrace_1618.ForeColor = chkRetrace_236.ForeColor = chkRetrace_2618.ForeColor = chkRetrace_382.ForeColor = chkRetrace_4236.ForeColor = chkRetrace_500.ForeColor = chkRetrace_618.ForeColor = chkRetrace_786.ForeColor = chkRetrace_default.ForeColor = lblRetraceDisplaySide.ForeColor = lblRetraceDisplayValue.ForeColor = lblRetraceEndPoint.ForeColor = lblRetraceEndRate.ForeColor = lblRetraceEndTime.ForeColor = lblRetraceLevel.ForeColor = lblRetraceStartPoint.ForeColor = lblRetraceStartTime.ForeColor = radRetrace_DisplayValue.ForeColor = radRetrace_Left.ForeColor = radRetrace_NoDisplayValue.ForeColor = radRetrace_Opposite.ForeColor = radRetrace_Right.ForeColor = Penguin.AppCode.ThemeManager.GetInstance().ForeColors;
             #endregion
 
             #region Setup Font Family
-            radRetrace_Opposite.Font = radRetrace_Right.Font = radRetrace_Left.Font = lblRetraceStartSec.Font = lblRetraceEndSec.Font = lblRetraceDisplaySide.Font = radRetrace_NoDisplayValue.Font = radRetrace_DisplayValue.Font = lblRetraceDisplayValue.Font = chkRetrace_2618.Font = chkRetrace_786.Font = chkRetrace_382.Font = chkRetrace_1618.Font = chkRetrace_618.Font = chkRetrace_236.Font = chkRetrace_4236.Font = chkRetrace_1000.Font = chkRetrace_500.Font = chkRetrace_000.Font = chkRetrace_default.Font = lblRetraceLevel.Font = lblRetraceEndPoint.Font = lblRetraceEndRate.Font = lblRetraceEndMin.Font = lblRetraceEndHour.Font = lblRetraceEndTime.Font = lblRetraceStartPoint.Font = lblRetraceStartTime.Font = lblRetraceStartRate.Font = lblRetraceStartHour.Font = lblRetraceStartMin.Font = Common.SelectedPreference.Chart_FontNormal;
+            radRetrace_Opposite.Font = radRetrace_Right.Font = radRetrace_Left.Font = lblRetraceStartSec.Font = lblRetraceEndSec.Font = lblRetraceDisplaySide.Font = radRetrace_NoDisplayValue.Font = radRetrace_DisplayValue.Font = lblRetraceDisplayValue.Font = chkRetrace_2618.Font = chkRetrace_786.Font = chkRetrace_382.Font = chkRetrace_1618.Font = chkRetrace_618.Font = chkRetrace_236.Font = chkRetrace_4236.Font = chkRetrace_1000.Font = chkRetrace_500.Font = chkRetrace_000.Font = chkRetrace_default.Font = lblRetraceLevel.Font = lblRetraceEndPoint.Font = lblRetraceEndRate.Font = lblRetraceEndMin.Font = lblRetraceEndHour.Font = lblRetraceEndTime.Font = lblRetraceStartPoint.Font = lblRetraceStartTime.Font = lblRetraceStartRate.Font = lblRetraceStartHour.Font = lblRetraceStartMin.Font = Penguin.AppCode.ThemeManager.GetInstance().Font;
             #endregion
 
         }
@@ -391,8 +391,8 @@ namespace Penguin.Controls.Chart.TrendlineSetting
 
             // Prices are formatted with the current _decimalDigit, so InitRetraceRateControl
             // should run first.
-            txtRetraceStartRate.Text = Common.GetFormatNumber(_selectedTrendLine.StartPrice.ToString(), _decimalDigit);
-            txtRetraceEndRate.Text = Common.GetFormatNumber(_selectedTrendLine.EndPrice.ToString(), _decimalDigit);
+            txtRetraceStartRate.Text = CommonUtility.FormatDecimalText(_selectedTrendLine.StartPrice.ToString(), _decimalDigit);
+            txtRetraceEndRate.Text = CommonUtility.FormatDecimalText(_selectedTrendLine.EndPrice.ToString(), _decimalDigit);
 
             dtRetraceStartDate.SelectedDayValue = _selectedTrendLine.StartTime;
             txtRetraceStartHour.Text = _selectedTrendLine.StartTime.Hour.ToString().ToString();
@@ -464,7 +464,7 @@ namespace Penguin.Controls.Chart.TrendlineSetting
                 CultureInfo CIResource = Penguin.AppCode.Data.Workspace.Parent.Culture;
                 string str_ordererrmsg = m_resManager.GetString("FibRetrace_Error", CIResource);
                 string str_ordererrcaption = m_resManager.GetString("ERROR", CIResource);
-                Common.MsgBoxErr(str_ordererrmsg, "SetupFiboRetraceDialog.cs", str_ordererrcaption, Penguin.AppCode.Data.Workspace.Parent);
+                CommonUtility.ShowMessage(str_ordererrcaption, null, str_ordererrmsg, Penguin.AppCode.Data.Workspace.Parent);
                 return false;
             }
             return true;

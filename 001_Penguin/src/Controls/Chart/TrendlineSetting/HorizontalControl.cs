@@ -42,8 +42,8 @@ namespace Penguin.Controls.Chart.TrendlineSetting
             radHorRight.Text = strRm.GetString(js.bta(316109), _culInfo);
             radHorNone.Text = strRm.GetString(js.bta(316087), _culInfo);
                         
-            lblHorRate.ForeColor = lblHorDisplayLabel.ForeColor = lblHorPriceAxis.ForeColor = radHorBoundacy.ForeColor = radHorLeft.ForeColor = radHorNone.ForeColor = radHorRight.ForeColor = PCTheme.GetCurrent().LabelForeColor;
-            lblHorRate.Font = lblHorDisplayLabel.Font = lblHorPriceAxis.Font = radHorBoundacy.Font = radHorLeft.Font = radHorNone.Font = radHorRight.Font = PCTheme.GetCurrent().LabelFont;
+            lblHorRate.ForeColor = lblHorDisplayLabel.ForeColor = lblHorPriceAxis.ForeColor = radHorBoundacy.ForeColor = radHorLeft.ForeColor = radHorNone.ForeColor = radHorRight.ForeColor = Penguin.AppCode.ThemeManager.GetInstance().ForeColors;
+            lblHorRate.Font = lblHorDisplayLabel.Font = lblHorPriceAxis.Font = radHorBoundacy.Font = radHorLeft.Font = radHorNone.Font = radHorRight.Font = Penguin.AppCode.ThemeManager.GetInstance().Font;
         }
 
         /// <summary>

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Data;
 using System.Text;
 using System.Windows.Forms;
-using Penguin.Forms.TrendLineSetting;
+using static Penguin.Forms.TrendLineSetting;
 using System.Globalization;
 using Penguin.AppCode;
 using Penguin.AppCode.Data;
@@ -104,8 +104,8 @@ namespace Penguin.Controls.Chart.TrendlineSetting
             this.cbLineStartType.SelectedIndex = 1;
             this.cbLineEndType.SelectedIndex = 1;
 
-            this.chkLineEndExtend.ForeColor = this.lblLineEndType.ForeColor = this.chkLineStartExtend.ForeColor = this.lblLineEndPoint.ForeColor = this.lblLineEndRate.ForeColor = this.lblLineEndMin.ForeColor = this.lblLineEndHour.ForeColor = this.lblLineEndSec.ForeColor = this.lblLineEndTime.ForeColor = this.lblLineStartPoint.ForeColor = this.lblLineStartRate.ForeColor = this.lblLineStartMin.ForeColor = this.lblLineStartHour.ForeColor = this.lblLineStartSec.ForeColor = this.lblLineStartType.ForeColor = this.lblLineStartTime.ForeColor = StyleManager.GetStyle().commonFont;
-            this.chkLineEndExtend.Font = this.lblLineEndType.Font = this.chkLineStartExtend.Font = this.lblLineEndPoint.Font = this.lblLineEndRate.Font = this.lblLineEndMin.Font = this.lblLineEndHour.Font = this.lblLineEndSec.Font = this.lblLineEndTime.Font = this.lblLineStartPoint.Font = this.lblLineStartRate.Font = this.lblLineStartMin.Font = this.lblLineStartHour.Font = this.lblLineStartSec.Font = this.lblLineStartType.Font = this.lblLineStartTime.Font = StyleManager.GetStyle().bold10;
+            this.chkLineEndExtend.ForeColor = this.lblLineEndType.ForeColor = this.chkLineStartExtend.ForeColor = this.lblLineEndPoint.ForeColor = this.lblLineEndRate.ForeColor = this.lblLineEndMin.ForeColor = this.lblLineEndHour.ForeColor = this.lblLineEndSec.ForeColor = this.lblLineEndTime.ForeColor = this.lblLineStartPoint.ForeColor = this.lblLineStartRate.ForeColor = this.lblLineStartMin.ForeColor = this.lblLineStartHour.ForeColor = this.lblLineStartSec.ForeColor = this.lblLineStartType.ForeColor = this.lblLineStartTime.ForeColor = Penguin.AppCode.ThemeManager.GetInstance().ForeColors;
+            this.chkLineEndExtend.Font = this.lblLineEndType.Font = this.chkLineStartExtend.Font = this.lblLineEndPoint.Font = this.lblLineEndRate.Font = this.lblLineEndMin.Font = this.lblLineEndHour.Font = this.lblLineEndSec.Font = this.lblLineEndTime.Font = this.lblLineStartPoint.Font = this.lblLineStartRate.Font = this.lblLineStartMin.Font = this.lblLineStartHour.Font = this.lblLineStartSec.Font = this.lblLineStartType.Font = this.lblLineStartTime.Font = Penguin.AppCode.ThemeManager.GetInstance().BoldFont;
         }
 
         public double GetStartPrice()

@@ -10,9 +10,9 @@ using System.Resources;
 
 using Penguin.AppCode;
 using Penguin.AppCode.Data;
-using Penguin.Forms.TrendLineSetting;
+using static Penguin.Forms.TrendLineSetting;
 using StringTable = Penguin.js;
-using DisplaySide = Penguin.Controls.Chart.Stock.to;
+using DisplaySide = Penguin.AppCode.Chart.Trenline.DisplaySides;
 
 using Penguin.Languages;
 #endregion
@@ -81,11 +81,11 @@ namespace Penguin.Controls.Chart.TrendlineSetting
             lblVerMin.ForeColor = lblVerHour.ForeColor = radVerNone.ForeColor = radVerDown.ForeColor =
             radVerBoundary.ForeColor = radVerUp.ForeColor = lblVerTimeAxis.ForeColor = 
             lblVerDisplayLabel.ForeColor = lblVerMin.ForeColor = lblVerHour.ForeColor =
-            lblVerTime.ForeColor = lblVerSec.ForeColor = SkinManager.GetSkinIns().fontColor;
+            lblVerTime.ForeColor = lblVerSec.ForeColor = Penguin.AppCode.ThemeManager.GetInstance().ForeColors;
 
             lblVerTime.Font = lblVerSec.Font = lblVerMin.Font = lblVerHour.Font =
             lblVerDisplayLabel.Font = lblVerTimeAxis.Font = radVerUp.Font =
-            radVerBoundary.Font = radVerDown.Font = radVerNone.Font = SkinManager.GetSkinIns().rowFont;
+            radVerBoundary.Font = radVerDown.Font = radVerNone.Font = Penguin.AppCode.ThemeManager.GetInstance().Font;
         }
         public void LoadData(DateTime startDate, int displaySide)
         {
@@ -128,13 +128,13 @@ namespace Penguin.Controls.Chart.TrendlineSetting
         public int GetDisplaySide()
         {
             if (radVerUp.Checked)
-                return (int) DisplaySide.UpLeft;
+                return (int) DisplaySide.top;
             if (radVerDown.Checked)
-                return (int) DisplaySide.DownRight;
+                return (int) DisplaySide.bottom;
             if (radVerBoundary.Checked)
-                return (int) DisplaySide.Boundary;
+                return (int) DisplaySide.center;
             // Used when no radio button is checked, as well as when radVerNone is.
-            return (int) DisplaySide.None;
+            return (int) DisplaySide.none;
         }
 
         #endregion
@@ -195,7 +195,7 @@ namespace Penguin.Controls.Chart.TrendlineSetting
                     ("IaatOrderMessageSTConfirmM", cultureInfo1);
                 string stringValue1 = resources1.GetString("IaatOrderMessageSTConfirmCaption", cultureInfo1);
 
-                UCMessageBox.Show(stringValue, StringTable.bta(284637), stringValue1, Workspace.Parent);
+                CommonUtility.ShowMessage(stringValue, StringTable.bta(284637), stringValue1, Workspace.Parent);
                 return false;
             }
             return true;

@@ -1,6 +1,8 @@
-namespace Cytara.AppCode.Chart
+namespace Penguin.AppCode.Chart
 {
-    using Cytara.AppCode;
+    using Penguin.AppCode;
+    using ChartHitTest = Penguin.AppCode.CommonUtility;
+    using ChartFonts = Penguin.AppCode.ThemeManager;
     using Penguin.Languages;
     using System;
     using System.Collections;

@@ -1,8 +1,8 @@
-using Cytara.Controls;
+using Penguin.Controls;
 using CustomCheckbox = Penguin.Controls.CustomCheckbox;
 
 
-namespace Cytara.Controls.Chart
+namespace Penguin.Controls.Chart
 {
     partial class ChartSuperBollingerBands
     {
@@ -71,14 +71,14 @@ namespace Cytara.Controls.Chart
             this.cbDeviationBDown = new System.Windows.Forms.ComboBox();
             this.cbDeviationCDown = new System.Windows.Forms.ComboBox();
             this.customGroupBox1 = new CustomGroupBox();
-            this.cbbStandardLineWidth = new Cytara.Controls.LineWidthCombobox();
-            this.cbbChikouSpanLineWidth = new Cytara.Controls.LineWidthCombobox();
-            this.cbbDeviationAUpLineWidth = new Cytara.Controls.LineWidthCombobox();
-            this.cbbDeviationBUpLineWidth = new Cytara.Controls.LineWidthCombobox();
-            this.cbbDeviationCUpLineWidth = new Cytara.Controls.LineWidthCombobox();
-            this.cbbDeviationADownLineWidth = new Cytara.Controls.LineWidthCombobox();
-            this.cbbDeviationBDownLineWidth = new Cytara.Controls.LineWidthCombobox();
-            this.cbbDeviationCDownLineWidth = new Cytara.Controls.LineWidthCombobox();
+            this.cbbStandardLineWidth = new Penguin.Controls.LineWidthCombobox();
+            this.cbbChikouSpanLineWidth = new Penguin.Controls.LineWidthCombobox();
+            this.cbbDeviationAUpLineWidth = new Penguin.Controls.LineWidthCombobox();
+            this.cbbDeviationBUpLineWidth = new Penguin.Controls.LineWidthCombobox();
+            this.cbbDeviationCUpLineWidth = new Penguin.Controls.LineWidthCombobox();
+            this.cbbDeviationADownLineWidth = new Penguin.Controls.LineWidthCombobox();
+            this.cbbDeviationBDownLineWidth = new Penguin.Controls.LineWidthCombobox();
+            this.cbbDeviationCDownLineWidth = new Penguin.Controls.LineWidthCombobox();
             this.customGroupBox1.SuspendLayout();
             this.SuspendLayout();
             // 

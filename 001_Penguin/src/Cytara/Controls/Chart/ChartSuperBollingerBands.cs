@@ -5,16 +5,16 @@ using System.Globalization;
 using System.Resources;
 using System.Windows.Forms;
 
-using Cytara.Controls.HRSFX070000;
+using Penguin.Controls.HRSFX070000;
 
-using Cytara.AppCode;
-using Cytara.AppCode.Chart;
+using Penguin.AppCode;
+using Penguin.AppCode.Chart;
 
 using Penguin.Languages;
-using Cytara.Controls;
+using Penguin.Controls;
 using ThemeSetting = Penguin.AppCode.ThemeManager;
 
-namespace Cytara.Controls.Chart
+namespace Penguin.Controls.Chart
 {
     public partial class ChartSuperBollingerBands : VirtualChartControl
     {

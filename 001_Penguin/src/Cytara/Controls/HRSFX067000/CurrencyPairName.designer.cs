@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Cytara.AppCode;
 
-namespace Cytara.Controls.HRSFX067000
+namespace Penguin.Controls.HRSFX067000
 {
 	public class CurrencyPairName : Button
 	{
@@ -77,8 +77,8 @@ namespace Cytara.Controls.HRSFX067000
 			enableBorder = true;
 			if (enableBorder)
 			{
-				_ = AscxUI.Singelton().cca;
-				Color ccb = AscxUI.Singelton().ccb;
+				_ = Penguin.AppCode.hy.axr().cca;
+				Color ccb = Penguin.AppCode.hy.axr().ccb;
 				graphics.DrawLine(new Pen(ccb, 1f), 0, 0, 0, displayRectangle.Height - 1);
 				graphics.DrawLine(new Pen(ccb, 2f), 0, displayRectangle.Height, displayRectangle.Width - 2, displayRectangle.Height);
 				graphics.DrawLine(new Pen(ccb, 1f), 1, 0, displayRectangle.Width - 2, 0);

@@ -2,14 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 
-using Cytara.AppCode.Chart.Technical;
-using Cytara.AppCode.Data.Setting.Chart;
+using Penguin.AppCode.Data.Setting.Chart;
 
-using Cytara.AppCode.Chart.Trenline;
-using Cytara.AppCode.SettingTemplate;
-using Cytara.Data;
+using Penguin.AppCode.Chart.Trenline;
+using Penguin.AppCode.SettingTemplate;
+using Penguin.Data;
 
-namespace Cytara.AppCode.Chart.Data
+namespace Penguin.AppCode.Chart.Data
 {
     /// <summary>
     /// Turns saved settings, stored as string fields, back into chart setting objects. It also

@@ -7,7 +7,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using System.Collections.Specialized;
 using Penguin.Data;
-using Cytara.Core.Security;
+using Cryptography = Penguin.Core.Security.AesHelper;
 using System.Collections.Concurrent ;
 
 namespace Penguin.AppCode.Data.Collection

@@ -31,17 +31,17 @@ namespace Cytara.AppCode.Data.Collection
         /// Fetches the settings for the current session. The cache is replaced even on a failed
         /// response, then holding an object with only the session id set.
         /// </summary>
-        public Cytara.Core.HTTP.ResponseResult UpdateData()
+        public Penguin.Core.HTTP.PIXAPIResponse UpdateData()
         {
             string serverAddress = HRSCConfigData.MASTER_SERVER + HRSCConfigData.D_MAIL_DELIVERY_MASTER_GETDATA;
-            Cytara.Core.HTTP.HttpRequest http = new Cytara.Core.HTTP.HttpRequest();
+            Penguin.Core.HTTP.PIXAPI http = new Penguin.Core.HTTP.PIXAPI();
             MailDelivery _maildevery = new MailDelivery();
             _maildevery.SessionId = PDBase.Instance().SessionId;
             string request = _maildevery.ToJson();
-            Cytara.Core.HTTP.ResponseResult response = http.HttpPost(request, serverAddress);
-            if (response.Status == Constants.SUCCESS_RESPONSE)
+            Penguin.Core.HTTP.PIXAPIResponse response = http.WebMethod(request, serverAddress);
+            if (response.sCode == Constants.SUCCESS_RESPONSE)
             {
-                _maildevery.ParseJson(response.ResponseText);
+                _maildevery.ParseJson(response.sRespJson);
             }
             _mailDelivery = _maildevery;
             return response;
@@ -54,18 +54,18 @@ namespace Cytara.AppCode.Data.Collection
         /// Sends the cached MailSettingDto; UpdateData must have run first or MailDelivery is null
         /// and this throws. The parsed reply is not kept in the cache.
         /// </summary>
-        public Cytara.Core.HTTP.ResponseResult UpdateMailSetting()
+        public Penguin.Core.HTTP.PIXAPIResponse UpdateMailSetting()
         {
             string serverAddress = HRSCConfigData.MASTER_SERVER + HRSCConfigData.D_MAIL_DELIVERY_MASTER_UPDATEMAILSETTING;
-            Cytara.Core.HTTP.HttpRequest http = new Cytara.Core.HTTP.HttpRequest();
+            Penguin.Core.HTTP.PIXAPI http = new Penguin.Core.HTTP.PIXAPI();
             MailDelivery _maildevery = new MailDelivery();
             _maildevery.SessionId = PDBase.Instance().SessionId;
             _maildevery.MailSettingDto = this.MailDelivery.MailSettingDto;
             string request = _maildevery.ToJson();
-            Cytara.Core.HTTP.ResponseResult response = http.HttpPost(request, serverAddress);
-            if (response.Status == Constants.SUCCESS_RESPONSE)
+            Penguin.Core.HTTP.PIXAPIResponse response = http.WebMethod(request, serverAddress);
+            if (response.sCode == Constants.SUCCESS_RESPONSE)
             {
-                _maildevery.ParseJson(response.ResponseText);
+                _maildevery.ParseJson(response.sRespJson);
             }
             return response;
         }

@@ -1,0 +1,29 @@
+using System.Drawing;
+
+namespace Penguin.AppCode
+{
+    /// <summary>
+    /// The edition the program runs as (App.CONSUMER_VERSION, PRO_VERSION or SECURITIES_VERSION)
+    /// and the font and colours of the active window in the current theme.
+    /// </summary>
+    public class CommonState
+    {
+        private static CommonState _instance;
+
+        public static int g_APCVersion = App.CONSUMER_VERSION;
+
+        public static CommonState GetInstance()
+        {
+            if (_instance == null)
+            {
+                _instance = new CommonState();
+            }
+            return _instance;
+        }
+
+        public Font applFont => hy.axr().bzm;
+        public Color ActiveForeColor => hy.axr().cak;
+        public Color ActiveBorderColor => hy.axr().cbf;
+        public Color ActiveFormBackColor => hy.axr().cbe;
+    }
+}

@@ -1,0 +1,68 @@
+using System.Drawing;
+
+namespace Penguin.AppCode
+{
+    /// <summary>
+    /// Settings of the auto-updating dealing history (HRSFX050005): the market the program serves
+    /// (the Japanese trading day begins at 21:00 in summer and 22:00 in winter), the fonts and
+    /// colours of the current theme and window size, the log file, and the requests of its lists
+    /// on the trading server of App.config.
+    /// </summary>
+    public class PenguinAppConfig
+    {
+        private static PenguinAppConfig _instance;
+
+        /// <summary>Window font sizes (Workspace.FontSize).</summary>
+        public const int FONT_SMALLEST = 0;
+        public const int FONT_SMALL = 1;
+        public const int FONT_NORMAL = 2;
+        public const int FONT_LARGE = 3;
+        public const int FONT_LARGEST = 4;
+
+        public static PenguinAppConfig Instance()
+        {
+            if (_instance == null)
+            {
+                _instance = new PenguinAppConfig();
+            }
+            return _instance;
+        }
+
+        /// <summary>
+        /// True when the program runs for the Japanese market (its culture is ja-JP).
+        /// </summary>
+        public bool IsUsedInJapan => System.Threading.Thread.CurrentThread.CurrentCulture.Name == "ja-JP";
+
+        public Font FontSize => hy.axr().bzm;
+        public Font FONT_SETTING_SMALLEST => hy.axr().bzn;
+        public Font FONT_SETTING_SMALL => hy.axr().bzo;
+        public Font FONT_SETTING_NORMAL => hy.axr().bzp;
+        public Font FONT_SETTING_LARGE => hy.axr().bzq;
+        public Font FONT_SETTING_LARGEST => hy.axr().bzr;
+
+        public Color COLOR_SETTING_BACKGROUND => hy.axr().cbe;
+        public Color COLOR_SETTING_NORMALTEXT => hy.axr().cak;
+
+        /// <summary>
+        /// The log file of the errors.
+        /// </summary>
+        public string COLORERR => hy.axr().cbc;
+
+        /// <summary>
+        /// Height of the text of the current window size.
+        /// </summary>
+        public int CurrentFontSize()
+        {
+            return CommonUtility.GetFontHeight();
+        }
+
+        /// <summary>Base of the requests: the trading server of App.config.</summary>
+        public string HTTP_SERVICE_ADDRESS => hz.bek;
+
+        /// <summary>Profit and loss of the period (GetProfitLossPeriodSummary).</summary>
+        public string LEVERAGENEPO_HTTP_SERVICE_PATH => "HRSFX050005/GetProfitLossPeriodSummary";
+
+        /// <summary>The dealings (ContractSearchService).</summary>
+        public string HTTP_SERVICE_PATH_BUSINESS => "HRSFX050005/ContractSearchService";
+    }
+}

@@ -1,0 +1,101 @@
+using System;
+using System.Net.Sockets;
+using Penguin.AppCode;
+using Penguin.Core.HTTP;
+using Penguin.Data;
+using Xunit;
+
+namespace Penguin.Tests
+{
+    /// <summary>
+    /// Shared fixture of the tests that talk to the stand-in trading server (stubs/server). The server
+    /// must already run at the address of App.config (TradingServer; .ci/run starts it on 5080). The
+    /// fixture signs in once as the program does (HRSFX001001.LoginProcess: the client's Login request
+    /// posted through PIXAPI.WebMethod) and leaves the session where the program keeps it:
+    /// PDBase.Instance().SessionId and Login.LoginInstance(). Use it with [Collection(StandInServer.Name)]
+    /// and a constructor parameter of this type.
+    /// </summary>
+    public class StandInServerFixture
+    {
+        public const string UserId = "penguin01";
+        public const string Password = "penguin-pass";
+
+        public StandInServerFixture()
+        {
+            // PIXAPI's debug log names its folder after the entry assembly, which a test host lacks.
+            PIXAPI.RELEASE_BUILD = true;
+            Uri server = new Uri(hz.bek);
+            try
+            {
+                using (TcpClient client = new TcpClient())
+                {
+                    if (!client.ConnectAsync(server.Host, server.Port).Wait(5000))
+                    {
+                        throw new TimeoutException("no answer within 5 s");
+                    }
+                }
+            }
+            catch (Exception e)
+            {
+                throw new InvalidOperationException(
+                    "The stand-in trading server is not reachable at " + hz.bek + " (App.config TradingServer). Start it first: " +
+                    "dotnet build stubs/server -o /tmp/srv && dotnet /tmp/srv/PenguinServer.dll " + server.Port, e);
+            }
+            Login = SignIn(UserId, Password);
+            if (Login == null)
+            {
+                throw new InvalidOperationException("The stand-in trading server at " + hz.bek + " refused the login of " + UserId + ": " + LastReply.sCode + " " + LastReply.sMessage);
+            }
+        }
+
+        /// <summary>
+        /// The signed-in login (also Login.LoginInstance()).
+        /// </summary>
+        public Login Login { get; private set; }
+
+        /// <summary>
+        /// The session id of every later request (also PDBase.Instance().SessionId).
+        /// </summary>
+        public string SessionId
+        {
+            get { return PDBase.Instance().SessionId; }
+        }
+
+        /// <summary>
+        /// The reply to the last SignIn.
+        /// </summary>
+        public PIXAPIResponse LastReply { get; private set; }
+
+        /// <summary>
+        /// Posts the client's Login request and, on success, keeps the session as the program does.
+        /// Returns null when the server does not answer the success code.
+        /// </summary>
+        public Login SignIn(string userId, string password)
+        {
+            Login login = new Login();
+            login.ApiKey = WebAPI.ApiKey;
+            login.CompanyId = "SE";
+            login.Channel = "0";
+            login.Locale = "ja_JP";
+            login.AppliVer = "10";
+            login.CheckAppliVer = "10";
+            login.ReLoginFlag = "0";
+            login.LoginInfoDto = new LoginInfo { UserId = userId, Password = password };
+            LastReply = new PIXAPI().WebMethod(login.ToJson(true), WebAPI.HTTP_REQUEST + WebAPI.LoginUser);
+            if (LastReply.sCode != HTTPRESULT.SUCCESS_CODE)
+            {
+                return null;
+            }
+            login.ParseJson(LastReply.sRespJson);
+            PDBase.Instance().SessionId = login.UserInfoDto.SessionId;
+            Login.Copy(login);
+            return login;
+        }
+    }
+
+    [CollectionDefinition(StandInServer.Name)]
+    public class StandInServer : ICollectionFixture<StandInServerFixture>
+    {
+        public const string Name = "stand-in trading server";
+    }
+}
