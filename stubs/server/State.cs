@@ -128,6 +128,29 @@ sealed class Pair
         bar.BH = Math.Max(bar.BH, Bid); bar.BL = Math.Min(bar.BL, Bid); bar.BC = Bid;
     }
 
+    // A day of minute bars before the session's first quote (a random walk that ends at the
+    // configured rate), so a chart has history from the start.
+    public void Backfill(DateTime now, Random rnd, int minutes)
+    {
+        var half = Spread * Pip / 2;
+        var start = new DateTime(now.Year, now.Month, now.Day, now.Hour, now.Minute, 0);
+        var mids = new decimal[minutes + 1];
+        mids[minutes] = Mid;
+        for (int k = minutes - 1; k >= 0; k--)
+        {
+            double u1 = 1 - rnd.NextDouble(), u2 = rnd.NextDouble();
+            var z = (decimal)(Math.Sqrt(-2 * Math.Log(u1)) * Math.Cos(2 * Math.PI * u2));
+            mids[k] = Math.Max(Pip, mids[k + 1] - z * Vol * Pip * 4);
+        }
+        for (int k = 0; k < minutes; k++)
+        {
+            decimal o = mids[k], c = mids[k + 1], h = Math.Max(o, c) + Vol * Pip, l = Math.Max(Pip, Math.Min(o, c) - Vol * Pip);
+            decimal R(decimal d, decimal off) => Math.Round(d + off, Digits);
+            Bars.Add(new Bar { Time = start.AddMinutes(k - minutes), BO = R(o, -half), BH = R(h, -half), BL = R(l, -half), BC = R(c, -half),
+                AO = R(o, half), AH = R(h, half), AL = R(l, half), AC = R(c, half) });
+        }
+    }
+
     public string Record() => string.Join(",", Code, CalcTime.ToString("yyyy/MM/dd HH:mm:ss.fff", F.IC), P(Ask), P(Bid), Seq.ToString());
 }
 
@@ -247,6 +270,7 @@ sealed class Account
             p.Prev = p.Mid;
             p.High = decimal.MinValue;
             p.Low = decimal.MaxValue;
+            p.Backfill(now, rnd, 1440);
             p.Quote(now);
             p.Open = p.Bid;
             Pairs.Add(p);
@@ -413,8 +437,9 @@ sealed class Account
             Settle(target, Math.Min(o.Qty, target.Qty), price, o, now);
         else
         {
-            // A new order without straddling first closes opposite positions; a close order without a
-            // position id (openClose 2 or 3) only closes them.
+            // A new order without straddling (straddle 2, openClose 3 as the client sends it) first closes
+            // opposite positions and opens the rest; a close order without a position id (openClose 2)
+            // only closes them.
             decimal left = o.Qty;
             if (o.Straddle == "2" || o.Close || o.OpenClose == "3")
                 foreach (var x in Netting(o))
@@ -425,7 +450,7 @@ sealed class Account
                     Settle(x, q, price, o, now);
                     left -= q;
                 }
-            if (left > 0 && !o.Close && o.OpenClose != "3")
+            if (left > 0 && !o.Close)
             {
                 var x = new Position { Id = NextId(), Symbol = o.Symbol, Side = o.Side, Qty = left, Price = price, Time = now, EntryOrderId = o.Id };
                 Positions.Add(x);

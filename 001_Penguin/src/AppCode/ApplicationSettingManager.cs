@@ -387,7 +387,7 @@ namespace Penguin.AppCode
 		{
 			try
 			{
-				string text = js.bta(292214) + Assembly.GetEntryAssembly().GetName().Name;
+				string text = js.bta(292214) + (Assembly.GetEntryAssembly() ?? typeof(ApplicationSettingManager).Assembly).GetName().Name;
 				string fullName = Directory.GetParent(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData)).FullName;
 				string fullName2 = Directory.GetParent(fullName).FullName;
 				string text2 = string.Empty;

@@ -187,29 +187,66 @@ namespace Penguin.AppCode
         public const string DefaultUnsetToDateTimePickerTime = "2000/01/01 00:00:00";
         #endregion
 
-        #region Open/close of a new order's legs
-        /// <summary>openClose of a leg that opens (or nets, when not straddling) a position.</summary>
-        public const int OPEN_CLOSE_NEW = 1;
-        /// <summary>openClose of a leg that settles the position its first leg opened.</summary>
-        public const int OPEN_CLOSE_SETTLE = 2;
+
+        #region Codes of the change order screen (HRSFX061000)
+        /// <summary>
+        /// Execution conditions as the change screen names them (values of OrderType): the
+        /// trigger orders are named after the composite orders that use them.
+        /// </summary>
+        public enum ORDER_TYPE
+        {
+            MARKET_GROUP_ORDER = OrderType.Limit,
+            LIMIT_EXECUTE = OrderType.Stop,
+            TRAILING_STOP = OrderType.Trail,
+            MORE_THAN_EQUAL_BID = OrderType.TimeSpecMakert,
+            SETTLE_COMPELLED_BY_DATE_TIME = OrderType.TimeSpecLimit,
+            LESS_THAN_EQUAL_BID = OrderType.TimeSpecStopLoss,
+            IFD = OrderType.TriggerLimit,
+            IFO = OrderType.TriggerStop,
+            OCO = OrderType.TriggerTrail,
+            /// <summary>Bid/ask stop: the quoted side is the other one.</summary>
+            LIMIT_OR_MORE = OrderType.BIDASKStoploss
+        }
+
+        public enum SELL_BUY_TYPE
+        {
+            BUY = SellBuyType.Buy,
+            SELL = SellBuyType.Sell
+        }
+
+        /// <summary>On/off value of the order settings (OperationSetting).</summary>
+        public enum USE
+        {
+            OFF = 0,
+            ON = 1
+        }
+
+        /// <summary>Cross order (straddle) of an order: 1 yes, 2 no.</summary>
+        public enum CROSS_ORDER
+        {
+            YES = 1,
+            NO = 2
+        }
 
         /// <summary>
-        /// openClose of a new order's leg: the legs that wait on a first leg and settle what it
-        /// opened (DONE 10, DONE_OCO1 14, DONE_OCO2 15) are settling legs (2); every other leg,
-        /// OCO1/OCO2 of a plain OCO included, is a new leg (1) — with straddle 2 (no cross
-        /// order) the server nets it against opposite positions first.
+        /// Order statuses during which the trigger price of an order can not be changed.
         /// </summary>
-        public static int CheckDealKind(int straddle, int orderSubId)
+        public enum ORDER_STATUS
         {
-            switch (orderSubId)
-            {
-                case (int)OrderSubID.DONE:
-                case (int)OrderSubID.DONE_OCO1:
-                case (int)OrderSubID.DONE_OCO2:
-                    return OPEN_CLOSE_SETTLE;
-                default:
-                    return OPEN_CLOSE_NEW;
-            }
+            UNCONFIRMED = 3,
+            ORDER_ACCEPTING = 23
+        }
+
+        /// <summary>Expiry types of a changed leg: with a time (GTT) or a date (GTD).</summary>
+        public enum ORDER_TIME_TYPE
+        {
+            DATE_TIME = OMonth,
+            MONTH = Specified_Date
+        }
+
+        public enum ORDER_DIALOG_TYPE
+        {
+            ORDER = 0
         }
         #endregion
     }

@@ -939,7 +939,9 @@ namespace Penguin.AppCode
         public enum ChartStartTimeSetting
         {
             TimeBase0,
-            OpeningTime
+            OpeningTime,
+            // The name of the chart page of the setting dialog (ChartStartTime).
+            OpeningStandard = OpeningTime
         }
 
         public enum ChartType
@@ -1621,6 +1623,9 @@ namespace Penguin.AppCode
         {
             No = 0,
             Yes = 1,
+            // The names of the quick-order setting page (ShowScreenFlag).
+            Hide = No,
+            Show = Yes,
         }
 
         public enum SoundSettingEnum

@@ -10,7 +10,7 @@ namespace Penguin.AppCode
     {
         private static CommonState _instance;
 
-        public static int g_APCVersion = App.CONSUMER_VERSION;
+        public static int g_APCVersion = Penguin.App.CONSUMER_VERSION;
 
         public static CommonState GetInstance()
         {

@@ -604,6 +604,82 @@ namespace Penguin.AppCode
         public Font LetterSizeHugeFont => H.bzr;
         #endregion
 
+        #region shared controls
+        // The names of the shared controls: myStyle (UserControl2, UrsDtViewCustom), Configs
+        // (DataGridViewWithScrollBar), Utilities (UsrMonthCalendar) and Consts
+        // (MultiCheckBoxDataGridview, the twin of CustomDataGridview).
+        public Color curFillButtonFocus => H.cah;
+        public Color curBorderColorControlBase => H.cbf;
+        public Color curBackgroundCell => H.cap;
+        public Color curBackgroundHeader => H.can;
+        public Color HeaderColor => H.can;
+        public Color GridColor => H.cbf;
+        public Color GridLinesColor => H.cap;
+        public Color AlternativeRowColor => H.caq;
+        public Color HilitheLinesColor => H.cca;
+        public Color NonHighlitheLinesColor => H.ccb;
+        public Font DataGridFont => H.bzm;
+        public Color DayInColor => H.cap;
+        public Color DayOutColor => H.caq;
+        public Color DayHoverColor => H.cca;
+        public Color DayClickColor => H.car;
+        public Color PROCESSING_FORM_BACK_COLOR => H.cam;
+        public Color BACKGROUND_COLOR => H.can;
+        public Color BACKGROUND_HEADER => H.cbe;
+        public Color BACK_AREA => H.cbf;
+        public Color INACTIVED_DIALOG_COLOR => H.cbf;
+        public Color ALTERNATE_BORDER_COLOR => H.cbf;
+        public Color BORDER_TOP_LEFT_COLOR => H.cca;
+        public Color BORDER_BOTTOM_RIGHT_COLOR => H.ccb;
+        public Color FONT_ACTIVED => H.cak;
+
+        /// <summary>
+        /// The error log file (hy.cbc), under the name MultiCheckBoxDataGridview passes to
+        /// CommonUtility.WriteLog.
+        /// </summary>
+        public string ERROR_COLOR => H.cbc;
+        #endregion
+
+        #region setting dialogs
+        // The names of the setting dialogs and their pages (AppWorkspace, Hy, Colors, Settings,
+        // DisplayResolution, CommonData in those files).
+        public static ThemeManager GetAppWorkspace() { return GetInstance(); }
+        public static ThemeManager ReferMasterColorSetting() { return GetInstance(); }
+        public static ThemeManager GetColors() { return GetInstance(); }
+        public static ThemeManager ColorStyle => GetInstance();
+        public ThemeManager appTheme => this;
+
+        public Color DialogTextForeColor => H.cak;
+        public Color DialogCaptionForeColor => H.cak;
+        public Color textcolor1 => H.cak;
+        public Color ThemeForeColor => H.cak;
+        public Color ssTx_14 => H.cak;
+        public Color CurrencyPairTextColor => Design.LSCurrencyPairTextColor;
+        public Color maincolor => H.cbe;
+        public Color ssb_01 => H.cbe;
+        public Color FORMCOLOR => H.cbe;
+        public Color bordercolor => H.cbf;
+        public Color DialogBorder => H.cbf;
+        public Color ssLr_3 => H.cbf;
+        public Color CRectangle => H.cbf;
+        public Color GridBorderColor => H.cbf;
+        public Color ThemeBackColor => H.can;
+        public Color ssbg_52 => H.can;
+        public Color GridMainHeaderBgColor => H.can;
+        public Color ssb_23 => H.cap;
+        public Color GridDataGroup1BgColor => H.cap;
+        public Color ssb_7 => H.caq;
+        public Color GridDataGroup2BgColor => H.caq;
+        public Color ContentSelectedBackColor => H.car;
+        public Color ssb_118 => H.car;
+        public Color ssb_8 => H.car;
+        public Font appMinimodalFont => H.bzm;
+        public Font labelfont => H.bzm;
+        public Font ThemeFont => H.bzm;
+        public Font MainCellTextFont => H.bzm;
+        public Font FontBoldLeft => Bold;
+        #endregion
+
         #region image, interval, flag and path
         public Image MagnetOffImage => H.cad;
         public Image MagnetOnImage => H.cae;

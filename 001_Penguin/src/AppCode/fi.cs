@@ -22,6 +22,11 @@ namespace Penguin.AppCode
 			/// economic-indicator filter.
 			/// </summary>
 			public const int am = 3;
+
+			/// <summary>
+			/// The second variant, the one with all four built-in sounds of each kind (PSound).
+			/// </summary>
+			public const int release = 2;
 		}
 	}
 }

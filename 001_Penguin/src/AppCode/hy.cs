@@ -233,10 +233,9 @@ namespace Penguin.AppCode
 			{
 				arb = new hy();
 				// The folder name is a fixed prefix followed by the entry assembly's name. Each
-				// executable that uses this class therefore gets its own folder.
-				// GetEntryAssembly() can be null when there is no managed entry point, for example
-				// under some hosts, and this line would then throw.
-				string folderName = Strings.bta(280535) + Assembly.GetEntryAssembly().GetName().Name;
+				// executable that uses this class therefore gets its own folder. Without a managed
+				// entry point (a test host's domain) this assembly's name stands in.
+				string folderName = Strings.bta(280535) + (Assembly.GetEntryAssembly() ?? typeof(hy).Assembly).GetName().Name;
 				// Takes the parent of the roaming ApplicationData folder.
 				string appDataParent = Directory.GetParent(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData)).FullName;
 				// Goes one level higher again. On Vista and later (major version 6 and up)
@@ -280,7 +279,7 @@ namespace Penguin.AppCode
 			arb.avl = 2000;
 			// This repeats the data folder setup from axr(), but with its own Strings.bta keys.
 			// After this method the folder and file paths come from here, not from axr().
-			string folderName = Strings.bta(280459) + Assembly.GetEntryAssembly().GetName().Name;
+			string folderName = Strings.bta(280459) + (Assembly.GetEntryAssembly() ?? typeof(hy).Assembly).GetName().Name;
 			string appDataParent = Directory.GetParent(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData)).FullName;
 			string profileRoot = Directory.GetParent(appDataParent).FullName;
 			string dataFolder = string.Empty;

@@ -20,8 +20,24 @@ namespace Penguin.Controls
         [DllImport("user32.dll")]
         public static extern int SendMessage(IntPtr hWnd, int wMsg, int wParam, int lParam);
 
-        [DllImport("user32.dll")]
-        public static extern bool LockWindowUpdate(IntPtr hWndLock);
+        [DllImport("user32.dll", EntryPoint = "LockWindowUpdate")]
+        private static extern bool LockWindowUpdateNative(IntPtr hWndLock);
+
+        /// <summary>
+        /// user32's LockWindowUpdate. Where user32 has no such entry (Mono's Windows Forms, which
+        /// the tests run under), nothing is locked and false is returned.
+        /// </summary>
+        public static bool LockWindowUpdate(IntPtr hWndLock)
+        {
+            try
+            {
+                return LockWindowUpdateNative(hWndLock);
+            }
+            catch (EntryPointNotFoundException)
+            {
+                return false;
+            }
+        }
 
         public ControlBase()
             : base()

@@ -51,17 +51,17 @@ namespace Penguin.Controls
 
 			Rectangle hpRect = new Rectangle(dataGridView.Location.X + dataGridView.Width, dataGridView.Location.Y, dataGridView.Location.Y + dataGridView.Height, dataGridView.ColumnHeadersHeight);
 
-            e.Graphics.FillRectangle(new SolidBrush(AppCode.Configs.CurrentConfig.HeaderColor), hpRect);
-            e.Graphics.DrawLine(new Pen(Configs.CurrentConfig.BorderColor), p1, p2);
-            e.Graphics.DrawLine(new Pen(Configs.CurrentConfig.BorderColor), p1, p4);
-            e.Graphics.DrawLine(new Pen(Configs.CurrentConfig.BorderColor), p4, p3);
-			e.Graphics.DrawLine(new Pen(Configs.CurrentConfig.BorderColor), p2, p3);
+            e.Graphics.FillRectangle(new SolidBrush(AppCode.ThemeManager.CurrentTheme.HeaderColor), hpRect);
+            e.Graphics.DrawLine(new Pen(ThemeManager.CurrentTheme.BorderColor), p1, p2);
+            e.Graphics.DrawLine(new Pen(ThemeManager.CurrentTheme.BorderColor), p1, p4);
+            e.Graphics.DrawLine(new Pen(ThemeManager.CurrentTheme.BorderColor), p4, p3);
+			e.Graphics.DrawLine(new Pen(ThemeManager.CurrentTheme.BorderColor), p2, p3);
 		}
 
 		private void dataGridView_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
         {
-            Pen whitePen = new Pen(Configs.CurrentConfig.GridLinesColor);
-            Pen blackPen = new Pen(Configs.CurrentConfig.AlternativeRowColor);
+            Pen whitePen = new Pen(ThemeManager.CurrentTheme.GridLinesColor);
+            Pen blackPen = new Pen(ThemeManager.CurrentTheme.AlternativeRowColor);
 
             Rectangle cellRect = e.CellBounds;
             Graphics g = e.Graphics;
@@ -86,9 +86,9 @@ namespace Penguin.Controls
                 // Left and top edges take the non-highlight colour, and right and bottom take the
                 // highlight colour. The line just past the right edge is painted in the header
                 // colour.
-                g.DrawLines(new Pen(Configs.CurrentConfig.NonHighlitheLinesColor), p1, p2, p3);
-                g.DrawLines(new Pen(Configs.CurrentConfig.HilitheLinesColor), p1, p4, p3);
-                g.DrawLine(new Pen(Configs.CurrentConfig.HeaderColor), p5, p6);
+                g.DrawLines(new Pen(ThemeManager.CurrentTheme.NonHighlitheLinesColor), new[] { p1, p2, p3 });
+                g.DrawLines(new Pen(ThemeManager.CurrentTheme.HilitheLinesColor), new[] { p1, p4, p3 });
+                g.DrawLine(new Pen(ThemeManager.CurrentTheme.HeaderColor), p5, p6);
             }
             // Every cell is marked handled, so default drawing never runs. Row-header cells (row
             // >= 0, column < 0) match neither branch and are left undrawn.
@@ -114,9 +114,9 @@ namespace Penguin.Controls
             // becomes 136.
             dataGridView.Height = m_DisplayRowsNumber * dataGridView.RowTemplate.Height + dataGridView.Top + dataGridView.ColumnHeadersHeight;
             this.Height = dataGridView.Height + 2;
-            dataGridView.RowsDefaultCellStyle = CommonUtility.CreateCellStyle(DataGridViewContentAlignment.NotSet, AppCode.Configs.CurrentConfig.GridLinesColor, new Font(AppCode.Configs.CurrentConfig.DataGridFont.FontFamily, AppCode.Configs.CurrentConfig.DataGridFont.Size, FontStyle.Regular, GraphicsUnit.Point, ((byte)(128))), AppCode.Configs.CurrentConfig.ForeColor);
-            dataGridView.AlternatingRowsDefaultCellStyle.BackColor = AppCode.Configs.CurrentConfig.AlternativeRowColor;
-            dataGridView.BackgroundColor = Configs.CurrentConfig.GridColor;
+            dataGridView.RowsDefaultCellStyle = CommonUtility.CreateCellStyle(DataGridViewContentAlignment.NotSet, AppCode.ThemeManager.CurrentTheme.GridLinesColor, new Font(AppCode.ThemeManager.CurrentTheme.DataGridFont.FontFamily, AppCode.ThemeManager.CurrentTheme.DataGridFont.Size, FontStyle.Regular, GraphicsUnit.Point, ((byte)(128))), AppCode.ThemeManager.CurrentTheme.ForeColor);
+            dataGridView.AlternatingRowsDefaultCellStyle.BackColor = AppCode.ThemeManager.CurrentTheme.AlternativeRowColor;
+            dataGridView.BackgroundColor = ThemeManager.CurrentTheme.GridColor;
 
         }
     }

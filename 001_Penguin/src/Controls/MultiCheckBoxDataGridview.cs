@@ -8,6 +8,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Text;
 using System.Windows.Forms;
+using Consts = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.Controls
 {

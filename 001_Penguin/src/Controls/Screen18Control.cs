@@ -322,10 +322,23 @@ namespace Penguin.Controls
                 return;
             }
 
+            if (orders.Count == 1)
+            {
+                orders[0] = JsonData.CheckNewOrderTypeAndSetClientRate(orders[0]);
+            }
+            else
+            {
+                orders = JsonData.MakeInputOrderDtoForIFD(orders);
+            }
+            ip<InputOrder> order = new ip<InputOrder>();
+            order.recentOrders = orders;
+            order.resultNotifier = new fj(owner, ShowOrder, ShowSuccessMessage);
+            order.resultNotifier.adn();
+
             BackgroundWorker worker = new BackgroundWorker();
             worker.DoWork += bgwOrder_DoWork;
             worker.RunWorkerCompleted += bgwOrder_RunWorkerCompleted;
-            worker.RunWorkerAsync(orders);
+            worker.RunWorkerAsync(order);
         }
 
         /// <summary>
@@ -409,51 +422,85 @@ namespace Penguin.Controls
 
         private void bgwOrder_DoWork(object sender, DoWorkEventArgs e)
         {
-            List<InputOrder> orders = (List<InputOrder>)e.Argument;
+            ip<InputOrder> order = (ip<InputOrder>)e.Argument;
             string code;
             string msg;
             decimal healthMsec;
             string orderId;
-            if (orders.Count == 1)
+            if (order.recentOrders.Count == 1)
             {
-                JsonData.SendOrder(JsonData.CheckNewOrderTypeAndSetClientRate(orders[0]), out code, out msg, out healthMsec, out orderId);
+                JsonData.SendOrder(order.recentOrders[0], out code, out msg, out healthMsec, out orderId);
             }
             else
             {
-                JsonData.SendOrder(JsonData.MakeInputOrderDtoForIFD(orders), out code, out msg, out healthMsec, out orderId);
+                JsonData.SendOrder(order.recentOrders, out code, out msg, out healthMsec, out orderId);
             }
-            e.Result = new string[] { code, msg };
+            order._errorCode = code ?? string.Empty;
+            order._errMsg = msg;
+            order._paramErrors.Add(orderId);
+            e.Result = order;
         }
 
         /// <summary>
-        /// Shows the result as the rate list does: RMERR01 in the error dialog, any other code
-        /// from the order messages, and the acceptance message when that setting is on.
+        /// As the rate list does: an accepted order ("6") is watched until the ORD push reports
+        /// it (ShowOrder / ShowSuccessMessage), a refused one ("ERR") shows the server's message
+        /// in the error dialog, any other code its order message.
         /// </summary>
         private void bgwOrder_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             MasterForm owner = FindForm() as MasterForm;
+            if (e.Error != null)
+            {
+                if (!IsDisposed && owner != null)
+                {
+                    CommonUtility.ShowErrorDialog(_culInfo, e.Error.Message, owner);
+                }
+                return;
+            }
+            ip<InputOrder> order = (ip<InputOrder>)e.Result;
+            if (order._errorCode == ApplicationErrorCode.API_ERROR_CODE_SUCCESS)
+            {
+                order.resultNotifier.ado(order._paramErrors, 3000);
+                return;
+            }
+            order.resultNotifier.ads();
             if (IsDisposed || owner == null)
             {
                 return;
             }
-            if (e.Error != null)
+            if (order._errorCode == ApplicationErrorCode.OPERATOR_CANCEL)
             {
-                CommonUtility.ShowErrorDialog(_culInfo, e.Error.Message, owner);
-                return;
+                CommonUtility.ShowErrorDialog(_culInfo, order._errMsg, owner);
             }
-            string[] result = (string[])e.Result;
-            ResourceManager orderMessages = new ResourceManager(typeof(Penguin.Languages.OrderMessages));
-            if (result[0] == "RMERR01")
+            else if (!string.IsNullOrEmpty(order._errorCode))
             {
-                CommonUtility.ShowErrorDialog(_culInfo, result[1], owner);
-            }
-            else if (!string.IsNullOrEmpty(result[0]))
-            {
+                ResourceManager orderMessages = new ResourceManager(typeof(Penguin.Languages.OrderMessages));
                 ResourceManager texts = new ResourceManager(typeof(Penguin.Languages.CMTXT));
-                CommonUtility.ShowMessage(orderMessages.GetString(result[0], _culInfo), texts.GetString(result[0], _culInfo), result[1], owner);
+                CommonUtility.ShowMessage(orderMessages.GetString(order._errorCode, _culInfo), texts.GetString(order._errorCode, _culInfo), order._errMsg, owner);
             }
-            else if (OperationSetting.Instance().ShowDealAcceptanceMsg == 1)
+        }
+
+        /// <summary>
+        /// The execution of a one-click order, shown when the acceptance message is on.
+        /// </summary>
+        private void ShowOrder(fm report)
+        {
+            MasterForm owner = FindForm() as MasterForm;
+            if (owner != null && OperationSetting.Instance().ShowDealAcceptanceMsg == 1)
             {
+                CommonUtility.ShowOrderResult(report, _culInfo, owner);
+            }
+        }
+
+        /// <summary>
+        /// The order was accepted but not executed within the wait.
+        /// </summary>
+        private void ShowSuccessMessage()
+        {
+            MasterForm owner = FindForm() as MasterForm;
+            if (owner != null && !IsDisposed && OperationSetting.Instance().ShowDealAcceptanceMsg == 1)
+            {
+                ResourceManager orderMessages = new ResourceManager(typeof(Penguin.Languages.OrderMessages));
                 CommonUtility.ShowMessage(orderMessages.GetString("msg_02_095", _culInfo), null, orderMessages.GetString("msg_02_003", _culInfo), owner);
             }
         }

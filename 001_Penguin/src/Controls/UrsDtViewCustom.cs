@@ -3,6 +3,7 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using Penguin.AppCode;
+using myStyle = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.Controls
 {

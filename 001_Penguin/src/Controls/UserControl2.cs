@@ -2,6 +2,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Penguin.AppCode;
+using myStyle = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.Controls
 {

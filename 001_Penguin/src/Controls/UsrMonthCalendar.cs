@@ -44,7 +44,7 @@ namespace Penguin.Controls
         /// <summary>
         /// Bien
         /// </summary>
-        private Font m_FontText = AppCode.Utilities.GetTheme().TextFont;
+        private Font m_FontText = AppCode.ThemeManager.GetTheme().TextFont;
         /// <summary>
         /// Get or set font for control
         /// </summary>
@@ -63,7 +63,7 @@ namespace Penguin.Controls
         /// <summary>
         /// Bien
         /// </summary>
-        private Font m_FontHeaderText = new Font(AppCode.Utilities.GetTheme().TextFont.Name, AppCode.Utilities.GetTheme().TextFont.Size + 1, FontStyle.Bold);
+        private Font m_FontHeaderText = new Font(AppCode.ThemeManager.GetTheme().TextFont.Name, AppCode.ThemeManager.GetTheme().TextFont.Size + 1, FontStyle.Bold);
         /// <summary>
         /// Get or set font for header control
         /// </summary>
@@ -120,7 +120,7 @@ namespace Penguin.Controls
         /// <summary>
         /// Bien m_GridColor
         /// </summary>
-        private Color m_GridColor = AppCode.Utilities.GetTheme().GridColor;
+        private Color m_GridColor = AppCode.ThemeManager.GetTheme().GridColor;
         /// <summary>
         /// Get or set grid color of control
         /// </summary>
@@ -1224,18 +1224,18 @@ namespace Penguin.Controls
                 this.imgClickedButtons.Add(Penguin.Properties.Resources.forward_year_click_white);
             }
 
-            this.BackgroudHeaderColor = AppCode.Utilities.GetTheme().HeaderBackColor;
-            this.BorderColor = AppCode.Utilities.GetTheme().GridColor;
-            this.m_DayOutColor = AppCode.Utilities.GetTheme().DayOutColor;
-            this.m_DayInColor = AppCode.Utilities.GetTheme().DayInColor;
-            this.m_DayInHoverColor = AppCode.Utilities.GetTheme().DayHoverColor;
-            this.m_DayInClickColor = AppCode.Utilities.GetTheme().DayClickColor;
+            this.BackgroudHeaderColor = AppCode.ThemeManager.GetTheme().HeaderBackColor;
+            this.BorderColor = AppCode.ThemeManager.GetTheme().GridColor;
+            this.m_DayOutColor = AppCode.ThemeManager.GetTheme().DayOutColor;
+            this.m_DayInColor = AppCode.ThemeManager.GetTheme().DayInColor;
+            this.m_DayInHoverColor = AppCode.ThemeManager.GetTheme().DayHoverColor;
+            this.m_DayInClickColor = AppCode.ThemeManager.GetTheme().DayClickColor;
             // Buttons take the size of the blue image, for both themes.
             this.m_ButtonHeight = Penguin.Properties.Resources.return_year_blue.Height;
             this.m_ButtonWidth = Penguin.Properties.Resources.return_year_blue.Width;
 
-            this.HeaderTextColor = AppCode.Utilities.GetTheme().TextColor;
-            this.TextColor = AppCode.Utilities.GetTheme().TextColor;
+            this.HeaderTextColor = AppCode.ThemeManager.GetTheme().TextColor;
+            this.TextColor = AppCode.ThemeManager.GetTheme().TextColor;
         }
         
         #region Ngon ngu

@@ -13,6 +13,7 @@ using Penguin.Controls;
 using Penguin.Controls.Components;
 using Penguin.Languages;
 using HRSFX002000 = Penguin.Forms.HRSFX002000;
+using MailSetting = Penguin.AppCode.Data.Collection.MailSetting;
 
 using System.Resources;
 using Penguin.Forms;

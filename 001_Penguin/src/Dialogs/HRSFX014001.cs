@@ -18,6 +18,7 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using HTTPExecution = Penguin.Core.HTTP.PIXAPI;
 using HTTPResult = Penguin.Core.HTTP.PIXAPIResponse;
+using AppWorkspace = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.Dialogs
 {
@@ -465,7 +466,7 @@ namespace Penguin.Dialogs
                 SpecifiedRateSettingDto _specifiedRateSetting = default(SpecifiedRateSettingDto);
                 {
                     _specifiedRateSetting.mailAddress = cbbMailAdd.SelectedValue.ToString();
-                    _specifiedRateSetting.expireDate = UnitConvert.datetimeToString(dateTimePicker1.SelectedDayValue); ;
+                    _specifiedRateSetting.expireDate = fn.afp(dateTimePicker1.SelectedDayValue); ;
                     _specifiedRateSetting.triggerCondition = triggerCondition.ToString();
                     // Only codes 1 and 2 send the typed price. For the high and low triggers, the
                     // current bid of the selected pair is sent instead.
@@ -498,15 +499,15 @@ namespace Penguin.Dialogs
         {
             string json = e.Argument as string;
             HTTPExecution httpExecuter = new HTTPExecution();
-            string requestURL = ApplicationSecurity.GetValue(Value.ObtaRoIP)
-                                + ApplicationSecurity.GetValue(Value.ASFXWarningSignalSvrURL);
+            string requestURL = ActiveFxApi.API_BASE_URL
+                                + ActiveFxApi.SPECIFIED_RATE_CONFIRM_UPDATE;
             e.Result = httpExecuter.WebMethod(json, requestURL);
         }
 
         private void bgwMail_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             HTTPResult executionResult = e.Result as HTTPResult;
-            if (executionResult.sCode == Constant.RESULT_SUCCESS_CODE)
+            if (executionResult.sCode == ActiveFxApi.SUCCESS_CONNECTION)
             {
                 string message = string.Empty;
                 string messageFullemail = string.Empty;
@@ -525,7 +526,7 @@ namespace Penguin.Dialogs
                 }
 
                 messageFullemail = string.Format(message, Environment.NewLine, iRegistedMail);
-                AppUtil.ShowMessageBox(rm.GetString(MESSAGETITLE, _culInfo), null, messageFullemail, this);
+                CommonUtility.ShowMessage(rm.GetString(MESSAGETITLE, _culInfo), null, messageFullemail, this);
                 // Settings are saved only after the server accepts the alert, so a failed send
                 // leaves the previous saved choices in place.
                 SaveSetting();
@@ -537,7 +538,7 @@ namespace Penguin.Dialogs
                 // itself and returns.
                 if (executionResult.sCode == Encoding.UTF8.GetString(Convert.FromBase64String(Loading.segno)))
                 {
-                    AppUtil.showOverNetDomain(this._culInfo, executionResult, this);
+                    CommonUtility.ShowResponseError(this._culInfo, executionResult, this);
                     this.transparentPanel1.Visible = false;
                     this.isClickable = true;
                     return;
@@ -546,7 +547,7 @@ namespace Penguin.Dialogs
                 // isClickable as they are.
                 if (executionResult.sCode != string.Empty)
                 {
-                    AppUtil.ShowMessageBox(rm.GetString(MESSAGETITLE, _culInfo), null, executionResult.sMessage, this);
+                    CommonUtility.ShowMessage(rm.GetString(MESSAGETITLE, _culInfo), null, executionResult.sMessage, this);
                     this.transparentPanel1.Visible = false;
                     this.Focus();
                     this.isClickable = true;

@@ -9,6 +9,7 @@ using Penguin.Forms;
 using Penguin.Languages;
 using HRSFX015000 = Penguin.Languages.HRSFX015000;
 using HRSFX002000 = Penguin.Forms.HRSFX002000;
+using Colors = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.Dialogs
 {
@@ -29,6 +30,16 @@ namespace Penguin.Dialogs
         private ResourceManager rm;
 
         private Control _currentToolTipControl;
+
+        /// <summary>
+        /// Numbers of the texts of the controls: the resource key is "TXT" and the number.
+        /// </summary>
+        private enum ControlList
+        {
+            ButtonOK = 1,
+            ButtonCancel = 2,
+            labelMailAddr = 3
+        }
         #endregion
 
         #region メンバ関数
@@ -186,13 +197,13 @@ namespace Penguin.Dialogs
                 massageBox.Text = this.rm.GetString("MSBTitError", this._culInfo);
                 massageBox.TextContent = string.Format(this.rm.GetString("MSBContNoEnterMail", this._culInfo));
                 // localtion
-                massageBox.Location = PublicMethod.GetPositionFormNoButton(this, massageBox.Bounds);
+                massageBox.Location = CommonUtility.GetCenterLocation(this, massageBox.Bounds);
 
                 // The box is positioned relative to this dialog first and then kept within valid
                 // bounds, so this call must follow the Location assignment.
                 HRSFX002000.MakeValidFormLocation(massageBox);
 
-                massageBox.ShowDialog(PublicMethod.GetTopmostForm(this));
+                massageBox.ShowDialog(CommonUtility.GetTopMostForm(this));
             }
             else
             {
@@ -204,11 +215,11 @@ namespace Penguin.Dialogs
                     // 20 before its position is worked out from Bounds.
                     massageBox.Width = massageBox.Width + 20;
                     // localtion
-                    massageBox.Location = PublicMethod.GetPositionFormNoButton(this, massageBox.Bounds);
+                    massageBox.Location = CommonUtility.GetCenterLocation(this, massageBox.Bounds);
 
                     HRSFX002000.MakeValidFormLocation(massageBox);
 
-                    massageBox.ShowDialog(PublicMethod.GetTopmostForm(this));
+                    massageBox.ShowDialog(CommonUtility.GetTopMostForm(this));
                 }
                 else
                 {

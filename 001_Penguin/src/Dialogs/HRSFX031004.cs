@@ -335,7 +335,7 @@ namespace Penguin.Dialogs
 					// refused.
 					ResourceManager resMsg = new ResourceManager(typeof(CMMSG));
 					ResourceManager resTxt = new ResourceManager(typeof(Penguin.Languages.CMTXT));
-					MessageHelper.NoticeMessage(string.Format(resMsg.GetString("HRST601446_E", Workspace.Parent.Culture), Environment.NewLine), resTxt.GetString("Information", Workspace.Parent.Culture), string.Format(resMsg.GetString("CustomMassage1", Workspace.Parent.Culture), Environment.NewLine), this);
+					CommonUtility.ShowMessage(string.Format(resMsg.GetString("HRST601446_E", Workspace.Parent.Culture), Environment.NewLine), resTxt.GetString("Information", Workspace.Parent.Culture), string.Format(resMsg.GetString("CustomMassage1", Workspace.Parent.Culture), Environment.NewLine), this);
 					// Unchecking raises CheckedChanged again, but Checked is then false, so the
 					// count is not rerun.
 					checkBoxCreateACopy.Checked = false;

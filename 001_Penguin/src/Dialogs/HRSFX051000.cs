@@ -189,9 +189,9 @@ namespace Penguin.Dialogs
 
 		public void CompletedLD()
 		{
-			// The calendar days are marked only for this result code. An empty code shows no
-			// message.
-			if (this.strResult == "00000002")
+			// The calendar days are marked only for the code on which executeReportService took the
+			// report days. An empty code shows no message.
+			if (this.strResult == "00000000")
 			{
 				try
 				{
@@ -225,7 +225,7 @@ namespace Penguin.Dialogs
 			{
 				return;
 			}
-			if (this.strResultOneTime == "00000001")
+			if (this.strResultOneTime == "000000AA")
 			{
 				HRSFX007001 frmDownload = new HRSFX007001(this.Text, this.strFileName, this.strOneTimeURL)
 				{

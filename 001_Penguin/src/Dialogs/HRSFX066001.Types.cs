@@ -14,6 +14,15 @@ namespace Penguin.Dialogs
         }
 
         /// <summary>
+        /// Error code shown when a position's execution date cannot be read (its value is its
+        /// name, as the message keys whose texts are not in the source tree).
+        /// </summary>
+        private static class Consts
+        {
+            public const string MESSAGE_INVALID_TIME_CHANGE = "MESSAGE_INVALID_TIME_CHANGE";
+        }
+
+        /// <summary>
         /// Side of a position (CloseOrderParas.orderType).
         /// </summary>
         private static class ORDER_BUY_SELL_TYPE

@@ -611,7 +611,7 @@ namespace Penguin.Forms
             // result only disposes the dialog.
             if (dialog.DialogResult == DialogResult.Cancel)
             {
-                var currentPath = Tools.GetCurrentProcessPath();
+                var currentPath = CommonUtility.GetAppDataPath();
                 if (!File.Exists(currentPath + "\\Setting.xml") && !File.Exists(currentPath + "\\LiveTradingView.url"))
                 {
                     CreateNotFoundSetting();
@@ -674,7 +674,7 @@ namespace Penguin.Forms
 
             if (dialog.DialogResult == DialogResult.Cancel)
             {
-                var currentPath = Tools.GetCurrentProcessPath();
+                var currentPath = CommonUtility.GetAppDataPath();
                 if (!File.Exists(currentPath + "\\Setting.xml") && !File.Exists(currentPath + "\\LiveTradingView.url"))
                 {
                     CreateNotFoundSetting();
@@ -758,7 +758,7 @@ namespace Penguin.Forms
             CommonUtility.ShowMessage(rmMsg.GetString("C_CBANNER_ERR120MSG", _culInfo), "MSGBOX008", msg, this);
             SaveSetting();
             DoCloseAllWorkSpaces();
-            var currentPath = Tools.GetCurrentProcessPath();
+            var currentPath = CommonUtility.GetAppDataPath();
             // As on the Cancel path, a not-found setting is written only when neither file exists,
             // and logout follows in every case.
             if (!File.Exists(currentPath + "\\Setting.xml") && !File.Exists(currentPath + "\\LiveTradingView.url"))

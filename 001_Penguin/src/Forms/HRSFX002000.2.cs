@@ -497,6 +497,14 @@ namespace Penguin.Forms
             // Start thread handle notification
             StartNotification();
 
+            // The push workers start on this thread (their reports run here), and the push client
+            // then hands on what it buffered since the log-in, now that the windows that take the
+            // updates exist.
+            AppCode.OrderUpdateProcessor.Instance().Start();
+            AppCode.PositionUpdateManager.Instance().Start();
+            AppCode.AccountInfoWorker.Instance().Start();
+            AppCode.hc.anr().byf = true;
+
             // Show Order form.
             ShowOrderForms();
 
@@ -609,14 +617,12 @@ namespace Penguin.Forms
 
         private void getDeltaTime()
         {
-            // ServerDatetime is expected as six dot-separated integer parts: year, month, day,
-            // hour, minute, second. A missing part or a non-number throws here.
+            // ServerDatetime holds year, month, day, hour, minute and second as numbers; the code
+            // split it on '.' only, while the server (and the other screens, through fn.afh) write
+            // "yyyy/MM/dd HH:mm:ss": fn.afh reads the numbers whatever separates them.
             if (!string.IsNullOrEmpty(Penguin.Data.Login.LoginInstance().ServerDatetime))
             {
-                string[] serverDatetime = Penguin.Data.Login.LoginInstance().ServerDatetime.Split('.');
-
-                DateTime date1 = new DateTime(int.Parse(serverDatetime[0]), int.Parse(serverDatetime[1]), int.Parse(serverDatetime[2]),
-                    int.Parse(serverDatetime[3]), int.Parse(serverDatetime[4]), int.Parse(serverDatetime[5]));
+                DateTime date1 = Penguin.AppCode.fn.afh(Penguin.Data.Login.LoginInstance().ServerDatetime, 1);
                 // Local time is cut down to whole seconds so it has the same precision as the
                 // server value.
                 DateTime date2 = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day,

@@ -144,6 +144,15 @@ namespace Penguin.Forms
 			((ToolStripMenuItem)itemParent.DropDownItems[9]).Checked = Penguin.AppCode.Data.Workspace.Magnet;
 			((ToolStripMenuItem)itemParent.DropDownItems[10]).Checked = Penguin.AppCode.Data.Workspace.Anchor;
 
+			// These entries toggle their own tick on a click: mnuItem_Click reads the tick of the
+			// tooltip, display bar, toolbar and news ticker entries after the click, and the magnet
+			// and anchor ticks follow the flags it flips. CreateMenu gives CheckOnClick only to the
+			// keys of the hidden table, which the entries of this menu (FXDealer keys) do not carry.
+			foreach (int position in new int[] { 1, 2, 3, 4, 9, 10 })
+			{
+				((ToolStripMenuItem)itemParent.DropDownItems[position]).CheckOnClick = true;
+			}
+
 
         }
 
@@ -514,12 +523,12 @@ namespace Penguin.Forms
             }
 
            
-            // These shared managers and the chart cache are cleared only after every workspace's
-            // windows have been closed.
+            // The push client and the shared push workers are stopped and the chart cache is
+            // cleared only after every workspace's windows have been closed.
             Penguin.AppCode.hc.anr().any();
-			Penguin.AppCode.ga.ain().ais();
-			Penguin.AppCode.fs.ahd().ahg();
-			Penguin.AppCode.gm.akm().akq();
+			Penguin.AppCode.OrderUpdateProcessor.Instance().Stop();
+			Penguin.AppCode.AccountInfoWorker.Instance().Stop();
+			Penguin.AppCode.PositionUpdateManager.Instance().Stop();
 			ChartDataManager.ClearAllChartData();
 
 			// Set once all workspaces and shared data have been cleared.

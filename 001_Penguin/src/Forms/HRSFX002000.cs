@@ -16,7 +16,6 @@ using System.Timers;
 using Penguin.Data;
 using Penguin.Dialogs;
 using Penguin.Core;
-using Penguin.Core.Util;
 using System.Configuration.Install;
 using Penguin.Core.Security;
 using Penguin.AppCode;

@@ -18,6 +18,7 @@ using HRSFX015000Language = Penguin.Languages.HRSFX015000;
 using MailSetting = Penguin.AppCode.Data.Collection.MailSetting;
 using MailSettingDto = Penguin.Data.MailSetting;
 using ApiResponse = Penguin.Core.HTTP.PIXAPIResponse;
+using Hy = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.Forms
 {
@@ -357,9 +358,9 @@ namespace Penguin.Forms
             // goes on to fill the grid from whatever DTO is held.
             if (response.sCode != "200")
             {
-                if (response.sCode == HRSApiCommon.MEST039)
+                if (response.sCode == HttpResponseCode.SESSION_EXPIRED)
                 {
-                    Ic.DoOperationErrorSessionTimeOutAlert(_culInfo, response, Workspace.Parent);
+                    CommonUtility.ShowResponseError(_culInfo, response, Workspace.Parent);
                 }
                 else if (!string.IsNullOrEmpty(response.sCode))
                 {
@@ -786,9 +787,9 @@ namespace Penguin.Forms
             {
                 // A session timeout or any non-empty status keeps the dialog open so the user can
                 // retry. An empty status falls through and closes with OK.
-                if (response.sCode == HRSApiCommon.MEST039)
+                if (response.sCode == HttpResponseCode.SESSION_EXPIRED)
                 {
-                    Ic.DoOperationErrorSessionTimeOutAlert(_culInfo, response, this);
+                    CommonUtility.ShowResponseError(_culInfo, response, this);
                     Opacity = 100;
                     return;
                 }

@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Collections.Specialized;
@@ -3552,15 +3552,16 @@ namespace Penguin.Forms
 				return;
 			}
 			ip<InputOrder> order = e.Result as ip<InputOrder>;
-			// "000001" shows the parameter errors collected in DoWork and returns at once.
-			if (order._errorCode == "000001")
+			// An accepted order ("6") hands the order id collected in DoWork to the watcher, which
+			// shows the execution when the ORD push reports it, and returns at once.
+			if (order._errorCode == ApplicationErrorCode.API_ERROR_CODE_SUCCESS)
 			{
 				order.resultNotifier.ado(order._paramErrors, 3000);
 				return;
 			}
-			// "RMERR01" has its own dialog. Any other non-empty code is looked up with the same
-			// key in both OrderMessages and CMTXT.
-			if (order._errorCode.Equals("RMERR01"))
+			// A refused order ("ERR") shows the server's message in the error dialog. Any other
+			// non-empty code is looked up with the same key in both OrderMessages and CMTXT.
+			if (order._errorCode.Equals(ApplicationErrorCode.OPERATOR_CANCEL))
 			{
 				CommonUtility.ShowErrorDialog(_culInfo, order._errMsg, this);
 			}

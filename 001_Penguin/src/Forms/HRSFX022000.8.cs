@@ -42,13 +42,13 @@ namespace Penguin.Forms
                 {
                     // The sentinel entry stands for the checkbox column. It is written back under
                     // the grid column name so that a later load can look it up in Columns.
-                    if (strLst_collection[i].ToString() != "ColumnCheckbox: Ô chọn")
+                    if (strLst_collection[i].ToString() != Code.DG_CHECK_COLUMN_NAME)
                     {
                         OrderListUSerTemplateSetting.Instance().ColumnList.Add(new GridViewColumnSetting(this.strLst_collection[i].ToString(), this.gridviewCustom1.dataGridview.Columns[this.strLst_collection[i]].Width));
                     }
                     else
                     {
-                        OrderListUSerTemplateSetting.Instance().ColumnList.Add(new GridViewColumnSetting("ColumnCheckbox", this.gridviewCustom1.dataGridview.Columns[Code.DG_CHECK_COLUMN_NAME].Width));
+                        OrderListUSerTemplateSetting.Instance().ColumnList.Add(new GridViewColumnSetting(Code.DG_CHECK_COLUMN_NAME, this.gridviewCustom1.dataGridview.Columns[Code.DG_CHECK_COLUMN_NAME].Width));
                     }
                 }
             }
@@ -128,13 +128,13 @@ namespace Penguin.Forms
 
                 for (int i = 0; i < this.strLst_collection.Count; i++)
                 {
-                    if (strLst_collection[i].ToString() != "Checkbox Column: Ô chọn")
+                    if (strLst_collection[i].ToString() != Code.DG_CHECK_COLUMN_NAME)
                     {
                         oSetting.ListColumnWidth.Add(this.strLst_collection[i].ToString() + ":" + this.gridviewCustom1.dataGridview.Columns[this.strLst_collection[i]].Width.ToString());
                     }
                     else
                     {
-                        oSetting.ListColumnWidth.Add("Checkbox Column:" + this.gridviewCustom1.dataGridview.Columns[Code.DG_CHECK_COLUMN_NAME].Width.ToString());
+                        oSetting.ListColumnWidth.Add(Code.DG_CHECK_COLUMN_NAME + ":" + this.gridviewCustom1.dataGridview.Columns[Code.DG_CHECK_COLUMN_NAME].Width.ToString());
                     }
                 }
             }
@@ -171,13 +171,13 @@ namespace Penguin.Forms
 
                 for (int i = 0; i < this.strLst_collection.Count; i++)
                 {
-                    if (strLst_collection[i].ToString() != "ColumnCheckbox: Ô chọn")
+                    if (strLst_collection[i].ToString() != Code.DG_CHECK_COLUMN_NAME)
                     {
                         oSetting.ListColumnWidth.Add(this.strLst_collection[i].ToString() + "," + this.gridviewCustom1.dataGridview.Columns[this.strLst_collection[i]].Width.ToString());
                     }
                     else
                     {
-                        oSetting.ListColumnWidth.Add("ColumnCheckbox," + this.gridviewCustom1.dataGridview.Columns[Code.DG_CHECK_COLUMN_NAME].Width.ToString());
+                        oSetting.ListColumnWidth.Add(Code.DG_CHECK_COLUMN_NAME + "," + this.gridviewCustom1.dataGridview.Columns[Code.DG_CHECK_COLUMN_NAME].Width.ToString());
                     }
                 }
             }
@@ -264,35 +264,36 @@ namespace Penguin.Forms
             this.strLst_collection = new System.Collections.Specialized.StringCollection();
             for (int i = 0; i < oSetting.ListColumnWidth.Count; i++)
             {
-                if (!oSetting.ListColumnWidth[i].Split(':')[0].Equals("Checkbox Column"))
+                if (!oSetting.ListColumnWidth[i].Split(':')[0].Equals(Code.DG_CHECK_COLUMN_NAME))
                 {
                     this.strLst_collection.Add(oSetting.ListColumnWidth[i].Split(':')[0]);
                 }
                 else
                 {
-                    this.strLst_collection.Add("ColumnCheckbox: Ô chọn");
+                    this.strLst_collection.Add(Code.DG_CHECK_COLUMN_NAME);
                 }
             }
             // Columns missing from a saved list are appended after every other entry and hidden,
-            // so they are carried in the list without being shown.
-            if (!this.strLst_collection.Contains("F7-5:ロット"))
+            // so they are carried in the list without being shown. The names below are columns of
+            // other versions of the list: only those this grid has are taken.
+            if (!this.strLst_collection.Contains("F7-5:ロット") && this.gridviewCustom1.dataGridview.Columns.Contains("F7-5:ロット"))
             {
                 this.strLst_collection.Add("F7-5:ロット");
                 this.gridviewCustom1.dataGridview.Columns["F7-5:ロット"].Visible = false;
             }
 
-            if (!this.strLst_collection.Contains("F7-3:ロット"))
+            if (!this.strLst_collection.Contains("F7-3:ロット") && this.gridviewCustom1.dataGridview.Columns.Contains("F7-3:ロット"))
             {
                 this.strLst_collection.Add("F7-3:ロット");
                 this.gridviewCustom1.dataGridview.Columns["F7-3:ロット"].Visible = false;
             }
 
-            if (!this.strLst_collection.Contains("BO境界値条件"))
+            if (!this.strLst_collection.Contains("BO境界値条件") && this.gridviewCustom1.dataGridview.Columns.Contains("BO境界値条件"))
             {
                 this.strLst_collection.Add("BO境界値条件");
                 this.gridviewCustom1.dataGridview.Columns["BO境界値条件"].Visible = false;
             }
-            if (!this.strLst_collection.Contains("境界値条件"))
+            if (!this.strLst_collection.Contains("境界値条件") && this.gridviewCustom1.dataGridview.Columns.Contains("境界値条件"))
             {
                 this.strLst_collection.Add("境界値条件");
                 this.gridviewCustom1.dataGridview.Columns["境界値条件"].Visible = false;
@@ -301,33 +302,33 @@ namespace Penguin.Forms
             // Each missing column is inserted at the end of the visible block, and DisplayColumn
             // grows with it. Example: DisplayColumn 10 with all five columns absent puts them at
             // positions 10 to 14 and leaves DisplayColumn at 15.
-            if (!this.strLst_collection.Contains("MR系まとめ状態"))
+            if (!this.strLst_collection.Contains("MR系まとめ状態") && this.gridviewCustom1.dataGridview.Columns.Contains("MR系まとめ状態"))
             {
                 this.strLst_collection.Insert(oSetting.DisplayColumn, "MR系まとめ状態");
                 this.gridviewCustom1.dataGridview.Columns["MR系まとめ状態"].Visible = true;
                 oSetting.DisplayColumn++;
             }
-            if (!this.strLst_collection.Contains("F7-5:発注確定"))
+            if (!this.strLst_collection.Contains("F7-5:発注確定") && this.gridviewCustom1.dataGridview.Columns.Contains("F7-5:発注確定"))
             {
                 this.strLst_collection.Insert(oSetting.DisplayColumn, "F7-5:発注確定");
                 this.gridviewCustom1.dataGridview.Columns["F7-5:発注確定"].Visible = true;
                 oSetting.DisplayColumn++;
             }
 
-            if (!this.strLst_collection.Contains("OCO/OSO状態"))
+            if (!this.strLst_collection.Contains("OCO/OSO状態") && this.gridviewCustom1.dataGridview.Columns.Contains("OCO/OSO状態"))
             {
                 this.strLst_collection.Insert(oSetting.DisplayColumn, "OCO/OSO状態");
                 this.gridviewCustom1.dataGridview.Columns["OCO/OSO状態"].Visible = true;
                 oSetting.DisplayColumn++;
             }
 
-            if (!this.strLst_collection.Contains("F7-3:發注確定"))
+            if (!this.strLst_collection.Contains("F7-3:發注確定") && this.gridviewCustom1.dataGridview.Columns.Contains("F7-3:發注確定"))
             {
                 this.strLst_collection.Insert(oSetting.DisplayColumn, "F7-3:發注確定");
                 this.gridviewCustom1.dataGridview.Columns["F7-3:發注確定"].Visible = true;
                 oSetting.DisplayColumn++;
             }        
-            if (!this.strLst_collection.Contains("IFO-PRE状態"))
+            if (!this.strLst_collection.Contains("IFO-PRE状態") && this.gridviewCustom1.dataGridview.Columns.Contains("IFO-PRE状態"))
             {
                 this.strLst_collection.Insert(oSetting.DisplayColumn, "IFO-PRE状態");
                 this.gridviewCustom1.dataGridview.Columns["IFO-PRE状態"].Visible = true;
@@ -388,13 +389,13 @@ namespace Penguin.Forms
             this.strLst_collection = new System.Collections.Specialized.StringCollection();
             for (int i = 0; i < setting.ListColumnWidth.Count; i++)
             {
-                if (!setting.ListColumnWidth[i].Split(':')[0].Equals("Checkbox Column"))
+                if (!setting.ListColumnWidth[i].Split(':')[0].Equals(Code.DG_CHECK_COLUMN_NAME))
                 {
                     this.strLst_collection.Add(setting.ListColumnWidth[i].Split(':')[0]);
                 }
                 else
                 {
-                    this.strLst_collection.Add("Checkbox Column: Ô chọn");
+                    this.strLst_collection.Add(Code.DG_CHECK_COLUMN_NAME);
                 }
             }
 
@@ -667,13 +668,13 @@ namespace Penguin.Forms
                 this.strLst_collection = new System.Collections.Specialized.StringCollection();
                 for (int i = 0; i < OrderListUSerTemplateSetting.Instance().ColumnList.Count; i++)
                 {
-                    if (!OrderListUSerTemplateSetting.Instance().ColumnList[i].Name.Equals("ColumnCheckbox"))
+                    if (!OrderListUSerTemplateSetting.Instance().ColumnList[i].Name.Equals(Code.DG_CHECK_COLUMN_NAME))
                     {
                         this.strLst_collection.Add(OrderListUSerTemplateSetting.Instance().ColumnList[i].Name);
                     }
                     else
                     {
-                        this.strLst_collection.Add("ColumnCheckbox: Ô chọn");
+                        this.strLst_collection.Add(Code.DG_CHECK_COLUMN_NAME);
                     }
                 }
 

@@ -11,6 +11,7 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Data;
+using System.Globalization;
 using System.Drawing;
 using System.IO;
 using System.Resources;
@@ -194,70 +195,70 @@ namespace Penguin.Forms
 
         private void saveFileDialog1_FileOk(object sender, CancelEventArgs e)
         {
-            string sFileName;
-            ResourceManager resMngCmn = new ResourceManager(typeof(CMTXT));
-            sFileName = this.saveFileDialog1.FileName;
             try
             {
-                // The file is written in Shift_JIS so that localized header text and the sell/buy
-                // labels keep their characters.
-                StreamWriter sw = new StreamWriter(sFileName, false, Encoding.GetEncoding("Shift_JIS"));
-
-                //Write Header Text
-                string strRow = "";
-                // The header has eleven fields to match the eleven values written per row. Two of
-                // them come from resource strings rather than grid headers.
-                strRow = gridviewCustom1.dataGridview.Columns["dealingDateTimeHeader"].HeaderText.ToString() + ","
-                + gridviewCustom1.dataGridview.Columns["CurrencyPairHeader"].HeaderText.ToString() + ","
-                             + gridviewCustom1.dataGridview.Columns["SellTypeHeader"].HeaderText.ToString() + ","
-                             + gridviewCustom1.dataGridview.Columns["QuantityForCloseHeader"].HeaderText.ToString() + ","
-                            + gridviewCustom1.dataGridview.Columns["AvgDealingPriceHeader"].HeaderText.ToString() + ","
-                             + gridviewCustom1.dataGridview.Columns["properDealingpriceHeader"].HeaderText.ToString() + ","
-                            + gridviewCustom1.dataGridview.Columns["properProfitLossHeader"].HeaderText.ToString() + ","
-                       + gridviewCustom1.dataGridview.Columns["properSwapPointHeader"].HeaderText.ToString() + ","
-                            + resMngCmn.GetString("ATCPHEADERTXT21_3", _culInfo) + ","
-                            + gridviewCustom1.dataGridview.Columns["properSwapPointHeader"].HeaderText.ToString() + ","
-                             + resMngCmn.GetString("ATCPHEADERTXT21_4", _culInfo);
-                sw.WriteLine(strRow);
-                //Write Cell data Text
-                strRow = "";
-                Raw instance = Raw.Instance();
-                for (int i = 0; i < m_tbData.Rows.Count; i++)
-                {
-                    strRow = "";
-                    strRow = m_tbData.Rows[i]["dealingDateTimeHeader"].ToString() + ","
-                                + m_tbData.Rows[i]["CurrencyPairHeader"].ToString() + ","
-                             + m_tbData.Rows[i]["SellTypeHeader"].ToString() + ",";
-                    // A stored sellType of "1" is written with the "sell" resource text. Any other
-                    // value is written as "buy".
-                    if (m_tbData.Rows[i]["sellType"].ToString().Equals(1.ToString()))
-                    {
-                        strRow += resMngCmn.GetString("sell", _culInfo);
-                    }
-                    else
-                    {
-                        strRow += resMngCmn.GetString("buy", _culInfo);
-                    }
-                    // Thousands separators are stripped so that a value such as "1,000" does not
-                    // split into two CSV fields.
-                    strRow = strRow + "," + m_tbData.Rows[i]["QuantityForCloseHeader"].ToString().Replace(",", "")
-                            + "," + m_tbData.Rows[i]["AvgDealingPriceHeader"].ToString().Replace(",", "")
-                             + "," + m_tbData.Rows[i]["properDealingpriceHeader"].ToString().Replace(",", "")
-                            + "," + m_tbData.Rows[i]["assessmentProfitLossHeader"].ToString().Replace(",", "")
-                       + "," + m_tbData.Rows[i]["unrealizedSwapHeader"].ToString()
-                            + "," + m_tbData.Rows[i]["properSwapPointHeader"].ToString().Replace(",", "")
-                            + "," + instance.AccountReferenceInfo.AccountMarginInfoDto.CashAmount;
-                    sw.WriteLine(strRow);
-                }
-                sw.Flush();
-                sw.Close();
+                WriteCsv(this.saveFileDialog1.FileName);
             }
             catch (System.Exception ee)
             {
-                Console.WriteLine(ee.ToString());
+                CommonUtility.WriteLog(ee.ToString(), hy.axr().cbc);
             }
-
         }
+
+        /// <summary>
+        /// Writes every position of the list (m_tbData, unfiltered) to a CSV file in Shift_JIS, so
+        /// that localized header text and the sell/buy labels keep their characters: dealing time,
+        /// pair, side, quantity, dealt price, evaluation price, unrealized profit, swap, total
+        /// profit, pips and the account's cash. The header takes the grid's column titles (two of
+        /// them come from CMTXT).
+        /// </summary>
+        internal void WriteCsv(string fileName)
+        {
+            ResourceManager resMngCmn = new ResourceManager(typeof(CMTXT));
+            string[] columns = { "ContractDateTime", "SymbolText", "SideText", "PositionQty", "ExecPrice", "EvaluationPrice",
+                                 "UnRealizedGourijyunsonYen", "ManagementCharge", "EvaluationGourijyunsonYen", "PipGainLoss" };
+            using (StreamWriter sw = new StreamWriter(fileName, false, Encoding.GetEncoding("Shift_JIS")))
+            {
+                List<string> header = new List<string>();
+                foreach (string column in columns)
+                {
+                    header.Add(column == "EvaluationGourijyunsonYen"
+                        ? resMngCmn.GetString("ATCPHEADERTXT21_3", _culInfo)
+                        : gridviewCustom1.dataGridview.Columns[column].HeaderText);
+                }
+                header.Add(resMngCmn.GetString("ATCPHEADERTXT21_4", _culInfo));
+                sw.WriteLine(string.Join(",", header.ToArray()));
+
+                string cash = string.Empty;
+                Raw instance = Raw.Instance();
+                if (instance.AccountReferenceInfo != null)
+                {
+                    cash = Convert.ToString(instance.AccountReferenceInfo.AccountMarginInfoDto.CashAmount);
+                }
+                for (int i = 0; i < m_tbData.Rows.Count; i++)
+                {
+                    DataRow row = m_tbData.Rows[i];
+                    List<string> fields = new List<string>();
+                    foreach (string column in columns)
+                    {
+                        if (column == "SideText")
+                        {
+                            // The side is written as text: "1" is a buy position, any other a sell.
+                            fields.Add(resMngCmn.GetString(row["SideKBN"].ToString().Equals(((int)Common.SellBuyType.Buy).ToString()) ? "buy" : "sell", _culInfo));
+                        }
+                        else
+                        {
+                            // Thousands separators are stripped so that a value such as "1,000"
+                            // does not split into two CSV fields.
+                            fields.Add(Convert.ToString(row[column], CultureInfo.InvariantCulture).Replace(",", ""));
+                        }
+                    }
+                    fields.Add((cash ?? string.Empty).Replace(",", ""));
+                    sw.WriteLine(string.Join(",", fields.ToArray()));
+                }
+            }
+        }
+
         private void btnArrow_Click(object sender, EventArgs e)
         {
             Point pt = new Point(0, clOrder.Height); // just below the button
@@ -701,9 +702,9 @@ namespace Penguin.Forms
                     // matches, the field keeps its default value.
                     foreach (DataRow r in m_tbData.Rows)
                     {
-                        if (r[(int)SetHeaderDNamePositionManagement.positionID].ToString().Equals(posPara.positionID))
+                        if (r["PositionId"].ToString().Equals(posPara.positionID))
                         {
-                            posPara.positionLockStatus = r[(int)SetHeaderDNamePositionManagement.positionLockStatus].ToString();
+                            posPara.positionLockStatus = r["PositionLockStatus"].ToString();
                             break;
                         }
                     }

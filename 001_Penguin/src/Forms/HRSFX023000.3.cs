@@ -801,7 +801,8 @@ namespace Penguin.Forms
                 int buySellType = 0;
                 m_iCurrencyPair = 0;
 
-                m_iCurrencyPair = int.Parse(cbCurrencyPair.SelectedValue.ToString());
+                // The "all" entry has an empty value and leaves m_iCurrencyPair at 0.
+                int.TryParse(Convert.ToString(cbCurrencyPair.SelectedValue), out m_iCurrencyPair);
                 // Index 0 of the side combo means both sides, so buySellType stays 0.
                 if (cboSellBuy.SelectedIndex > 0)
                 {
@@ -826,7 +827,7 @@ namespace Penguin.Forms
                 }
                 else
                 {
-                    m_strQueryFilter += "(symbolCode like '%" + m_iCurrencyPair.ToString() + "%')";
+                    m_strQueryFilter += "(symbolCode like '%')";
                 }
 
                 // A side of 0 becomes "<> 0", which keeps every row with a nonzero side.
@@ -863,28 +864,30 @@ namespace Penguin.Forms
         private void addFormatCellCondition()
         {
            
-            int sellbuytype = 0;
-            string symbolId = string.Empty;
+            int decimalDigit = 0;
+            string positionId = string.Empty;
             // View row i is used to set grid row i. This assumes the grid is bound to this same
             // view in the same order.
-            for (int i = 0; i < m_dtTemp.Count; i++)
+            for (int i = 0; i < m_dtTemp.Count && i < gridviewCustom1.dataGridview.Rows.Count; i++)
             {
                 DataRowView rowview = m_dtTemp[i];
-                symbolId = rowview["symbolCode"].ToString();
-                // typeImageIndex carries the side used for the settle lookups and must parse as an
-                // int.
-                sellbuytype = int.Parse(rowview["typeImageIndex"].ToString());
+                positionId = rowview["PositionId"].ToString();
+                // SortSymbolCode holds the pair's decimal digits (empty when the pair is unknown).
+                if (!int.TryParse(rowview["SortSymbolCode"].ToString(), out decimalDigit))
+                {
+                    decimalDigit = 0;
+                }
                 ArrayList lstIsFormat = new ArrayList();
-                GetSettleLimit(symbolId, sellbuytype, ref lstIsFormat);
-                (((Penguin.Controls.MultiColourDataGridViewTextBoxCell)gridviewCustom1.dataGridview.Rows[i].Cells["orderClose"])).LstIsFormat = lstIsFormat;
+                GetSettleLimit(positionId, decimalDigit, ref lstIsFormat);
+                (((Penguin.Controls.MultiColourDataGridViewTextBoxCell)gridviewCustom1.dataGridview.Rows[i].Cells["SettleLimit"])).LstIsFormat = lstIsFormat;
 
                 ArrayList lstIsFormat1 = new ArrayList();
-                GetSettleStopLoss(symbolId, sellbuytype, ref lstIsFormat1);
-                (((Penguin.Controls.MultiColourDataGridViewTextBoxCell)gridviewCustom1.dataGridview.Rows[i].Cells["fixationClose"])).LstIsFormat = lstIsFormat1;
+                GetSettleStopLoss(positionId, decimalDigit, ref lstIsFormat1);
+                (((Penguin.Controls.MultiColourDataGridViewTextBoxCell)gridviewCustom1.dataGridview.Rows[i].Cells["SettleStopLoss"])).LstIsFormat = lstIsFormat1;
 
                 ArrayList lstIsFormat2 = new ArrayList();
-                GetSettleTrail(symbolId, sellbuytype, ref lstIsFormat2);
-                 (((Penguin.Controls.MultiColourDataGridViewTextBoxCell)gridviewCustom1.dataGridview.Rows[i].Cells["loss_Trail"])).LstIsFormat = lstIsFormat2;
+                GetSettleTrail(positionId, decimalDigit, ref lstIsFormat2);
+                 (((Penguin.Controls.MultiColourDataGridViewTextBoxCell)gridviewCustom1.dataGridview.Rows[i].Cells["SettleTrail"])).LstIsFormat = lstIsFormat2;
             }
         }
 
@@ -896,9 +899,9 @@ namespace Penguin.Forms
             List<string> lst1 = new List<string>();
             for (int i = 0; i < gridviewCustom1.dataGridview.SelectedRows.Count; i++)
             {
-                // A selected row with a null positionId would throw here, because ToString is
+                // A selected row with a null PositionId would throw here, because ToString is
                 // called on the value.
-                lst1.Add(gridviewCustom1.dataGridview.SelectedRows[i].Cells["positionId"].Value.ToString());
+                lst1.Add(gridviewCustom1.dataGridview.SelectedRows[i].Cells["PositionId"].Value.ToString());
             }
             displayRowsDGV2(lst1);
             // The order grid's check-box state is restored after rebinding, and row heights are

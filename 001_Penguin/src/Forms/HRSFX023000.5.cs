@@ -33,215 +33,49 @@ namespace Penguin.Forms
             // Row heights stay fixed and are not recomputed from cell contents.
             gridviewCustom1.dataGridview.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.None;
             // Without this, binding a table would add a column for every field in the source, next
-            // to the 24 set up here.
+            // to the ones set up here.
             gridviewCustom1.dataGridview.AutoGenerateColumns = false;
-            // Setting ColumnCount adds plain text columns after the checkbox column until there
-            // are 24 in all, so the checkbox stays at index 0 and every index below counts from
-            // it.
-            gridviewCustom1.dataGridview.ColumnCount = 24;
 
-            int index = 0;
-            gridviewCustom1.dataGridview.Columns[index].Name = string.Empty;
-            // Column 0 has no name but binds to is_selected, the field
-            // SetSelectedForCheckedPosition reads to restore the selection.
-            gridviewCustom1.dataGridview.Columns[index].DataPropertyName = "is_selected"; ;
-            index++;
+            // Column 0 is the selection checkbox, bound to the table's chk. Every column of the
+            // position table (m_tbData, GetTable) follows in the table's order, so grid column
+            // i + 1 shows table column i: SetHeaderDNamePositionManagement counts the same way.
+            // Each grid column is named after its table column (Cells["PositionId"], ...).
+            gridviewCustom1.dataGridview.Columns[0].Name = string.Empty;
+            gridviewCustom1.dataGridview.Columns[0].DataPropertyName = "chk";
 
-            gridviewCustom1.dataGridview.Columns[index].Name = "symbol";
-            gridviewCustom1.dataGridview.Columns[index].DataPropertyName = "symbol";
-            gridviewCustom1.dataGridview.Columns[index].HeaderText = rm.GetString("symbol", _culInfo);
-            gridviewCustom1.dataGridview.Columns[index].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            gridviewCustom1.dataGridview.Columns[index].Width = 147;
-            index++;
-
-            // 20120628 #42 ポジリスト注文表示画面_※同項目は「ポジションリスト表示定義情報ダウンロード」で取れる情報でご利用ください
-            gridviewCustom1.dataGridview.Columns[index].HeaderText = rm.GetString("HRSFX023000.gridviewCustom1.dataGridview.Columns.posiiton", _culInfo);
-            gridviewCustom1.dataGridview.Columns[index].DataPropertyName = "HRSFX023000.gridviewCustom1.dataGridview.Columns.posiiton";
-            gridviewCustom1.dataGridview.Columns[index].Name = "HRSFX023000.gridviewCustom1.dataGridview.Columns.posiiton";
-            gridviewCustom1.dataGridview.Columns[index].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            gridviewCustom1.dataGridview.Columns[index].DefaultCellStyle.ForeColor = Color.Goldenrod;
-            gridviewCustom1.dataGridview.Columns[index].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            gridviewCustom1.dataGridview.Columns[index].CellTemplate.Style.ForeColor = currencyPairsTextColor;
-            gridviewCustom1.dataGridview.Columns[index].CellTemplate.Style.SelectionForeColor = AppCode.AppSettings.Instance().SelectionCellForeColor;//20121101_#424442行追加時に最初のセル（右詰め）がくらくなるの修正
-            gridviewCustom1.dataGridview.Columns[index].Width = 84;
-            index++;
-
-            DataGridViewImageColumn btnCommand = new DataGridViewImageColumn();
-            // At this point index is 3, so RemoveAt and Insert must use the same number as index.
-            // Otherwise the image column lands in the wrong place and the settings below go to a
-            // different column.
-            gridviewCustom1.dataGridview.Columns.RemoveAt(3);
-            gridviewCustom1.dataGridview.Columns.Insert(3, btnCommand);
-            // This header text comes from m_rm, not from the local rm used for the other columns.
-            gridviewCustom1.dataGridview.Columns[index].HeaderText = m_rm.GetString("HRSFX023000.gridviewCustom1.dataGridview.Columns.StateClose3SWidth", _culInfo);
-            gridviewCustom1.dataGridview.Columns[index].DataPropertyName = "HRSFX023000.gridviewCustom1.dataGridview.Columns.StateClose3SWidth";
-            gridviewCustom1.dataGridview.Columns[index].Name = "HRSFX023000.gridviewCustom1.dataGridview.Columns.StateClose3SWidth";
-            gridviewCustom1.dataGridview.Columns[index].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            gridviewCustom1.dataGridview.Columns[index].Width = 64;
-            index++;
-
-            gridviewCustom1.dataGridview.Columns[index].HeaderText = rm.GetString("SelectWindowNameTranlate.position_kaituke_suryo", _culInfo);
-            gridviewCustom1.dataGridview.Columns[index].DataPropertyName = "SelectWindowNameTranlate.position_kaituke_suryo";
-            gridviewCustom1.dataGridview.Columns[index].Name = "SelectWindowNameTranlate.position_kaituke_suryo";
-            gridviewCustom1.dataGridview.Columns[index].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-            gridviewCustom1.dataGridview.Columns[index].Width = 90;
-            index++;
-
-            gridviewCustom1.dataGridview.Columns[index].HeaderText = rm.GetString("SelectWindowNameTranlate.position_ajsute_suryo", _culInfo);
-            gridviewCustom1.dataGridview.Columns[index].DataPropertyName = "SelectWindowNameTranlate.position_ajsute_suryo";
-            gridviewCustom1.dataGridview.Columns[index].Name = "SelectWindowNameTranlate.position_ajsute_suryo";
-            gridviewCustom1.dataGridview.Columns[index].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-            gridviewCustom1.dataGridview.Columns[index].Width = 90;
-            index++;
-
-            gridviewCustom1.dataGridview.Columns[index].HeaderText = rm.GetString("SelectWindowNameTranlate.average_position_rate", _culInfo);
-            gridviewCustom1.dataGridview.Columns[index].DataPropertyName = "SelectWindowNameTranlate.average_position_rate";
-            gridviewCustom1.dataGridview.Columns[index].Name = "SelectWindowNameTranlate.average_position_rate";
-            // A format of n4 shows four decimals with group separators, so 1.23456 shows as
-            // 1.2346.
-            gridviewCustom1.dataGridview.Columns[index].DefaultCellStyle.Format = "n4";
-            gridviewCustom1.dataGridview.Columns[index].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-            index++;
-
-            gridviewCustom1.dataGridview.Columns[index].HeaderText = rm.GetString("HRSFX021001.gridviewCustom1.dataGridview.Columns.avarage", _culInfo);
-            gridviewCustom1.dataGridview.Columns[index].DataPropertyName = "HRSFX021001.gridviewCustom1.dataGridview.Columns.avarage";
-            gridviewCustom1.dataGridview.Columns[index].Name = "HRSFX021001.gridviewCustom1.dataGridview.Columns.avarage";
-            gridviewCustom1.dataGridview.Columns[index].DefaultCellStyle.Format = "n4";
-            gridviewCustom1.dataGridview.Columns[index].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-            index++;
-
-            gridviewCustom1.dataGridview.Columns[index].HeaderText = rm.GetString("HRSFX021001.gridviewCustom1.dataGridview.Columns.column8", _culInfo);
-            gridviewCustom1.dataGridview.Columns[index].DataPropertyName = "HRSFX021001.gridviewCustom1.dataGridview.Columns.column8";
-            gridviewCustom1.dataGridview.Columns[index].Name = "HRSFX021001.gridviewCustom1.dataGridview.Columns.column8";
-            // A format of #,##0 shows whole numbers with group separators, so 1234567.8 shows as
-            // 1,234,568.
-            gridviewCustom1.dataGridview.Columns[index].DefaultCellStyle.Format = "#,##0";
-            gridviewCustom1.dataGridview.Columns[index].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-            gridviewCustom1.dataGridview.Columns[index].Width = 117;
-            index++;
-
-            gridviewCustom1.dataGridview.Columns[index].HeaderText = rm.GetString("HRSFX021001.gridviewCustom1.dataGridview.Columns.column9", _culInfo);
-            gridviewCustom1.dataGridview.Columns[index].DataPropertyName = "HRSFX021001.gridviewCustom1.dataGridview.Columns.column9";
-            gridviewCustom1.dataGridview.Columns[index].Name = "HRSFX021001.gridviewCustom1.dataGridview.Columns.column9";
-            gridviewCustom1.dataGridview.Columns[index].DefaultCellStyle.Format = "#,##0";
-            gridviewCustom1.dataGridview.Columns[index].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-            gridviewCustom1.dataGridview.Columns[index].Width = 127;
-            index++;
-
-            gridviewCustom1.dataGridview.Columns[index].HeaderText = rm.GetString("HRSFX021001.gridviewCustom1.dataGridview.Columns.column10", _culInfo);
-            gridviewCustom1.dataGridview.Columns[index].DataPropertyName = "HRSFX021001.gridviewCustom1.dataGridview.Columns.column10";
-            gridviewCustom1.dataGridview.Columns[index].Name = "HRSFX021001.gridviewCustom1.dataGridview.Columns.column10";
-            gridviewCustom1.dataGridview.Columns[index].DefaultCellStyle.Format = "#,##0";
-            gridviewCustom1.dataGridview.Columns[index].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-            gridviewCustom1.dataGridview.Columns[index].Width = 127;
-            index++;
-
-            gridviewCustom1.dataGridview.Columns[index].HeaderText = rm.GetString("HRSFX021001.gridviewCustom1.dataGridview.Columns.column11", _culInfo);
-            gridviewCustom1.dataGridview.Columns[index].DataPropertyName = "HRSFX021001.gridviewCustom1.dataGridview.Columns.column11";
-            gridviewCustom1.dataGridview.Columns[index].Name = "HRSFX021001.gridviewCustom1.dataGridview.Columns.column11";
-            gridviewCustom1.dataGridview.Columns[index].DefaultCellStyle.Format = "#,##0";
-            gridviewCustom1.dataGridview.Columns[index].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-            index++;
-
-            gridviewCustom1.dataGridview.Columns[index].HeaderText = rm.GetString("HRSFX021001.gridviewCustom1.dataGridview.Columns.avarangeProfitPips", _culInfo);
-            gridviewCustom1.dataGridview.Columns[index].DataPropertyName = "HRSFX021001.gridviewCustom1.dataGridview.Columns.avarangeProfitPips";
-            gridviewCustom1.dataGridview.Columns[index].Name = "HRSFX021001.gridviewCustom1.dataGridview.Columns.avarangeProfitPips";
-            // An empty NullValue shows a blank cell when there is no pips value, instead of a
-            // default placeholder.
-            gridviewCustom1.dataGridview.Columns[index].DefaultCellStyle.NullValue = string.Empty;
-            gridviewCustom1.dataGridview.Columns[index].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            // A format of n1 keeps one decimal, so 12.34 pips shows as 12.3.
-            gridviewCustom1.dataGridview.Columns[index].DefaultCellStyle.Format = "n1";
-            gridviewCustom1.dataGridview.Columns[index].Width = 167;
-            index++;
-
-            MultiColourDataGridViewTextBoxColumn tbcolTemp = new MultiColourDataGridViewTextBoxColumn();
-            // index is 13 here: checkbox, symbol, position, image column, then nine data columns.
-            // The multi-colour column has to replace exactly that slot.
-            gridviewCustom1.dataGridview.Columns.RemoveAt(13);
-            gridviewCustom1.dataGridview.Columns.Insert(13, tbcolTemp);
-            gridviewCustom1.dataGridview.Columns[index].HeaderText = rm.GetString("SelectWindowNameTranlate.open_order_suryou", _culInfo);
-            gridviewCustom1.dataGridview.Columns[index].DataPropertyName = "SelectWindowNameTranlate.open_order_suryou";
-            gridviewCustom1.dataGridview.Columns[index].Name = "SelectWindowNameTranlate.open_order_suryou";
-            gridviewCustom1.dataGridview.Columns[index].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-            index++;
-
-            tbcolTemp = new MultiColourDataGridViewTextBoxColumn();
-            // The same swap for slot 14. It must follow the previous index++ so both numbers
-            // agree.
-            gridviewCustom1.dataGridview.Columns.RemoveAt(14);
-            gridviewCustom1.dataGridview.Columns.Insert(14, tbcolTemp);
-
-            gridviewCustom1.dataGridview.Columns[index].HeaderText = rm.GetString("SelectWindowNameTranlate.close_order_suryou", _culInfo);
-            gridviewCustom1.dataGridview.Columns[index].DataPropertyName = "SelectWindowNameTranlate.close_order_suryou";
-            gridviewCustom1.dataGridview.Columns[index].Name = "SelectWindowNameTranlate.close_order_suryou";
-            gridviewCustom1.dataGridview.Columns[index].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-            index++;
-
-            tbcolTemp = new MultiColourDataGridViewTextBoxColumn();
-            // The same swap for slot 15, the last of the three multi-colour columns.
-            gridviewCustom1.dataGridview.Columns.RemoveAt(15);
-            gridviewCustom1.dataGridview.Columns.Insert(15, tbcolTemp);
-
-            gridviewCustom1.dataGridview.Columns[index].HeaderText = rm.GetString("SelectWindowNameTranlate.order_suryou_gokei", _culInfo);
-            gridviewCustom1.dataGridview.Columns[index].DataPropertyName = "SelectWindowNameTranlate.order_suryou_gokei";
-            gridviewCustom1.dataGridview.Columns[index].Name = "SelectWindowNameTranlate.order_suryou_gokei";
-            gridviewCustom1.dataGridview.Columns[index].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-            index++;
-
-            gridviewCustom1.dataGridview.Columns[index].HeaderText = rm.GetString("SelectWindowNameTranlate.btt_open", _culInfo);
-            gridviewCustom1.dataGridview.Columns[index].DataPropertyName = "SelectWindowNameTranlate.btt_open";
-            gridviewCustom1.dataGridview.Columns[index].Name = "SelectWindowNameTranlate.btt_open";
-            gridviewCustom1.dataGridview.Columns[index].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-            index++;
-
-            gridviewCustom1.dataGridview.Columns[index].HeaderText = rm.GetString("SelectWindowNameTranlate.loss_cut_btt", _culInfo);
-            gridviewCustom1.dataGridview.Columns[index].DataPropertyName = "SelectWindowNameTranlate.loss_cut_btt";
-            gridviewCustom1.dataGridview.Columns[index].Name = "SelectWindowNameTranlate.loss_cut_btt";
-            gridviewCustom1.dataGridview.Columns[index].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-            // This column and the hidden ones after it stay in the grid only to carry bound values
-            // for code that reads cells by name.
-            gridviewCustom1.dataGridview.Columns[index].Visible = false;
-            index++;
-
-            // The header says trade_id but the column's name and binding are Tanno. Lookups by
-            // name must use Tanno.
-            gridviewCustom1.dataGridview.Columns[index].HeaderText = "trade_id";
-            gridviewCustom1.dataGridview.Columns[index].DataPropertyName = "Tanno";
-            gridviewCustom1.dataGridview.Columns[index].Name = "Tanno";
-            gridviewCustom1.dataGridview.Columns[index].Visible = false;
-            index++;
-
-
-
-
-            gridviewCustom1.dataGridview.Columns[index].HeaderText = "seq";
-            gridviewCustom1.dataGridview.Columns[index].DataPropertyName = "Seq";
-            gridviewCustom1.dataGridview.Columns[index].Name = "Seq";
-            gridviewCustom1.dataGridview.Columns[index].Visible = false;
-            index++;
-
-            gridviewCustom1.dataGridview.Columns[index].Name = "SfdMode";
-            gridviewCustom1.dataGridview.Columns[index].DataPropertyName = "SfdMode";
-            gridviewCustom1.dataGridview.Columns[index].Visible = false;
-            index++;
-
-            gridviewCustom1.dataGridview.Columns[index].Name = "isLosscutButtonShown";
-            gridviewCustom1.dataGridview.Columns[index].DataPropertyName = "isLosscutButtonShown";
-            gridviewCustom1.dataGridview.Columns[index].Visible = false;
-            index++;
-
-            gridviewCustom1.dataGridview.Columns[index].HeaderText = rm.GetString("SelectWindowNameTranlate.position_number", _culInfo);
-            gridviewCustom1.dataGridview.Columns[index].Name = "SelectWindowNameTranlate.position_number";
-            gridviewCustom1.dataGridview.Columns[index].DataPropertyName = "SelectWindowNameTranlate.position_number";
-            index++;
-
-
-            // This is slot 23, the last of the 24. There is no index++ after it, and any new
-            // column needs ColumnCount raised first.
-            gridviewCustom1.dataGridview.Columns[index].HeaderText = rm.GetString("SelectWindowNameTranlate.position_number1", _culInfo);
-            gridviewCustom1.dataGridview.Columns[index].Name = "SelectWindowNameTranlate.position_number1";
-            gridviewCustom1.dataGridview.Columns[index].DataPropertyName = "SelectWindowNameTranlate.position_number1";
+            AddPositionColumn(new DataGridViewTextBoxColumn(), "PositionId", rm.GetString("SelectWindowNameTranlate.position_number", _culInfo), 90, DataGridViewContentAlignment.MiddleCenter, null, true);
+            DataGridViewColumn symbolColumn = AddPositionColumn(new DataGridViewTextBoxColumn(), "SymbolText", rm.GetString("symbol", _culInfo), 84, DataGridViewContentAlignment.MiddleCenter, null, true);
+            symbolColumn.DefaultCellStyle.ForeColor = currencyPairsTextColor;
+            symbolColumn.DefaultCellStyle.SelectionForeColor = AppCode.AppSettings.Instance().SelectionCellForeColor;//20121101_#424442行追加時に最初のセル（右詰め）がくらくなるの修正
+            AddPositionColumn(new DataGridViewTextBoxColumn(), "SymbolCode", "SymbolCode", 50, DataGridViewContentAlignment.MiddleCenter, null, false);
+            AddPositionColumn(new DataGridViewTextBoxColumn(), "SideKBN", "SideKBN", 50, DataGridViewContentAlignment.MiddleCenter, null, false);
+            AddPositionColumn(new DataGridViewImageColumn(), "SideText", m_rm.GetString("HRSFX023000.gridviewCustom1.dataGridview.Columns.StateClose3SWidth", _culInfo), 64, DataGridViewContentAlignment.MiddleCenter, null, true);
+            AddPositionColumn(new DataGridViewTextBoxColumn(), "PositionQty", rm.GetString("SelectWindowNameTranlate.position_kaituke_suryo", _culInfo), 90, DataGridViewContentAlignment.MiddleRight, "#,##0", true);
+            AddPositionColumn(new DataGridViewTextBoxColumn(), "ExitPossibleQty", rm.GetString("SelectWindowNameTranlate.position_ajsute_suryo", _culInfo), 90, DataGridViewContentAlignment.MiddleRight, "#,##0", true);
+            AddPositionColumn(new DataGridViewTextBoxColumn(), "ExecPrice", rm.GetString("SelectWindowNameTranlate.average_position_rate", _culInfo), 90, DataGridViewContentAlignment.MiddleRight, null, true);
+            AddPositionColumn(new DataGridViewTextBoxColumn(), "EvaluationPrice", rm.GetString("HRSFX021001.gridviewCustom1.dataGridview.Columns.avarage", _culInfo), 90, DataGridViewContentAlignment.MiddleRight, null, true);
+            DataGridViewColumn pipsColumn = AddPositionColumn(new DataGridViewTextBoxColumn(), "PipGainLoss", rm.GetString("HRSFX021001.gridviewCustom1.dataGridview.Columns.avarangeProfitPips", _culInfo), 90, DataGridViewContentAlignment.MiddleRight, "n1", true);
+            // An empty NullValue shows a blank cell when there is no pips value.
+            pipsColumn.DefaultCellStyle.NullValue = string.Empty;
+            AddPositionColumn(new DataGridViewTextBoxColumn(), "UnRealizedGourijyunsonYen", rm.GetString("HRSFX021001.gridviewCustom1.dataGridview.Columns.column8", _culInfo), 117, DataGridViewContentAlignment.MiddleRight, "#,##0", true);
+            AddPositionColumn(new DataGridViewTextBoxColumn(), "ManagementCharge", rm.GetString("HRSFX021001.gridviewCustom1.dataGridview.Columns.column9", _culInfo), 127, DataGridViewContentAlignment.MiddleRight, "#,##0", true);
+            AddPositionColumn(new DataGridViewTextBoxColumn(), "EvaluationGourijyunsonYen", rm.GetString("HRSFX021001.gridviewCustom1.dataGridview.Columns.column10", _culInfo), 127, DataGridViewContentAlignment.MiddleRight, "#,##0", true);
+            AddPositionColumn(new DataGridViewTextBoxColumn(), "ContractDateTime", rm.GetString("HRSFX021001.gridviewCustom1.dataGridview.Columns.column11", _culInfo), 130, DataGridViewContentAlignment.MiddleCenter, null, true);
+            // The close prices are drawn by MultiColourDataGridViewTextBoxCell, which colours the
+            // prices of close orders that are still waiting for their activation (LstIsFormat,
+            // set by addFormatCellCondition).
+            AddPositionColumn(new MultiColourDataGridViewTextBoxColumn(), "SettleLimit", rm.GetString("SelectWindowNameTranlate.open_order_suryou", _culInfo), 90, DataGridViewContentAlignment.MiddleRight, null, true);
+            AddPositionColumn(new MultiColourDataGridViewTextBoxColumn(), "SettleStopLoss", rm.GetString("SelectWindowNameTranlate.close_order_suryou", _culInfo), 90, DataGridViewContentAlignment.MiddleRight, null, true);
+            AddPositionColumn(new MultiColourDataGridViewTextBoxColumn(), "SettleTrail", rm.GetString("SelectWindowNameTranlate.order_suryou_gokei", _culInfo), 90, DataGridViewContentAlignment.MiddleRight, null, true);
+            AddPositionColumn(new DataGridViewTextBoxColumn(), "EntryOrderNumber", rm.GetString("SelectWindowNameTranlate.position_number1", _culInfo), 90, DataGridViewContentAlignment.MiddleCenter, null, true);
+            AddPositionColumn(new DataGridViewTextBoxColumn(), "ConversionRateForCalculatingUnrealizedGourijyunsonYen", "ConversionRate", 50, DataGridViewContentAlignment.MiddleRight, null, false);
+            AddPositionColumn(new DataGridViewTextBoxColumn(), "SortIndex", "SortIndex", 50, DataGridViewContentAlignment.MiddleRight, null, false);
+            AddPositionColumn(new DataGridViewTextBoxColumn(), "SortSymbolCode", "SortSymbolCode", 50, DataGridViewContentAlignment.MiddleRight, null, false);
+            AddPositionColumn(new DataGridViewTextBoxColumn(), "ProcedureTypeText", rm.GetString("SelectWindowNameTranlate.btt_open", _culInfo), 90, DataGridViewContentAlignment.MiddleCenter, null, true);
+            AddPositionColumn(new DataGridViewTextBoxColumn(), "chk", "chk", 20, DataGridViewContentAlignment.MiddleCenter, null, false);
+            AddPositionColumn(new DataGridViewTextBoxColumn(), "SettleActivePrice", rm.GetString("SelectWindowNameTranlate.loss_cut_btt", _culInfo), 90, DataGridViewContentAlignment.MiddleRight, null, false);
+            AddPositionColumn(new DataGridViewTextBoxColumn(), "LnLock", m_rm.GetString("LnLock", _culInfo), 60, DataGridViewContentAlignment.MiddleCenter, null, true);
+            AddPositionColumn(new DataGridViewTextBoxColumn(), "PositionLockStatus", "PositionLockStatus", 50, DataGridViewContentAlignment.MiddleCenter, null, false);
 
 
             // The loop starts at 1, so the checkbox column alone stays editable and keeps its
@@ -356,13 +190,13 @@ namespace Penguin.Forms
         }
 
         /// <summary>
-        /// A row with any value in gen_direct has its one-click and doten buttons disabled, and a
+        /// A row with a close kind (ProcedureTypeText, the overnight close) has its one-click and doten buttons disabled, and a
         /// row with none has them enabled.
         /// </summary>
         private void dataGridview_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            if (gridviewCustom1.dataGridview.Rows[e.RowIndex].Cells["gen_direct"].Value == null ||
-                            gridviewCustom1.dataGridview.Rows[e.RowIndex].Cells["gen_direct"].Value.ToString() == string.Empty)
+            if (gridviewCustom1.dataGridview.Rows[e.RowIndex].Cells["ProcedureTypeText"].Value == null ||
+                            gridviewCustom1.dataGridview.Rows[e.RowIndex].Cells["ProcedureTypeText"].Value.ToString() == string.Empty)
             {
                 // The column count check skips the cast when the button column's index lies beyond
                 // the columns that exist.
@@ -373,7 +207,7 @@ namespace Penguin.Forms
                     gridviewCustom1.dataGridview.Columns.Count > _dotenColumnButton.Index)
                     ((DataGridViewCellCustomLeft)(gridviewCustom1.dataGridview.Rows[e.RowIndex].Cells[_dotenColumnButton.Index])).Enabled = true;
             }
-            else if (gridviewCustom1.dataGridview.Rows[e.RowIndex].Cells["gen_direct"].Value.ToString() != string.Empty)
+            else if (gridviewCustom1.dataGridview.Rows[e.RowIndex].Cells["ProcedureTypeText"].Value.ToString() != string.Empty)
             {
                 if (_oneClickColumnButton != null &&
                    gridviewCustom1.dataGridview.Columns.Count > _oneClickColumnButton.Index)
@@ -385,7 +219,7 @@ namespace Penguin.Forms
         }
 
         /// <summary>
-        /// Records which button column was pressed and the row's position_id at mouse down, so
+        /// Records which button column was pressed and the row's PositionId at mouse down, so
         /// later handling can tell which position the press belonged to.
         /// </summary>
         private void dataGridview_CellMouseDownForButtonCell(object sender, DataGridViewCellMouseEventArgs e)
@@ -395,7 +229,7 @@ namespace Penguin.Forms
             {
                 _buttonCellMousedownInfor = new ButtonCellMousedownInfor();
                 _buttonCellMousedownInfor.CloumnIndex = e.ColumnIndex;
-                _buttonCellMousedownInfor.PositionID = gridviewCustom1.dataGridview.Rows[e.RowIndex].Cells["position_id"].Value.ToString();
+                _buttonCellMousedownInfor.PositionID = gridviewCustom1.dataGridview.Rows[e.RowIndex].Cells["PositionId"].Value.ToString();
             }
         }
 
@@ -419,7 +253,7 @@ namespace Penguin.Forms
                     bool hasSelected = false;
                     for (int j = 0; j < gridviewCustom1.dataGridview.SelectedRows.Count; j++)
                     {
-                        if (gridviewCustom1.dataGridview.SelectedRows[j].Cells["alert_id"].Value.ToString().Equals(gridviewCustom1.dataGridview.Rows[i].Cells["alert_id"].Value.ToString()))
+                        if (gridviewCustom1.dataGridview.SelectedRows[j].Cells["PositionId"].Value.ToString().Equals(gridviewCustom1.dataGridview.Rows[i].Cells["PositionId"].Value.ToString()))
                         {
                             hasSelected = true;
                         }
@@ -492,10 +326,10 @@ namespace Penguin.Forms
 
         private void dataGridview_RowsAdded(object sender, DataGridViewRowsAddedEventArgs e)
         {
-            // The one-click and doten buttons are enabled only when OCO_Link_ID is empty. A row
-            // with an OCO link gets both disabled.
-            if (gridviewCustom1.dataGridview.Rows[e.RowIndex].Cells["OCO_Link_ID"].Value == null ||
-                gridviewCustom1.dataGridview.Rows[e.RowIndex].Cells["OCO_Link_ID"].Value.ToString() == string.Empty)
+            // The one-click and doten buttons are enabled only when ProcedureTypeText is empty. A
+            // row marked for the overnight close gets both disabled.
+            if (gridviewCustom1.dataGridview.Rows[e.RowIndex].Cells["ProcedureTypeText"].Value == null ||
+                gridviewCustom1.dataGridview.Rows[e.RowIndex].Cells["ProcedureTypeText"].Value.ToString() == string.Empty)
             {
                 // Unlike the value-changed handler, there is no column count check here, so the
                 // button columns must exist before rows are added.
@@ -504,7 +338,7 @@ namespace Penguin.Forms
                 if (_dotenColumnButton != null)
                     ((DataGridViewCellCustomLeft)(gridviewCustom1.dataGridview.Rows[e.RowIndex].Cells[_dotenColumnButton.Index])).Enabled = true;
             }
-            else if (gridviewCustom1.dataGridview.Rows[e.RowIndex].Cells["OCO_Link_ID"].Value.ToString() != string.Empty)
+            else if (gridviewCustom1.dataGridview.Rows[e.RowIndex].Cells["ProcedureTypeText"].Value.ToString() != string.Empty)
             {
                 if (_oneClickColumnButton != null)
                     ((DataGridViewCellCustomLeft)(gridviewCustom1.dataGridview.Rows[e.RowIndex].Cells[_oneClickColumnButton.Index])).Enabled = false;
@@ -617,7 +451,28 @@ namespace Penguin.Forms
         }
 
         /// <summary>
-        /// Selects every row whose bound is_selected is true. Rows that are not bound to a
+        /// Adds one column of the position grid, bound to the table column of the same name.
+        /// Hidden columns only carry values for the code that reads cells by name or index.
+        /// </summary>
+        private DataGridViewColumn AddPositionColumn(DataGridViewColumn column, string name, string headerText, int width, DataGridViewContentAlignment alignment, string format, bool visible)
+        {
+            column.Name = name;
+            column.DataPropertyName = name;
+            column.HeaderText = headerText;
+            column.Width = width;
+            column.DefaultCellStyle.Alignment = alignment;
+            if (format != null)
+            {
+                column.DefaultCellStyle.Format = format;
+            }
+            column.Visible = visible;
+            column.SortMode = DataGridViewColumnSortMode.Programmatic;
+            gridviewCustom1.dataGridview.Columns.Add(column);
+            return column;
+        }
+
+        /// <summary>
+        /// Selects every row whose bound chk is true. Rows that are not bound to a
         /// DataRowView are skipped, and rows already selected stay selected.
         /// </summary>
         private void SetSelectedForCheckedPosition()
@@ -627,7 +482,7 @@ namespace Penguin.Forms
                 var row = gridviewCustom1.dataGridview.Rows[i].DataBoundItem as DataRowView;
                 // Equals(true) matches only a boxed true, so DBNull or false leave the row
                 // unselected.
-                if (row != null && row["is_selected"].Equals(true))
+                if (row != null && row["chk"].Equals(true))
                 {
                     gridviewCustom1.dataGridview.Rows[i].Selected = true;
                 }
@@ -653,9 +508,9 @@ namespace Penguin.Forms
                     if (cell.ColumnIndex == 0 && cell.RowIndex == 0)
                     {
                         // When the current cell is the first row's checkbox, it moves to
-                        // Retry_Excution_End_Time in that row, so that cell is not left as
+                        // SymbolText in that row, so that cell is not left as
                         // current.
-                        gridviewCustom1.dataGridview.CurrentCell = gridviewCustom1.dataGridview.Rows[0].Cells["Retry_Excution_End_Time"];
+                        gridviewCustom1.dataGridview.CurrentCell = gridviewCustom1.dataGridview.Rows[0].Cells["SymbolText"];
                     }
                     else
                     {

@@ -53,30 +53,31 @@ namespace Penguin.Forms
         }
 
         /// <summary>
-        /// Column indexes of the position table (m_tbData, filled by updateData) and of the
-        /// position grid, for the close and swap-transfer screens.
+        /// Column indexes of the position grid (gridviewCustom1, InitGridviewComponent1) for the
+        /// close and swap-transfer screens: column 0 is the selection checkbox, and column i + 1
+        /// shows column i of the position table (m_tbData, GetTable).
         /// </summary>
         private enum SetHeaderDNamePositionManagement
         {
-            positionID = 0,
-            currencyPairDisplayed = 1,
-            currencyPair = 2,
-            sellType = 3,
-            quantityForClose = 6,
-            avgDealingPrice = 7,
-            avgDealingPrice4Display = 7,
-            assessmentExchangeRate = 8,
-            profitLossPips = 9,
-            profitLossOfPosition = 10,
-            unrealizedSwap = 11,
-            assessmentProfitLoss = 12,
-            dealingDateTime = 13,
-            closeLimit = 14,
-            closeStopLoss = 15,
-            closeTrail = 16,
-            pipUnit4Display = 20,
-            positionStatus = 21,
-            positionLockStatus = 25
+            positionID = 1,
+            currencyPairDisplayed = 2,
+            currencyPair = 3,
+            sellType = 4,
+            quantityForClose = 7,
+            avgDealingPrice = 8,
+            avgDealingPrice4Display = 8,
+            assessmentExchangeRate = 9,
+            profitLossPips = 10,
+            profitLossOfPosition = 11,
+            unrealizedSwap = 12,
+            assessmentProfitLoss = 13,
+            dealingDateTime = 14,
+            closeLimit = 15,
+            closeStopLoss = 16,
+            closeTrail = 17,
+            pipUnit4Display = 21,
+            positionStatus = 22,
+            positionLockStatus = 26
         }
 
         private enum SetHeaderDNameSwapTransfer

@@ -492,12 +492,12 @@ namespace Penguin.Forms
         /// </summary>
         private void dataGridviewPosition_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
-            // Row selection after binding is kept only when the row's NWFlag is true and
+            // Row selection after binding is kept only when the row's chk is true and
             // m_LoadTimeAlert is non-zero. Otherwise the row is unselected.
             if (gridviewCustom1.dataGridview.CurrentRow != null && gridviewCustom1.dataGridview.CurrentRow.Selected)
             {
                 //--- [MODIFY 0703]
-                if (((DataRowView)gridviewCustom1.dataGridview.CurrentRow.DataBoundItem)["NWFlag"].Equals(false) || this.m_LoadTimeAlert == 0)
+                if (((DataRowView)gridviewCustom1.dataGridview.CurrentRow.DataBoundItem)["chk"].Equals(false) || this.m_LoadTimeAlert == 0)
                 {
                     gridviewCustom1.dataGridview.CurrentRow.Selected = false; // unselect the row
                 }
@@ -675,7 +675,7 @@ namespace Penguin.Forms
                     if (ht.Contains(str))
                     {
                         row.Selected = true;
-                        ((DataRowView)row.DataBoundItem)["Checkbox"] = true;
+                        ((DataRowView)row.DataBoundItem)["chk"] = true;
                         ht.Remove(str);
                         // The scan stops once every remembered id has been found.
                         if (ht.Count == 0)

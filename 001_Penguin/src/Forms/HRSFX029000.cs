@@ -217,7 +217,7 @@ namespace Penguin.Forms
             // With AutoGenerateColumns off, the cells fill only when DataPropertyName matches a
             // column name of tbData built in InitDataTable. Both sides must therefore produce the
             // same text.
-            this.m_tradeConditionList.Columns[i].DataPropertyName = js.bta(71522) + i.ToString();
+            this.m_tradeConditionList.Columns[i].DataPropertyName = js.bta(71260) + i.ToString();
             this.m_tradeConditionList.Columns[i].ReadOnly = true;
             this.m_tradeConditionList.Columns[i].DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             this.m_tradeConditionList.Columns[i].SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
@@ -255,7 +255,7 @@ namespace Penguin.Forms
          this.tbData = new DataTable();
          for (int i = 0; i < 7; i++)
          {
-            this.tbData.Columns.Add(js.bta(71564) + i.ToString(), typeof(string));
+            this.tbData.Columns.Add(js.bta(71260) + i.ToString(), typeof(string));
          }
       }
 
@@ -600,7 +600,7 @@ namespace Penguin.Forms
          this.gridviewCustom1.Name = "gridviewCustom1";
          this.gridviewCustom1.PreventUpdate = false;
          this.gridviewCustom1.Size = new System.Drawing.Size(719, 390);
-         this.gridviewCustom1.SortFlag = Penguin.AppCode.Data.Enum.TradingInformationListSortFlag.Ascending;
+         this.gridviewCustom1.SortFlag = 1;
          this.gridviewCustom1.TabIndex = 4;
          // 
          // HRSFX029000

@@ -164,7 +164,7 @@ namespace Penguin.Forms
         /// </summary>
         public void UpdateChecked(string symbolText)
         {
-            if (_isClosed || (symbolText != null && currentCp != null && symbolText != currentCp.SymbolText)) return;
+            if (_isClosed || (symbolText != null && symbolText != currentCp.SymbolText)) return;
             DoDrawStdChart();
             DoRefresh();
         }

@@ -272,10 +272,10 @@ namespace Penguin.Forms {
     private CheckBox chkHideTechCharts;
 
     /// <summary>
-    /// These four properties pass straight through to cChartTemplateSetting. It must be set before
-    /// any of them is read or written, or the access throws NullReferenceException. A setter swaps
-    /// the section object inside the template itself, so anything else holding that template sees
-    /// the change.
+    /// These four properties pass straight through to cChartTemplateSetting, which starts as an
+    /// empty template (its field initializer) whose sections start as new default objects, so
+    /// they can be read or written at any time. A setter swaps the section
+    /// object inside the template itself, so anything else holding that template sees the change.
     /// </summary>
     public cChartGeneralSetting cAllSetting { get { return cChartTemplateSetting.GeneralSettings; } set { cChartTemplateSetting.GeneralSettings = value; } }
     public cCharttdSettingCommon cStdSettingCom {

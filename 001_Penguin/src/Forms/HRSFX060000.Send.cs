@@ -56,9 +56,14 @@ namespace Penguin.Forms
                 return date.ToString("yyyyMMdd", fn.afg);
             }
 
+            /// <summary>
+            /// openClose of a leg (CommonUtility.GetOrderKind): the settling legs (10, 14, 15)
+            /// 2; the others 1 with a cross order (straddle 1), else 3 (settle the opposite
+            /// positions first, then open the rest).
+            /// </summary>
             public static int CheckDealKind(int straddle, int orderSubId)
             {
-                return Common.CheckDealKind(straddle, orderSubId);
+                return CommonUtility.GetOrderKind(straddle, orderSubId);
             }
 
             /// <summary>

@@ -5,6 +5,7 @@ using Penguin.Controls;
 using Penguin.Controls.Components;
 using Penguin.Controls.CustomControl;
 using Penguin.Controls.HRSFX061000;
+using Penguin.Controls.SYLENEX061000;
 using Penguin.Data;
 using Penguin.Dialogs;
 using Penguin.Languages;
@@ -25,6 +26,22 @@ namespace Penguin.Forms
 {
     public class HRSFX061000 : OrderForm
     {
+        /// <summary>
+        /// Leg codes (OrderParas.orderMethod, the order's sub IDs) of the legs this screen sends
+        /// back: OCO1/OCO2 of an OCO, the IF leg of an IFD, the IF and OCO legs of an IFO, and
+        /// the settling (DONE) leg.
+        /// </summary>
+        private enum ORDER_SUB_ID
+        {
+            OCO1_SUB_ID = Common.OrderSubID.OCO1,
+            OCO2_SUB_ID = Common.OrderSubID.OCO2,
+            IFD1_SUB_ID = Common.OrderSubID.IFD,
+            IFO1_SUB_ID = Common.OrderSubID.IFO,
+            IFO2_SUB_ID = Common.OrderSubID.DONE_OCO1,
+            IFO3_SUB_ID = Common.OrderSubID.DONE_OCO2,
+            DIFFCUSTODY_SUB_ID = Common.OrderSubID.DONE
+        }
+
         public readonly int CalculateByCurrentRate;
         public CtrlChangeOrderCommon ctrlCommon;
         public CtrlChangeOrderNormal normalUserCtrl;
@@ -228,7 +245,7 @@ namespace Penguin.Forms
                 }
                 // This is checked after the order-id comparison. A closed dialog is always
                 // replaced, whichever order it held.
-                if (formInstance.FormState == Windows.WindowDialog.WindowState.CLOSE)
+                if (formInstance.FormState == Penguin.Forms.FormState.Close)
                 {
                     formInstance = form;
                     isOpen = true;
@@ -625,10 +642,10 @@ namespace Penguin.Forms
 
             // The margin subscription is made only after the form is shown, so the affordable-lot
             // button is refreshed from then on.
-            PushMarginThread.UpdateMargin += PushMarginThread_UpdateMargin;
+            AccountInfoWorker.AccountMarginUpdated += PushMarginThread_UpdateMargin;
         }
 
-        private void PushMarginThread_UpdateMargin(object sender, PushMarginThread.PushMarginEventArgs e)
+        private void PushMarginThread_UpdateMargin(object sender, AccountInfoWorker.AccountMarginEventArgs e)
         {
             UpdatePossibleLotButton();
         }
@@ -802,7 +819,7 @@ namespace Penguin.Forms
                 postionPanelCtrl.ApplyLanguage(_culInfo);
 
                 // This subscription is removed in HRSFX061000_FormClosed.
-                PushPositionThread.UpdatePositionRate += PushPositionThread_UpdatePositionRate;
+                PositionUpdateManager.PositionListRefreshed += PushPositionThread_UpdatePositionRate;
 
                 switch (m_OrderMethod)
                 {
@@ -1284,7 +1301,7 @@ namespace Penguin.Forms
                             index =
                                 ChangeOrderParas.ListOrderParas.FindIndex(
                                     orderParas =>
-                                    orderParas.orderMethod == (int)OrderRequest.ORDER_SUB_ID.OCO1_SUB_ID);
+                                    orderParas.orderMethod == (int)ORDER_SUB_ID.OCO1_SUB_ID);
                             if (index >= 0)
                             {
                                 sellBuyType = ChangeOrderParas.ListOrderParas[index].sellBuyType;
@@ -1297,7 +1314,7 @@ namespace Penguin.Forms
                         {
                             index =
                                 ChangeOrderParas.ListOrderParas.FindIndex(
-                                    orderParas => orderParas.orderMethod == (int)OrderRequest.ORDER_SUB_ID.IFD1_SUB_ID);
+                                    orderParas => orderParas.orderMethod == (int)ORDER_SUB_ID.IFD1_SUB_ID);
                             if (index >= 0)
                             {
                                 sellBuyType = ChangeOrderParas.ListOrderParas[index].sellBuyType;
@@ -1310,7 +1327,7 @@ namespace Penguin.Forms
                         {
                             index =
                                 ChangeOrderParas.ListOrderParas.FindIndex(
-                                    orderParas => orderParas.orderMethod == (int)OrderRequest.ORDER_SUB_ID.IFO1_SUB_ID);
+                                    orderParas => orderParas.orderMethod == (int)ORDER_SUB_ID.IFO1_SUB_ID);
                             if (index >= 0)
                             {
                                 sellBuyType = ChangeOrderParas.ListOrderParas[index].sellBuyType;
@@ -1461,7 +1478,7 @@ namespace Penguin.Forms
                 if (m_OrderDataAfterEdit.ListOrderParas[0].orderMethod == (int)Common.ORDER_METHODS.NORMAL &&
                     m_OrderDataAfterEdit.ListOrderParas.Count == 3)
                 {
-                    m_OrderDataAfterEdit.ListOrderParas[0].orderMethod = (int)OrderRequest.ORDER_SUB_ID.IFO1_SUB_ID;
+                    m_OrderDataAfterEdit.ListOrderParas[0].orderMethod = (int)ORDER_SUB_ID.IFO1_SUB_ID;
                 }
 
                 HRSFX061001 confrimForm = new HRSFX061001(isChange, m_OrderDataAfterEdit);
@@ -1554,7 +1571,7 @@ namespace Penguin.Forms
 
             // This runs on a worker thread and must not touch controls. Results go back through
             // e.Result to RunWorkerCompleted, which runs on the thread that started the worker.
-            OrderRequest.ChangeOrder(int.Parse(param.parameters[0]), param.requestData, out result, out text);
+            JsonData.PCAPIReChangeStraddle(int.Parse(param.parameters[0]), param.requestData, out result, out text);
 
             param.ResultStatus = result;
             param.ResultText = text;
@@ -1568,7 +1585,7 @@ namespace Penguin.Forms
             // the dialog. Status "406" shows the server text through the order-error path. Any
             // other non-empty status shows a generic error. An empty status shows nothing and
             // leaves the dialog hidden.
-            if (param.ResultStatus.Equals(AppConst.SUCCESS))
+            if (param.ResultStatus.Equals(ApplicationErrorCode.API_ERROR_CODE_SUCCESS))
             {
                 ShowSuccessMessage();
                 Close();
@@ -1853,12 +1870,12 @@ namespace Penguin.Forms
                 // The DIFFCUSTODY, IFO2 and IFO3 legs always send their own specifiedRate. Other
                 // legs use the price stored for the confirmation dialog when it was shown. OCO2
                 // uses the second stored price and the rest use the first.
-                if (orderData.orderMethod != (int)OrderRequest.ORDER_SUB_ID.DIFFCUSTODY_SUB_ID //決済定額決済注文
-                    && orderData.orderMethod != (int)OrderRequest.ORDER_SUB_ID.IFO2_SUB_ID
-                    && orderData.orderMethod != (int)OrderRequest.ORDER_SUB_ID.IFO3_SUB_ID
+                if (orderData.orderMethod != (int)ORDER_SUB_ID.DIFFCUSTODY_SUB_ID //決済定額決済注文
+                    && orderData.orderMethod != (int)ORDER_SUB_ID.IFO2_SUB_ID
+                    && orderData.orderMethod != (int)ORDER_SUB_ID.IFO3_SUB_ID
                     )
                 {
-                    if (orderData.orderMethod != (int)OrderRequest.ORDER_SUB_ID.OCO2_SUB_ID)
+                    if (orderData.orderMethod != (int)ORDER_SUB_ID.OCO2_SUB_ID)
                     {
                         if (!chbDisplayConfirm.Checked)
                         {
@@ -1894,12 +1911,12 @@ namespace Penguin.Forms
                 orderData.executionCondition == (int)Common.ORDER_TYPE.IFO ||
                 orderData.executionCondition == (int)Common.ORDER_TYPE.LESS_THAN_EQUAL_BID)
             {
-                if (orderData.orderMethod != (int)OrderRequest.ORDER_SUB_ID.DIFFCUSTODY_SUB_ID //決済定額決済注文
-                    && orderData.orderMethod != (int)OrderRequest.ORDER_SUB_ID.IFO2_SUB_ID
-                    && orderData.orderMethod != (int)OrderRequest.ORDER_SUB_ID.IFO3_SUB_ID
+                if (orderData.orderMethod != (int)ORDER_SUB_ID.DIFFCUSTODY_SUB_ID //決済定額決済注文
+                    && orderData.orderMethod != (int)ORDER_SUB_ID.IFO2_SUB_ID
+                    && orderData.orderMethod != (int)ORDER_SUB_ID.IFO3_SUB_ID
                  )
                 {
-                    if (orderData.orderMethod != (int)OrderRequest.ORDER_SUB_ID.OCO2_SUB_ID)
+                    if (orderData.orderMethod != (int)ORDER_SUB_ID.OCO2_SUB_ID)
                     {
                         if (!chbDisplayConfirm.Checked)
                         {
@@ -1952,8 +1969,8 @@ namespace Penguin.Forms
             {
                 // OCO2 and IFO3 legs get no expiry type, so the date handling below is skipped for
                 // them.
-                if (int.Parse(searchData.OrderSubId) != (int)OrderRequest.ORDER_SUB_ID.OCO2_SUB_ID 
-                    && int.Parse(searchData.OrderSubId) != (int)OrderRequest.ORDER_SUB_ID.IFO3_SUB_ID)
+                if (int.Parse(searchData.OrderSubId) != (int)ORDER_SUB_ID.OCO2_SUB_ID 
+                    && int.Parse(searchData.OrderSubId) != (int)ORDER_SUB_ID.IFO3_SUB_ID)
                     searchData.OrderExpireType = orderData.expirationType.ToString();
 
                 if (searchData.OrderExpireType != null && searchData.OrderExpireType != string.Empty)
@@ -2163,8 +2180,8 @@ namespace Penguin.Forms
 
         private void HRSFX061000_Load(object sender, EventArgs e)
         {
-            FormHelper.AddControlBorder(sellBuyPanel); sellBuyPanel.Paint += ControlBorder_Paint;
-            FormHelper.AddControlBorder(crossOrderPanel); crossOrderPanel.Paint += ControlBorder_Paint;
+            sellBuyPanel.Paint += ControlBorder_Paint;
+            crossOrderPanel.Paint += ControlBorder_Paint;
             rdbSell.CheckedChanged += sellBuy_CheckedChanged;
             rdbBuy.CheckedChanged += sellBuy_CheckedChanged;
 
@@ -2551,23 +2568,28 @@ namespace Penguin.Forms
 
         private void HRSFX061000_FormClosed(object sender, FormClosedEventArgs e)
         {
-            PushPositionThread.UpdatePositionRate -= PushPositionThread_UpdatePositionRate;
+            PositionUpdateManager.PositionListRefreshed -= PushPositionThread_UpdatePositionRate;
+            AccountInfoWorker.AccountMarginUpdated -= PushMarginThread_UpdateMargin;
         }
 
-        private void PushPositionThread_UpdatePositionRate(object sender, PushPositionThread.PushPositionEventArgs e)
+        private void PushPositionThread_UpdatePositionRate(object sender, PositionUpdateManager.PositionListRefreshEventArgs e)
         {
             if (m_ChangeOrderParas.PositionParas == null)
             {
                 return;
             }
 
-            for (int i = 0; i < e.positionData.Length; i++)
+            if (e.Positions == null || postionPanelCtrl == null)
             {
-                if (m_ChangeOrderParas.PositionParas.positionID.Equals(e.positionData[i].PositionId))
+                return;
+            }
+            for (int i = 0; i < e.Positions.Length; i++)
+            {
+                if (m_ChangeOrderParas.PositionParas.positionID.Equals(e.Positions[i].PositionId))
                 {
                     // Only the matching position's profit and loss is updated, and the loop stops
                     // at the first match. Updates for other positions are ignored.
-                    m_ChangeOrderParas.PositionParas.appraisalProfitLoss = postionPanelCtrl.AppraisalProfitLoss = e.positionData[i].TotalProfitLoss;
+                    m_ChangeOrderParas.PositionParas.appraisalProfitLoss = postionPanelCtrl.AppraisalProfitLoss = e.Positions[i].TotalProfitLoss;
                     break;
                 }
             }

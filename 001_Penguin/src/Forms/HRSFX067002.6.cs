@@ -166,16 +166,17 @@ namespace Penguin.Forms
                     }
                     else
                     {
-                        // Const.HYPHEN is also fed to decimal.Parse below. That parse succeeds
-                        // only if the constant is a numeric string.
+                        // No sell position: the placeholder (not coloured below).
                         lbSellPip.Text = Const.HYPHEN;
                     }
 
                     // Colour is derived from the label text, not from _sellPip, so it also applies
                     // to stale text left when ctr_Streaming is null.
-                    if (!string.IsNullOrEmpty(lbSellPip.Text))
+                    // The text is the pips or the no-position placeholder (Const.HYPHEN / HYPHEN_FREE),
+                    // which is not a number and keeps the label's colour.
+                    decimal _pipSell;
+                    if (decimal.TryParse(lbSellPip.Text, out _pipSell))
                     {
-                        decimal _pipSell = decimal.Parse(lbSellPip.Text);
                         if (_pipSell < 0)
                         {
                             lbSellPip.ForeColor = minusValueTextColor;
@@ -242,9 +243,11 @@ namespace Penguin.Forms
                         lbBuyPip.Text = Const.HYPHEN;
                     }
 
-                    if (!string.IsNullOrEmpty(lbBuyPip.Text))
+                    // The text is the pips or the no-position placeholder (Const.HYPHEN / HYPHEN_FREE),
+                    // which is not a number and keeps the label's colour.
+                    decimal _pipBuy;
+                    if (decimal.TryParse(lbBuyPip.Text, out _pipBuy))
                     {
-                        decimal _pipBuy = decimal.Parse(lbBuyPip.Text);
                         if (_pipBuy < 0)
                         {
                             lbBuyPip.ForeColor = minusValueTextColor;
@@ -496,9 +499,11 @@ namespace Penguin.Forms
                     lbSellPip.Text = Const.HYPHEN;
                 }
 
-                if (!string.IsNullOrEmpty(lbSellPip.Text))
+                // The text is the pips or the no-position placeholder (Const.HYPHEN / HYPHEN_FREE),
+                // which is not a number and keeps the label's colour.
+                decimal _pipSell;
+                if (decimal.TryParse(lbSellPip.Text, out _pipSell))
                 {
-                    decimal _pipSell = decimal.Parse(lbSellPip.Text);
                     if (_pipSell < 0)
                     {
                         lbSellPip.ForeColor = minusValueTextColor;
@@ -544,9 +549,11 @@ namespace Penguin.Forms
                     lbBuyPip.Text = Const.HYPHEN;
                 }
 
-                if (!string.IsNullOrEmpty(lbBuyPip.Text))
+                // The text is the pips or the no-position placeholder (Const.HYPHEN / HYPHEN_FREE),
+                // which is not a number and keeps the label's colour.
+                decimal _pipBuy;
+                if (decimal.TryParse(lbBuyPip.Text, out _pipBuy))
                 {
-                    decimal _pipBuy = decimal.Parse(lbBuyPip.Text);
                     if (_pipBuy < 0)
                     {
                         lbBuyPip.ForeColor = minusValueTextColor;
@@ -822,14 +829,15 @@ namespace Penguin.Forms
                     else
                     {
                         // After a push, a side with no lots shows Const.HYPHEN_FREE, while the
-                        // other two methods show Const.HYPHEN. It is parsed as a decimal just
-                        // below as well.
+                        // other two methods show Const.HYPHEN.
                         lbSellPip.Text = Const.HYPHEN_FREE;
                     }
 
-                    if (!string.IsNullOrEmpty(lbSellPip.Text))
+                    // The text is the pips or the no-position placeholder (Const.HYPHEN / HYPHEN_FREE),
+                    // which is not a number and keeps the label's colour.
+                    decimal _pipSell;
+                    if (decimal.TryParse(lbSellPip.Text, out _pipSell))
                     {
-                        decimal _pipSell = decimal.Parse(lbSellPip.Text);
                         if (_pipSell < 0)
                         {
                             lbSellPip.ForeColor = minusValueTextColor;
@@ -894,9 +902,11 @@ namespace Penguin.Forms
                         lbBuyPip.Text = Const.HYPHEN_FREE;
                     }
 
-                    if (!string.IsNullOrEmpty(lbBuyPip.Text))
+                    // The text is the pips or the no-position placeholder (Const.HYPHEN / HYPHEN_FREE),
+                    // which is not a number and keeps the label's colour.
+                    decimal _pipBuy;
+                    if (decimal.TryParse(lbBuyPip.Text, out _pipBuy))
                     {
-                        decimal _pipBuy = decimal.Parse(lbBuyPip.Text);
                         if (_pipBuy < 0)
                         {
                             lbBuyPip.ForeColor = minusValueTextColor;

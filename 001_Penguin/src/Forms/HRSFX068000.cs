@@ -74,6 +74,75 @@ namespace Penguin.Forms
             SellBuy = 49
         }
 
+        #region Sending the rows
+        /// <summary>
+        /// One row's order on its way: the prepared order, its watcher, the send result and the
+        /// order id the watcher waits for.
+        /// </summary>
+        private sealed class OrderData<T>
+        {
+            public List<T> Orders = new List<T>();
+            public OrderWatcher Watcher;
+            public string Result = string.Empty;
+            public string Message = string.Empty;
+            public List<string> OrderIds = new List<string>();
+        }
+
+        /// <summary>
+        /// The order-result watcher of one row (fj): it reports the execution (ShowOrder) or the
+        /// acceptance (ShowSuccess) and then counts as finished, as it does once stopped.
+        /// </summary>
+        private sealed class OrderWatcher
+        {
+            public delegate void ShowOrderHandler(fm report);
+            public delegate void ShowSuccessHandler();
+
+            private readonly fj watcher;
+
+            public OrderWatcher(Control owner, ShowOrderHandler showOrder, ShowSuccessHandler showSuccess)
+            {
+                watcher = new fj(owner,
+                    report => { IsFinished = true; showOrder(report); },
+                    () => { IsFinished = true; showSuccess(); });
+            }
+
+            public bool IsFinished { get; private set; }
+
+            public void Start()
+            {
+                watcher.adn();
+            }
+
+            /// <summary>Waits at most timeout ms for the orders to be executed.</summary>
+            public void Wait(List<string> orderIds, int timeout)
+            {
+                watcher.ado(orderIds, timeout);
+            }
+
+            public void Stop()
+            {
+                watcher.ads();
+                IsFinished = true;
+            }
+        }
+
+        /// <summary>
+        /// The order requests of the list (JsonData: NormalOrderService, result "6" accepted).
+        /// </summary>
+        internal static class OrderService
+        {
+            public static InputOrder PrepareOrder(InputOrder order)
+            {
+                return JsonData.CheckNewOrderTypeAndSetClientRate(order);
+            }
+
+            public static void SendOrder(InputOrder order, out string result, out string message, out string orderId)
+            {
+                JsonData.PCAPINormalOrder(order, out result, out message, out orderId);
+            }
+        }
+        #endregion
+
         private delegate OrderWatcher CreateOrderWatcherDelegate();
         private delegate bool WaitAllOrderFinished();
 
@@ -421,15 +490,15 @@ namespace Penguin.Forms
 
                 // On an accepted result, the returned order id is watched for up to 3000 on the UI
                 // thread, where the watcher lives.
-                if (result == js.bta(146640))
+                if (result == ApplicationErrorCode.API_ERROR_CODE_SUCCESS)
                 {
                     data.OrderIds.Add(orderId);
                     this.Invoke(new MethodInvoker(() => WaitOrder(data)));
                 }
-                else if (result == js.bta(144248) || result == string.Empty)
+                else if (result == ApplicationErrorCode.OPERATOR_CANCEL || result == string.Empty)
                 {
                     this.Invoke(new MethodInvoker(() => data.Watcher.Stop()));
-                    if (result == js.bta(144248))
+                    if (result == ApplicationErrorCode.OPERATOR_CANCEL)
                     {
                         this.BeginInvoke(new MethodInvoker(() => CommonUtility.ShowErrorDialog(_culInfo, data.Message, this)));
                     }
@@ -450,7 +519,7 @@ namespace Penguin.Forms
             {
                 for (int i = 0; i < lstData.Count; i++)
                 {
-                    if (lstData[i].Result == js.bta(141928) && !lstData[i].Watcher.IsFinished)
+                    if (lstData[i].Result == ApplicationErrorCode.API_ERROR_CODE_SUCCESS && !lstData[i].Watcher.IsFinished)
                     {
                         break;
                     }
@@ -519,7 +588,7 @@ namespace Penguin.Forms
             }
         }
 
-        public void ShowOrder(ExecutionReport report)
+        public void ShowOrder(fm report)
         {
             if (OperationSetting.Instance().ShowDealAcceptanceMsgListOrder == 1)
             {
@@ -2131,7 +2200,7 @@ namespace Penguin.Forms
                     newRow["ListOrder_colAsk"] = row["ListOrder_colAsk"];
                     newRow["ListOrder_colSpread"] = row["ListOrder_colSpread"];
                     newRow["ListOrder_colLot"] = row["ListOrder_colLot"];
-                    newRow["ListOrder_colTradeUnit"] = row["ListOrder_colTradeUnit"].ToString().Replace(Rule.incude_coma, "");
+                    newRow["ListOrder_colTradeUnit"] = row["ListOrder_colTradeUnit"].ToString().Replace(Common.COMMA.ToString(), "");
                     newRow["ListOrder_colStraddle"] = row["ListOrder_colStraddle"].ToString();
                     Bitmap newImage;
                     // Side 2 shows the sell image, and any other value the buy image. The side

@@ -260,7 +260,7 @@ namespace Penguin.Forms
             btnPossibleLot.Invalidate();
         }
 
-        private void PushMarginThread_UpdateMargin(object sender, PushMarginThread.UpdateMarginEventArgs e)
+        private void PushMarginThread_UpdateMargin(object sender, AccountInfoWorker.AccountMarginEventArgs e)
         {
             UpdatePossibleLotButton();
         }
@@ -483,6 +483,7 @@ namespace Penguin.Forms
             // collected and stops rate updates reaching a disposed form.
             Raw.UpdateRate -= new Raw.UpdateRateEventHandler(Raw_UpdateRate);
             ColorSetting.RemoveEventDesignSettingSaved(SettingsSavingEventHandler);
+            AccountInfoWorker.AccountMarginUpdated -= PushMarginThread_UpdateMargin;
             //Dispose
             this.Dispose();
 
@@ -1123,7 +1124,7 @@ namespace Penguin.Forms
                 string strFormat = strFormatDecimalPlaces;
                 OrderData data = new OrderData();
 
-                data.OrderSubID = CommonUtility.GetOrderSubID(orderMethod);
+                data.OrderSubID = GetOrderSubID(orderMethod);
                 // Condition 10 is the entry condition that GetInuputOrderData turns into an expiry
                 // from SpecTime.
                 data.ExeCondition = 10;
@@ -1385,7 +1386,7 @@ namespace Penguin.Forms
 
         private void bgwOrder_DoWork(object sender, DoWorkEventArgs e)
         {
-            var actionThread = e.Argument as Penguin.AppCode.Data.Order.ActionThread<Penguin.Data.InputOrder>;
+            var actionThread = e.Argument as ActionThread<Penguin.Data.InputOrder>;
             string error = string.Empty;
             string errMess = string.Empty;
             string tradeId = string.Empty;
@@ -1412,7 +1413,7 @@ namespace Penguin.Forms
 
         private void bgwOrder_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            var actionThread = e.Result as Penguin.AppCode.Data.Order.ActionThread<Penguin.Data.InputOrder>;
+            var actionThread = e.Result as ActionThread<Penguin.Data.InputOrder>;
             ResourceManager rmOrderMsg = new ResourceManager(typeof(Penguin.Languages.OrderMessages));
 
             // On success the progress dialog closes after 3000 ms with the trade ID. Every failure
@@ -1533,9 +1534,9 @@ namespace Penguin.Forms
             {
                 // Each part is either "label + value" or the word "Unused". The separator is added
                 // only after an unused limit part.
-                title += (limitCheckBox.Checked == true) ? String.Format(Common.STRING_HRSFX067000_QUICKORDER_FORMAT, limitCheckBox.Text, limitNumbericUpDown.Value) : rmFX06700.GetString("Unused", _culInfo) + Common.STRING_HRSFX067000_QUICKORDER_SEPERATOR;
-                string stStatus = (stop_trailCheckBox.Checked == true) ? (stopLossRadButton.Checked == true) ? String.Format(Common.STRING_HRSFX067000_QUICKORDER_FORMAT, stopLossRadButton.Text, stoplossNumbericUpDown.Value) : (bidAskStopRadButton.Checked == true) 
-                                                        ? String.Format(Common.STRING_HRSFX067000_QUICKORDER_FORMAT, stopLossRadButton.Text, stoplossNumbericUpDown.Value) :(trailRadButton.Text + Common.STRING_HRSFX067000_QUICKORDER_SEPERATOR + trailNumbericUpDown.Value.ToString(Common.STRING_HRSFX067000_QUICKORDER_NAITVESTRING + trailNumbericUpDown.DecimalPlaceFormat.ToString())) : rmFX06700.GetString("Unused", _culInfo);
+                title += (limitCheckBox.Checked == true) ? String.Format(QuickOrderText.FORMAT, limitCheckBox.Text, limitNumbericUpDown.Value) : rmFX06700.GetString("Unused", _culInfo) + QuickOrderText.SEPERATOR;
+                string stStatus = (stop_trailCheckBox.Checked == true) ? (stopLossRadButton.Checked == true) ? String.Format(QuickOrderText.FORMAT, stopLossRadButton.Text, stoplossNumbericUpDown.Value) : (bidAskStopRadButton.Checked == true) 
+                                                        ? String.Format(QuickOrderText.FORMAT, stopLossRadButton.Text, stoplossNumbericUpDown.Value) :(trailRadButton.Text + QuickOrderText.SEPERATOR + trailNumbericUpDown.Value.ToString(QuickOrderText.NAITVESTRING + trailNumbericUpDown.DecimalPlaceFormat.ToString())) : rmFX06700.GetString("Unused", _culInfo);
 
                 title += stStatus;
             }
@@ -1817,7 +1818,7 @@ namespace Penguin.Forms
 
 
 
-        public void ShowOrder(ThreadReport report)
+        public void ShowOrder(fm report)
         {
             // Acceptance messages are shown only when ShowDealAcceptanceMsg is 1.
             if (OperationSetting.Instance().ShowDealAcceptanceMsg == 1)
@@ -2631,7 +2632,7 @@ namespace Penguin.Forms
             
             // Subscribed only once the form is shown, so the possible-lot button is not refreshed
             // before load has finished.
-            PushMarginThread.UpdateMargin += new PushMarginThread.UpdateMarginEventHandler(PushMarginThread_UpdateMargin);
+            AccountInfoWorker.AccountMarginUpdated += new AccountInfoWorker.AccountMarginEventHandler(PushMarginThread_UpdateMargin);
             // Records the starting cross-order choice so the None warning triggers only on a real
             // change made by the user.
             m_PreCrossOrder = this.CrossOrder;

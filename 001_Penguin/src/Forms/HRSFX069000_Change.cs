@@ -28,7 +28,7 @@ namespace Penguin.Forms
     /// Formクラス [HRSFX069000_Change.cs]
     /// [クラス概要] 相対取引変更画面
     /// </summary>
-    public class HRSFX069000_Change : OrderForm
+    public partial class HRSFX069000_Change : OrderForm
     {
         public CtrlCurrencyPairBox CtrlCurrencyPairBox;
         private static HRSFX069000_Change formInstance = null;
@@ -297,13 +297,13 @@ namespace Penguin.Forms
             Button[] btnInput = { limitClearButton, limitAddButton, limitSubButton };
             // The same array is reused. After the limit buttons are set up, its slots are swapped
             // for the stop/trail buttons and set up again.
-            btnInput.SetInputSupport(_culInfo);
+            CommonUtility.SetupTrailButtonArray(btnInput, _culInfo);
 
             //損切幅、トレール幅
             btnInput[0] = stop_trailClearButton;
             btnInput[1] = trailAddButton;
             btnInput[2] = trailSubButton;
-            btnInput.SetInputSupport(_culInfo);
+            CommonUtility.SetupTrailButtonArray(btnInput, _culInfo);
         }
 
         /// <summary>
@@ -320,7 +320,7 @@ namespace Penguin.Forms
                 int iCount = 0;
                 // A button whose text is not a number is the clear button and sets the value to
                 // zero. Otherwise the text is the step, and the result is capped at Maximum.
-                if (Common.TryParseNumber(((PCButton)sender).Text, ref iCount))
+                if (CommonUtility.TryParseInt(((PCButton)sender).Text, ref iCount))
                 {
                     if (limitNumbericUpDown.Maximum < (limitNumbericUpDown.Value + (decimal)iCount))
                     {
@@ -341,7 +341,7 @@ namespace Penguin.Forms
             // Buttons other than the limit ones act on the stop/trail group. Which box they change
             // depends on the selected radio button.
             int iCount2 = 0;
-            if (Common.TryParseNumber(((PCButton)sender).Text, ref iCount2))
+            if (CommonUtility.TryParseInt(((PCButton)sender).Text, ref iCount2))
             {
                 if (this.trailRadButton.Checked)
                 {
@@ -698,7 +698,7 @@ namespace Penguin.Forms
                 // 指定時刻
                 if (!string.IsNullOrEmpty(m_ChangeOrderParas.ListOrderParas[0].specifyingTime))
                 {
-                    DateTime specifyingTime = fn.afi(m_ChangeOrderParas.ListOrderParas[0].specifyingTime, Common.C_FORMAT_DATE_TIME);
+                    DateTime specifyingTime = fn.afi(m_ChangeOrderParas.ListOrderParas[0].specifyingTime, Common.DateTimeFormat);
                     dpRepeatStartTime.SelectedDayValue = specifyingTime.Date;
                     txtHour.Text = specifyingTime.Hour.ToString();
                     txtMin.Text = specifyingTime.Minute.ToString();
@@ -706,14 +706,14 @@ namespace Penguin.Forms
                 // リピート終了日
                 if (!string.IsNullOrEmpty(m_ChangeOrderParas.ListOrderParas[0].repeatEndDate))
                 {
-                    DateTime repeatEndDate = fn.afi(m_ChangeOrderParas.ListOrderParas[0].repeatEndDate, Common.C_FORMAT_DATE_TIME);
+                    DateTime repeatEndDate = fn.afi(m_ChangeOrderParas.ListOrderParas[0].repeatEndDate, Common.DateTimeFormat);
                     dpRepeatEndTime.SelectedDayValue = repeatEndDate.Date;
                 }
             }
             catch (Exception exp)
             {
-                Common.outPutLog(exp.StackTrace, Global.MTSException);
-                Common.ShowErrorMessage(_culInfo, this.Name, "/Init", this);
+                CommonUtility.WriteLog(exp.StackTrace, hy.axr().cbc);
+                CommonUtility.ShowErrorCodeMessage(_culInfo, this.Name, "/Init", this);
                 Close();
             }
         }
@@ -1057,7 +1057,7 @@ namespace Penguin.Forms
                 // The first leg always goes as a market order. Only when the method is Rpt does it
                 // get a repeat end time, which has the same hour and minute as the start and an
                 // interval of 1.
-                od.OrderSubID = Common.ConvertMethodOrder(orderMethod);
+                od.OrderSubID = GetOrderSubID(orderMethod);
                 od.ExeCondition = (int)EnumUtil.ExeCondition.Market;
                 od.SellBuyType = SellBuyType;
                 od.LotNumber = nudLotNumber.Value.ToString();
@@ -1274,8 +1274,8 @@ namespace Penguin.Forms
             // The stored time is parsed with C_FORMAT_DATS here. Init parses it with
             // C_FORMAT_DATE_TIME. Both formats must match the text the server sends, or the
             // comparison below sees a change on every press.
-            DateTime specifyingTime = fn.afi(m_ChangeOrderParas.ListOrderParas[0].specifyingTime, Common.C_FORMAT_DATS);
-            DateTime repeatEndDate = fn.afi(m_ChangeOrderParas.ListOrderParas[0].repeatEndDate, Common.C_FORMAT_DATE);
+            DateTime specifyingTime = fn.afi(m_ChangeOrderParas.ListOrderParas[0].specifyingTime, Common.DateTimeFormat);
+            DateTime repeatEndDate = fn.afi(m_ChangeOrderParas.ListOrderParas[0].repeatEndDate, Common.DateTimeFormat);
 
             //比較
             if (orderParas.ListOrderParas[0].lotNumber != this.nudLotNumber.Value.ToString())
@@ -1302,7 +1302,7 @@ namespace Penguin.Forms
                     this.dpRepeatStartTime.SelectedDayValue.Year,
                     this.dpRepeatStartTime.SelectedDayValue.Month,
                     this.dpRepeatStartTime.SelectedDayValue.Day,
-                    int.Parse(txtHour.Text), int.Parse(txtMin.Text), 0).ToString(Common.C_FORMAT_DATS, Common.NumberFormatCultureInfo);
+                    int.Parse(txtHour.Text), int.Parse(txtMin.Text), 0).ToString(Common.DateTimeFormat, fn.afg);
             }
             if (repeatEndDate.Date != this.dpRepeatEndTime.SelectedDayValue.Date)
             {
@@ -1312,7 +1312,7 @@ namespace Penguin.Forms
                 orderParas.ListOrderParas[0].repeatEndDate = new DateTime(
                     this.dpRepeatEndTime.SelectedDayValue.Year,
                     this.dpRepeatEndTime.SelectedDayValue.Month,
-                    this.dpRepeatEndTime.SelectedDayValue.Day, 0, 0, 0).ToString(Common.C_FORMAT_DATE, Common.NumberFormatCultureInfo);
+                    this.dpRepeatEndTime.SelectedDayValue.Day, 0, 0, 0).ToString(Common.DateTimeFormat, fn.afg);
             }
 
             // With two legs, index 1 is the single settlement leg. Which width is compared depends
@@ -1431,9 +1431,9 @@ namespace Penguin.Forms
 
                     Penguin.Dialogs.HRSFX061001 dlg = new Penguin.Dialogs.HRSFX061001(bChange, m_OrderDataAfterEdit);
                     dlg.StartPosition = FormStartPosition.Manual; //親の中心にダイアログを表示
-                    dlg.Location = Common.FormCenter(this, dlg.Bounds);
+                    dlg.Location = CommonUtility.GetCenterLocation(this, dlg.Bounds);
                     HRSFX002000.MakeValidFormLocation(dlg);
-                    if (dlg.ShowDialog(Common.GetOwner(this)) == DialogResult.OK)
+                    if (dlg.ShowDialog(CommonUtility.GetTopMostForm(this)) == DialogResult.OK)
                     {
                         SendOrder();
                     }
@@ -1475,7 +1475,7 @@ namespace Penguin.Forms
             }
             //Updated on 2021/11/10 for #7473 手動受付に変更
 
-            Order.RequestParam<OrderSearch> param = new Order.RequestParam<OrderSearch>();
+            RequestParam<OrderSearch> param = new RequestParam<OrderSearch>();
             param.OrderList = oReq;
             param.Params = new List<string>();
             // The single parameter is passed to ChangeOrder as its first int argument.
@@ -1497,12 +1497,12 @@ namespace Penguin.Forms
         /// <param name="e"></param>
         private void bgwChangeOrder_DoWork(object sender, DoWorkEventArgs e)
         {
-            Order.RequestParam<OrderSearch> param = e.Argument as Order.RequestParam<OrderSearch>;
+            RequestParam<OrderSearch> param = e.Argument as RequestParam<OrderSearch>;
             string errCode = string.Empty;
             string errMsg = string.Empty;
             // This runs on a worker thread, so it must not touch controls. Results come back only
             // through param.
-            OrderApi.ChangeOrder(int.Parse(param.Params[0]), param.OrderList, out errCode, out errMsg);
+            JsonData.PCAPIReChangeStraddle(int.Parse(param.Params[0]), param.OrderList, out errCode, out errMsg);
             param.ErrCode = errCode;
             param.ErrMsg = errMsg;
 
@@ -1516,7 +1516,7 @@ namespace Penguin.Forms
         /// <param name="e"></param>
         private void bgwChangeOrder_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            Order.RequestParam<OrderSearch> param = e.Result as Order.RequestParam<OrderSearch>;
+            RequestParam<OrderSearch> param = e.Result as RequestParam<OrderSearch>;
 
             //注文成功
             if (param.ErrCode.Equals(Global.SCS0323))
@@ -1527,7 +1527,7 @@ namespace Penguin.Forms
             //セッションタイムアウト
             else if (param.ErrCode.Equals(Global.SEK3000))
             {
-                Common.ForceOutLogin(_culInfo, param.ErrMsg, this);
+                CommonUtility.ShowErrorDialog(_culInfo, param.ErrMsg, this);
                 this.Show();
             }
             else if (!string.IsNullOrEmpty(param.ErrCode))
@@ -1646,16 +1646,16 @@ namespace Penguin.Forms
             this.btnCancel.Text = ordH6000.GetString("Cancel", _culInfo);//注文しない
             this.lblExecution.Text = orderData.GetString("DateOnlyExecution", _culInfo);
 
-            chbDisplayConfirm.Font = Common.FONTSIZE_10;
-            btnOrder.Font = Common.FONTSIZE_10;
-            btnCancel.Font = Common.FONTSIZE_10;
-            cbbCurrencyPair.Font = Common.FONTSIZE_10;
+            chbDisplayConfirm.Font = ThemeManager.GetInstance().plainFont;
+            btnOrder.Font = ThemeManager.GetInstance().plainFont;
+            btnCancel.Font = ThemeManager.GetInstance().plainFont;
+            cbbCurrencyPair.Font = ThemeManager.GetInstance().plainFont;
 
             foreach (var c in new Control[] { lblCrossOrder, crossOrderNoneRadButton, crossOrderYesRadButton, rdbSell, this.lblPossibleLotTitle, this.lblPossibleLotExplain, this.btnPossibleLot, rdbBuy, this.lblLotNumber, this.nudLotNumber })
             {
-                c.Font = Common.FONTSIZE_10;
+                c.Font = ThemeManager.GetInstance().plainFont;
             }
-            this.lotUnitLabel.Font = Common.FONTSIZE_9;
+            this.lotUnitLabel.Font = ThemeManager.GetInstance().plainFont;
             limitClearButton.Text = stop_trailClearButton.Text = order.GetString("Clear", _culInfo);//クリア
 
             limitCheckBox.Text = order.GetString("HRFX060000LimitRadButton", _culInfo);
@@ -1681,25 +1681,25 @@ namespace Penguin.Forms
         /// </summary>
         private void SetThemes()
         {
-            BackColor = Common.CurrentTheme.SpawBgColor;
-            rdbBuy.ForeColor = rdbSell.ForeColor = Common.CurrentTheme.FormFontColor;
+            BackColor = ThemeManager.GetInstance().BackgroundColor;
+            rdbBuy.ForeColor = rdbSell.ForeColor = ThemeManager.GetInstance().TextColor;
             foreach (var c in new Control[] { lblCrossOrder, lblExecution, lblExecutionTitle, lblHour, lblMin, lblTimeTitle, limitCheckBox, stopLossRadButton, trailRadButton, lblRepeatEndTime, lblPossibleLotExplain, lblPossibleLotTitle, lblRepeatStartTime, stop_trailCheckBox, bidAskStopRadButton })
             {
-                c.ForeColor = crossOrderYesRadButton.ForeColor = crossOrderNoneRadButton.ForeColor = Common.CurrentTheme.FormFontColor;
+                c.ForeColor = crossOrderYesRadButton.ForeColor = crossOrderNoneRadButton.ForeColor = ThemeManager.GetInstance().TextColor;
             }
-            lblLotNumber.ForeColor = lotUnitLabel.ForeColor = Common.CurrentTheme.FormFontColor;
+            lblLotNumber.ForeColor = lotUnitLabel.ForeColor = ThemeManager.GetInstance().TextColor;
 
             btnLotValue.Image = Properties.Resources.lot_tri;
             btnLotValue.ImageDisabled = Properties.Resources.lot_tri;
-            chbDisplayConfirm.ForeColor = Common.CurrentTheme.FormFontColor;
-            lblinkNote.LinkColor = Common.CurrentTheme.FormFontColor;
-            lblinkNote.VisitedLinkColor = Common.CurrentTheme.FormFontColor;
+            chbDisplayConfirm.ForeColor = ThemeManager.GetInstance().TextColor;
+            lblinkNote.LinkColor = ThemeManager.GetInstance().TextColor;
+            lblinkNote.VisitedLinkColor = ThemeManager.GetInstance().TextColor;
 
-            bidAskStopRadButton.Font = Common.FONTSIZE_10;
-            bidAskStopRadButton.ForeColor = Common.CurrentTheme.FormFontColor;
-            trailNumbericUpDown.Font = Common.FONTSIZE_10;
+            bidAskStopRadButton.Font = ThemeManager.GetInstance().plainFont;
+            bidAskStopRadButton.ForeColor = ThemeManager.GetInstance().TextColor;
+            trailNumbericUpDown.Font = ThemeManager.GetInstance().plainFont;
 
-            this.stop_trailCheckBox.Font = this.lblinkNote.Font = Common.FONTSIZE_10;
+            this.stop_trailCheckBox.Font = this.lblinkNote.Font = ThemeManager.GetInstance().plainFont;
 
             //取引枠外観色
             limitGroupBox.BorderColor = stop_trailGroupBox.BorderColor = FormHelper.DemoBorderColor;
@@ -1709,12 +1709,12 @@ namespace Penguin.Forms
         /// <summary>
         /// 注文成功を表示
         /// </summary>
-        public void ShowOrder(OrderReport report)
+        public void ShowOrder(fm report)
         {
             if (OperationSetting.Instance().ShowDealAcceptanceMsg == 1)
             {
                 //注文受付の出力
-                Common.ShowMessageOrder(report, _culInfo, this);
+                CommonUtility.ShowOrderResult(report, _culInfo, this);
             }
         }
 
@@ -1747,7 +1747,7 @@ namespace Penguin.Forms
             //注文区分
             OrderData.OrderSubId = orderData.orderMethod.ToString();
             //ＯＰＥＮ指定
-            OrderData.OpenClose = Common.ConvertOtherCrossOrder(this.CrossOrder, orderData.orderMethod).ToString();
+            OrderData.OpenClose = CommonUtility.GetOrderKind(this.CrossOrder, orderData.orderMethod).ToString();
 
             //数量
             OrderData.OrderQty = orderData.lotNumber;
@@ -1783,13 +1783,13 @@ namespace Penguin.Forms
                 }
                 catch (Exception exp)
                 {
-                    Common.outPutLog(exp.StackTrace, Global.MTSException);
+                    CommonUtility.WriteLog(exp.StackTrace, hy.axr().cbc);
                     dt = null;
-                    Common.ShowErrorMessage(_culInfo, this.Name, "/SendOrder", this);
+                    CommonUtility.ShowErrorCodeMessage(_culInfo, this.Name, "/SendOrder", this);
                 }
                 if (dt.HasValue)
                 {
-                    OrderData.OrderExpireDate = Common.FormatForApi(dt.Value);
+                    OrderData.OrderExpireDate = FormatForApi(dt.Value);
                     OrderData.OrderExpireTime = dt.Value.ToString(Global.FORMAT_DATE_FOR_SEND_ORDER);
                 }
             }
@@ -1803,13 +1803,13 @@ namespace Penguin.Forms
                 }
                 catch (Exception exp)
                 {
-                    Common.outPutLog(exp.StackTrace, Global.MTSException);
+                    CommonUtility.WriteLog(exp.StackTrace, hy.axr().cbc);
                     dt = null;
-                    Common.ShowErrorMessage(_culInfo, this.Name, "/SendOrder", this);
+                    CommonUtility.ShowErrorCodeMessage(_culInfo, this.Name, "/SendOrder", this);
                 }
                 if (dt.HasValue)
                 {
-                    OrderData.RepeatEndDate = Common.FormatForApi(dt.Value);
+                    OrderData.RepeatEndDate = FormatForApi(dt.Value);
                 }
             }
             return OrderData;
@@ -1918,7 +1918,7 @@ namespace Penguin.Forms
             int iCurDecimalEffectiveDigit = 3;
             int.TryParse(m_CurrencyPair.DecimalEffectDigit, out iCurDecimalEffectiveDigit);
 
-            strFormatDecimalPlaces = Common.C_FORMAT_DECIMAL;
+            strFormatDecimalPlaces = PRICE_FORMAT_DEFAULT;
             // For 3 decimal digits, C_FORMAT_DECIMAL is padded to length 5 with zeros. The default
             // 3 is used only if the value is missing. A failed TryParse sets it to 0.
             strFormatDecimalPlaces = strFormatDecimalPlaces.PadRight(iCurDecimalEffectiveDigit + 2, '0');
@@ -2013,8 +2013,7 @@ namespace Penguin.Forms
             base.OnShown(e);
 
             this.Invalidate();
-            var evt = new PushMarginThread.PushMarginThreadEventHandler(PushMarginThread_UpdateMargin);
-            PushMarginThread.PushMarginThreadEvent += evt;
+            AccountInfoWorker.AccountMarginUpdated += new AccountInfoWorker.AccountMarginEventHandler(PushMarginThread_UpdateMargin);
         }
 
         /// <summary>
@@ -2022,7 +2021,7 @@ namespace Penguin.Forms
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void PushMarginThread_UpdateMargin(object sender, PushMarginThread.PushMarginThreadEventArgs e)
+        private void PushMarginThread_UpdateMargin(object sender, AccountInfoWorker.AccountMarginEventArgs e)
         {
             UpdatePossibleLotButton();
         }
@@ -2803,7 +2802,7 @@ namespace Penguin.Forms
 
         private string CalculatePosibleLot()
         {
-            return Common.FormatNum(Common.CalcPossibleLot(strSymbolCode).ToString());
+            return CommonUtility.FormatPrice(CommonUtility.GetPossibleOrderVolume(strSymbolCode).ToString());
         }
 
         private void BtnPossibleLot_Click(object sender, EventArgs e)

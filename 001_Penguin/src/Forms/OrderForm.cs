@@ -113,7 +113,9 @@ namespace Penguin.Forms
             // is only loaded at run time.
             if (System.ComponentModel.LicenseManager.UsageMode != System.ComponentModel.LicenseUsageMode.Designtime)
             {
-                this._isTopMost = AppCode.Data.Setting.TopMostSettings.Instance().OrderTopMost;
+                // The saved "order windows in front" choice (AppSetting.TopMostSetting, read by
+                // ForeGroundSetting): 1 keeps them in front.
+                this._isTopMost = AppCode.Data.Setting.ForeGroundSetting.Instance().OrderScreenCrossOrder == 1;
             }
 
             // The title bar is the first control added; Actived and Update find it by type among

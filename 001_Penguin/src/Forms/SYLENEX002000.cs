@@ -9,7 +9,6 @@ using System.IO;
 using System.Web;
 using System.Resources;
 
-using Microsoft.Win32;
 using System.IO.Compression;
 
 using Penguin;

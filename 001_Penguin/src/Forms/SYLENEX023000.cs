@@ -728,9 +728,13 @@ namespace Penguin.Forms
                             {
                                 string strPositionID = this.gridviewCustom1.dataGridview.Rows[e.RowIndex].Cells[Global.PositionId].Value.ToString();
 
-                                int quotationStartSeconds = int.Parse(gridviewCustom1.dataGridview.Rows[e.RowIndex].Cells[Global.PSafeQuotTime].Value.ToString());
-                                // The timer interval comes from the row's quote time in seconds; a
-                                // null or non-numeric cell throws here before any order is sent.
+                                // The timer interval comes from the row's quote time in seconds
+                                // when the grid carries one; without it every click goes through.
+                                int quotationStartSeconds = 0;
+                                if (this.gridviewCustom1.dataGridview.Columns.Contains(Global.PSafeQuotTime))
+                                {
+                                    int.TryParse(Convert.ToString(gridviewCustom1.dataGridview.Rows[e.RowIndex].Cells[Global.PSafeQuotTime].Value), out quotationStartSeconds);
+                                }
                                 _orderSafetyTimer.SetTimerInterval(quotationStartSeconds);
 
                                 // An order is sent only when the button is released over the same
@@ -846,9 +850,10 @@ namespace Penguin.Forms
             if (m_strOneClickPosition.Equals(string.Empty))
             {
                 // ワンクリック返済
-                m_strOneClickPosition = gridviewCustom1.dataGridview.Rows[rowIndex].Cells[Global.SettleIntentionType].Value.ToString();
-                string strOrderType = gridviewCustom1.dataGridview.Rows[rowIndex].Cells[Global.OrderType].Value.ToString();
-                List<ExitOrder> lstExitOrders = GetListExitOrder(strPositionID, strOrderType);
+                m_strOneClickPosition = gridviewCustom1.dataGridview.Rows[rowIndex].Cells[Global.PositionId].Value.ToString();
+                // The whole closable quantity of the row is closed.
+                string strExitQty = gridviewCustom1.dataGridview.Rows[rowIndex].Cells[Global.ExitPossibleQty].Value.ToString();
+                List<ExitOrder> lstExitOrders = GetListExitOrder(strPositionID, strExitQty);
 
                 // The counter order for a reverse is built before the worker starts, from the
                 // cached position data, so the data is read while the position is still listed.

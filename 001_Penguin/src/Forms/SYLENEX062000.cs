@@ -1148,9 +1148,9 @@ namespace Penguin.Forms
         {
             // Runs on the worker thread with the distinct order ID list btnDelete_Click passed to
             // RunWorkerAsync. The order-cancel request (OrderDeleteService) answers "6" when the
-            // orders were cancelled and "ERR" when the server could not be reached; the status is
-            // turned into this form's codes (ORDER_DELETE_SERVICE / ORDER_SEARCH_SERVICE / the
-            // server's code) so CompletedLD reads one result on the UI thread.
+            // orders were cancelled; the status is turned into this form's codes
+            // (ORDER_DELETE_SERVICE / ORDER_SEARCH_SERVICE / the server's code) so CompletedLD
+            // reads one result on the UI thread.
             string returnCode;
             string message;
             JsonData.PCAPISingleOrderDelete(e.Argument as List<string>, out returnCode, out message);
@@ -1174,8 +1174,8 @@ namespace Penguin.Forms
 
         /// <summary>
         /// The cancel request's result code as this form's status: "6" (accepted) =
-        /// ORDER_DELETE_SERVICE, "ERR" (no connection) = ORDER_SEARCH_SERVICE, any other code is
-        /// kept (shown as an error with the server's message).
+        /// ORDER_DELETE_SERVICE; no code at all = ORDER_SEARCH_SERVICE (connection error); any
+        /// other code, "ERR" included, is kept and shown as an error with the server's message.
         /// </summary>
         internal static string ToDeleteStatus(string returnCode)
         {
@@ -1183,7 +1183,7 @@ namespace Penguin.Forms
             {
                 return ORDER_DELETE_SERVICE.ToString();
             }
-            if (string.IsNullOrEmpty(returnCode) || returnCode == CONNECTION_ERROR_CODE)
+            if (string.IsNullOrEmpty(returnCode))
             {
                 return ORDER_SEARCH_SERVICE.ToString();
             }
@@ -1192,8 +1192,7 @@ namespace Penguin.Forms
 
         /// <summary>Result code of an accepted order request (JsonData).</summary>
         private const string ORDER_ACCEPTED_CODE = "6";
-        /// <summary>Result code of a request that did not reach the server (PIXAPI).</summary>
-        private const string CONNECTION_ERROR_CODE = "ERR";
+
 
         /// <summary>
         /// This method use for show instance

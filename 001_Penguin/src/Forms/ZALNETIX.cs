@@ -14,6 +14,7 @@ using Penguin.Languages;
 using OrderSetting = Penguin.Languages.OrderSetting;
 using Penguin.AppCode.Data.Setting;
 using Penguin.Controls.CustomControl;
+using DisplayResolution = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.Forms
 {
@@ -185,7 +186,7 @@ namespace Penguin.Forms
 			this.m_CtrlPipSetting.setSize(this.pnDisplay.DisplayRectangle.Width);
 			this.m_CtrlPipSetting.Dock = DockStyle.Fill;
 
-			this.m_CtrlLotNumberSetting = new LotNumberSetting();
+			this.m_CtrlLotNumberSetting = new Penguin.Controls.ZALNETIX.LotNumberSetting();
 			this.m_CtrlLotNumberSetting.ApplyLanguage(_culInfo);
 			this.m_CtrlLotNumberSetting.setSize(this.pnDisplay.DisplayRectangle.Width);
 			this.m_CtrlLotNumberSetting.Dock = DockStyle.Fill;
@@ -198,7 +199,7 @@ namespace Penguin.Forms
 			this.m_CtrlQuickOrderSetting.setSize(this.pnDisplay.DisplayRectangle.Width, this.m_CtrlQuickOrderSetting.Height);
 			this.m_CtrlQuickOrderSetting.Dock = DockStyle.Fill;
 
-			this.m_CtrlForeGroundSetting = new ForeGroundSetting();
+			this.m_CtrlForeGroundSetting = new Penguin.Controls.ZALNETIX.ForeGroundSetting();
 			this.m_CtrlForeGroundSetting.ApplyLanguage(_culInfo);
 			this.m_CtrlForeGroundSetting.setSize(this.pnDisplay.DisplayRectangle.Width, this.m_CtrlForeGroundSetting.Height);
 			this.m_CtrlForeGroundSetting.Dock = DockStyle.Fill;
@@ -1266,7 +1267,7 @@ namespace Penguin.Forms
 			// instead.
 			if (!loadedSummaryList)
 			{
-				SummaryNotice.Instance().RestartRequest();
+				AccountInfoWorker.Instance().RequestProfitLoss();
 			}
 				// After the save, every chart that is still alive restarts its data thread and
 				// reloads its context menu and time units. Null and disposed entries are skipped.
@@ -1301,7 +1302,7 @@ namespace Penguin.Forms
                 ResourceManager m_ResManForm = new ResourceManager(typeof(OrderSetting));
                 string strTitle = m_ResManForm.GetString("TITLE_CONFIRM_COMBINING_SETTING_MODIFICATION", this._culInfo);
                 string strMessage = m_ResManForm.GetString("MESSAGE_CONFIRM_COMBINING_SETTING_MODIFICATION", this._culInfo);
-                PenguinMessageDialog.Show(strTitle, null, strMessage, this);
+                CommonUtility.ShowMessage(strTitle, null, strMessage, this);
             }
         }
         #endregion

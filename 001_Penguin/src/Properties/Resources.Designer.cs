@@ -60,6 +60,73 @@ namespace Penguin.Properties
             }
         }
 
+        /// <summary>
+        /// Names of the kinds of the design setting (ColorSetting.settingKindNames).
+        /// </summary>
+        internal static string COLORSETTING_RATE_PANEL
+        {
+            get
+            {
+                return ResourceManager.GetString("COLORSETTING_RATE_PANEL", resourceCulture);
+            }
+        }
+
+        internal static string COLORSETTING_RATE_LIST
+        {
+            get
+            {
+                return ResourceManager.GetString("COLORSETTING_RATE_LIST", resourceCulture);
+            }
+        }
+
+        internal static string COLORSETTING_OS_ORDER_LIST
+        {
+            get
+            {
+                return ResourceManager.GetString("COLORSETTING_OS_ORDER_LIST", resourceCulture);
+            }
+        }
+
+        internal static string COLORSETTING_SO_ORDER_LIST
+        {
+            get
+            {
+                return ResourceManager.GetString("COLORSETTING_SO_ORDER_LIST", resourceCulture);
+            }
+        }
+
+        internal static string COLORSETTING_OS_STREAM
+        {
+            get
+            {
+                return ResourceManager.GetString("COLORSETTING_OS_STREAM", resourceCulture);
+            }
+        }
+
+        internal static string COLORSETTING_NEWS
+        {
+            get
+            {
+                return ResourceManager.GetString("COLORSETTING_NEWS", resourceCulture);
+            }
+        }
+
+        internal static string COLORSETTING_TELOP_NEWS
+        {
+            get
+            {
+                return ResourceManager.GetString("COLORSETTING_TELOP_NEWS", resourceCulture);
+            }
+        }
+
+        internal static string COLORSETTING_AUTO_DEALING_SUMMARY
+        {
+            get
+            {
+                return ResourceManager.GetString("COLORSETTING_AUTO_DEALING_SUMMARY", resourceCulture);
+            }
+        }
+
         internal static global::System.Drawing.Bitmap _1_blue
         {
             get

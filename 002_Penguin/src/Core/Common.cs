@@ -148,7 +148,7 @@ namespace Penguin.Core
         private void _createLogDirectory()
         {
             //OPTLOGFILE + EXEプログラム名
-            string appendPath = PREFIX_LOG_FILENAME + System.Reflection.Assembly.GetEntryAssembly().GetName().Name;
+            string appendPath = PREFIX_LOG_FILENAME + (System.Reflection.Assembly.GetEntryAssembly() ?? typeof(Log).Assembly).GetName().Name;
             string parent = System.IO.Directory.GetParent(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData)).FullName;
 
             //OSがWIN XPの場合は・・・

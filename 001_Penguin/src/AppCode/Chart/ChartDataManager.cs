@@ -155,6 +155,7 @@ namespace Penguin.AppCode.Chart
             if (!string.IsNullOrEmpty(found)) return found;
             if (string.IsNullOrEmpty(text)) return text;
             string key = Letters(text);
+            if (CurencyPairs.Instance().Master == null) return text;
             foreach (CURRENCYPAIR cp in CurencyPairs.Instance().Master)
             {
                 if (cp.SymbolCode == text || Letters(cp.SymbolText) == key) return cp.SymbolCode;

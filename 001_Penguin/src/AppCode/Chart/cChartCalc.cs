@@ -88,11 +88,14 @@ namespace Penguin.AppCode.Chart
             this.m_arrSetting = _arrSetting;
             this.m_strCurrencyPairIndex = _strCurrencyPairIndex;
             this.m_strInterval = _strInterval;
-            // The buy and sell captions are loaded once, in the workspace culture. Changing the
-            // culture later does not relabel this instance.
+            // The buy and sell captions are loaded once, in the workspace culture (the UI culture
+            // while no main window exists, as in a CSV export or a test). Changing the culture
+            // later does not relabel this instance.
             ResourceManager manager = new ResourceManager(typeof(Penguin.Languages.HRSFX032000));
-            this.strBuy = manager.GetString(js.bta(297372), Penguin.AppCode.Data.Workspace.Parent.Culture);
-            this.strSell = manager.GetString(js.bta(296963), Penguin.AppCode.Data.Workspace.Parent.Culture);
+            System.Globalization.CultureInfo culture = Penguin.AppCode.Data.Workspace.Parent != null
+                ? Penguin.AppCode.Data.Workspace.Parent.Culture : System.Globalization.CultureInfo.CurrentUICulture;
+            this.strBuy = manager.GetString(js.bta(297372), culture);
+            this.strSell = manager.GetString(js.bta(296963), culture);
         }
 
         /// <summary>

@@ -909,7 +909,7 @@ namespace Penguin.AppCode.Chart
                                         break;
                                     }
 
-                                    var sylenex061000 = new SYLENEX061000(changeOrderParas);
+                                    var sylenex061000 = new HRSFX061000(changeOrderParas);
 
                                     if (m_frm.Attached)
                                     {
@@ -926,14 +926,14 @@ namespace Penguin.AppCode.Chart
                                         // values differ.
                                         if (decimal.Parse(m_arrOrderDetail[i].OrderData.ActivatePrice) != decimal.Parse(m_Sel.m_dfNewValue.ToString()))
                                         {
-                                            SYLENEX061000.ShowInstance(sylenex061000);
+                                            HRSFX061000.ShowInstance(sylenex061000);
                                         }
                                     }
                                     else
                                     {
                                         if (decimal.Parse(m_arrOrderDetail[i].OrderData.OrderPrice) != decimal.Parse(m_Sel.m_dfNewValue.ToString()))
                                         {
-                                            SYLENEX061000.ShowInstance(sylenex061000);
+                                            HRSFX061000.ShowInstance(sylenex061000);
                                         }
                                     }
 

@@ -1036,6 +1036,41 @@ namespace Penguin.AppCode.Data
 
         #region Sound Set
 
+        #region Init
+        /// <summary>
+        /// Creates the four players that are missing: on the first call, and after DisponseSound
+        /// has dropped them. Each reports its end of play to axMusicPlayer_PlayStateChange, which
+        /// clears onPlaySound. owner is the window that asks for the sound; the players need no
+        /// window of their own.
+        /// </summary>
+        public static void InitSound(Form owner)
+        {
+            if (_playerDeal == null)
+            {
+                _playerDeal = NewPlayer();
+            }
+            if (_playerAlert == null)
+            {
+                _playerAlert = NewPlayer();
+            }
+            if (_playerAlertUp == null)
+            {
+                _playerAlertUp = NewPlayer();
+            }
+            if (_playerAlertDown == null)
+            {
+                _playerAlertDown = NewPlayer();
+            }
+        }
+
+        private static WindowsMediaPlayer NewPlayer()
+        {
+            WindowsMediaPlayer player = new WindowsMediaPlayer();
+            player.PlayStateChange += new _WMPOCXEvents_PlayStateChangeEventHandler(axMusicPlayer_PlayStateChange);
+            return player;
+        }
+        #endregion Init
+
         #region Dispose
         /// <summary>
         /// Only drops the references; the players are not closed. Every Play method calls into the

@@ -523,10 +523,17 @@ namespace Penguin.AppCode.Data
         }
 
         /// <summary>
-        /// Builds the full settings text. It holds the global values, the cross-line flags, and
-        /// then, for each workspace, its single-form records, chart list, history list,
-        /// auto-dealing entry and economic record. Parent must be an HRSFX002000, or the cast
-        /// throws InvalidCastException.
+        /// Builds the full settings text in the layout Load reads (and HRSFX001001's default
+        /// workspaces use): segments separated by '!'. Segment 0 holds the global values separated
+        /// by ';', then the cross-line segment "#CROSSLINE_SYNC:IsCrosslineSync: [True]\t…#", then
+        /// 13 segments a workspace: nine single-form records, the chart list, the history list, the
+        /// auto-dealing record and the economic record. A record is the workspace name and the
+        /// form's fields (FormInfo.ToString), comma-separated; Load takes the name from the first
+        /// record and skips that field in every record. A list holds such records, each ended by
+        /// '/'. Parent must be an HRSFX002000, or the cast throws InvalidCastException.
+        /// The code wrote another layout ("name_Form20000=…#", ',' between the global values,
+        /// "IsCrosslineSync: TRUE") that Load cannot read, so a saved workspace was dropped at the
+        /// next start; the layout here is Load's.
         /// </summary>
         public static string GetSettingString()
         {
@@ -534,7 +541,7 @@ namespace Penguin.AppCode.Data
             StringBuilder tmp = new StringBuilder();
             // Window bounds come from the parent's NormalWindowLocation and NormalSize, not from
             // the static location and size, which only Load sets.
-            tmp.AppendFormat("fontSize={0};toolTip={1};toolBar={2};windowState={3};locationX={4},locationY={5},sizeWidth={6},sizeHeight={7},newstelop={8},magnet={9}, anchor={10},displayBar={11},isShowRepeatWarning={12},isShowConfirmIncludeLock={13},isShowChartWarning={14},isShowExportSettingWarning={15},tabbarMode={16},isShowWarning_OpenNewOrder={17}",
+            tmp.AppendFormat("fontSize={0};toolTip={1};toolBar={2};windowState={3};locationX={4};locationY={5};sizeWidth={6};sizeHeight={7};newstelop={8};magnet={9};anchor={10};displayBar={11};isShowRepeatWarning={12};isShowConfirmIncludeLock={13};isShowChartWarning={14};isShowExportSettingWarning={15};tabbarMode={16};isShowWarning_OpenNewOrder={17}",
                 fontSize, toolTip, toolBar, windowState, frm.NormalWindowLocation.X, frm.NormalWindowLocation.Y, frm.NormalSize.Width, frm.NormalSize.Height, newstelop, magnet, anchor, displayBar, isShowRepeatWarning, isShowConfirmIncludeLock, isShowChartWarning, isShowExportSettingWarning, tabbarMode, isShowWarning_OpenNewOrder);
 
             int i;
@@ -544,12 +551,13 @@ namespace Penguin.AppCode.Data
 
                 if (wp[i] != null)
                 {
-                    crossLine += string.Format("IsCrosslineSync: {0}\t", wp[i].IsCrosslineSync.ToString().ToUpper());
+                    // ToCrossLineActiveState reads the value between '[' and the last character.
+                    crossLine += string.Format("IsCrosslineSync: [{0}]\t", wp[i].IsCrosslineSync);
                 }
             }
             // Wrapped as "#CROSSLINE_SYNC:…#", which is the prefix and trailing '#' that Load
             // looks for.
-            tmp.AppendFormat("#{0}:{1}#", "CROSSLINE_SYNC", crossLine);
+            tmp.AppendFormat("!#{0}:{1}#", CROSSLINE_SYNC, crossLine);
 
             for (i = 0; i < wp.Count; i++)
             {
@@ -566,9 +574,7 @@ namespace Penguin.AppCode.Data
                             wp[i].HRSFX02000.NewSaveSetting();
                         }
                     }
-                    // Each single-form record is prefixed with the workspace name and a form key
-                    // and ends with '#'.
-                    tmp.AppendFormat("{0}_Form20000={1}#", wp[i].Name, wp[i].Form020000.ToString());
+                    tmp.AppendFormat("!{0},{1}", wp[i].Name, wp[i].Form020000.ToString());
                     if (wp[i].HRSFX02100 != null)
                     {
                         if (wp[i].HRSFX02100.FormState != FormState.Close)
@@ -576,7 +582,7 @@ namespace Penguin.AppCode.Data
                             wp[i].HRSFX02100.SaveXMLSetting();
                         }
                     }
-                    tmp.AppendFormat("{0}_Form21000={1}#", wp[i].Name, wp[i].Form021000.ToString());
+                    tmp.AppendFormat("!{0},{1}", wp[i].Name, wp[i].Form021000.ToString());
                     if (wp[i].HRSFX02200 != null)
                     {
                         if (wp[i].HRSFX02200.FormState != FormState.Close)
@@ -584,7 +590,7 @@ namespace Penguin.AppCode.Data
                             wp[i].HRSFX02200.NewSaveSetting();
                         }
                     }
-                    tmp.AppendFormat("{0}_Form22000={1}#", wp[i].Name, wp[i].Form022000.ToString());
+                    tmp.AppendFormat("!{0},{1}", wp[i].Name, wp[i].Form022000.ToString());
                     if (wp[i].HRSFX02300 != null)
                     {
                         if (wp[i].HRSFX02300.FormState != FormState.Close)
@@ -592,7 +598,7 @@ namespace Penguin.AppCode.Data
                             wp[i].HRSFX02300.NewSaveSetting();
                         }
                     }
-                    tmp.AppendFormat("{0}_Form23000={1}#", wp[i].Name, wp[i].Form023000.ToString());
+                    tmp.AppendFormat("!{0},{1}", wp[i].Name, wp[i].Form023000.ToString());
                     if (wp[i].HRSFX02400 != null)
                     {
                         if (wp[i].HRSFX02400.FormState != FormState.Close)
@@ -600,7 +606,7 @@ namespace Penguin.AppCode.Data
                             wp[i].HRSFX02400.SaveXMLSetting();
                         }
                     }
-                    tmp.AppendFormat("{0}_Form24000={1}#", wp[i].Name, wp[i].Form024000.ToString());
+                    tmp.AppendFormat("!{0},{1}", wp[i].Name, wp[i].Form024000.ToString());
                     if (wp[i].HRSFX02500 != null)
                     {
                         if (wp[i].HRSFX02500.FormState != FormState.Close)
@@ -608,7 +614,7 @@ namespace Penguin.AppCode.Data
                             wp[i].HRSFX02500.SaveSetting();
                         }
                     }
-                    tmp.AppendFormat("{0}_Form25000={1}#", wp[i].Name, wp[i].Form025000.ToString());
+                    tmp.AppendFormat("!{0},{1}", wp[i].Name, wp[i].Form025000.ToString());
                     if (wp[i].HRSFX02600 != null)
                     {
                         if (wp[i].HRSFX02600.FormState != FormState.Close)
@@ -616,7 +622,7 @@ namespace Penguin.AppCode.Data
                             wp[i].HRSFX02600.SaveXMLSetting();
                         }
                     }
-                    tmp.AppendFormat("{0}_Form26000={1}#", wp[i].Name, wp[i].Form026000.ToString());
+                    tmp.AppendFormat("!{0},{1}", wp[i].Name, wp[i].Form026000.ToString());
                     if (wp[i].HRSFX02800 != null)
                     {
                         if (wp[i].HRSFX02800.FormState != FormState.Close)
@@ -624,7 +630,7 @@ namespace Penguin.AppCode.Data
                             wp[i].HRSFX02800.SaveXMLSetting();
                         }
                     }
-                    tmp.AppendFormat("{0}_Form28000={1}#", wp[i].Name, wp[i].Form028000.ToString());
+                    tmp.AppendFormat("!{0},{1}", wp[i].Name, wp[i].Form028000.ToString());
                     if (wp[i].HRSFX02900 != null)
                     {
                         if (wp[i].HRSFX02900.FormState != FormState.Close)
@@ -632,24 +638,23 @@ namespace Penguin.AppCode.Data
                             wp[i].HRSFX02900.SaveXMLSetting();
                         }
                     }
-                    tmp.AppendFormat("{0}_Form29000={1}#", wp[i].Name, wp[i].Form029000.ToString());
+                    tmp.AppendFormat("!{0},{1}", wp[i].Name, wp[i].Form029000.ToString());
                     string frm032000 = "";
                     if (wp[i].HRSFX032000Collection != null)
                     {
                         // Only charts that are not closed are written. Chart j's record comes from
                         // Form032000Collection[j], so the two lists must stay index-aligned. Each
-                        // record ends with '#', and the whole list ends with ';'.
+                        // record ends with '/'.
                         for (int j = 0; j < wp[i].HRSFX032000Collection.Count; j++)
                         {
                             if (wp[i].HRSFX032000Collection[j].FormState != FormState.Close)
                             {
                                 wp[i].HRSFX032000Collection[j].SaveSetting();
-                                frm032000 += wp[i].Form032000Collection[j].ToString() + "#";
+                                frm032000 += wp[i].Name + "," + wp[i].Form032000Collection[j].ToString() + "/";
                             }
                         }
                     }
-                    tmp.Append(frm032000);
-                    tmp.Append(';');
+                    tmp.Append('!').Append(frm032000);
                     string form050001=string.Empty;
                     // History windows follow the same rule as charts: only windows that are not
                     // closed are written, and each is paired by index with
@@ -661,12 +666,11 @@ namespace Penguin.AppCode.Data
                             if (wp[i].HistorySearching[j].FormState != FormState.Close)
                             {
                                 wp[i].HistorySearching[j].SaveSetting();
-                                form050001 += wp[i].FormHistorySearchingCollection[j].ToString() + "#";
+                                form050001 += wp[i].Name + "," + wp[i].FormHistorySearchingCollection[j].ToString() + "/";
                             }
                         }
                     }
-                    tmp.Append(form050001);
-                    tmp.Append(';');
+                    tmp.Append('!').Append(form050001);
                     string form050005 = string.Empty;
                     if (wp[i].AutoDealing != null)
                     {
@@ -675,14 +679,12 @@ namespace Penguin.AppCode.Data
                             if (wp[i].AutoDealing[j].FormState != FormState.Close)
                             {
                                 wp[i].AutoDealing[j].SaveSetting();
-                                // Auto-dealing records are appended with no separator between
-                                // them; MAXAUTOUPDATEDEALING is 1.
-                                form050005 += wp[i].FormAutoDealingCollection[j].ToString();
+                                // Load reads one auto-dealing record; MAXAUTOUPDATEDEALING is 1.
+                                form050005 = wp[i].Name + "," + wp[i].FormAutoDealingCollection[j].ToString();
                             }
                         }
                     }
-                    tmp.Append(form050005);
-                    tmp.Append(';');
+                    tmp.Append('!').Append(form050005);
                     // The economic indicator saves its own settings here. Its layout record was
                     // already refreshed by SaveToHash.
                     if (wp[i].EconomicIndicator != null)
@@ -692,16 +694,7 @@ namespace Penguin.AppCode.Data
                             wp[i].EconomicIndicator.SaveXMLSetting();
                         }
                     }
-
-                    // The last workspace's economic record has no trailing '#'.
-                    if ((i == wp.Count - 1))
-                    {
-                        tmp.AppendFormat("{0}_InforEconomicIndicator={1}", wp[i].Name, wp[i].FormInforEconomicIndicator.ToString());
-                    }
-                    else
-                    {
-                        tmp.AppendFormat("{0}_InforEconomicIndicator={1}#", wp[i].Name, wp[i].FormInforEconomicIndicator.ToString());
-                    }
+                    tmp.AppendFormat("!{0},{1}", wp[i].Name, wp[i].FormInforEconomicIndicator.ToString());
                 }
             }
 

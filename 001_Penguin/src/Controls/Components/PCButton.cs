@@ -403,7 +403,9 @@ namespace Penguin.Controls.Components
         {
             get
             {
-                return this.text;
+                // Never null: Mono's Windows Forms (the tests run under it) cannot create a window
+                // whose caption is null, and the designers set Text = null.
+                return this.text ?? string.Empty;
             }
             set
             {

@@ -269,7 +269,13 @@ namespace Penguin.Controls.HRSFX002000
             e.Effect = DragDropEffects.None;
             Point clientpt = this.PointToClient(new Point(e.X, e.Y));
             var cursorpos = new Win32Point { x = clientpt.X, y = clientpt.Y };
-            ((IDropTargetHelper)new DragDropHelper()).Drop((System.Windows.Forms.DataObject)e.Data, ref cursorpos, (int)e.Effect);
+            // The shell's drag-image helper only draws; as in DragEnter/DragOver/DragLeave, a
+            // failure of it (no shell, as under Mono) does not stop the drop.
+            try
+            {
+                ((IDropTargetHelper)new DragDropHelper()).Drop((System.Windows.Forms.DataObject)e.Data, ref cursorpos, (int)e.Effect);
+            }
+            catch { }
 
             // A separator drag leaves dragItemIndex on the null slot, so this branch moves the
             // separator. Button drags arrive through the data object below.

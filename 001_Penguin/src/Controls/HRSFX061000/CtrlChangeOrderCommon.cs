@@ -1807,9 +1807,12 @@ namespace Penguin.Controls.HRSFX061000
             {
                 // OCO hands the update to the parent's OCO control instead of recalculating the
                 // rate here.
-                if (OrderMethod == (int)OrderParams.OrderMethod.OCO)
+                // In an IF-OCO order the OCO legs are the OCO panel inside ifOcoUserCtrl.
+                CtrlChangeOrderOCO ocoPanel = _parentForm.ocoUserCtrl
+                    ?? (_parentForm.ifOcoUserCtrl != null ? _parentForm.ifOcoUserCtrl.OcoControl : null);
+                if (OrderMethod == (int)OrderParams.OrderMethod.OCO && ocoPanel != null)
                 {
-                    _parentForm.ocoUserCtrl.UpdateStatusOCO2();
+                    ocoPanel.UpdateStatusOCO2();
                 }
                 else
                 {

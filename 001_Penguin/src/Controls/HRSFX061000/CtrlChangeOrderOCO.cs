@@ -51,8 +51,24 @@ namespace Penguin.Controls.HRSFX061000
 
         #region Constructor
 
+        /// <summary>
+        /// Leg codes (OrderParas.orderMethod) of the two legs edited here: OCO1/OCO2 of a plain
+        /// OCO order, or DONE_OCO1/DONE_OCO2 when the panel is the OCO part of an IF-OCO order
+        /// (CtrChangeOrderIFOCO).
+        /// </summary>
+        private readonly int m_OCO1SubId = (int)Common.OrderSubID.OCO1;
+        private readonly int m_OCO2SubId = (int)Common.OrderSubID.OCO2;
+        private readonly int m_CommonOrderMethod = (int)Common.OrderMethod.OCO;
+
         public CtrlChangeOrderOCO(Penguin.Forms.HRSFX061000 parentForm)
+            : this(parentForm, (int)Common.OrderSubID.OCO1, (int)Common.OrderSubID.OCO2)
         {
+        }
+
+        public CtrlChangeOrderOCO(Penguin.Forms.HRSFX061000 parentForm, int oco1SubId, int oco2SubId)
+        {
+            m_OCO1SubId = oco1SubId;
+            m_OCO2SubId = oco2SubId;
             _parentForm = parentForm;
             InitializeComponent();
             // Relies on the inner edit box being child index 1 of the up-down control; the cast
@@ -235,14 +251,14 @@ namespace Penguin.Controls.HRSFX061000
 
             // Both legs are located by order method, not by position in the list. If either is
             // missing, the method stops before the shared editor is built.
-            int index = _parentForm.ChangeOrderParas.ListOrderParas.FindIndex(orderParas => orderParas.orderMethod == (int)Common.OrderSubID.OCO1);
+            int index = _parentForm.ChangeOrderParas.ListOrderParas.FindIndex(orderParas => orderParas.orderMethod == m_OCO1SubId);
             if (index == -1)
             {
                 return;
             }
             m_OCO1OrderParas = _parentForm.ChangeOrderParas.ListOrderParas[index];
 
-            index = _parentForm.ChangeOrderParas.ListOrderParas.FindIndex(orderParas => orderParas.orderMethod == (int)Common.OrderSubID.OCO2);
+            index = _parentForm.ChangeOrderParas.ListOrderParas.FindIndex(orderParas => orderParas.orderMethod == m_OCO2SubId);
             if (index == -1)
             {
                 return;
@@ -256,7 +272,7 @@ namespace Penguin.Controls.HRSFX061000
 
             // The first leg is edited by the shared change-order editor, which owns saving and
             // validating that leg.
-            m_CtrlCommon = new CtrlChangeOrderCommon((int)Common.OrderMethod.OCO, m_OCO1OrderParas, _parentForm);
+            m_CtrlCommon = new CtrlChangeOrderCommon(m_CommonOrderMethod, m_OCO1OrderParas, _parentForm);
             panelOCO1Container.Controls.Add(m_CtrlCommon);
 
             SetDataForOCO2();
@@ -353,7 +369,7 @@ namespace Penguin.Controls.HRSFX061000
             decimalsPlaceFormat = _parentForm.FormatDecimalPlaces;
 
             // get OCO1 info
-            int idx1 = changeOrderParas.ListOrderParas.FindIndex(orderParas => orderParas.orderMethod == (int)Common.OrderSubID.OCO1);
+            int idx1 = changeOrderParas.ListOrderParas.FindIndex(orderParas => orderParas.orderMethod == m_OCO1SubId);
             if (idx1 >= 0)
             {
                 OrderParas oCO1OrderParas = changeOrderParas.ListOrderParas[idx1];
@@ -364,7 +380,7 @@ namespace Penguin.Controls.HRSFX061000
                 expirationType = oCO1OrderParas.expirationType;
             }
 
-            int idx2 = changeOrderParas.ListOrderParas.FindIndex(orderParas => orderParas.orderMethod == (int)Common.OrderSubID.OCO2);
+            int idx2 = changeOrderParas.ListOrderParas.FindIndex(orderParas => orderParas.orderMethod == m_OCO2SubId);
             if (idx2 >= 0)
             {
                 OrderParas oCO2OrderParas = changeOrderParas.ListOrderParas[idx2];
@@ -567,7 +583,10 @@ namespace Penguin.Controls.HRSFX061000
             lblTrailTitle.Text = resmgrOrder.GetString("JAJC7w==", info);
             // The bid/ask stop caption depends on the first leg's side. This requires the first
             // leg to be loaded before language is applied.
-            if (m_OCO1OrderParas.sellBuyType == (int)Common.SellBuyType.Sell)
+            // ApplyLanguage also runs right after construction, before Load has read the legs:
+            // the parent's side stands in until then.
+            int oco1Side = m_OCO1OrderParas != null ? m_OCO1OrderParas.sellBuyType : OCO1SellBuyType;
+            if (oco1Side == (int)Common.SellBuyType.Sell)
             {
                 conditionBidAskStopRadButton.Text = resmgrOrder.GetString("JAJFMg==", info);
             }
@@ -637,6 +656,9 @@ namespace Penguin.Controls.HRSFX061000
             if (!m_IsLoadComplete)
             {
                 Init();
+                // The first leg's editor is built in Init, after the parent applied the language:
+                // apply it again so that editor gets its texts too.
+                ApplyLanguage(_parentForm.Culture);
                 ctrlOCO2RateAndRateDiff.AddEventOnLoaded();
                 //below codes for btnTrailValue_Extend resource must be in Load Method for designer visible.
                 btnTrailValue_Extend.Image = global::Penguin.Properties.Resources.lot_tri;

@@ -105,7 +105,7 @@ namespace Penguin.Controls.HRSFX070000
                     // Placement is worked out from the parent window's location with a fixed
                     // 453x328 size. A missing or non-MasterForm parent throws here and is
                     // swallowed below, so nothing changes.
-                    Point point = AppCode.DialogPlacement.GetDialogLocation((MasterForm)ParentForm, new Rectangle(ParentForm.Location, new Size(453, 328)), true);
+                    Point point = AppCode.CommonUtility.GetDialogLocation((MasterForm)ParentForm, new Rectangle(ParentForm.Location, new Size(453, 328)), true);
                     // Only OK replaces the colour; cancelling keeps the previous selection.
                     if (colorDailog.ShowOnTopDialog(point) == DialogResult.OK)
                         BackColor = colorDailog.Color;

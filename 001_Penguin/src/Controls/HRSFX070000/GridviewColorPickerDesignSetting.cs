@@ -126,7 +126,7 @@ namespace Penguin.Controls.HRSFX070000
     private void InitializeComponent()
     {
       this.customGroupBoxOutline = new CustomGroupBox();
-      this.dgvMain = new CustomDataGridview((List<string>) null, false);
+      this.dgvMain = new CustomDataGridview((PCButton) null, false);
       this.btnDefaultValue = new PCButton();
       this.ColumnName = new DataGridViewTextBoxColumn();
       this.ColumnColorPicker = new DataGridviewColorPickerColumn();

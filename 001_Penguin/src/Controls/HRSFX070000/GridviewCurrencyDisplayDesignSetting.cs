@@ -206,7 +206,7 @@ namespace Penguin.Controls.HRSFX070000
         #region method private
         private void InitializeComponent()
         {
-            this.customGroupBoxOutline = new Penguin.Controls.HRSFX070000.CustomGroupBox();
+            this.customGroupBoxOutline = new Penguin.Controls.CustomGroupBox();
             this.dgvMain = new MultiCheckBoxDataGridview();
             this.btnDefaultValue = new Components.PCButton();
             this.ColumnCurrencyText = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -262,7 +262,7 @@ namespace Penguin.Controls.HRSFX070000
             this.dgvMain.Size = new System.Drawing.Size(279, 365);
             this.dgvMain.TabIndex = 4;
             this.dgvMain.UserKeyDown = false;
-            this.dgvMain.ColumnHeadersDefaultCellStyle = DataGridViewStyleHelper.DgvColumnHeaderDefaultCellStyle(DataGridViewContentAlignment.MiddleCenter,
+            this.dgvMain.ColumnHeadersDefaultCellStyle = CommonUtility.CreateCellStyle(DataGridViewContentAlignment.MiddleCenter,
                                                                                ThemeManager.CurrentTheme.DataGridColumnHeadersDefaultCellStyleBGColor,
                                                                                new System.Drawing.Font(ThemeManager.CurrentTheme.BoldFont.FontFamily, ThemeManager.CurrentTheme.BoldFont.Size, FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128))),
                                                                                ThemeManager.CurrentTheme.Itemcolorsheader

@@ -73,8 +73,8 @@ namespace Penguin.Controls.HRSFX002000
 				this.dicMarginValue.Add(this.lstName[i], "");
 			}
 			this.InitControls();
-			fs.UpdateMarginHandler += new fs.UpdateMargin(this.UpdateMargin);
-			fs.PushMarginThread_UpdatePeriodSummaryEventsHandler += new fs.PushMarginThread_UpdatePeriodSummaryEvents(this.PushMarginThread_UpdatePeriodSummary);
+			AccountInfoWorker.AccountMarginUpdated += new AccountInfoWorker.AccountMarginEventHandler(this.UpdateMargin);
+			AccountInfoWorker.ProfitLossUpdated += new AccountInfoWorker.ProfitLossSummaryEventHandler(this.PushMarginThread_UpdatePeriodSummary);
 			this.MouseDoubleClick += new MouseEventHandler(this.DisplayBar_MouseDoubleClick);
 			// Handlers go only onto controls that exist now, so InitControls must run before this.
 			// Controls added later get no drag or double-click handling.
@@ -89,16 +89,16 @@ namespace Penguin.Controls.HRSFX002000
 			Forms.HRSFX002000 syleNex = (Forms.HRSFX002000)Data.Workspace.Parent;
 			syleNex.OpenOrderSettingForm(syleNex, 14);
 		}
-		private void PushMarginThread_UpdatePeriodSummary(object sender, fs.PushMarginThread_UpdatePeriodSummaryArgs e)
+		private void PushMarginThread_UpdatePeriodSummary(object sender, AccountInfoWorker.ProfitLossSummaryEventArgs e)
 		{
 			// Period-summary updates touch only the six period figures. The margin figures keep
 			// their last values.
-			this.dicMarginValue[MarginSetting.marginsetting_PeriodSummary_TotalNewLot.ToString()] = e.data.entryExecQty;
-			this.dicMarginValue[MarginSetting.marginsetting_PeriodSummary_TotalCloseLot.ToString()] = e.data.exitExecQty;
-			this.dicMarginValue[MarginSetting.marginsetting_PeriodSummary_TotalPipProfitLoss.ToString()] = e.data.pipProfitLoss;
-			this.dicMarginValue[MarginSetting.marginsetting_PeriodSummary_TotalSwapProfitloss.ToString()] = e.data.swapProfitLoss;
-			this.dicMarginValue[MarginSetting.marginsetting_PeriodSummary_TotalCloseProfitLoss.ToString()] = e.data.totalSettledProfitLoss;
-			this.dicMarginValue[MarginSetting.marginsetting_PeriodSummary_TodayTotalProfitLoss.ToString()] = e.data.transactionProfitLoss;
+			this.dicMarginValue[MarginSetting.marginsetting_PeriodSummary_TotalNewLot.ToString()] = e.Summary.entryExecQty;
+			this.dicMarginValue[MarginSetting.marginsetting_PeriodSummary_TotalCloseLot.ToString()] = e.Summary.exitExecQty;
+			this.dicMarginValue[MarginSetting.marginsetting_PeriodSummary_TotalPipProfitLoss.ToString()] = e.Summary.pipProfitLoss;
+			this.dicMarginValue[MarginSetting.marginsetting_PeriodSummary_TotalSwapProfitloss.ToString()] = e.Summary.swapProfitLoss;
+			this.dicMarginValue[MarginSetting.marginsetting_PeriodSummary_TotalCloseProfitLoss.ToString()] = e.Summary.totalSettledProfitLoss;
+			this.dicMarginValue[MarginSetting.marginsetting_PeriodSummary_TodayTotalProfitLoss.ToString()] = e.Summary.transactionProfitLoss;
 			this.UpdateValue();
 		}
 		private void AddOnMouseClickHandlerRecursive(Control.ControlCollection controls)
@@ -495,29 +495,29 @@ namespace Penguin.Controls.HRSFX002000
 			this.dicMarginValue[MarginSetting.marginsetting_PeriodSummary_TodayTotalProfitLoss.ToString()] = Data.Collection.Raw.Instance().GetProfitLossPeriodSummaryInfo.SearchDto.transactionProfitLoss;
 			this.UpdateValue();
 		}
-		private void UpdateMargin(object sender, fs.UpdateMarginArgs e)
+		private void UpdateMargin(object sender, AccountInfoWorker.AccountMarginEventArgs e)
 		{
-			this.dicMarginValue[MarginSetting.marginsetting_CashAmount.ToString()] = e.data.CashAmount;
-			this.dicMarginValue[MarginSetting.marginsetting_ReceivedMargin.ToString()] = e.data.ReceivedMargin;
-			this.dicMarginValue[MarginSetting.marginsetting_OrderCapacity.ToString()] = e.data.OrderCapacity;
-			this.dicMarginValue[MarginSetting.marginsetting_PaymentPossibleAmount.ToString()] = e.data.PaymentPossibleAmount;
-			this.dicMarginValue[MarginSetting.marginsetting_PaymentScheduledAmount.ToString()] = e.data.PaymentScheduledAmount;
-			this.dicMarginValue[MarginSetting.marginsetting_MarginMaintenanceRatio.ToString()] = e.data.MarginMaintenanceRatio;
-			this.dicMarginValue[MarginSetting.marginsetting_OrderRequiredMargin.ToString()] = e.data.OrderRequiredMargin;
-			this.dicMarginValue[MarginSetting.marginsetting_OnOrderRequirdMargin.ToString()] = e.data.OnOrderRequirdMargin;
-			this.dicMarginValue[MarginSetting.marginsetting_TotalProfitLoss.ToString()] = e.data.PositionProfitLoss;
+			this.dicMarginValue[MarginSetting.marginsetting_CashAmount.ToString()] = e.MarginInfo.CashAmount;
+			this.dicMarginValue[MarginSetting.marginsetting_ReceivedMargin.ToString()] = e.MarginInfo.ReceivedMargin;
+			this.dicMarginValue[MarginSetting.marginsetting_OrderCapacity.ToString()] = e.MarginInfo.OrderCapacity;
+			this.dicMarginValue[MarginSetting.marginsetting_PaymentPossibleAmount.ToString()] = e.MarginInfo.PaymentPossibleAmount;
+			this.dicMarginValue[MarginSetting.marginsetting_PaymentScheduledAmount.ToString()] = e.MarginInfo.PaymentScheduledAmount;
+			this.dicMarginValue[MarginSetting.marginsetting_MarginMaintenanceRatio.ToString()] = e.MarginInfo.MarginMaintenanceRatio;
+			this.dicMarginValue[MarginSetting.marginsetting_OrderRequiredMargin.ToString()] = e.MarginInfo.OrderRequiredMargin;
+			this.dicMarginValue[MarginSetting.marginsetting_OnOrderRequirdMargin.ToString()] = e.MarginInfo.OnOrderRequirdMargin;
+			this.dicMarginValue[MarginSetting.marginsetting_TotalProfitLoss.ToString()] = e.MarginInfo.PositionProfitLoss;
 			long num = 0L;
-			if (!string.IsNullOrEmpty(e.data.PositionProfitLoss) && !string.IsNullOrEmpty(e.data.OpenSwapProfitLoss))
+			if (!string.IsNullOrEmpty(e.MarginInfo.PositionProfitLoss) && !string.IsNullOrEmpty(e.MarginInfo.OpenSwapProfitLoss))
 			{
 				// This is the same derivation as at load. Example: "-4000" and "500" give "-4500".
-				num = long.Parse(e.data.PositionProfitLoss) - long.Parse(e.data.OpenSwapProfitLoss);
+				num = long.Parse(e.MarginInfo.PositionProfitLoss) - long.Parse(e.MarginInfo.OpenSwapProfitLoss);
 			}
 			this.dicMarginValue[MarginSetting.marginsetting_PositionProfitLoss.ToString()] = num.ToString();
-			this.dicMarginValue[MarginSetting.marginsetting_OpenSwapProfitLoss.ToString()] = e.data.OpenSwapProfitLoss;
-			this.dicMarginValue[MarginSetting.marginsetting_AlarmBaseAmount.ToString()] = e.data.AlarmBaseAmount;
-			this.dicMarginValue[MarginSetting.marginsetting_LossCutBaseAmount.ToString()] = e.data.LossCutBaseAmount;
-			this.dicMarginValue[MarginSetting.marginsetting_NowLeverage.ToString()] = e.data.NowLeverage;
-			this.dicMarginValue[MarginSetting.marginsetting_TotalProfitLoss_NotIncludeLock.ToString()] = e.data.PositionProfitLossWithoutLockPosition;
+			this.dicMarginValue[MarginSetting.marginsetting_OpenSwapProfitLoss.ToString()] = e.MarginInfo.OpenSwapProfitLoss;
+			this.dicMarginValue[MarginSetting.marginsetting_AlarmBaseAmount.ToString()] = e.MarginInfo.AlarmBaseAmount;
+			this.dicMarginValue[MarginSetting.marginsetting_LossCutBaseAmount.ToString()] = e.MarginInfo.LossCutBaseAmount;
+			this.dicMarginValue[MarginSetting.marginsetting_NowLeverage.ToString()] = e.MarginInfo.NowLeverage;
+			this.dicMarginValue[MarginSetting.marginsetting_TotalProfitLoss_NotIncludeLock.ToString()] = e.MarginInfo.PositionProfitLossWithoutLockPosition;
 			// Every update redraws all visible slots from the dictionary, not only the figures
 			// that changed.
 			this.UpdateValue();

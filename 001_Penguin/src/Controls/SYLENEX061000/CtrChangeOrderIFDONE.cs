@@ -4,6 +4,8 @@ using Penguin.AppCode.Data.Setting;
 using Penguin.Controls.Components;
 using Penguin.Controls.CustomControl;
 using Penguin.Controls.SYLENEX060000;
+using Penguin.Controls.HRSFX061000;
+using DataManager = Penguin.AppCode.ThemeManager;
 using Penguin.Forms;
 using Penguin.Languages;
 using System;
@@ -25,6 +27,49 @@ namespace Penguin.Controls.SYLENEX061000
 	/// </summary>
 	public class CtrChangeOrderIFDONE : ControlBase
     {
+        #region Codes as this panel names them
+        /// <summary>Execution conditions of the DONE leg (values of Common.OrderType).</summary>
+        private static class OrderType
+        {
+            public const int NORMAL = (int)Common.OrderType.Market;
+            public const int LIMIT = (int)Common.OrderType.Limit;
+            public const int STOP = (int)Common.OrderType.Stop;
+            public const int TRAIL_RANGE = (int)Common.OrderType.Trail;
+            public const int BID_ASK_STOP = (int)Common.OrderType.BIDASKStoploss;
+        }
+
+        private static class OrderSellBuyTypes
+        {
+            public const int BUY = (int)Common.SellBuyType.Buy;
+            public const int SELL = (int)Common.SellBuyType.Sell;
+        }
+
+        /// <summary>The DONE leg is good till cancelled.</summary>
+        private static class OrderExpirationType
+        {
+            public const int GTC = (int)Common.Expiration.GTC;
+        }
+
+        /// <summary>OperationSetting.BidAskStop: 1 shows the bid/ask stop condition.</summary>
+        private static class BidAskStopType
+        {
+            public const int SHOW = 1;
+        }
+
+        /// <summary>
+        /// Trail width pattern: DecimalPart is filled with the integer digits (7 - decimal
+        /// places), IntergerPart with the decimal places; RateFormat is the default rate format.
+        /// </summary>
+        private sealed class RegexPatternConstant
+        {
+            public static readonly RegexPatternConstant Instance = new RegexPatternConstant();
+            public readonly string DecimalPart = "[DecimalPart]";
+            public readonly string IntergerPart = "[IntergerPart]";
+            public readonly string DecimalFormatter = "^[0-9]{0,[DecimalPart]}(\\.[0-9]{0,[IntergerPart]})?$";
+            public readonly string RateFormat = "0.#";
+        }
+        #endregion
+
         private CtrlChangeOrderCommon m_CtrlCommon;
 
         private OrderParas m_IfOrderParas;
@@ -367,7 +412,7 @@ namespace Penguin.Controls.SYLENEX061000
                 if (RateDone == 0m || string.IsNullOrEmpty(ctrlDoneRateAndPipDiff.GetInfo().SpecRate))
                 {
                     strMsgContent = msg.GetString(MessageContant.RateNotInput, culture);
-                    CommonUtility.ShowMessage(strFormTitle, ScreenConstant.ErrorHeader, strMsgContent, this._parentForm);
+                    CommonUtility.ShowMessage(strFormTitle, null, strMsgContent, this._parentForm);
                     return false;
                 }
             }
@@ -378,7 +423,7 @@ namespace Penguin.Controls.SYLENEX061000
                 if (TrailWidthValue == 0m || string.IsNullOrEmpty(((TextBox)nudTrailWidth.Controls[1]).Text))
                 {
                     strMsgContent = msg.GetString(MessageContant.TrailMustNotBeZero, culture);
-                    CommonUtility.ShowMessage(strFormTitle, ScreenConstant.ErrorHeader, strMsgContent, this._parentForm);
+                    CommonUtility.ShowMessage(strFormTitle, null, strMsgContent, this._parentForm);
                     return false;
                 }
             }
@@ -399,13 +444,13 @@ namespace Penguin.Controls.SYLENEX061000
                     if (ExeConditionDone == (int)OrderType.LIMIT && ControlCommon.SpecRateValue <= RateDone)
                     {
                         strMsgContent = msg.GetString(MessageContant.ifDongLimitSpecSmallerDone, culture);
-                        CommonUtility.ShowMessage(strFormTitle, ScreenConstant.ErrorHeader, strMsgContent, this._parentForm);
+                        CommonUtility.ShowMessage(strFormTitle, null, strMsgContent, this._parentForm);
                         return false;
                     }
                     else if ((ExeConditionDone == (int)OrderType.STOP || ExeConditionDone == (int)OrderType.BID_ASK_STOP) && ControlCommon.SpecRateValue >= RateDone)
                     {
                         strMsgContent = msg.GetString(MessageContant.ifDongStopLossSpecGreaterDone, culture);
-                        CommonUtility.ShowMessage(strFormTitle, ScreenConstant.ErrorHeader, strMsgContent, this._parentForm);
+                        CommonUtility.ShowMessage(strFormTitle, null, strMsgContent, this._parentForm);
                         return false;
                     }
                 }
@@ -416,7 +461,7 @@ namespace Penguin.Controls.SYLENEX061000
                     if (ExeConditionDone == (int)OrderType.LIMIT && ControlCommon.SpecRateValue >= RateDone)
                     {
                         strMsgContent = msg.GetString(MessageContant.ifDongStopLossSpecGreaterDone, culture);
-                        CommonUtility.ShowMessage(strFormTitle, ScreenConstant.ErrorHeader, strMsgContent, this._parentForm);
+                        CommonUtility.ShowMessage(strFormTitle, null, strMsgContent, this._parentForm);
                         return false;
                     }
                     else if (ExeConditionDone == (int)OrderType.STOP || ExeConditionDone == (int)OrderType.BID_ASK_STOP)
@@ -424,7 +469,7 @@ namespace Penguin.Controls.SYLENEX061000
                         if (ControlCommon.SpecRateValue <= RateDone)
                         {
                             strMsgContent = msg.GetString(MessageContant.ifDongLimitSpecSmallerDone, culture);
-                            CommonUtility.ShowMessage(strFormTitle, ScreenConstant.ErrorHeader, strMsgContent, this._parentForm);
+                            CommonUtility.ShowMessage(strFormTitle, null, strMsgContent, this._parentForm);
                             return false;
                         }
                     }

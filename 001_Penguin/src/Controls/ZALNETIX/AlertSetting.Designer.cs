@@ -29,7 +29,7 @@ namespace Penguin.Controls.ZALNETIX
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.gbAlertSetting = new Penguin.Controls.ZALNETIX.CustomGroupBox();
+            this.gbAlertSetting = new Penguin.Controls.CustomGroupBox();
             this.lblAlertMethod = new System.Windows.Forms.Label();
             this.cbbAlertMethod = new System.Windows.Forms.ComboBox();
             this.toolTip = new System.Windows.Forms.ToolTip(this.components);

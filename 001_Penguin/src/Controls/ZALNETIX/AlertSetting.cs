@@ -64,7 +64,7 @@ namespace Penguin.Controls.ZALNETIX
             Penguin.AppCode.Data.Setting.AlertMethodSetting userSetting = Penguin.AppCode.Data.Setting.AlertMethodSetting.Instance();
             // Must follow the data binding above, otherwise there are no items for the value to
             // match.
-            this.cbbAlertMethod.SelectedValue = userSetting.AlertMethod;
+            this.cbbAlertMethod.SelectedValue = userSetting.AlertMethod.ToString();
             // 0 means left, and any other stored value shows as right.
             this.rdLeft.Checked = (userSetting.AlertIconDisplay == 0);
             

@@ -84,13 +84,13 @@ namespace Penguin.Controls.ZALNETIX
                     // the last accepted value.
                     if (double.TryParse(((System.Windows.Forms.TextBox)sender).Text.Replace(",", ""), out amount))
                     {
-                        double value = Convert.ToDouble(Penguin.AppCode.StringChecker.getStringExceptSpecialCharacter(((System.Windows.Forms.TextBox)sender).Text));
+                        double value = Convert.ToDouble(Penguin.AppCode.CommonUtility.RemoveCommas(((System.Windows.Forms.TextBox)sender).Text));
                         if (value != 0)
                         {
                             int length = ((System.Windows.Forms.TextBox)sender).Text.Length;
                             int selectionStart = ((System.Windows.Forms.TextBox)sender).SelectionStart;
                             ((System.Windows.Forms.TextBox)sender).Text = value.ToString("###,###,###,###", CultureInfo.InvariantCulture);
-                            textUpperWithoutcomma = Penguin.AppCode.StringChecker.getStringExceptSpecialCharacter(((System.Windows.Forms.TextBox)sender).Text);
+                            textUpperWithoutcomma = Penguin.AppCode.CommonUtility.RemoveCommas(((System.Windows.Forms.TextBox)sender).Text);
                             textUpperWithcomma = ((System.Windows.Forms.TextBox)sender).Text;
                             // The text grew by one character, so a separator was inserted before
                             // the caret. Example: typing "4" after "123" gives "1,234", and the
@@ -151,13 +151,13 @@ namespace Penguin.Controls.ZALNETIX
                     double amount;
                     if (double.TryParse(((System.Windows.Forms.TextBox)sender).Text.Replace(",", ""), out amount))
                     {
-                        double value = Convert.ToDouble(Penguin.AppCode.StringChecker.getStringExceptSpecialCharacter(((System.Windows.Forms.TextBox)sender).Text));
+                        double value = Convert.ToDouble(Penguin.AppCode.CommonUtility.RemoveCommas(((System.Windows.Forms.TextBox)sender).Text));
                         if (value != 0)
                         {
                             int length = ((System.Windows.Forms.TextBox)sender).Text.Length;
                             int selectionStart = ((System.Windows.Forms.TextBox)sender).SelectionStart;
                             ((System.Windows.Forms.TextBox)sender).Text = value.ToString("###,###,###,###", CultureInfo.InvariantCulture);
-                            textLowerWithoutcomma = Penguin.AppCode.StringChecker.getStringExceptSpecialCharacter(((System.Windows.Forms.TextBox)sender).Text);
+                            textLowerWithoutcomma = Penguin.AppCode.CommonUtility.RemoveCommas(((System.Windows.Forms.TextBox)sender).Text);
                             textLowerWithcomma = ((System.Windows.Forms.TextBox)sender).Text;
                             if (((System.Windows.Forms.TextBox)sender).Text.Length == length + 1)
                             {

@@ -143,7 +143,7 @@ namespace Penguin.Controls.ZALNETIX
                 if (lsDisplayItems.Items.Count == 1)
                 {
                     ResourceManager res = new ResourceManager(typeof(OrderSetting));
-                    MessageBoxHelper.Show(res.GetString(js.bta(248019), m_CulInfo), null, res.GetString(js.bta(247984), m_CulInfo), (Penguin.Forms.ZALNETIX) this.TopLevelControl);
+                    CommonUtility.ShowMessage(res.GetString(js.bta(248019), m_CulInfo), null, res.GetString(js.bta(247984), m_CulInfo), (Penguin.Forms.ZALNETIX) this.TopLevelControl);
                 }
                 else
                 {
@@ -540,7 +540,7 @@ namespace Penguin.Controls.ZALNETIX
             if (lsDisplayItems.SelectedIndices.Count == lsDisplayItems.Items.Count)
             {
                 ResourceManager res = new ResourceManager(typeof(OrderSetting));
-                MessageBoxHelper.Show(res.GetString(js.bta(249820), m_CulInfo), null, res.GetString(js.bta(249785), m_CulInfo), (Penguin.Forms.ZALNETIX) this.TopLevelControl);
+                CommonUtility.ShowMessage(res.GetString(js.bta(249820), m_CulInfo), null, res.GetString(js.bta(249785), m_CulInfo), (Penguin.Forms.ZALNETIX) this.TopLevelControl);
             }
             else
             {
@@ -786,7 +786,7 @@ namespace Penguin.Controls.ZALNETIX
 
         private void InitializeComponent()
         {
-            this.gbContent = new Penguin.Controls.ZALNETIX.CustomGroupBox();
+            this.gbContent = new Penguin.Controls.CustomGroupBox();
             this.btnDefaultItem = new Penguin.Controls.Components.PCButton();
             this.btnMoveDown = new Penguin.Controls.Components.PCButton();
             this.btnMoveUp = new Penguin.Controls.Components.PCButton();

@@ -385,7 +385,7 @@ namespace Penguin.Controls.ZALNETIX
             // Entries 1 to 3 of colorDefault take the colour model's minus, zero and plus text
             // colours, depending on the theme. Theme 1 changes the zero and plus colours only when
             // the workspace theme is also 1.
-            if (AppCode.Constant.Theme == 1)
+            if (AppCode.Data.Setting.AppConfig.ColorDisplayMode == 1)
             {
                 colorDefault[1] = cm.LSMinusValueTextColor;
                 if(AppCode.Data.Workspace.Parent.Theme == 1)
@@ -394,13 +394,13 @@ namespace Penguin.Controls.ZALNETIX
                     colorDefault[3] = cm.LSPlusValueTextColor;
                 }
             }
-            else if (AppCode.Constant.Theme == 2)
+            else if (AppCode.Data.Setting.AppConfig.ColorDisplayMode == 2)
             {
                 colorDefault[1] = cm.LSMinusValueTextColor;
                 colorDefault[2] = cm.LSZeroValueTextColor;
                 colorDefault[3] = cm.LSPlusValueTextColor;
             }
-            else if (AppCode.Constant.Theme == 3)
+            else if (AppCode.Data.Setting.AppConfig.ColorDisplayMode == 3)
             {
                 colorDefault[1] = cm.LSMinusValueTextColor;
             }

@@ -12,6 +12,8 @@ using Penguin.AppCode;
 using Penguin.Dialogs;
 using Penguin.Controls.Components;
 using ThemesManager = Penguin.AppCode.ThemeManager;
+using ChartStartTime = Penguin.AppCode.Common.ChartStartTimeSetting;
+using LineChartTurning = Penguin.AppCode.Common.LineChart_TurningPointSetting;
 
 
 namespace Penguin.Controls.ZALNETIX

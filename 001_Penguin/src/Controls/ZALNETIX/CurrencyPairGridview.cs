@@ -14,6 +14,9 @@ namespace Penguin.Controls.ZALNETIX
     using System.Text;
     using System.Windows.Forms;
     using System.Collections.Generic;
+    using SYLENEX031003 = Penguin.Dialogs.HRSFX031003;
+    using SYLENEX010001 = Penguin.Forms.HRSFX010001;
+    using Settings = Penguin.AppCode.ThemeManager;
 
     /// <summary>
     /// Grid of the order settings for each currency pair.
@@ -209,8 +212,8 @@ namespace Penguin.Controls.ZALNETIX
             // Both patterns come from the same template and differ only in the value substituted.
             // The lot and margin columns use the first, slip and spread use the second. The trail
             // column gets its pattern per edit in DataGridView_CellBeginEdit.
-            var strRegularExpressionTwoDigital = MasterCurrencyPairRegex.CURRENCYPAIR_SLIP_FORMAT.Replace(MasterCurrencyPairRegex.REPLACED_INT_SLIP_POS, 9.ToString());
-            var strRegularExpressionFourDigital = MasterCurrencyPairRegex.CURRENCYPAIR_SLIP_FORMAT.Replace(MasterCurrencyPairRegex.REPLACED_INT_SLIP_POS, Curruncy.AllowedSlipEffectDigital.Current.FourDigital.ToString());
+            var strRegularExpressionTwoDigital = Common.PosIntegerExpression.Replace(Common.ReplaceToMaxInt, 9.ToString());
+            var strRegularExpressionFourDigital = Common.PosIntegerExpression.Replace(Common.ReplaceToMaxInt, 4.ToString());
             ResourceManager rm = new ResourceManager(typeof(Penguin.Languages.OrderSetting));
             DataGridViewCellStyle dataGirdViewCellStyle;
             dataGirdViewCellStyle = new DataGridViewCellStyle();
@@ -908,8 +911,8 @@ namespace Penguin.Controls.ZALNETIX
             this.toolTipCurrencyGridviewSetting = new System.Windows.Forms.ToolTip(this.components);
             this.btnChangePackage = new Penguin.Controls.Components.PCButton();
             this.btnReturnDefault = new Penguin.Controls.Components.PCButton();
-            this.gbCurrencyGridview = new Penguin.AppCode.CustomGroupBox();
-            this.gvCusCurrencyPair = new Penguin.AppCode.CustomDataGridview(null, false);
+            this.gbCurrencyGridview = new Penguin.Controls.CustomGroupBox();
+            this.gvCusCurrencyPair = new Penguin.Controls.CustomDataGridview(null, false);
             this.gbCurrencyGridview.SuspendLayout();
             this.SuspendLayout();
             // 

@@ -22,6 +22,16 @@ namespace Penguin.Controls.ZALNETIX
         private const int ORDER_METHOD_DEFAULT_WITH_CONDITION = 7;
         private const int CROSS_ORDER_FIRST = 1;
         private const int CROSS_ORDER_SECOND = 2;
+        /// <summary>
+        /// Column names of the lists' data tables: the text shown and the value kept.
+        /// </summary>
+        private const string COMBOBOX_DISPLAY = "Display";
+        private const string COMBOBOX_VALUE = "Value";
+        private const string COMBOBOX_KOR_DISPLAY = "KorDisplay";
+        private const string COMBOBOX_EN_DISPLAY = "EnDisplay";
+        private const string COMBOBOX_EN_VALUE = "EnValue";
+        private const string COMBOBOX_TH_DISPLAY = "ThDisplay";
+        private const string COMBOBOX_TH_VALUE = "ThValue";
 
         private CultureInfo m_CulInfo;
         private ResourceManager rmOrderSetting;
@@ -65,32 +75,32 @@ namespace Penguin.Controls.ZALNETIX
             // saved.
             if (setting.OpenMethod == ORDER_METHOD_DEFAULT_WITH_CONDITION)
             {
-                cbbOpenMethod.SelectedValue = ORDER_METHOD_DEFAULT;
+                cbbOpenMethod.SelectedValue = ORDER_METHOD_DEFAULT.ToString();
             }
             else
             {
-                cbbOpenMethod.SelectedValue = setting.OpenMethod;
+                cbbOpenMethod.SelectedValue = setting.OpenMethod.ToString();
             }
 
             if (setting.CloseMethod == ORDER_METHOD_DEFAULT_WITH_CONDITION)
             {
-                cbbCloseMethod.SelectedValue = ORDER_METHOD_DEFAULT;
+                cbbCloseMethod.SelectedValue = ORDER_METHOD_DEFAULT.ToString();
             }
             else
             {
-                cbbCloseMethod.SelectedValue = setting.CloseMethod;
+                cbbCloseMethod.SelectedValue = setting.CloseMethod.ToString();
             }
-            cbbCrossOrder.SelectedValue = setting.CrossOrder;
+            cbbCrossOrder.SelectedValue = setting.CrossOrder.ToString();
             // The previous value is seeded before the selection is set. When the handler runs, it
             // then sees previous equal to new, so restoring a stored value never asks for
             // confirmation.
             m_PreIFCrossOrder = setting.IFCrossOrder;
-            cbbIFCrossOrder.SelectedValue = setting.IFCrossOrder;
+            cbbIFCrossOrder.SelectedValue = setting.IFCrossOrder.ToString();
             m_PrePipCrossOrder = setting.PipCrossOrder;
-            cbbPipCrossOrder.SelectedValue = setting.PipCrossOrder;
-            cbbExpiration.SelectedValue = setting.Exparition;
-            cbbOpenExeCondition.SelectedValue = setting.OpenExeCondition;
-            cbbCloseExeCondition.SelectedValue = setting.CloseExeCondition;
+            cbbPipCrossOrder.SelectedValue = setting.PipCrossOrder.ToString();
+            cbbExpiration.SelectedValue = setting.Exparition.ToString();
+            cbbOpenExeCondition.SelectedValue = setting.OpenExeCondition.ToString();
+            cbbCloseExeCondition.SelectedValue = setting.CloseExeCondition.ToString();
             SetToolTips();
             // Theme values are read again on every Init, so each language change also reapplies
             // the current skin.
@@ -451,7 +461,7 @@ namespace Penguin.Controls.ZALNETIX
                         // Setting SelectedValue here runs this handler again before
                         // m_PreCrossOrder is updated. If the previous value was
                         // CROSS_ORDER_SECOND, the nested call shows no dialog and only records it.
-                        cbbCrossOrder.SelectedValue = CROSS_ORDER_SECOND;
+                        cbbCrossOrder.SelectedValue = CROSS_ORDER_SECOND.ToString();
                     }
                     // A form shown with ShowDialog is not disposed when it closes, so it is
                     // disposed explicitly.
@@ -470,7 +480,7 @@ namespace Penguin.Controls.ZALNETIX
                     dialog.ShowDialog(this);
                     if (dialog.DialogResult == DialogResult.Cancel)
                     {
-                        cbbCrossOrder.SelectedValue = CROSS_ORDER_FIRST;
+                        cbbCrossOrder.SelectedValue = CROSS_ORDER_FIRST.ToString();
                     }
                     dialog.Dispose();
                 }
@@ -500,7 +510,7 @@ namespace Penguin.Controls.ZALNETIX
                     dialog.ShowDialog(this);
                     if (dialog.DialogResult == DialogResult.Cancel)
                     {
-                        cbbIFCrossOrder.SelectedValue = CROSS_ORDER_FIRST;
+                        cbbIFCrossOrder.SelectedValue = CROSS_ORDER_FIRST.ToString();
                     }
                     else if(dialog.DialogResult == DialogResult.OK)
                     {
@@ -536,7 +546,7 @@ namespace Penguin.Controls.ZALNETIX
                     dialog.ShowDialog(this);
                     if (dialog.DialogResult == DialogResult.Cancel)
                     {
-                        cbbPipCrossOrder.SelectedValue = CROSS_ORDER_SECOND;
+                        cbbPipCrossOrder.SelectedValue = CROSS_ORDER_SECOND.ToString();
                     }
                     else if (dialog.DialogResult == DialogResult.OK)
                     {

@@ -54,31 +54,32 @@ namespace Penguin.Controls.ZALNETIX
         private Label lblStartTimeTitle;
 
         /// <summary>
-        /// Resource keys in HRSFX002000 and also the IDs persisted in LstMarginSetting. Their order
-        /// is the hidden-list order and the default display order.
+        /// Resource keys in HRSFX002000 and also the IDs persisted in LstMarginSetting: the names of
+        /// Common.MarginSetting, which the display bar shows. Their order is the hidden-list order
+        /// and the default display order.
         /// </summary>
         string[] lstName = new string[] {
-            "new_balance",
-            "buying_power",
-            "cash_balance",
-            "credit_line",
-            "sm_account_value",
-            "sm_initial_margin",
-            "hs_sm_MaintainanceRequirement",
-            "hs_sm_RequiredSecurities",
-            "sm_given_credit",
-            "txt_sm_forceSell",
-            "sm_call_force_sell_conditio",
-            "net_available_today",
-            "net_available_T1",
-            "net_available_T2",
-            "txt_remain_withdrawal_drawn_money",
-            "emrg_adv_credit",
-            "advance_credit",
-            "mortage_available_today",
-            "net_sellable_balance",
-            "purchase_power",
-            "Back_balance"
+            "marginsetting_CashAmount",
+            "marginsetting_ReceivedMargin",
+            "marginsetting_OrderCapacity",
+            "marginsetting_PaymentPossibleAmount",
+            "marginsetting_PaymentScheduledAmount",
+            "marginsetting_MarginMaintenanceRatio",
+            "marginsetting_OrderRequiredMargin",
+            "marginsetting_OnOrderRequirdMargin",
+            "marginsetting_TotalProfitLoss",
+            "marginsetting_PositionProfitLoss",
+            "marginsetting_OpenSwapProfitLoss",
+            "marginsetting_AlarmBaseAmount",
+            "marginsetting_LossCutBaseAmount",
+            "marginsetting_NowLeverage",
+            "marginsetting_TotalProfitLoss_NotIncludeLock",
+            "marginsetting_PeriodSummary_TotalNewLot",
+            "marginsetting_PeriodSummary_TotalCloseLot",
+            "marginsetting_PeriodSummary_TotalPipProfitLoss",
+            "marginsetting_PeriodSummary_TotalSwapProfitloss",
+            "marginsetting_PeriodSummary_TodayTotalProfitLoss",
+            "marginsetting_PeriodSummary_TotalCloseProfitLoss"
         };
 
         /// <summary>
@@ -544,7 +545,7 @@ namespace Penguin.Controls.ZALNETIX
             ResourceManager resource = new ResourceManager(typeof(Penguin.Languages.HRSFX002000));
             for (int i = 0; i < this.lstName.Length; i++)
             {
-                if (lstName[i] == "new_balance" || lstName[i] == "buying_power" || lstName[i] == "cash_balance" || lstName[i] == "net_available_today" || lstName[i] == "net_sellable_balance" || lstName[i] == "Back_balance")
+                if (lstName[i] == "marginsetting_CashAmount" || lstName[i] == "marginsetting_ReceivedMargin" || lstName[i] == "marginsetting_OrderCapacity" || lstName[i] == "marginsetting_PaymentPossibleAmount" || lstName[i] == "marginsetting_PaymentScheduledAmount" || lstName[i] == "marginsetting_MarginMaintenanceRatio")
                 {
                     MarginStatusSetting.Item item = new MarginStatusSetting.Item();
                     item.Text = resource.GetString(lstName[i], this.m_CulInfo);

@@ -74,20 +74,20 @@ namespace Penguin.Controls.ZALNETIX
 
             this.Width = 194;
             this.Height = 100;
-            this.BackColor = KeyboardOperation.State.GetConfigs().DialogBackColor;
+            this.BackColor = ThemeManager.Instance().DialogBackColor;
 
             //gpMain
             gpMain = new CustomGroupBox();
             gpMain.Text = string.Empty;
             gpMain.Width = 170;
             gpMain.Height = 30;
-            gpMain.BorderColor = KeyboardOperation.State.GetConfigs().DialogBorderColor;
-            gpMain.TextColor = KeyboardOperation.State.GetConfigs().DialogCaptionForeColor;
+            gpMain.BorderColor = ThemeManager.Instance().DialogBorderColor;
+            gpMain.TextColor = ThemeManager.Instance().DialogCaptionForeColor;
             gpMain.Location = new Point(4, 4);
 
             lblLot = new Label();
             lblLot.Text = resourceMessage.GetString(ResourceKeys._CounterLot, _culInfo);
-            lblLot.ForeColor = KeyboardOperation.State.GetConfigs().DialogCaptionForeColor;
+            lblLot.ForeColor = ThemeManager.Instance().DialogCaptionForeColor;
             lblLot.Size = new Size(35, 12);
             lblLot.Location = new Point(6, 10);
 
@@ -173,7 +173,7 @@ namespace Penguin.Controls.ZALNETIX
                     string strTitle = resourceMessage.GetString(ResourceKeys._D012000CaptionAdd, _culInfo);
                     string strMessage = resourceMessage.GetString(ResourceKeys._LotNumberInvalid, _culInfo);
 
-                    ResourceUtility.ShowErrorDialog(strTitle, null, strMessage, this);
+                    CommonUtility.ShowMessage(strTitle, null, strMessage, this);
                 }
                 else if (numLot.Value > MAX_LOTNUMBER)
                 {
@@ -184,7 +184,7 @@ namespace Penguin.Controls.ZALNETIX
                     string strMessage = string.Format(resourceMessage.GetString(ResourceKeys._INFORMATION_MSG_13, _culInfo),
                         Environment.NewLine, Environment.NewLine);
 
-                    ResourceUtility.ShowErrorDialog(strTitle, null, strMessage, this);
+                    CommonUtility.ShowMessage(strTitle, null, strMessage, this);
                 }
             }
         }

@@ -76,20 +76,20 @@ namespace Penguin.Controls.ZALNETIX
 
             this.Width = 194;
             this.Height = 100;
-            this.BackColor = KeyboardOperation.State.GetConfigs().DialogBackColor;
+            this.BackColor = ThemeManager.Instance().DialogBackColor;
 
             //gpMain
             gpMain = new CustomGroupBox();
             gpMain.Text = string.Empty;
             gpMain.Width = 170;
             gpMain.Height = 30;
-            gpMain.BorderColor = KeyboardOperation.State.GetConfigs().DialogBorderColor;
-            gpMain.TextColor = KeyboardOperation.State.GetConfigs().DialogCaptionForeColor;
+            gpMain.BorderColor = ThemeManager.Instance().DialogBorderColor;
+            gpMain.TextColor = ThemeManager.Instance().DialogCaptionForeColor;
             gpMain.Location = new Point(4,4);
 
             rdPlus = new RadioButton();
             rdPlus.Text = resourceMessage.GetString(ResourceKeys._Plus, _culInfo);
-            rdPlus.ForeColor = KeyboardOperation.State.GetConfigs().DialogCaptionForeColor;
+            rdPlus.ForeColor = ThemeManager.Instance().DialogCaptionForeColor;
             rdPlus.Size = new Size(30, 15);
             rdPlus.Location = new Point(3, 8);
             // Plus is the default; the check below may override it.
@@ -97,7 +97,7 @@ namespace Penguin.Controls.ZALNETIX
 
             rdMinus = new RadioButton();
             rdMinus.Text = resourceMessage.GetString(ResourceKeys._Minus, _culInfo);
-            rdMinus.ForeColor = KeyboardOperation.State.GetConfigs().DialogCaptionForeColor;
+            rdMinus.ForeColor = ThemeManager.Instance().DialogCaptionForeColor;
             rdMinus.Size = new Size(30, 15);
             rdMinus.Location = new Point(35, 8);
             
@@ -193,7 +193,7 @@ namespace Penguin.Controls.ZALNETIX
                     // rename in the resource file will not be caught when the code compiles.
                     string strMessage = resourceMessage.GetString("_RateValueInvalid", _culInfo);
 
-                    ResourceUtility.ShowErrorDialog( this.Text, null, strMessage, this);
+                    CommonUtility.ShowMessage( this.Text, null, strMessage, this);
                     return;
                 }
                 else if (numValue.Value > MAX_VALUE && IsValidateMax)
@@ -204,7 +204,7 @@ namespace Penguin.Controls.ZALNETIX
                     string strMessage = string.Format(resourceMessage.GetString("_INFORMATION_MSG_13", _culInfo),
                         Environment.NewLine, Environment.NewLine);
 
-                    ResourceUtility.ShowErrorDialog(this.Text, null, strMessage, this);
+                    CommonUtility.ShowMessage(this.Text, null, strMessage, this);
                     return;
                 }
 

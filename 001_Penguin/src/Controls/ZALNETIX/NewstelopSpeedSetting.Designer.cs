@@ -30,7 +30,7 @@ namespace Penguin.Controls.ZALNETIX
         /// </summary>
         private void InitializeComponent()
         {
-            this.gbNewstelopSpeedSetting = new Penguin.Controls.ZALNETIX.CustomGroupBox();
+            this.gbNewstelopSpeedSetting = new Penguin.Controls.CustomGroupBox();
             this.rdFast = new Penguin.Controls.CustomRadiobutton();
             this.rdNormal = new Penguin.Controls.CustomRadiobutton();
             this.rdSlow = new Penguin.Controls.CustomRadiobutton();
@@ -101,7 +101,7 @@ namespace Penguin.Controls.ZALNETIX
 
         #endregion
 
-        private Penguin.Controls.ZALNETIX.CustomGroupBox gbNewstelopSpeedSetting;
+        private Penguin.Controls.CustomGroupBox gbNewstelopSpeedSetting;
         private Penguin.Controls.CustomRadiobutton rdNormal;
         private Penguin.Controls.CustomRadiobutton rdFast;
         private Penguin.Controls.CustomRadiobutton rdSlow;

@@ -15,6 +15,7 @@ using Penguin.Dialogs;
 using static Penguin.AppCode.Common;
 using Penguin.Controls.Components;
 using Theme = Penguin.AppCode.ThemeManager;
+using SYLENEX031003 = Penguin.Dialogs.HRSFX031003;
 
 namespace Penguin.Controls.ZALNETIX
 {
@@ -87,29 +88,29 @@ namespace Penguin.Controls.ZALNETIX
 
             OperationSetting operationData = OperationSetting.Instance();
 
-            cbbRemainOrderScreen.SelectedValue = operationData.RemainOrderScreen;
-            cbbRemainOrderScreenStreamming.SelectedValue = operationData.RemainStreammingOrderScreen;
-            cbbConfirmScreen.SelectedValue = operationData.ShowConfirmOrderScreen;
+            cbbRemainOrderScreen.SelectedValue = operationData.RemainOrderScreen.ToString();
+            cbbRemainOrderScreenStreamming.SelectedValue = operationData.RemainStreammingOrderScreen.ToString();
+            cbbConfirmScreen.SelectedValue = operationData.ShowConfirmOrderScreen.ToString();
             // Always shown as 0 whatever is stored. The designer disables this box, so the trader
             // cannot change it and GetValue reads 0 from it.
-            cbbConfirmScreenStreamming.SelectedValue = 0;
-            cbbConfirmScreenAllClose.SelectedValue = operationData.ShowConfirmAllCloseOrderScreen;
-            cbbDealAcceptanceMsg.SelectedValue = operationData.ShowDealAcceptanceMsg;
-            cbbDealMessageListOrder.SelectedValue = operationData.ShowDealAcceptanceMsgListOrder;
-            cbbRateDiffStadAmount.SelectedValue = operationData.CalculateByCurrentRate;
-            cbbOneClickClose.SelectedValue = operationData.UsedOneClickClose;
-            cbbOneClickOpen.SelectedValue = operationData.IsOneClickOpen;
+            cbbConfirmScreenStreamming.SelectedValue = 0.ToString();
+            cbbConfirmScreenAllClose.SelectedValue = operationData.ShowConfirmAllCloseOrderScreen.ToString();
+            cbbDealAcceptanceMsg.SelectedValue = operationData.ShowDealAcceptanceMsg.ToString();
+            cbbDealMessageListOrder.SelectedValue = operationData.ShowDealAcceptanceMsgListOrder.ToString();
+            cbbRateDiffStadAmount.SelectedValue = operationData.CalculateByCurrentRate.ToString();
+            cbbOneClickClose.SelectedValue = operationData.UsedOneClickClose.ToString();
+            cbbOneClickOpen.SelectedValue = operationData.IsOneClickOpen.ToString();
             cbbFiFo.SelectedValue = (int)operationData.SettlementOrder;
             cbbCloseOption.SelectedValue = (int)operationData.CloseOption;
-            cbbPositionLockStatus.SelectedValue = operationData.PositionLockStatus;
-            cbbAcceptSpread.SelectedValue = operationData.AcceptSpread;
-            cbbLinkSetting.SelectedValue = operationData.LinkSetting;
-            cbbSwapPointTransfer.SelectedValue = operationData.SwapPointTransfer;
-            cbShowHideExpectedProfitLoss.SelectedValue = operationData.ShowExpectedProfitLoss;
-            cbbPossibleLotOption.SelectedValue = operationData.ShowPossibleLot;
+            cbbPositionLockStatus.SelectedValue = operationData.PositionLockStatus.ToString();
+            cbbAcceptSpread.SelectedValue = operationData.AcceptSpread.ToString();
+            cbbLinkSetting.SelectedValue = operationData.LinkSetting.ToString();
+            cbbSwapPointTransfer.SelectedValue = operationData.SwapPointTransfer.ToString();
+            cbShowHideExpectedProfitLoss.SelectedValue = operationData.ShowExpectedProfitLoss.ToString();
+            cbbPossibleLotOption.SelectedValue = operationData.ShowPossibleLot.ToString();
             m_LinkSetting = operationData.LinkSetting;
             m_SwapPointTransfer = operationData.SwapPointTransfer;
-            cbbBidAskStop.SelectedValue = operationData.BidAskStop;
+            cbbBidAskStop.SelectedValue = operationData.BidAskStop.ToString();
 
             // Selected by index, not by value. Index 0 holds value 1 and index 1 holds value 2, so
             // a stored false comes back from GetValue as 1 and true as 2.
@@ -202,8 +203,8 @@ namespace Penguin.Controls.ZALNETIX
             ResourceManager rmOrderData = new ResourceManager(typeof(OrderData));
             List<KeyValuePair<int, string>> data = GetDataSource<T1>(rmOrderData);
             combobox.DataSource = data;
-            combobox.DisplayMember = "Text";
-            combobox.ValueMember = "Value";
+            combobox.DisplayMember = "Value";
+            combobox.ValueMember = "Key";
         }
 
         /// <summary>
@@ -895,7 +896,7 @@ namespace Penguin.Controls.ZALNETIX
                         // Writing SelectedValue re-enters this handler. The nested call sees 0,
                         // not 1, so it shows nothing and sets m_PreOnClickClose to 0; the
                         // assignment below then stores the same value.
-                        cbbOneClickClose.SelectedValue = 0;
+                        cbbOneClickClose.SelectedValue = 0.ToString();
                     }
                     // A form shown with ShowDialog is not disposed when it closes, so each
                     // confirmation form is disposed here after its result is read.
@@ -922,7 +923,7 @@ namespace Penguin.Controls.ZALNETIX
                 {
                     // Reverting re-enters this handler. The nested call sees 2, skips the dialog
                     // and sets m_SwapPointTransfer to 2 before this call does the same.
-                    cbbSwapPointTransfer.SelectedValue = 2;
+                    cbbSwapPointTransfer.SelectedValue = 2.ToString();
                 }
                 frm.Dispose();
             }
@@ -944,7 +945,7 @@ namespace Penguin.Controls.ZALNETIX
                 if (frm.DialogResult == DialogResult.Cancel)
                 {
                     // As with the other reverts, the nested call sees 2 and shows no dialog.
-                    cbbPositionLockStatus.SelectedValue = 2;
+                    cbbPositionLockStatus.SelectedValue = 2.ToString();
                 }
                 frm.Dispose();
             }
@@ -1003,7 +1004,7 @@ namespace Penguin.Controls.ZALNETIX
                 frm.ShowDialog(this);
                 if (frm.DialogResult == DialogResult.Cancel)
                 {
-                    cbbPossibleLotOption.SelectedValue = 2;
+                    cbbPossibleLotOption.SelectedValue = 2.ToString();
                 }
                 frm.Dispose();
             }
@@ -1043,7 +1044,7 @@ namespace Penguin.Controls.ZALNETIX
                 {
                     // Cancel restores the value held before this change. The nested call then
                     // compares that value with itself and shows no dialog.
-                    cbbLinkSetting.SelectedValue = m_LinkSetting;
+                    cbbLinkSetting.SelectedValue = m_LinkSetting.ToString();
                 }
                 frm.Dispose();
             }
@@ -1059,7 +1060,7 @@ namespace Penguin.Controls.ZALNETIX
                     frm.ShowDialog(this);
                     if (frm.DialogResult == DialogResult.Cancel)
                     {
-                        cbbLinkSetting.SelectedValue = m_LinkSetting;
+                        cbbLinkSetting.SelectedValue = m_LinkSetting.ToString();
                     }
                     frm.Dispose();
                 }
@@ -1083,7 +1084,7 @@ namespace Penguin.Controls.ZALNETIX
                 frm.ShowDialog(this);
                 if (frm.DialogResult == DialogResult.Cancel)
                 {
-                    cbbAcceptSpread.SelectedValue = 2;
+                    cbbAcceptSpread.SelectedValue = 2.ToString();
                 }
                 frm.Dispose();
             }
@@ -1112,7 +1113,7 @@ namespace Penguin.Controls.ZALNETIX
                     frm.ShowDialog(this);
                     if (frm.DialogResult == DialogResult.Cancel)
                     {
-                        cbbOneClickOpen.SelectedValue = 0;
+                        cbbOneClickOpen.SelectedValue = 0.ToString();
                     }
                     frm.Dispose();
                 }
@@ -1134,7 +1135,7 @@ namespace Penguin.Controls.ZALNETIX
                 frm.ShowDialog(this);
                 if (frm.DialogResult == DialogResult.Cancel)
                 {
-                    cbbBidAskStop.SelectedValue = 2;
+                    cbbBidAskStop.SelectedValue = 2.ToString();
                 }
                 frm.Dispose();
             }

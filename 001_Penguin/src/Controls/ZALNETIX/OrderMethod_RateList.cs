@@ -176,7 +176,7 @@ namespace Penguin.Controls.ZALNETIX
             {
                 // Only works inside a Penguin.Forms.ZALNETIX window. Under any other top-level
                 // control the cast throws InvalidCastException.
-                ErrorCode.ShowMessageBox(rmOrderSetting.GetString("TEXT_NOTICE_TITLE", m_CulInfo), rmOrderSetting.GetString("TEXT_NOTICE_SETTING_CHANGED", m_CulInfo), string.Format(rmOrderSetting.GetString("TEXT_NOTICE_SETTING_CHANGED_MESSAGE", m_CulInfo), Environment.NewLine), (Penguin.Forms.ZALNETIX)this.TopLevelControl);
+                CommonUtility.ShowMessage(rmOrderSetting.GetString("TEXT_NOTICE_TITLE", m_CulInfo), rmOrderSetting.GetString("TEXT_NOTICE_SETTING_CHANGED", m_CulInfo), string.Format(rmOrderSetting.GetString("TEXT_NOTICE_SETTING_CHANGED_MESSAGE", m_CulInfo), Environment.NewLine), (Penguin.Forms.ZALNETIX)this.TopLevelControl);
                 this.FindForm().Activate(); //메세지 팝업창에 의해 최상위로 떠있던 화면이 Activating되지 않아 추가함.
             }
         }

@@ -43,6 +43,11 @@ namespace Penguin.Controls.ZALNETIX {
     private Color currencyPairsTextColor;
     Color commonTextColor;
 
+    /// <summary>
+    /// Value of the limit and stop cells of a new row.
+    /// </summary>
+    private const string DEFAULT_PIP_ZERO = "0";
+
     private bool m_IsEnableToolTip;
 
     private IContainer components;

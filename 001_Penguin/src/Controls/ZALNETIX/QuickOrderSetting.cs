@@ -11,6 +11,9 @@ using Penguin.Dialogs;
 using Penguin.Languages;
 using SYLENEX067003 = Penguin.Languages.SYLENEX067003;
 using OrderSetting = Penguin.Languages.OrderSetting;
+using SYLENEX031003 = Penguin.Dialogs.HRSFX031003;
+using MessageHelper = Penguin.AppCode.CommonUtility;
+using ShowScreenFlag = Penguin.AppCode.Common.ShowScreen;
 
 namespace Penguin.Controls.ZALNETIX
 {
@@ -34,39 +37,39 @@ namespace Penguin.Controls.ZALNETIX
         /// Packs the six area boxes and the reverse-button box into SetVisiblebPanel flags. Zero
         /// means nothing is shown, and both visibility guards refuse that state.
         /// </summary>
-        public Penguin.Forms.SYLENEX067001.SetVisiblebPanel VisibledPanelConfig
+        public Penguin.Forms.HRSFX067001.SetVisiblebPanel VisibledPanelConfig
         {
             get
             {
-                Penguin.Forms.SYLENEX067001.SetVisiblebPanel panelConfig = 0;
+                Penguin.Forms.HRSFX067001.SetVisiblebPanel panelConfig = 0;
 
                 if (this.checkBoxArea1.Checked)
                 {
-                    panelConfig |= Penguin.Forms.SYLENEX067001.SetVisiblebPanel.Panel1;
+                    panelConfig |= Penguin.Forms.HRSFX067001.SetVisiblebPanel.Panel1;
                 }
                 if (this.checkBoxArea2.Checked)
                 {
-                    panelConfig |= Penguin.Forms.SYLENEX067001.SetVisiblebPanel.Panel2;
+                    panelConfig |= Penguin.Forms.HRSFX067001.SetVisiblebPanel.Panel2;
                 }
                 if (this.checkBoxArea3.Checked)
                 {
-                    panelConfig |= Penguin.Forms.SYLENEX067001.SetVisiblebPanel.Panel3;
+                    panelConfig |= Penguin.Forms.HRSFX067001.SetVisiblebPanel.Panel3;
                 }
                 if (this.checkBoxArea4.Checked)
                 {
-                    panelConfig |= Penguin.Forms.SYLENEX067001.SetVisiblebPanel.Panel4;
+                    panelConfig |= Penguin.Forms.HRSFX067001.SetVisiblebPanel.Panel4;
                 }
                 if (this.checkBoxArea5.Checked)
                 {
-                    panelConfig |= Penguin.Forms.SYLENEX067001.SetVisiblebPanel.Panel5;
+                    panelConfig |= Penguin.Forms.HRSFX067001.SetVisiblebPanel.Panel5;
                 }
                 if (this.checkBoxArea6.Checked)
                 {
-                    panelConfig |= Penguin.Forms.SYLENEX067001.SetVisiblebPanel.Panel6;
+                    panelConfig |= Penguin.Forms.HRSFX067001.SetVisiblebPanel.Panel6;
                 }
                 if (this.checkboxDoten_View.Checked)
                 {
-                    panelConfig |= Penguin.Forms.SYLENEX067001.SetVisiblebPanel.PanelDoten;
+                    panelConfig |= Penguin.Forms.HRSFX067001.SetVisiblebPanel.PanelDoten;
                 }
                 return panelConfig;
             }
@@ -76,13 +79,13 @@ namespace Penguin.Controls.ZALNETIX
                 // handler, so the guards see the in-between states. If one of those states has
                 // nothing checked, the guard re-checks the box just cleared, and the final state
                 // can then include a box that value leaves clear.
-                this.checkBoxArea1.Checked = ((value & Penguin.Forms.SYLENEX067001.SetVisiblebPanel.Panel1) == Penguin.Forms.SYLENEX067001.SetVisiblebPanel.Panel1);
-                this.checkBoxArea2.Checked = ((value & Penguin.Forms.SYLENEX067001.SetVisiblebPanel.Panel2) == Penguin.Forms.SYLENEX067001.SetVisiblebPanel.Panel2);
-                this.checkBoxArea3.Checked = ((value & Penguin.Forms.SYLENEX067001.SetVisiblebPanel.Panel3) == Penguin.Forms.SYLENEX067001.SetVisiblebPanel.Panel3);
-                this.checkBoxArea4.Checked = ((value & Penguin.Forms.SYLENEX067001.SetVisiblebPanel.Panel4) == Penguin.Forms.SYLENEX067001.SetVisiblebPanel.Panel4);
-                this.checkBoxArea5.Checked = ((value & Penguin.Forms.SYLENEX067001.SetVisiblebPanel.Panel5) == Penguin.Forms.SYLENEX067001.SetVisiblebPanel.Panel5);
-                this.checkBoxArea6.Checked = ((value & Penguin.Forms.SYLENEX067001.SetVisiblebPanel.Panel6) == Penguin.Forms.SYLENEX067001.SetVisiblebPanel.Panel6);
-                this.checkboxDoten_View.Checked = ((value & Penguin.Forms.SYLENEX067001.SetVisiblebPanel.PanelDoten) == Penguin.Forms.SYLENEX067001.SetVisiblebPanel.PanelDoten);
+                this.checkBoxArea1.Checked = ((value & Penguin.Forms.HRSFX067001.SetVisiblebPanel.Panel1) == Penguin.Forms.HRSFX067001.SetVisiblebPanel.Panel1);
+                this.checkBoxArea2.Checked = ((value & Penguin.Forms.HRSFX067001.SetVisiblebPanel.Panel2) == Penguin.Forms.HRSFX067001.SetVisiblebPanel.Panel2);
+                this.checkBoxArea3.Checked = ((value & Penguin.Forms.HRSFX067001.SetVisiblebPanel.Panel3) == Penguin.Forms.HRSFX067001.SetVisiblebPanel.Panel3);
+                this.checkBoxArea4.Checked = ((value & Penguin.Forms.HRSFX067001.SetVisiblebPanel.Panel4) == Penguin.Forms.HRSFX067001.SetVisiblebPanel.Panel4);
+                this.checkBoxArea5.Checked = ((value & Penguin.Forms.HRSFX067001.SetVisiblebPanel.Panel5) == Penguin.Forms.HRSFX067001.SetVisiblebPanel.Panel5);
+                this.checkBoxArea6.Checked = ((value & Penguin.Forms.HRSFX067001.SetVisiblebPanel.Panel6) == Penguin.Forms.HRSFX067001.SetVisiblebPanel.Panel6);
+                this.checkboxDoten_View.Checked = ((value & Penguin.Forms.HRSFX067001.SetVisiblebPanel.PanelDoten) == Penguin.Forms.HRSFX067001.SetVisiblebPanel.PanelDoten);
             }
         }
 

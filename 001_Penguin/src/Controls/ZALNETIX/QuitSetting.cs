@@ -2,6 +2,7 @@ using Penguin.AppCode;
 using Penguin.AppCode.Data.Setting;
 using Penguin.Languages;
 using OrderSetting = Penguin.Languages.OrderSetting;
+using CommonData = Penguin.AppCode.ThemeManager;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -27,6 +28,15 @@ namespace Penguin.Controls.ZALNETIX
         private Label lblConfirmQuit;
         private Label lblSaveSetting;
         private ToolTip toolTipQuitOrderSetting;
+
+        /// <summary>
+        /// Column names of the lists' data tables: the text shown and the value kept.
+        /// </summary>
+        private static class ORDER_SETTING_DATA_SOURCE
+        {
+            public const string DISPLAY_LABEL = "DisplayLabel";
+            public const string VALUE = "Value";
+        }
         #endregion
 
 
@@ -46,9 +56,9 @@ namespace Penguin.Controls.ZALNETIX
             // only matched against rows in the DataSource.
             SetDataForControls();
             DialogSettings tempDialog = DialogSettings.Instance();
-            cbbSaveSetting.SelectedValue = tempDialog.SaveSetting;
+            cbbSaveSetting.SelectedValue = tempDialog.SaveSetting.ToString();
 
-            cbbConfirmQuit.SelectedValue = tempDialog.ConfirmCompletedDialog;
+            cbbConfirmQuit.SelectedValue = tempDialog.ConfirmCompletedDialog.ToString();
 
             SetToolTips();
             SetThemes();
@@ -268,7 +278,7 @@ namespace Penguin.Controls.ZALNETIX
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.gbQuitSetting = new Penguin.Controls.ZALNETIX.CustomGroupBox();
+            this.gbQuitSetting = new Penguin.Controls.CustomGroupBox();
             this.cbbConfirmQuit = new System.Windows.Forms.ComboBox();
             this.cbbSaveSetting = new System.Windows.Forms.ComboBox();
             this.lblConfirmQuit = new System.Windows.Forms.Label();

@@ -236,10 +236,10 @@ namespace Penguin.Controls.ZALNETIX
         private Penguin.Controls.Components.PListBox lstHiddenItems;
         private Penguin.Controls.Components.PListBox lsDisplayItems;
         private System.Drawing.Color[] colorDefault = new System.Drawing.Color[]{System.Drawing.Color.Black,System.Drawing.Color.Red,System.Drawing.Color.Black,System.Drawing.Color.Black,System.Drawing.Color.Black,System.Drawing.Color.Black,System.Drawing.Color.Yellow};
-        private string[] lstName = new string[]{"CD010000ApprovalButton", "CD010000ApprovalCancelButton", "CD010000UnentryForCfmButton",
-                                                "CD010000UnentryForApprovalButton","CD020000ApprovalButton", "CD020000ApprovalCancelButton", 
-                                                "CD020000UnentryForCfmButton","CD020000UnentryForAprovalButton", "CD030000ApprovalButton",
-                                                "CD030000ApprovalCancelButton", "CD030000UnentryForCfmButton","CD030000UnentryForAprovalButton"};
+        private string[] lstName = new string[]{"TOOLBAR_0", "TOOLBAR_1", "TOOLBAR_2",
+                                                "TOOLBAR_3","TOOLBAR_4", "TOOLBAR_5", 
+                                                "TOOLBAR_6","TOOLBAR_7", "TOOLBAR_8",
+                                                "TOOLBAR_9", "TOOLBAR_10","TOOLBAR_11"};
         private int numberOfControls = 12;
     }
 }

@@ -12,6 +12,8 @@ using Penguin.Dialogs;
 using Penguin.Controls.Components;
 using Penguin.AppCode.Data.Setting;
 using ThemesManager = Penguin.AppCode.ThemeManager;
+using UserInfoSetting = Penguin.AppCode.Common.TradeScreen_UserInfoDisplaySetting;
+using NotificationDisplay = Penguin.AppCode.Common.NotificationDisplaySetting;
 
 namespace Penguin.Controls.ZALNETIX
 {

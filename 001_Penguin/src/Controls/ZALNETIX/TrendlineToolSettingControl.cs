@@ -229,7 +229,7 @@ namespace Penguin.Controls.ZALNETIX
 			{
 				pColorDialog.FullOpen = false;
 				pColorDialog.Color = (sender as Panel).BackColor;
-				Point btnLocation = DialogPositionHelper.GetDialogLocation((MasterForm)ParentForm, new Rectangle(ParentForm.Location, new Size(226, 328)), true);
+				Point btnLocation = CommonUtility.GetDialogLocation((MasterForm)ParentForm, new Rectangle(ParentForm.Location, new Size(226, 328)), true);
 				if (pColorDialog.ShowOnTopDialog(btnLocation) == DialogResult.OK)
 				{
 					(sender as Panel).BackColor = pColorDialog.Color;
@@ -543,7 +543,7 @@ namespace Penguin.Controls.ZALNETIX
 		/// </summary>
 		private void LoadData()
 		{
-			ResourceManager resourceManager = new ResourceManager(typeof(HRSFX002000));
+			ResourceManager resourceManager = new ResourceManager(typeof(Penguin.Languages.HRSFX002000));
 			for (int i = 0; i < lstName.Length; i++)
 			{
 				// Compares against the saved IDs, not the localized text.
@@ -579,7 +579,7 @@ namespace Penguin.Controls.ZALNETIX
 		/// </summary>
 		private void InitDefaultListItem()
 		{
-			ResourceManager resourceManager = new ResourceManager(typeof(HRSFX002000));
+			ResourceManager resourceManager = new ResourceManager(typeof(Penguin.Languages.HRSFX002000));
 			for (int i = 0; i < lstName.Length; i++)
 			{
 				Item item = new Item();

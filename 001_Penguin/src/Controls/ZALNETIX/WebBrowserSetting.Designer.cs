@@ -28,7 +28,7 @@ namespace Penguin.Controls.ZALNETIX
         /// </summary>
         private void InitializeComponent()
         {
-            this.gbWebBrowserSetting = new Penguin.Controls.ZALNETIX.CustomGroupBox();
+            this.gbWebBrowserSetting = new Penguin.Controls.CustomGroupBox();
             this.lblWebBrowser = new System.Windows.Forms.Label();
             this.rdIE = new Penguin.Controls.CustomRadiobutton();
             this.rdDefaultBrowser = new Penguin.Controls.CustomRadiobutton();

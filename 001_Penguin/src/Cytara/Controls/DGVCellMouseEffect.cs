@@ -1,4 +1,3 @@
-using Cytara.AppCode;
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -107,10 +106,10 @@ namespace Cytara.Controls
 				if (_IsMouseDown)
 				{
 					graphics.FillRectangle(new SolidBrush(_DownBackgroundColor), cellBounds);
-					if (GlobalVariables.ThemeStyle == 2)
+					if (Penguin.AppCode.fi.acr == 2)
 					{
-						// In theme style 2 the pressed text colour is written into cellStyle,
-						// which then reaches base.Paint.
+						// In the second program variant (fi.acr 2) the pressed text colour is
+						// written into cellStyle, which then reaches base.Paint.
 						cellStyle.ForeColor = _DownForeColor4MATRIX;
 					}
 				}

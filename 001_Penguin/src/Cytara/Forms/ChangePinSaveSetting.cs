@@ -6,7 +6,6 @@ namespace Penguin.Forms {
     using System.Drawing;
     using Cytara.Controls;
     using Penguin.Controls.CustomControl;
-    using Cytara.AppCode;
     using Cytara;
 
     public class ChangePinSaveSetting : Penguin.Dialogs.MasterDialog {

@@ -1,6 +1,3 @@
-using Cytara.AppCode;
-using Cytara.AppCode.Data;
-using Cytara.AppCode.Data.Collection;
 using Penguin.AppCode.Data.Collection;
 using Penguin.AppCode.Interface;
 using System;

@@ -193,6 +193,13 @@ namespace Penguin.AppCode.Data.Setting
         }
 
         /// <summary>
+        /// How the minus, zero and plus values are coloured (1 to 3 take the design colours for
+        /// them, see TrendlineToolSettingControl). Config.dat holds no such key, so it stays 0:
+        /// the fixed colours.
+        /// </summary>
+        public static int ColorDisplayMode { get; set; }
+
+        /// <summary>
         /// Get AppConfig instance
         /// </summary>
         public static AppConfig Instance

@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Resources;
 using System.Globalization;
 using Penguin.Forms;
+using Penguin.Properties;
 
 namespace Penguin.AppCode.Data.Setting
 {
@@ -26,8 +27,12 @@ namespace Penguin.AppCode.Data.Setting
             COLOR_SETTING_ORDER_LIST,
             COLOR_SETTING_STREAM_ORDER,
 			/// <summary>
-			/// Set to 5 explicitly, so row 4 of colorKeys is never selected by any kind; inserting
-			/// or removing a row shifts every later kind.
+			/// The currency-pair display page. Only its name (settingKindNames[4]) is read: its
+			/// colours are kept per currency pair, so row 4 of colorKeys is never edited.
+			/// </summary>
+			CurrencyPairList = 4,
+			/// <summary>
+			/// Set to 5 explicitly; inserting or removing a row shifts every later kind.
 			/// </summary>
 			COLOR_SETTING_NEWS = 5,
 			COLOR_SETTING_NEWS_TELOP,

@@ -74,8 +74,12 @@ namespace Penguin.AppCode.Data.Setting
 
     public FormInfo RatePanelFormInfo { get; set; }
 
-    public RateListSetting RateListFormSetting { get; set; }
+    /// <summary>
+    /// Never null: the setting dialog (ZALNETIX) stores the default order method of new rate
+    /// lists and rate panels here whether or not a window was saved as the default.
+    /// </summary>
+    public RateListSetting RateListFormSetting { get; set; } = new RateListSetting();
 
-    public RatePanelSetting RatePanelFormSetting { get; set; }
+    public RatePanelSetting RatePanelFormSetting { get; set; } = new RatePanelSetting();
   }
 }

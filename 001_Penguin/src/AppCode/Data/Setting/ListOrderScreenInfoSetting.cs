@@ -116,25 +116,25 @@ namespace Penguin.AppCode.Data.Setting
 
     internal void SaveListOrderSetting()
     {
-      if (Workspace.SYLENEX068000Info != null)
+      if (Workspace.HRSFX068000Info != null)
       {
         OrderScreenInfoSetting screenInfoSetting = new OrderScreenInfoSetting();
-        screenInfoSetting.AttachedLocation = Workspace.SYLENEX068000Info._attachedLocation;
-        screenInfoSetting.DetachedLocation = Workspace.SYLENEX068000Info._detachedLocation;
-        screenInfoSetting.SizeForm = Workspace.SYLENEX068000Info._size;
-        screenInfoSetting.VisibleState = Workspace.SYLENEX068000Info._visibleState;
-        screenInfoSetting.Attached = Workspace.SYLENEX068000Info._attached;
-        screenInfoSetting.AttachedState = Workspace.SYLENEX068000Info._attachedState;
-        screenInfoSetting.IsOpen = Workspace.SYLENEX068000Info._isOpen;
-        screenInfoSetting.FormType = Workspace.SYLENEX068000Info._formType;
-        screenInfoSetting.Order = Workspace.SYLENEX068000Info._order;
-        screenInfoSetting.Topmost = Workspace.SYLENEX068000Info._topmost;
-        screenInfoSetting.SizeDetach = Workspace.SYLENEX068000Info._sizeDetach;
+        screenInfoSetting.AttachedLocation = Workspace.HRSFX068000Info._attachedLocation;
+        screenInfoSetting.DetachedLocation = Workspace.HRSFX068000Info._detachedLocation;
+        screenInfoSetting.SizeForm = Workspace.HRSFX068000Info._size;
+        screenInfoSetting.VisibleState = Workspace.HRSFX068000Info._visibleState;
+        screenInfoSetting.Attached = Workspace.HRSFX068000Info._attached;
+        screenInfoSetting.AttachedState = Workspace.HRSFX068000Info._attachedState;
+        screenInfoSetting.IsOpen = Workspace.HRSFX068000Info._isOpen;
+        screenInfoSetting.FormType = Workspace.HRSFX068000Info._formType;
+        screenInfoSetting.Order = Workspace.HRSFX068000Info._order;
+        screenInfoSetting.Topmost = Workspace.HRSFX068000Info._topmost;
+        screenInfoSetting.SizeDetach = Workspace.HRSFX068000Info._sizeDetach;
         PenguinApplicationSetting.Instance().LstOrderScreenInfo.ListOrderSetting = screenInfoSetting;
       }
-      if (Workspace.SYLENEX68000 == null || Workspace.SYLENEX68000.FormState == 2)
+      if (Workspace.HRSFX68000 == null || Workspace.HRSFX68000.FormState == 2)
         return;
-      Workspace.SYLENEX68000.SaveSetting();
+      Workspace.HRSFX68000.SaveSetting();
     }
   }
 }

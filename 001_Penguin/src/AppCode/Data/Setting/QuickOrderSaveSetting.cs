@@ -56,7 +56,7 @@ namespace Penguin.AppCode.Data.Setting
 
     private int iDisplayRateMode;
 
-    private Penguin.Forms.SYLENEX067001.SetVisiblebPanel visibledPanel;
+    private Penguin.Forms.HRSFX067001.SetVisiblebPanel visibledPanel;
 
     public int DisplayRateMode
     {
@@ -130,7 +130,7 @@ namespace Penguin.AppCode.Data.Setting
       }
     }
 
-    public Penguin.Forms.SYLENEX067001.SetVisiblebPanel VisibledPanel
+    public Penguin.Forms.HRSFX067001.SetVisiblebPanel VisibledPanel
     {
       get
       {

@@ -1,4 +1,4 @@
-namespace Cytara.Controls.HRSFX070000
+namespace Penguin.Controls.HRSFX070000
 {
     partial class HeaderPanel
     {
@@ -28,9 +28,9 @@ namespace Cytara.Controls.HRSFX070000
         /// </summary>
         private void InitializeComponent()
         {
-            this.myPanelBar2 = new Cytara.Controls.HRSFX070000.MyPanelBar();
+            this.myPanelBar2 = new Penguin.Controls.MyPanelBar();
             this.label2 = new System.Windows.Forms.Label();
-            this.myPanelBar1 = new Cytara.Controls.HRSFX070000.MyPanelBar();
+            this.myPanelBar1 = new Penguin.Controls.MyPanelBar();
             this.label1 = new System.Windows.Forms.Label();
             this.myPanelBar2.SuspendLayout();
             this.myPanelBar1.SuspendLayout();

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace Cytara.Controls.HRSFX070000
+namespace Penguin.Controls.HRSFX070000
 {
     public partial class HeaderPanel : UserControl
     {
@@ -105,17 +105,17 @@ namespace Cytara.Controls.HRSFX070000
         /// </summary>
         private void SetThemes()
         {
-            this.BackColor = AppCode.CommonData.GetInstance().ThemeBackColor;
-            this.label1.Font = AppCode.CommonData.GetInstance().ThemeFont;
-            this.label1.ForeColor = AppCode.CommonData.GetInstance().ThemeForeColor;
-            this.label2.Font = AppCode.CommonData.GetInstance().ThemeFont;
-            this.label2.ForeColor = AppCode.CommonData.GetInstance().ThemeForeColor;
-            this.myPanelBar1.BackColor = AppCode.CommonData.GetInstance().ThemeBackColor;
-            this.myPanelBar2.BackColor = AppCode.CommonData.GetInstance().ThemeBackColor;
+            this.BackColor = AppCode.ThemeManager.GetInstance().ThemeBackColor;
+            this.label1.Font = AppCode.ThemeManager.GetInstance().ThemeFont;
+            this.label1.ForeColor = AppCode.ThemeManager.GetInstance().ThemeForeColor;
+            this.label2.Font = AppCode.ThemeManager.GetInstance().ThemeFont;
+            this.label2.ForeColor = AppCode.ThemeManager.GetInstance().ThemeForeColor;
+            this.myPanelBar1.BackColor = AppCode.ThemeManager.GetInstance().ThemeBackColor;
+            this.myPanelBar2.BackColor = AppCode.ThemeManager.GetInstance().ThemeBackColor;
             // Labels get the theme back color too, so they don't show as a differently colored
             // block inside the column.
-            this.label1.BackColor = AppCode.CommonData.GetInstance().ThemeBackColor;
-            this.label2.BackColor = AppCode.CommonData.GetInstance().ThemeBackColor;
+            this.label1.BackColor = AppCode.ThemeManager.GetInstance().ThemeBackColor;
+            this.label2.BackColor = AppCode.ThemeManager.GetInstance().ThemeBackColor;
         }
 
         /// <summary>

@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Resources;
 using System.Windows.Forms;
 
-namespace Cytara.Controls.ZALNETIX
+namespace Penguin.Controls.ZALNETIX
 {
     /// <summary>
     /// Panel for the two "stay in front" settings. It shows the stored choices, follows the display
@@ -52,8 +52,8 @@ namespace Cytara.Controls.ZALNETIX
             AppCode.Data.Setting.TopMostSettings topMost = AppCode.Data.Setting.TopMostSettings.Instance();
             // This must follow SetDataForControls. Each value can only select an item once the
             // list has its data source.
-            cbbOrderScreen.SelectedValue = topMost.OrderTopMost;
-            cbbOtherScreen.SelectedValue = topMost.OtherTopMost;
+            cbbOrderScreen.SelectedValue = topMost.OrderTopMost.ToString();
+            cbbOtherScreen.SelectedValue = topMost.OtherTopMost.ToString();
             // Assign tooltip for controls
             SetToolTips();
             // Set theme for controls
@@ -280,7 +280,7 @@ namespace Cytara.Controls.ZALNETIX
         {
             this.components = new System.ComponentModel.Container();
             this.tooltipInitData = new System.Windows.Forms.ToolTip(this.components);
-            this.gbForeGround = new Cytara.Controls.CustomGroupBox();
+            this.gbForeGround = new Penguin.Controls.CustomGroupBox();
             this.cbbOtherScreen = new System.Windows.Forms.ComboBox();
             this.lblOtherScreen = new System.Windows.Forms.Label();
             this.cbbOrderScreen = new System.Windows.Forms.ComboBox();

@@ -44,7 +44,7 @@ namespace Penguin.AppCode.Data.Collection
         {
 
             //Get path to setting file//
-            string appName = @"/FXCMN/" + Assembly.GetEntryAssembly().GetName().Name;
+            string appName = @"/FXCMN/" + (Assembly.GetEntryAssembly() ?? typeof(CurencyPairs).Assembly).GetName().Name;
             // ApplicationData's parent; on OS major version below 6 the app folder goes here,
             // otherwise one level higher (Path1).
             string Path = Directory.GetParent(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData)).FullName;
@@ -74,7 +74,7 @@ namespace Penguin.AppCode.Data.Collection
         private void CreateSettingDirectory( string _foldername)
         {
             //get Path to settingfile//
-            string _appName = @"/FXCMN/" + Assembly.GetEntryAssembly().GetName().Name;
+            string _appName = @"/FXCMN/" + (Assembly.GetEntryAssembly() ?? typeof(CurencyPairs).Assembly).GetName().Name;
             string _parent = Directory.GetParent(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData)).FullName;
             string _parentP = Directory.GetParent(_parent).FullName;
             string _path = string.Empty;

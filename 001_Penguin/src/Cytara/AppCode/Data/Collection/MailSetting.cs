@@ -1,7 +1,7 @@
 using System.Xml.Serialization;
-using Cytara.Data;
+using Penguin.Data;
 
-namespace Cytara.AppCode.Data.Collection
+namespace Penguin.AppCode.Data.Collection
 {
     /// <summary>
     /// Unlocked singleton that caches the user's mail delivery settings fetched from the server.
@@ -39,7 +39,7 @@ namespace Cytara.AppCode.Data.Collection
             _maildevery.SessionId = PDBase.Instance().SessionId;
             string request = _maildevery.ToJson();
             Penguin.Core.HTTP.PIXAPIResponse response = http.WebMethod(request, serverAddress);
-            if (response.sCode == Constants.SUCCESS_RESPONSE)
+            if (response.sCode == ActiveFxApi.SUCCESS_CONNECTION)
             {
                 _maildevery.ParseJson(response.sRespJson);
             }
@@ -63,7 +63,7 @@ namespace Cytara.AppCode.Data.Collection
             _maildevery.MailSettingDto = this.MailDelivery.MailSettingDto;
             string request = _maildevery.ToJson();
             Penguin.Core.HTTP.PIXAPIResponse response = http.WebMethod(request, serverAddress);
-            if (response.sCode == Constants.SUCCESS_RESPONSE)
+            if (response.sCode == ActiveFxApi.SUCCESS_CONNECTION)
             {
                 _maildevery.ParseJson(response.sRespJson);
             }

@@ -1,0 +1,357 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Penguin.AppCode;
+using Penguin.AppCode.Data;
+using Penguin.AppCode.Data.Collection;
+using Penguin.AppCode.ViewModels.HRSFX022000;
+using Penguin.Data;
+using Penguin.Forms;
+using Xunit;
+
+namespace Penguin.Tests
+{
+    /// <summary>
+    /// Part "orders": new orders of each kind (job 24), the smart order list (27), the repeat order
+    /// (28), the order list (29), the change of an order (30) and of a repeat order (31) and the
+    /// cancel (32), through the windows' own sending steps against the stand-in server of
+    /// App.config, then the rules those jobs rest on.
+    /// </summary>
+    [Collection(StandInServer.Name)]
+    public class OrdersTests
+    {
+        private const string UsdJpy = "1";
+        private const string Buy = "1";
+        private const string Sell = "2";
+        /// <summary>Far from the stand-in's USD/JPY (150.000), so these orders stay live.</summary>
+        private const string FarBelow = "50.000";
+        private const string FarAbove = "300.000";
+
+        private readonly StandInServerFixture server;
+
+        public OrdersTests(StandInServerFixture server)
+        {
+            this.server = server;
+            // JsonData formats the reply text of an accepted order in the main window's culture.
+            if (Workspace.Parent == null)
+            {
+                Workspace.Parent = new MasterForm();
+            }
+            Raw.CreateRawInstance();
+        }
+
+        #region helpers
+        /// <summary>
+        /// One leg as the new order window builds it (HRSFX060000.GetInuputOrderData): the first
+        /// leg carries the pair and the cross order, a settling or OCO2 leg does not; openClose
+        /// comes from the window's CheckDealKind.
+        /// </summary>
+        private static InputOrder Leg(Common.OrderSubID subId, Common.OrderType type, string side, string price, string qty = "1", bool first = true)
+        {
+            InputOrder leg = new InputOrder();
+            leg.OrderSubId = ((int)subId).ToString();
+            leg.OrderType = ((int)type).ToString();
+            leg.Side = side;
+            leg.OrderQty = qty;
+            leg.OpenClose = HRSFX060000.OrderHelper.CheckDealKind(1, (int)subId).ToString();
+            if (first)
+            {
+                leg.SymbolCode = UsdJpy;
+                leg.Straddle = "1";
+            }
+            if (type == Common.OrderType.Stop || type == Common.OrderType.BIDASKStoploss)
+            {
+                leg.TriggerPrice = price;
+            }
+            else
+            {
+                leg.Price = price;
+            }
+            if (type != Common.OrderType.Market)
+            {
+                leg.OrderExpireType = ((int)Common.Expiration.GTC).ToString();
+            }
+            return leg;
+        }
+
+        /// <summary>Sends one order the way the new order window does; returns its id.</summary>
+        private static string SendNew(InputOrder order)
+        {
+            string code, message, orderId;
+            decimal rate;
+            order = HRSFX060000.OrderHelper.ConvertSpecifiedTimeSendDataToNormal(order);
+            HRSFX060000.OrderHelper.GetErrConditionFromInputOrder(order, out code, out message, out rate, out orderId);
+            Assert.True(code == HRSFX060000.A000000.A000000_STRING, code + " " + message);
+            Assert.False(string.IsNullOrEmpty(orderId));
+            return orderId;
+        }
+
+        private static string SendNew(params InputOrder[] legs)
+        {
+            string code, message, orderId;
+            decimal rate;
+            List<InputOrder> list = HRSFX060000.OrderHelper.ConvertSpecifiedTimeSendDataToIF(legs.ToList());
+            HRSFX060000.OrderHelper.GetErrConditionFromInputOrderIFDone_OCO(list, out code, out message, out rate, out orderId);
+            Assert.True(code == HRSFX060000.A000000.A000000_STRING, code + " " + message);
+            return orderId;
+        }
+
+        /// <summary>The live orders as the order list requests them.</summary>
+        private static List<OrderSearch> LiveOrders()
+        {
+            string code, message;
+            GetOrderInfomationByCondition list = JsonData.PCAPIGetOrderInfomationByCondition(out code, out message);
+            Assert.Equal(ApplicationErrorCode.API_ERROR_CODE_SUCCESS, code);
+            return list.OrderSearchDtos ?? new List<OrderSearch>();
+        }
+
+        private static void Cancel(string orderId)
+        {
+            string code, message;
+            JsonData.PCAPISingleOrderDelete(new List<string> { orderId }, out code, out message);
+        }
+        #endregion
+
+        #region jobs
+        [Fact]
+        public void NewOrdersOfEachKindAreSentAndSeenInTheOrderList()
+        {
+            string tomorrow = DateTime.Now.AddDays(1).ToString("yyyyMMdd");
+            InputOrder specified = Leg(Common.OrderSubID.Normal, Common.OrderType.TimeSpecLimit, Buy, FarBelow);
+            specified.OrderExpireType = ((int)Common.Expiration.GTD).ToString();
+            specified.OrderExpireDate = tomorrow;
+            specified.OrderExpireTime = "1000";
+            InputOrder streaming = Leg(Common.OrderSubID.Streamming, Common.OrderType.Limit, Buy, FarBelow);
+            streaming.SlippagePrice = "5";
+
+            var sent = new Dictionary<string, string>
+            {
+                ["normal"] = SendNew(Leg(Common.OrderSubID.Normal, Common.OrderType.Limit, Buy, FarBelow)),
+                ["specified time"] = SendNew(specified),
+                ["IFD"] = SendNew(Leg(Common.OrderSubID.IFD, Common.OrderType.Limit, Buy, FarBelow),
+                                  Leg(Common.OrderSubID.DONE, Common.OrderType.Limit, Sell, FarAbove, first: false)),
+                ["IFO"] = SendNew(Leg(Common.OrderSubID.IFO, Common.OrderType.Limit, Buy, FarBelow),
+                                  Leg(Common.OrderSubID.DONE_OCO1, Common.OrderType.Limit, Sell, FarAbove, first: false),
+                                  Leg(Common.OrderSubID.DONE_OCO2, Common.OrderType.Stop, Sell, "40.000", first: false)),
+                ["OCO"] = SendNew(Leg(Common.OrderSubID.OCO1, Common.OrderType.Limit, Buy, FarBelow),
+                                  Leg(Common.OrderSubID.OCO2, Common.OrderType.Stop, Buy, FarAbove, first: false)),
+                ["streaming"] = SendNew(streaming),
+            };
+
+            List<OrderSearch> live = LiveOrders();
+            foreach (var kind in sent)
+            {
+                Assert.True(live.Any(o => o.OrderId == kind.Value), kind.Key + " order " + kind.Value + " is not in the order list");
+            }
+            // The settling leg of the IFD waits for its first leg (status 9).
+            Assert.Contains(live, o => o.OrderId == sent["IFD"] && o.OrderSubId == "10" && o.OrderStatus == "9");
+            foreach (string id in sent.Values)
+            {
+                Cancel(id);
+            }
+        }
+
+        [Fact]
+        public void ALotOverThePairsMaximumIsRefusedWithTheServersMessage()
+        {
+            string code, message, orderId;
+            decimal rate;
+            InputOrder order = HRSFX060000.OrderHelper.ConvertSpecifiedTimeSendDataToNormal(Leg(Common.OrderSubID.Normal, Common.OrderType.Limit, Buy, FarBelow, qty: "101"));
+            HRSFX060000.OrderHelper.GetErrConditionFromInputOrder(order, out code, out message, out rate, out orderId);
+            Assert.NotEqual(HRSFX060000.A000000.A000000_STRING, code);
+            Assert.Contains("orderMaxLot", message);
+        }
+
+        [Fact]
+        public void SmartOrderListSendsARowAsAnOrderThatIsExecuted()
+        {
+            Raw.Instance().InitPriceListAndSetting.PriceAndQuotationDtos = new List<PriceAndQuotation>();
+            InputOrder row = Leg(Common.OrderSubID.Normal, Common.OrderType.Market, Buy, null);
+            row = HRSFX068000.OrderService.PrepareOrder(row);
+            string result, message, orderId;
+            HRSFX068000.OrderService.SendOrder(row, out result, out message, out orderId);
+            Assert.Equal(ApplicationErrorCode.API_ERROR_CODE_SUCCESS, result);
+
+            string code;
+            GetOrderDetail detail = JsonData.PCAPIGetOrderDetail(orderId, out code, out message);
+            decimal execPrice;
+            Assert.True(JsonData.GetExecPriceByOrderId(detail, orderId, out execPrice), "the market order was not executed");
+            Assert.True(execPrice > 0m);
+        }
+
+        [Fact]
+        public void RepeatOrderIsSentWithItsTimeAndRepeatEnd()
+        {
+            DateTime start = DateTime.Now.AddDays(1);
+            InputOrder repeat = Leg(Common.OrderSubID.Normal, Common.OrderType.TimeSpecMakert, Buy, null);
+            repeat.OrderExpireDate = start.ToString("yyyyMMdd");
+            repeat.OrderExpireTime = "0930";
+            repeat.repeatInterval = "1";
+            repeat.repeatEndDate = start.AddDays(7).ToString("yyyyMMdd");
+            repeat = HRSFX069000.OrderProcess.SetOrderExpire(repeat);
+            string error, message, orderId;
+            decimal rate;
+            HRSFX069000.OrderProcess.NewOrder(repeat, out error, out message, out rate, out orderId);
+            Assert.True(error == ApplicationErrorCode.API_ERROR_CODE_SUCCESS, error + " " + message);
+
+            OrderSearch listed = LiveOrders().Single(o => o.OrderId == orderId);
+            Assert.Equal("1", listed.RepeatInteval);
+            Assert.False(string.IsNullOrEmpty(listed.RepeatEndDate));
+            Cancel(orderId);
+        }
+
+        [Fact]
+        public void OrderListTakesThePushedOrdersUnderItsColumnNames()
+        {
+            string orderId = SendNew(Leg(Common.OrderSubID.Normal, Common.OrderType.Limit, Buy, FarBelow));
+            OrderSearch[] added = LiveOrders().Where(o => o.OrderId == orderId).ToArray();
+            using (HRSFX022000 list = new HRSFX022000())
+            {
+                // What the ORD push hands the list (OrderUpdateProcessor.OrderListChanged).
+                MethodInfo pushed = typeof(HRSFX022000).GetMethod("PushOrderThread_UpdateOrder", BindingFlags.NonPublic | BindingFlags.Instance);
+                pushed.Invoke(list, new object[] { null, new OrderUpdateProcessor.OrderListChangedEventArgs(new OrderSearch[0], added, new OrderSearch[0]) });
+
+                DataTable table = (DataTable)typeof(HRSFX022000).GetField("dtData", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(list);
+                Assert.Contains(table.Rows.Cast<DataRow>(), r => r[OrderList_DataGridView_Meta.ORDER_NO].ToString() == orderId);
+            }
+            Cancel(orderId);
+        }
+
+        [Fact]
+        public void ChangedOrderKeepsItsNewPrice()
+        {
+            string orderId = SendNew(Leg(Common.OrderSubID.Normal, Common.OrderType.Limit, Buy, FarBelow));
+            OrderSearch change = new OrderSearch
+            {
+                OrderId = orderId,
+                OrderSubId = ((int)Common.OrderSubID.Normal).ToString(),
+                OrderQty = "2",
+                OrderPrice = "60.000",
+                OpenClose = "1",
+                OrderExpireType = ((int)Common.Expiration.GTC).ToString(),
+            };
+            string code, message;
+            JsonData.PCAPIReChangeStraddle((int)Common.CHANGE_ORDER_TYPE.CHANGE_OPEN, new List<OrderSearch> { change }, out code, out message);
+            Assert.True(code == ApplicationErrorCode.API_ERROR_CODE_SUCCESS, code + " " + message);
+
+            OrderSearch listed = LiveOrders().Single(o => o.OrderId == orderId);
+            Assert.Equal(60m, decimal.Parse(listed.OrderPrice));
+            Assert.Equal(2m, decimal.Parse(listed.OrderQty));
+            Cancel(orderId);
+        }
+
+        [Fact]
+        public void ChangedRepeatOrderKeepsItsNewRepeatEnd()
+        {
+            DateTime start = DateTime.Now.AddDays(1);
+            InputOrder repeat = Leg(Common.OrderSubID.Normal, Common.OrderType.TimeSpecMakert, Buy, null);
+            repeat.OrderExpireDate = start.ToString("yyyyMMdd");
+            repeat.OrderExpireTime = "0930";
+            repeat.repeatInterval = "1";
+            repeat.repeatEndDate = start.AddDays(3).ToString("yyyyMMdd");
+            string error, message, orderId;
+            decimal rate;
+            HRSFX069000.OrderProcess.NewOrder(HRSFX069000.OrderProcess.SetOrderExpire(repeat), out error, out message, out rate, out orderId);
+            Assert.Equal(ApplicationErrorCode.API_ERROR_CODE_SUCCESS, error);
+
+            string newEnd = start.AddDays(10).ToString("yyyyMMdd");
+            OrderSearch change = new OrderSearch
+            {
+                OrderId = orderId,
+                OrderSubId = ((int)Common.OrderSubID.Normal).ToString(),
+                OrderQty = "1",
+                OpenClose = "1",
+                RepeatEndDate = newEnd,
+            };
+            string code;
+            JsonData.PCAPIReChangeStraddle(1, new List<OrderSearch> { change }, out code, out message);
+            Assert.True(code == ApplicationErrorCode.API_ERROR_CODE_SUCCESS, code + " " + message);
+            Assert.Equal(newEnd, LiveOrders().Single(o => o.OrderId == orderId).RepeatEndDate);
+            Cancel(orderId);
+        }
+
+        [Fact]
+        public void CancelWindowCancelsTheOrder()
+        {
+            string orderId = SendNew(Leg(Common.OrderSubID.Normal, Common.OrderType.Limit, Buy, FarBelow));
+            using (HRSFX062000 cancel = new HRSFX062000())
+            {
+                DoWorkEventArgs work = new DoWorkEventArgs(new List<string> { orderId });
+                cancel.RunLD(null, work);
+                Assert.Equal("1", ((HRSFX062000.DeleteResult)work.Result).AppStatus);
+            }
+            Assert.DoesNotContain(LiveOrders(), o => o.OrderId == orderId);
+        }
+        #endregion
+
+        #region rules and error paths
+        [Theory]
+        [InlineData("6", "1")]     // accepted: the window closes
+        [InlineData("", "0")]      // no answer: shown as a connection error
+        [InlineData("ERR", "ERR")] // refused: the server's message is shown
+        public void CancelResultCodeBecomesTheWindowsStatus(string returnCode, string status)
+        {
+            Assert.Equal(status, HRSFX062000.ToDeleteStatus(returnCode));
+        }
+
+        [Fact]
+        public void ACancelledOrderCanNotBeCancelledAgain()
+        {
+            string orderId = SendNew(Leg(Common.OrderSubID.Normal, Common.OrderType.Limit, Buy, FarBelow));
+            Cancel(orderId);
+            using (HRSFX062000 cancel = new HRSFX062000())
+            {
+                DoWorkEventArgs work = new DoWorkEventArgs(new List<string> { orderId });
+                cancel.RunLD(null, work);
+                HRSFX062000.DeleteResult result = (HRSFX062000.DeleteResult)work.Result;
+                Assert.NotEqual("1", result.AppStatus);
+                Assert.Contains("can not be cancelled", result.Message);
+            }
+        }
+
+        [Fact]
+        public void AChangedLotOverThePairsMaximumIsRefused()
+        {
+            string orderId = SendNew(Leg(Common.OrderSubID.Normal, Common.OrderType.Limit, Buy, FarBelow));
+            OrderSearch change = new OrderSearch { OrderId = orderId, OrderSubId = "1", OrderQty = "101", OrderPrice = FarBelow, OpenClose = "1" };
+            string code, message;
+            JsonData.PCAPIReChangeStraddle(1, new List<OrderSearch> { change }, out code, out message);
+            Assert.NotEqual(ApplicationErrorCode.API_ERROR_CODE_SUCCESS, code);
+            Assert.Contains("invalid orderQty", message);
+            Assert.Equal(1m, decimal.Parse(LiveOrders().Single(o => o.OrderId == orderId).OrderQty));
+            Cancel(orderId);
+        }
+
+        [Fact]
+        public void OnlyTheSettlingLegsOfAnOrderAreSentAsClosing()
+        {
+            // openClose: 2 for the legs that settle what the first leg opened, 1 for a new leg
+            // with a cross order, 3 (settle the opposite positions first) without one.
+            Assert.Equal(2, HRSFX060000.OrderHelper.CheckDealKind(1, (int)Common.OrderSubID.DONE));
+            Assert.Equal(2, HRSFX060000.OrderHelper.CheckDealKind(2, (int)Common.OrderSubID.DONE_OCO2));
+            Assert.Equal(1, HRSFX060000.OrderHelper.CheckDealKind(1, (int)Common.OrderSubID.OCO2));
+            Assert.Equal(3, HRSFX060000.OrderHelper.CheckDealKind(2, (int)Common.OrderSubID.Normal));
+        }
+
+        [Fact]
+        public void AnOrderWithoutCrossOrderOpensAPositionWhenNoneIsOpposite()
+        {
+            Raw.Instance().InitPriceListAndSetting.PriceAndQuotationDtos = new List<PriceAndQuotation>();
+            InputOrder order = Leg(Common.OrderSubID.Normal, Common.OrderType.Market, Sell, null);
+            order.SymbolCode = "5";   // a pair no other test of this class trades
+            order.Straddle = "2";
+            order.OpenClose = HRSFX060000.OrderHelper.CheckDealKind(2, (int)Common.OrderSubID.Normal).ToString();
+            string orderId = SendNew(order);
+
+            string code, message;
+            GetOrderDetail detail = JsonData.PCAPIGetOrderDetail(orderId, out code, out message);
+            OrderSearch executed = detail.OrderDetailDtos.Single(d => d.OrderId == orderId).OrderDetailDtoOfFirst;
+            Assert.False(string.IsNullOrEmpty(executed.PositionId), "the order opened no position");
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,439 @@
+using System;
+using System.Collections.Specialized;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using Emit = System.Reflection.Emit;
+using System.Runtime.Serialization;
+using System.Threading;
+using System.Windows.Forms;
+using Penguin.AppCode;
+using Penguin.AppCode.Data.Collection;
+using Penguin.Core.HTTP;
+using Penguin.Core.Security;
+using Penguin.Data;
+using Penguin.Forms;
+using Xunit;
+
+namespace Penguin.Tests
+{
+    /// <summary>
+    /// Part "start": the server checks, the log-in and its screens, the session's end (jobs 1-11),
+    /// against the stand-in server of App.config.
+    /// </summary>
+    [Collection(StandInServer.Name)]
+    public class StartTests : IDisposable
+    {
+        private const string User = StandInServerFixture.UserId;
+        private const string Pass = StandInServerFixture.Password;
+
+        public StartTests(StandInServerFixture server)
+        {
+            EnsureUserFolder();
+            EnsureEntryAssembly();
+            Program.runningForm = Program.MainForm.None;
+        }
+
+        public void Dispose()
+        {
+            HeartRateThread.Instance().StopHeartBeat();
+            Notification.Instance().DisposeTimer();
+        }
+
+        #region helpers
+        /// <summary>
+        /// The program keeps its files two folders above the application-data folder (the user
+        /// profile on Windows); under Mono that is ~/.config, whose grandparent is "/" for root.
+        /// </summary>
+        private static void EnsureUserFolder()
+        {
+            string roaming = Path.Combine(Path.GetTempPath(), "penguin-start-tests", "AppData", "Roaming");
+            Directory.CreateDirectory(roaming);
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", roaming);
+        }
+
+        /// <summary>
+        /// The progress screen names its folder after the entry assembly and the update check compares
+        /// its version, which the test host's domain lacks: running an empty program of the program's
+        /// version in this domain makes it the entry assembly.
+        /// </summary>
+        private static void EnsureEntryAssembly()
+        {
+            if (Assembly.GetEntryAssembly() != null)
+            {
+                return;
+            }
+            string dir = Path.Combine(Path.GetTempPath(), "penguin-start-tests-" + Process.GetCurrentProcess().Id);
+            Directory.CreateDirectory(dir);
+            Emit.AssemblyBuilder assembly = AppDomain.CurrentDomain.DefineDynamicAssembly(new AssemblyName("PenguinStartTestHost") { Version = typeof(Program).Assembly.GetName().Version }, Emit.AssemblyBuilderAccess.Save, dir);
+            Emit.ModuleBuilder module = assembly.DefineDynamicModule("PenguinStartTestHost", "PenguinStartTestHost.exe");
+            Emit.TypeBuilder type = module.DefineType("PenguinStartTestHost", TypeAttributes.Public | TypeAttributes.Class);
+            Emit.MethodBuilder main = type.DefineMethod("Main", MethodAttributes.Public | MethodAttributes.Static, typeof(int), Type.EmptyTypes);
+            Emit.ILGenerator il = main.GetILGenerator();
+            il.Emit(Emit.OpCodes.Ldc_I4_0);
+            il.Emit(Emit.OpCodes.Ret);
+            type.CreateType();
+            assembly.SetEntryPoint(main);
+            assembly.Save("PenguinStartTestHost.exe");
+            AppDomain.CurrentDomain.ExecuteAssembly(Path.Combine(dir, "PenguinStartTestHost.exe"));
+        }
+
+        private static T Find<T>(Control owner, string name) where T : Control
+        {
+            return (T)owner.Controls.Find(name, true).Single();
+        }
+
+        private static bool Pump(Func<bool> done, int milliseconds = 20000)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+            while (!done())
+            {
+                if (DateTime.Now > end)
+                {
+                    return false;
+                }
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            return true;
+        }
+
+        /// <summary>Closes (declines) every update offer while it runs.</summary>
+        private static System.Windows.Forms.Timer DeclineUpdates()
+        {
+            System.Windows.Forms.Timer decline = new System.Windows.Forms.Timer { Interval = 200 };
+            decline.Tick += (sender, e) => Application.OpenForms.OfType<AutoUpdateForm>().ToList().ForEach(form => form.Close());
+            decline.Start();
+            return decline;
+        }
+
+        private static void Click(Form form, string button)
+        {
+            form.Show();
+            Application.DoEvents();
+            Find<Button>(form, button).PerformClick();
+        }
+
+        /// <summary>The log-in screen, filled and sent as the user does it.</summary>
+        private static Login LoginScreen(string user, string pass)
+        {
+            HRSFX001000 screen = new HRSFX001000();
+            Find<TextBox>(screen, "txtUserId").Text = user;
+            Find<TextBox>(screen, "txtPassword").Text = pass;
+            Click(screen, "btnLogin");
+            return HRSFX001000.Login;
+        }
+
+        /// <summary>Opens a session with the log-in request of the progress screen.</summary>
+        private static PIXAPIResponse SignIn(string pass = Pass)
+        {
+            LoginScreen(User, pass);
+            HRSFX001001 progress = (HRSFX001001)FormatterServices.GetUninitializedObject(typeof(HRSFX001001));
+            GC.SuppressFinalize(progress);
+            return progress.LoginProcess();
+        }
+
+        /// <summary>
+        /// Lets the progress screen load everything and hands back its result instead of its own
+        /// completion (which, after a failure, restarts the program).
+        /// </summary>
+        private static RunWorkerCompletedEventArgs RunProgress(HRSFX001001 progress)
+        {
+            BackgroundWorker worker = (BackgroundWorker)typeof(HRSFX001001).GetField("worker", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(progress);
+            worker.RunWorkerCompleted -= (RunWorkerCompletedEventHandler)Delegate.CreateDelegate(typeof(RunWorkerCompletedEventHandler), progress, "RunWorkerCompleted");
+            RunWorkerCompletedEventArgs completed = null;
+            worker.RunWorkerCompleted += (sender, e) => completed = e;
+            Assert.True(Pump(() => completed != null, 60000), "the loading did not end");
+            Assert.Null(completed.Error);
+            return completed;
+        }
+        #endregion
+
+        #region 1. server-alive check and update check
+        [Fact]
+        public void ServerCheckAndUpdateCheckLetTheLogInGoAhead()
+        {
+            MaintenanceCheck check = new MaintenanceCheck();
+            check.CheckServerAlive();
+            Assert.True(Pump(() => check.GetStatusLocked(ref check.Check) >= MaintenanceCheck.StatusCode.Success), "the server check did not end");
+            Assert.Equal(MaintenanceCheck.StatusCode.Success, check.GetStatusLocked(ref check.Check));
+
+            AutoUpdate.EndAutoUpdate = false;
+            AutoUpdate.AppEnd = false;
+            // An offered update would wait for an answer: it is declined, and the test fails below.
+            System.Windows.Forms.Timer decline = DeclineUpdates();
+            AutoUpdate.CheckUpdate();
+            Assert.True(Pump(() => AutoUpdate.EndAutoUpdate), "the update check did not end");
+            decline.Stop();
+            Assert.False(AutoUpdate.AppEnd);
+            Assert.False(AutoUpdate.ConnectionFailed);
+        }
+
+        [Fact]
+        public void DecliningAMandatoryUpdateEndsTheProgram()
+        {
+            AutoUpdate.AppEnd = false;
+            AutoUpdate.EndAutoUpdate = false;
+            System.Windows.Forms.Timer decline = DeclineUpdates();
+            AutoUpdate.AutoUpdaterOnCheckForUpdateEvent(new AutoUpdaterDotNET.UpdateInfoEventArgs
+            {
+                IsUpdateAvailable = true,
+                Mandatory = true,
+                CurrentVersion = new Version(9, 0, 0, 0),
+                InstalledVersion = new Version(1, 0, 0, 0)
+            });
+            decline.Stop();
+            Assert.True(AutoUpdate.AppEnd);
+            Assert.True(AutoUpdate.EndAutoUpdate);
+        }
+        #endregion
+
+        #region 2. log-in screen
+        [Fact]
+        public void LogInScreenHandsTheUserToTheProgressScreen()
+        {
+            Login login = LoginScreen(User, Pass);
+            Assert.Equal(Program.MainForm.Progress, Program.runningForm);
+            Assert.Equal(User, login.LoginInfoDto.UserId);
+            Assert.Equal(Pass, HRSFX001000.PassWord);
+        }
+
+        [Fact]
+        public void LogInScreenRefusesAnEmptyUserIdOrPassword()
+        {
+            HRSFX001000.Login = null;
+            HRSFX001000 screen = new HRSFX001000();
+            Find<TextBox>(screen, "txtUserId").Text = " ";
+            Find<TextBox>(screen, "txtPassword").Text = Pass;
+            Click(screen, "btnLogin");
+            Assert.Equal("ErrorUserID", Find<Label>(screen, "lblMessage").Text);
+
+            Find<TextBox>(screen, "txtUserId").Text = User;
+            Find<TextBox>(screen, "txtPassword").Text = "";
+            Find<Button>(screen, "btnLogin").PerformClick();
+            Assert.Equal("ErrorPassword", Find<Label>(screen, "lblMessage").Text);
+            Assert.Equal(Program.MainForm.None, Program.runningForm);
+            Assert.Null(HRSFX001000.Login);
+            screen.Close();
+        }
+
+        [Fact]
+        public void LogInScreenAfterAFailedLogInShowsTheMessageAndTheUser()
+        {
+            HRSFX001000 screen = new HRSFX001000(new StringCollection { "the password is wrong", User, "" });
+            Assert.Equal("the password is wrong", Find<Label>(screen, "lblMessage").Text);
+            Assert.Equal(User, Find<TextBox>(screen, "txtUserId").Text);
+            screen.Dispose();
+        }
+        #endregion
+
+        #region 3. log-in progress and master data
+        [Fact]
+        public void ProgressScreenLogsInLoadsTheDataAndOpensTheTradingScreen()
+        {
+            LoginScreen(User, Pass);
+            HRSFX001001 progress = new HRSFX001001();
+            PIXAPIResponse result = (PIXAPIResponse)RunProgress(progress).Result;
+            Assert.Equal(HTTPRESULT.SUCCESS_CODE, result.sCode);
+            Assert.False(string.IsNullOrEmpty(PDBase.Instance().SessionId));
+            Assert.Equal(6, CurencyPairs.Instance().Master.Count);
+            progress.OpenForm();
+            Assert.Equal(Program.MainForm.Trade, Program.runningForm);
+            progress.Dispose();
+        }
+
+        [Fact]
+        public void WrongPasswordIsRefusedByTheLogIn()
+        {
+            PIXAPIResponse result = SignIn("not-the-password");
+            Assert.NotEqual(HTTPRESULT.SUCCESS_CODE, result.sCode);
+            Assert.False(string.IsNullOrEmpty(result.sMessage));
+        }
+        #endregion
+
+        #region 4. two-factor code
+        [Fact]
+        public void TwoFactorCodeBoxKeepsDigitsAndIsTakenOnDecide()
+        {
+            InputTwoFactorCode input = new InputTwoFactorCode();
+            Find<TextBox>(input, "txtAuthenKeyInput").Text = "12a34";
+            Assert.Equal("1234", input.AuthenCode);
+            Click(input, "btnDecide");
+            Assert.Equal(DialogResult.OK, input.DialogResult);
+            input.Dispose();
+        }
+
+        [Fact]
+        public void TwoFactorLogInWithoutAPendingCodeIsRefused()
+        {
+            LoginScreen(User, Pass);
+            HRSFX001000.Login.UserInfoDto = new UserInfo { MfaSessionId = "no-such-session" };
+            HRSFX001001 progress = (HRSFX001001)FormatterServices.GetUninitializedObject(typeof(HRSFX001001));
+            GC.SuppressFinalize(progress);
+            Assert.NotEqual(HTTPRESULT.SUCCESS_2FA_CODE, progress.LoginMFAProcess("123456").sCode);
+        }
+        #endregion
+
+        #region 5. operator log-in
+        [Fact]
+        public void OperatorLogInFromTheLinkOpensTheAgencyTradingScreen()
+        {
+            NameValueCollection link = new NameValueCollection
+            {
+                { "ver", "obrelin_post001" },
+                { HRSFX001001_Resource.key, HRSFX001001_Resource.HRSFX_AGENCY },
+                { HRSFX001001_Resource.key1, "operator-session" },
+                { HRSFX001001_Resource.key2, "seed" },
+            };
+            HRSFX001001 progress = new HRSFX001001(link);
+            Assert.Equal("operator-session", PDBase.Instance().SessionId);
+            Assert.Equal(HTTPRESULT.SUCCESS_CODE, ((PIXAPIResponse)RunProgress(progress).Result).sCode);
+            progress.OpenForm();
+            Assert.Equal(Program.MainForm.TradeAgency, Program.runningForm);
+            progress.Dispose();
+            AppInfo.ScreenType = 2;
+        }
+        #endregion
+
+        #region 6. automatic re-login
+        [Fact]
+        public void QueLineWrittenAtLogOutLogsInAgain()
+        {
+            // Written as HRSFX002000.CreateSettingFile writes it, read as Program.Main reads it.
+            string separator = js.bta(0x1A85B);
+            string line = AesHelper.Encrypt(string.Join(separator, new[] { User, Pass, "key", "0", "SE", "1", "1 win", "ja_JP", "1" }));
+            string[] dd = AesHelper.Decrypt(line).Split(new string[] { separator }, StringSplitOptions.None);
+            Login login = new Login();
+            login.LoginInfoDto = new LoginInfo { UserId = dd[0], Password = dd[1] };
+            login.ApiKey = dd[2];
+            login.Channel = dd[3];
+            login.CompanyId = dd[4];
+            login.CheckAppliVer = dd[5];
+            login.AppliVer = dd[6];
+            login.Locale = "ja_JP";
+            login.ReLoginFlag = "1";
+            HRSFX001000.Login = login;
+
+            HRSFX001001 progress = new HRSFX001001(login);
+            Assert.Equal(HTTPRESULT.SUCCESS_CODE, ((PIXAPIResponse)RunProgress(progress).Result).sCode);
+            progress.OpenForm();
+            Assert.Equal(Program.MainForm.Trade, Program.runningForm);
+            progress.Dispose();
+        }
+        #endregion
+
+        #region 7. terms agreement
+        [Fact]
+        public void AgreeingToTheTermsGoesOnToTheTradingScreen()
+        {
+            Assert.Equal(HTTPRESULT.SUCCESS_CODE, SignIn().sCode);
+            HRSFX001002.RegisterLater = false;
+            HRSFX001002 agreement = new HRSFX001002(false);
+            Assert.False(Find<Button>(agreement, "btnLater").Visible);
+            Click(agreement, "btnAgree");
+            Assert.Equal(Program.MainForm.Trade, Program.runningForm);
+        }
+
+        [Fact]
+        public void AgreementRefusedByTheServerStaysOnTheScreen()
+        {
+            Assert.Equal(HTTPRESULT.SUCCESS_CODE, SignIn().sCode);
+            PDBase.Instance().SessionId = "no-such-session";
+            HRSFX001002 agreement = new HRSFX001002(false);
+            Click(agreement, "btnAgree");
+            Assert.Equal(Program.MainForm.None, Program.runningForm);
+            Assert.NotEqual("", Find<Label>(agreement, "lblResult").Text);
+            agreement.Close();
+        }
+        #endregion
+
+        #region 8. first PIN registration
+        [Fact]
+        public void FirstPinRegistrationGoesOnToTheTradingScreen()
+        {
+            Assert.Equal(HTTPRESULT.SUCCESS_CODE, SignIn().sCode);
+            PinRegistration pin = new PinRegistration(false);
+            Find<TextBox>(pin, "txtNewPIN").Text = "1234";
+            Find<TextBox>(pin, "txtConfirm").Text = "1234";
+            Click(pin, "btnRegist");
+            Assert.Equal(Program.MainForm.Trade, Program.runningForm);
+        }
+
+        [Fact]
+        public void PinRegistrationRefusesAShortOrUnconfirmedPin()
+        {
+            PinRegistration pin = new PinRegistration(true);
+            Find<TextBox>(pin, "txtNewPIN").Text = "12";
+            Find<TextBox>(pin, "txtConfirm").Text = "12";
+            Click(pin, "btnRegist");
+            Assert.Equal(js.bta(52930), Find<Label>(pin, "lblMessage").Text);
+            Find<TextBox>(pin, "txtNewPIN").Text = "1234";
+            Find<TextBox>(pin, "txtConfirm").Text = "1235";
+            Find<Button>(pin, "btnRegist").PerformClick();
+            Assert.Equal(js.bta(52918), Find<Label>(pin, "lblMessage").Text);
+            Assert.Equal(Program.MainForm.None, Program.runningForm);
+            pin.Close();
+        }
+        #endregion
+
+        #region 9. notices
+        [Fact]
+        public void NoticesAreReadAtLogInWithTheirText()
+        {
+            Assert.Equal(HTTPRESULT.SUCCESS_CODE, SignIn().sCode);
+            Notification notification = Notification.Instance();
+            Assert.Equal(HTTPRESULT.SUCCESS_CODE, notification.getCustomerNotificationWhenLogin().sCode);
+            Assert.Equal(HTTPRESULT.SUCCESS_CODE, notification.getNotificationWhenLogin().sCode);
+            InformationDto first = notification.CustomerNotificationList.InfomationDtos[0];
+            HRSFX004000 notices = new HRSFX004000();
+            Assert.Equal(first.HeadLine, Find<Label>(Find<Control>(notices, "pListView1"), "lbl2_0").Text);
+            notices.Dispose();
+            string code;
+            CustomerInformationDetailService detail = notification.getCustomNotificationDetail(PDBase.Instance().SessionId, first.InfomationID, out code);
+            Assert.Equal(GlobalConstant.JSONSCCD, code);
+            Assert.Equal(first.HeadLine, detail.InfomationDto.HeadLine);
+            Assert.False(string.IsNullOrEmpty(detail.InfomationContent));
+        }
+        #endregion
+
+        #region 10. log out and exit
+        [Fact]
+        public void LogOutDialogKeepsTheChoiceNotToSave()
+        {
+            HRSFX003000 dialog = new HRSFX003000();
+            dialog.Title = (int)HRSFX003000.Titles.LOGOUT;
+            dialog.Show();
+            Find<RadioButton>(dialog, "radioButton2").Checked = true;
+            Find<Button>(dialog, "button1").PerformClick();
+            Assert.Equal(DialogResult.OK, dialog.DialogResult);
+            Assert.True(dialog.Selection);
+            Assert.Equal((int)HRSFX003000.Options.DONTSAVE, dialog.Option);
+            Assert.False(Penguin.AppCode.Data.Setting.DialogSettings.Instance().SaveSetting);
+            dialog.Dispose();
+        }
+        #endregion
+
+        #region 11. forced disconnect
+        [Fact]
+        public void RefusedHeartBeatEndsTheSessionAsDisconnected()
+        {
+            Assert.Equal(HTTPRESULT.SUCCESS_CODE, SignIn().sCode);
+            PDBase.Instance().SessionId = "ended-by-the-server";
+            bool disconnected = false;
+            EventHandler onDisconnect = (sender, e) => disconnected = true;
+            HeartRateThread.DisconnectEvent += onDisconnect;
+            try
+            {
+                HeartRateThread.Instance().StartHeartBeat();
+                Assert.True(Pump(() => disconnected, 10000));
+            }
+            finally
+            {
+                HeartRateThread.DisconnectEvent -= onDisconnect;
+            }
+        }
+        #endregion
+    }
+}
