@@ -165,13 +165,12 @@ namespace Penguin.Forms
                         this.lbSellPip.Text = InfoMessage.VALUE_NO_TRADING;
                     }
 
-                    // The label text is parsed back into a decimal to choose its colour. This only
-                    // works while ToCalculate and the no-trading text both produce a string that
-                    // Decimal.Parse can read under the current culture; any other non-empty text
-                    // throws here.
-                    if (!string.IsNullOrEmpty(lbSellPip.Text))
+                    // The label text is parsed back into a decimal to choose its colour.
+                    // The no-position text (InfoMessage.VALUE_NO_TRADING…) is not a number and keeps the
+                    // label's colour.
+                    Decimal sellpip;
+                    if (Decimal.TryParse(lbSellPip.Text, out sellpip))
                     {
-                        Decimal sellpip = Decimal.Parse(lbSellPip.Text);
                         if (sellpip < 0)
                         {
                             this.lbSellPip.ForeColor = minusValueTextColor;
@@ -235,9 +234,11 @@ namespace Penguin.Forms
                         this.lbBuyPip.Text = InfoMessage.VALUE_NO_TRADING;
                     }
 
-                    if (!string.IsNullOrEmpty(lbBuyPip.Text))
+                    // The no-position text (InfoMessage.VALUE_NO_TRADING…) is not a number and keeps the
+                    // label's colour.
+                    Decimal buypip;
+                    if (Decimal.TryParse(lbBuyPip.Text, out buypip))
                     {
-                        Decimal buypip = Decimal.Parse(lbBuyPip.Text);
                         if (buypip < 0)
                         {
                             this.lbBuyPip.ForeColor = minusValueTextColor;
@@ -486,14 +487,15 @@ namespace Penguin.Forms
                 }
                 else
                 {
-                    // A side with no lots shows the VALUE_NO_TRADING_TRADESTATION text. That text
-                    // must parse as a decimal for the colouring below to work.
+                    // A side with no lots shows the VALUE_NO_TRADING_TRADESTATION text.
                     this.lbSellPip.Text = InfoMessage.VALUE_NO_TRADING_TRADESTATION;
                 }
 
-                if (!string.IsNullOrEmpty(lbSellPip.Text))
+                // The no-position text (InfoMessage.VALUE_NO_TRADING…) is not a number and keeps the
+                // label's colour.
+                Decimal sellpip;
+                if (Decimal.TryParse(lbSellPip.Text, out sellpip))
                 {
-                    Decimal sellpip = Decimal.Parse(lbSellPip.Text);
                     if (sellpip < 0)
                     {
                         this.lbSellPip.ForeColor = minusValueTextColor;
@@ -554,9 +556,11 @@ namespace Penguin.Forms
                     this.lbBuyPip.Text = InfoMessage.VALUE_NO_TRADING_TRADESTATION;
                 }
 
-                if (!string.IsNullOrEmpty(lbBuyPip.Text))
+                // The no-position text (InfoMessage.VALUE_NO_TRADING…) is not a number and keeps the
+                // label's colour.
+                Decimal buypip;
+                if (Decimal.TryParse(lbBuyPip.Text, out buypip))
                 {
-                    Decimal buypip = Decimal.Parse(lbBuyPip.Text);
                     if (buypip < 0)
                     {
                         this.lbBuyPip.ForeColor = minusValueTextColor;
@@ -851,14 +855,15 @@ namespace Penguin.Forms
                 }
                 else
                 {
-                    // Here the no-lots text is VALUE_NO_TRADING_INVERTED, which is different from
-                    // the text used on the other two paths.
+                    // Here the no-lots text is VALUE_NO_TRADING_INVERTED.
                     this.lbSellPip.Text = InfoMessage.VALUE_NO_TRADING_INVERTED;
                 }
 
-                if (!string.IsNullOrEmpty(lbSellPip.Text))
+                // The no-position text (InfoMessage.VALUE_NO_TRADING…) is not a number and keeps the
+                // label's colour.
+                Decimal sellpip;
+                if (Decimal.TryParse(lbSellPip.Text, out sellpip))
                 {
-                    Decimal sellpip = Decimal.Parse(lbSellPip.Text);
                     if (sellpip < 0)
                     {
                         this.lbSellPip.ForeColor = minusValueTextColor;
@@ -923,9 +928,11 @@ namespace Penguin.Forms
                     this.lbBuyPip.Text = InfoMessage.VALUE_NO_TRADING_INVERTED;
                 }
 
-                if (!string.IsNullOrEmpty(lbBuyPip.Text))
+                // The no-position text (InfoMessage.VALUE_NO_TRADING…) is not a number and keeps the
+                // label's colour.
+                Decimal buypip;
+                if (Decimal.TryParse(lbBuyPip.Text, out buypip))
                 {
-                    Decimal buypip = Decimal.Parse(lbBuyPip.Text);
                     if (buypip < 0)
                     {
                         this.lbBuyPip.ForeColor = minusValueTextColor;
