@@ -276,6 +276,7 @@ sealed class Account
             Pairs.Add(p);
         }
         Mail = F.Obj(("mailAddress", set["mailAddress"] ?? ""), ("mobileMailAddress", ""));
+        foreach (var (k, v) in set.Obj("mailSetting")) Mail[k] = v?.DeepClone();   // the delivery flags the mail setting screen shows
         AutoSettle = set.Obj("autoSettlement").DeepClone().AsObject();
         ServerSaved = set.Obj("serverSavedSetting").DeepClone().AsObject();
         Mfa = set.Obj("passwordInfo").DeepClone().AsObject();

@@ -5,7 +5,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Reflection.Emit;
 using System.Threading;
 using System.Windows.Forms;
 using Penguin.AppCode;
@@ -129,6 +128,56 @@ namespace Penguin.Tests
             });
         }
 
+        private void CloseAtServer(string positionId)
+        {
+            PositionExitOrderService exit = new PositionExitOrderService
+            {
+                SessionId = server.SessionId,
+                CancelOtherOrder = "1",
+                ExitOrderDtos = new List<ExitOrder> { new ExitOrder { PositionId = positionId, InputOrderDtoOfFirst = new InputOrder { OrderSubId = "1", OrderQty = Held().Single(p => p.PositionId == positionId).PositionQty, OrderType = "1" } } },
+            };
+            Assert.Equal("6", new PIXAPI().WebMethod(exit.ToJson(true), ApiUrl.BaseUrl + ApiUrl.ExitOrder).sCode);
+        }
+
+        private static HRSFX024000 Summary()
+        {
+            return PositionsUi.Run(() =>
+            {
+                PositionsUi.Main.PositionSummary();
+                return Workspace.Current.HRSFX02400;
+            });
+        }
+
+        /// <summary>
+        /// The pairs the summary shows a row for.
+        /// </summary>
+        private static List<string> SummaryPairs(HRSFX024000 summary)
+        {
+            return PositionsUi.Run(() => Field<DataTable>(summary, "m_tbData").Rows.Cast<DataRow>().Select(r => Convert.ToString(r["column0CurrencyPairCode"])).ToList());
+        }
+
+        private static string LockStatus(HRSFX023000 list, string positionId)
+        {
+            return PositionsUi.Run(() => Convert.ToString(Grid(list).Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["PositionId"].Value) == positionId).Cells["PositionLockStatus"].Value));
+        }
+
+        /// <summary>
+        /// A left press and release on the row's cell of a one-click button column (a field of the
+        /// list), as the mouse gives them.
+        /// </summary>
+        private static void ClickButton(HRSFX023000 list, string column, string positionId)
+        {
+            PositionsUi.Run(() =>
+            {
+                DataGridView grid = Grid(list);
+                int col = Field<DataGridViewColumn>(list, column).Index;
+                int row = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["PositionId"].Value) == positionId).Index;
+                DataGridViewCellMouseEventArgs e = new DataGridViewCellMouseEventArgs(col, row, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                Call(list, "dataGridview_CellMouseDownForButtonCell", grid, e);
+                Call(list, "dataGridview_CellMouseUp", grid, e);
+            });
+        }
+
         private static bool WaitFor(Func<bool> condition, int ms = 10000)
         {
             return PositionsUi.WaitFor(condition, ms);
@@ -136,20 +185,6 @@ namespace Penguin.Tests
         #endregion
 
 
-        [Fact]
-        public void Debug_NullTexts()
-        {
-            string found = PositionsUi.Run(() =>
-            {
-                HRSFX023000 f = new HRSFX023000();
-                List<string> names = new List<string>();
-                Action<Control> walk = null;
-                walk = c => { foreach (Control x in c.Controls) { if (x.Text == null) names.Add(x.GetType().Name + ":" + x.Name); walk(x); } };
-                walk(f);
-                return string.Join(",", names);
-            });
-            throw new Exception("NULLTEXT " + found);
-        }
         #region job 33: position list
         [Fact]
         public void ListShowsThePushedPositionsAndWritesThemToCsv()
@@ -163,6 +198,180 @@ namespace Penguin.Tests
             string[] lines = File.ReadAllLines(file, System.Text.Encoding.GetEncoding("Shift_JIS"));
             Assert.Equal(Listed(list).Count + 1, lines.Length);
             Assert.All(lines, line => Assert.Equal(11, line.Split(',').Length));
+        }
+        #endregion
+
+        #region jobs 34-38: closing
+        [Fact]
+        public void CloseOneFromTheListClosesThePositionAtTheServerAndInTheList()
+        {
+            HRSFX023000 list = PositionList();
+            string id = Open("2", "2");
+            Assert.True(WaitFor(() => Listed(list).Contains(id)));
+            Select(list, id);
+            PositionsUi.Run(() => Call(list, "clOrder_Click", null, EventArgs.Empty));
+            HRSFX063000 close = PositionsUi.Run(() => (HRSFX063000)HRSFX063000.FormInstance);
+            Assert.Equal(id, close.CloseOrderParas.positionID);
+            Assert.Equal(2m, PositionsUi.Run(() => close.ClosingLotNumber));
+            // The confirmation (SYLENEX063001) opens and is answered with OK.
+            PositionsUi.Post(() => Call(close, "btnOrder_Click", null, EventArgs.Empty));
+            Assert.True(WaitFor(() => Held().All(p => p.PositionId != id)), "the stand-in still holds the position");
+            Assert.True(WaitFor(() => !Listed(list).Contains(id)), "the closed position is still listed");
+            Assert.Contains(PositionsUi.TakeDialogs(), d => d.StartsWith("SYLENEX063001|"));
+        }
+
+        [Fact]
+        public void CloseSelectedClosesEverySelectedPosition()
+        {
+            HRSFX023000 list = PositionList();
+            string first = Open("1", "1", "3"), second = Open("2", "1", "4");
+            Assert.True(WaitFor(() => Listed(list).Contains(first) && Listed(list).Contains(second)));
+            Select(list, first, second);
+            PositionsUi.Run(() => Call(list, "clOrder_Click", null, EventArgs.Empty));
+            Form close = PositionsUi.Run(() => (Form)HRSFX066000.FormInstance);
+            PositionsUi.Post(() => Call(close, "btnOrder_Click", null, EventArgs.Empty));
+            Assert.True(WaitFor(() => !Held().Any(p => p.PositionId == first || p.PositionId == second)), "the stand-in still holds a selected position");
+            Assert.True(WaitFor(() => !Listed(list).Contains(first) && !Listed(list).Contains(second)));
+        }
+
+        [Fact]
+        public void BulkCloseClosesThePositionsOfThePairAndSide()
+        {
+            HRSFX023000 list = PositionList();
+            string a = Open("1", "1", "5"), b = Open("1", "2", "5"), other = Open("2", "1", "5");
+            Assert.True(WaitFor(() => new[] { a, b, other }.All(Listed(list).Contains)));
+            // Every listed position of the pair and side of the selected row is offered, the
+            // selected one ticked: all are ticked here.
+            Select(list, a, b);
+            PositionsUi.Run(() => Call(list, "pkCloseOrder_Click", null, EventArgs.Empty));
+            Form bulk = PositionsUi.Run(() => (Form)HRSFX064000.FormInstance);
+            PositionsUi.Post(() => Call(bulk, "btnOrder_Click", null, EventArgs.Empty));
+            Assert.True(WaitFor(() => !Held().Any(p => p.PositionId == a || p.PositionId == b)), "the pair's buy positions are still held");
+            Assert.Contains(Held(), p => p.PositionId == other);
+            Assert.True(WaitFor(() => !Listed(list).Contains(a) && !Listed(list).Contains(b) && Listed(list).Contains(other)));
+            CloseAtServer(other);
+        }
+
+        [Fact]
+        public void CloseAllFromTheSummaryClosesEveryPosition()
+        {
+            HRSFX023000 list = PositionList();
+            string a = Open("1"), b = Open("2", "1", "2");
+            Assert.True(WaitFor(() => Listed(list).Contains(a) && Listed(list).Contains(b)));
+            HRSFX024000 summary = Summary();
+            PositionsUi.Run(() => Call(summary, "allCloseOrder_Click", null, EventArgs.Empty));
+            Form all = PositionsUi.Run(() => (Form)HRSFX065000.FormInstance);
+            PositionsUi.Post(() => Call(all, "btnOrder_Click", null, EventArgs.Empty));
+            Assert.True(WaitFor(() => Held().Count == 0), "positions are left at the stand-in");
+            Assert.True(WaitFor(() => Listed(list).Count == 0), "positions are left in the list");
+        }
+
+        [Fact]
+        public void OneClickClosesAndDotenReversesTheRow()
+        {
+            HRSFX023000 list = PositionList();
+            string id = Open("1", "3", "6");
+            Assert.True(WaitFor(() => Listed(list).Contains(id)));
+            PositionsUi.Run(() =>
+            {
+                Penguin.AppCode.Data.Setting.OperationSetting.Instance().UsedOneClickClose = 1;
+                Penguin.AppCode.Data.Setting.OperationSetting.Instance().IsOneClickOpen = 1;
+                try { list.processOneClick();
+                Call(list, "star_btn_Click", null, EventArgs.Empty); } catch (Exception dbg) { Console.WriteLine("DBGEX " + dbg); throw; }
+            });
+            // doten: the position closes and a sell of the same amount opens
+            ClickButton(list, "_dotenColumnButton", id);
+            Assert.True(WaitFor(() => Held().Any(p => p.SymbolCode == "6" && p.Side == "2" && p.PositionQty == "3") && Held().All(p => p.PositionId != id)), "no reverse position");
+            string reverse = Held().Single(p => p.SymbolCode == "6" && p.Side == "2").PositionId;
+            Assert.True(WaitFor(() => Listed(list).Contains(reverse) && !Listed(list).Contains(id)));
+            // one-click: the reverse position closes
+            ClickButton(list, "_oneClickColumnButton", reverse);
+            Assert.True(WaitFor(() => Held().All(p => p.PositionId != reverse)), "the one-click close did not close");
+            Assert.True(WaitFor(() => !Listed(list).Contains(reverse)));
+        }
+        #endregion
+
+        #region job 39: lock
+        [Fact]
+        public void LockAndUnlockAreSeenAtTheServerAndInTheList()
+        {
+            HRSFX023000 list = PositionList();
+            string id = Open("1");
+            Assert.True(WaitFor(() => Listed(list).Contains(id)));
+            Select(list, id);
+            PositionsUi.Run(() => Call(list, "btnPositionLockDefault_Click", null, EventArgs.Empty));
+            Assert.True(WaitFor(() => Held().Single(p => p.PositionId == id).PositionLockStatus == "1"), "not locked at the stand-in");
+            Assert.True(WaitFor(() => LockStatus(list, id) == "1"), "the list does not show the lock");
+            Select(list, id);
+            PositionsUi.Post(() =>
+            {
+                ContextMenuStrip menu = Field<ContextMenuStrip>(list, "positionLockContextMenu");
+                Call(list, "positionLockContextMenu_ItemClicked", menu, new ToolStripItemClickedEventArgs(menu.Items[1]));
+            });
+            Assert.True(WaitFor(() => Held().Single(p => p.PositionId == id).PositionLockStatus == "2"), "not unlocked at the stand-in");
+            Assert.True(WaitFor(() => LockStatus(list, id) == string.Empty), "the list still shows the lock");
+            CloseAtServer(id);
+        }
+        #endregion
+
+        #region job 40: summary
+        [Fact]
+        public void SummaryShowsThePairOfANewPositionAndDropsItWhenClosed()
+        {
+            HRSFX024000 summary = Summary();
+            string id = Open("1", "4", "3");
+            Assert.True(WaitFor(() => SummaryPairs(summary).Contains("3")), "the pair is not summed up");
+            CloseAtServer(id);
+            Assert.True(WaitFor(() => !SummaryPairs(summary).Contains("3")), "the closed pair is still summed up");
+        }
+        #endregion
+
+        #region job 41: auto-settlement
+        [Fact]
+        public void AutoSettlementSettingIsSavedAndReadBack()
+        {
+            string upper = new Random().Next(100000, 999999).ToString();
+            PositionsUi.Run(() =>
+            {
+                Penguin.Dialogs.HRSFX024001 dialog = new Penguin.Dialogs.HRSFX024001();
+                dialog.LoadData();
+                Field<CheckBox>(dialog, "chkSetUpper").Checked = true;
+                Field<TextBox>(dialog, "txtUpperAmount").Text = upper;
+                Field<CheckBox>(dialog, "chkConfirm").Checked = true;
+                Call(dialog, "btnDecide_Click", null, EventArgs.Empty);
+            });
+            Penguin.Core.Data.GetSetting stored = new Penguin.Core.Data.GetSetting { SessionId = server.SessionId };
+            Assert.True(WaitFor(() =>
+            {
+                PIXAPIResponse reply = new PIXAPI().WebMethod(stored.ToJson(true), CommConst.BASEURL + CommConst.AUTOSETTLEMENTSETTING);
+                stored.ParseJson(reply.sRespJson);
+                return stored.AutoSettlementSettingSearchDto.upperBaseAmount == upper;
+            }), "the stand-in did not keep the upper amount");
+            // the push of the new setting reaches the program, and a new dialog shows it
+            Assert.True(WaitFor(() => PositionsUi.Run(() =>
+            {
+                Penguin.Dialogs.HRSFX024001 dialog = new Penguin.Dialogs.HRSFX024001();
+                dialog.LoadData();
+                return Field<TextBox>(dialog, "txtUpperAmount").Text.Replace(",", "") == upper;
+            })), "the dialog does not read the saved amount back");
+        }
+        #endregion
+
+        #region job 42: swap-point transfer
+        [Fact]
+        public void SwapTransferOfAPositionWithoutSwapIsRefusedAndChangesNothing()
+        {
+            HRSFX023000 list = PositionList();
+            string id = Open("1");
+            Assert.True(WaitFor(() => Listed(list).Contains(id)));
+            Select(list, id);
+            PositionsUi.TakeDialogs();
+            PositionsUi.Run(() => Call(list, "BtnSwapPointTransfer_Click", null, EventArgs.Empty));
+            Form transfer = PositionsUi.Run(() => (Form)SwapPointTransfer.FormInstance);
+            PositionsUi.Post(() => Call(transfer, "btnOrder_Click", null, EventArgs.Empty));
+            Assert.True(WaitFor(() => PositionsUi.Dialogs.Any(d => d.Contains("no swap to transfer"))), "the server's refusal is not shown");
+            Assert.Equal("0", Held().Single(p => p.PositionId == id).OpenSwapProfitLoss);
+            CloseAtServer(id);
         }
         #endregion
     }
@@ -192,7 +401,6 @@ namespace Penguin.Tests
                     {
                         try
                         {
-                            EnsureEntryAssembly();
                             Control control = new Control();
                             control.CreateControl();
                             System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 200 };
@@ -222,12 +430,17 @@ namespace Penguin.Tests
 
         public static T Run<T>(Func<T> f)
         {
-            return (T)invoker.Invoke(f);
+            IAsyncResult call = invoker.BeginInvoke(f);
+            if (!call.AsyncWaitHandle.WaitOne(60000))
+            {
+                throw new TimeoutException("the UI thread did not answer within a minute");
+            }
+            return (T)invoker.EndInvoke(call);
         }
 
         public static void Run(Action a)
         {
-            invoker.Invoke(a);
+            Run<object>(() => { a(); return null; });
         }
 
         /// <summary>
@@ -342,31 +555,6 @@ namespace Penguin.Tests
             OrderUpdateProcessor.Instance().Start();
             AccountInfoWorker.Instance().Start();
             hc.anr().byf = true;
-        }
-
-        /// <summary>
-        /// The program names its setting folders after the entry assembly, which the test host's
-        /// domain lacks: running an empty program in this domain makes it the entry assembly.
-        /// </summary>
-        private static void EnsureEntryAssembly()
-        {
-            if (Assembly.GetEntryAssembly() != null)
-            {
-                return;
-            }
-            string dir = Path.Combine(Path.GetTempPath(), "penguin-tests-" + Process.GetCurrentProcess().Id);
-            Directory.CreateDirectory(dir);
-            AssemblyBuilder assembly = AppDomain.CurrentDomain.DefineDynamicAssembly(new AssemblyName("PenguinTestHost"), AssemblyBuilderAccess.Save, dir);
-            ModuleBuilder module = assembly.DefineDynamicModule("PenguinTestHost", "PenguinTestHost.exe");
-            TypeBuilder type = module.DefineType("PenguinTestHost", TypeAttributes.Public | TypeAttributes.Class);
-            MethodBuilder main = type.DefineMethod("Main", MethodAttributes.Public | MethodAttributes.Static, typeof(int), Type.EmptyTypes);
-            ILGenerator il = main.GetILGenerator();
-            il.Emit(OpCodes.Ldc_I4_0);
-            il.Emit(OpCodes.Ret);
-            type.CreateType();
-            assembly.SetEntryPoint(main);
-            assembly.Save("PenguinTestHost.exe");
-            AppDomain.CurrentDomain.ExecuteAssembly(Path.Combine(dir, "PenguinTestHost.exe"));
         }
 
         private static void Check(PIXAPIResponse reply)

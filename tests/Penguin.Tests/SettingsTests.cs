@@ -1,8 +1,11 @@
 using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Reflection.Emit;
 using System.Windows.Forms;
 using Penguin.AppCode;
 using Penguin.AppCode.Data;
@@ -32,6 +35,7 @@ namespace Penguin.Tests
         public SettingsTests(StandInServerFixture server)
         {
             this.server = server;
+            EnsureEntryAssembly();
             // What the start does before the main window (Program: the setting folders;
             // HRSFX001001: the theme, the order texts and the account data).
             Config.InitConfigFile(ApplicationSettingManager.GetPenguinDefaultSettingPath());
@@ -47,6 +51,32 @@ namespace Penguin.Tests
         }
 
         #region helpers
+        /// <summary>
+        /// The program names its folders after the entry assembly, which the test host's domain
+        /// lacks: running an empty program of the program's version in this domain makes it the
+        /// entry assembly.
+        /// </summary>
+        private static void EnsureEntryAssembly()
+        {
+            if (Assembly.GetEntryAssembly() != null)
+            {
+                return;
+            }
+            string dir = Path.Combine(Path.GetTempPath(), "penguin-settings-tests-" + Process.GetCurrentProcess().Id);
+            Directory.CreateDirectory(dir);
+            AssemblyBuilder assembly = AppDomain.CurrentDomain.DefineDynamicAssembly(new AssemblyName("PenguinSettingsTestHost") { Version = typeof(Program).Assembly.GetName().Version }, AssemblyBuilderAccess.Save, dir);
+            ModuleBuilder module = assembly.DefineDynamicModule("PenguinSettingsTestHost", "PenguinSettingsTestHost.exe");
+            TypeBuilder type = module.DefineType("PenguinSettingsTestHost", TypeAttributes.Public | TypeAttributes.Class);
+            MethodBuilder main = type.DefineMethod("Main", MethodAttributes.Public | MethodAttributes.Static, typeof(int), Type.EmptyTypes);
+            ILGenerator il = main.GetILGenerator();
+            il.Emit(OpCodes.Ldc_I4_0);
+            il.Emit(OpCodes.Ret);
+            type.CreateType();
+            assembly.SetEntryPoint(main);
+            assembly.Save("PenguinSettingsTestHost.exe");
+            AppDomain.CurrentDomain.ExecuteAssembly(Path.Combine(dir, "PenguinSettingsTestHost.exe"));
+        }
+
         /// <summary>
         /// What a restart does to the settings: the loaded file and every setting singleton are
         /// dropped, then the file is read again and OrderSetting.LoadSetting applies it, as the main

@@ -1,5 +1,9 @@
 using System;
+using System.Diagnostics;
+using System.IO;
 using System.Net.Sockets;
+using System.Reflection;
+using Emit = System.Reflection.Emit;
 using Penguin.AppCode;
 using Penguin.Core.HTTP;
 using Penguin.Data;
@@ -22,6 +26,8 @@ namespace Penguin.Tests
 
         public StandInServerFixture()
         {
+            EnsureUserFolder();
+            EnsureEntryAssembly();
             // PIXAPI's debug log names its folder after the entry assembly, which a test host lacks.
             PIXAPI.RELEASE_BUILD = true;
             Uri server = new Uri(hz.bek);
@@ -46,6 +52,45 @@ namespace Penguin.Tests
             {
                 throw new InvalidOperationException("The stand-in trading server at " + hz.bek + " refused the login of " + UserId + ": " + LastReply.sCode + " " + LastReply.sMessage);
             }
+        }
+
+        /// <summary>
+        /// The program keeps its files two folders above the application-data folder (the user
+        /// profile on Windows); under Mono that is ~/.config, whose grandparent is "/" for root, and
+        /// "/" + "\\Penguin" is a path Mono refuses. A temporary AppData/Roaming takes its place.
+        /// </summary>
+        private static void EnsureUserFolder()
+        {
+            string roaming = Path.Combine(Path.GetTempPath(), "penguin-tests", "AppData", "Roaming");
+            Directory.CreateDirectory(roaming);
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", roaming);
+        }
+
+        /// <summary>
+        /// The program names its folders after the entry assembly and the update check compares its
+        /// version, which the test host's domain lacks: running an empty program of the program's
+        /// version in this domain makes it the entry assembly (once per domain, before any test).
+        /// </summary>
+        private static void EnsureEntryAssembly()
+        {
+            if (Assembly.GetEntryAssembly() != null)
+            {
+                return;
+            }
+            string dir = Path.Combine(Path.GetTempPath(), "penguin-tests-" + Process.GetCurrentProcess().Id);
+            Directory.CreateDirectory(dir);
+            AssemblyName name = new AssemblyName("PenguinTestHost") { Version = typeof(Penguin.Program).Assembly.GetName().Version };
+            Emit.AssemblyBuilder assembly = AppDomain.CurrentDomain.DefineDynamicAssembly(name, Emit.AssemblyBuilderAccess.Save, dir);
+            Emit.ModuleBuilder module = assembly.DefineDynamicModule("PenguinTestHost", "PenguinTestHost.exe");
+            Emit.TypeBuilder type = module.DefineType("PenguinTestHost", TypeAttributes.Public | TypeAttributes.Class);
+            Emit.MethodBuilder main = type.DefineMethod("Main", MethodAttributes.Public | MethodAttributes.Static, typeof(int), Type.EmptyTypes);
+            Emit.ILGenerator il = main.GetILGenerator();
+            il.Emit(Emit.OpCodes.Ldc_I4_0);
+            il.Emit(Emit.OpCodes.Ret);
+            type.CreateType();
+            assembly.SetEntryPoint(main);
+            assembly.Save("PenguinTestHost.exe");
+            AppDomain.CurrentDomain.ExecuteAssembly(Path.Combine(dir, "PenguinTestHost.exe"));
         }
 
         /// <summary>

@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Specialized;
 using System.ComponentModel;
-using System.Diagnostics;
-using System.IO;
 using System.Linq;
 using System.Reflection;
-using Emit = System.Reflection.Emit;
 using System.Runtime.Serialization;
 using System.Threading;
 using System.Windows.Forms;
@@ -31,8 +28,6 @@ namespace Penguin.Tests
 
         public StartTests(StandInServerFixture server)
         {
-            EnsureUserFolder();
-            EnsureEntryAssembly();
             Program.runningForm = Program.MainForm.None;
         }
 
@@ -43,43 +38,6 @@ namespace Penguin.Tests
         }
 
         #region helpers
-        /// <summary>
-        /// The program keeps its files two folders above the application-data folder (the user
-        /// profile on Windows); under Mono that is ~/.config, whose grandparent is "/" for root.
-        /// </summary>
-        private static void EnsureUserFolder()
-        {
-            string roaming = Path.Combine(Path.GetTempPath(), "penguin-start-tests", "AppData", "Roaming");
-            Directory.CreateDirectory(roaming);
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", roaming);
-        }
-
-        /// <summary>
-        /// The progress screen names its folder after the entry assembly and the update check compares
-        /// its version, which the test host's domain lacks: running an empty program of the program's
-        /// version in this domain makes it the entry assembly.
-        /// </summary>
-        private static void EnsureEntryAssembly()
-        {
-            if (Assembly.GetEntryAssembly() != null)
-            {
-                return;
-            }
-            string dir = Path.Combine(Path.GetTempPath(), "penguin-start-tests-" + Process.GetCurrentProcess().Id);
-            Directory.CreateDirectory(dir);
-            Emit.AssemblyBuilder assembly = AppDomain.CurrentDomain.DefineDynamicAssembly(new AssemblyName("PenguinStartTestHost") { Version = typeof(Program).Assembly.GetName().Version }, Emit.AssemblyBuilderAccess.Save, dir);
-            Emit.ModuleBuilder module = assembly.DefineDynamicModule("PenguinStartTestHost", "PenguinStartTestHost.exe");
-            Emit.TypeBuilder type = module.DefineType("PenguinStartTestHost", TypeAttributes.Public | TypeAttributes.Class);
-            Emit.MethodBuilder main = type.DefineMethod("Main", MethodAttributes.Public | MethodAttributes.Static, typeof(int), Type.EmptyTypes);
-            Emit.ILGenerator il = main.GetILGenerator();
-            il.Emit(Emit.OpCodes.Ldc_I4_0);
-            il.Emit(Emit.OpCodes.Ret);
-            type.CreateType();
-            assembly.SetEntryPoint(main);
-            assembly.Save("PenguinStartTestHost.exe");
-            AppDomain.CurrentDomain.ExecuteAssembly(Path.Combine(dir, "PenguinStartTestHost.exe"));
-        }
-
         private static T Find<T>(Control owner, string name) where T : Control
         {
             return (T)owner.Controls.Find(name, true).Single();

@@ -3255,11 +3255,12 @@ namespace Penguin.AppCode
         public static string GetCodeText(int code)
         {
             // The constant holds entries of the form "code,text", separated by the characters of
-            // the second constant. Every entry must start with an integer, or int.Parse throws.
+            // the second constant. An entry of another form is passed over.
             foreach (string entry in js.bta(297589).Split(js.bta(297564).ToCharArray()))
             {
                 string[] parts = entry.Split(new char[] { ',' });
-                if (int.Parse(parts[0]) == code)
+                int entryCode;
+                if (parts.Length > 1 && int.TryParse(parts[0], out entryCode) && entryCode == code)
                 {
                     return parts[1];
                 }

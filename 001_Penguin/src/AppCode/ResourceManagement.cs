@@ -3,7 +3,9 @@ namespace Penguin.AppCode
     /// <summary>
     /// Builds the resource ids of the news screen from a message type, a form id, a resource type
     /// and a sequence number, joined with ':'. The parts are not in the source tree, so each
-    /// constant's value is its own name.
+    /// constant's value is its own name. Without a sequence it gives the screen's lists instead:
+    /// the delivery-source combos (hz.bhc, one group a server kind, separated by ':') and the
+    /// vendors as "id,name" lines (hz.bhd).
     /// </summary>
     public class ResourceManagement
     {
@@ -15,6 +17,17 @@ namespace Penguin.AppCode
 
         public static string fetchResourceId(string messageType, string formId, string resourceType, string sequence = "")
         {
+            if (sequence.Length == 0 && formId == FORM_ID_26000)
+            {
+                if (resourceType == RESOURCE_TYPE_COMBO)
+                {
+                    return hz.bhc.Replace(';', ':');
+                }
+                if (resourceType == RESOURCE_TYPE_TOOLTIP)
+                {
+                    return hz.bhd.Replace(';', '\n');
+                }
+            }
             return string.Join(":", messageType, formId, resourceType, sequence);
         }
     }

@@ -21,9 +21,19 @@ namespace Penguin.Controls
                 CreateParams cp = base.CreateParams;
                 // This runs every time CreateParams is read, and the handle it returns is never
                 // freed.
-                if (HighPerformanceRichTextBox.LoadLibrary("msftedit.dll") != IntPtr.Zero)
+                // Where there is no kernel32 (Mono on Linux) the default class stays.
+                try
                 {
-                    cp.ClassName = "RICHEDIT50W"; //Rich Text Box Control Class Name
+                    if (HighPerformanceRichTextBox.LoadLibrary("msftedit.dll") != IntPtr.Zero)
+                    {
+                        cp.ClassName = "RICHEDIT50W"; //Rich Text Box Control Class Name
+                    }
+                }
+                catch (DllNotFoundException)
+                {
+                }
+                catch (EntryPointNotFoundException)
+                {
                 }
                 return cp; //Same Style as of Richtextbox Cotrol
             }

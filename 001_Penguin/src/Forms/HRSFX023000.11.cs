@@ -152,9 +152,9 @@ namespace Penguin.Forms
                         if (m_tbData.Rows[indexItem]["PositionId"].ToString() != strPositionId)
                             continue;
 
-                        // This reads the row's DecimalDigit column, and int.Parse throws if that
+                        // This reads the row's decimal digits (SortSymbolCode), and int.Parse throws if that
                         // value is not numeric.
-                        int decimalDigit = int.Parse(m_tbData.Rows[indexItem]["DecimalDigit"].ToString());
+                        int decimalDigit = int.Parse(m_tbData.Rows[indexItem]["SortSymbolCode"].ToString());
 
                         m_tbData.Rows[indexItem]["PositionQty"] = lstUpdate[i].PositionQty;
                         m_tbData.Rows[indexItem]["ExitPossibleQty"] = lstUpdate[i].ExitPossibleQty;

@@ -27,14 +27,14 @@ namespace Penguin.Forms
                 // rows that share an order id but differ in sub id are treated as separate orders.
                 for (int j = 0; j < m_tableDGV2.Rows.Count; j++)
                 {
-                    if (m_tableDGV2.Rows[j][js.bta(171564)].ToString().Equals(lstDelete[i].OrderId) && m_tableDGV2.Rows[j][js.bta(168807)].ToString().Equals(lstDelete[i].OrderSubId))
+                    if (m_tableDGV2.Rows[j][CN.ORDER_ID].ToString().Equals(lstDelete[i].OrderId) && m_tableDGV2.Rows[j][CN.ORDER_SUB_ID].ToString().Equals(lstDelete[i].OrderSubId))
                     {
                         // The digit count stays 0 when the currency pair is not found in the
                         // master list, and UpdateSettlePosition is then called with 0.
                         int num = 0;
                         // The pair is looked up from the row before RemoveAt, because once the row
                         // is removed its values can no longer be read through m_tableDGV2.Rows[j].
-                        CURRENCYPAIR cURRENCYPAIRWithMasterIndexSortedList = CurencyPairs.Instance().GetCurrencyPairWithMasterIndexSortedList(m_tableDGV2.Rows[j][js.bta(168783)].ToString());
+                        CURRENCYPAIR cURRENCYPAIRWithMasterIndexSortedList = CurencyPairs.Instance().GetCurrencyPairWithMasterIndexSortedList(m_tableDGV2.Rows[j][CN.SYMBOL_TEXT].ToString());
                         if (cURRENCYPAIRWithMasterIndexSortedList != null)
                         {
                             // int.Parse throws if DecimalEffectiveDigit is not a plain integer
@@ -69,10 +69,10 @@ namespace Penguin.Forms
                     if (cURRENCYPAIRWithMasterIndexSortedList != null)
                     {
                         value = cURRENCYPAIRWithMasterIndexSortedList.SymbolText;
-                        dataRow[js.bta(168724)] = cURRENCYPAIRWithMasterIndexSortedList.MarketCondition.symbolSequence;
+                        dataRow[CN.SYMBOL_SEQUENCE] = cURRENCYPAIRWithMasterIndexSortedList.MarketCondition.symbolSequence;
                         num2 = int.Parse(cURRENCYPAIRWithMasterIndexSortedList.DecimalEffectiveDigit);
                     }
-                    dataRow[js.bta(171564)] = array[i].OrderId;
+                    dataRow[CN.ORDER_ID] = array[i].OrderId;
                     // A null status leaves the numeric status column unset and only blanks the
                     // display text. An empty status sets the numeric column to 0. A non-numeric,
                     // non-empty status makes int.Parse throw.
@@ -80,187 +80,187 @@ namespace Penguin.Forms
                     {
                         if (!string.IsNullOrEmpty(array[i].OrderStatus))
                         {
-                            dataRow[js.bta(168943)] = int.Parse(array[i].OrderStatus);
+                            dataRow[CN.ORDER_STATUS_CODE] = int.Parse(array[i].OrderStatus);
                         }
                         else
                         {
-                            dataRow[js.bta(168943)] = 0;
+                            dataRow[CN.ORDER_STATUS_CODE] = 0;
                         }
                         // A status that matches none of the known values gets a numeric column but
                         // no display text, so the text column keeps the table default.
                         if (array[i].OrderStatus.Equals(ORDER_STATUS_1_VALUE))
                         {
-                            dataRow[js.bta(168911)] = m_rm22.GetString(js.bta(168870), _culInfo);
+                            dataRow[CN.STATUS] = m_rm22.GetString(js.bta(168870), _culInfo);
                         }
                         else if (array[i].OrderStatus.Equals(ORDER_STATUS_2_VALUE))
                         {
-                            dataRow[js.bta(168911)] = m_rm22.GetString(js.bta(168835), _culInfo);
+                            dataRow[CN.STATUS] = m_rm22.GetString(js.bta(168835), _culInfo);
                         }
                         else if (array[i].OrderStatus.Equals(ORDER_STATUS_3_VALUE))
                         {
-                            dataRow[js.bta(168911)] = m_rm22.GetString(js.bta(168534), _culInfo);
+                            dataRow[CN.STATUS] = m_rm22.GetString(js.bta(168534), _culInfo);
                         }
                         else if (array[i].OrderStatus.Equals(ORDER_STATUS_4_VALUE))
                         {
-                            dataRow[js.bta(168911)] = m_rm22.GetString(js.bta(168516), _culInfo);
+                            dataRow[CN.STATUS] = m_rm22.GetString(js.bta(168516), _culInfo);
                         }
                         else if (array[i].OrderStatus.Equals(ORDER_STATUS_5_VALUE))
                         {
-                            dataRow[js.bta(168911)] = m_rm22.GetString(js.bta(168674), _culInfo);
+                            dataRow[CN.STATUS] = m_rm22.GetString(js.bta(168674), _culInfo);
                         }
                         else if (array[i].OrderStatus.Equals(ORDER_STATUS_6_VALUE))
                         {
-                            dataRow[js.bta(168911)] = m_rm22.GetString(js.bta(168642), _culInfo);
+                            dataRow[CN.STATUS] = m_rm22.GetString(js.bta(168642), _culInfo);
                         }
                         else if (array[i].OrderStatus.Equals(ORDER_STATUS_7_VALUE))
                         {
-                            dataRow[js.bta(168911)] = m_rm22.GetString(js.bta(168610), _culInfo);
+                            dataRow[CN.STATUS] = m_rm22.GetString(js.bta(168610), _culInfo);
                         }
                         else if (array[i].OrderStatus.Equals(ORDER_STATUS_8_VALUE))
                         {
-                            dataRow[js.bta(168911)] = m_rm22.GetString(js.bta(168316), _culInfo);
+                            dataRow[CN.STATUS] = m_rm22.GetString(js.bta(168316), _culInfo);
                         }
                         else if (array[i].OrderStatus.Equals(ORDER_STATUS_9_VALUE))
                         {
-                            dataRow[js.bta(168911)] = m_rm22.GetString(js.bta(169731), _culInfo);
+                            dataRow[CN.STATUS] = m_rm22.GetString(js.bta(169731), _culInfo);
                         }
                         else if (array[i].OrderStatus.Equals(ORDER_STATUS_10_VALUE))
                         {
-                            dataRow[js.bta(168911)] = m_rm22.GetString(js.bta(169858), _culInfo);
+                            dataRow[CN.STATUS] = m_rm22.GetString(js.bta(169858), _culInfo);
                         }
                         else if (array[i].OrderStatus.Equals(ORDER_STATUS_11_VALUE))
                         {
-                            dataRow[js.bta(168911)] = m_rm22.GetString(js.bta(169342), _culInfo);
+                            dataRow[CN.STATUS] = m_rm22.GetString(js.bta(169342), _culInfo);
                         }
                         else if (array[i].OrderStatus.Equals(ORDER_STATUS_12_VALUE))
                         {
-                            dataRow[js.bta(168911)] = m_rm22.GetString(js.bta(169185), _culInfo);
+                            dataRow[CN.STATUS] = m_rm22.GetString(js.bta(169185), _culInfo);
                         }
                         else if (array[i].OrderStatus.Equals(ORDER_STATUS_13_VALUE))
                         {
-                            dataRow[js.bta(168911)] = m_rm22.GetString(js.bta(166859), _culInfo);
+                            dataRow[CN.STATUS] = m_rm22.GetString(js.bta(166859), _culInfo);
                         }
                     }
                     else
                     {
-                        dataRow[js.bta(168911)] = "";
+                        dataRow[CN.STATUS] = "";
                     }
                     if (array[i].BuySellType != null)
                     {
-                        dataRow[js.bta(166798)] = array[i].BuySellType;
-                        dataRow[js.bta(166428)] = CommonUtility.GetBuySellImage(array[i].BuySellType);
+                        dataRow[CN.BUY_SELL_TYPE] = array[i].BuySellType;
+                        dataRow[CN.BUY_SELL_IMG] = CommonUtility.GetBuySellImage(array[i].BuySellType);
                     }
                     else
                     {
-                        dataRow[js.bta(166428)] = "";
-                        dataRow[js.bta(166798)] = "";
+                        dataRow[CN.BUY_SELL_IMG] = "";
+                        dataRow[CN.BUY_SELL_TYPE] = "";
                     }
                     if (array[i].SymbolCode != null)
                     {
-                        dataRow[js.bta(166409)] = array[i].SymbolCode;
-                        dataRow[js.bta(168783)] = value;
+                        dataRow[CN.SYMBOL_CODE] = array[i].SymbolCode;
+                        dataRow[CN.SYMBOL_TEXT] = value;
                     }
                     else
                     {
-                        dataRow[js.bta(166409)] = "";
-                        dataRow[js.bta(168783)] = "";
+                        dataRow[CN.SYMBOL_CODE] = "";
+                        dataRow[CN.SYMBOL_TEXT] = "";
                     }
                     // OrderSubId feeds two columns: the raw value, which the delete matching above
                     // compares against, and the order method label mapped from the ORDER_METHOD
                     // values.
                     if (!string.IsNullOrEmpty(array[i].OrderSubId))
                     {
-                        dataRow[js.bta(168807)] = array[i].OrderSubId;
+                        dataRow[CN.ORDER_SUB_ID] = array[i].OrderSubId;
                         if (array[i].OrderSubId.Equals(ORDER_METHOD_1_VALUE))
                         {
-                            dataRow[js.bta(166651)] = m_rm22.GetString(js.bta(166622), _culInfo);
+                            dataRow[CN.ORDER_SUB_DIV] = m_rm22.GetString(js.bta(166622), _culInfo);
                         }
                         else if (array[i].OrderSubId.Equals(ORDER_METHOD_2_VALUE))
                         {
-                            dataRow[js.bta(166651)] = m_rm22.GetString(js.bta(166586), _culInfo);
+                            dataRow[CN.ORDER_SUB_DIV] = m_rm22.GetString(js.bta(166586), _culInfo);
                         }
                         else if (array[i].OrderSubId.Equals(ORDER_METHOD_3_VALUE))
                         {
-                            dataRow[js.bta(166651)] = m_rm22.GetString(js.bta(166251), _culInfo);
+                            dataRow[CN.ORDER_SUB_DIV] = m_rm22.GetString(js.bta(166251), _culInfo);
                         }
                         else if (array[i].OrderSubId.Equals(ORDER_METHOD_4_VALUE))
                         {
-                            dataRow[js.bta(166651)] = m_rm22.GetString(js.bta(166194), _culInfo);
+                            dataRow[CN.ORDER_SUB_DIV] = m_rm22.GetString(js.bta(166194), _culInfo);
                         }
                         else if (array[i].OrderSubId.Equals(ORDER_METHOD_5_VALUE))
                         {
-                            dataRow[js.bta(166651)] = m_rm22.GetString(js.bta(166153), _culInfo);
+                            dataRow[CN.ORDER_SUB_DIV] = m_rm22.GetString(js.bta(166153), _culInfo);
                         }
                         else if (array[i].OrderSubId.Equals(ORDER_METHOD_6_VALUE))
                         {
-                            dataRow[js.bta(166651)] = m_rm22.GetString(js.bta(166355), _culInfo);
+                            dataRow[CN.ORDER_SUB_DIV] = m_rm22.GetString(js.bta(166355), _culInfo);
                         }
                         else if (array[i].OrderSubId.Equals(ORDER_METHOD_7_VALUE))
                         {
-                            dataRow[js.bta(166651)] = m_rm22.GetString(js.bta(166332), _culInfo);
+                            dataRow[CN.ORDER_SUB_DIV] = m_rm22.GetString(js.bta(166332), _culInfo);
                         }
                         else if (array[i].OrderSubId.Equals(ORDER_METHOD_8_VALUE))
                         {
-                            dataRow[js.bta(166651)] = m_rm22.GetString(js.bta(166276), _culInfo);
+                            dataRow[CN.ORDER_SUB_DIV] = m_rm22.GetString(js.bta(166276), _culInfo);
                         }
                         else if (array[i].OrderSubId.Equals(ORDER_METHOD_9_VALUE))
                         {
-                            dataRow[js.bta(166651)] = m_rm22.GetString(js.bta(167381), _culInfo);
+                            dataRow[CN.ORDER_SUB_DIV] = m_rm22.GetString(js.bta(167381), _culInfo);
                         }
                     }
                     else
                     {
-                        dataRow[js.bta(166651)] = "";
+                        dataRow[CN.ORDER_SUB_DIV] = "";
                     }
                     if (!string.IsNullOrEmpty(array[i].OrderDiv))
                     {
-                        dataRow[js.bta(167359)] = array[i].OrderDiv;
+                        dataRow[CN.ORDER_DIV] = array[i].OrderDiv;
                         if (array[i].OrderDiv.Equals(ORDER_TYPE_1_VALUE))
                         {
-                            dataRow[js.bta(164483)] = m_rm22.GetString(js.bta(164495), _culInfo);
+                            dataRow[CN.ORDER_TYPE_DISPLAY] = m_rm22.GetString(js.bta(164495), _culInfo);
                         }
                         else if (array[i].OrderDiv.Equals(ORDER_TYPE_2_VALUE))
                         {
-                            dataRow[js.bta(164483)] = m_rm22.GetString(js.bta(164219), _culInfo);
+                            dataRow[CN.ORDER_TYPE_DISPLAY] = m_rm22.GetString(js.bta(164219), _culInfo);
                         }
                         else if (array[i].OrderDiv.Equals(ORDER_TYPE_3_VALUE))
                         {
-                            dataRow[js.bta(164483)] = m_rm22.GetString(js.bta(165381), _culInfo);
+                            dataRow[CN.ORDER_TYPE_DISPLAY] = m_rm22.GetString(js.bta(165381), _culInfo);
                         }
                         else if (array[i].OrderDiv.Equals(ORDER_TYPE_4_VALUE))
                         {
-                            dataRow[js.bta(164483)] = m_rm22.GetString(js.bta(165609), _culInfo);
+                            dataRow[CN.ORDER_TYPE_DISPLAY] = m_rm22.GetString(js.bta(165609), _culInfo);
                         }
                     }
                     else
                     {
-                        dataRow[js.bta(164483)] = "";
+                        dataRow[CN.ORDER_TYPE_DISPLAY] = "";
                     }
                     if (!string.IsNullOrEmpty(array[i].Straddle))
                     {
-                        dataRow[js.bta(178713)] = array[i].Straddle;
+                        dataRow[CN.CROSS_ORDER_DIV] = array[i].Straddle;
                         if (array[i].Straddle.Equals(CROSS_ORDER_1_VALUE))
                         {
-                            dataRow[js.bta(178701)] = m_rm22.GetString(js.bta(178902), _culInfo);
+                            dataRow[CN.CROSS_ORDER_DIV_DISPLAY] = m_rm22.GetString(js.bta(178902), _culInfo);
                         }
                         else if (array[i].Straddle.Equals(CROSS_ORDER_2_VALUE))
                         {
-                            dataRow[js.bta(178701)] = m_rm22.GetString(js.bta(178883), _culInfo);
+                            dataRow[CN.CROSS_ORDER_DIV_DISPLAY] = m_rm22.GetString(js.bta(178883), _culInfo);
                         }
                     }
                     else
                     {
-                        dataRow[js.bta(178701)] = "";
+                        dataRow[CN.CROSS_ORDER_DIV_DISPLAY] = "";
                     }
                     // When OrderExpireType is missing, the raw column is stored as 0 rather than
                     // as an empty string.
                     if (!string.IsNullOrEmpty(array[i].OrderExpireType))
                     {
-                        dataRow[js.bta(178863)] = array[i].OrderExpireType;
+                        dataRow[CN.ORDER_EXPIRE_TYPE] = array[i].OrderExpireType;
                     }
                     else
                     {
-                        dataRow[js.bta(178863)] = 0;
+                        dataRow[CN.ORDER_EXPIRE_TYPE] = 0;
                     }
                     if (!string.IsNullOrEmpty(array[i].OrderType))
                     {
@@ -276,25 +276,25 @@ namespace Penguin.Forms
                                 // them. When OrderExpireTime is null, string concatenation treats
                                 // it as empty, so only the date plus the separator is passed.
                                 string dateTime = array[i].OrderExpireDate + js.bta(178553) + array[i].OrderExpireTime;
-                                dataRow[js.bta(178516)] = fn.afm(dateTime, 0, js.bta(178505));
-                                dataRow[js.bta(178466)] = string.Empty;
+                                dataRow[CN.ORDER_EXPIRE_DATETIME] = fn.afm(dateTime, 0, js.bta(178505));
+                                dataRow[CN.ORDER_EXPIRE_DATETIME_DISPLAY] = string.Empty;
                             }
                             else
                             {
-                                dataRow[js.bta(178516)] = "";
-                                dataRow[js.bta(178466)] = "";
+                                dataRow[CN.ORDER_EXPIRE_DATETIME] = "";
+                                dataRow[CN.ORDER_EXPIRE_DATETIME_DISPLAY] = "";
                             }
                         }
                         else
                         {
-                            dataRow[js.bta(178516)] = string.Empty;
+                            dataRow[CN.ORDER_EXPIRE_DATETIME] = string.Empty;
                             if (array[i].OrderExpireType == EXPIRATION_1_VALUE)
                             {
-                                dataRow[js.bta(178466)] = m_rm22.GetString(js.bta(179581), _culInfo);
+                                dataRow[CN.ORDER_EXPIRE_DATETIME_DISPLAY] = m_rm22.GetString(js.bta(179581), _culInfo);
                             }
                             else if (array[i].OrderExpireType == EXPIRATION_2_VALUE)
                             {
-                                dataRow[js.bta(178466)] = m_rm22.GetString(js.bta(179550), _culInfo);
+                                dataRow[CN.ORDER_EXPIRE_DATETIME_DISPLAY] = m_rm22.GetString(js.bta(179550), _culInfo);
                             }
                             else if (array[i].OrderExpireType == EXPIRATION_3_VALUE)
                             {
@@ -304,11 +304,11 @@ namespace Penguin.Forms
                                 if (array[i].OrderExpireDate != null & array[i].OrderExpireDate != string.Empty)
                                 {
                                     string dateTime = array[i].OrderExpireDate + js.bta(178553) + array[i].OrderExpireTime;
-                                    dataRow[js.bta(178466)] = fn.afm(dateTime, 0, js.bta(178505));
+                                    dataRow[CN.ORDER_EXPIRE_DATETIME_DISPLAY] = fn.afm(dateTime, 0, js.bta(178505));
                                 }
                                 else
                                 {
-                                    dataRow[js.bta(178466)] = string.Empty;
+                                    dataRow[CN.ORDER_EXPIRE_DATETIME_DISPLAY] = string.Empty;
                                 }
                             }
                             else if (array[i].OrderExpireType == EXPIRATION_4_VALUE)
@@ -317,78 +317,78 @@ namespace Penguin.Forms
                                 {
                                     // Expiration type 4 formats only the date, using mode 2 and a
                                     // separate format string, and no time part is added.
-                                    dataRow[js.bta(178466)] = fn.afm(array[i].OrderExpireDate, 2, js.bta(179499));
+                                    dataRow[CN.ORDER_EXPIRE_DATETIME_DISPLAY] = fn.afm(array[i].OrderExpireDate, 2, js.bta(179499));
                                 }
                                 else
                                 {
-                                    dataRow[js.bta(178466)] = string.Empty;
+                                    dataRow[CN.ORDER_EXPIRE_DATETIME_DISPLAY] = string.Empty;
                                 }
                             }
                         }
                         // The raw execution condition is stored whether or not it matches one of
                         // the 13 known values. An unmatched value leaves its display label unset.
-                        dataRow[js.bta(179483)] = array[i].OrderType;
+                        dataRow[CN.EXECUTION_CONDITION] = array[i].OrderType;
                         if (array[i].OrderType == EXECUTION_CONDITION_1_VALUE)
                         {
-                            dataRow[js.bta(177722)] = m_rm22.GetString(js.bta(177904), _culInfo);
+                            dataRow[CN.EXECUTION_CONDITION_DISPLAY] = m_rm22.GetString(js.bta(177904), _culInfo);
                         }
                         else if (array[i].OrderType == EXECUTION_CONDITION_2_VALUE)
                         {
-                            dataRow[js.bta(177722)] = m_rm22.GetString(js.bta(177893), _culInfo);
+                            dataRow[CN.EXECUTION_CONDITION_DISPLAY] = m_rm22.GetString(js.bta(177893), _culInfo);
                         }
                         else if (array[i].OrderType == EXECUTION_CONDITION_3_VALUE)
                         {
-                            dataRow[js.bta(177722)] = m_rm22.GetString(js.bta(177849), _culInfo);
+                            dataRow[CN.EXECUTION_CONDITION_DISPLAY] = m_rm22.GetString(js.bta(177849), _culInfo);
                         }
                         else if (array[i].OrderType == EXECUTION_CONDITION_4_VALUE)
                         {
-                            dataRow[js.bta(177722)] = m_rm22.GetString(js.bta(177529), _culInfo);
+                            dataRow[CN.EXECUTION_CONDITION_DISPLAY] = m_rm22.GetString(js.bta(177529), _culInfo);
                         }
                         else if (array[i].OrderType == EXECUTION_CONDITION_5_VALUE)
                         {
-                            dataRow[js.bta(177722)] = m_rm22.GetString(js.bta(177497), _culInfo);
+                            dataRow[CN.EXECUTION_CONDITION_DISPLAY] = m_rm22.GetString(js.bta(177497), _culInfo);
                         }
                         else if (array[i].OrderType == EXECUTION_CONDITION_6_VALUE)
                         {
-                            dataRow[js.bta(177722)] = m_rm22.GetString(js.bta(177585), _culInfo);
+                            dataRow[CN.EXECUTION_CONDITION_DISPLAY] = m_rm22.GetString(js.bta(177585), _culInfo);
                         }
                         else if (array[i].OrderType == EXECUTION_CONDITION_7_VALUE)
                         {
-                            dataRow[js.bta(177722)] = m_rm22.GetString(js.bta(177580), _culInfo);
+                            dataRow[CN.EXECUTION_CONDITION_DISPLAY] = m_rm22.GetString(js.bta(177580), _culInfo);
                         }
                         else if (array[i].OrderType == EXECUTION_CONDITION_8_VALUE)
                         {
-                            dataRow[js.bta(177722)] = m_rm22.GetString(js.bta(177551), _culInfo);
+                            dataRow[CN.EXECUTION_CONDITION_DISPLAY] = m_rm22.GetString(js.bta(177551), _culInfo);
                         }
                         else if (array[i].OrderType == EXECUTION_CONDITION_9_VALUE)
                         {
-                            dataRow[js.bta(177722)] = m_rm22.GetString(js.bta(177234), _culInfo);
+                            dataRow[CN.EXECUTION_CONDITION_DISPLAY] = m_rm22.GetString(js.bta(177234), _culInfo);
                         }
                         else if (array[i].OrderType == EXECUTION_CONDITION_10_VALUE)
                         {
-                            dataRow[js.bta(177722)] = m_rm22.GetString(js.bta(177210), _culInfo);
+                            dataRow[CN.EXECUTION_CONDITION_DISPLAY] = m_rm22.GetString(js.bta(177210), _culInfo);
                         }
                         else if (array[i].OrderType == EXECUTION_CONDITION_11_VALUE)
                         {
-                            dataRow[js.bta(177722)] = m_rm22.GetString(js.bta(177174), _culInfo);
+                            dataRow[CN.EXECUTION_CONDITION_DISPLAY] = m_rm22.GetString(js.bta(177174), _culInfo);
                         }
                         else if (array[i].OrderType == EXECUTION_CONDITION_12_VALUE)
                         {
-                            dataRow[js.bta(177722)] = m_rm22.GetString(js.bta(177164), _culInfo);
+                            dataRow[CN.EXECUTION_CONDITION_DISPLAY] = m_rm22.GetString(js.bta(177164), _culInfo);
                         }
                         else if (array[i].OrderType == EXECUTION_CONDITION_13_VALUE)
                         {
-                            dataRow[js.bta(177722)] = m_rm22.GetString(js.bta(177390), _culInfo);
+                            dataRow[CN.EXECUTION_CONDITION_DISPLAY] = m_rm22.GetString(js.bta(177390), _culInfo);
                         }
                     }
                     else
                     {
                         // With no OrderType the whole execution and expiry group is cleared, which
                         // overrides anything set from OrderExpireType above.
-                        dataRow[js.bta(177722)] = "";
-                        dataRow[js.bta(179483)] = 0;
-                        dataRow[js.bta(178466)] = "";
-                        dataRow[js.bta(178516)] = "";
+                        dataRow[CN.EXECUTION_CONDITION_DISPLAY] = "";
+                        dataRow[CN.EXECUTION_CONDITION] = 0;
+                        dataRow[CN.ORDER_EXPIRE_DATETIME_DISPLAY] = "";
+                        dataRow[CN.ORDER_EXPIRE_DATETIME] = "";
                     }
                     // Each price fills a display column, formatted to the pair's decimal digits
                     // (num2), and a numeric column parsed with double.Parse. double.Parse uses the
@@ -396,107 +396,107 @@ namespace Penguin.Forms
                     // will either parse wrongly or throw.
                     if (array[i].OrderPrice != null && array[i].OrderPrice != string.Empty)
                     {
-                        dataRow[js.bta(174965)] = CommonUtility.FormatLongValue(CommonUtility.FormatDecimalText(array[i].OrderPrice, num2));
-                        dataRow[js.bta(174915)] = double.Parse(array[i].OrderPrice);
+                        dataRow[CN.ORDER_PRICE] = CommonUtility.FormatLongValue(CommonUtility.FormatDecimalText(array[i].OrderPrice, num2));
+                        dataRow[CN.ORDER_PRICE_SORT] = double.Parse(array[i].OrderPrice);
                     }
                     else
                     {
-                        dataRow[js.bta(174965)] = string.Empty;
-                        dataRow[js.bta(174915)] = 0;
+                        dataRow[CN.ORDER_PRICE] = string.Empty;
+                        dataRow[CN.ORDER_PRICE_SORT] = 0;
                     }
                     if (!string.IsNullOrEmpty(array[i].AdjPrice))
                     {
-                        dataRow[js.bta(175069)] = CommonUtility.FormatLongValue(CommonUtility.FormatDecimalText(array[i].AdjPrice, num2));
-                        dataRow[js.bta(175027)] = double.Parse(array[i].AdjPrice);
+                        dataRow[CN.ADJUSTMENT_PRICE] = CommonUtility.FormatLongValue(CommonUtility.FormatDecimalText(array[i].AdjPrice, num2));
+                        dataRow[CN.ADJUSTMENT_PRICE_SORT] = double.Parse(array[i].AdjPrice);
                     }
                     else
                     {
-                        dataRow[js.bta(175069)] = string.Empty;
-                        dataRow[js.bta(175027)] = 0;
+                        dataRow[CN.ADJUSTMENT_PRICE] = string.Empty;
+                        dataRow[CN.ADJUSTMENT_PRICE_SORT] = 0;
                     }
                     if (array[i].OrderQty != null && array[i].OrderQty != string.Empty)
                     {
-                        dataRow[js.bta(174714)] = array[i].OrderQty;
+                        dataRow[CN.ORDER_QUANTITY] = array[i].OrderQty;
                         // Before int.Parse, a separator string is stripped from the quantity. The
                         // display column keeps the text as it was received.
-                        dataRow[js.bta(174682)] = int.Parse(array[i].OrderQty.Replace(js.bta(174655), ""));
+                        dataRow[CN.ORDER_QUANTITY_SORT] = int.Parse(array[i].OrderQty.Replace(js.bta(174655), ""));
                     }
                     else
                     {
-                        dataRow[js.bta(174714)] = string.Empty;
-                        dataRow[js.bta(174682)] = 0;
+                        dataRow[CN.ORDER_QUANTITY] = string.Empty;
+                        dataRow[CN.ORDER_QUANTITY_SORT] = 0;
                     }
                     if (array[i].OrderReceivedDate != null && array[i].OrderReceivedDate != string.Empty)
                     {
                         // The result of Split is discarded, so this call has no effect on the row.
                         array[i].OrderReceivedDate.Split('.');
-                        dataRow[js.bta(174614)] = fn.afq(array[i].OrderReceivedDate, js.bta(174835));
+                        dataRow[CN.ORDER_RECEIVED_DATE] = fn.afq(array[i].OrderReceivedDate, js.bta(174835));
                     }
                     else
                     {
-                        dataRow[js.bta(174614)] = string.Empty;
+                        dataRow[CN.ORDER_RECEIVED_DATE] = string.Empty;
                     }
                     if (!string.IsNullOrEmpty(array[i].Slippage))
                     {
-                        dataRow[js.bta(174788)] = array[i].Slippage;
+                        dataRow[CN.SLIPPAGE] = array[i].Slippage;
                     }
                     else
                     {
-                        dataRow[js.bta(174788)] = string.Empty;
+                        dataRow[CN.SLIPPAGE] = string.Empty;
                     }
                     if (!string.IsNullOrEmpty(array[i].PositionId))
                     {
-                        dataRow[js.bta(174723)] = array[i].PositionId;
+                        dataRow[CN.POSITION_ID] = array[i].PositionId;
                     }
                     else
                     {
-                        dataRow[js.bta(174723)] = string.Empty;
+                        dataRow[CN.POSITION_ID] = string.Empty;
                     }
-                    dataRow[js.bta(174386)] = array[i].CancelableFlag;
-                    dataRow[js.bta(174369)] = array[i].CorrectableFlag;
+                    dataRow[CN.CANCELABLE_FLAG] = array[i].CancelableFlag;
+                    dataRow[CN.CORRECTABLE_FLAG] = array[i].CorrectableFlag;
                     if (!string.IsNullOrEmpty(array[i].PipSpread))
                     {
-                        dataRow[js.bta(174353)] = CommonUtility.FormatLongValue(array[i].PipSpread);
+                        dataRow[CN.PIP_SPREAD] = CommonUtility.FormatLongValue(array[i].PipSpread);
                         // PipSpread is parsed as long, while prices are parsed as double. A
                         // fractional spread makes long.Parse throw.
-                        dataRow[js.bta(174366)] = long.Parse(array[i].PipSpread);
+                        dataRow[CN.PIP_SPREAD_SORT] = long.Parse(array[i].PipSpread);
                     }
                     else
                     {
-                        dataRow[js.bta(174353)] = string.Empty;
-                        dataRow[js.bta(174366)] = 0;
+                        dataRow[CN.PIP_SPREAD] = string.Empty;
+                        dataRow[CN.PIP_SPREAD_SORT] = 0;
                     }
                     if (!string.IsNullOrEmpty(array[i].ActivatePrice))
                     {
                         // ActivatePrice and AcceptSpread are formatted against the pair's symbol
                         // text (value) rather than its digit count. An unknown pair therefore
                         // passes an empty string here.
-                        dataRow[js.bta(174582)] = CommonUtility.FormatLongValue(CommonUtility.FormatTextBySymbol(array[i].ActivatePrice, value));
-                        dataRow[js.bta(174568)] = double.Parse(array[i].ActivatePrice);
+                        dataRow[CN.ACTIVATE_PRICE] = CommonUtility.FormatLongValue(CommonUtility.FormatTextBySymbol(array[i].ActivatePrice, value));
+                        dataRow[CN.ACTIVATE_PRICE_SORT] = double.Parse(array[i].ActivatePrice);
                     }
                     else
                     {
-                        dataRow[js.bta(174582)] = string.Empty;
-                        dataRow[js.bta(174568)] = 0d;
+                        dataRow[CN.ACTIVATE_PRICE] = string.Empty;
+                        dataRow[CN.ACTIVATE_PRICE_SORT] = 0d;
                     }
                     if (!string.IsNullOrEmpty(array[i].AcceptSpread))
                     {
-                        dataRow[js.bta(174179)] = CommonUtility.FormatLongValue(CommonUtility.FormatTextBySymbol(array[i].AcceptSpread, value));
-                        dataRow[js.bta(174168)] = double.Parse(array[i].AcceptSpread);
+                        dataRow[CN.ACCEPT_SPREAD] = CommonUtility.FormatLongValue(CommonUtility.FormatTextBySymbol(array[i].AcceptSpread, value));
+                        dataRow[CN.ACCEPT_SPREAD_SORT] = double.Parse(array[i].AcceptSpread);
                     }
                     else
                     {
-                        dataRow[js.bta(174179)] = string.Empty;
-                        dataRow[js.bta(174168)] = 0d;
+                        dataRow[CN.ACCEPT_SPREAD] = string.Empty;
+                        dataRow[CN.ACCEPT_SPREAD_SORT] = 0d;
                     }
                     if (!string.IsNullOrEmpty(array[i].ActivateDateTime))
                     {
                         array[i].ActivateDateTime.Split('.');
-                        dataRow[js.bta(174121)] = fn.afq(array[i].ActivateDateTime, js.bta(174835));
+                        dataRow[CN.ACTIVATE_DATE_TIME] = fn.afq(array[i].ActivateDateTime, js.bta(174835));
                     }
                     else
                     {
-                        dataRow[js.bta(174121)] = string.Empty;
+                        dataRow[CN.ACTIVATE_DATE_TIME] = string.Empty;
                     }
                     // Each new order is inserted at position 0, so the last element of lstInsert
                     // ends up at the top of the table.

@@ -215,12 +215,13 @@ namespace Penguin.Forms
             // 
             // lockToolStripMenuItem
             // 
-            this.lockToolStripMenuItem.Name = "lockToolStripMenuItem";
+            // the lock menu handler (positionLockContextMenu_ItemClicked) knows its items by these names
+            this.lockToolStripMenuItem.Name = js.bta(137621);
             this.lockToolStripMenuItem.Size = new System.Drawing.Size(120, 22);
             // 
             // unlockToolStripMenuItem
             // 
-            this.unlockToolStripMenuItem.Name = "unlockToolStripMenuItem";
+            this.unlockToolStripMenuItem.Name = js.bta(138812);
             this.unlockToolStripMenuItem.Size = new System.Drawing.Size(120, 22);
             // 
             // splitContainer1

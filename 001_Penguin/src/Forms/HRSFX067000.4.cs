@@ -514,7 +514,7 @@ namespace Penguin.Forms
 			inputOrder.Side = orderData.SellBuyType.ToString(); // Logic OrderSubID
 			// OpenClose is derived from the straddle tag inverted per sub-ID. It must use the same
 			// radio choice as Straddle above.
-			inputOrder.OpenClose = OrderHelper.CheckDealKind(int.Parse(crossOrderYesRadButton.Checked ? crossOrderYesRadButton.Tag.ToString()
+			inputOrder.OpenClose = CommonUtility.GetOrderKind(int.Parse(crossOrderYesRadButton.Checked ? crossOrderYesRadButton.Tag.ToString()
 																			 : crossOrderNoneRadButton.Tag.ToString()), orderData.OrderSubID).ToString(); // Logic OrderSubID
 			return inputOrder;
 		}

@@ -7,7 +7,6 @@ using System.Drawing;
 using System.Resources;
 using System.Security.Cryptography;
 using System.Text;
-using System.Windows;
 using System.Windows.Forms;
 using System.Web;
 using Penguin.AppCode;

@@ -797,7 +797,7 @@ namespace Penguin.Forms
             inputOrder.Side = (orderData.SellBuyType).ToString();
             // OpenClose depends on both the straddle choice and the sub ID, so parent and child in
             // one request can get different values.
-            inputOrder.OpenClose = OrderHelper.CheckDealKind(radioButtonCrossOrderYes.Checked ? 1 : 2, orderData.OrderSubID).ToString();
+            inputOrder.OpenClose = CommonUtility.GetOrderKind(radioButtonCrossOrderYes.Checked ? 1 : 2, orderData.OrderSubID).ToString();
             return inputOrder;
         }
         #endregion

@@ -814,7 +814,7 @@ namespace Penguin.Forms
             inputOrder.Side = orderData.SellBuyType.ToString();
             // The same cross-order Tag used for Straddle decides open or close together with the
             // sub ID.
-            inputOrder.OpenClose = OrderHelper.CheckDealKind(int.Parse(crossOrderYesRadButton.Checked ? crossOrderYesRadButton.Tag.ToString() : crossOrderNoneRadButton.Tag.ToString()), orderData.OrderSubID).ToString();
+            inputOrder.OpenClose = CommonUtility.GetOrderKind(int.Parse(crossOrderYesRadButton.Checked ? crossOrderYesRadButton.Tag.ToString() : crossOrderNoneRadButton.Tag.ToString()), orderData.OrderSubID).ToString();
 
             return inputOrder;
         }

@@ -160,7 +160,7 @@ namespace Penguin.Data
         public static void Copy(LoginForInHouseUser loginForInHouse)
         {
             // Builds a new shared Login from an in-house login result. Only the session id,
-            // agreement, server time, operation number and user info carry over. Every other field
+            // agreement, password info, server time, operation number and user info carry over. Every other field
             // keeps its default, so the API key, locale and login info are null and IsEnablePin is
             // true.
             _login = new Login();
@@ -170,6 +170,7 @@ namespace Penguin.Data
             // The agreement and user info objects are shared with the source, not duplicated, so a
             // later ParseJson on either object updates both.
             _login.agreementDto = loginForInHouse.AgreementDto;
+            _login.passwordInfoDto = loginForInHouse.PasswordInfoDto;
             _login.serverDatetime = loginForInHouse.ServerDatetime;
             _login.operationNumber = loginForInHouse.OperationNumber;
             _login.userInfoDto = loginForInHouse.UserInfoDto;

@@ -20,6 +20,11 @@ namespace Penguin.Data
         protected Agreement agreementDto;
 
         /// <summary>
+        /// PWD情報DTOクラス
+        /// </summary>
+        protected PasswordInfo passwordInfoDto;
+
+        /// <summary>
         /// 会社ID
         /// </summary>
         protected string companyId;
@@ -140,6 +145,15 @@ namespace Penguin.Data
         {
             get { return this.agreementDto; }
             set { this.agreementDto = value; }
+        }
+
+        /// <summary>
+        /// PWD情報プロパティ
+        /// </summary>
+        public PasswordInfo PasswordInfoDto
+        {
+            get { return this.passwordInfoDto; }
+            set { this.passwordInfoDto = value; }
         }
 
         /// <summary>
@@ -329,6 +343,7 @@ namespace Penguin.Data
                 // gives null and is skipped, and an empty object still enters the block below.
                 Newtonsoft.Json.Linq.JObject jUserInfo = (Newtonsoft.Json.Linq.JObject)json[CResPrmLoginForInHouseUser.UserInfo];
                 Newtonsoft.Json.Linq.JObject jAgreement = (Newtonsoft.Json.Linq.JObject)json[CResPrmLoginForInHouseUser.Agreement];
+                Newtonsoft.Json.Linq.JObject jPasswordInfo = json[CResPrmLogin.PasswordInfo] as Newtonsoft.Json.Linq.JObject;
 
                 // The server time and operation number are overwritten on every non-empty reply; a
                 // missing key sets them to null.
@@ -347,6 +362,20 @@ namespace Penguin.Data
                     this.userInfoDto.LoginId = (string)jUserInfo[CResPrmLoginForInHouseUser.LoginId];
                     this.userInfoDto.SessionId = (string)jUserInfo[CResPrmLoginForInHouseUser.SessionId];
                     this.userInfoDto.ServerSavedSettingFlg = (string)jUserInfo[CResPrmLoginForInHouseUser.ServerSavedSettingFlg];
+                }
+
+                // The customer's PWD情報, which the screen after the log-in checks (PIN registration).
+                if (jPasswordInfo != null)
+                {
+                    this.passwordInfoDto.loginPasswordRegistStatus = (string)jPasswordInfo[CResPrmLogin.LoginPasswordRegistStatus];
+                    this.passwordInfoDto.tradePasswordRegistStatus = (string)jPasswordInfo[CResPrmLogin.TradePasswordRegistStatus];
+                    this.passwordInfoDto.withdrawalPasswordRegistStatus = (string)jPasswordInfo[CResPrmLogin.WithdrawalPasswordRegistStatus];
+                    this.passwordInfoDto.requireTradePasswordSetting = (string)jPasswordInfo[CResPrmLogin.RequireTradePasswordSetting];
+                    this.passwordInfoDto.requireWithdrawalPasswordSetting = (string)jPasswordInfo[CResPrmLogin.RequireWithdrawalPasswordSetting];
+                    this.passwordInfoDto.useTradeMfaFlag = (string)jPasswordInfo[CResPrmLogin.UseTradeMfaFlag];
+                    this.passwordInfoDto.useWithdrawalMfaFlag = (string)jPasswordInfo[CResPrmLogin.UseWithdrawalMfaFlag];
+                    this.passwordInfoDto.authenticationCodeType = (string)jPasswordInfo[CResPrmLogin.AuthenticationCodeType];
+                    this.passwordInfoDto.useLoginMfaFlag = (string)jPasswordInfo[CResPrmLogin.UseLoginMfaFlag];
                 }
 
                 // Fills the existing agreementDto in place. Login.Copy hands this same object to

@@ -635,7 +635,8 @@ namespace Penguin.Controls.HRSFX002000
         {
             get
             {
-                return _text;
+                // Never null: Mono's Windows Forms cannot create a window whose caption is null.
+                return _text ?? string.Empty;
             }
 
             // Only the caption setter repaints; changes to the font, colour, alignment, offsets,

@@ -402,11 +402,12 @@ namespace Penguin.Controls.SYLENEX067000
             IsDraw = true;
 
             var orderForm = (IQuickOrder)_parentForm;
-            if (orderForm != null && orderForm.IsCheckValidation == true)
+            // While the box shows no rate yet (the placeholder) nothing is sent.
+            decimal price;
+            if (orderForm != null && tagInfor != null && decimal.TryParse(tagInfor.Price, out price) && orderForm.IsCheckValidation == true)
             {
                 m_OrderSellBuy = (int)sbType;
-                // decimal.Parse throws if the tag price is not a number.
-                m_OrderPrice = decimal.Parse(tagInfor.Price);
+                m_OrderPrice = price;
                 m_SeqNumber = tagInfor.SeqNumber;
                 m_CalcTime = tagInfor.CalcTime;
                 orderForm.SendOrder();
