@@ -36,12 +36,9 @@ namespace Penguin.Tests
         public OrdersTests(StandInServerFixture server)
         {
             this.server = server;
-            // JsonData formats the reply text of an accepted order in the main window's culture.
-            if (Workspace.Parent == null)
-            {
-                Workspace.Parent = new MasterForm();
-            }
-            Raw.CreateRawInstance();
+            // JsonData formats the reply text of an accepted order in the main window's culture,
+            // and the windows' buttons read its read-only state: the shared UI's main window.
+            PositionsUi.Start();
         }
 
         #region helpers

@@ -41,13 +41,9 @@ namespace Penguin.Tests
             Config.InitConfigFile(ApplicationSettingManager.GetPenguinDefaultSettingPath());
             hy.axs(0);
             Common.LoadData(CultureInfo.CurrentCulture);
-            Raw.CreateRawInstance();
-            Raw.Instance().UpdateAccount();
-            // The setting dialogs open from the main window, whose theme they take.
-            if (!(Workspace.Parent is HRSFX002000))
-            {
-                new HRSFX002000(false);
-            }
+            // The setting dialogs open from the main window, whose theme they take: the shared
+            // UI's, signed in with the account data loaded.
+            PositionsUi.Start();
         }
 
         #region helpers

@@ -19,10 +19,21 @@ namespace Penguin.Tests
     /// PDBase.Instance().SessionId and Login.LoginInstance(). Use it with [Collection(StandInServer.Name)]
     /// and a constructor parameter of this type.
     /// </summary>
-    public class StandInServerFixture
+    public class StandInServerFixture : IDisposable
     {
         public const string UserId = "penguin01";
         public const string Password = "penguin-pass";
+
+        /// <summary>
+        /// After the last test: no more pushes are handed to a main window, so no push thread is
+        /// left waiting on a UI thread, and the UI threads end before the test host does.
+        /// </summary>
+        public void Dispose()
+        {
+            Penguin.AppCode.Data.Workspace.Parent = null;
+            System.Threading.Thread.Sleep(1000);
+            PositionsUi.Stop();
+        }
 
         public StandInServerFixture()
         {

@@ -63,7 +63,7 @@ namespace Penguin.AppCode
         public const string ExitPossibleQty = "ExitPossibleQty";
         public const string SettleIntentionType = "SettleIntentionType";
         public const string PSafeQuotTime = "PSafeQuotTime";
-        public const string strUpdateSeqNo = "UpdateSeqNo";
+        public const string strUpdateSeqNo = "ProcedureTypeText";
         public const string CloseOrderMsg = "CloseOrderMsg";
         public const string PassChecked = "PassChecked";
         public const string Reorder = "Reorder";

@@ -314,7 +314,7 @@ namespace Penguin.Forms
 
         private void DisplayButtonColumn(DataGridViewButtonColumn buttonColumn, int displayIndex)
         {
-            gridviewCustom1.dataGridview.Columns[0].HeaderCell = null;
+            gridviewCustom1.dataGridview.Columns[0].HeaderCell = new DataGridViewColumnHeaderCell();
 
             DataGridViewCellCustomHeaderRight rightCell = new DataGridViewCellCustomHeaderRight();
 

@@ -36,7 +36,7 @@ namespace Penguin.Forms
             // m_tableDGV2.
             for (int i = 0; i < m_tableDGV2.Rows.Count; i++)
             {
-                if (str.Contains(m_tableDGV2.Rows[i][js.bta(126766)].ToString()))
+                if (str.Contains(m_tableDGV2.Rows[i][CN.POSITION_ID].ToString()))
                 {
                     DataRow dr = m_tableDGV2.Rows[i];
                     DataRow dr2 = m_dtTemp1.NewRow();

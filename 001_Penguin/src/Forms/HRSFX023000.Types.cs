@@ -172,8 +172,9 @@ namespace Penguin.Forms
         }
 
         #region sort and layout keys of the order grid
-        private const string APRODUCT = "symbol";
-        private const string ABSSKBN = "HRSFX023000.gridviewCustom1.dataGridview.Columns.posiiton";
+        // pair and side columns of the position grid (the check for a bulk close)
+        private const string APRODUCT = "SymbolCode";
+        private const string ABSSKBN = "SideKBN";
         // columns sorted by another column of the order table
         private const string AIMDAY = "orderExpireText";
         private const string ASLDOMONITORPRICE = "orderExpireDate ASC";

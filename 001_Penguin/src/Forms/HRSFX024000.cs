@@ -3081,7 +3081,7 @@ namespace Penguin.Forms
 			m_positionSumUp.Columns[m_positionSumUp.Columns.Count - 1].Resizable = DataGridViewTriState.False;
 			m_positionSumUp.Columns[m_positionSumUp.Columns.Count - 1].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
 			m_positionSumUp.Columns[m_positionSumUp.Columns.Count - 1].Frozen = true;
-			gridviewCustom1.dataGridview.Columns[0].HeaderCell = null;
+			gridviewCustom1.dataGridview.Columns[0].HeaderCell = new DataGridViewColumnHeaderCell();
 
 			m_isOnClick = 1;
 

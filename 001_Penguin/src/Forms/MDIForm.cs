@@ -54,6 +54,16 @@ namespace Penguin.Forms
             public int flags;
         }
 
+        /// <summary>
+        /// The type name alone: Workspace keeps it as the window's kind (_formType) in its
+        /// comma-separated records and compares it with names like "Penguin.Forms.HRSFX050001";
+        /// Form's own ", Text: …" would add a comma and shift every later field of the record.
+        /// </summary>
+        public override string ToString()
+        {
+            return GetType().ToString();
+        }
+
         const int WM_WINDOWPOSCHANGING = 0x0046;   
         const int WM_MOVE = 0x0003;
         const int WM_SIZE = 0x0005;

@@ -66,7 +66,7 @@ namespace Penguin.Forms
             cw_ExpectedProfitLoss = 90,
 
             /// <summary>取引単位</summary>
-            cw_TradeUnit = 0,
+            cw_TradeUnit = 5, // hidden; the grid's least width (Mono refuses less, .NET raises it to this)
 
             /// <summary>決済日時</summary>
             cw_DealingDateTime = 102,

@@ -37,8 +37,9 @@ namespace Penguin.AppCode.Data.Setting
 
         private ShortcutDisplaySetting()
         {
-            // The toolbar's default slots: buttons 0 to 3, the separator, then buttons 4 to 11.
-            for (int k = 0; k < 12; k++)
+            // The toolbar's default slots (Common.ShortcutSetting): buttons 0 to 3, the separator,
+            // then buttons 4 to 10.
+            for (int k = 0; k < 11; k++)
             {
                 if (k == 4)
                 {
