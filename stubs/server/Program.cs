@@ -1148,7 +1148,8 @@ sealed class Server
     {
         var amount = F.D(F.S(d, "transferAmount")) ?? throw new Fail("transferAmount is not a number");
         var b = Bond(r.A, null, null);
-        if (amount < F.D(F.S(b, "instantlyLowerLimitAmount")) || amount > F.D(F.S(b, "instantlyUpperLimitAmount"))) throw new Fail("transferAmount is outside the limits");
+        // the instant limits bind the instant transfer; outside them the client asks for a plain withdrawal (type 4)
+        if (F.S(d, "cashFlowType") != "4" && (amount < F.D(F.S(b, "instantlyLowerLimitAmount")) || amount > F.D(F.S(b, "instantlyUpperLimitAmount")))) throw new Fail("transferAmount is outside the limits");
         if (amount > F.D(F.S(b, "paymentPossibleAmount"))) throw new Fail("transferAmount is over paymentPossibleAmount " + F.S(b, "paymentPossibleAmount"));
         return amount;
     }

@@ -1,12 +1,15 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 using System.Threading;
 using Penguin.AppCode;
 using Penguin.AppCode.Chart;
+using Penguin.AppCode.Data;
 using Penguin.AppCode.Data.Collection;
 using Penguin.AppCode.SettingTemplate;
 using Penguin.Data;
+using Penguin.Forms;
 using Xunit;
 
 namespace Penguin.Tests
@@ -84,6 +87,27 @@ namespace Penguin.Tests
             Push("1.5", "1.51", head.m_Date.AddMinutes(17), "2");
             Assert.Equal(100.5, ((cChartData)feed.m_arrData[0]).m_arrValue[3], 6);
             ChartDataManager.Clear();
+        }
+
+        [Fact]
+        public void TheToolbarsChartButtonOpensAChartWindowWithTheCandlesOfTheChartLog()
+        {
+            PositionsUi.Start();
+            int before = PositionsUi.Run(() => Workspace.Current.HRSFX032000Collection?.Count ?? 0);
+            try
+            {
+                // What the toolbar's pb_8 does (Toolbar_Click): a chart of the default template.
+                PositionsUi.Run(() => PositionsUi.Main.ChartAdd("", (ChartOtherSetting)null));
+                HRSFX032000 chart = PositionsUi.Run(() => Workspace.Current.HRSFX032000Collection.Last());
+                Assert.True(PositionsUi.WaitFor(() => PositionsUi.Run(() => chart._basicChartCalc != null && chart._basicChartCalc.m_arrChartCalcData.Count > 0)),
+                    "no candles: " + string.Join(" / ", PositionsUi.TakeDialogs()));
+                Assert.True(PositionsUi.Run(() => chart.Visible && chart.ChartArrayData.Count > 1));
+            }
+            finally
+            {
+                PositionsUi.Run(() => Workspace.Current.HRSFX032000Collection.Skip(before).ToList().ForEach(c => c.Close()));
+                PositionsUi.TakeDialogs();
+            }
         }
 
         [Fact]

@@ -106,6 +106,30 @@ namespace Penguin.Tests
             return list.OrderSearchDtos ?? new List<OrderSearch>();
         }
 
+        /// <summary>
+        /// The cancel window's deleting step (its worker's RunLD) for one order; the window is
+        /// shown and closed on the UI thread, as the program does (OnClosed leaves the theme event).
+        /// </summary>
+        private static HRSFX062000.DeleteResult CancelInWindow(string orderId)
+        {
+            HRSFX062000 cancel = PositionsUi.Run(() =>
+            {
+                HRSFX062000 form = new HRSFX062000();
+                form.Show();
+                return form;
+            });
+            try
+            {
+                DoWorkEventArgs work = new DoWorkEventArgs(new List<string> { orderId });
+                cancel.RunLD(null, work);
+                return (HRSFX062000.DeleteResult)work.Result;
+            }
+            finally
+            {
+                PositionsUi.Run(() => cancel.Close());
+            }
+        }
+
         private static void Cancel(string orderId)
         {
             string code, message;
@@ -166,7 +190,6 @@ namespace Penguin.Tests
         [Fact]
         public void SmartOrderListSendsARowAsAnOrderThatIsExecuted()
         {
-            Raw.Instance().InitPriceListAndSetting.PriceAndQuotationDtos = new List<PriceAndQuotation>();
             InputOrder row = Leg(Common.OrderSubID.Normal, Common.OrderType.Market, Buy, null);
             row = HRSFX068000.OrderService.PrepareOrder(row);
             string result, message, orderId;
@@ -206,16 +229,30 @@ namespace Penguin.Tests
         {
             string orderId = SendNew(Leg(Common.OrderSubID.Normal, Common.OrderType.Limit, Buy, FarBelow));
             OrderSearch[] added = LiveOrders().Where(o => o.OrderId == orderId).ToArray();
-            using (HRSFX022000 list = new HRSFX022000())
+            // The list as the main window opens it, on the UI thread; closed as the program closes
+            // it (OnClosed leaves the ORD push, which would otherwise reach the dead window).
+            HRSFX022000 list = PositionsUi.Run(() =>
             {
-                // What the ORD push hands the list (OrderUpdateProcessor.OrderListChanged).
-                MethodInfo pushed = typeof(HRSFX022000).GetMethod("PushOrderThread_UpdateOrder", BindingFlags.NonPublic | BindingFlags.Instance);
-                pushed.Invoke(list, new object[] { null, new OrderUpdateProcessor.OrderListChangedEventArgs(new OrderSearch[0], added, new OrderSearch[0]) });
+                PositionsUi.Main.OrderList();
+                return Workspace.Current.HRSFX02200;
+            });
+            try
+            {
+                PositionsUi.Run(() =>
+                {
+                    // What the ORD push hands the list (OrderUpdateProcessor.OrderListChanged).
+                    MethodInfo pushed = typeof(HRSFX022000).GetMethod("PushOrderThread_UpdateOrder", BindingFlags.NonPublic | BindingFlags.Instance);
+                    pushed.Invoke(list, new object[] { null, new OrderUpdateProcessor.OrderListChangedEventArgs(new OrderSearch[0], added, new OrderSearch[0]) });
 
-                DataTable table = (DataTable)typeof(HRSFX022000).GetField("dtData", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(list);
-                Assert.Contains(table.Rows.Cast<DataRow>(), r => r[OrderList_DataGridView_Meta.ORDER_NO].ToString() == orderId);
+                    DataTable table = (DataTable)typeof(HRSFX022000).GetField("dtData", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(list);
+                    Assert.Contains(table.Rows.Cast<DataRow>(), r => r[OrderList_DataGridView_Meta.ORDER_NO].ToString() == orderId);
+                });
             }
-            Cancel(orderId);
+            finally
+            {
+                PositionsUi.Run(() => list.Close());
+                Cancel(orderId);
+            }
         }
 
         [Fact]
@@ -275,12 +312,7 @@ namespace Penguin.Tests
         public void CancelWindowCancelsTheOrder()
         {
             string orderId = SendNew(Leg(Common.OrderSubID.Normal, Common.OrderType.Limit, Buy, FarBelow));
-            using (HRSFX062000 cancel = new HRSFX062000())
-            {
-                DoWorkEventArgs work = new DoWorkEventArgs(new List<string> { orderId });
-                cancel.RunLD(null, work);
-                Assert.Equal("1", ((HRSFX062000.DeleteResult)work.Result).AppStatus);
-            }
+            Assert.Equal("1", CancelInWindow(orderId).AppStatus);
             Assert.DoesNotContain(LiveOrders(), o => o.OrderId == orderId);
         }
         #endregion
@@ -300,14 +332,9 @@ namespace Penguin.Tests
         {
             string orderId = SendNew(Leg(Common.OrderSubID.Normal, Common.OrderType.Limit, Buy, FarBelow));
             Cancel(orderId);
-            using (HRSFX062000 cancel = new HRSFX062000())
-            {
-                DoWorkEventArgs work = new DoWorkEventArgs(new List<string> { orderId });
-                cancel.RunLD(null, work);
-                HRSFX062000.DeleteResult result = (HRSFX062000.DeleteResult)work.Result;
-                Assert.NotEqual("1", result.AppStatus);
-                Assert.Contains("can not be cancelled", result.Message);
-            }
+            HRSFX062000.DeleteResult result = CancelInWindow(orderId);
+            Assert.NotEqual("1", result.AppStatus);
+            Assert.Contains("can not be cancelled", result.Message);
         }
 
         [Fact]
@@ -337,7 +364,6 @@ namespace Penguin.Tests
         [Fact]
         public void AnOrderWithoutCrossOrderOpensAPositionWhenNoneIsOpposite()
         {
-            Raw.Instance().InitPriceListAndSetting.PriceAndQuotationDtos = new List<PriceAndQuotation>();
             InputOrder order = Leg(Common.OrderSubID.Normal, Common.OrderType.Market, Sell, null);
             order.SymbolCode = "5";   // a pair no other test of this class trades
             order.Straddle = "2";

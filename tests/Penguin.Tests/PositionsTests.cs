@@ -155,7 +155,7 @@ namespace Penguin.Tests
 
         /// <summary>
         /// A left press and release on the row's cell of a one-click button column (a field of the
-        /// list), as the mouse gives them.
+        /// list), as the mouse gives them to the grid.
         /// </summary>
         private static void ClickButton(HRSFX023000 list, string column, string positionId)
         {
@@ -165,9 +165,40 @@ namespace Penguin.Tests
                 int col = Field<DataGridViewColumn>(list, column).Index;
                 int row = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["PositionId"].Value) == positionId).Index;
                 DataGridViewCellMouseEventArgs e = new DataGridViewCellMouseEventArgs(col, row, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
-                Call(list, "dataGridview_CellMouseDownForButtonCell", grid, e);
-                Call(list, "dataGridview_CellMouseUp", grid, e);
+                Call(grid, "OnCellMouseDown", e);
+                Call(grid, "OnCellMouseUp", e);
             });
+        }
+
+        /// <summary>
+        /// Runs the action with the one-click close and doten columns shown (operation setting
+        /// on, start button pressed), then puts the setting and the list back as they were.
+        /// </summary>
+        private static void WithOneClickColumns(HRSFX023000 list, Action action)
+        {
+            Penguin.AppCode.Data.Setting.OperationSetting setting = Penguin.AppCode.Data.Setting.OperationSetting.Instance();
+            int close = setting.UsedOneClickClose, doten = setting.IsOneClickOpen;
+            PositionsUi.Run(() =>
+            {
+                setting.UsedOneClickClose = 1;
+                setting.IsOneClickOpen = 1;
+                list.processOneClick();
+                Call(list, "star_btn_Click", null, EventArgs.Empty);
+            });
+            try
+            {
+                action();
+            }
+            finally
+            {
+                PositionsUi.Run(() =>
+                {
+                    Call(list, "end_btn_Click", null, EventArgs.Empty);
+                    setting.UsedOneClickClose = close;
+                    setting.IsOneClickOpen = doten;
+                    list.processOneClick();
+                });
+            }
         }
 
         private static bool WaitFor(Func<bool> condition, int ms = 10000)
@@ -241,20 +272,46 @@ namespace Penguin.Tests
         }
 
         [Fact]
+        public void BulkCloseClosesTheTickedPositionsOfThePairAndSide()
+        {
+            HRSFX023000 list = PositionList();
+            string first = Open("1", "1", "5"), second = Open("1", "2", "5");
+            Assert.True(WaitFor(() => Listed(list).Contains(first) && Listed(list).Contains(second)));
+            PositionsUi.TakeDialogs();
+            Select(list, first);
+            PositionsUi.Run(() => Call(list, "pkCloseOrder_Click", null, EventArgs.Empty));
+            HRSFX064000 bulk = PositionsUi.Run(() => (HRSFX064000)HRSFX064000.FormInstance);
+            Assert.Equal(new[] { first }, PositionsUi.Run(() => bulk.SelectedPositions().Select(p => p.positionID).ToArray()));
+            // The confirmation (HRSFX064001) opens and is answered with OK.
+            PositionsUi.Post(() => Call(bulk, "btnOrder_Click", null, EventArgs.Empty));
+            Assert.True(WaitFor(() => Held().All(p => p.PositionId != first)), "the stand-in still holds the ticked position");
+            Assert.Contains(Held(), p => p.PositionId == second);
+            Assert.True(WaitFor(() => !Listed(list).Contains(first)), "the closed position is still listed");
+            Assert.Contains(PositionsUi.TakeDialogs(), d => d.StartsWith("HRSFX064001|"));
+            Assert.True(WaitFor(() => PositionsUi.Run(() => bulk.IsDisposed)), "the bulk close screen stays open");
+            CloseAtServer(second);
+        }
+
+        [Fact]
+        public void OneClickCloseClosesTheRowsPosition()
+        {
+            HRSFX023000 list = PositionList();
+            string id = Open("2", "2", "3");
+            Assert.True(WaitFor(() => Listed(list).Contains(id)));
+            WithOneClickColumns(list, () => ClickButton(list, "_oneClickColumnButton", id));
+            Assert.True(WaitFor(() => Held().All(p => p.PositionId != id)), "the stand-in still holds the position");
+            Assert.True(WaitFor(() => !Listed(list).Contains(id)), "the closed position is still listed");
+            Assert.DoesNotContain(Held(), p => p.SymbolCode == "3");
+        }
+
+        [Fact]
         public void DotenClosesAndReversesTheRow()
         {
             HRSFX023000 list = PositionList();
             string id = Open("1", "3", "6");
             Assert.True(WaitFor(() => Listed(list).Contains(id)));
-            PositionsUi.Run(() =>
-            {
-                Penguin.AppCode.Data.Setting.OperationSetting.Instance().UsedOneClickClose = 1;
-                Penguin.AppCode.Data.Setting.OperationSetting.Instance().IsOneClickOpen = 1;
-                list.processOneClick();
-                Call(list, "star_btn_Click", null, EventArgs.Empty);
-            });
             // doten: the position closes and a sell of the same amount opens
-            ClickButton(list, "_dotenColumnButton", id);
+            WithOneClickColumns(list, () => ClickButton(list, "_dotenColumnButton", id));
             Assert.True(WaitFor(() => Held().Any(p => p.SymbolCode == "6" && p.Side == "2" && p.PositionQty == "3") && Held().All(p => p.PositionId != id)), "no reverse position");
             string reverse = Held().Single(p => p.SymbolCode == "6" && p.Side == "2").PositionId;
             Assert.True(WaitFor(() => Listed(list).Contains(reverse) && !Listed(list).Contains(id)));
@@ -282,6 +339,53 @@ namespace Penguin.Tests
             Assert.True(WaitFor(() => Held().Single(p => p.PositionId == id).PositionLockStatus == "2"), "not unlocked at the stand-in");
             Assert.True(WaitFor(() => LockStatus(list, id) == string.Empty), "the list still shows the lock");
             CloseAtServer(id);
+        }
+        #endregion
+
+        #region job 42: swap-point transfer
+        [Fact]
+        public void SwapTransferSendsTheTickedPositionsAndShowsTheServersAnswer()
+        {
+            HRSFX023000 list = PositionList();
+            string id = Open("1", "1", "2");
+            Assert.True(WaitFor(() => Listed(list).Contains(id)));
+            PositionsUi.TakeDialogs();
+            Select(list, id);
+            // The stand-in books swap only at a day change, so a position opened now has none and
+            // the screen refuses a zero amount before sending (ERR_MSG001).
+            PositionsUi.Run(() => Call(list, "BtnSwapPointTransfer_Click", null, EventArgs.Empty));
+            Form swap = PositionsUi.Run(() => (Form)SwapPointTransfer.FormInstance);
+            PositionsUi.Post(() => Call(swap, "btnOrder_Click", null, EventArgs.Empty));
+            Assert.True(WaitFor(() => PositionsUi.Dialogs.Any(d => d.EndsWith("|ERR_MSG001"))), "a zero amount was not refused");
+            PositionsUi.Run(() => swap.Close());
+            // With 500 of swap on the row, the transfer of the ticked position reaches the server,
+            // whose refusal (it holds no swap) the screen shows before it shows itself again.
+            PositionsUi.TakeDialogs();
+            PositionsUi.Run(() =>
+            {
+                List<PositionParas> rows = (List<PositionParas>)Call(list, "dataSendfrmSwapTransfer");
+                rows.ForEach(r => r.unrealizedSwap = "500");
+                SwapPointTransfer.ShowInstance(new SwapPointTransfer(rows));
+            });
+            swap = PositionsUi.Run(() => (Form)SwapPointTransfer.FormInstance);
+            PositionsUi.Post(() => Call(swap, "btnOrder_Click", null, EventArgs.Empty));
+            Assert.True(WaitFor(() => PositionsUi.Dialogs.Any(d => d.Contains("no swap to transfer on position " + id))), "the server's answer was not shown: " + string.Join(";", PositionsUi.Dialogs));
+            Assert.True(WaitFor(() => PositionsUi.Run(() => swap.Visible)));
+            PositionsUi.Run(() => swap.Close());
+            CloseAtServer(id);
+        }
+        #endregion
+
+        #region job 40: position summary
+        [Fact]
+        public void SummaryDropsThePairWhoseLastPositionIsClosed()
+        {
+            HRSFX024000 summary = Summary();
+            Func<bool> shown = () => PositionsUi.Run(() => Field<DataTable>(summary, "m_tbData").Rows.Cast<DataRow>().Any(r => Convert.ToString(r[14]) == "4"));
+            string id = Open("1", "1", "4");
+            Assert.True(WaitFor(shown), "the pair did not reach the summary");
+            CloseAtServer(id);
+            Assert.True(WaitFor(() => !shown()), "the summary keeps the pair with no position");
         }
         #endregion
 
@@ -342,6 +446,9 @@ namespace Penguin.Tests
                     {
                         try
                         {
+                            // An exception out of a window's event is printed and the loop goes on, as
+                            // .NET's exception dialog lets it (Mono's loop would close every window).
+                            Application.ThreadException += (s, e) => Console.WriteLine(e.Exception);
                             Control control = new Control();
                             control.CreateControl();
                             System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 200 };
@@ -386,6 +493,9 @@ namespace Penguin.Tests
         {
             if (invoker != null)
             {
+                // No push is handed on any more (hc buffers them), the ones under way end, then the loop.
+                Run(() => hc.anr().byf = false);
+                Thread.Sleep(1000);
                 Run(() => Application.ExitThread());
             }
         }
@@ -441,8 +551,9 @@ namespace Penguin.Tests
         private static void AnswerDialogs()
         {
             // The modal dialogs, and the message boxes that the order windows open modeless
-            // (CommonUtility.ShowCheckMessage, HRSFX031005: the spread refusal).
-            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && (f.Modal || f is Penguin.Dialogs.HRSFX031005)).ToList())
+            // (CommonUtility.ShowCheckMessage, HRSFX031005: the spread refusal), of this thread only: another
+            // thread's dialog (the start tests' update offer) is not answered from here.
+            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired && f.Visible && (f.Modal || f is Penguin.Dialogs.HRSFX031005)).ToList())
             {
                 Dialogs.Enqueue(form.GetType().Name + "|" + form.Text + "|" + string.Join("|", Texts(form)));
                 if (form.Modal)

@@ -18,8 +18,15 @@ namespace Penguin.Tests
     /// WebSocket of PIXAPI, whose first frame is the ARQ; then the RTF rates and ORD notifications.
     /// </summary>
     [Collection(StandInServer.Name)]
-    public class ServerPushTests
+    public class ServerPushTests : IDisposable
     {
+        // The sockets' close and sign-in error callbacks are static: while these tests' own
+        // sockets run, the main window's push session (hc) must not take their ends as its own.
+        private static readonly System.Reflection.FieldInfo[] pushCallbacks = new[] { "OnWSClosed_", "OnAuth_" }
+            .Select(n => typeof(PIXAPI).GetField(n, System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic)).ToArray();
+        private readonly object[] callbacks = pushCallbacks.Select(f => f.GetValue(null)).ToArray();
+        private readonly string pushHash = PushLogin.PushLoginInstance().PushMD5Hash;
+        private readonly string pushSession = PushLogin.PushLoginInstance().PushSessionID;
         private readonly StandInServerFixture server;
         private readonly ConcurrentQueue<Rate> rates = new ConcurrentQueue<Rate>();
         private readonly ConcurrentQueue<OrderNotification> orders = new ConcurrentQueue<OrderNotification>();
@@ -28,6 +35,17 @@ namespace Penguin.Tests
         public ServerPushTests(StandInServerFixture server)
         {
             this.server = server;
+            Array.ForEach(pushCallbacks, f => f.SetValue(null, null));
+        }
+
+        public void Dispose()
+        {
+            for (int i = 0; i < pushCallbacks.Length; i++)
+            {
+                pushCallbacks[i].SetValue(null, callbacks[i]);
+            }
+            PushLogin.PushLoginInstance().PushMD5Hash = pushHash;
+            PushLogin.PushLoginInstance().PushSessionID = pushSession;
         }
 
         private static PIXAPIResponse Post(PDBase request, string path, string auth = null)

@@ -125,19 +125,26 @@ namespace Penguin.Tests
         [Fact]
         public void SettingPagesAreSavedToTheFileAndReadBackAfterARestart()
         {
-            using (ZALNETIX dialog = new ZALNETIX())
+            // On the UI thread, as the main window opens it: its OK refreshes the open windows, and
+            // with an order window open it first shows a modal confirmation (answered there).
+            DialogResult result = PositionsUi.Run(() =>
             {
-                // The news ticker, trade, web browser, foreground and batch-close pages, changed
-                // as the user changes them, then OK.
-                Field<RadioButton>(Field<Control>(dialog, "m_Ctrl_NewstelopSpeedSetting"), "rdSlow").Checked = true;
-                Field<RadioButton>(Field<Control>(dialog, "m_Ctrl_TradeSetting"), "rdHide").Checked = true;
-                Field<RadioButton>(Field<Control>(dialog, "m_Ctrl_TradeSetting"), "rdLightUp").Checked = true;
-                Field<RadioButton>(Field<Control>(dialog, "m_Ctrl_WebBrowserSetting"), "rdIE").Checked = true;
-                Field<ComboBox>(Field<Control>(dialog, "m_CtrlForeGroundSetting"), "cbbOrderScreen").SelectedIndex = 1;
-                Field<TextBox>(Field<Control>(dialog, "m_AllSettlementOrderSetting"), "txtUpperAmount").Text = "5000000";
-                Call(dialog, "btnDecide_Click", null, EventArgs.Empty);
-                Assert.Equal(DialogResult.OK, dialog.DialogResult);
-            }
+                using (ZALNETIX dialog = new ZALNETIX())
+                {
+                    // The news ticker, trade, web browser, foreground and batch-close pages, changed
+                    // as the user changes them, then OK.
+                    Field<RadioButton>(Field<Control>(dialog, "m_Ctrl_NewstelopSpeedSetting"), "rdSlow").Checked = true;
+                    Field<RadioButton>(Field<Control>(dialog, "m_Ctrl_TradeSetting"), "rdHide").Checked = true;
+                    Field<RadioButton>(Field<Control>(dialog, "m_Ctrl_TradeSetting"), "rdLightUp").Checked = true;
+                    Field<RadioButton>(Field<Control>(dialog, "m_Ctrl_WebBrowserSetting"), "rdIE").Checked = true;
+                    Field<ComboBox>(Field<Control>(dialog, "m_CtrlForeGroundSetting"), "cbbOrderScreen").SelectedIndex = 1;
+                    Field<TextBox>(Field<Control>(dialog, "m_AllSettlementOrderSetting"), "txtUpperAmount").Text = "5000000";
+                    Call(dialog, "btnDecide_Click", null, EventArgs.Empty);
+                    return dialog.DialogResult;
+                }
+            });
+            PositionsUi.TakeDialogs();
+            Assert.Equal(DialogResult.OK, result);
             Save();
 
             Restart();
@@ -159,15 +166,19 @@ namespace Penguin.Tests
             ColorSetting.AddEventDesignSettingSaved(handler);
             try
             {
-                using (HRSFX070000 dialog = new HRSFX070000())
+                // On the UI thread: the save recolours the open windows, which live there.
+                PositionsUi.Run(() =>
                 {
-                    // The first page is the rate panel; its first row is the header background.
-                    Control page = dialog.Controls.Find("panelRightContainer", true)[0].Controls.OfType<GridviewColorPickerDesignSetting>().Single();
-                    DataGridView grid = Field<DataGridView>(page, "dgvMain");
-                    ((DataGridviewColoPickerCell)(object)grid.Rows[0].Cells[1]).ForeColor = Color.FromArgb(255, 1, 2, 3);
+                    using (HRSFX070000 dialog = new HRSFX070000())
+                    {
+                        // The first page is the rate panel; its first row is the header background.
+                        Control page = dialog.Controls.Find("panelRightContainer", true)[0].Controls.OfType<GridviewColorPickerDesignSetting>().Single();
+                        DataGridView grid = Field<DataGridView>(page, "dgvMain");
+                        ((DataGridviewColoPickerCell)(object)grid.Rows[0].Cells[1]).ForeColor = Color.FromArgb(255, 1, 2, 3);
 
-                    dialog.SaveSetting();
-                }
+                        dialog.SaveSetting();
+                    }
+                });
                 Assert.Equal(Color.FromArgb(255, 1, 2, 3).ToArgb(), ColorSetting.CurrentThemeSetting.RPHeaderBackgroundColor.ToArgb());
                 Assert.Equal(1, told);
             }

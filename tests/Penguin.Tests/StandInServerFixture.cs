@@ -25,14 +25,17 @@ namespace Penguin.Tests
         public const string Password = "penguin-pass";
 
         /// <summary>
-        /// After the last test: no more pushes are handed to a main window, so no push thread is
-        /// left waiting on a UI thread, and the UI threads end before the test host does.
+        /// After the last test: the pushes in flight reach the main window, the UI thread ends
+        /// while the main window is still there (a window's timer, such as an order's result
+        /// notice, would otherwise run without it and end the test host), then no more pushes are
+        /// handed to a main window, so no push thread is left waiting on the ended UI thread.
         /// </summary>
         public void Dispose()
         {
-            Penguin.AppCode.Data.Workspace.Parent = null;
-            System.Threading.Thread.Sleep(1000);
+            // The last one-click result (a 3-second timer that shows its message on the main window) first.
+            System.Threading.Thread.Sleep(3500);
             PositionsUi.Stop();
+            Penguin.AppCode.Data.Workspace.Parent = null;
         }
 
         public StandInServerFixture()

@@ -26,8 +26,29 @@ namespace Penguin.Tests
         private const string User = StandInServerFixture.UserId;
         private const string Pass = StandInServerFixture.Password;
 
+        // What these tests change of the state the other test classes share (one process, one
+        // session, one main window on the PositionsUi thread), given back after each test.
+        private readonly string sessionId = PDBase.Instance().SessionId;
+        private readonly Login login = Login.LoginInstance();
+        private readonly Login screenLogin = HRSFX001000.Login;
+        private readonly Program.MainForm runningForm = Program.runningForm;
+        private readonly int screenType = AppInfo.ScreenType;
+        private readonly bool appEnd = AutoUpdate.AppEnd, endAutoUpdate = AutoUpdate.EndAutoUpdate;
+        private readonly bool saveSetting = Penguin.AppCode.Data.Setting.DialogSettings.Instance().SaveSetting;
+        private readonly FieldInfo[] workspaceFields = typeof(Penguin.AppCode.Data.Workspace).GetFields(BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).Where(f => !f.IsLiteral && !f.IsInitOnly).ToArray();
+        private readonly object[] workspace;
+        private readonly FieldInfo[] heartBeatEvents = typeof(HeartRateThread).GetFields(BindingFlags.Static | BindingFlags.NonPublic).Where(f => typeof(Delegate).IsAssignableFrom(f.FieldType)).ToArray();
+        private readonly object[] heartBeatHandlers;
+
         public StartTests(StandInServerFixture server)
         {
+            // The log-in runs before the program has a main window: an open one (the other test
+            // classes' one) would take the session's end of these tests (the push reconnected by a
+            // new log-in, the refused heart beat) as its own, log out and end its thread, so its
+            // handlers of the session's events are set aside until the test ends (Dispose).
+            workspace = workspaceFields.Select(f => f.GetValue(null)).ToArray();
+            heartBeatHandlers = heartBeatEvents.Select(f => f.GetValue(null)).ToArray();
+            Array.ForEach(heartBeatEvents, f => f.SetValue(null, null));
             Program.runningForm = Program.MainForm.None;
         }
 
@@ -35,6 +56,22 @@ namespace Penguin.Tests
         {
             HeartRateThread.Instance().StopHeartBeat();
             Notification.Instance().DisposeTimer();
+            PDBase.Instance().SessionId = sessionId;
+            Login.Copy(login);
+            HRSFX001000.Login = screenLogin;
+            Program.runningForm = runningForm;
+            AppInfo.ScreenType = screenType;
+            AutoUpdate.AppEnd = appEnd;
+            AutoUpdate.EndAutoUpdate = endAutoUpdate;
+            Penguin.AppCode.Data.Setting.DialogSettings.Instance().SaveSetting = saveSetting;
+            for (int i = 0; i < workspaceFields.Length; i++)
+            {
+                workspaceFields[i].SetValue(null, workspace[i]);
+            }
+            for (int i = 0; i < heartBeatEvents.Length; i++)
+            {
+                heartBeatEvents[i].SetValue(null, heartBeatHandlers[i]);
+            }
         }
 
         #region helpers
@@ -251,7 +288,6 @@ namespace Penguin.Tests
             progress.OpenForm();
             Assert.Equal(Program.MainForm.TradeAgency, Program.runningForm);
             progress.Dispose();
-            AppInfo.ScreenType = 2;
         }
         #endregion
 

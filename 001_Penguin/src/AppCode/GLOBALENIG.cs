@@ -11,7 +11,7 @@ namespace Penguin.AppCode
         /// <summary>The request did not reach the server.</summary>
         public const string SYSTEM_ERROR = "ERR";
 
-        /// <summary>Value of the "all" entry of a filter list.</summary>
-        public const string COMMON_SETTING_VALUE_ALL = "9999";
+        /// <summary>Value of the "all" entry of a filter list (the first row, code 0, of each combo).</summary>
+        public const string COMMON_SETTING_VALUE_ALL = "0";
     }
 }

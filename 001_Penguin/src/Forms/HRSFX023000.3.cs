@@ -518,13 +518,13 @@ namespace Penguin.Forms
                 }
 
                 //Value slippage
-                if (lstOrderSearch[i].Slippage != null)
+                if (!string.IsNullOrEmpty(lstOrderSearch[i].Slippage))
                 {
                     row["slippage"] = lstOrderSearch[i].Slippage;
                 }
                 else
                 {
-                    row["slippage"] = null;
+                    row["slippage"] = DBNull.Value;
                 }
 
                 if (!string.IsNullOrEmpty(lstOrderSearch[i].AcceptSpread))

@@ -696,7 +696,7 @@ namespace Penguin.Forms
         /// </summary>
         private void BuildTextDisplayStringForTechChart(ref System.Text.StringBuilder textDisplay, string chartName)
         {
-            bool[] _showTecharr = GetShowTechChartArray(chartName);
+            bool[] _showTecharr = GetShowTechChartArray("chart" + chartName);
             for (int i = 0; i < _showTecharr.Length; i++)
             {
                 if (_showTecharr[i])

@@ -610,7 +610,7 @@ namespace Penguin.Forms
                     // the saved text, so the template's interval can still be shown and selected.
                     if (dictionaryIntervalType.ContainsKey(int.Parse(id)))
                     {
-                        cbbtimeunit.SelectedValue = _timeUnitSelectedKey;
+                        cbbtimeunit.SelectedValue = int.Parse(_timeUnitSelectedKey);
                     }
                     else
                     {
@@ -624,7 +624,7 @@ namespace Penguin.Forms
                 }
                 else
                 {
-                    cbbtimeunit.SelectedValue = _timeUnitSelectedKey;
+                    cbbtimeunit.SelectedValue = int.Parse(_timeUnitSelectedKey);
                 }
             }
             catch

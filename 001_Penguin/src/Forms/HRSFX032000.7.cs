@@ -468,6 +468,8 @@ namespace Penguin.Forms
 			this.ctrl_CurrentToolTipControl = null;
 		}
 
+		private bool _shownPosted;
+
 		/// <summary>
 		/// Runs once, when the window is first shown. The link combo boxes get their saved
 		/// selections before their SelectedIndexChanged handlers are attached, so restoring them
@@ -475,6 +477,14 @@ namespace Penguin.Forms
 		/// </summary>
 		protected override void OnShown(EventArgs e)
 		{
+			// .NET posts Shown after Load, Mono raises it inside Visible = true: post it as .NET
+			// does, so that it runs after the caller (ChartAdd) has loaded the template.
+			if (Type.GetType("Mono.Runtime") != null && !_shownPosted)
+			{
+				_shownPosted = true;
+				BeginInvoke((Action<EventArgs>)OnShown, e);
+				return;
+			}
 			this._initialized = true;
 			this.colorPanel1.Visible = true;
 			ChartQucikFunctionKeyChangeEvent += this.HRSFX032000_ChartQucikFunctionKeyChangeEvent;

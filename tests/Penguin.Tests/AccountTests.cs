@@ -1,0 +1,365 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.ComponentModel;
+using System.Security.Cryptography;
+using System.Windows.Forms;
+using Penguin.AppCode;
+using Penguin.AppCode.Data;
+using Penguin.AppCode.Data.Collection;
+using Penguin.AppCode.Data.API;
+using Penguin.Controls;
+using Penguin.Core.HTTP;
+using Penguin.Data;
+using Penguin.Dialogs;
+using Penguin.Forms;
+using Xunit;
+
+namespace Penguin.Tests
+{
+    /// <summary>
+    /// Part "account": notices, news, calendars, margin status, password/PIN/MFA settings,
+    /// transfers, history, reports and version (jobs 9, 19-23, 58-71), through the main window's
+    /// menu entries and the windows' own handlers against the stand-in server (PositionsUi's thread).
+    /// </summary>
+    [Collection(StandInServer.Name)]
+    public class AccountTests
+    {
+        public AccountTests(StandInServerFixture server)
+        {
+            PositionsUi.Start();
+            PositionsUi.TakeDialogs();
+        }
+
+        private static object Member(object owner, string name, params object[] args)
+        {
+            for (Type t = owner.GetType(); t != null; t = t.BaseType)
+            {
+                const BindingFlags all = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly;
+                FieldInfo f = t.GetField(name, all);
+                if (f != null) return f.GetValue(owner);
+                PropertyInfo p = args.Length == 0 ? t.GetProperty(name, all) : null;
+                if (p != null) return p.GetValue(owner);
+                MethodInfo m = t.GetMethods(all).FirstOrDefault(x => x.Name == name && x.GetParameters().Length == args.Length);
+                if (m != null) return m.Invoke(owner, args);
+            }
+            throw new MissingMemberException(owner.GetType().Name, name);
+        }
+
+        private static T Ui<T>(Func<T> f) => PositionsUi.Run(f);
+
+        private static void Close(Form form) => PositionsUi.Run(() => { form.Close(); form.Dispose(); });
+
+        [Fact]
+        public void MarginStatusShowsTheAccountFromTheServer()
+        {
+            HRSFX025000 form = Ui(() => { PositionsUi.Main.MarginStatus(); return Workspace.Current.HRSFX02500; });
+            string cash = Ui(() => ((Label)((ArrayList)Member(form, "m_LabelsValue"))[0]).Text);
+            Close(form);
+            Assert.Equal(decimal.Parse(Raw.Instance().AccountReferenceInfo.AccountMarginInfoDto.CashAmount).ToString("#,0"), cash);
+        }
+
+        [Fact]
+        public void NewsListsTheServersNews()
+        {
+            HRSFX026000 form = Ui(() => { Member(PositionsUi.Main, "News"); return Workspace.Current.HRSFX02600; });
+            Assert.True(PositionsUi.WaitFor(() => Ui(() => ((DataGridView)Member(Member(form, "gridViewDetail"), "dataGridview")).RowCount) > 0), string.Join("\n", PositionsUi.TakeDialogs()));
+            Close(form);
+        }
+
+        [Fact]
+        public void OperationCalendarListsTheSwapPoints()
+        {
+            HRSFX028000 form = Ui(() => { Member(PositionsUi.Main, "OperationCalendar"); return Workspace.Current.HRSFX02800; });
+            Assert.True(PositionsUi.WaitFor(() => Ui(() => ((DataGridView)Member(Member(form, "gridViewOperationCalender"), "dataGridview")).RowCount) > 0), string.Join("\n", PositionsUi.TakeDialogs()));
+            Close(form);
+        }
+
+        [Fact]
+        public void TradeConditionListsEveryPair()
+        {
+            HRSFX029000 form = Ui(() => { Member(PositionsUi.Main, "TradeCondition"); return Workspace.Current.HRSFX02900; });
+            int rows = Ui(() => ((DataTable)Member(form, "tbData")).Rows.Count);
+            Close(form);
+            Assert.Equal(CurencyPairs.Instance().Master.Count, rows);
+        }
+
+        [Fact]
+        public void VersionShowsTheProgramsVersion()
+        {
+            PositionsUi.Post(() => Member(PositionsUi.Main, "Version"));
+            Assert.True(PositionsUi.WaitFor(() => PositionsUi.Dialogs.Any()));
+            Assert.StartsWith("HRSFX013000|", PositionsUi.TakeDialogs().Single());
+        }
+
+        private static void Set(Form form, string box, string text) => PositionsUi.Run(() => ((Control)Member(form, box)).Text = text);
+
+        /// <summary>Clicks a button handler on the UI thread and returns the message boxes it showed.</summary>
+        private static string Click(Form form, string handler, Func<bool> done = null)
+        {
+            PositionsUi.TakeDialogs();
+            PositionsUi.Post(() => Member(form, handler, form, EventArgs.Empty));
+            PositionsUi.WaitFor(done ?? (() => PositionsUi.Dialogs.Any()));
+            // the handler goes on once its message box is answered
+            PositionsUi.WaitFor(() => Ui(() => !Application.OpenForms.Cast<Form>().Any(f => f.Modal && f.Visible)));
+            System.Threading.Thread.Sleep(300);
+            PositionsUi.Run(() => { });
+            return string.Join("\n", PositionsUi.TakeDialogs());
+        }
+
+        private static T Show<T>(Func<T> make) where T : Form => Ui(() => { T form = make(); form.Show(); return form; });
+
+        /// <summary>The six-digit code of an authenticator app for the stand-in's secret (RFC 6238).</summary>
+        private static string Totp()
+        {
+            byte[] step = BitConverter.GetBytes(DateTimeOffset.UtcNow.ToUnixTimeSeconds() / 30);
+            Array.Reverse(step);
+            byte[] h = new HMACSHA1(new byte[] { 0x48, 0x65, 0x6C, 0x6C, 0x6F, 0x21, 0xDE, 0xAD, 0xBE, 0xEF }).ComputeHash(step);
+            int o = h[19] & 15;
+            return ((((h[o] & 0x7f) << 24) | (h[o + 1] << 16) | (h[o + 2] << 8) | h[o + 3]) % 1000000).ToString("D6");
+        }
+
+        private static string ChangePassword(string old, string now, string confirm, bool check = true)
+        {
+            HRSFX016000 form = Show(() => new HRSFX016000());
+            Set(form, "txtOldPassword", old);
+            Set(form, "txtNewPassword", now);
+            Set(form, "txtConfirm", confirm);
+            DoWorkEventArgs sent = new DoWorkEventArgs(null);
+            // the stand-in's own password has a '-', which the dialog's check refuses: it goes back by the request alone
+            string shown = check ? Click(form, "btnChange_Click") + "|" + form.DialogResult : ((Penguin.Core.HTTP.PIXAPIResponse)Ui(() => { Member(form, "RunLD", null, sent); return sent.Result; })).sCode;
+            Close(form);
+            return shown;
+        }
+
+        [Fact]
+        public void PasswordChangeIsRefusedLocallyOrSavedAtTheServer()
+        {
+            Assert.Contains("PasswordChange_ErrMismatch", ChangePassword(StandInServerFixture.Password, "abc123", "abc124"));
+            Assert.Contains("PasswordChange_ErrTitle", ChangePassword("wrong", "abc123", "abc123"));
+            Assert.EndsWith("|OK", ChangePassword(StandInServerFixture.Password, "abc123", "abc123"));
+            Assert.Equal(Penguin.Core.HTTP.HTTPRESULT.SUCCESS_CODE, ChangePassword("abc123", StandInServerFixture.Password, StandInServerFixture.Password, false));
+        }
+
+        private static string ChangePin(string old, string now)
+        {
+            ChangeRegisteredPIN form = Show(() => new ChangeRegisteredPIN());
+            Set(form, "txtOldPIN", old);
+            Set(form, "txtNewPIN", now);
+            Set(form, "txtConfirm", now);
+            string shown = Click(form, "btnChange_Click") + "|" + form.DialogResult;
+            Close(form);
+            return shown;
+        }
+
+        [Fact]
+        public void PinChangeIsSavedAtTheServer()
+        {
+            Assert.EndsWith("|None", ChangePin("1234", "12"));
+            Assert.EndsWith("|None", ChangePin("9999", "5678"));
+            Assert.EndsWith("|OK", ChangePin("1234", "5678"));
+            Assert.EndsWith("|OK", ChangePin("5678", "1234"));
+        }
+
+        [Fact]
+        public void SavedPinSettingIsKeptAndReadBack()
+        {
+            bool wasEnabled = Login.LoginInstance().IsEnablePin;
+            string pin = Login.LoginInstance().Pin;
+            ChangePinSaveSetting form = Show(() => new ChangePinSaveSetting());
+            PositionsUi.Run(() => ((RadioButton)Member(form, "radEnableSetting")).Checked = true);
+            Set(form, "textBox_input", "4321");
+            Click(form, "BtnDecide_Click");
+            Close(form);
+            Assert.True(Login.LoginInstance().IsEnablePin);
+            Assert.Equal("4321", Login.LoginInstance().Pin);
+            form = Show(() => new ChangePinSaveSetting());
+            Assert.True(Ui(() => ((RadioButton)Member(form, "radEnableSetting")).Checked));
+            PositionsUi.Run(() => ((RadioButton)Member(form, wasEnabled ? "radEnableSetting" : "radDisableSetting")).Checked = true);
+            Set(form, "textBox_input", pin ?? "");
+            Click(form, "BtnDecide_Click");
+            Close(form);
+            Assert.Equal(wasEnabled, Login.LoginInstance().IsEnablePin);
+        }
+
+        private static bool MfaShown(bool set)
+        {
+            MFASecuritySetting form = Show(() => new MFASecuritySetting());
+            Assert.True(PositionsUi.WaitFor(() => Ui(() => ((Control)Member(form, "btnDecide")).Enabled)));
+            bool shown = Ui(() => ((CheckBox)Member(form, "chkEnableTwoFactor")).Checked);
+            PositionsUi.Run(() => ((CheckBox)Member(form, "chkEnableTwoFactor")).Checked = set);
+            Set(form, "txtPinInput", "1234");
+            string said = Click(form, "BtnDecide_Click");
+            Assert.True(form.DialogResult == DialogResult.OK, said);
+            Close(form);
+            return shown;
+        }
+
+        [Fact]
+        public void MfaSettingIsSavedAtTheServer()
+        {
+            bool was = MfaShown(true);
+            Assert.True(MfaShown(was));
+        }
+
+        [Fact]
+        public void TwoFactorSetupShowsTheQrCodeAndChecksTheCode()
+        {
+            DoWorkEventArgs fetched = new DoWorkEventArgs(null);
+            Member(PositionsUi.Main, "BgwGetPasswordSetting_DoWork", null, fetched);
+            TwoFactorAuthenSetting setting = Show(() => new TwoFactorAuthenSetting((Penguin.Data.PasswordService.GetSetting)fetched.Result));
+            PositionsUi.Run(() => ((CheckBox)Member(setting, "chkEnableTwoFactor")).Checked = true);
+            Assert.True(PositionsUi.WaitFor(() => setting.DialogResult == DialogResult.OK), string.Join("\n", PositionsUi.TakeDialogs()));
+            Assert.StartsWith("otpauth://", setting.QRCode);
+            TwoFactorQRCodeAuthen qr = Show(() => new TwoFactorQRCodeAuthen(setting.QRCode, setting.SecretKey));
+            Assert.NotNull(Ui(() => ((PictureBox)Member(qr, "picQRCode")).Image));
+            Set(qr, "txtAuthenKeyInput", "000000");
+            Click(qr, "BtnDecide_Click");
+            Assert.NotEqual(DialogResult.OK, qr.DialogResult);
+            Set(qr, "txtAuthenKeyInput", Totp());
+            Click(qr, "BtnDecide_Click");
+            Assert.Equal(DialogResult.OK, qr.DialogResult);
+            Close(qr);
+            // back to no two-factor log-in (the confirmation is answered with OK)
+            setting.DialogResult = DialogResult.None;
+            PositionsUi.Post(() => ((CheckBox)Member(setting, "chkEnableTwoFactor")).Checked = false);
+            Assert.True(PositionsUi.WaitFor(() => setting.DialogResult != DialogResult.None));
+            Close(setting);
+        }
+
+        private static int Rows(object grid) => Ui(() => ((DataGridView)Member(grid, "dataGridview")).RowCount);
+
+        [Fact]
+        public void NoticesListTheServersNotices()
+        {
+            // the log-in reads both lists (HRSFX001001), the window shows them
+            Notification.Instance().getCustomerNotificationWhenLogin();
+            Notification.Instance().getNotificationWhenLogin();
+            HRSFX004000 form = Show(() => new HRSFX004000());
+            int important = Ui(() => ((IList)Member(form, "_items1")).Count), general = Ui(() => ((IList)Member(form, "_items2")).Count);
+            Close(form);
+            Notification.Instance().DisposeTimer();
+            Assert.Equal(Notification.Instance().CustomerNotificationList.InfomationDtos.Count, important);
+            Assert.Equal(Notification.Instance().NotificationList.InfomationDtos.Count, general);
+            Assert.True(important + general > 0);
+        }
+
+        [Fact]
+        public void EconomicCalendarListsTheIndicators()
+        {
+            EconomicIndicator form = Show(() => new EconomicIndicator());
+            Assert.True(PositionsUi.WaitFor(() => Rows(Member(form, "gridEconomic")) > 0), string.Join("\n", PositionsUi.TakeDialogs()));
+            PositionsUi.Run(() => form.StopTimer());
+            Close(form);
+        }
+
+        [Fact]
+        public void TransferIsRequestedListedAndCancelled()
+        {
+            PositionsUi.Post(() => PositionsUi.Main.RealTimeInputTransferRequest());
+            Assert.True(PositionsUi.WaitFor(() => PositionsUi.Dialogs.Any()));
+            Assert.StartsWith("HRSFX040000|", PositionsUi.TakeDialogs().Single());
+            // the confirmation of an amount over the instant limit (HRSFX040000.btnConfirm_Click: type 4)
+            HRSFX040001 execute = Show(() => new HRSFX040001("4", "3000000", "100", "500", "", false, false));
+            string said = Click(execute, "btnTransferExecute_Click");
+            Close(execute);
+            HRSFX041000 list = Show(() => new HRSFX041000());
+            Func<int, bool> search = rows =>
+            {
+                Click(list, "button4_Click", () => true);
+                return PositionsUi.WaitFor(() => Rows(Member(list, "ursDtViewCustom1")) == rows);
+            };
+            Assert.True(search(1), said);
+            PositionsUi.Run(() => Member(list, "dataGridview_CellClick", null, new DataGridViewCellEventArgs(0, 0)));
+            Click(list, "button3_Click", () => true);
+            Assert.True(search(0));
+            Close(list);
+        }
+
+        private static bool dealt;
+
+        /// <summary>A deal for the history (the class runs first, before any order): one lot bought and sold at the stand-in.</summary>
+        private static void Deal()
+        {
+            if (dealt) return;
+            NormalOrderService order = new NormalOrderService { SessionId = PDBase.Instance().SessionId, InputOrderDto = new InputOrder { OrderSubId = "1", SymbolCode = "1", OrderQty = "1", OrderType = "1", Side = "2", OpenClose = "1", Straddle = "1" } };
+            PIXAPIResponse reply = new PIXAPI().WebMethod(order.ToJson(true), ApiUrl.BaseUrl + ApiUrl.NormalOrder);
+            order.ParseJson(reply.sRespJson);
+            PositionInfomationByCondition held = new PositionInfomationByCondition { SessionId = PDBase.Instance().SessionId, PositionSearchConditionDto = new PositionSearchCondition { SymbolCode = string.Empty } };
+            held.ParseJson(new PIXAPI().WebMethod(held.ToJson(true), C2Global.HttpsUrl + URL.GetPositionInfo).sRespJson);
+            PositionExitOrderService exit = new PositionExitOrderService
+            {
+                SessionId = PDBase.Instance().SessionId, CancelOtherOrder = "1",
+                ExitOrderDtos = new System.Collections.Generic.List<ExitOrder> { new ExitOrder { PositionId = held.PositiontSearchDtos.Single(p => p.EntryCiOrderId == order.OrderId).PositionId, InputOrderDtoOfFirst = new InputOrder { OrderSubId = "1", OrderQty = "1", OrderType = "1" } } },
+            };
+            Assert.Equal("6", new PIXAPI().WebMethod(exit.ToJson(true), ApiUrl.BaseUrl + ApiUrl.ExitOrder).sCode);
+            dealt = true;
+        }
+
+        [Fact]
+        public void HistorySearchListsTheDeals()
+        {
+            Deal();
+            HRSFX050000 condition = Show(() => new HRSFX050000(0));
+            Click(condition, "btnDecide_Click", () => condition.DialogResult == DialogResult.OK);
+            Assert.Equal(0, condition.GoToScreen);
+            HRSFX050001 list = Show(() => new HRSFX050001(condition.SearchPara));
+            Close(condition);
+            Assert.True(PositionsUi.WaitFor(() => Ui(() => ((DataTable)Member(list, "_dataTable")).Rows.Count) > 0), string.Join("\n", PositionsUi.TakeDialogs()));
+            Close(list);
+        }
+
+        [Fact]
+        public void AutoDealingHistoryListsTheDeals()
+        {
+            Deal();
+            HRSFX050005 form = Ui(() => { Member(PositionsUi.Main, "AutoUpdateDealingHistory"); return (HRSFX050005)Workspace.Current.AutoDealing.Last(); });
+            Assert.True(PositionsUi.WaitFor(() => Ui(() => ((DataTable)Member(form, "_dataTable"))?.Rows.Count ?? 0) > 0), string.Join("\n", PositionsUi.TakeDialogs()));
+            Close(form);
+        }
+
+        [Fact]
+        public void DownloadHistoryWritesTheCsv()
+        {
+            Deal();
+            DownloadHistoryCsv form = Show(() => new DownloadHistoryCsv());
+            string file = System.IO.Path.GetTempFileName();
+            System.IO.File.Delete(file);
+            PositionsUi.Run(() =>
+            {
+                typeof(DownloadHistoryCsv).GetField("strSaveFileName", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, file);
+                Member(form, "StartDealingWS", Member(form, "GetServiceParam"));
+            });
+            Assert.True(PositionsUi.WaitFor(() => System.IO.File.Exists(file)), string.Join("\n", PositionsUi.TakeDialogs()));
+            Close(form);
+            System.IO.File.Delete(file);
+        }
+
+        [Fact]
+        public void ReportsOpenTheTradeReport()
+        {
+            HRSFX051000 form = Show(() => new HRSFX051000());
+            string said = Click(form, "btnDisplayTradeReport_Click");
+            Close(form);
+            // the one-time URL of the report is offered for download
+            Assert.StartsWith("HRSFX007001|", said);
+        }
+
+        [Fact]
+        public void BankAccountLinkIsAOneTimeUrlOfTheServer()
+        {
+            DoWorkEventArgs got = new DoWorkEventArgs(null);
+            Member(PositionsUi.Main, "GetOneTimeUrlBankAccount", null, got);
+            PIXAPIResponse reply = (PIXAPIResponse)got.Result;
+            OneTimeUrlBankAccount link = new OneTimeUrlBankAccount();
+            link.ParseJson(reply.sRespJson);
+            Assert.True(reply.sCode == js.bta(0x1B4CB), reply.sCode + " " + reply.sMessage);
+            using (System.Net.WebClient web = new System.Net.WebClient())
+            {
+                Assert.NotEmpty(web.DownloadString(link.OneTimeURL));
+            }
+        }
+    }
+}
