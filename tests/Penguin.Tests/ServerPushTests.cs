@@ -31,15 +31,20 @@ namespace Penguin.Tests
         private readonly ConcurrentQueue<Rate> rates = new ConcurrentQueue<Rate>();
         private readonly ConcurrentQueue<OrderNotification> orders = new ConcurrentQueue<OrderNotification>();
         private readonly ConcurrentQueue<ErrorNotification> errors = new ConcurrentQueue<ErrorNotification>();
+        // The socket's end comes after WebSocket_Destroy, on the socket's own thread.
+        private readonly ManualResetEventSlim closed = new ManualResetEventSlim();
 
         public ServerPushTests(StandInServerFixture server)
         {
             this.server = server;
             Array.ForEach(pushCallbacks, f => f.SetValue(null, null));
+            PIXAPI.OnWSClosed = closed.Set;
         }
 
         public void Dispose()
         {
+            // Restored only once the socket has ended, or its end reaches the main window's session.
+            closed.Wait(5000);
             for (int i = 0; i < pushCallbacks.Length; i++)
             {
                 pushCallbacks[i].SetValue(null, callbacks[i]);
