@@ -37,6 +37,7 @@ namespace Penguin.Tests
         private readonly bool saveSetting = Penguin.AppCode.Data.Setting.DialogSettings.Instance().SaveSetting;
         private readonly FieldInfo[] workspaceFields = typeof(Penguin.AppCode.Data.Workspace).GetFields(BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).Where(f => !f.IsLiteral && !f.IsInitOnly).ToArray();
         private readonly object[] workspace;
+        private readonly string savedWorkspace = PenguinApplicationSetting.Instance().AppSetting.WorkSpaceSetting;
         private readonly FieldInfo[] heartBeatEvents = typeof(HeartRateThread).GetFields(BindingFlags.Static | BindingFlags.NonPublic).Where(f => typeof(Delegate).IsAssignableFrom(f.FieldType)).ToArray();
         private readonly object[] heartBeatHandlers;
 
@@ -50,6 +51,9 @@ namespace Penguin.Tests
             heartBeatHandlers = heartBeatEvents.Select(f => f.GetValue(null)).ToArray();
             Array.ForEach(heartBeatEvents, f => f.SetValue(null, null));
             Program.runningForm = Program.MainForm.None;
+            // A first start: no saved workspace, so the loading opens no window of the other
+            // classes' saved layouts on this thread (they would take the shared pushes).
+            PenguinApplicationSetting.Instance().AppSetting.WorkSpaceSetting = null;
         }
 
         public void Dispose()
@@ -57,6 +61,7 @@ namespace Penguin.Tests
             HeartRateThread.Instance().StopHeartBeat();
             Notification.Instance().DisposeTimer();
             PDBase.Instance().SessionId = sessionId;
+            PenguinApplicationSetting.Instance().AppSetting.WorkSpaceSetting = savedWorkspace;
             Login.Copy(login);
             HRSFX001000.Login = screenLogin;
             Program.runningForm = runningForm;
