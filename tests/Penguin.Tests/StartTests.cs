@@ -38,15 +38,17 @@ namespace Penguin.Tests
         private readonly FieldInfo[] workspaceFields = typeof(Penguin.AppCode.Data.Workspace).GetFields(BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).Where(f => !f.IsLiteral && !f.IsInitOnly).ToArray();
         private readonly object[] workspace;
         private readonly string savedWorkspace = PenguinApplicationSetting.Instance().AppSetting.WorkSpaceSetting;
-        private readonly FieldInfo[] heartBeatEvents = typeof(HeartRateThread).GetFields(BindingFlags.Static | BindingFlags.NonPublic).Where(f => typeof(Delegate).IsAssignableFrom(f.FieldType)).ToArray();
+        private readonly FieldInfo[] heartBeatEvents = new[] { typeof(HeartRateThread), typeof(PositionUpdateManager) }
+            .SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.NonPublic).Where(f => typeof(Delegate).IsAssignableFrom(f.FieldType))).ToArray();
         private readonly object[] heartBeatHandlers;
 
         public StartTests(StandInServerFixture server)
         {
             // The log-in runs before the program has a main window: an open one (the other test
             // classes' one) would take the session's end of these tests (the push reconnected by a
-            // new log-in, the refused heart beat) as its own, log out and end its thread, so its
-            // handlers of the session's events are set aside until the test ends (Dispose).
+            // new log-in, the refused heart beat) as its own, log out and end its thread, and its
+            // windows would take the new account's positions as changes of theirs, so its handlers
+            // of the session's and the positions' events are set aside until the test ends (Dispose).
             workspace = workspaceFields.Select(f => f.GetValue(null)).ToArray();
             heartBeatHandlers = heartBeatEvents.Select(f => f.GetValue(null)).ToArray();
             Array.ForEach(heartBeatEvents, f => f.SetValue(null, null));
