@@ -1,6 +1,4 @@
 using System;
-using System.Collections.Generic;
-using System.Linq;
 using System.Diagnostics;
 using System.IO;
 using System.Net.Sockets;
@@ -10,10 +8,6 @@ using Penguin.AppCode;
 using Penguin.Core.HTTP;
 using Penguin.Data;
 using Xunit;
-using Xunit.Abstractions;
-
-[assembly: TestCollectionOrderer("Penguin.Tests.StartFirst", "Penguin.Tests")]
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Penguin.Tests
 {
@@ -162,23 +156,5 @@ namespace Penguin.Tests
     public class StandInServer : ICollectionFixture<StandInServerFixture>
     {
         public const string Name = "stand-in trading server";
-    }
-
-    /// <summary>
-    /// The start's tests log in as the program does before it has a main window, so they run
-    /// first, in a collection of their own, before the window tests' shared UI thread exists.
-    /// </summary>
-    [CollectionDefinition(StartCollection.Name)]
-    public class StartCollection : ICollectionFixture<StandInServerFixture>
-    {
-        public const string Name = "the start";
-    }
-
-    public class StartFirst : ITestCollectionOrderer
-    {
-        public IEnumerable<ITestCollection> OrderTestCollections(IEnumerable<ITestCollection> collections)
-        {
-            return collections.OrderBy(c => c.DisplayName == StartCollection.Name ? 0 : 1).ToList();
-        }
     }
 }

@@ -20,7 +20,7 @@ namespace Penguin.Tests
     /// Part "start": the server checks, the log-in and its screens, the session's end (jobs 1-11),
     /// against the stand-in server of App.config.
     /// </summary>
-    [Collection(StartCollection.Name)]
+    [Collection(StandInServer.Name)]
     public class StartTests : IDisposable
     {
         private const string User = StandInServerFixture.UserId;
