@@ -114,7 +114,6 @@ namespace Penguin.Tests
         private static void Click(Form form, string button)
         {
             form.Show();
-            Application.DoEvents();
             Find<Button>(form, button).PerformClick();
         }
 
