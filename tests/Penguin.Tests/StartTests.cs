@@ -114,6 +114,7 @@ namespace Penguin.Tests
         private static void Click(Form form, string button)
         {
             form.Show();
+            Application.DoEvents();
             Find<Button>(form, button).PerformClick();
         }
 
