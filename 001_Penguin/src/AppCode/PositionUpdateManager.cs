@@ -184,8 +184,8 @@ namespace Penguin.AppCode
         /// </summary>
         private void Worker_DoWork(object sender, DoWorkEventArgs e)
         {
-            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
-            Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-US");
+            Thread.CurrentThread.CurrentCulture = new CultureInfo(js.bta(283243));
+            Thread.CurrentThread.CurrentUICulture = new CultureInfo(js.bta(283243));
             while (!worker.CancellationPending)
             {
                 // The 100 ms timeout lets the loop see CancellationPending even when nothing is

@@ -92,9 +92,9 @@ namespace Penguin.Dialogs
         {
             Type dgvType = dgv.GetType();
             // Sets a non-public instance property by reflection, because DataGridView does not
-            // expose this setting publicly (the property of the twins in HRSFX066001 and
-            // SwapPointTransferConfirm).
-            System.Reflection.PropertyInfo pi = dgvType.GetProperty(nameof(DoubleBuffered), System.Reflection.BindingFlags.Instance
+            // expose this setting publicly. If the lookup finds no such property, pi is null and
+            // the next line throws inside the constructor.
+            System.Reflection.PropertyInfo pi = dgvType.GetProperty(js.bta(194564), System.Reflection.BindingFlags.Instance
                 | System.Reflection.BindingFlags.NonPublic);
             pi.SetValue(dgv, setting, null);
         }

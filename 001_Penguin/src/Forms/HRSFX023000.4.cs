@@ -36,7 +36,7 @@ namespace Penguin.Forms
             // m_tableDGV2.
             for (int i = 0; i < m_tableDGV2.Rows.Count; i++)
             {
-                if (str.Contains(m_tableDGV2.Rows[i][CN.POSITION_ID].ToString()))
+                if (str.Contains(m_tableDGV2.Rows[i][js.bta(126766)].ToString()))
                 {
                     DataRow dr = m_tableDGV2.Rows[i];
                     DataRow dr2 = m_dtTemp1.NewRow();
@@ -388,7 +388,7 @@ namespace Penguin.Forms
                         PositionLockDto item = new PositionLockDto();
                         // Value.ToString throws if the cell value is null, so each selected row
                         // must carry a position ID.
-                        item.positionId = gridviewCustom1.dataGridview.Rows[index].Cells["PositionId"].Value.ToString();
+                        item.positionId = gridviewCustom1.dataGridview.Rows[index].Cells[js.bta(137334)].Value.ToString();
                         item.positionLockStatus = 1.ToString();
                         PositionLockDtoList.Add(item);
                     }
@@ -422,7 +422,7 @@ namespace Penguin.Forms
                         if (gridviewCustom1.dataGridview.Rows[index].Selected)
                         {
                             PositionLockDto item = new PositionLockDto();
-                            item.positionId = gridviewCustom1.dataGridview.Rows[index].Cells["PositionId"].Value.ToString();
+                            item.positionId = gridviewCustom1.dataGridview.Rows[index].Cells[js.bta(137334)].Value.ToString();
                             item.positionLockStatus = 2.ToString();
                             PositionLockDtoList.Add(item);
                         }
@@ -454,7 +454,7 @@ namespace Penguin.Forms
                 if (gridviewCustom1.dataGridview.Rows[index].Selected)
                 {
                     PositionLockDto item = new PositionLockDto();
-                    item.positionId = gridviewCustom1.dataGridview.Rows[index].Cells["PositionId"].Value.ToString();
+                    item.positionId = gridviewCustom1.dataGridview.Rows[index].Cells[js.bta(135631)].Value.ToString();
                     item.positionLockStatus = 1.ToString();
                     PositionLockDtoList.Add(item);
                 }

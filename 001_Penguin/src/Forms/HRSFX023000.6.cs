@@ -23,7 +23,7 @@ namespace Penguin.Forms
 			foreach (DataGridViewRow dataGridViewRow in this.gridviewCustom1.dataGridview.SelectedRows)
 			{
 				dataGridViewRow.Selected = false;
-				((DataRowView)dataGridViewRow.DataBoundItem)["chk"] = false;
+				((DataRowView)dataGridViewRow.DataBoundItem)[js.bta(141590)] = false;
 			}
 		}
 		/// <summary>

@@ -260,17 +260,17 @@ namespace Penguin.Forms
       // Any row index of zero or below, including a negative one, falls back to row 0.
       if (_rowindex > 0)
         num = _rowindex;
-      closeOrderParas.positionID = gridviewCustom1.dataGridview.Rows[num].Cells["PositionId"].Value.ToString();
-      closeOrderParas.currencyPairCode = gridviewCustom1.dataGridview.Rows[num].Cells["SymbolCode"].Value.ToString();
-      closeOrderParas.currencyPairText = gridviewCustom1.dataGridview.Rows[num].Cells["SymbolText"].Value.ToString();
+      closeOrderParas.positionID = gridviewCustom1.dataGridview.Rows[num].Cells[js.bta(149544)].Value.ToString();
+      closeOrderParas.currencyPairCode = gridviewCustom1.dataGridview.Rows[num].Cells[js.bta(149504)].Value.ToString();
+      closeOrderParas.currencyPairText = gridviewCustom1.dataGridview.Rows[num].Cells[js.bta(149734)].Value.ToString();
       // int.Parse throws if the cell is empty or not numeric.
-      closeOrderParas.orderType = int.Parse(gridviewCustom1.dataGridview.Rows[num].Cells["SideKBN"].Value.ToString());
-      closeOrderParas.remainedLOT = gridviewCustom1.dataGridview.Rows[num].Cells["ExitPossibleQty"].Value.ToString();
+      closeOrderParas.orderType = int.Parse(gridviewCustom1.dataGridview.Rows[num].Cells[js.bta(149723)].Value.ToString());
+      closeOrderParas.remainedLOT = gridviewCustom1.dataGridview.Rows[num].Cells[js.bta(148376)].Value.ToString();
       // The closed lot starts equal to the remaining lot, so the dialog opens set to close the
       // whole position.
       closeOrderParas.closedLOT = closeOrderParas.remainedLOT;
-      closeOrderParas.dealtPrice = gridviewCustom1.dataGridview.Rows[num].Cells["ExecPrice"].Value.ToString();
-      closeOrderParas.appraisalProfitLoss = gridviewCustom1.dataGridview.Rows[num].Cells["EvaluationGourijyunsonYen"].Value.ToString();
+      closeOrderParas.dealtPrice = gridviewCustom1.dataGridview.Rows[num].Cells[js.bta(148041)].Value.ToString();
+      closeOrderParas.appraisalProfitLoss = gridviewCustom1.dataGridview.Rows[num].Cells[js.bta(148030)].Value.ToString();
       // sender picks the order method and execution condition pair. For example, 4 gives method 1
       // with condition 9, and any value not listed falls back to 1 and 1.
       switch (sender)
@@ -391,25 +391,25 @@ namespace Penguin.Forms
       // The first row whose ID matches is used. Returns null when the position is not in m_tbData.
       for (int index = 0; index < m_tbData.Rows.Count; ++index)
       {
-        if (m_tbData.Rows[index]["PositionId"].ToString().Equals(posId))
+        if (m_tbData.Rows[index][js.bta(162952)].ToString().Equals(posId))
           return new PositionParas()
           {
-            positionID = m_tbData.Rows[index]["PositionId"].ToString(),
-            currencyPair = m_tbData.Rows[index]["SymbolText"].ToString(),
-            currencyPairCode = m_tbData.Rows[index]["SymbolCode"].ToString(),
-            sellBuyType = int.Parse(m_tbData.Rows[index]["SideKBN"].ToString()),
-            dealingLotNumber = m_tbData.Rows[index]["PositionQty"].ToString(),
-            remainLotNumber = m_tbData.Rows[index]["ExitPossibleQty"].ToString(),
-            dealingPrice = m_tbData.Rows[index]["ExecPrice"].ToString(),
-            appraisalRate = m_tbData.Rows[index]["EvaluationPrice"].ToString(),
-            pipProfitLoss = m_tbData.Rows[index]["PipGainLoss"].ToString(),
-            positionProfitLoss = m_tbData.Rows[index]["UnRealizedGourijyunsonYen"].ToString(),
-            unrealizedSwap = m_tbData.Rows[index]["ManagementCharge"].ToString(),
-            appraisalProfitLoss = m_tbData.Rows[index]["EvaluationGourijyunsonYen"].ToString(),
-            dealingDateTime = m_tbData.Rows[index]["ContractDateTime"].ToString(),
-            closeLimit = m_tbData.Rows[index]["SettleLimit"].ToString(),
-            closeStopLoss = m_tbData.Rows[index]["SettleStopLoss"].ToString(),
-            closeTrail = m_tbData.Rows[index]["SettleTrail"].ToString()
+            positionID = m_tbData.Rows[index][js.bta(162952)].ToString(),
+            currencyPair = m_tbData.Rows[index][js.bta(160613)].ToString(),
+            currencyPairCode = m_tbData.Rows[index][js.bta(159866)].ToString(),
+            sellBuyType = int.Parse(m_tbData.Rows[index][js.bta(159829)].ToString()),
+            dealingLotNumber = m_tbData.Rows[index][js.bta(159818)].ToString(),
+            remainLotNumber = m_tbData.Rows[index][js.bta(159807)].ToString(),
+            dealingPrice = m_tbData.Rows[index][js.bta(159764)].ToString(),
+            appraisalRate = m_tbData.Rows[index][js.bta(159753)].ToString(),
+            pipProfitLoss = m_tbData.Rows[index][js.bta(159968)].ToString(),
+            positionProfitLoss = m_tbData.Rows[index][js.bta(159948)].ToString(),
+            unrealizedSwap = m_tbData.Rows[index][js.bta(161241)].ToString(),
+            appraisalProfitLoss = m_tbData.Rows[index][js.bta(161230)].ToString(),
+            dealingDateTime = m_tbData.Rows[index][js.bta(161181)].ToString(),
+            closeLimit = m_tbData.Rows[index][js.bta(160883)].ToString(),
+            closeStopLoss = m_tbData.Rows[index][js.bta(160833)].ToString(),
+            closeTrail = m_tbData.Rows[index][js.bta(160814)].ToString()
           };
       }
       return (PositionParas) null;

@@ -27,14 +27,14 @@ namespace Penguin.Forms
                 // rows that share an order id but differ in sub id are treated as separate orders.
                 for (int j = 0; j < m_tableDGV2.Rows.Count; j++)
                 {
-                    if (m_tableDGV2.Rows[j][CN.ORDER_ID].ToString().Equals(lstDelete[i].OrderId) && m_tableDGV2.Rows[j][CN.ORDER_SUB_ID].ToString().Equals(lstDelete[i].OrderSubId))
+                    if (m_tableDGV2.Rows[j][js.bta(171564)].ToString().Equals(lstDelete[i].OrderId) && m_tableDGV2.Rows[j][js.bta(168807)].ToString().Equals(lstDelete[i].OrderSubId))
                     {
                         // The digit count stays 0 when the currency pair is not found in the
                         // master list, and UpdateSettlePosition is then called with 0.
                         int num = 0;
                         // The pair is looked up from the row before RemoveAt, because once the row
                         // is removed its values can no longer be read through m_tableDGV2.Rows[j].
-                        CURRENCYPAIR cURRENCYPAIRWithMasterIndexSortedList = CurencyPairs.Instance().GetCurrencyPairWithMasterIndexSortedList(m_tableDGV2.Rows[j][CN.SYMBOL_TEXT].ToString());
+                        CURRENCYPAIR cURRENCYPAIRWithMasterIndexSortedList = CurencyPairs.Instance().GetCurrencyPairWithMasterIndexSortedList(m_tableDGV2.Rows[j][js.bta(168783)].ToString());
                         if (cURRENCYPAIRWithMasterIndexSortedList != null)
                         {
                             // int.Parse throws if DecimalEffectiveDigit is not a plain integer
@@ -69,10 +69,10 @@ namespace Penguin.Forms
                     if (cURRENCYPAIRWithMasterIndexSortedList != null)
                     {
                         value = cURRENCYPAIRWithMasterIndexSortedList.SymbolText;
-                        dataRow[CN.SYMBOL_SEQUENCE] = cURRENCYPAIRWithMasterIndexSortedList.MarketCondition.symbolSequence;
+                        dataRow[js.bta(168724)] = cURRENCYPAIRWithMasterIndexSortedList.MarketCondition.symbolSequence;
                         num2 = int.Parse(cURRENCYPAIRWithMasterIndexSortedList.DecimalEffectiveDigit);
                     }
-                    dataRow[CN.ORDER_ID] = array[i].OrderId;
+                    dataRow[js.bta(171564)] = array[i].OrderId;
                     // A null status leaves the numeric status column unset and only blanks the
                     // display text. An empty status sets the numeric column to 0. A non-numeric,
                     // non-empty status makes int.Parse throw.
@@ -80,11 +80,11 @@ namespace Penguin.Forms
                     {
                         if (!string.IsNullOrEmpty(array[i].OrderStatus))
                         {
-                            dataRow[CN.ORDER_STATUS_CODE] = int.Parse(array[i].OrderStatus);
+                            dataRow[js.bta(168943)] = int.Parse(array[i].OrderStatus);
                         }
                         else
                         {
-                            dataRow[CN.ORDER_STATUS_CODE] = 0;
+                            dataRow[js.bta(168943)] = 0;
                         }
                         // A status that matches none of the known values gets a numeric column but
                         // no display text, so the text column keeps the table default.
@@ -143,34 +143,34 @@ namespace Penguin.Forms
                     }
                     else
                     {
-                        dataRow[CN.STATUS] = "";
+                        dataRow[js.bta(168911)] = "";
                     }
                     if (array[i].BuySellType != null)
                     {
-                        dataRow[CN.BUY_SELL_TYPE] = array[i].BuySellType;
-                        dataRow[CN.BUY_SELL_IMG] = CommonUtility.GetBuySellImage(array[i].BuySellType);
+                        dataRow[js.bta(166798)] = array[i].BuySellType;
+                        dataRow[js.bta(166428)] = CommonUtility.GetBuySellImage(array[i].BuySellType);
                     }
                     else
                     {
-                        dataRow[CN.BUY_SELL_IMG] = "";
-                        dataRow[CN.BUY_SELL_TYPE] = "";
+                        dataRow[js.bta(166428)] = "";
+                        dataRow[js.bta(166798)] = "";
                     }
                     if (array[i].SymbolCode != null)
                     {
-                        dataRow[CN.SYMBOL_CODE] = array[i].SymbolCode;
-                        dataRow[CN.SYMBOL_TEXT] = value;
+                        dataRow[js.bta(166409)] = array[i].SymbolCode;
+                        dataRow[js.bta(168783)] = value;
                     }
                     else
                     {
-                        dataRow[CN.SYMBOL_CODE] = "";
-                        dataRow[CN.SYMBOL_TEXT] = "";
+                        dataRow[js.bta(166409)] = "";
+                        dataRow[js.bta(168783)] = "";
                     }
                     // OrderSubId feeds two columns: the raw value, which the delete matching above
                     // compares against, and the order method label mapped from the ORDER_METHOD
                     // values.
                     if (!string.IsNullOrEmpty(array[i].OrderSubId))
                     {
-                        dataRow[CN.ORDER_SUB_ID] = array[i].OrderSubId;
+                        dataRow[js.bta(168807)] = array[i].OrderSubId;
                         if (array[i].OrderSubId.Equals(ORDER_METHOD_1_VALUE))
                         {
                             dataRow[CN.ORDER_SUB_DIV] = m_rm22.GetString(js.bta(166622), _culInfo);
@@ -210,11 +210,11 @@ namespace Penguin.Forms
                     }
                     else
                     {
-                        dataRow[CN.ORDER_SUB_DIV] = "";
+                        dataRow[js.bta(166651)] = "";
                     }
                     if (!string.IsNullOrEmpty(array[i].OrderDiv))
                     {
-                        dataRow[CN.ORDER_DIV] = array[i].OrderDiv;
+                        dataRow[js.bta(167359)] = array[i].OrderDiv;
                         if (array[i].OrderDiv.Equals(ORDER_TYPE_1_VALUE))
                         {
                             dataRow[CN.ORDER_TYPE_DISPLAY] = m_rm22.GetString(js.bta(164495), _culInfo);
@@ -234,11 +234,11 @@ namespace Penguin.Forms
                     }
                     else
                     {
-                        dataRow[CN.ORDER_TYPE_DISPLAY] = "";
+                        dataRow[js.bta(164483)] = "";
                     }
                     if (!string.IsNullOrEmpty(array[i].Straddle))
                     {
-                        dataRow[CN.CROSS_ORDER_DIV] = array[i].Straddle;
+                        dataRow[js.bta(178713)] = array[i].Straddle;
                         if (array[i].Straddle.Equals(CROSS_ORDER_1_VALUE))
                         {
                             dataRow[CN.CROSS_ORDER_DIV_DISPLAY] = m_rm22.GetString(js.bta(178902), _culInfo);
@@ -250,17 +250,17 @@ namespace Penguin.Forms
                     }
                     else
                     {
-                        dataRow[CN.CROSS_ORDER_DIV_DISPLAY] = "";
+                        dataRow[js.bta(178701)] = "";
                     }
                     // When OrderExpireType is missing, the raw column is stored as 0 rather than
                     // as an empty string.
                     if (!string.IsNullOrEmpty(array[i].OrderExpireType))
                     {
-                        dataRow[CN.ORDER_EXPIRE_TYPE] = array[i].OrderExpireType;
+                        dataRow[js.bta(178863)] = array[i].OrderExpireType;
                     }
                     else
                     {
-                        dataRow[CN.ORDER_EXPIRE_TYPE] = 0;
+                        dataRow[js.bta(178863)] = 0;
                     }
                     if (!string.IsNullOrEmpty(array[i].OrderType))
                     {
@@ -281,13 +281,13 @@ namespace Penguin.Forms
                             }
                             else
                             {
-                                dataRow[CN.ORDER_EXPIRE_DATETIME] = "";
-                                dataRow[CN.ORDER_EXPIRE_DATETIME_DISPLAY] = "";
+                                dataRow[js.bta(178516)] = "";
+                                dataRow[js.bta(178466)] = "";
                             }
                         }
                         else
                         {
-                            dataRow[CN.ORDER_EXPIRE_DATETIME] = string.Empty;
+                            dataRow[js.bta(178516)] = string.Empty;
                             if (array[i].OrderExpireType == EXPIRATION_1_VALUE)
                             {
                                 dataRow[CN.ORDER_EXPIRE_DATETIME_DISPLAY] = m_rm22.GetString(js.bta(179581), _culInfo);
@@ -308,7 +308,7 @@ namespace Penguin.Forms
                                 }
                                 else
                                 {
-                                    dataRow[CN.ORDER_EXPIRE_DATETIME_DISPLAY] = string.Empty;
+                                    dataRow[js.bta(178466)] = string.Empty;
                                 }
                             }
                             else if (array[i].OrderExpireType == EXPIRATION_4_VALUE)
@@ -321,13 +321,13 @@ namespace Penguin.Forms
                                 }
                                 else
                                 {
-                                    dataRow[CN.ORDER_EXPIRE_DATETIME_DISPLAY] = string.Empty;
+                                    dataRow[js.bta(178466)] = string.Empty;
                                 }
                             }
                         }
                         // The raw execution condition is stored whether or not it matches one of
                         // the 13 known values. An unmatched value leaves its display label unset.
-                        dataRow[CN.EXECUTION_CONDITION] = array[i].OrderType;
+                        dataRow[js.bta(179483)] = array[i].OrderType;
                         if (array[i].OrderType == EXECUTION_CONDITION_1_VALUE)
                         {
                             dataRow[CN.EXECUTION_CONDITION_DISPLAY] = m_rm22.GetString(js.bta(177904), _culInfo);
@@ -385,10 +385,10 @@ namespace Penguin.Forms
                     {
                         // With no OrderType the whole execution and expiry group is cleared, which
                         // overrides anything set from OrderExpireType above.
-                        dataRow[CN.EXECUTION_CONDITION_DISPLAY] = "";
-                        dataRow[CN.EXECUTION_CONDITION] = 0;
-                        dataRow[CN.ORDER_EXPIRE_DATETIME_DISPLAY] = "";
-                        dataRow[CN.ORDER_EXPIRE_DATETIME] = "";
+                        dataRow[js.bta(177722)] = "";
+                        dataRow[js.bta(179483)] = 0;
+                        dataRow[js.bta(178466)] = "";
+                        dataRow[js.bta(178516)] = "";
                     }
                     // Each price fills a display column, formatted to the pair's decimal digits
                     // (num2), and a numeric column parsed with double.Parse. double.Parse uses the
@@ -396,35 +396,35 @@ namespace Penguin.Forms
                     // will either parse wrongly or throw.
                     if (array[i].OrderPrice != null && array[i].OrderPrice != string.Empty)
                     {
-                        dataRow[CN.ORDER_PRICE] = CommonUtility.FormatLongValue(CommonUtility.FormatDecimalText(array[i].OrderPrice, num2));
-                        dataRow[CN.ORDER_PRICE_SORT] = double.Parse(array[i].OrderPrice);
+                        dataRow[js.bta(174965)] = CommonUtility.FormatLongValue(CommonUtility.FormatDecimalText(array[i].OrderPrice, num2));
+                        dataRow[js.bta(174915)] = double.Parse(array[i].OrderPrice);
                     }
                     else
                     {
-                        dataRow[CN.ORDER_PRICE] = string.Empty;
-                        dataRow[CN.ORDER_PRICE_SORT] = 0;
+                        dataRow[js.bta(174965)] = string.Empty;
+                        dataRow[js.bta(174915)] = 0;
                     }
                     if (!string.IsNullOrEmpty(array[i].AdjPrice))
                     {
-                        dataRow[CN.ADJUSTMENT_PRICE] = CommonUtility.FormatLongValue(CommonUtility.FormatDecimalText(array[i].AdjPrice, num2));
-                        dataRow[CN.ADJUSTMENT_PRICE_SORT] = double.Parse(array[i].AdjPrice);
+                        dataRow[js.bta(175069)] = CommonUtility.FormatLongValue(CommonUtility.FormatDecimalText(array[i].AdjPrice, num2));
+                        dataRow[js.bta(175027)] = double.Parse(array[i].AdjPrice);
                     }
                     else
                     {
-                        dataRow[CN.ADJUSTMENT_PRICE] = string.Empty;
-                        dataRow[CN.ADJUSTMENT_PRICE_SORT] = 0;
+                        dataRow[js.bta(175069)] = string.Empty;
+                        dataRow[js.bta(175027)] = 0;
                     }
                     if (array[i].OrderQty != null && array[i].OrderQty != string.Empty)
                     {
-                        dataRow[CN.ORDER_QUANTITY] = array[i].OrderQty;
+                        dataRow[js.bta(174714)] = array[i].OrderQty;
                         // Before int.Parse, a separator string is stripped from the quantity. The
                         // display column keeps the text as it was received.
                         dataRow[CN.ORDER_QUANTITY_SORT] = int.Parse(array[i].OrderQty.Replace(js.bta(174655), ""));
                     }
                     else
                     {
-                        dataRow[CN.ORDER_QUANTITY] = string.Empty;
-                        dataRow[CN.ORDER_QUANTITY_SORT] = 0;
+                        dataRow[js.bta(174714)] = string.Empty;
+                        dataRow[js.bta(174682)] = 0;
                     }
                     if (array[i].OrderReceivedDate != null && array[i].OrderReceivedDate != string.Empty)
                     {
@@ -434,60 +434,60 @@ namespace Penguin.Forms
                     }
                     else
                     {
-                        dataRow[CN.ORDER_RECEIVED_DATE] = string.Empty;
+                        dataRow[js.bta(174614)] = string.Empty;
                     }
                     if (!string.IsNullOrEmpty(array[i].Slippage))
                     {
-                        dataRow[CN.SLIPPAGE] = array[i].Slippage;
+                        dataRow[js.bta(174788)] = array[i].Slippage;
                     }
                     else
                     {
-                        dataRow[CN.SLIPPAGE] = string.Empty;
+                        dataRow[js.bta(174788)] = string.Empty;
                     }
                     if (!string.IsNullOrEmpty(array[i].PositionId))
                     {
-                        dataRow[CN.POSITION_ID] = array[i].PositionId;
+                        dataRow[js.bta(174723)] = array[i].PositionId;
                     }
                     else
                     {
-                        dataRow[CN.POSITION_ID] = string.Empty;
+                        dataRow[js.bta(174723)] = string.Empty;
                     }
-                    dataRow[CN.CANCELABLE_FLAG] = array[i].CancelableFlag;
-                    dataRow[CN.CORRECTABLE_FLAG] = array[i].CorrectableFlag;
+                    dataRow[js.bta(174386)] = array[i].CancelableFlag;
+                    dataRow[js.bta(174369)] = array[i].CorrectableFlag;
                     if (!string.IsNullOrEmpty(array[i].PipSpread))
                     {
-                        dataRow[CN.PIP_SPREAD] = CommonUtility.FormatLongValue(array[i].PipSpread);
+                        dataRow[js.bta(174353)] = CommonUtility.FormatLongValue(array[i].PipSpread);
                         // PipSpread is parsed as long, while prices are parsed as double. A
                         // fractional spread makes long.Parse throw.
-                        dataRow[CN.PIP_SPREAD_SORT] = long.Parse(array[i].PipSpread);
+                        dataRow[js.bta(174366)] = long.Parse(array[i].PipSpread);
                     }
                     else
                     {
-                        dataRow[CN.PIP_SPREAD] = string.Empty;
-                        dataRow[CN.PIP_SPREAD_SORT] = 0;
+                        dataRow[js.bta(174353)] = string.Empty;
+                        dataRow[js.bta(174366)] = 0;
                     }
                     if (!string.IsNullOrEmpty(array[i].ActivatePrice))
                     {
                         // ActivatePrice and AcceptSpread are formatted against the pair's symbol
                         // text (value) rather than its digit count. An unknown pair therefore
                         // passes an empty string here.
-                        dataRow[CN.ACTIVATE_PRICE] = CommonUtility.FormatLongValue(CommonUtility.FormatTextBySymbol(array[i].ActivatePrice, value));
-                        dataRow[CN.ACTIVATE_PRICE_SORT] = double.Parse(array[i].ActivatePrice);
+                        dataRow[js.bta(174582)] = CommonUtility.FormatLongValue(CommonUtility.FormatTextBySymbol(array[i].ActivatePrice, value));
+                        dataRow[js.bta(174568)] = double.Parse(array[i].ActivatePrice);
                     }
                     else
                     {
-                        dataRow[CN.ACTIVATE_PRICE] = string.Empty;
-                        dataRow[CN.ACTIVATE_PRICE_SORT] = 0d;
+                        dataRow[js.bta(174582)] = string.Empty;
+                        dataRow[js.bta(174568)] = 0d;
                     }
                     if (!string.IsNullOrEmpty(array[i].AcceptSpread))
                     {
-                        dataRow[CN.ACCEPT_SPREAD] = CommonUtility.FormatLongValue(CommonUtility.FormatTextBySymbol(array[i].AcceptSpread, value));
-                        dataRow[CN.ACCEPT_SPREAD_SORT] = double.Parse(array[i].AcceptSpread);
+                        dataRow[js.bta(174179)] = CommonUtility.FormatLongValue(CommonUtility.FormatTextBySymbol(array[i].AcceptSpread, value));
+                        dataRow[js.bta(174168)] = double.Parse(array[i].AcceptSpread);
                     }
                     else
                     {
-                        dataRow[CN.ACCEPT_SPREAD] = string.Empty;
-                        dataRow[CN.ACCEPT_SPREAD_SORT] = 0d;
+                        dataRow[js.bta(174179)] = string.Empty;
+                        dataRow[js.bta(174168)] = 0d;
                     }
                     if (!string.IsNullOrEmpty(array[i].ActivateDateTime))
                     {
@@ -496,7 +496,7 @@ namespace Penguin.Forms
                     }
                     else
                     {
-                        dataRow[CN.ACTIVATE_DATE_TIME] = string.Empty;
+                        dataRow[js.bta(174121)] = string.Empty;
                     }
                     // Each new order is inserted at position 0, so the last element of lstInsert
                     // ends up at the top of the table.
