@@ -1,3 +1,4 @@
+using Penguin.AppCode.Data.API;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -323,11 +324,19 @@ namespace Penguin.Tests
         /// The pair's bought minus sold quantity as the program holds it (RawPosition, kept by the
         /// ORD push through PositionUpdateManager).
         /// </summary>
-        private static decimal NetQty(string symbol)
+        /// <summary>
+        /// The net lots of the pair that the stand-in holds (buys less sells). The program's own
+        /// position list cannot be read here: its worker starts with a hidden culture name, which
+        /// the js stand-in leaves as an id (README).
+        /// </summary>
+        private decimal NetQty(string symbol)
         {
-            return PositionsUi.Run(() => RawPosition.Instance().InitPositionSearchService.PositiontSearchDtos
+            PositionInfomationByCondition service = new PositionInfomationByCondition { SessionId = server.SessionId, PositionSearchConditionDto = new PositionSearchCondition { SymbolCode = string.Empty } };
+            PIXAPIResponse reply = new PIXAPI().WebMethod(service.ToJson(true), C2Global.HttpsUrl + URL.GetPositionInfo);
+            service.ParseJson(reply.sRespJson);
+            return service.PositiontSearchDtos
                 .Where(p => p.SymbolCode == symbol)
-                .Sum(p => decimal.Parse(p.PositionQty, System.Globalization.CultureInfo.InvariantCulture) * (p.Side == "1" ? 1 : -1)));
+                .Sum(p => decimal.Parse(p.PositionQty, System.Globalization.CultureInfo.InvariantCulture) * (p.Side == "1" ? 1 : -1));
         }
 
         private static T Field<T>(object owner, string name) where T : class
