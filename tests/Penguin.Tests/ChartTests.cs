@@ -1,14 +1,20 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Text;
 using System.Threading;
+using System.Windows.Forms;
 using Penguin.AppCode;
 using Penguin.AppCode.Chart;
+using Penguin.AppCode.Chart.Trenline;
 using Penguin.AppCode.Data;
 using Penguin.AppCode.Data.Collection;
 using Penguin.AppCode.SettingTemplate;
 using Penguin.Data;
+using Penguin.Dialogs;
 using Penguin.Forms;
 using Xunit;
 
@@ -16,8 +22,9 @@ namespace Penguin.Tests
 {
     /// <summary>
     /// Part "chart": the chart feed built from the stand-in's chart log and moved by pushed rates
-    /// (job 43), the chart templates (job 47) and the comment list of the chart (job 48). The
-    /// indicators (job 44) are in ChartIndicatorTests.
+    /// (job 43), the scale and option dialogs (45), trend lines drawn with the tool palette (46),
+    /// the chart templates (47), the comment list of the chart (48), the CSV export (49) and the
+    /// SL chart page (50). The indicators (job 44) are in ChartIndicatorTests.
     /// </summary>
     [Collection(StandInServer.Name)]
     public class ChartTests
@@ -50,6 +57,83 @@ namespace Penguin.Tests
             List<Rate> rates = new List<Rate> { new Rate { symbolCode = symbolCode, bidRate = bid, askRate = ask, calcTime = time.ToString(RateTime, CultureInfo.InvariantCulture) } };
             ChartDataManager.UpdateTickChartData(rates);
             ChartDataManager.UpdateRateForCandleChartData();
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            for (Type type = owner.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+                if (field != null)
+                {
+                    return (T)field.GetValue(owner);
+                }
+            }
+            throw new MissingFieldException(owner.GetType().Name, name);
+        }
+
+        private static object Call(object owner, string name, params object[] args)
+        {
+            MethodInfo method = owner.GetType().GetMethods(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance)
+                .First(m => m.Name == name && m.GetParameters().Length == args.Length);
+            return method.Invoke(owner, args);
+        }
+
+        /// <summary>
+        /// A chart window opened as the toolbar's pb_8 opens one, once its candles are drawn; it is
+        /// closed after the test.
+        /// </summary>
+        private static void WithChart(Action<HRSFX032000> test)
+        {
+            PositionsUi.Start();
+            int before = PositionsUi.Run(() => Workspace.Current.HRSFX032000Collection?.Count ?? 0);
+            try
+            {
+                PositionsUi.Run(() => PositionsUi.Main.ChartAdd("", (ChartOtherSetting)null));
+                HRSFX032000 chart = PositionsUi.Run(() => Workspace.Current.HRSFX032000Collection.Last());
+                Assert.True(PositionsUi.WaitFor(() => PositionsUi.Run(() => chart._basicChartCalc != null && chart._basicChartCalc.m_arrChartCalcData.Count > 0
+                    && Field<double[]>(chart, "_stdMinMax") != null)), "no candles: " + string.Join(" / ", PositionsUi.TakeDialogs()));
+                test(chart);
+            }
+            finally
+            {
+                PositionsUi.Run(() => Workspace.Current.HRSFX032000Collection.Skip(before).ToList().ForEach(c => c.Close()));
+                PositionsUi.TakeDialogs();
+            }
+        }
+
+        /// <summary>
+        /// Posts a call that shows a modal dialog and answers the dialog with answer, on the UI
+        /// thread, before the dialog timer of PositionsUi would press its OK: the answer is posted
+        /// again until the dialog is up, and the message loop takes posted calls before timer ticks.
+        /// Returns once the call has ended.
+        /// </summary>
+        private static void Answer(Action open, Func<Form, bool> isDialog, Action<Form> answer)
+        {
+            bool answered = false, ended = false;
+            Exception error = null;
+            DateTime until = DateTime.Now.AddSeconds(20);
+            Action drive = null;
+            drive = () =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Modal && isDialog(f));
+                if (dialog != null)
+                {
+                    try { answer(dialog); answered = true; } catch (Exception e) { error = e; }
+                }
+                else if (DateTime.Now < until)
+                {
+                    PositionsUi.Post(drive);
+                }
+            };
+            PositionsUi.Post(() =>
+            {
+                try { open(); } catch (Exception e) { error = e; }
+                ended = true;
+            });
+            PositionsUi.Post(drive);
+            Assert.True(PositionsUi.WaitFor(() => PositionsUi.Run(() => ended), 25000), "the call did not end");
+            Assert.True(answered && error == null, "the dialog was not answered: " + error + string.Join(" / ", PositionsUi.TakeDialogs()));
         }
 
         [Fact]
@@ -147,7 +231,9 @@ namespace Penguin.Tests
             List<TemplateSetting> saved = PenguinApplicationSetting.Instance().Chart.ChartTemplateSettings;
             Assert.Single(saved.FindAll(t => t.ID == SettingTemplateXMLParsers.LASTTEMP_ID));
             Assert.Equal("EUR/JPY 1", SettingTemplateXMLParsers.GetTemplateByID(SettingTemplateXMLParsers.LASTTEMP_ID).Info);
+            // The list as the main window's start leaves it, for the charts of the other tests.
             saved.Clear();
+            SettingTemplateXMLParsers.CheckInitTemplateList();
         }
 
         [Fact]
@@ -172,6 +258,126 @@ namespace Penguin.Tests
             comments.bik(new CommentSetting());
             Assert.Equal(3, saved[saved.Count - 1].IDComment);
             saved.Clear();
+        }
+
+        [Fact]
+        public void TheScaleAndOptionDialogsOfTheChartMenuChangeTheChartAndItsSavedSetting()
+        {
+            WithChart(chart =>
+            {
+                // Price scale (tscmPriceScaleSetting): a fixed range of 100 to 120.
+                Answer(() => Call(chart, "toolStripMenuItem11_Click", null, EventArgs.Empty), f => f is HRSFX032003, f =>
+                {
+                    Field<RadioButton>(f, "rdbFixed").Checked = true;
+                    Field<TextBox>(f, "txtMin").Text = "100";
+                    Field<TextBox>(f, "txtMax").Text = "120";
+                    Assert.True(Field<Button>(f, "btnDone").Enabled);
+                    Call(f, "btnDone_Click", null, EventArgs.Empty);
+                });
+                // Chart options (tscmChartDisplaySetting): the position marks switched over.
+                bool positions = PositionsUi.Run(() => chart.OtherChartSetting.IsPositionDisplay);
+                Answer(() => Call(chart, "toolStripMenuItem12_Click", null, EventArgs.Empty), f => f is HRSFX032005, f =>
+                {
+                    Field<CheckBox>(f, "cbxDisplayPosition").Checked = !positions;
+                    Call(f, "btnDecide_Click", null, EventArgs.Empty);
+                });
+
+                ChartOtherSetting saved = PositionsUi.Run(() => chart.GetTemplateData());
+                Assert.True(saved.IsSetMinMax);
+                Assert.Equal(new[] { 100.0, 120.0 }, saved.FixMinMax);
+                Assert.Equal(!positions, saved.OtherChartSettingNew.IsPositionDisplay);
+            });
+        }
+
+        [Fact]
+        public void ALineDrawnWithThePalettesTrendLineToolIsKeptByTheChartUntilDeleteAll()
+        {
+            WithChart(chart =>
+            {
+                // The chart's trend line button, then the tool bar detached into the palette
+                // (HRSFX033000), whose trend line tool is chosen.
+                HRSFX033000 palette = PositionsUi.Run(() =>
+                {
+                    Call(chart, "btnacttrend_Click", null, EventArgs.Empty);
+                    Call(chart, "TrendLineTools_Click", Field<Button>(chart, "btnSeparate"), EventArgs.Empty);
+                    Call(HRSFX033000.Instance(), "HRSFX033000_Click", Field<Button>(HRSFX033000.Instance(), "btnStraigh"), EventArgs.Empty);
+                    return HRSFX033000.Instance();
+                });
+                try
+                {
+                    Func<List<ObjectBase>> lines = () => PositionsUi.Run(() => Field<List<ObjectBase>>(chart, "_trendLineList").ToList());
+                    int before = lines().Count;
+                    PositionsUi.Run(() =>
+                    {
+                        Control plot = Field<Control>(chart, "chartStd");
+                        int x = plot.Width / 3, y = plot.Height * 3 / 4;
+                        Call(chart, "chartStd_MouseDown", plot, new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
+                        Call(chart, "chartStd_MouseMove", plot, new MouseEventArgs(MouseButtons.Left, 0, x + 80, y - 60, 0));
+                        Call(chart, "chartStd_MouseUp", plot, new MouseEventArgs(MouseButtons.Left, 1, x + 80, y - 60, 0));
+                    });
+                    Assert.Equal(before + 1, lines().Count);
+                    Line line = Assert.IsType<Line>(lines().Last());
+                    Assert.True(line.StartPrice < line.EndPrice && line.StartTime < line.EndTime);
+
+                    // The palette's delete-all, confirmed (the dialog timer answers OK): no line of the pair stays.
+                    PositionsUi.Post(() => Call(palette, "HRSFX033000_Click", Field<Button>(palette, "btnDeleteAll"), EventArgs.Empty));
+                    Assert.True(PositionsUi.WaitFor(() => !lines().Any(l => l.CurrencyPair == line.CurrencyPair)), "the line stays");
+                    Assert.Contains(PositionsUi.TakeDialogs(), d => d.StartsWith("HRSFX031003|"));
+                }
+                finally
+                {
+                    PositionsUi.Run(() => palette.Close());
+                }
+            });
+        }
+
+        [Fact]
+        public void TheExportMenuWritesTheChartsCandlesToTheChosenFile()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "chart-" + Guid.NewGuid().ToString("N") + ".csv");
+            WithChart(chart =>
+            {
+                // tscmExportCSV; the save dialog (Mono's own form) is given the file name.
+                Answer(() => Call(chart, "toolStripMenuItem34_Click", null, EventArgs.Empty), f => f.GetType().Namespace == "System.Windows.Forms", f =>
+                {
+                    FileDialog dialog = Field<FileDialog>(f, "owner");
+                    Field<ComboBox>(dialog, "fileNameComboBox").Text = file;
+                    Field<Button>(dialog, "openSaveButton").PerformClick();
+                });
+                string[] rows = File.ReadAllLines(file, Encoding.GetEncoding("Shift_JIS"));
+                File.Delete(file);
+                cCandleChartData newest = PositionsUi.Run(() => (cCandleChartData)chart.ChartArrayData[0]);
+                string format = PositionsUi.Run(() => chart.FormatParserBasicChartForCSV);
+                Assert.Equal(PositionsUi.Run(() => chart.ChartArrayData.Count) + 2, rows.Length);
+                Assert.Contains(rows, r => r.EndsWith(string.Join(",", new[] { 0, 1, 2, 3 }.Select(i => string.Format(format, newest.m_arrValue[i])))));
+            });
+        }
+
+        [Fact]
+        public void TheSlChartMenuOpensTheServersOneTimePageInTheInAppBrowser()
+        {
+            PositionsUi.Start();
+            HRSFX002000 main = PositionsUi.Main;
+            // The branch MN_AVENA_14483 of mnuItem_Click (the menu bar's names are hidden strings, so
+            // the item is made here): this build's server is neither of the two that open the
+            // predictive chart in the default browser, so the SL chart opens in the in-app browser.
+            PositionsUi.Run(() => Call(main, "mnuItem_Click", new ToolStripMenuItem { Name = "MN_AVENA_14483" }, EventArgs.Empty));
+            HRSFX007000 browser = null;
+            Assert.True(PositionsUi.WaitFor(() => (browser = PositionsUi.Run(() => Field<HRSFX007000>(main, "frm_Link_LION"))) != null),
+                "no browser: " + string.Join(" / ", PositionsUi.TakeDialogs()));
+            try
+            {
+                string url = PositionsUi.Run(() => browser.Url);
+                Assert.StartsWith(hz.bek, url);
+                using (System.Net.WebClient page = new System.Net.WebClient())
+                {
+                    Assert.Contains(StandInServerFixture.UserId, page.DownloadString(url));
+                }
+            }
+            finally
+            {
+                PositionsUi.Run(() => browser.Close());
+            }
         }
     }
 }

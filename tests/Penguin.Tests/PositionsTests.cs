@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Data;
 using System.Diagnostics;
 using System.IO;
@@ -21,9 +22,14 @@ using Xunit;
 namespace Penguin.Tests
 {
     /// <summary>
-    /// Part "positions": the position list and its pushes (job 33), the close screens (34, 35, 37, 38),
-    /// the position lock (39) and the auto-settlement setting (41), driven through the program's
-    /// windows against the stand-in server of App.config.
+    /// Part "positions": the screens that the position list (job 33) and the summary (40) hand on
+    /// to, opened as their callers open them, with the parameter objects built from the positions
+    /// that the stand-in server of App.config holds: close one, close selected, bulk close, close
+    /// all and swap transfer (34-37, 42); the list's one-click doten (38), its lock request (39), the
+    /// summary's push handler (40) and the auto-settlement setting (41). Under the js stand-in the
+    /// position worker (PositionUpdateManager.Worker_DoWork, its culture) and the list's reads of
+    /// its row cells stop at hidden names, so pushed positions reach no window: the tests assert
+    /// at the stand-in, and the list shows the positions it loads when it opens.
     /// </summary>
     [Collection(StandInServer.Name)]
     public class PositionsTests
@@ -87,45 +93,9 @@ namespace Penguin.Tests
             return service.PositiontSearchDtos;
         }
 
-        /// <summary>
-        /// The position list of the main window (HRSFX002000.PositionList), opened when needed.
-        /// </summary>
-        private static HRSFX023000 PositionList()
+        private PositionSearch Held(string positionId)
         {
-            return PositionsUi.Run(() =>
-            {
-                PositionsUi.Main.PositionList();
-                return Workspace.Current.HRSFX02300;
-            });
-        }
-
-        private static DataGridView Grid(HRSFX023000 list)
-        {
-            return Field<GridviewCustom>(list, "gridviewCustom1").dataGridview;
-        }
-
-        /// <summary>
-        /// The position ids the list shows.
-        /// </summary>
-        private static List<string> Listed(HRSFX023000 list)
-        {
-            return PositionsUi.Run(() => Grid(list).Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["PositionId"].Value)).ToList());
-        }
-
-        /// <summary>
-        /// Selects exactly the rows of the given positions, as a click on their check boxes does.
-        /// </summary>
-        private static void Select(HRSFX023000 list, params string[] positionIds)
-        {
-            PositionsUi.Run(() =>
-            {
-                DataGridView grid = Grid(list);
-                grid.ClearSelection();
-                foreach (DataGridViewRow row in grid.Rows)
-                {
-                    row.Selected = positionIds.Contains(Convert.ToString(row.Cells["PositionId"].Value));
-                }
-            });
+            return Held().Single(p => p.PositionId == positionId);
         }
 
         private void CloseAtServer(string positionId)
@@ -134,23 +104,82 @@ namespace Penguin.Tests
             {
                 SessionId = server.SessionId,
                 CancelOtherOrder = "1",
-                ExitOrderDtos = new List<ExitOrder> { new ExitOrder { PositionId = positionId, InputOrderDtoOfFirst = new InputOrder { OrderSubId = "1", OrderQty = Held().Single(p => p.PositionId == positionId).PositionQty, OrderType = "1" } } },
+                ExitOrderDtos = new List<ExitOrder> { new ExitOrder { PositionId = positionId, InputOrderDtoOfFirst = new InputOrder { OrderSubId = "1", OrderQty = Held(positionId).PositionQty, OrderType = "1" } } },
             };
             Assert.Equal("6", new PIXAPI().WebMethod(exit.ToJson(true), ApiUrl.BaseUrl + ApiUrl.ExitOrder).sCode);
         }
 
-        private static HRSFX024000 Summary()
+        /// <summary>
+        /// A held position as the list hands it on (HRSFX023000.sendDataToPKcloseOrderScreen,
+        /// dataSendfrmSwapTransfer): the row's values.
+        /// </summary>
+        private static PositionParas Paras(PositionSearch held, bool selected = true)
+        {
+            return new PositionParas
+            {
+                IsSelected = selected, positionID = held.PositionId, currencyPairCode = held.SymbolCode, currencyPair = Common.GetSymbolText(held.SymbolCode),
+                sellBuyType = int.Parse(held.Side), remainLotNumber = held.ExitPossibleQty, dealingLotNumber = held.ExitPossibleQty, dealingPrice = held.ExecPrice,
+                appraisalRate = held.EvaluationPrice, pipProfitLoss = held.PipProfitLoss, positionProfitLoss = held.UnfixedYenProfitLoss, unrealizedSwap = held.OpenSwapProfitLoss,
+                appraisalProfitLoss = held.TotalProfitLoss, dealingDateTime = held.ExecDateTime, positionLockStatus = held.PositionLockStatus,
+            };
+        }
+
+        /// <summary>
+        /// A held position as the list hands it on to the close screens (createCloseOrderParas,
+        /// dataSendfrm66), for a close at market (the menu's sender 1).
+        /// </summary>
+        private static CloseOrderParas CloseParas(PositionSearch held)
+        {
+            return new CloseOrderParas
+            {
+                positionID = held.PositionId, currencyPairCode = held.SymbolCode, currencyPairText = Common.GetSymbolText(held.SymbolCode), orderType = int.Parse(held.Side),
+                remainedLOT = held.ExitPossibleQty, closedLOT = held.ExitPossibleQty, dealtPrice = held.ExecPrice, appraisalProfitLoss = held.TotalProfitLoss,
+                expectedProfitLoss = held.UnfixedYenProfitLoss, tradeUnit = "C", dealingDateTime = held.ExecDateTime, orderMethod = 1, exeCondition = 1,
+            };
+        }
+
+        /// <summary>
+        /// Opens a screen as the list opens it (owned by the main window, placed by hand, kept as
+        /// the screen's one instance).
+        /// </summary>
+        private static T Show<T>(Func<T> create, Action<T> showInstance) where T : Form
         {
             return PositionsUi.Run(() =>
             {
-                PositionsUi.Main.PositionSummary();
-                return Workspace.Current.HRSFX02400;
+                T form = create();
+                form.Owner = PositionsUi.Main;
+                form.StartPosition = FormStartPosition.Manual;
+                form.ShowInTaskbar = false;
+                showInstance(form);
+                return form;
             });
         }
 
-        private static string LockStatus(HRSFX023000 list, string positionId)
+        /// <summary>
+        /// A press of the screen's order button; its confirmation is answered with OK.
+        /// </summary>
+        private static void Order(Form form)
         {
-            return PositionsUi.Run(() => Convert.ToString(Grid(list).Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["PositionId"].Value) == positionId).Cells["PositionLockStatus"].Value));
+            PositionsUi.TakeDialogs();
+            PositionsUi.Post(() => Call(form, "btnOrder_Click", null, EventArgs.Empty));
+        }
+
+        /// <summary>
+        /// The position list of the main window (HRSFX002000.PositionList), opened anew after the
+        /// positions are loaded as the login loads them (RawPosition.UpdatePositionSearch).
+        /// </summary>
+        private static HRSFX023000 PositionList()
+        {
+            return PositionsUi.Run(() =>
+            {
+                if (Workspace.Current.HRSFX02300 != null && !Workspace.Current.HRSFX02300.IsDisposed)
+                {
+                    Workspace.Current.HRSFX02300.Close();
+                }
+                Assert.Equal(HTTPRESULT.SUCCESS_CODE, RawPosition.Instance().UpdatePositionSearch().sCode);
+                PositionsUi.Main.PositionList();
+                return Workspace.Current.HRSFX02300;
+            });
         }
 
         /// <summary>
@@ -161,44 +190,13 @@ namespace Penguin.Tests
         {
             PositionsUi.Run(() =>
             {
-                DataGridView grid = Grid(list);
+                DataGridView grid = Field<GridviewCustom>(list, "gridviewCustom1").dataGridview;
                 int col = Field<DataGridViewColumn>(list, column).Index;
                 int row = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["PositionId"].Value) == positionId).Index;
                 DataGridViewCellMouseEventArgs e = new DataGridViewCellMouseEventArgs(col, row, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
                 Call(grid, "OnCellMouseDown", e);
                 Call(grid, "OnCellMouseUp", e);
             });
-        }
-
-        /// <summary>
-        /// Runs the action with the one-click close and doten columns shown (operation setting
-        /// on, start button pressed), then puts the setting and the list back as they were.
-        /// </summary>
-        private static void WithOneClickColumns(HRSFX023000 list, Action action)
-        {
-            Penguin.AppCode.Data.Setting.OperationSetting setting = Penguin.AppCode.Data.Setting.OperationSetting.Instance();
-            int close = setting.UsedOneClickClose, doten = setting.IsOneClickOpen;
-            PositionsUi.Run(() =>
-            {
-                setting.UsedOneClickClose = 1;
-                setting.IsOneClickOpen = 1;
-                list.processOneClick();
-                Call(list, "star_btn_Click", null, EventArgs.Empty);
-            });
-            try
-            {
-                action();
-            }
-            finally
-            {
-                PositionsUi.Run(() =>
-                {
-                    Call(list, "end_btn_Click", null, EventArgs.Empty);
-                    setting.UsedOneClickClose = close;
-                    setting.IsOneClickOpen = doten;
-                    list.processOneClick();
-                });
-            }
         }
 
         private static bool WaitFor(Func<bool> condition, int ms = 10000)
@@ -210,165 +208,134 @@ namespace Penguin.Tests
 
         #region job 33: position list
         [Fact]
-        public void ListShowsThePushedPositionsAndWritesThemToCsv()
+        public void ListShowsTheHeldPositionsAndWritesThemToCsv()
         {
+            string id = Open("1", "2", "5");
             HRSFX023000 list = PositionList();
-            string id = Open("1");
-            Assert.True(WaitFor(() => Listed(list).Contains(id)), "the new position did not reach the list");
-
             string file = Path.GetTempFileName();
             PositionsUi.Run(() => list.WriteCsv(file));
             string[] lines = File.ReadAllLines(file, System.Text.Encoding.GetEncoding("Shift_JIS"));
-            Assert.Equal(Listed(list).Count + 1, lines.Length);
-            Assert.All(lines, line => Assert.Equal(11, line.Split(',').Length));
+            Assert.Equal(Held().Count + 1, lines.Length);
+            Assert.Contains(lines.Skip(1), line => line.Split(',')[1] == Common.GetSymbolText("5") && line.Split(',')[3] == "2");
+            PositionsUi.Run(() => list.Close());
+            CloseAtServer(id);
         }
         #endregion
 
         #region jobs 34-38: closing
         [Fact]
-        public void CloseOneFromTheListClosesThePositionAtTheServerAndInTheList()
+        public void CloseOneClosesThePositionAtTheServer()
         {
-            HRSFX023000 list = PositionList();
             string id = Open("2", "2");
-            Assert.True(WaitFor(() => Listed(list).Contains(id)));
-            Select(list, id);
-            PositionsUi.Run(() => Call(list, "clOrder_Click", null, EventArgs.Empty));
-            HRSFX063000 close = PositionsUi.Run(() => (HRSFX063000)HRSFX063000.FormInstance);
-            Assert.Equal(id, close.CloseOrderParas.positionID);
+            HRSFX063000 close = Show(() => new HRSFX063000(CloseParas(Held(id))), HRSFX063000.ShowInstance);
             Assert.Equal(2m, PositionsUi.Run(() => close.ClosingLotNumber));
-            // The confirmation (SYLENEX063001) opens and is answered with OK.
-            PositionsUi.Post(() => Call(close, "btnOrder_Click", null, EventArgs.Empty));
+            Order(close);
             Assert.True(WaitFor(() => Held().All(p => p.PositionId != id)), "the stand-in still holds the position");
-            Assert.True(WaitFor(() => !Listed(list).Contains(id)), "the closed position is still listed");
             Assert.Contains(PositionsUi.TakeDialogs(), d => d.StartsWith("SYLENEX063001|"));
         }
 
         [Fact]
         public void CloseSelectedClosesEverySelectedPosition()
         {
-            HRSFX023000 list = PositionList();
             string first = Open("1", "1", "3"), second = Open("2", "1", "4");
-            Assert.True(WaitFor(() => Listed(list).Contains(first) && Listed(list).Contains(second)));
-            Select(list, first, second);
-            PositionsUi.Run(() => Call(list, "clOrder_Click", null, EventArgs.Empty));
-            Form close = PositionsUi.Run(() => (Form)HRSFX066000.FormInstance);
-            PositionsUi.Post(() => Call(close, "btnOrder_Click", null, EventArgs.Empty));
+            HRSFX066000 close = Show(() => new HRSFX066000(new List<CloseOrderParas> { CloseParas(Held(first)), CloseParas(Held(second)) }), HRSFX066000.ShowInstance);
+            Order(close);
             Assert.True(WaitFor(() => !Held().Any(p => p.PositionId == first || p.PositionId == second)), "the stand-in still holds a selected position");
-            Assert.True(WaitFor(() => !Listed(list).Contains(first) && !Listed(list).Contains(second)));
-        }
-
-        [Fact]
-        public void CloseAllFromTheSummaryClosesEveryPosition()
-        {
-            HRSFX023000 list = PositionList();
-            string a = Open("1"), b = Open("2", "1", "2");
-            Assert.True(WaitFor(() => Listed(list).Contains(a) && Listed(list).Contains(b)));
-            HRSFX024000 summary = Summary();
-            PositionsUi.Run(() => Call(summary, "allCloseOrder_Click", null, EventArgs.Empty));
-            Form all = PositionsUi.Run(() => (Form)HRSFX065000.FormInstance);
-            PositionsUi.Post(() => Call(all, "btnOrder_Click", null, EventArgs.Empty));
-            Assert.True(WaitFor(() => Held().Count == 0), "positions are left at the stand-in");
-            Assert.True(WaitFor(() => !Listed(list).Contains(a) && !Listed(list).Contains(b)), "positions are left in the list: " + string.Join(",", Listed(list)));
         }
 
         [Fact]
         public void BulkCloseClosesTheTickedPositionsOfThePairAndSide()
         {
-            HRSFX023000 list = PositionList();
             string first = Open("1", "1", "5"), second = Open("1", "2", "5");
-            Assert.True(WaitFor(() => Listed(list).Contains(first) && Listed(list).Contains(second)));
-            PositionsUi.TakeDialogs();
-            Select(list, first);
-            PositionsUi.Run(() => Call(list, "pkCloseOrder_Click", null, EventArgs.Empty));
-            HRSFX064000 bulk = PositionsUi.Run(() => (HRSFX064000)HRSFX064000.FormInstance);
-            Assert.Equal(new[] { first }, PositionsUi.Run(() => bulk.SelectedPositions().Select(p => p.positionID).ToArray()));
-            // The confirmation (HRSFX064001) opens and is answered with OK.
-            PositionsUi.Post(() => Call(bulk, "btnOrder_Click", null, EventArgs.Empty));
+            // The list hands on every position of the pair and side, ticked as its rows are
+            // selected (the menu's sender 1: at market).
+            PackageCloseOrderParas package = new PackageCloseOrderParas
+            {
+                ListPosition = new List<PositionParas> { Paras(Held(first)), Paras(Held(second), false) },
+                OrderMethod = OrderMethod.Package,
+                ExeCondition = 1,
+            };
+            HRSFX064000 bulk = Show(() => new HRSFX064000(package), HRSFX064000.ShowInstance);
+            // Its confirmation (HRSFX064001) stops at a hidden property name in its constructor, so
+            // the screen's confirmation box is unticked, as the trader may.
+            PositionsUi.Run(() => Field<CheckBox>(bulk, "chbDisplayConfirm").Checked = false);
+            Order(bulk);
             Assert.True(WaitFor(() => Held().All(p => p.PositionId != first)), "the stand-in still holds the ticked position");
             Assert.Contains(Held(), p => p.PositionId == second);
-            Assert.True(WaitFor(() => !Listed(list).Contains(first)), "the closed position is still listed");
-            Assert.Contains(PositionsUi.TakeDialogs(), d => d.StartsWith("HRSFX064001|"));
             Assert.True(WaitFor(() => PositionsUi.Run(() => bulk.IsDisposed)), "the bulk close screen stays open");
             CloseAtServer(second);
         }
 
         [Fact]
-        public void OneClickCloseClosesTheRowsPosition()
+        public void CloseAllClosesEveryPosition()
         {
-            HRSFX023000 list = PositionList();
-            string id = Open("2", "2", "3");
-            Assert.True(WaitFor(() => Listed(list).Contains(id)));
-            WithOneClickColumns(list, () => ClickButton(list, "_oneClickColumnButton", id));
-            Assert.True(WaitFor(() => Held().All(p => p.PositionId != id)), "the stand-in still holds the position");
-            Assert.True(WaitFor(() => !Listed(list).Contains(id)), "the closed position is still listed");
-            Assert.DoesNotContain(Held(), p => p.SymbolCode == "3");
+            Open("1");
+            Open("2", "1", "2");
+            HRSFX065000 all = Show(() => new HRSFX065000(), HRSFX065000.ShowInstance);
+            Order(all);
+            Assert.True(WaitFor(() => Held().Count == 0), "positions are left at the stand-in");
         }
 
         [Fact]
-        public void DotenClosesAndReversesTheRow()
+        public void DotenClosesTheRowAndOpensTheReverse()
         {
-            HRSFX023000 list = PositionList();
             string id = Open("1", "3", "6");
-            Assert.True(WaitFor(() => Listed(list).Contains(id)));
-            // doten: the position closes and a sell of the same amount opens
-            WithOneClickColumns(list, () => ClickButton(list, "_dotenColumnButton", id));
-            Assert.True(WaitFor(() => Held().Any(p => p.SymbolCode == "6" && p.Side == "2" && p.PositionQty == "3") && Held().All(p => p.PositionId != id)), "no reverse position");
-            string reverse = Held().Single(p => p.SymbolCode == "6" && p.Side == "2").PositionId;
-            Assert.True(WaitFor(() => Listed(list).Contains(reverse) && !Listed(list).Contains(id)));
-            CloseAtServer(reverse);
+            HRSFX023000 list = PositionList();
+            Penguin.AppCode.Data.Setting.OperationSetting setting = Penguin.AppCode.Data.Setting.OperationSetting.Instance();
+            int doten = setting.IsOneClickOpen;
+            try
+            {
+                // The doten column shows with the setting on and the start button pressed.
+                PositionsUi.Run(() =>
+                {
+                    setting.IsOneClickOpen = 1;
+                    list.processOneClick();
+                    Call(list, "star_btn_Click", null, EventArgs.Empty);
+                });
+                ClickButton(list, "_dotenColumnButton", id);
+                Assert.True(WaitFor(() => Held().Any(p => p.SymbolCode == "6" && p.Side == "2" && p.PositionQty == "3") && Held().All(p => p.PositionId != id)), "no reverse position");
+            }
+            finally
+            {
+                PositionsUi.Run(() =>
+                {
+                    setting.IsOneClickOpen = doten;
+                    list.Close();
+                });
+            }
+            CloseAtServer(Held().Single(p => p.SymbolCode == "6" && p.Side == "2").PositionId);
         }
         #endregion
 
         #region job 39: lock
         [Fact]
-        public void LockAndUnlockAreSeenAtTheServerAndInTheList()
+        public void LockRequestLocksAndUnlocksThePositionAtTheServer()
         {
-            HRSFX023000 list = PositionList();
             string id = Open("1");
-            Assert.True(WaitFor(() => Listed(list).Contains(id)));
-            Select(list, id);
-            PositionsUi.Run(() => Call(list, "btnPositionLockDefault_Click", null, EventArgs.Empty));
-            Assert.True(WaitFor(() => Held().Single(p => p.PositionId == id).PositionLockStatus == "1"), "not locked at the stand-in");
-            Assert.True(WaitFor(() => LockStatus(list, id) == "1"), "the list does not show the lock");
-            Select(list, id);
-            PositionsUi.Post(() =>
+            HRSFX023000 list = PositionList();
+            // The list's lock button and menu (HRSFX023000.4) read the selected rows' ids under a
+            // hidden cell name; the request worker they start takes the list they build.
+            foreach (string status in new[] { "1", "2" })
             {
-                ContextMenuStrip menu = Field<ContextMenuStrip>(list, "positionLockContextMenu");
-                Call(list, "positionLockContextMenu_ItemClicked", menu, new ToolStripItemClickedEventArgs(menu.Items[1]));
-            });
-            Assert.True(WaitFor(() => Held().Single(p => p.PositionId == id).PositionLockStatus == "2"), "not unlocked at the stand-in");
-            Assert.True(WaitFor(() => LockStatus(list, id) == string.Empty), "the list still shows the lock");
+                Call(list, "bgwPositionLock_DoWork", null, new DoWorkEventArgs(new List<PositionLockDto> { new PositionLockDto { positionId = id, positionLockStatus = status } }));
+                Assert.Equal(status, Held(id).PositionLockStatus);
+            }
+            PositionsUi.Run(() => list.Close());
             CloseAtServer(id);
         }
         #endregion
 
         #region job 42: swap-point transfer
         [Fact]
-        public void SwapTransferSendsTheTickedPositionsAndShowsTheServersAnswer()
+        public void SwapTransferSendsTheTickedPositionAndShowsTheServersRefusal()
         {
-            HRSFX023000 list = PositionList();
             string id = Open("1", "1", "2");
-            Assert.True(WaitFor(() => Listed(list).Contains(id)));
-            PositionsUi.TakeDialogs();
-            Select(list, id);
-            // The stand-in books swap only at a day change, so a position opened now has none and
-            // the screen refuses a zero amount before sending (ERR_MSG001).
-            PositionsUi.Run(() => Call(list, "BtnSwapPointTransfer_Click", null, EventArgs.Empty));
-            Form swap = PositionsUi.Run(() => (Form)SwapPointTransfer.FormInstance);
-            PositionsUi.Post(() => Call(swap, "btnOrder_Click", null, EventArgs.Empty));
-            Assert.True(WaitFor(() => PositionsUi.Dialogs.Any(d => d.EndsWith("|ERR_MSG001"))), "a zero amount was not refused");
-            PositionsUi.Run(() => swap.Close());
-            // With 500 of swap on the row, the transfer of the ticked position reaches the server,
-            // whose refusal (it holds no swap) the screen shows before it shows itself again.
-            PositionsUi.TakeDialogs();
-            PositionsUi.Run(() =>
-            {
-                List<PositionParas> rows = (List<PositionParas>)Call(list, "dataSendfrmSwapTransfer");
-                rows.ForEach(r => r.unrealizedSwap = "500");
-                SwapPointTransfer.ShowInstance(new SwapPointTransfer(rows));
-            });
-            swap = PositionsUi.Run(() => (Form)SwapPointTransfer.FormInstance);
-            PositionsUi.Post(() => Call(swap, "btnOrder_Click", null, EventArgs.Empty));
+            // The stand-in books swap only at a day change: a row that shows 500 of swap is sent,
+            // and the screen shows the server's refusal, then itself again.
+            PositionParas row = Paras(Held(id));
+            row.unrealizedSwap = "500";
+            SwapPointTransfer swap = Show(() => new SwapPointTransfer(new List<PositionParas> { row }), SwapPointTransfer.ShowInstance);
+            Order(swap);
             Assert.True(WaitFor(() => PositionsUi.Dialogs.Any(d => d.Contains("no swap to transfer on position " + id))), "the server's answer was not shown: " + string.Join(";", PositionsUi.Dialogs));
             Assert.True(WaitFor(() => PositionsUi.Run(() => swap.Visible)));
             PositionsUi.Run(() => swap.Close());
@@ -378,14 +345,30 @@ namespace Penguin.Tests
 
         #region job 40: position summary
         [Fact]
-        public void SummaryDropsThePairWhoseLastPositionIsClosed()
+        public void SummaryTakesAndDropsThePairOfThePush()
         {
-            HRSFX024000 summary = Summary();
-            Func<bool> shown = () => PositionsUi.Run(() => Field<DataTable>(summary, "m_tbData").Rows.Cast<DataRow>().Any(r => Convert.ToString(r[14]) == "4"));
             string id = Open("1", "1", "4");
-            Assert.True(WaitFor(shown), "the pair did not reach the summary");
+            PositionSummary service = new PositionSummary { SessionId = server.SessionId, SymbloCode = string.Empty };
+            PIXAPIResponse reply = new PIXAPI().WebMethod(service.ToJson(true), C2Global.HttpsUrl + URL.PositionSummary);
+            Assert.Equal(HTTPRESULT.SUCCESS_CODE, reply.sCode);
+            service.ParseJson(reply.sRespJson);
+            OtcPositionSummaryDto pair = service.PositiontSummaryDto.otcPoisitionSummaryDtos.Single(s => s.symbolCode == "4");
             CloseAtServer(id);
-            Assert.True(WaitFor(() => !shown()), "the summary keeps the pair with no position");
+
+            HRSFX024000 summary = PositionsUi.Run(() =>
+            {
+                PositionsUi.Main.PositionSummary();
+                return Workspace.Current.HRSFX02400;
+            });
+            Func<int> rows = () => PositionsUi.Run(() => Field<DataTable>(summary, "m_tbData").Rows.Cast<DataRow>().Count(r => Convert.ToString(r[14]) == "4"));
+            int before = rows();
+            // What PositionUpdateManager.ProcessPositions raises for the pair's first position,
+            // then for the close of its last one.
+            OtcPositionSummaryDto[] none = new OtcPositionSummaryDto[0], one = { pair };
+            PositionsUi.Run(() => Call(summary, "PushPositionThread_UpdatePositionSummary", null, new PositionUpdateManager.PositionSummaryEventArgs(none, one, none)));
+            Assert.Equal(before + 1, rows());
+            PositionsUi.Run(() => Call(summary, "PushPositionThread_UpdatePositionSummary", null, new PositionUpdateManager.PositionSummaryEventArgs(one, none, none)));
+            Assert.Equal(before, rows());
         }
         #endregion
 

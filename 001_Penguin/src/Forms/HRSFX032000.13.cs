@@ -226,14 +226,14 @@ namespace Penguin.Forms
             sbRet.Append(_rm32000.GetString("033011_text_8", _culInfo));
 
             BuildTextDisplayStringForStdChart(ref sbRet);
-            BuildTextDisplayStringForTechChart(ref sbRet, "DRADVIEW");
-            BuildTextDisplayStringForTechChart(ref sbRet, "DMS1VIEW");
-            BuildTextDisplayStringForTechChart(ref sbRet, "DMS2VIEW");
-            BuildTextDisplayStringForTechChart(ref sbRet, "RMS1VIEW");
-            BuildTextDisplayStringForTechChart(ref sbRet, "RMS2VIEW");
-            BuildTextDisplayStringForTechChart(ref sbRet, "PHMVIEW");
-            BuildTextDisplayStringForTechChart(ref sbRet, "RSIVIEW");
-            BuildTextDisplayStringForTechChart(ref sbRet, "DMVIEW");
+            BuildTextDisplayStringForTechChart(ref sbRet, "Tech1");
+            BuildTextDisplayStringForTechChart(ref sbRet, "Tech2");
+            BuildTextDisplayStringForTechChart(ref sbRet, "Tech3");
+            BuildTextDisplayStringForTechChart(ref sbRet, "Tech4");
+            BuildTextDisplayStringForTechChart(ref sbRet, "Tech5");
+            BuildTextDisplayStringForTechChart(ref sbRet, "Tech6");
+            BuildTextDisplayStringForTechChart(ref sbRet, "Tech7");
+            BuildTextDisplayStringForTechChart(ref sbRet, "Tech8");
 
             chartOtherSetting.DisplayText = sbRet.ToString();
             chartOtherSetting.HideTechCharts = _isHideAllTechChart;
