@@ -268,6 +268,8 @@ namespace Penguin.Tests
             HRSFX041000 list = Show(() => new HRSFX041000());
             Func<int, bool> search = rows =>
             {
+                // as a user can, once the running search has given the button back
+                PositionsUi.WaitFor(() => Ui(() => ((Button)Member(list, "button4")).Enabled));
                 Click(list, "button4_Click", () => true);
                 return PositionsUi.WaitFor(() => Rows(Member(list, "ursDtViewCustom1")) == rows);
             };
