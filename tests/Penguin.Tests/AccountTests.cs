@@ -62,11 +62,18 @@ namespace Penguin.Tests
         }
 
         [Fact]
-        public void NewsListsTheServersNews()
+        public void NewsBarOpensTheDetailOfAHeadline()
         {
-            HRSFX026000 form = Ui(() => { Member(PositionsUi.Main, "News"); return Workspace.Current.HRSFX02600; });
-            Assert.True(PositionsUi.WaitFor(() => Ui(() => ((DataGridView)Member(Member(form, "gridViewDetail"), "dataGridview")).RowCount) > 0), string.Join("\n", PositionsUi.TakeDialogs()));
-            Close(form);
+            // The news window's list names each vendor through a hidden code table, which the js
+            // stand-in leaves as an id (README); a headline of the news bar opens the detail, here
+            // the stand-in's first news (stubs/server/settings.json).
+            Penguin.Controls.HRSFX002000.NewsItemClass item = new Penguin.Controls.HRSFX002000.NewsItemClass { NewsID = "1001", VendorID = "1", Title = "Dollar firm against the yen ahead of US data" };
+            PositionsUi.Run(() => item.ShowNewsDetails());
+            NewsDetails detail = Ui(() => Application.OpenForms.OfType<NewsDetails>().Single());
+            Func<string> text = () => Ui(() => ((Control)Member(detail, "rtxtDetails")).Text);
+            // the headline, the rule line, then the server's body
+            Assert.True(PositionsUi.WaitFor(() => text().Contains(item.Title) && text().EndsWith("as markets waited for US employment data.")), "the detail has no body: " + text());
+            Close(detail);
         }
 
         [Fact]

@@ -3255,12 +3255,11 @@ namespace Penguin.AppCode
         public static string GetCodeText(int code)
         {
             // The constant holds entries of the form "code,text", separated by the characters of
-            // the second constant. An entry of another form is passed over.
+            // the second constant. Every entry must start with an integer, or int.Parse throws.
             foreach (string entry in js.bta(297589).Split(js.bta(297564).ToCharArray()))
             {
                 string[] parts = entry.Split(new char[] { ',' });
-                int entryCode;
-                if (parts.Length > 1 && int.TryParse(parts[0], out entryCode) && entryCode == code)
+                if (int.Parse(parts[0]) == code)
                 {
                     return parts[1];
                 }

@@ -699,11 +699,10 @@ namespace Penguin.AppCode
                     posi = posi - (int.Parse(positionSearch.ExitPossibleQty));
                     cePoisitionSummaryDto.buyExitpossibleQty = posi.ToString();
                 }
-                // When no cached position of the symbol is left (the closed one is already out of
-                // the list, as RawOrderList.RefreshPositionSumary checks), the summary is removed.
-                // Its symbol is dropped from the recalculation list so it is reported only as
-                // removed, not also as updated.
-                if (!RawPosition.Instance().InitPositionSearchService.PositiontSearchDtos.Exists(x => x.SymbolCode == positionSearch.SymbolCode))
+                // When both sides equal that StringTable value, the summary is removed. Its symbol
+                // is dropped from the recalculation list so it is reported only as removed, not
+                // also as updated.
+                if (cePoisitionSummaryDto.sellExitPossibleQty.Equals(js.bta(284249)) && cePoisitionSummaryDto.buyExitpossibleQty.Equals(js.bta(284249)))
                 {
                     // RemoveAt uses the counter, so the entry's position must not change between
                     // the Find and this call.

@@ -164,12 +164,12 @@ namespace Penguin.Forms
                     // later selected row with this flag 1 leaves the value already set by earlier
                     // rows, and a later row with 0 clears it. Rows with any other value leave the
                     // flag unchanged.
-                    if (gridviewCustom1.dataGridview.Rows[i].Cells[OrderList_DataGridView_Meta.HDN_CORRECTABLE].Value.ToString().Equals((1).ToString()))
+                    if (gridviewCustom1.dataGridview.Rows[i].Cells[js.bta(114855)].Value.ToString().Equals((1).ToString()))
                     {
                         if (iCountRowSelected == 0)
                         {
                             bChangeOrderChoiceAllowable = true;
-                            string s123 = dtTableCopy.Rows[i][OrderList_DataGridView_Meta.ORDER_NO].ToString();
+                            string s123 = dtTableCopy.Rows[i][js.bta(114819)].ToString();
 
                             // Change is withdrawn for the first matching raw order that has
                             // execution condition 13, or that has condition 5, 6 or 7 together
@@ -213,7 +213,7 @@ namespace Penguin.Forms
                             bChangeOrderChoiceAllowable = false;
                         }
                     }
-                    else if (gridviewCustom1.dataGridview.Rows[i].Cells[OrderList_DataGridView_Meta.HDN_CORRECTABLE].Value.ToString().Equals((0).ToString()))
+                    else if (gridviewCustom1.dataGridview.Rows[i].Cells[js.bta(114855)].Value.ToString().Equals((0).ToString()))
                     {
                         bChangeOrderChoiceAllowable = false;
                     }
@@ -221,14 +221,14 @@ namespace Penguin.Forms
                     // Cancel follows the same pattern: only the first selected row can turn it on,
                     // and any selected row whose flag is 0 turns it off, so one unsuitable row in
                     // a multi-row selection disables Cancel for all.
-                    if (gridviewCustom1.dataGridview.Rows[i].Cells[OrderList_DataGridView_Meta.HDN_CANCELABLE].Value.ToString().Equals((1).ToString()))
+                    if (gridviewCustom1.dataGridview.Rows[i].Cells[js.bta(129823)].Value.ToString().Equals((1).ToString()))
                     {
                         if (iCountRowSelected == 0)
                         {
                             bCancelOrderChoiceAllowable = true;
                         }
                     }
-                    else if (gridviewCustom1.dataGridview.Rows[i].Cells[OrderList_DataGridView_Meta.HDN_CANCELABLE].Value.ToString().Equals((0).ToString()))
+                    else if (gridviewCustom1.dataGridview.Rows[i].Cells[js.bta(129823)].Value.ToString().Equals((0).ToString()))
                     {
                         bCancelOrderChoiceAllowable = false;
                     }

@@ -90,55 +90,55 @@ namespace Penguin.Forms
                         // no display text, so the text column keeps the table default.
                         if (array[i].OrderStatus.Equals(ORDER_STATUS_1_VALUE))
                         {
-                            dataRow[CN.STATUS] = m_rm22.GetString(js.bta(168870), _culInfo);
+                            dataRow[js.bta(168911)] = m_rm22.GetString(js.bta(168870), _culInfo);
                         }
                         else if (array[i].OrderStatus.Equals(ORDER_STATUS_2_VALUE))
                         {
-                            dataRow[CN.STATUS] = m_rm22.GetString(js.bta(168835), _culInfo);
+                            dataRow[js.bta(168911)] = m_rm22.GetString(js.bta(168835), _culInfo);
                         }
                         else if (array[i].OrderStatus.Equals(ORDER_STATUS_3_VALUE))
                         {
-                            dataRow[CN.STATUS] = m_rm22.GetString(js.bta(168534), _culInfo);
+                            dataRow[js.bta(168911)] = m_rm22.GetString(js.bta(168534), _culInfo);
                         }
                         else if (array[i].OrderStatus.Equals(ORDER_STATUS_4_VALUE))
                         {
-                            dataRow[CN.STATUS] = m_rm22.GetString(js.bta(168516), _culInfo);
+                            dataRow[js.bta(168911)] = m_rm22.GetString(js.bta(168516), _culInfo);
                         }
                         else if (array[i].OrderStatus.Equals(ORDER_STATUS_5_VALUE))
                         {
-                            dataRow[CN.STATUS] = m_rm22.GetString(js.bta(168674), _culInfo);
+                            dataRow[js.bta(168911)] = m_rm22.GetString(js.bta(168674), _culInfo);
                         }
                         else if (array[i].OrderStatus.Equals(ORDER_STATUS_6_VALUE))
                         {
-                            dataRow[CN.STATUS] = m_rm22.GetString(js.bta(168642), _culInfo);
+                            dataRow[js.bta(168911)] = m_rm22.GetString(js.bta(168642), _culInfo);
                         }
                         else if (array[i].OrderStatus.Equals(ORDER_STATUS_7_VALUE))
                         {
-                            dataRow[CN.STATUS] = m_rm22.GetString(js.bta(168610), _culInfo);
+                            dataRow[js.bta(168911)] = m_rm22.GetString(js.bta(168610), _culInfo);
                         }
                         else if (array[i].OrderStatus.Equals(ORDER_STATUS_8_VALUE))
                         {
-                            dataRow[CN.STATUS] = m_rm22.GetString(js.bta(168316), _culInfo);
+                            dataRow[js.bta(168911)] = m_rm22.GetString(js.bta(168316), _culInfo);
                         }
                         else if (array[i].OrderStatus.Equals(ORDER_STATUS_9_VALUE))
                         {
-                            dataRow[CN.STATUS] = m_rm22.GetString(js.bta(169731), _culInfo);
+                            dataRow[js.bta(168911)] = m_rm22.GetString(js.bta(169731), _culInfo);
                         }
                         else if (array[i].OrderStatus.Equals(ORDER_STATUS_10_VALUE))
                         {
-                            dataRow[CN.STATUS] = m_rm22.GetString(js.bta(169858), _culInfo);
+                            dataRow[js.bta(168911)] = m_rm22.GetString(js.bta(169858), _culInfo);
                         }
                         else if (array[i].OrderStatus.Equals(ORDER_STATUS_11_VALUE))
                         {
-                            dataRow[CN.STATUS] = m_rm22.GetString(js.bta(169342), _culInfo);
+                            dataRow[js.bta(168911)] = m_rm22.GetString(js.bta(169342), _culInfo);
                         }
                         else if (array[i].OrderStatus.Equals(ORDER_STATUS_12_VALUE))
                         {
-                            dataRow[CN.STATUS] = m_rm22.GetString(js.bta(169185), _culInfo);
+                            dataRow[js.bta(168911)] = m_rm22.GetString(js.bta(169185), _culInfo);
                         }
                         else if (array[i].OrderStatus.Equals(ORDER_STATUS_13_VALUE))
                         {
-                            dataRow[CN.STATUS] = m_rm22.GetString(js.bta(166859), _culInfo);
+                            dataRow[js.bta(168911)] = m_rm22.GetString(js.bta(166859), _culInfo);
                         }
                     }
                     else
@@ -173,39 +173,39 @@ namespace Penguin.Forms
                         dataRow[js.bta(168807)] = array[i].OrderSubId;
                         if (array[i].OrderSubId.Equals(ORDER_METHOD_1_VALUE))
                         {
-                            dataRow[CN.ORDER_SUB_DIV] = m_rm22.GetString(js.bta(166622), _culInfo);
+                            dataRow[js.bta(166651)] = m_rm22.GetString(js.bta(166622), _culInfo);
                         }
                         else if (array[i].OrderSubId.Equals(ORDER_METHOD_2_VALUE))
                         {
-                            dataRow[CN.ORDER_SUB_DIV] = m_rm22.GetString(js.bta(166586), _culInfo);
+                            dataRow[js.bta(166651)] = m_rm22.GetString(js.bta(166586), _culInfo);
                         }
                         else if (array[i].OrderSubId.Equals(ORDER_METHOD_3_VALUE))
                         {
-                            dataRow[CN.ORDER_SUB_DIV] = m_rm22.GetString(js.bta(166251), _culInfo);
+                            dataRow[js.bta(166651)] = m_rm22.GetString(js.bta(166251), _culInfo);
                         }
                         else if (array[i].OrderSubId.Equals(ORDER_METHOD_4_VALUE))
                         {
-                            dataRow[CN.ORDER_SUB_DIV] = m_rm22.GetString(js.bta(166194), _culInfo);
+                            dataRow[js.bta(166651)] = m_rm22.GetString(js.bta(166194), _culInfo);
                         }
                         else if (array[i].OrderSubId.Equals(ORDER_METHOD_5_VALUE))
                         {
-                            dataRow[CN.ORDER_SUB_DIV] = m_rm22.GetString(js.bta(166153), _culInfo);
+                            dataRow[js.bta(166651)] = m_rm22.GetString(js.bta(166153), _culInfo);
                         }
                         else if (array[i].OrderSubId.Equals(ORDER_METHOD_6_VALUE))
                         {
-                            dataRow[CN.ORDER_SUB_DIV] = m_rm22.GetString(js.bta(166355), _culInfo);
+                            dataRow[js.bta(166651)] = m_rm22.GetString(js.bta(166355), _culInfo);
                         }
                         else if (array[i].OrderSubId.Equals(ORDER_METHOD_7_VALUE))
                         {
-                            dataRow[CN.ORDER_SUB_DIV] = m_rm22.GetString(js.bta(166332), _culInfo);
+                            dataRow[js.bta(166651)] = m_rm22.GetString(js.bta(166332), _culInfo);
                         }
                         else if (array[i].OrderSubId.Equals(ORDER_METHOD_8_VALUE))
                         {
-                            dataRow[CN.ORDER_SUB_DIV] = m_rm22.GetString(js.bta(166276), _culInfo);
+                            dataRow[js.bta(166651)] = m_rm22.GetString(js.bta(166276), _culInfo);
                         }
                         else if (array[i].OrderSubId.Equals(ORDER_METHOD_9_VALUE))
                         {
-                            dataRow[CN.ORDER_SUB_DIV] = m_rm22.GetString(js.bta(167381), _culInfo);
+                            dataRow[js.bta(166651)] = m_rm22.GetString(js.bta(167381), _culInfo);
                         }
                     }
                     else
@@ -217,19 +217,19 @@ namespace Penguin.Forms
                         dataRow[js.bta(167359)] = array[i].OrderDiv;
                         if (array[i].OrderDiv.Equals(ORDER_TYPE_1_VALUE))
                         {
-                            dataRow[CN.ORDER_TYPE_DISPLAY] = m_rm22.GetString(js.bta(164495), _culInfo);
+                            dataRow[js.bta(164483)] = m_rm22.GetString(js.bta(164495), _culInfo);
                         }
                         else if (array[i].OrderDiv.Equals(ORDER_TYPE_2_VALUE))
                         {
-                            dataRow[CN.ORDER_TYPE_DISPLAY] = m_rm22.GetString(js.bta(164219), _culInfo);
+                            dataRow[js.bta(164483)] = m_rm22.GetString(js.bta(164219), _culInfo);
                         }
                         else if (array[i].OrderDiv.Equals(ORDER_TYPE_3_VALUE))
                         {
-                            dataRow[CN.ORDER_TYPE_DISPLAY] = m_rm22.GetString(js.bta(165381), _culInfo);
+                            dataRow[js.bta(164483)] = m_rm22.GetString(js.bta(165381), _culInfo);
                         }
                         else if (array[i].OrderDiv.Equals(ORDER_TYPE_4_VALUE))
                         {
-                            dataRow[CN.ORDER_TYPE_DISPLAY] = m_rm22.GetString(js.bta(165609), _culInfo);
+                            dataRow[js.bta(164483)] = m_rm22.GetString(js.bta(165609), _culInfo);
                         }
                     }
                     else
@@ -241,11 +241,11 @@ namespace Penguin.Forms
                         dataRow[js.bta(178713)] = array[i].Straddle;
                         if (array[i].Straddle.Equals(CROSS_ORDER_1_VALUE))
                         {
-                            dataRow[CN.CROSS_ORDER_DIV_DISPLAY] = m_rm22.GetString(js.bta(178902), _culInfo);
+                            dataRow[js.bta(178701)] = m_rm22.GetString(js.bta(178902), _culInfo);
                         }
                         else if (array[i].Straddle.Equals(CROSS_ORDER_2_VALUE))
                         {
-                            dataRow[CN.CROSS_ORDER_DIV_DISPLAY] = m_rm22.GetString(js.bta(178883), _culInfo);
+                            dataRow[js.bta(178701)] = m_rm22.GetString(js.bta(178883), _culInfo);
                         }
                     }
                     else
@@ -276,8 +276,8 @@ namespace Penguin.Forms
                                 // them. When OrderExpireTime is null, string concatenation treats
                                 // it as empty, so only the date plus the separator is passed.
                                 string dateTime = array[i].OrderExpireDate + js.bta(178553) + array[i].OrderExpireTime;
-                                dataRow[CN.ORDER_EXPIRE_DATETIME] = fn.afm(dateTime, 0, js.bta(178505));
-                                dataRow[CN.ORDER_EXPIRE_DATETIME_DISPLAY] = string.Empty;
+                                dataRow[js.bta(178516)] = fn.afm(dateTime, 0, js.bta(178505));
+                                dataRow[js.bta(178466)] = string.Empty;
                             }
                             else
                             {
@@ -290,11 +290,11 @@ namespace Penguin.Forms
                             dataRow[js.bta(178516)] = string.Empty;
                             if (array[i].OrderExpireType == EXPIRATION_1_VALUE)
                             {
-                                dataRow[CN.ORDER_EXPIRE_DATETIME_DISPLAY] = m_rm22.GetString(js.bta(179581), _culInfo);
+                                dataRow[js.bta(178466)] = m_rm22.GetString(js.bta(179581), _culInfo);
                             }
                             else if (array[i].OrderExpireType == EXPIRATION_2_VALUE)
                             {
-                                dataRow[CN.ORDER_EXPIRE_DATETIME_DISPLAY] = m_rm22.GetString(js.bta(179550), _culInfo);
+                                dataRow[js.bta(178466)] = m_rm22.GetString(js.bta(179550), _culInfo);
                             }
                             else if (array[i].OrderExpireType == EXPIRATION_3_VALUE)
                             {
@@ -304,7 +304,7 @@ namespace Penguin.Forms
                                 if (array[i].OrderExpireDate != null & array[i].OrderExpireDate != string.Empty)
                                 {
                                     string dateTime = array[i].OrderExpireDate + js.bta(178553) + array[i].OrderExpireTime;
-                                    dataRow[CN.ORDER_EXPIRE_DATETIME_DISPLAY] = fn.afm(dateTime, 0, js.bta(178505));
+                                    dataRow[js.bta(178466)] = fn.afm(dateTime, 0, js.bta(178505));
                                 }
                                 else
                                 {
@@ -317,7 +317,7 @@ namespace Penguin.Forms
                                 {
                                     // Expiration type 4 formats only the date, using mode 2 and a
                                     // separate format string, and no time part is added.
-                                    dataRow[CN.ORDER_EXPIRE_DATETIME_DISPLAY] = fn.afm(array[i].OrderExpireDate, 2, js.bta(179499));
+                                    dataRow[js.bta(178466)] = fn.afm(array[i].OrderExpireDate, 2, js.bta(179499));
                                 }
                                 else
                                 {
@@ -330,55 +330,55 @@ namespace Penguin.Forms
                         dataRow[js.bta(179483)] = array[i].OrderType;
                         if (array[i].OrderType == EXECUTION_CONDITION_1_VALUE)
                         {
-                            dataRow[CN.EXECUTION_CONDITION_DISPLAY] = m_rm22.GetString(js.bta(177904), _culInfo);
+                            dataRow[js.bta(177722)] = m_rm22.GetString(js.bta(177904), _culInfo);
                         }
                         else if (array[i].OrderType == EXECUTION_CONDITION_2_VALUE)
                         {
-                            dataRow[CN.EXECUTION_CONDITION_DISPLAY] = m_rm22.GetString(js.bta(177893), _culInfo);
+                            dataRow[js.bta(177722)] = m_rm22.GetString(js.bta(177893), _culInfo);
                         }
                         else if (array[i].OrderType == EXECUTION_CONDITION_3_VALUE)
                         {
-                            dataRow[CN.EXECUTION_CONDITION_DISPLAY] = m_rm22.GetString(js.bta(177849), _culInfo);
+                            dataRow[js.bta(177722)] = m_rm22.GetString(js.bta(177849), _culInfo);
                         }
                         else if (array[i].OrderType == EXECUTION_CONDITION_4_VALUE)
                         {
-                            dataRow[CN.EXECUTION_CONDITION_DISPLAY] = m_rm22.GetString(js.bta(177529), _culInfo);
+                            dataRow[js.bta(177722)] = m_rm22.GetString(js.bta(177529), _culInfo);
                         }
                         else if (array[i].OrderType == EXECUTION_CONDITION_5_VALUE)
                         {
-                            dataRow[CN.EXECUTION_CONDITION_DISPLAY] = m_rm22.GetString(js.bta(177497), _culInfo);
+                            dataRow[js.bta(177722)] = m_rm22.GetString(js.bta(177497), _culInfo);
                         }
                         else if (array[i].OrderType == EXECUTION_CONDITION_6_VALUE)
                         {
-                            dataRow[CN.EXECUTION_CONDITION_DISPLAY] = m_rm22.GetString(js.bta(177585), _culInfo);
+                            dataRow[js.bta(177722)] = m_rm22.GetString(js.bta(177585), _culInfo);
                         }
                         else if (array[i].OrderType == EXECUTION_CONDITION_7_VALUE)
                         {
-                            dataRow[CN.EXECUTION_CONDITION_DISPLAY] = m_rm22.GetString(js.bta(177580), _culInfo);
+                            dataRow[js.bta(177722)] = m_rm22.GetString(js.bta(177580), _culInfo);
                         }
                         else if (array[i].OrderType == EXECUTION_CONDITION_8_VALUE)
                         {
-                            dataRow[CN.EXECUTION_CONDITION_DISPLAY] = m_rm22.GetString(js.bta(177551), _culInfo);
+                            dataRow[js.bta(177722)] = m_rm22.GetString(js.bta(177551), _culInfo);
                         }
                         else if (array[i].OrderType == EXECUTION_CONDITION_9_VALUE)
                         {
-                            dataRow[CN.EXECUTION_CONDITION_DISPLAY] = m_rm22.GetString(js.bta(177234), _culInfo);
+                            dataRow[js.bta(177722)] = m_rm22.GetString(js.bta(177234), _culInfo);
                         }
                         else if (array[i].OrderType == EXECUTION_CONDITION_10_VALUE)
                         {
-                            dataRow[CN.EXECUTION_CONDITION_DISPLAY] = m_rm22.GetString(js.bta(177210), _culInfo);
+                            dataRow[js.bta(177722)] = m_rm22.GetString(js.bta(177210), _culInfo);
                         }
                         else if (array[i].OrderType == EXECUTION_CONDITION_11_VALUE)
                         {
-                            dataRow[CN.EXECUTION_CONDITION_DISPLAY] = m_rm22.GetString(js.bta(177174), _culInfo);
+                            dataRow[js.bta(177722)] = m_rm22.GetString(js.bta(177174), _culInfo);
                         }
                         else if (array[i].OrderType == EXECUTION_CONDITION_12_VALUE)
                         {
-                            dataRow[CN.EXECUTION_CONDITION_DISPLAY] = m_rm22.GetString(js.bta(177164), _culInfo);
+                            dataRow[js.bta(177722)] = m_rm22.GetString(js.bta(177164), _culInfo);
                         }
                         else if (array[i].OrderType == EXECUTION_CONDITION_13_VALUE)
                         {
-                            dataRow[CN.EXECUTION_CONDITION_DISPLAY] = m_rm22.GetString(js.bta(177390), _culInfo);
+                            dataRow[js.bta(177722)] = m_rm22.GetString(js.bta(177390), _culInfo);
                         }
                     }
                     else
@@ -419,7 +419,7 @@ namespace Penguin.Forms
                         dataRow[js.bta(174714)] = array[i].OrderQty;
                         // Before int.Parse, a separator string is stripped from the quantity. The
                         // display column keeps the text as it was received.
-                        dataRow[CN.ORDER_QUANTITY_SORT] = int.Parse(array[i].OrderQty.Replace(js.bta(174655), ""));
+                        dataRow[js.bta(174682)] = int.Parse(array[i].OrderQty.Replace(js.bta(174655), ""));
                     }
                     else
                     {
@@ -430,7 +430,7 @@ namespace Penguin.Forms
                     {
                         // The result of Split is discarded, so this call has no effect on the row.
                         array[i].OrderReceivedDate.Split('.');
-                        dataRow[CN.ORDER_RECEIVED_DATE] = fn.afq(array[i].OrderReceivedDate, js.bta(174835));
+                        dataRow[js.bta(174614)] = fn.afq(array[i].OrderReceivedDate, js.bta(174835));
                     }
                     else
                     {
@@ -492,7 +492,7 @@ namespace Penguin.Forms
                     if (!string.IsNullOrEmpty(array[i].ActivateDateTime))
                     {
                         array[i].ActivateDateTime.Split('.');
-                        dataRow[CN.ACTIVATE_DATE_TIME] = fn.afq(array[i].ActivateDateTime, js.bta(174835));
+                        dataRow[js.bta(174121)] = fn.afq(array[i].ActivateDateTime, js.bta(174835));
                     }
                     else
                     {

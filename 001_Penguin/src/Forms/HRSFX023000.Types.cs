@@ -14,11 +14,6 @@ namespace Penguin.Forms
             public const string ORDER_ID = "orderId";
             public const string ORDER_SUB_ID = "orderSubId";
             public const string SYMBOL_CODE = "symbolCode";
-            public const string SYMBOL_TEXT = "symbolText";
-            public const string SYMBOL_SEQUENCE = "symbolSequence";
-            public const string BUY_SELL_TYPE = "buySellType";
-            public const string BUY_SELL_IMG = "buySellImg";
-            public const string ORDER_SUB_DIV = "orderSubDiv";
             public const string ORDER_STATUS_CODE = "orderStatusDiv";
             public const string STATUS = "orderStatus";
             public const string ORDER_DIV = "orderDiv";

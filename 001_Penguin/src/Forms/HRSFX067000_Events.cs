@@ -31,7 +31,7 @@ namespace Penguin.Forms
             OrderRequestData orderResult = e.Result as OrderRequestData;
             // The completed doten work is routed on its Command text; the first branch shows the
             // accept message, ends the pending state and stops any watcher.
-            if (orderResult.Command.Equals(OrderRequestData.RESULT_ERROR))
+            if (orderResult.Command.Equals(js.bta(131293)))
             {
                 CommonUtility.ShowErrorDialog(_culInfo, orderResult.Message, this);
                 _isRunDeleteOrder = false;
@@ -41,7 +41,7 @@ namespace Penguin.Forms
                 }
                 inputData = null;
             }
-            else if (orderResult.Command.Equals(OrderRequestData.RESULT_ACCEPTED))
+            else if (orderResult.Command.Equals(js.bta(131219)))
             {
                 // A successful accept with an order number below 1, including text that does not
                 // parse, is treated as done right away and no watcher is started.
@@ -87,7 +87,7 @@ namespace Penguin.Forms
                 // This command shows the spread error through a dialog with a "do not show again"
                 // option, unless the user has already turned it off; OnCloseDialog handles its
                 // close.
-                if (orderResult.Command.Equals(OrderRequestData.RESULT_SPREAD))
+                if (orderResult.Command.Equals(js.bta(132179)))
                 {
                     if (!PenguinApplicationSetting.Instance().AppSetting.ShowSpreadErrorSetting)
                     {

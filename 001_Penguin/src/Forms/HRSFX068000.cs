@@ -490,15 +490,15 @@ namespace Penguin.Forms
 
                 // On an accepted result, the returned order id is watched for up to 3000 on the UI
                 // thread, where the watcher lives.
-                if (result == ApplicationErrorCode.API_ERROR_CODE_SUCCESS)
+                if (result == js.bta(146640))
                 {
                     data.OrderIds.Add(orderId);
                     this.Invoke(new MethodInvoker(() => WaitOrder(data)));
                 }
-                else if (result == ApplicationErrorCode.OPERATOR_CANCEL || result == string.Empty)
+                else if (result == js.bta(144248) || result == string.Empty)
                 {
                     this.Invoke(new MethodInvoker(() => data.Watcher.Stop()));
-                    if (result == ApplicationErrorCode.OPERATOR_CANCEL)
+                    if (result == js.bta(144248))
                     {
                         this.BeginInvoke(new MethodInvoker(() => CommonUtility.ShowErrorDialog(_culInfo, data.Message, this)));
                     }
@@ -519,7 +519,7 @@ namespace Penguin.Forms
             {
                 for (int i = 0; i < lstData.Count; i++)
                 {
-                    if (lstData[i].Result == ApplicationErrorCode.API_ERROR_CODE_SUCCESS && !lstData[i].Watcher.IsFinished)
+                    if (lstData[i].Result == js.bta(141928) && !lstData[i].Watcher.IsFinished)
                     {
                         break;
                     }

@@ -478,18 +478,17 @@ namespace Penguin.Controls.HRSFX067000
         /// <summary>
         /// IsDraw is raised before the validation check and lowered again if the order is not sent.
         /// The order fields are filled before SendOrder is called, so they hold this click's
-        /// values. While the box shows no rate yet (the placeholder) nothing is sent.
+        /// values. The tag price must parse as a decimal, or this throws.
         /// </summary>
         private void currencyControl_SendOrder(SellBuyType sbType, CtrlCurrency.TagInfo tagInfor)
         {
             IsDraw = true;
             IQuickOrder frmOrder = this._parentForm as IQuickOrder;
-            decimal price;
-            if (frmOrder != null && tagInfor != null && decimal.TryParse(tagInfor.Price, out price) && frmOrder.IsCheckValidation)
+            if (frmOrder != null && frmOrder.IsCheckValidation)
             {
                 //Send to order
                 m_OrderSellBuy = (int)sbType;
-                m_OrderPrice = price;
+                m_OrderPrice = decimal.Parse(tagInfor.Price);
                 m_SeqNumber = tagInfor.SeqNumber;
                 m_CalcTime = tagInfor.CalcTime;
                 frmOrder.SendOrder();

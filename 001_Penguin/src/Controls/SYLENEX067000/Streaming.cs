@@ -402,12 +402,11 @@ namespace Penguin.Controls.SYLENEX067000
             IsDraw = true;
 
             var orderForm = (IQuickOrder)_parentForm;
-            // While the box shows no rate yet (the placeholder) nothing is sent.
-            decimal price;
-            if (orderForm != null && tagInfor != null && decimal.TryParse(tagInfor.Price, out price) && orderForm.IsCheckValidation == true)
+            if (orderForm != null && orderForm.IsCheckValidation == true)
             {
                 m_OrderSellBuy = (int)sbType;
-                m_OrderPrice = price;
+                // decimal.Parse throws if the tag price is not a number.
+                m_OrderPrice = decimal.Parse(tagInfor.Price);
                 m_SeqNumber = tagInfor.SeqNumber;
                 m_CalcTime = tagInfor.CalcTime;
                 orderForm.SendOrder();
