@@ -98,7 +98,10 @@ namespace Penguin.Tests
         {
             PositionsUi.Post(() => Member(PositionsUi.Main, "Version"));
             Assert.True(PositionsUi.WaitFor(() => PositionsUi.Dialogs.Any()));
-            Assert.StartsWith("HRSFX013000|", PositionsUi.TakeDialogs().Single());
+            string dialog = PositionsUi.TakeDialogs().Single();
+            Assert.StartsWith("HRSFX013000|", dialog);
+            // the build date is the linker timestamp of the program (a deterministic build writes a hash there)
+            Assert.Contains(System.IO.File.GetLastWriteTime(typeof(Penguin.Program).Assembly.Location).ToString("yyyy/MM/dd"), dialog);
         }
 
         private static void Set(Form form, string box, string text) => PositionsUi.Run(() => ((Control)Member(form, box)).Text = text);
