@@ -278,6 +278,52 @@ namespace Penguin.Tests
         }
 
         [Fact]
+        public void ACopiedTabIsDeletedWithItsRateListAndTheListLeavesItsLayoutForTheNextOne()
+        {
+            Assert.True(Ui(() => (bool)Call(bar, "TabAdd", "Rates")));
+            int source = Ui(() => Workspace.Workspaces.Count - 1);
+            Assert.True(Ui(() => main.RateList()));
+            // Copied after itself (the name dialog is answered with OK) and selected: its rate
+            // list is a window of the main window's MDI client.
+            PositionsUi.Post(() => Call(bar, "MoveOrCopy", source, source + 1, true, "Rates[2]"));
+            Assert.True(WaitUi(() => Workspace.Workspaces.Count == source + 2), "no copy");
+            HRSFX021000 copy = Ui(() => Workspace.Workspaces[source + 1].HRSFX02100);
+            Assert.True(Ui(() => copy.MdiParent == main));
+
+            PenguinApplicationSetting setting = PenguinApplicationSetting.Instance();
+            DefaultSettingFormTemplate template = setting.DefaultSettingFormTemplate;
+            List<Exception> thrown = new List<Exception>();
+            System.Threading.ThreadExceptionEventHandler onThrown = (sender, e) => thrown.Add(e.Exception);
+            try
+            {
+                setting.DefaultSettingFormTemplate = new DefaultSettingFormTemplate();
+                Ui(() =>
+                {
+                    Application.ThreadException += onThrown;
+                    RightClickTab(source + 1);
+                    Assert.True((bool)Call(bar, "TabDelete"));
+                    Application.ThreadException -= onThrown;
+                });
+                Assert.Empty(thrown);
+                Assert.True(Ui(() => copy.IsDisposed && main.Visible));
+                Assert.Equal(source + 1, Ui(() => Workspace.Workspaces.Count));
+                // The closed list's columns are the template of the next rate list.
+                Assert.True(setting.DefaultSettingFormTemplate.HasFormRateListSetting);
+                Assert.Equal(14, setting.DefaultSettingFormTemplate.RateListFormSetting.RateColumnList.Count);
+            }
+            finally
+            {
+                Ui(() =>
+                {
+                    Application.ThreadException -= onThrown;
+                    RightClickTab(source);
+                    Call(bar, "TabDelete");
+                });
+                setting.DefaultSettingFormTemplate = template;
+            }
+        }
+
+        [Fact]
         public void NoTabIsAddedPastEight()
         {
             for (int i = Ui(() => Workspace.Workspaces.Count); i < 8; i++)

@@ -718,6 +718,10 @@ namespace Penguin.Forms
 		{
 			ColorSetting.RemoveEventDesignSettingSaved(SettingsSavingEventHandler);
 			Raw.UpdateRate -= Raw_UpdateRate;
+			// Before base.OnClosed, as it reads widths and pair order from _dgv and _CPsList: under Mono
+			// the main window's MDI client disposes a window of its own (the grid with it) in the Closed
+			// event, before FormClosed.
+			SaveCurrentFormState();
 			base.OnClosed(e);
 		}
 
@@ -3314,9 +3318,6 @@ namespace Penguin.Forms
 
 		private void HRSFX021000_FormClosed(object sender, FormClosedEventArgs e)
 		{
-			// Runs first because it reads widths and pair order from _dgv and _CPsList, which are
-			// disposed and cleared below.
-			SaveCurrentFormState();
 			if (_animationTimer != null)
 			{
 				_animationTimer.Stop();
