@@ -132,7 +132,9 @@ namespace Penguin.Forms
 			
 			KillAllProcess();
 			
-			_state = 0;
+			// Logging out (state 2): WndProc lets through without asking the WM_CLOSE that Application.Exit
+			// sends the forms under Mono.
+			_state = (int)ProcessSatus.FN_LogOut;
 
 			Program.runningForm = Program.MainForm.None;
 
