@@ -307,17 +307,31 @@ namespace Penguin.Tests
             dealt = true;
         }
 
+        /// <summary>The condition screen decided with its pair and side on "all", for the history type at index type.</summary>
+        private static HRSFX050000 Condition(int type)
+        {
+            HRSFX050000 condition = Show(() => new HRSFX050000(0));
+            PositionsUi.Run(() => ((ComboBox)Member(condition, "cboSearchHistory")).SelectedIndex = type);
+            Click(condition, "btnDecide_Click", () => condition.DialogResult == DialogResult.OK);
+            Assert.Equal(type, condition.GoToScreen);
+            return condition;
+        }
+
         [Fact]
-        public void HistorySearchListsTheDeals()
+        public void HistorySearchWithAllListsTheDealsAndTheOrders()
         {
             Deal();
-            HRSFX050000 condition = Show(() => new HRSFX050000(0));
-            Click(condition, "btnDecide_Click", () => condition.DialogResult == DialogResult.OK);
-            Assert.Equal(0, condition.GoToScreen);
+            HRSFX050000 condition = Condition(0);
             HRSFX050001 list = Show(() => new HRSFX050001(condition.SearchPara));
             Close(condition);
             Assert.True(PositionsUi.WaitFor(() => Ui(() => ((DataTable)Member(list, "_dataTable")).Rows.Count) > 0), string.Join("\n", PositionsUi.TakeDialogs()));
             Close(list);
+            // the order history, as the main window opens it (HistorySearching)
+            condition = Condition(1);
+            HRSFX050002 orders = Show(() => new HRSFX050002 { SearchPara = condition.SearchPara });
+            Close(condition);
+            Assert.True(PositionsUi.WaitFor(() => Ui(() => ((IList)Member(orders, "m_OrderSearchData"))?.Count ?? 0) > 0), string.Join("\n", PositionsUi.TakeDialogs()));
+            Close(orders);
         }
 
         [Fact]
@@ -336,14 +350,19 @@ namespace Penguin.Tests
             DownloadHistoryCsv form = Show(() => new DownloadHistoryCsv());
             string file = System.IO.Path.GetTempFileName();
             System.IO.File.Delete(file);
-            PositionsUi.Run(() =>
+            // the deals, then the orders with the pair and side on "all" (the dialog switched to them)
+            foreach (string worker in new[] { "StartDealingWS", "StartOrderWS" })
             {
-                typeof(DownloadHistoryCsv).GetField("strSaveFileName", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, file);
-                Member(form, "StartDealingWS", Member(form, "GetServiceParam"));
-            });
-            Assert.True(PositionsUi.WaitFor(() => System.IO.File.Exists(file)), string.Join("\n", PositionsUi.TakeDialogs()));
+                PositionsUi.Run(() =>
+                {
+                    if (worker == "StartOrderWS") ((ComboBox)Member(form, "cboSearchHistory")).SelectedIndex = 1;
+                    typeof(DownloadHistoryCsv).GetField("strSaveFileName", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, file);
+                    Member(form, worker, Member(form, "GetServiceParam"));
+                });
+                Assert.True(PositionsUi.WaitFor(() => System.IO.File.Exists(file)), worker + ": " + string.Join("\n", PositionsUi.TakeDialogs()));
+                System.IO.File.Delete(file);
+            }
             Close(form);
-            System.IO.File.Delete(file);
         }
 
         [Fact]

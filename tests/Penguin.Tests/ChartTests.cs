@@ -347,9 +347,11 @@ namespace Penguin.Tests
                 string[] rows = File.ReadAllLines(file, Encoding.GetEncoding("Shift_JIS"));
                 File.Delete(file);
                 cCandleChartData newest = PositionsUi.Run(() => (cCandleChartData)chart.ChartArrayData[0]);
-                string format = PositionsUi.Run(() => chart.FormatParserBasicChartForCSV);
                 Assert.Equal(PositionsUi.Run(() => chart.ChartArrayData.Count) + 2, rows.Length);
-                Assert.Contains(rows, r => r.EndsWith(string.Join(",", new[] { 0, 1, 2, 3 }.Select(i => string.Format(format, newest.m_arrValue[i])))));
+                // the newest candle's four prices end its row, written as numbers
+                Func<string, int, bool> price = (text, i) => double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out double value)
+                    && Math.Abs(value - newest.m_arrValue[i]) < 0.001;
+                Assert.Contains(rows, r => { string[] f = r.Split(','); return f.Length > 4 && new[] { 0, 1, 2, 3 }.All(i => price(f[f.Length - 4 + i], i)); });
             });
         }
 

@@ -410,15 +410,15 @@ namespace Penguin.Dialogs
                 DateTime maxToDate = dtServerDate.AddDays(1);
                 dateTimeToDate.MaxDate = maxToDate;
                 dateTimeToDate.SelectedDayValue = maxToDate;
-                // Seed format is "1,<from>,<to>", with each part written as date, a space, then
-                // HH:mm:ss.
-                strChosenConditionDealingHistory = "1,"                                                                           +
+                // Seed format is "0,0,0,<from>,<to>" (the three combos on "all"), with each date-time
+                // written as date, a space, then HH:mm:ss.
+                strChosenConditionDealingHistory = "0,0,0,"                                                                           +
                     fn.afp(dateTimeFromDate.SelectedDayValue)          + " "                                   + 
                     dateTimeFromTime.Value.ToString("HH:mm:ss").Split(new char[] { ' ' })[0] + ","                                    + 
                     fn.afp(dateTimeToDate.SelectedDayValue)            + " "                                   + 
                     dateTimeToTime.Value.ToString("HH:mm:ss").Split(new char[] { ' ' })[0];
 
-                strChosenConditionOrderHistory = "1,"                                                                         +
+                strChosenConditionOrderHistory = "0,0,0,"                                                                         +
                     fn.afp(dateTimeFromDate.SelectedDayValue)        + " "                                     +
                     dateTimeFromTime.Value.ToString("HH:mm:ss").Split(new char[] { ' ' })[0] + ","                                    +
                     fn.afp(dateTimeToDate.SelectedDayValue)          + " "                                     +
@@ -838,13 +838,13 @@ namespace Penguin.Dialogs
 
 
 
-            // The code "9999" means "no filter" here and is sent as an empty SymbolCode or Side.
-            if (!service_params.Currency_Code.Equals("9999"))
+            // The combos' "all" (GLOBALENIG.COMMON_SETTING_VALUE_ALL) is sent as an empty SymbolCode or Side.
+            if (!service_params.Currency_Code.Equals(GLOBALENIG.COMMON_SETTING_VALUE_ALL))
                 orderSearchCondition.SymbolCode = service_params.Currency_Code;
             else
                 orderSearchCondition.SymbolCode = string.Empty;
 
-            if (!service_params.SellBuyType_Code.Equals("9999"))
+            if (!service_params.SellBuyType_Code.Equals(GLOBALENIG.COMMON_SETTING_VALUE_ALL))
                 orderSearchCondition.Side = service_params.SellBuyType_Code;
             else
                 orderSearchCondition.Side = string.Empty;
@@ -964,8 +964,7 @@ namespace Penguin.Dialogs
         {
         }
         /// <summary>
-        /// Same flow as the order worker, for executions. Here "no filter" is tested against
-        /// GLOBALENIG.COMMON_SETTING_VALUE_ALL instead of "9999".
+        /// Same flow as the order worker, for executions.
         /// </summary>
         private void bgwDealingPullApi_DoWork(object sender, DoWorkEventArgs e)
         {

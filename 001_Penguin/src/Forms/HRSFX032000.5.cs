@@ -590,7 +590,7 @@ namespace Penguin.Forms {
         private List<Penguin.AppCode.Data.Collection.CURRENCYPAIR> cpList = CurencyPairs.Instance().Master;
         private int minWidthForm = 180;
         private int _decimalEffectiveDigit = 3;
-        public volatile String _formatParser = "0.000";
+        public volatile String _formatParser = "{0:0.000}";
         private DateTime _chartDateValue = System.DateTime.Now;
         private int _stdChartCountDecimal = 3;
 

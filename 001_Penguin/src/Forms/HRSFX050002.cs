@@ -931,9 +931,9 @@ namespace Penguin.Forms
 				SessionId = Penguin.Data.PDBase.Instance().SessionId
 			};
 			Penguin.Data.OrderSearchCondition osc = new Penguin.Data.OrderSearchCondition();
-			// Code "--" means no filter and is sent as an empty string; any other code is sent as
-			// it is.
-			if (!SearchPara.Currency_Code.Equals("--"))
+			// Code "0" (the condition screen's "all") means no filter and is sent as an empty
+			// string; any other code is sent as it is.
+			if (!SearchPara.Currency_Code.Equals("0"))
 			{
 				osc.SymbolCode = SearchPara.Currency_Code;
 			}
@@ -942,7 +942,7 @@ namespace Penguin.Forms
 				osc.SymbolCode = string.Empty;
 			}
 
-			if (!SearchPara.SellBuyType_Code.Equals("--"))
+			if (!SearchPara.SellBuyType_Code.Equals("0"))
 			{
 				osc.Side = SearchPara.SellBuyType_Code;
 			}

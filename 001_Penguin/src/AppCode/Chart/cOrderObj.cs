@@ -873,11 +873,11 @@ namespace Penguin.AppCode.Chart
                                                 // Negative values are replaced by 0 before the pips
                                                 // format is applied.
                                                 var specifiedVal = (m_Sel.m_dfNewValue > 0) ? m_Sel.m_dfNewValue : zeroVal;
-                                                or.specifiedRate = specifiedVal.ToString(xutil.doCreateParserFormatDoubleToString(xutil.getDecimalEffectiveDigit(or.currencyPair, false)));
+                                                or.specifiedRate = string.Format(xutil.doCreateParserFormatDoubleToString(xutil.getDecimalEffectiveDigit(or.currencyPair, false)), specifiedVal);
                                             }
                                             else
                                             {
-                                                or.activePrice = m_Sel.m_dfNewValue.ToString(xutil.doCreateParserFormatDoubleToString(xutil.getDecimalEffectiveDigit(or.currencyPair, false)));
+                                                or.activePrice = string.Format(xutil.doCreateParserFormatDoubleToString(xutil.getDecimalEffectiveDigit(or.currencyPair, false)), m_Sel.m_dfNewValue);
                                             }
                                         }
                                         orderParasList.Add(where[dictKey]);

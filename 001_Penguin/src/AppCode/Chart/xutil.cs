@@ -216,11 +216,11 @@ namespace Penguin.AppCode.Chart
         /// <returns>format string</returns>
         public static String doCreateParserFormatDoubleToString(int decimalCount)
         {
-            String stringParser = "0.";
+            String stringParser = "{0:0.";
             for (int decimalPosition = 0; decimalPosition < decimalCount; decimalPosition++)
                 stringParser += "0";
-            // The ";-" section formats negative numbers as a plain "-".
-            stringParser += ";-";
+            // A composite format for string.Format; its ";-" section formats negative numbers as a plain "-".
+            stringParser += ";-}";
             return stringParser;
         }
         /// <summary>
