@@ -61,6 +61,7 @@ sealed class Server
     readonly Settings set;
     string password;
     readonly ConcurrentDictionary<string, Account> sessions = new();
+    readonly ConcurrentDictionary<string, Account> accounts = new();   // one account per user for the life of the process
     readonly ConcurrentDictionary<string, Account> mfaPending = new();
     readonly ConcurrentDictionary<string, PushSession> pushes = new();
     readonly ConcurrentDictionary<Sock, bool> socks = new();
@@ -375,7 +376,7 @@ sealed class Server
         var user = F.S(info, "userId") ?? F.S(info, "inhouseUserId");
         var pass = F.S(info, "password") ?? F.S(info, "inhousePassword");
         if (user != set["userId"] || pass != password) throw new Fail("the user id or the password is wrong");
-        var a = NewAccount(Guid.NewGuid().ToString("N"));
+        var a = SignIn(Guid.NewGuid().ToString("N"));
         if (a.LoginMfa)
         {
             a.MfaSessionId = Guid.NewGuid().ToString("N");
@@ -398,14 +399,16 @@ sealed class Server
     JsonObject LoginInHouse(Req r)
     {
         if (F.Empty(r.S("authKey"))) throw new Fail("authKey is missing");
-        var a = NewAccount(F.Empty(r.S("sessionId")) ? Guid.NewGuid().ToString("N") : r.S("sessionId"));
+        var a = SignIn(F.Empty(r.S("sessionId")) ? Guid.NewGuid().ToString("N") : r.S("sessionId"));
         sessions[a.SessionId] = a;
         return LoginReply(a, true);
     }
 
-    Account NewAccount(string sessionId)
+    // The user's account, made at the first log-in and kept since, under a new session.
+    Account SignIn(string sessionId)
     {
-        var a = new Account(set, sessionId, DateTime.Now);
+        var a = accounts.GetOrAdd(set["userId"], _ => new Account(set, sessionId, DateTime.Now));
+        lock (a.Gate) a.SessionId = sessionId;
         Console.WriteLine($"{DateTime.Now:HH:mm:ss} new session {sessionId} for {a.UserId}");
         return a;
     }
@@ -436,9 +439,10 @@ sealed class Server
 
     JsonObject Logout(Req r)
     {
-        sessions.TryRemove(r.A.SessionId, out _);
-        foreach (var p in pushes.Values.Where(p => p.A == r.A)) p.A = null;
-        Console.WriteLine($"{DateTime.Now:HH:mm:ss} session {r.A.SessionId} signed out");
+        sessions.TryRemove(r.S("sessionId"), out _);
+        if (!sessions.Values.Contains(r.A))
+            foreach (var p in pushes.Values.Where(p => p.A == r.A)) p.A = null;
+        Console.WriteLine($"{DateTime.Now:HH:mm:ss} session {r.S("sessionId")} signed out");
         return Op(r);
     }
 
@@ -943,12 +947,13 @@ sealed class Server
     }
 
     // ---------------------------------------------------------------- news, notices, calendars
+    // A headline is asked for by its vendor's number (news window) or code (news bar).
     JsonObject News(Req r)
     {
         var c = r.O("headLineSearchConditionDto");
         var vendors = (c["vendorIds"] as JsonArray ?? new JsonArray()).Select(n => n?.ToString()).ToList();
         var now = DateTime.Now;
-        var all = set.Arr("news").OfType<JsonObject>().Where(n => vendors.Count == 0 || vendors.Contains(F.S(n, "vendorId")))
+        var all = set.Arr("news").OfType<JsonObject>().Where(n => vendors.Count == 0 || vendors.Contains(F.S(n, "vendorId")) || vendors.Contains(F.S(n, "vendorCode")))
             .Select(n => (n, at: now.AddMinutes(-(double)(F.D(F.S(n, "minutesAgo")) ?? 0)))).Where(x => Between(x.at, c, "deliveryDateFrom", "deliveryDateTo"))
             .OrderByDescending(x => x.at).ToList();
         var (rows, paging) = F.Page(all, c["tableResultConditionDto"]);
@@ -1169,7 +1174,7 @@ sealed class Server
         var d = r.O("bondTransferDto");
         var amount = CheckTransfer(r, d);
         if (F.S(r.A.Mfa, "requireWithdrawalPasswordSetting") == "1" && r.S("securePassword") != r.A.Pin) throw new Fail("the PIN is wrong");
-        if (F.S(r.A.Mfa, "useWithdrawalMfaFlag") == "1" && (mailPin == null || r.S("pinCode") != mailPin)) throw new Fail("the mailed PIN code is wrong");
+        if (F.S(r.A.Mfa, "requireWithdrawalPasswordSetting") == "1" && F.S(r.A.Mfa, "useWithdrawalMfaFlag") == "1" && (mailPin == null || r.S("pinCode") != mailPin)) throw new Fail("the mailed PIN code is wrong");
         var f = new CashFlow { Id = r.A.NextId(), Type = F.S(d, "cashFlowType") ?? "25", Division = "2", Status = "1", Amount = amount, Time = DateTime.Now };
         r.A.Flows.Add(f);
         r.A.Cash -= amount;

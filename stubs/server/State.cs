@@ -1,4 +1,4 @@
-// Stand-in for the trading server: the account kept for one signed-in session (see Program.cs).
+// Stand-in for the trading server: a user's account, kept across its log-ins (see Program.cs).
 // Currency pairs and their order rules come from settings.json; rates are a random walk from the
 // settings' seed; orders are kept and filled against the current rate; fills make or close positions;
 // every change is queued as an ORD frame for the push channel.
@@ -223,7 +223,7 @@ sealed class CashFlow
     public DateTime Time;
 }
 
-// One signed-in session: the account, its pairs and rates, orders, positions, cash and history.
+// One user's account (SessionId is its latest log-in): its pairs and rates, orders, positions, cash and history.
 sealed class Account
 {
     public readonly object Gate = new object();
