@@ -47,7 +47,7 @@ namespace Penguin.Tests
             // The log-in runs before the program has a main window: an open one (the other test
             // classes' one) would take the session's end of these tests (the push reconnected by a
             // new log-in, the refused heart beat) as its own, log out and end its thread, and its
-            // windows would take the new account's positions as changes of theirs, so its handlers
+            // windows would take the positions the log-in loads as changes of theirs, so its handlers
             // of the session's and the positions' events are set aside until the test ends (Dispose).
             workspace = workspaceFields.Select(f => f.GetValue(null)).ToArray();
             heartBeatHandlers = heartBeatEvents.Select(f => f.GetValue(null)).ToArray();
