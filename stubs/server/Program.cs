@@ -557,13 +557,15 @@ sealed class Server
     // IFD / IFO: the legs after the first wait (status 9) until it is filled; OCO: both legs are live.
     JsonObject CompositOrder(Req r)
     {
-        // The client sends every slot (an unused one with empty values): only legs with a quantity count.
+        // The client sends every slot (an unused one with empty values): only legs with a sub id count.
+        // The legs after the first come without a quantity (IFD, IFO, one-click) and take the first leg's.
         var legs = new[] { "inputOrderDtoOfFirst", "inputOrderDtoOfSecond", "inputOrderDtoOfThird" }
-            .Where(k => r.B[k] is JsonObject d && !F.Empty(F.S(d, "orderQty"))).Select(k => ToOrder(r.O(k), r.A)).ToList();
+            .Where(k => r.B[k] is JsonObject d && !F.Empty(F.S(d, "orderSubId"))).Select(k => ToOrder(r.O(k), r.A)).ToList();
         bool waits = legs.Count > 0 && new[] { "4", "7", "8", "13" }.Contains(legs[0].SubId);
         foreach (var o in legs.Skip(1))
         {
             o.Symbol ??= legs[0].Symbol;
+            if (o.Qty == 0) o.Qty = legs[0].Qty;
             o.Status = waits ? "9" : "1";
         }
         foreach (var o in legs) r.A.Pair(o.Symbol);

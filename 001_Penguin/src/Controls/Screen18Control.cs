@@ -268,7 +268,7 @@ namespace Penguin.Controls
         }
 
         /// <summary>
-        /// A sell click is order type 1 and a buy click order type 2 in the order windows.
+        /// The order windows take the side clicked in their own coding (Common.SELL / Common.BUY).
         /// </summary>
         private void OrderAtRate(string side, string rate)
         {
@@ -283,7 +283,7 @@ namespace Penguin.Controls
             item.currencyPairCode = _data.id;
             item.currencyPairText = _data.currencyPair;
             item.lotValue = _data.lotValue < 0 ? string.Empty : _data.lotValue.ToString();
-            item.orderType = side == SIDE_SELL ? 1 : 2;
+            item.orderType = side == SIDE_SELL ? Common.SELL : Common.BUY;
 
             switch (_orderMethod)
             {

@@ -1363,7 +1363,8 @@ namespace Penguin.Forms
 		}
 
 		/// <summary>
-		/// A bid cell gives orderType 1 and an ask cell gives 2. The lot is passed only when the
+		/// A bid cell gives the sell side and an ask cell the buy side, in the order window's coding
+		/// (Common.SELL / Common.BUY). The lot is passed only when the
 		/// lot cell has a value. orderMethod is -1 for normal and 5 for streaming.
 		/// </summary>
 		private void ShowOrderDialog(int ColumnIndex, int RowIndex, int exeCondition)
@@ -1385,7 +1386,7 @@ namespace Penguin.Forms
 				{
 					orderItem.orderMethod = 5;
 				}
-				orderItem.orderType = 2;
+				orderItem.orderType = Common.BUY;
 			}
 			else if (_dgv.Columns[ColumnIndex].Name.Equals("Ratelist_1"))
 			{
@@ -1401,7 +1402,7 @@ namespace Penguin.Forms
 				{
 					orderItem.orderMethod = 5;
 				}
-				orderItem.orderType = 1;
+				orderItem.orderType = Common.SELL;
 			}
 			orderItem.exeCondition = exeCondition;
 			((HRSFX002000)Workspace.Parent).OrderBuy(orderItem, this);
@@ -1439,11 +1440,11 @@ namespace Penguin.Forms
 			}
 			if (_dgv.Columns[ColumnIndex].Name.Equals("Ratelist_2"))
 			{
-				orderItem.orderType = 2;
+				orderItem.orderType = Common.BUY;
 			}
 			else if (_dgv.Columns[ColumnIndex].Name.Equals("Ratelist_1"))
 			{
-				orderItem.orderType = 1;
+				orderItem.orderType = Common.SELL;
 			}
 			orderItem.exeCondition = exeCondition;
 			((HRSFX002000)Workspace.Parent).OrderBuy(orderItem, this);

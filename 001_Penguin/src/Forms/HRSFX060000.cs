@@ -1514,6 +1514,9 @@ namespace Penguin.Forms
             {
                 this.panelContainer.ResumeLayout(false);
                 this.flPanelTop.ResumeLayout(false);
+                // Lays the panel out with its new method control before the window measures it
+                // (Mono keeps the panel's last measured size until the panel itself is laid out).
+                this.flPanelTop.PerformLayout();
                 Penguin.Controls.ControlBase.ResumeDrawing(flPanelTop);
                 this.ResumeLayout(false);
                 this.PerformLayout();
@@ -3329,6 +3332,7 @@ namespace Penguin.Forms
             this.panelTop.Controls.Add(this.pnPossibleLot);
             this.panelTop.Controls.Add(this.lotNumberPanel);
             this.panelTop.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
+            this.panelTop.WrapContents = false;
             this.panelTop.Location = new System.Drawing.Point(2, 2);
             this.panelTop.Margin = new System.Windows.Forms.Padding(0);
             this.panelTop.Padding = new System.Windows.Forms.Padding(0);

@@ -38,6 +38,17 @@ namespace Penguin.Controls.Components
             this.ImeMode = ImeMode.Disable;
         }
 
+        /// <summary>
+        /// The edit box (Controls[1]) ends where the spin buttons (Controls[0]) begin, as .NET lays
+        /// them out; Mono docks the edit box over the whole control, which hides a right-aligned
+        /// number under the buttons.
+        /// </summary>
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            this.Controls[1].Width = this.Controls[0].Left - this.Controls[1].Left;
+        }
+
         protected override void OnGotFocus(EventArgs e)
         {
             base.OnGotFocus(e);

@@ -26,7 +26,7 @@ namespace Penguin.Controls.HRSFX060000
     private CtrlCommon m_CtrlCommon;
     private string m_SymBolCode = string.Empty;
     private TextBox txtTempTrailWidthOCO2;
-    private string strTempTrailWidthOCO2;
+    private string strTempTrailWidthOCO2 = string.Empty;
     private string strExpTrailWidth;
     private int startIndex;
     private bool m_IsLoadComplete;
@@ -454,7 +454,7 @@ namespace Penguin.Controls.HRSFX060000
           this.ctrlOCO2RateAndRateDiff.ChangeCurrecyPair(this._parentForm.CtrlCurrencyPairBox.GetDecimalPlaces(), this._parentForm.CurrencyPair.SymbolCode, decimal.Parse(this._parentForm.GetBidAskRate(this.OCO2SellBuyType, this.OCO2ExeCondition)), true);
         if (masterCurrencyPair != null)
         {
-          this.strExpTrailWidth = "IDS_EXPRESS_TRAILMARGIN".Replace("IDS_INTEGERLENGTH", (7 - num).ToString()).Replace("IDS_DECIMALLENGTH", num.ToString());
+          this.strExpTrailWidth = "^([0-9]{0,IDS_INTEGERLENGTH})(\\.[0-9]{0,IDS_DECIMALLENGTH})?$".Replace("IDS_INTEGERLENGTH", (7 - num).ToString()).Replace("IDS_DECIMALLENGTH", num.ToString());
           // The limit is 9999999 in units of the last decimal place. With 3 decimals: Maximum
           // 9999.999, Increment 0.001.
           decimal num1 = (decimal) Math.Pow(10.0, (double) num);
