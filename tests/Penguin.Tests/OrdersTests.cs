@@ -9,6 +9,7 @@ using Penguin.AppCode;
 using Penguin.AppCode.Data;
 using Penguin.AppCode.Data.Collection;
 using Penguin.AppCode.ViewModels.HRSFX022000;
+using Penguin.Controls;
 using Penguin.Data;
 using Penguin.Forms;
 using Xunit;
@@ -130,6 +131,22 @@ namespace Penguin.Tests
             }
         }
 
+        /// <summary>The new order window as the toolbar's buy button opens it.</summary>
+        private static HRSFX060000 OpenNewOrderWindow()
+        {
+            List<HRSFX060000> before = PositionsUi.Run(() => Workspace.HRSFX06000Collection.ToList());
+            // Posted: the window may first ask with a modal warning.
+            PositionsUi.Post(() => PositionsUi.Main.OrderBuy());
+            HRSFX060000 opened = null;
+            Assert.True(PositionsUi.WaitFor(() => (opened = PositionsUi.Run(() => Workspace.HRSFX06000Collection.Except(before).FirstOrDefault())) != null), "the new order window did not open");
+            return opened;
+        }
+
+        private static void ChooseTab(HRSFX060000 order, int method)
+        {
+            RatesTests.Field<TabHeaderControl>(order, "orderMethodsTabHeader").SelectItemByValue(method.ToString());
+        }
+
         private static void Cancel(string orderId)
         {
             string code, message;
@@ -153,11 +170,12 @@ namespace Penguin.Tests
             {
                 ["normal"] = SendNew(Leg(Common.OrderSubID.Normal, Common.OrderType.Limit, Buy, FarBelow)),
                 ["specified time"] = SendNew(specified),
-                ["IFD"] = SendNew(Leg(Common.OrderSubID.IFD, Common.OrderType.Limit, Buy, FarBelow),
-                                  Leg(Common.OrderSubID.DONE, Common.OrderType.Limit, Sell, FarAbove, first: false)),
+                // The settling legs go without a lot, as the window sends them (IFDONE, IFOCO).
+                ["IFD"] = SendNew(Leg(Common.OrderSubID.IFD, Common.OrderType.Limit, Buy, FarBelow, qty: "2"),
+                                  Leg(Common.OrderSubID.DONE, Common.OrderType.Limit, Sell, FarAbove, qty: "", first: false)),
                 ["IFO"] = SendNew(Leg(Common.OrderSubID.IFO, Common.OrderType.Limit, Buy, FarBelow),
-                                  Leg(Common.OrderSubID.DONE_OCO1, Common.OrderType.Limit, Sell, FarAbove, first: false),
-                                  Leg(Common.OrderSubID.DONE_OCO2, Common.OrderType.Stop, Sell, "40.000", first: false)),
+                                  Leg(Common.OrderSubID.DONE_OCO1, Common.OrderType.Limit, Sell, FarAbove, qty: "", first: false),
+                                  Leg(Common.OrderSubID.DONE_OCO2, Common.OrderType.Stop, Sell, "40.000", qty: "", first: false)),
                 ["OCO"] = SendNew(Leg(Common.OrderSubID.OCO1, Common.OrderType.Limit, Buy, FarBelow),
                                   Leg(Common.OrderSubID.OCO2, Common.OrderType.Stop, Buy, FarAbove, first: false)),
                 ["streaming"] = SendNew(streaming),
@@ -168,11 +186,42 @@ namespace Penguin.Tests
             {
                 Assert.True(live.Any(o => o.OrderId == kind.Value), kind.Key + " order " + kind.Value + " is not in the order list");
             }
-            // The settling leg of the IFD waits for its first leg (status 9).
-            Assert.Contains(live, o => o.OrderId == sent["IFD"] && o.OrderSubId == "10" && o.OrderStatus == "9");
+            // The settling leg of the IFD waits for its first leg (status 9) with the first leg's lot.
+            Assert.Contains(live, o => o.OrderId == sent["IFD"] && o.OrderSubId == "10" && o.OrderStatus == "9" && decimal.Parse(o.OrderQty) == 2m);
+            Assert.Equal(3, live.Count(o => o.OrderId == sent["IFO"]));
             foreach (string id in sent.Values)
             {
                 Cancel(id);
+            }
+        }
+
+        /// <summary>
+        /// On the normal, IFD and OCO tabs the window's own order button lies inside the window,
+        /// and the lot box shows its number clear of the spin buttons.
+        /// </summary>
+        [Fact]
+        public void NewOrderWindowShowsItsOrderButtonOnEachTab()
+        {
+            HRSFX060000 order = OpenNewOrderWindow();
+            try
+            {
+                PositionsUi.Run(() =>
+                {
+                    foreach (int method in new[] { Common.HRSFX060000_NORMAL, Common.HRSFX060000_IFDONE, Common.HRSFX060000_OCO })
+                    {
+                        ChooseTab(order, method);
+                        for (Control c = RatesTests.Field<Control>(order, "btnOrder"); c != order; c = c.Parent)
+                        {
+                            Assert.True(c.Parent.ClientRectangle.Contains(c.Bounds), "tab " + method + ": " + c.Name + " " + c.Bounds + " is outside " + c.Parent.Name + " " + c.Parent.ClientRectangle);
+                        }
+                    }
+                    NumericUpDown lot = RatesTests.Field<NumericUpDown>(order, "nudLotNumber");
+                    Assert.True(lot.Controls[1].Bounds.Right <= lot.Controls[0].Left, "the lot's number lies under the spin buttons");
+                });
+            }
+            finally
+            {
+                PositionsUi.Run(() => order.Close());
             }
         }
 
@@ -359,6 +408,31 @@ namespace Penguin.Tests
             Assert.Equal(2, HRSFX060000.OrderHelper.CheckDealKind(2, (int)Common.OrderSubID.DONE_OCO2));
             Assert.Equal(1, HRSFX060000.OrderHelper.CheckDealKind(1, (int)Common.OrderSubID.OCO2));
             Assert.Equal(3, HRSFX060000.OrderHelper.CheckDealKind(2, (int)Common.OrderSubID.Normal));
+        }
+
+        [Fact]
+        public void OcoTrailWidthKeepsANumberOfThePairsDigitsAndRevertsOtherText()
+        {
+            HRSFX060000 order = OpenNewOrderWindow();
+            try
+            {
+                PositionsUi.Run(() =>
+                {
+                    ChooseTab(order, Common.HRSFX060000_OCO);
+                    TextBox width = RatesTests.Field<TextBox>(RatesTests.Field<object>(order, "ocoUserCtrl"), "txtTempTrailWidthOCO2");
+                    width.Text = "1.5";
+                    Assert.Equal("1.5", width.Text);
+                    foreach (string refused in new[] { "1.5x", "1.1234567", "12345678" })
+                    {
+                        width.Text = refused;
+                        Assert.Equal("1.5", width.Text);
+                    }
+                });
+            }
+            finally
+            {
+                PositionsUi.Run(() => order.Close());
+            }
         }
 
         [Fact]

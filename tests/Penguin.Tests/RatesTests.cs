@@ -180,6 +180,20 @@ namespace Penguin.Tests
         }
 
         [Fact]
+        public void ABuyClickOnTheRatePanelOpensTheNewOrderOnTheBuySide()
+        {
+            HRSFX020000 panel = OpenRatePanel();
+            Screen18Control tile = PositionsUi.Run(() => Tiles(panel).First());
+            PositionsUi.Run(() => panel.controlCheckedOrderMethod(false, true, false, false, false, false, false, false, false));
+            List<HRSFX060000> before = PositionsUi.Run(() => Workspace.HRSFX06000Collection.ToList());
+            ClickTile(tile, "currencyBuy");
+            HRSFX060000 order = null;
+            Assert.True(PositionsUi.WaitFor(() => (order = PositionsUi.Run(() => Workspace.HRSFX06000Collection.Except(before).FirstOrDefault())) != null), "no new order window opened");
+            Assert.Equal(Common.BUY, PositionsUi.Run(() => order.SellBuyType));
+            PositionsUi.Run(() => order.Close());
+        }
+
+        [Fact]
         public void OneClickWithNoLotIsRefusedAndSendsNothing()
         {
             HRSFX020000 panel = OpenRatePanel();
@@ -339,7 +353,7 @@ namespace Penguin.Tests
                 .Sum(p => decimal.Parse(p.PositionQty, System.Globalization.CultureInfo.InvariantCulture) * (p.Side == "1" ? 1 : -1));
         }
 
-        private static T Field<T>(object owner, string name) where T : class
+        internal static T Field<T>(object owner, string name) where T : class
         {
             for (Type type = owner.GetType(); type != null; type = type.BaseType)
             {
