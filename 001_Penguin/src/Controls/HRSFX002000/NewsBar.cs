@@ -104,6 +104,9 @@ namespace Penguin.Controls.HRSFX002000
             _textLeft = this.Right;
 
             _scrollTimer = new System.Timers.Timer();
+            // Elapsed is raised on the bar's own thread, where the frames are measured and drawn
+            // (under Mono, GDI+ text from a thread-pool thread corrupts the process's text layout).
+            _scrollTimer.SynchronizingObject = this;
             // Setting 2 gives 32 ms (slowest), 0 gives 8 ms (fastest), and anything else gives 16
             // ms. UpdateNewstelopSpeed repeats this mapping, so keep the two in step.
             if (Penguin.AppCode.Data.Setting.NewstelopSpeedSetting.Instance().NewstelopSpeed == 2)
@@ -150,8 +153,8 @@ namespace Penguin.Controls.HRSFX002000
         }
 
         /// <summary>
-        /// System.Timers.Timer raises Elapsed on a thread-pool thread, so the timer is stopped
-        /// while a frame is drawn and restarted afterwards. This keeps ticks from overlapping.
+        /// The timer is stopped while a frame is drawn and restarted afterwards, so ticks do not
+        /// pile up.
         /// Nothing is drawn until at least one headline has arrived.
         /// </summary>
         private void ScollTime_Elapsed(Object sender, System.Timers.ElapsedEventArgs e)
