@@ -346,12 +346,13 @@ namespace Penguin.Tests
                 });
                 string[] rows = File.ReadAllLines(file, Encoding.GetEncoding("Shift_JIS"));
                 File.Delete(file);
-                cCandleChartData newest = PositionsUi.Run(() => (cCandleChartData)chart.ChartArrayData[0]);
-                Assert.Equal(PositionsUi.Run(() => chart.ChartArrayData.Count) + 2, rows.Length);
-                // the newest candle's four prices end its row, written as numbers
-                Func<string, int, bool> price = (text, i) => double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out double value)
-                    && Math.Abs(value - newest.m_arrValue[i]) < 0.001;
-                Assert.Contains(rows, r => { string[] f = r.Split(','); return f.Length > 4 && new[] { 0, 1, 2, 3 }.All(i => price(f[f.Length - 4 + i], i)); });
+                // the closed candles (a push may still move the newest one)
+                List<double[]> closed = PositionsUi.Run(() => chart.ChartArrayData.Cast<cCandleChartData>().Skip(1).Select(c => c.m_arrValue).ToList());
+                Assert.Equal(closed.Count + 3, rows.Length);
+                // a candle's four prices end its row, written as numbers
+                Func<string, double, bool> price = (text, expected) => double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out double value)
+                    && Math.Abs(value - expected) < 0.001;
+                Assert.Contains(rows, r => { string[] f = r.Split(','); return f.Length > 4 && closed.Any(c => new[] { 0, 1, 2, 3 }.All(i => price(f[f.Length - 4 + i], c[i]))); });
             });
         }
 

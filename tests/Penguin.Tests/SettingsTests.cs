@@ -191,15 +191,18 @@ namespace Penguin.Tests
         [Fact]
         public void SoundSettingIsKeptInTheFileAndPlaysThroughThePlayers()
         {
-            using (HRSFX012000 dialog = new HRSFX012000())
+            PositionsUi.Run(() =>
             {
-                Field<NumericUpDown>(dialog, "numAlertCtr").Value = 35;
-                Field<CheckBox>(dialog, "chkDealtMute").Checked = true;
-                Field<RadioButton>(dialog, "radioButtonAlertUpSound3").Checked = true;
-                Call(dialog, "radioAlertUpSound_Click", Field<RadioButton>(dialog, "radioButtonAlertUpSound3"), EventArgs.Empty);
-                Call(dialog, "btnDone_Click", null, EventArgs.Empty);
-                Assert.Equal(DialogResult.OK, dialog.DialogResult);
-            }
+                using (HRSFX012000 dialog = new HRSFX012000())
+                {
+                    Field<NumericUpDown>(dialog, "numAlertCtr").Value = 35;
+                    Field<CheckBox>(dialog, "chkDealtMute").Checked = true;
+                    Field<RadioButton>(dialog, "radioButtonAlertUpSound3").Checked = true;
+                    Call(dialog, "radioAlertUpSound_Click", Field<RadioButton>(dialog, "radioButtonAlertUpSound3"), EventArgs.Empty);
+                    Call(dialog, "btnDone_Click", null, EventArgs.Empty);
+                    Assert.Equal(DialogResult.OK, dialog.DialogResult);
+                }
+            });
             // The main window's save (HRSFX002000.SaveAllSetting), then the log-in reads the sound
             // back from the file (HRSFX001001).
             PenguinApplicationSetting.Instance().AppSetting.NewSoundSetting = PSound.GetNewSoundSetting();
@@ -276,11 +279,14 @@ namespace Penguin.Tests
             }
 
             // The in-app browser it opens in.
-            using (HRSFX007000 browser = new HRSFX007000())
+            PositionsUi.Run(() =>
             {
-                browser.Url = request.OneTimeURL;
-                Assert.Equal(request.OneTimeURL, browser.Url);
-            }
+                using (HRSFX007000 browser = new HRSFX007000())
+                {
+                    browser.Url = request.OneTimeURL;
+                    Assert.Equal(request.OneTimeURL, browser.Url);
+                }
+            });
         }
 
         [Fact]
@@ -308,21 +314,25 @@ namespace Penguin.Tests
         [Fact]
         public void EveryPageOfTheSettingDialogOpens()
         {
-            using (ZALNETIX dialog = new ZALNETIX())
+            // On the shared UI thread: GDI+ text from two threads at once corrupts Mono's text layout.
+            PositionsUi.Run(() =>
             {
-                ListBox list = Field<ListBox>(dialog, "listItem");
-                Panel display = Field<Panel>(dialog, "pnDisplay");
-                Assert.Equal(20, list.Items.Count);
-                for (int i = 0; i < list.Items.Count; i++)
+                using (ZALNETIX dialog = new ZALNETIX())
                 {
-                    dialog.SetOrderSettingIndex(i);
-                    Assert.Equal(i, list.SelectedIndex);
-                    Assert.NotEmpty(display.Controls);
+                    ListBox list = Field<ListBox>(dialog, "listItem");
+                    Panel display = Field<Panel>(dialog, "pnDisplay");
+                    Assert.Equal(20, list.Items.Count);
+                    for (int i = 0; i < list.Items.Count; i++)
+                    {
+                        dialog.SetOrderSettingIndex(i);
+                        Assert.Equal(i, list.SelectedIndex);
+                        Assert.NotEmpty(display.Controls);
+                    }
+                    // An index past the list leaves the page shown.
+                    dialog.SetOrderSettingIndex(list.Items.Count);
+                    Assert.Equal(list.Items.Count - 1, list.SelectedIndex);
                 }
-                // An index past the list leaves the page shown.
-                dialog.SetOrderSettingIndex(list.Items.Count);
-                Assert.Equal(list.Items.Count - 1, list.SelectedIndex);
-            }
+            });
         }
 
         [Fact]
