@@ -534,9 +534,9 @@ namespace Penguin.Tests
         private static void AnswerDialogs()
         {
             // The modal dialogs, and the message boxes that the order windows open modeless
-            // (CommonUtility.ShowCheckMessage, HRSFX031005: the spread refusal), of this thread only: another
-            // thread's dialog (the start tests' update offer) is not answered from here.
-            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired && f.Visible && (f.Modal || f is Penguin.Dialogs.HRSFX031005)).ToList())
+            // (CommonUtility.ShowCheckMessage, HRSFX031005: the spread refusal), of this thread only. The
+            // start tests' update offer is left to their own timer, which declines it.
+            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired && f.Visible && (f.Modal || f is Penguin.Dialogs.HRSFX031005) && !(f is AutoUpdateForm)).ToList())
             {
                 Dialogs.Enqueue(form.GetType().Name + "|" + form.Text + "|" + string.Join("|", Texts(form)));
                 if (form.Modal)

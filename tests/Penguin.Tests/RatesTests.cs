@@ -207,8 +207,8 @@ namespace Penguin.Tests
             decimal net = NetQty(symbol);
             PositionsUi.TakeDialogs();
             ClickTile(tile, "currencyBuy");
-            Assert.True(PositionsUi.WaitFor(() => PositionsUi.Dialogs.Count > 0), "no refusal shown");
-            Assert.Contains("CMERR05", PositionsUi.TakeDialogs().Single());
+            // A late acceptance message of an earlier test's order may come first.
+            Assert.True(PositionsUi.WaitFor(() => PositionsUi.Dialogs.Any(d => d.Contains("CMERR05"))), "no refusal shown");
             Thread.Sleep(1500);
             Assert.Equal(net, NetQty(symbol));
         }

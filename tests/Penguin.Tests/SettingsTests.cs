@@ -364,16 +364,20 @@ namespace Penguin.Tests
         [Fact]
         public void TheDefaultOrderMethodWithAFillConditionIsSavedAsSeven()
         {
-            using (Penguin.Controls.ZALNETIX.InitValue page = new Penguin.Controls.ZALNETIX.InitValue())
+            // On the shared UI thread: X11 calls from two threads at once crash Mono's X11 driver.
+            PositionsUi.Run(() =>
             {
-                InitValueSetting.Instance();
-                InitValueSetting.UpdateData(1, 1, 2, 1, 3, (int)EOrderType.Fill_And_Kill, (int)EOrderType.Market, 2);
-                page.ApplyLanguage(CultureInfo.CurrentCulture);
-                int open, close, cross, ifCross, expiration, openCondition, closeCondition, pipCross;
-                page.GetValue(out open, out close, out cross, out ifCross, out expiration, out openCondition, out closeCondition, out pipCross);
-                Assert.Equal(7, open);
-                Assert.Equal(1, close);
-            }
+                using (Penguin.Controls.ZALNETIX.InitValue page = new Penguin.Controls.ZALNETIX.InitValue())
+                {
+                    InitValueSetting.Instance();
+                    InitValueSetting.UpdateData(1, 1, 2, 1, 3, (int)EOrderType.Fill_And_Kill, (int)EOrderType.Market, 2);
+                    page.ApplyLanguage(CultureInfo.CurrentCulture);
+                    int open, close, cross, ifCross, expiration, openCondition, closeCondition, pipCross;
+                    page.GetValue(out open, out close, out cross, out ifCross, out expiration, out openCondition, out closeCondition, out pipCross);
+                    Assert.Equal(7, open);
+                    Assert.Equal(1, close);
+                }
+            });
         }
         #endregion
     }

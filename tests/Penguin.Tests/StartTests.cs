@@ -42,6 +42,15 @@ namespace Penguin.Tests
             .SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.NonPublic).Where(f => typeof(Delegate).IsAssignableFrom(f.FieldType))).ToArray();
         private readonly object[] heartBeatHandlers;
 
+        /// <summary>
+        /// The tests run on the shared UI thread, which pumps their windows: Mono's X11 driver crashes
+        /// when a second thread makes windows while that thread's loop reads X events.
+        /// </summary>
+        static StartTests()
+        {
+            PositionsUi.Start();
+        }
+
         public StartTests(StandInServerFixture server)
         {
             // The log-in runs before the program has a main window: an open one (the other test
@@ -155,7 +164,7 @@ namespace Penguin.Tests
 
         #region 1. server-alive check and update check
         [Fact]
-        public void ServerCheckAndUpdateCheckLetTheLogInGoAhead()
+        public void ServerCheckAndUpdateCheckLetTheLogInGoAhead() => PositionsUi.Run(() =>
         {
             MaintenanceCheck check = new MaintenanceCheck();
             check.CheckServerAlive();
@@ -171,10 +180,10 @@ namespace Penguin.Tests
             decline.Stop();
             Assert.False(AutoUpdate.AppEnd);
             Assert.False(AutoUpdate.ConnectionFailed);
-        }
+        });
 
         [Fact]
-        public void DecliningAMandatoryUpdateEndsTheProgram()
+        public void DecliningAMandatoryUpdateEndsTheProgram() => PositionsUi.Run(() =>
         {
             AutoUpdate.AppEnd = false;
             AutoUpdate.EndAutoUpdate = false;
@@ -189,21 +198,21 @@ namespace Penguin.Tests
             decline.Stop();
             Assert.True(AutoUpdate.AppEnd);
             Assert.True(AutoUpdate.EndAutoUpdate);
-        }
+        });
         #endregion
 
         #region 2. log-in screen
         [Fact]
-        public void LogInScreenHandsTheUserToTheProgressScreen()
+        public void LogInScreenHandsTheUserToTheProgressScreen() => PositionsUi.Run(() =>
         {
             Login login = LoginScreen(User, Pass);
             Assert.Equal(Program.MainForm.Progress, Program.runningForm);
             Assert.Equal(User, login.LoginInfoDto.UserId);
             Assert.Equal(Pass, HRSFX001000.PassWord);
-        }
+        });
 
         [Fact]
-        public void LogInScreenRefusesAnEmptyUserIdOrPassword()
+        public void LogInScreenRefusesAnEmptyUserIdOrPassword() => PositionsUi.Run(() =>
         {
             HRSFX001000.Login = null;
             HRSFX001000 screen = new HRSFX001000();
@@ -219,21 +228,21 @@ namespace Penguin.Tests
             Assert.Equal(Program.MainForm.None, Program.runningForm);
             Assert.Null(HRSFX001000.Login);
             screen.Close();
-        }
+        });
 
         [Fact]
-        public void LogInScreenAfterAFailedLogInShowsTheMessageAndTheUser()
+        public void LogInScreenAfterAFailedLogInShowsTheMessageAndTheUser() => PositionsUi.Run(() =>
         {
             HRSFX001000 screen = new HRSFX001000(new StringCollection { "the password is wrong", User, "" });
             Assert.Equal("the password is wrong", Find<Label>(screen, "lblMessage").Text);
             Assert.Equal(User, Find<TextBox>(screen, "txtUserId").Text);
             screen.Dispose();
-        }
+        });
         #endregion
 
         #region 3. log-in progress and master data
         [Fact]
-        public void ProgressScreenLogsInLoadsTheDataAndOpensTheTradingScreen()
+        public void ProgressScreenLogsInLoadsTheDataAndOpensTheTradingScreen() => PositionsUi.Run(() =>
         {
             LoginScreen(User, Pass);
             HRSFX001001 progress = new HRSFX001001();
@@ -244,20 +253,20 @@ namespace Penguin.Tests
             progress.OpenForm();
             Assert.Equal(Program.MainForm.Trade, Program.runningForm);
             progress.Dispose();
-        }
+        });
 
         [Fact]
-        public void WrongPasswordIsRefusedByTheLogIn()
+        public void WrongPasswordIsRefusedByTheLogIn() => PositionsUi.Run(() =>
         {
             PIXAPIResponse result = SignIn("not-the-password");
             Assert.NotEqual(HTTPRESULT.SUCCESS_CODE, result.sCode);
             Assert.False(string.IsNullOrEmpty(result.sMessage));
-        }
+        });
         #endregion
 
         #region 4. two-factor code
         [Fact]
-        public void TwoFactorCodeBoxKeepsDigitsAndIsTakenOnDecide()
+        public void TwoFactorCodeBoxKeepsDigitsAndIsTakenOnDecide() => PositionsUi.Run(() =>
         {
             InputTwoFactorCode input = new InputTwoFactorCode();
             Find<TextBox>(input, "txtAuthenKeyInput").Text = "12a34";
@@ -265,22 +274,22 @@ namespace Penguin.Tests
             Click(input, "btnDecide");
             Assert.Equal(DialogResult.OK, input.DialogResult);
             input.Dispose();
-        }
+        });
 
         [Fact]
-        public void TwoFactorLogInWithoutAPendingCodeIsRefused()
+        public void TwoFactorLogInWithoutAPendingCodeIsRefused() => PositionsUi.Run(() =>
         {
             LoginScreen(User, Pass);
             HRSFX001000.Login.UserInfoDto = new UserInfo { MfaSessionId = "no-such-session" };
             HRSFX001001 progress = (HRSFX001001)FormatterServices.GetUninitializedObject(typeof(HRSFX001001));
             GC.SuppressFinalize(progress);
             Assert.NotEqual(HTTPRESULT.SUCCESS_2FA_CODE, progress.LoginMFAProcess("123456").sCode);
-        }
+        });
         #endregion
 
         #region 5. operator log-in
         [Fact]
-        public void OperatorLogInFromTheLinkOpensTheAgencyTradingScreen()
+        public void OperatorLogInFromTheLinkOpensTheAgencyTradingScreen() => PositionsUi.Run(() =>
         {
             NameValueCollection link = new NameValueCollection
             {
@@ -295,12 +304,12 @@ namespace Penguin.Tests
             progress.OpenForm();
             Assert.Equal(Program.MainForm.TradeAgency, Program.runningForm);
             progress.Dispose();
-        }
+        });
         #endregion
 
         #region 6. automatic re-login
         [Fact]
-        public void QueLineWrittenAtLogOutLogsInAgain()
+        public void QueLineWrittenAtLogOutLogsInAgain() => PositionsUi.Run(() =>
         {
             // Written as HRSFX002000.CreateSettingFile writes it, read as Program.Main reads it.
             string separator = js.bta(0x1A85B);
@@ -322,12 +331,12 @@ namespace Penguin.Tests
             progress.OpenForm();
             Assert.Equal(Program.MainForm.Trade, Program.runningForm);
             progress.Dispose();
-        }
+        });
         #endregion
 
         #region 7. terms agreement
         [Fact]
-        public void AgreeingToTheTermsGoesOnToTheTradingScreen()
+        public void AgreeingToTheTermsGoesOnToTheTradingScreen() => PositionsUi.Run(() =>
         {
             Assert.Equal(HTTPRESULT.SUCCESS_CODE, SignIn().sCode);
             HRSFX001002.RegisterLater = false;
@@ -335,10 +344,10 @@ namespace Penguin.Tests
             Assert.False(Find<Button>(agreement, "btnLater").Visible);
             Click(agreement, "btnAgree");
             Assert.Equal(Program.MainForm.Trade, Program.runningForm);
-        }
+        });
 
         [Fact]
-        public void AgreementRefusedByTheServerStaysOnTheScreen()
+        public void AgreementRefusedByTheServerStaysOnTheScreen() => PositionsUi.Run(() =>
         {
             Assert.Equal(HTTPRESULT.SUCCESS_CODE, SignIn().sCode);
             PDBase.Instance().SessionId = "no-such-session";
@@ -347,12 +356,12 @@ namespace Penguin.Tests
             Assert.Equal(Program.MainForm.None, Program.runningForm);
             Assert.NotEqual("", Find<Label>(agreement, "lblResult").Text);
             agreement.Close();
-        }
+        });
         #endregion
 
         #region 8. first PIN registration
         [Fact]
-        public void FirstPinRegistrationGoesOnToTheTradingScreen()
+        public void FirstPinRegistrationGoesOnToTheTradingScreen() => PositionsUi.Run(() =>
         {
             Assert.Equal(HTTPRESULT.SUCCESS_CODE, SignIn().sCode);
             PinRegistration pin = new PinRegistration(false);
@@ -360,10 +369,10 @@ namespace Penguin.Tests
             Find<TextBox>(pin, "txtConfirm").Text = "1234";
             Click(pin, "btnRegist");
             Assert.Equal(Program.MainForm.Trade, Program.runningForm);
-        }
+        });
 
         [Fact]
-        public void PinRegistrationRefusesAShortOrUnconfirmedPin()
+        public void PinRegistrationRefusesAShortOrUnconfirmedPin() => PositionsUi.Run(() =>
         {
             PinRegistration pin = new PinRegistration(true);
             Find<TextBox>(pin, "txtNewPIN").Text = "12";
@@ -376,12 +385,12 @@ namespace Penguin.Tests
             Assert.Equal(js.bta(52918), Find<Label>(pin, "lblMessage").Text);
             Assert.Equal(Program.MainForm.None, Program.runningForm);
             pin.Close();
-        }
+        });
         #endregion
 
         #region 9. notices
         [Fact]
-        public void NoticesAreReadAtLogInWithTheirText()
+        public void NoticesAreReadAtLogInWithTheirText() => PositionsUi.Run(() =>
         {
             Assert.Equal(HTTPRESULT.SUCCESS_CODE, SignIn().sCode);
             Notification notification = Notification.Instance();
@@ -396,12 +405,12 @@ namespace Penguin.Tests
             Assert.Equal(GlobalConstant.JSONSCCD, code);
             Assert.Equal(first.HeadLine, detail.InfomationDto.HeadLine);
             Assert.False(string.IsNullOrEmpty(detail.InfomationContent));
-        }
+        });
         #endregion
 
         #region 10. log out and exit
         [Fact]
-        public void LogOutDialogKeepsTheChoiceNotToSave()
+        public void LogOutDialogKeepsTheChoiceNotToSave() => PositionsUi.Run(() =>
         {
             HRSFX003000 dialog = new HRSFX003000();
             dialog.Title = (int)HRSFX003000.Titles.LOGOUT;
@@ -413,12 +422,12 @@ namespace Penguin.Tests
             Assert.Equal((int)HRSFX003000.Options.DONTSAVE, dialog.Option);
             Assert.False(Penguin.AppCode.Data.Setting.DialogSettings.Instance().SaveSetting);
             dialog.Dispose();
-        }
+        });
         #endregion
 
         #region 11. forced disconnect
         [Fact]
-        public void RefusedHeartBeatEndsTheSessionAsDisconnected()
+        public void RefusedHeartBeatEndsTheSessionAsDisconnected() => PositionsUi.Run(() =>
         {
             Assert.Equal(HTTPRESULT.SUCCESS_CODE, SignIn().sCode);
             PDBase.Instance().SessionId = "ended-by-the-server";
@@ -434,7 +443,7 @@ namespace Penguin.Tests
             {
                 HeartRateThread.DisconnectEvent -= onDisconnect;
             }
-        }
+        });
         #endregion
     }
 }
