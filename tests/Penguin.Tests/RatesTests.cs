@@ -209,6 +209,7 @@ namespace Penguin.Tests
             ClickTile(tile, "currencyBuy");
             // A late acceptance message of an earlier test's order may come first.
             Assert.True(PositionsUi.WaitFor(() => PositionsUi.Dialogs.Any(d => d.Contains("CMERR05"))), "no refusal shown");
+            PositionsUi.TakeDialogs();
             Thread.Sleep(1500);
             Assert.Equal(net, NetQty(symbol));
         }
