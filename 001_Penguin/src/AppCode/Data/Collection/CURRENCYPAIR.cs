@@ -174,16 +174,18 @@ namespace Penguin.AppCode.Data.Collection
 			this._visible = true;
 		}
 		/// <summary>
-		/// Unlike the other constructor, this one sets literal lot and slip text, leaves
-		/// MarketCondition unset, and keeps the colour and style fields at their field
-		/// initialisers. Those initialisers still give a default text colour for each theme.
+		/// Unlike the other constructor, this one sets the lot that LoadMasterData gives a pair
+		/// without saved settings (a number, which the rate list hands to the order window) and
+		/// literal slip text, leaves MarketCondition unset, and keeps the colour and style fields
+		/// at their field initialisers. Those initialisers still give a default text colour for
+		/// each theme.
 		/// </summary>
 		public CURRENCYPAIR(MarketConditions input)
 		{
 			this.strSymbolCode = input.SymbolCode;
 			this.strSymbolText = input.SymbolText;
 			this.decimalEffectiveDigit = input.DecimalEffectDigit;
-			this.strStardardLotNumber = "10000通貨";
+			this.strStardardLotNumber = Constants.DEFAULT_1_LOT;
 			this.strTrailMargin = "";
 			this.strAllowedSlip = "1pip";
 			this.strAcceptSpread = "";
