@@ -79,6 +79,39 @@ namespace Penguin.Tests
             PositionsUi.Run(() => list.Close());
         }
 
+        /// <summary>
+        /// A press and a release on an ask cell, the pointer not moved, is a click: it opens the
+        /// new order window on the buy side with the row's lot (no row drag starts on the press).
+        /// </summary>
+        [Fact]
+        public void AClickOnAnAskCellOfTheRateListOpensTheNewOrderOnTheBuySide()
+        {
+            PositionsUi.Run(() => PositionsUi.Main.RateList());
+            HRSFX021000 list = PositionsUi.Run(() => Workspace.Current.HRSFX02100);
+            DataGridView grid = PositionsUi.Run(() => Find<DataGridView>(list).First());
+            Assert.True(PositionsUi.WaitFor(() => PositionsUi.Run(() => grid.Rows.Count > 0)), "the list shows no row");
+            PositionsUi.Run(() => list.controlCheckedOrderMethod(false, true, false, false, false, false, false, false, false));
+            List<HRSFX060000> before = PositionsUi.Run(() => Workspace.HRSFX06000Collection.ToList());
+            PositionsUi.Post(() =>
+            {
+                var cell = grid.GetCellDisplayRectangle(grid.Columns["Ratelist_2"].Index, 0, false);
+                MouseEventArgs press = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+                foreach (string raise in new[] { "OnMouseDown", "OnMouseUp" })
+                {
+                    typeof(Control).GetMethod(raise, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { press });
+                }
+            });
+            HRSFX060000 order = null;
+            Assert.True(PositionsUi.WaitFor(() => (order = PositionsUi.Run(() => Workspace.HRSFX06000Collection.Except(before).FirstOrDefault())) != null), "no new order window opened");
+            Assert.False(PositionsUi.WaitFor(() => PositionsUi.Run(() => order.IsDisposed), 2000), "the new order window closed while loading");
+            Assert.Equal(Common.BUY, PositionsUi.Run(() => order.SellBuyType));
+            PositionsUi.Run(() =>
+            {
+                order.Close();
+                list.Close();
+            });
+        }
+
         // ---------------------------------------------------------------- job 18: my currency pairs
 
         [Fact]

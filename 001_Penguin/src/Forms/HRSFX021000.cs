@@ -418,6 +418,7 @@ namespace Penguin.Forms
 			_animationTimer.Start();
 			_dgv.AllowDrop = true;
 			_dgv.MouseDown += _dgv_MouseDown;
+			_dgv.MouseMove += _dgv_MouseMove;
 			_dgv.DragDrop += _dgv_DragDrop;
 			_dgv.DragOver += _dgv_DragOver;
 			_dgv.DragEnter += _dgv_DragEnter;
@@ -536,6 +537,24 @@ namespace Penguin.Forms
 				{
 					Size dragSize = SystemInformation.DragSize;
 					dragBoxFromMouseDown = new Rectangle(new Point(e.X - dragSize.Width / 2, e.Y - dragSize.Height / 2), dragSize);
+				}
+				else
+				{
+					dragBoxFromMouseDown = Rectangle.Empty;
+				}
+			}
+		}
+
+		/// <summary>
+		/// The row drag starts only once the pointer leaves dragBoxFromMouseDown with the left
+		/// button held, so a click on a bid or ask cell reaches _dgv_CellMouseUp.
+		/// </summary>
+		private void _dgv_MouseMove(object sender, MouseEventArgs e)
+		{
+			if ((e.Button & MouseButtons.Left) == MouseButtons.Left)
+			{
+				if (dragBoxFromMouseDown != Rectangle.Empty && !dragBoxFromMouseDown.Contains(e.X, e.Y))
+				{
 					// The drag image is a 20-pixel strip copied from a full snapshot of the grid
 					// at the row's top edge. It is kept in gvbmp so AnimationAction_Tick can start
 					// the drag again.
@@ -564,10 +583,6 @@ namespace Penguin.Forms
 						// active.
 						DoDragDrop(_dgv.Rows[rowIndexFromMouseDown], DragDropEffects.Move);
 					}));
-				}
-				else
-				{
-					dragBoxFromMouseDown = Rectangle.Empty;
 				}
 			}
 		}
