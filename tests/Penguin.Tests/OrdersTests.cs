@@ -225,6 +225,28 @@ namespace Penguin.Tests
             }
         }
 
+        /// <summary>
+        /// A lot typed as one edit (select all, 2) is the window's lot, after the window has set
+        /// the box's text itself.
+        /// </summary>
+        [Fact]
+        public void NewOrderWindowTakesALotTypedInOneEdit()
+        {
+            HRSFX060000 order = OpenNewOrderWindow();
+            try
+            {
+                PositionsUi.Run(() =>
+                {
+                    RatesTests.Field<NumericUpDown>(order, "nudLotNumber").Controls[1].Text = "2";
+                    Assert.Equal(2m, order.LotNumberValue);
+                });
+            }
+            finally
+            {
+                PositionsUi.Run(() => order.Close());
+            }
+        }
+
         [Fact]
         public void ALotOverThePairsMaximumIsRefusedWithTheServersMessage()
         {

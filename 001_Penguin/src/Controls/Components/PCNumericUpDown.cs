@@ -49,6 +49,21 @@ namespace Penguin.Controls.Components
             this.Controls[1].Width = this.Controls[0].Left - this.Controls[1].Left;
         }
 
+        /// <summary>
+        /// Setting the text ends the control's own change (ChangingText), as .NET's setter does;
+        /// Mono's leaves it set where the text was already equal (no TextChanged clears it), and
+        /// the user's next edit is then not taken as a user edit, so Value keeps the old number.
+        /// </summary>
+        public override string Text
+        {
+            get { return base.Text; }
+            set
+            {
+                base.Text = value;
+                this.ChangingText = false;
+            }
+        }
+
         protected override void OnGotFocus(EventArgs e)
         {
             base.OnGotFocus(e);
