@@ -191,6 +191,43 @@ namespace Penguin.Tests
             PositionsUi.Run(() => quick.Close());
         }
 
+        /// <summary>
+        /// The large quick order's limit width takes a number of up to nine digits and reverts
+        /// other text to the last one taken; its spin arrows step it; the lot unit label shows the
+        /// pair's lot amount.
+        /// </summary>
+        [Fact]
+        public void LargeQuickOrderLimitWidthKeepsANumberAndRevertsOtherText()
+        {
+            CURRENCYPAIR pair = PositionsUi.Run(() => CurencyPairs.Instance().Master.First());
+            Form quick = OpenQuickOrder("large", pair);
+            try
+            {
+                PositionsUi.Run(() =>
+                {
+                    NumericUpDown limit = Field<NumericUpDown>(quick, "limitNumbericUpDown");
+                    TextBox width = Field<TextBox>(quick, "txtTempLimitWidth");
+                    width.Text = "20";
+                    Assert.Equal("20", width.Text);
+                    foreach (string refused in new[] { "20a", "2.5", "1234567890" })
+                    {
+                        width.Text = refused;
+                        Assert.Equal("20", width.Text);
+                    }
+                    limit.UpButton();
+                    Assert.Equal("21", width.Text);
+                    limit.DownButton();
+                    limit.DownButton();
+                    Assert.Equal("19", width.Text);
+                    Assert.Contains(pair.MarketCondition.LotAmount, Field<Control>(quick, "lotUnitLabel").Text);
+                });
+            }
+            finally
+            {
+                PositionsUi.Run(() => quick.Close());
+            }
+        }
+
         // ---------------------------------------------------------------- job 26: one-click order
 
         [Fact]

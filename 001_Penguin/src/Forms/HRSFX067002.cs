@@ -61,8 +61,8 @@ namespace Penguin.Forms
 		bool m_IsMenuShowed = false;
 		QuickOrderSaveSetting setting;
 		int startIndex;
-		private string strTempLimitWidth;
-		private string strTempStopWidth;
+		private string strTempLimitWidth = string.Empty;
+		private string strTempStopWidth = string.Empty;
 		private string strTempTrailWidth;
 
 		private int iSellBuyLot;
