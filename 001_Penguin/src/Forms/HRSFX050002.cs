@@ -3162,12 +3162,12 @@ namespace Penguin.Forms
 							if (strLst_Collection[ii] == "col_spreadGroup")
 							{
 								// The side column is written as the buy_1 or sell_2 text, chosen
-								// by the side code in the "col_spreadGroup" cell.
-								if (gridviewCustom1.dataGridview.Rows[row].Cells["col_spreadGroup"].Value.ToString().Equals(SELLBUY_TYPE_1_VALUE))
+								// by the side code in the COLUMN_SIDE cell.
+								if (gridviewCustom1.dataGridview.Rows[row].Cells[OrderGridConstants.COLUMN_SIDE].Value.ToString().Equals(SELLBUY_TYPE_1_VALUE))
 								{
 									strText += rm.GetString("buy_1", _culInfo) + ",";
 								}
-								else if (gridviewCustom1.dataGridview.Rows[row].Cells["col_spreadGroup"].Value.ToString().Equals(SELLBUY_TYPE_2_VALUE))
+								else if (gridviewCustom1.dataGridview.Rows[row].Cells[OrderGridConstants.COLUMN_SIDE].Value.ToString().Equals(SELLBUY_TYPE_2_VALUE))
 								{
 									strText += rm.GetString("sell_2", _culInfo) + ",";
 								}
@@ -3189,11 +3189,11 @@ namespace Penguin.Forms
 							{
 								if (gridviewCustom1.dataGridview.Columns[ii].DataPropertyName == OrderGridConstants.STR_COLUMN_SIDE_IMAGE)
 								{
-									if (gridviewCustom1.dataGridview.Rows[row].Cells["col_spreadGroup"].Value.ToString().Equals(SELLBUY_TYPE_1_VALUE))
+									if (gridviewCustom1.dataGridview.Rows[row].Cells[OrderGridConstants.COLUMN_SIDE].Value.ToString().Equals(SELLBUY_TYPE_1_VALUE))
 									{
 										strText += rm.GetString("buy_1", _culInfo) + ",";
 									}
-									else if (gridviewCustom1.dataGridview.Rows[row].Cells["col_spreadGroup"].Value.ToString().Equals(SELLBUY_TYPE_2_VALUE))
+									else if (gridviewCustom1.dataGridview.Rows[row].Cells[OrderGridConstants.COLUMN_SIDE].Value.ToString().Equals(SELLBUY_TYPE_2_VALUE))
 									{
 										strText += rm.GetString("sell_2", _culInfo) + ",";
 									}
