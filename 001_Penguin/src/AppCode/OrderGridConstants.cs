@@ -47,7 +47,11 @@ namespace Penguin.AppCode
         public const string STR_COLUMN_ACTIVATE_PRICE = "col_activatePrice";
         public const string STR_COLUMN_ACTIVATE_DATETIME = "col_activateDateTime";
         public const string STR_COLUMN_TRIGGER_SYMBOLCODE = "Trigger_SymbolCode";
-        public const string STR_COLUMN_ACTIVE_SYMBOLTEXT = "Trigger_SymbolCode_Value";
+        /// <summary>
+        /// The trigger pair's text. Unlike the other *_TEXT columns it is also the trigger pair
+        /// column's data (the form's COLUMN_TABLE_TRIGGER_SYMBOLCODE), so it has that column's name.
+        /// </summary>
+        public const string STR_COLUMN_ACTIVE_SYMBOLTEXT = "Trigger_SymbolCode";
         public const string STR_COLUMN_ACTIVE_TARGET_RATE = "Trigger_TargetRate";
         public const string STR_COLUMN_REPEAT_ENDDATE = "col_RepeatEndDate";
         public const string STR_COLUMN_REPEAT_INTEVAL = "col_RepeatInteval";
