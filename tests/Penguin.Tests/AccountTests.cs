@@ -338,6 +338,34 @@ namespace Penguin.Tests
         }
 
         [Fact]
+        public void OrderHistoryCsvWritesEachOrderWithItsSide()
+        {
+            Deal();
+            HRSFX050000 condition = Condition(1);
+            HRSFX050002 orders = Show(() => new HRSFX050002 { SearchPara = condition.SearchPara });
+            Close(condition);
+            DataGridView grid = Ui(() => (DataGridView)Member(Member(orders, "gridviewCustom1"), "dataGridview"));
+            Assert.True(PositionsUi.WaitFor(() => Ui(() => grid.RowCount) > 0), string.Join("\n", PositionsUi.TakeDialogs()));
+            string file = System.IO.Path.GetTempFileName();
+            // the save dialog's OK on the chosen file (btnExportCSV_Click), and the side of each row
+            string[] sides = Ui(() =>
+            {
+                ((SaveFileDialog)Member(orders, "saveFileDialog1")).FileName = file;
+                Member(orders, "saveFileDialog1_FileOk", null, new CancelEventArgs());
+                return grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[OrderGridConstants.STR_COLUMN_SIDE].Value.ToString() == "1" ? "buy_1" : "sell_2").ToArray();
+            });
+            Close(orders);
+            string[] lines = System.IO.File.ReadAllLines(file, System.Text.Encoding.GetEncoding("Shift_JIS"));
+            System.IO.File.Delete(file);
+            // the conditions, their values and the header, then each order with its side as text
+            Assert.Equal(3 + sides.Length, lines.Length);
+            for (int i = 0; i < sides.Length; i++)
+            {
+                Assert.Contains(sides[i], lines[3 + i].Split(','));
+            }
+        }
+
+        [Fact]
         public void AutoDealingHistoryListsTheDeals()
         {
             Deal();
