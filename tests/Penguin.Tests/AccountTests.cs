@@ -366,6 +366,56 @@ namespace Penguin.Tests
         }
 
         [Fact]
+        public void OrderHistoryChangeHistoryOpensTheChangesOfTheClickedOrder()
+        {
+            Deal();
+            HRSFX050000 condition = Condition(1);
+            HRSFX050002 orders = Show(() => new HRSFX050002 { SearchPara = condition.SearchPara });
+            Close(condition);
+            DataGridView grid = Ui(() => (DataGridView)Member(Member(orders, "gridviewCustom1"), "dataGridview"));
+            Assert.True(PositionsUi.WaitFor(() => Ui(() => grid.RowCount) > 0), string.Join("\n", PositionsUi.TakeDialogs()));
+            // a row with correction flag "1" selected and clicked, then the change-history button
+            string id = Ui(() =>
+            {
+                DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells[OrderGridConstants.STR_COLUMN_CORECT_DETAIL_FLAG].Value.ToString() == "1");
+                row.Selected = true;
+                Member(orders, "dataGridview_CellClick", grid, new DataGridViewCellEventArgs(0, row.Index));
+                return row.Cells[OrderGridConstants.STR_COLUMN_ORDER_ID].Value.ToString();
+            });
+            string said = Click(orders, "btnChangeHistory_Click");
+            Close(orders);
+            Assert.StartsWith("HRSFX050004|", said);
+            Assert.Contains(id, said.Split('|'));
+        }
+
+        [Fact]
+        public void OrderHistoryChangeHistoryFollowsTheSelectedOrdersStatus()
+        {
+            Deal();
+            // a buy limit far below the rate whose time in force (type 6, date and time) has come:
+            // the stand-in ends it as expired (status 20)
+            string now = DateTime.Now.ToString("yyyy/MM/dd HH:mm", System.Globalization.CultureInfo.InvariantCulture);
+            NormalOrderService order = new NormalOrderService { SessionId = PDBase.Instance().SessionId, InputOrderDto = new InputOrder { OrderSubId = "1", SymbolCode = "1", OrderQty = "1", OrderType = "2", Price = "1.000", Side = "1", OpenClose = "1", Straddle = "1", OrderExpireType = "6", OrderExpireDate = now.Substring(0, 10), OrderExpireTime = now.Substring(11) } };
+            order.ParseJson(new PIXAPI().WebMethod(order.ToJson(true), ApiUrl.BaseUrl + ApiUrl.NormalOrder).sRespJson);
+            System.Threading.Thread.Sleep(2000);
+            HRSFX050000 condition = Condition(1);
+            HRSFX050002 orders = Show(() => new HRSFX050002 { SearchPara = condition.SearchPara });
+            Close(condition);
+            DataGridView grid = Ui(() => (DataGridView)Member(Member(orders, "gridviewCustom1"), "dataGridview"));
+            Assert.True(PositionsUi.WaitFor(() => Ui(() => grid.RowCount) > 1), string.Join("\n", PositionsUi.TakeDialogs()));
+            // the button follows the selected row: on for the expired order, off for a dealt one
+            Func<bool, bool> select = expired => Ui(() =>
+            {
+                grid.Rows.Cast<DataGridViewRow>().First(r => (r.Cells[OrderGridConstants.STR_COLUMN_ORDER_ID].Value.ToString() == order.OrderId) == expired).Selected = true;
+                return ((Control)Member(orders, "btnChangeHistory")).Enabled;
+            });
+            bool onExpired = select(true), onDealt = select(false);
+            Close(orders);
+            Assert.True(onExpired);
+            Assert.False(onDealt);
+        }
+
+        [Fact]
         public void AutoDealingHistoryListsTheDeals()
         {
             Deal();

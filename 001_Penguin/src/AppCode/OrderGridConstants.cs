@@ -4,7 +4,8 @@ namespace Penguin.AppCode
     /// Column names of the order history grid (HRSFX050002). Each name is at once the grid
     /// column's Name and DataPropertyName, the data table column and the resource key of the
     /// header, so they are the keys of that screen's resources and the names its saved column
-    /// layouts hold. The *_CODE, *_TEXT and *_VALUE columns exist only in the data table.
+    /// layouts hold. The *_CODE, *_TEXT and *_VALUE columns exist only in the data table, but for
+    /// the status code, which a hidden grid column also holds.
     /// </summary>
     public static class OrderGridConstants
     {

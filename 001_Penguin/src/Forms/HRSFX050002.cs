@@ -216,7 +216,7 @@ namespace Penguin.Forms
 		private const string SORT_ORDER_DESCENDING = "DESC";
 		/// <summary>
 		/// NUMBER_COLUMN is both the count of arrangeable columns (indices 0 to 27) and the index
-		/// of the hidden repeat-interval column. Indices 28 to 30 are hidden data columns that
+		/// of the hidden repeat-interval column. Indices 28 to 31 are hidden data columns that
 		/// layout saving, width scaling and the default column list never touch.
 		/// </summary>
 		private const int NUMBER_COLUMN = 28;
@@ -1261,9 +1261,9 @@ namespace Penguin.Forms
 			gridviewCustom1.dataGridview.AutoGenerateColumns = false;
 
 			// ColumnCount creates text columns, and column 4 is swapped for an image column below.
-			// Indices 0 to 30 are then fixed and are used by number elsewhere, for example 2 and
+			// Indices 0 to 31 are then fixed and are used by number elsewhere, for example 2 and
 			// 24 in SettingsSavingEventHandler.
-			gridviewCustom1.dataGridview.ColumnCount = 31;
+			gridviewCustom1.dataGridview.ColumnCount = 32;
 
 			gridviewCustom1.dataGridview.RowsDefaultCellStyle.ForeColor = commonTextColor;
 			if (IntegrateSetting.IntegrateInfo != 2)
@@ -1476,6 +1476,11 @@ namespace Penguin.Forms
 			gridviewCustom1.dataGridview.Columns[30].Visible = false;
 			gridviewCustom1.dataGridview.Columns[30].ReadOnly = true;
 
+			gridviewCustom1.dataGridview.Columns[31].DataPropertyName = OrderGridConstants.STR_COLUMN_ORDER_STATUS_CODE;
+			gridviewCustom1.dataGridview.Columns[31].Name = OrderGridConstants.STR_COLUMN_ORDER_STATUS_CODE;
+			gridviewCustom1.dataGridview.Columns[31].Visible = false;
+			gridviewCustom1.dataGridview.Columns[31].ReadOnly = true;
+
 			for (int ii = 0; ii < gridviewCustom1.dataGridview.Columns.Count; ii++)
 			{
 				gridviewCustom1.dataGridview.Columns[ii].MinimumWidth = 15;
@@ -1660,8 +1665,9 @@ namespace Penguin.Forms
 
 		/// <summary>
 		/// Builds one row per OrderSearch and turns server codes into localised text. The *_CODE
-		/// columns keep the raw codes next to the text but have no grid column. If any row throws,
-		/// the error is logged, I140005 is shown, and the rows added so far are returned.
+		/// columns keep the raw codes next to the text but have no grid column, except the status
+		/// code's hidden one. If any row throws, the error is logged, I140005 is shown, and the
+		/// rows added so far are returned.
 		/// </summary>
 		private DataTable GetTable()
 		{
@@ -1693,6 +1699,7 @@ namespace Penguin.Forms
 			table.Columns.Add(OrderGridConstants.STR_COLUMN_EXEC_PRICE, typeof(string));
 			table.Columns.Add(OrderGridConstants.STR_COLUMN_EXEC_CANCEL_DATETIME, typeof(string));
 			table.Columns.Add(OrderGridConstants.STR_COLUMN_ORDER_STATUS, typeof(string));
+			table.Columns.Add(OrderGridConstants.STR_COLUMN_ORDER_STATUS_CODE, typeof(string));
 			table.Columns.Add(OrderGridConstants.STR_COLUMN_ACTIVATE_DATETIME, typeof(string));
 			table.Columns.Add(OrderGridConstants.STR_COLUMN_TIME_IN_FORCE, typeof(string));
 			table.Columns.Add(OrderGridConstants.STR_COLUMN_TIME_IN_FORCE_CODE, typeof(string));
@@ -1769,6 +1776,7 @@ namespace Penguin.Forms
 						{
 							row[OrderGridConstants.STR_COLUMN_ORDER_STATUS] = rm.GetString(ORDER_STATUS_13, _culInfo);
 						}
+						row[OrderGridConstants.STR_COLUMN_ORDER_STATUS_CODE] = m_OrderSearchData[ord].OrderStatus;
 						row[OrderGridConstants.STR_COLUMN_CORECT_DETAIL_FLAG] = m_OrderSearchData[ord].CorrectDetailFlag;
 						row[OrderGridConstants.STR_COLUMN_ORDER_ID] = m_OrderSearchData[ord].OrderId;
 						row[OrderGridConstants.STR_COLUMN_ORDER_METHOD_CODE] = m_OrderSearchData[ord].OrderSubId;
