@@ -25,8 +25,8 @@ namespace Penguin.AppCode.Chart
                 e.Handled = true;
             }
             TextBox txt = sender as TextBox;
-            // When the text starts with defaulValue, the handled flag is reset below, which
-            // overrides the non-digit block above for that case.
+            // When the text starts with defaulValue, the handled flag is set again below, which
+            // keeps the non-digit block above for that case.
             if (txt.Text.IndexOf(CommonValue.defaulValue) == 0)
             {
                 if (txt.Text.Length > 1 && txt.Text.IndexOf(CommonValue.defaulValue) == 1)
@@ -36,7 +36,7 @@ namespace Penguin.AppCode.Chart
                 }
                 else
                 {
-                    e.Handled = false;
+                    e.Handled = !char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar);
                     return;
                 }
             }
