@@ -50,19 +50,19 @@ namespace Penguin.AppCode.Chart
 		{
 			double[] SMAValue = {m_arrValue[SMADATA_SHORT_POINTS_INDEX],m_arrValue[SMADATA_MID_POINTS_INDEX],m_arrValue[SMADATA_LONG_POINTS_INDEX],m_arrValue[SMADATA_TERMA_POINTS_INDEX],
 			m_arrValue[SMADATA_TERMB_POINTS_INDEX],m_arrValue[SMADATA_TERMC_POINTS_INDEX],m_arrValue[SMADATA_TERMD_POINTS_INDEX],m_arrValue[SMADATA_TERME_POINTS_INDEX]};
-			double min = SMAValue[0];
-			double max = SMAValue[0];
+			double min = double.NaN;
+			double max = double.NaN;
 
 			ArrayList arrToggles = chartSettings.m_arrToggles;
 			for (int i = 0; i < SMAValue.Length; i++)
 			{
 				// Toggle i must line up with SMAValue[i], so m_arrToggles needs at least eight
 				// entries in the same order as the periods. min and max start from the first value
-				// even when that line is toggled off.
+				// of a line that is toggled on.
 				if ((bool)arrToggles[i])
 				{
-					if (min > SMAValue[i]) min = SMAValue[i];
-					if (max < SMAValue[i]) max = SMAValue[i];
+					if (double.IsNaN(min) || min > SMAValue[i]) min = SMAValue[i];
+					if (double.IsNaN(max) || max < SMAValue[i]) max = SMAValue[i];
 				}
 			}
 			return new double[] { min, max };
@@ -120,6 +120,11 @@ namespace Penguin.AppCode.Chart
 				{
 					SMAData smaData = new SMAData();
 					cChartData cData = (cChartData)m_arrOrgData[i];
+					if (cData == null)
+					{
+						m_arrChartCalcData.Add(null);
+						continue;
+					}
 					smaData.m_Date = cData.m_Date;
 					// This copies the shared price slots 0..11 from the source bar. It relies on
 					// cChartData using the same index layout as SMAData.
@@ -405,6 +410,10 @@ namespace Penguin.AppCode.Chart
 			for (i = 0; i < _PeriodTerm.Length; i++)
 			{
 				_arrRenderPoits[i] = new PointF[_iNum];
+				for (int k = 0; k < _iNum; k++)
+				{
+					_arrRenderPoits[i][k] = new PointF(float.NaN, float.NaN);
+				}
 			}
 			// Drawing starts at the rightmost visible row, capped at the last calculated row, and
 			// walks left, while _MX still advances from the left edge.
@@ -424,8 +433,8 @@ namespace Penguin.AppCode.Chart
 				for (int j = 0; j < _PeriodTerm.Length; j++)
 				{
 					// A shift reads the value from a later row, so the line appears moved to the
-					// left by that many bars. Rows outside the data leave the point at its default
-					// (0,0).
+					// left by that many bars. Rows outside the data leave the point NaN, so it is not
+					// drawn.
 					int _currntIdx = i + _ShiftTerm[j];
 					if (_currntIdx < this.m_arrChartCalcData.Count && _currntIdx >= 0)
 					{
@@ -582,13 +591,13 @@ namespace Penguin.AppCode.Chart
 			if (!m_bIsShowCrossLine)
 			{
 				// With no crosshair, the header shows the values at m_ValidID. The first three
-				// reads check neither the shift bound nor a null row, unlike the lettered terms
+				// reads check the shift bound but not a null row, unlike the lettered terms
 				// below.
 				if (m_arrChartCalcData[m_ValidID] != null)
 				{
-					this.m_StdValue1 = ((SMAData)m_arrChartCalcData[m_ValidID + _ShiftTerm[0]]).m_arrValue[SMAData.SMADATA_SHORT_POINTS_INDEX];
-					this.m_StdValue2 = ((SMAData)m_arrChartCalcData[m_ValidID + _ShiftTerm[1]]).m_arrValue[SMAData.SMADATA_MID_POINTS_INDEX];
-					this.m_StdValue3 = ((SMAData)m_arrChartCalcData[m_ValidID + _ShiftTerm[2]]).m_arrValue[SMAData.SMADATA_LONG_POINTS_INDEX];
+					this.m_StdValue1 = m_ValidID + _ShiftTerm[0] < m_arrChartCalcData.Count ? ((SMAData)m_arrChartCalcData[m_ValidID + _ShiftTerm[0]]).m_arrValue[SMAData.SMADATA_SHORT_POINTS_INDEX] : double.NaN;
+					this.m_StdValue2 = m_ValidID + _ShiftTerm[1] < m_arrChartCalcData.Count ? ((SMAData)m_arrChartCalcData[m_ValidID + _ShiftTerm[1]]).m_arrValue[SMAData.SMADATA_MID_POINTS_INDEX] : double.NaN;
+					this.m_StdValue3 = m_ValidID + _ShiftTerm[2] < m_arrChartCalcData.Count ? ((SMAData)m_arrChartCalcData[m_ValidID + _ShiftTerm[2]]).m_arrValue[SMAData.SMADATA_LONG_POINTS_INDEX] : double.NaN;
 					for (int j = 0; j < this.m_StdLetterTermValues.Length; j++)
 					{
 						if (m_ValidID + _ShiftTerm[3 + j] < m_arrChartCalcData.Count)
