@@ -74,6 +74,11 @@ namespace Penguin.AppCode.Chart
                 {
                     var newCalcdata = new EMAData();
                     cCandleChartData chartData = (cCandleChartData)m_arrOrgData[i];
+                    if (chartData == null)
+                    {
+                        m_arrChartCalcData.Add(null);
+                        continue;
+                    }
 
                     // in order to be able to do post-mortem draw, a date-time is copied
                     newCalcdata.m_Date = chartData.m_Date;
@@ -190,7 +195,9 @@ namespace Penguin.AppCode.Chart
             // segment in the pass below.
             isOnMouseMove = false;
 
-            System.Collections.ArrayList tempArrayList = m_Setting.m_arrToggles;
+            System.Collections.ArrayList tempArrayList = m_Setting != null
+                ? m_Setting.m_arrToggles
+                : new System.Collections.ArrayList { true, true, true };
 
             // Visible window lies fully inside the data. The else branch deals with a window
             // longer than the data; it starts Last from the data count, not from _iNum.
@@ -316,6 +323,10 @@ namespace Penguin.AppCode.Chart
                 System.Drawing.PointF[] listPoints_short = new PointF[_iNum];
                 System.Drawing.PointF[] listPoints_mid = new PointF[_iNum];
                 System.Drawing.PointF[] listPoints_long = new PointF[_iNum];
+                for (int n = 0; n < _iNum; n++)
+                {
+                    listPoints_short[n] = listPoints_mid[n] = listPoints_long[n] = new PointF(float.NaN, float.NaN);
+                }
 
                 double xpoint = _X + _OneWidth / 2;
                 double ypoint_short = _Y;
@@ -411,11 +422,12 @@ namespace Penguin.AppCode.Chart
             if (_setting == null)
             {
                 // Without a setting, every series is drawn with fixed red, yellow and green, one
-                // per point array, so there must be no more than three arrays.
+                // per point array, so there must be no more than three arrays. NaN points are
+                // skipped when drawing.
                 Color[] tempColorArrays = new Color[] { Color.Red, Color.Yellow, Color.Green };
                 for (int i = 0; i < _arrayPoints.Count; i++)
                 {
-                    _Gd.DrawLines(new Pen(new SolidBrush(tempColorArrays[i])), (PointF[])_arrayPoints[i]);
+                    drawLineWithoutNaNValue(_Gd, new Pen(new SolidBrush(tempColorArrays[i])), (PointF[])_arrayPoints[i]);
                 }
                 return;
             }
