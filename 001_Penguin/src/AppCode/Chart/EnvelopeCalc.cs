@@ -101,9 +101,14 @@ namespace Penguin.AppCode.Chart
             {
                 //出力用データ取得
                 var calcData = new EnvelopeData();
-                // The NaN checks in the calculators treat a source bar as possibly null, but this
-                // cast and field read expect every entry to be present.
+                // The calculators treat a source bar as possibly null; a null bar gives a null
+                // entry here too.
                 var chardData = (cChartData)m_arrOrgData[iIndex];
+                if (chardData == null)
+                {
+                    m_arrChartCalcData.Add(null);
+                    continue;
+                }
 
                 //Copy Default Value
                 calcData.m_Date = chardData.m_Date;
@@ -700,7 +705,12 @@ namespace Penguin.AppCode.Chart
                 var points = new ArrayList();
                 for (int j = 0; j < arrToggle.Count; j++)
                 {
-                    points.Add(new PointF[_iNum]);
+                    var arrNaN = new PointF[_iNum];
+                    for (int n = 0; n < _iNum; n++)
+                    {
+                        arrNaN[n] = new PointF(float.NaN, float.NaN);
+                    }
+                    points.Add(arrNaN);
                 }
 
                 double x = _X + width / 2;
@@ -937,21 +947,21 @@ namespace Penguin.AppCode.Chart
                             }
                         }
                     }
+                }
 
-                    // Shades every band whose fill toggle (j + 8) is on, using band j's color with
-                    // alpha removed. fill then applies its own fixed alpha.
-                    for (int j = 1; j <= 8; j++)
+                // Shades every band whose fill toggle (j + 8) is on, using band j's color with
+                // alpha removed. fill then applies its own fixed alpha.
+                for (int j = 1; j <= 8; j++)
+                {
+                    if ((bool)arrToggle[j + 8])
                     {
-                        if ((bool)arrToggle[j + 8])
-                        {
-                            var arrayPoints1 = (_arrayPoints[2 * j - 1] as PointF[]);
-                            var arrayPoints2 = (_arrayPoints[2 * j] as PointF[]);
-                            // Rebuilt from R, G and B only, so any alpha in the configured color
-                            // is dropped.
-                            Color col = Color.FromArgb((int)((Color)arrColors[j]).R, (int)((Color)arrColors[j]).G, (int)((Color)arrColors[j]).B);
-                            fill(col, arrayPoints1, arrayPoints2, _Gd);
+                        var arrayPoints1 = (_arrayPoints[2 * j - 1] as PointF[]);
+                        var arrayPoints2 = (_arrayPoints[2 * j] as PointF[]);
+                        // Rebuilt from R, G and B only, so any alpha in the configured color
+                        // is dropped.
+                        Color col = Color.FromArgb((int)((Color)arrColors[j]).R, (int)((Color)arrColors[j]).G, (int)((Color)arrColors[j]).B);
+                        fill(col, arrayPoints1, arrayPoints2, _Gd);
 
-                        }
                     }
                 }
             }
