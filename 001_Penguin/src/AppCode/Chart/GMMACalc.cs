@@ -130,9 +130,13 @@ namespace Penguin.AppCode.Chart
                 for (int i = 0; i < m_arrOrgData.Count; i++)
                 {
                     GMMAData oData = new GMMAData();
-                    // Every entry of m_arrOrgData is dereferenced here without a null test. So a
-                    // null bar, which CalcGMMA tolerates, has to be handled before this point.
+                    // A null bar, which CalcGMMA tolerates, gives a null entry here too.
                     cCandleChartData arrOrgData = (cCandleChartData)m_arrOrgData[i];
+                    if (arrOrgData == null)
+                    {
+                        m_arrChartCalcData.Add(null);
+                        continue;
+                    }
 
                     oData.m_Date = arrOrgData.m_Date;
 
@@ -337,13 +341,18 @@ namespace Penguin.AppCode.Chart
                 double width = (double)_Width / _iNum;
                 // When _iStart is above 0, this start lies past the last index. The first loop
                 // pass only clamps drawIndex and pointIndex and draws nothing. Array slots above
-                // the clamped pointIndex keep their default value.
+                // the clamped pointIndex stay NaN, so they are skipped when drawing.
                 int drawIndex = _iStart + m_arrChartCalcData.Count - 1;
 
                 System.Collections.Generic.List<PointF[]> lstArrPoints = new System.Collections.Generic.List<PointF[]>();
 
                 for (int i = 0; i < 12; i++)
-                    lstArrPoints.Add(new PointF[_iNum]);
+                {
+                    PointF[] arrNaNPoints = new PointF[_iNum];
+                    for (int k = 0; k < _iNum; k++)
+                        arrNaNPoints[k] = new PointF(float.NaN, float.NaN);
+                    lstArrPoints.Add(arrNaNPoints);
+                }
 
                 double xPos = _X + width / 2;
                 double yPoint1 = _Y;
