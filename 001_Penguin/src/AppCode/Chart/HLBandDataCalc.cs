@@ -67,6 +67,11 @@ namespace Penguin.AppCode.Chart
                 {
                     HLBandData calcData = new HLBandData();
                     cChartData chartData = (cChartData)m_arrOrgData[i];
+                    if (chartData == null)
+                    {
+                        this.m_arrChartCalcData.Add(null);
+                        continue;
+                    }
 
                     calcData.m_Date = chartData.m_Date;
 
@@ -386,7 +391,7 @@ namespace Penguin.AppCode.Chart
             {               //元データが足りない場合
 
                 // Fewer bars exist than the window needs. i starts from the last bar that falls in
-                // range, and the remaining slots are not filled by this loop.
+                // range, and the remaining slots, not filled by this loop, stay NaN.
                 TglArray = m_Setting.m_arrToggles;
 
                 double[] arr = new double[2];
@@ -399,6 +404,12 @@ namespace Penguin.AppCode.Chart
                 PointF[] Points_H = new PointF[_iNum];
                 PointF[] Points_M = new PointF[_iNum];
                 PointF[] Points_L = new PointF[_iNum];
+                for (int k = 0; k < _iNum; k++)
+                {
+                    Points_H[k] = new PointF(float.NaN, float.NaN);
+                    Points_M[k] = new PointF(float.NaN, float.NaN);
+                    Points_L[k] = new PointF(float.NaN, float.NaN);
+                }
 
                 double X = _X + _PitchWidth / 2;
                 double Y_H = _Y; double Y_M = _Y; double Y_L = _Y;
@@ -634,9 +645,9 @@ namespace Penguin.AppCode.Chart
             }
             ResourceManager _rm = new ResourceManager(typeof(Penguin.Languages.HRSFX032000CSV));
             String[] SHead = new String[] { _rm.GetString("CHANALLOGS_FX", m_CultureInfo) + "：" ,
-                                            _rm.GetString("CHANALLOGS_HBAND", m_CultureInfo) + "({0}：",
-                                            _rm.GetString("CHANALLOGS_LBAND", m_CultureInfo) + "({0}：",
-                                           _rm.GetString("CHANALLOGS_BAND", m_CultureInfo) + "："  };
+                                            _rm.GetString("CHANALLOGS_HBAND", m_CultureInfo) + "({0})：{1} ",
+                                            _rm.GetString("CHANALLOGS_LBAND", m_CultureInfo) + "({0})：{1} ",
+                                           _rm.GetString("CHANALLOGS_BAND", m_CultureInfo) + "：{0} "  };
             if (_setting != null)
             {
                 float _fMaxY = m_HeaderTextPointF.Y + 1;
