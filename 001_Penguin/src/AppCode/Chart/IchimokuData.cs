@@ -46,15 +46,15 @@ namespace Penguin.AppCode.Chart
                                  m_arrValue[ICHIMOKUDATA_2ND_PRECEDING_POINTS_INDEX],
                                  m_arrValue[ICHIMOKUDATA_DELAY_POINTS_INDEX]};
       // If every value is NaN, both bounds stay NaN.
-      double valueMin = arrData[0];
-      double valueMax = arrData[0];
-      foreach (double d in arrData)
+      double valueMin = double.NaN;
+      double valueMax = double.NaN;
+      for (int i = 0; i < arrData.Length; i++)
       {
-        // The seed is the first value that is not NaN, whether or not its line is switched on.
-        if (!double.IsNaN(d))
+        // The seed is the first value that is not NaN among the lines that are switched on.
+        if ((bool)chartSettings.m_arrToggles[i] && !double.IsNaN(arrData[i]))
         {
-          valueMin = d;
-          valueMax = d;
+          valueMin = arrData[i];
+          valueMax = arrData[i];
           break;
         }
       }
