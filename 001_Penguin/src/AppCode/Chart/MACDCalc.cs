@@ -58,6 +58,11 @@ namespace Penguin.AppCode.Chart
 				{
 					MACDData data = new MACDData();
 					cChartData chartdata = (cChartData)this.m_arrOrgData[i];
+					if (chartdata == null)
+					{
+						m_arrChartCalcData.Add(null);
+						continue;
+					}
 
 					data.m_Date = chartdata.m_Date;
 					data.m_arrValue[MACDData.BidOpenIndex] = chartdata.m_arrValue[MACDData.BidOpenIndex];
@@ -381,7 +386,7 @@ namespace Penguin.AppCode.Chart
 				{
 					// The window is cut off at the last bar, so the range covers only the existing
 					// data.
-					double[] minmax = GetValueMinMax(_iStart, m_arrChartCalcData.Count + _iStart - 1);
+					double[] minmax = GetValueMinMax(_iStart, m_arrChartCalcData.Count - 1);
 					double span = _Width / _iNum;
 
 					int iEnd = m_arrChartCalcData.Count - 1;
@@ -390,6 +395,10 @@ namespace Penguin.AppCode.Chart
 					double py0 = _Y + xutil.MapValueToY(minmax[0], minmax[1], _Height, 0, true);
 					PointF[] MACDpoints = new PointF[_iNum];
 					PointF[] SIGNALpoints = new PointF[_iNum];
+					for (int k = 0; k < _iNum; k++)
+					{
+						MACDpoints[k] = SIGNALpoints[k] = new PointF(float.NaN, float.NaN);
+					}
 					double iX = _X + span / 2;
 
 					//目盛線を描く
@@ -426,7 +435,7 @@ namespace Penguin.AppCode.Chart
 
 							if (data.m_arrValue[MACDData.SeparationValue] > 0)
 							{
-								_rect.X = (float)(_X + (span * (m_arrChartCalcData.Count - pointIndex - 1)));
+								_rect.X = (float)(_X + (span * (m_arrChartCalcData.Count - _iStart - pointIndex - 1)));
 								_rect.Y = (float)(separationY);
 								_rect.Width = (float)span;
 								_rect.Height = (float)(py0 - separationY);
@@ -434,7 +443,7 @@ namespace Penguin.AppCode.Chart
 							}
 							else
 							{
-								_rect.X = (float)(_X + (span * (m_arrChartCalcData.Count - pointIndex - 1)));
+								_rect.X = (float)(_X + (span * (m_arrChartCalcData.Count - _iStart - pointIndex - 1)));
 								_rect.Y = (float)   py0;
 								_rect.Width = (float)span;
 								_rect.Height = (float)(separationY - py0);
