@@ -29,8 +29,8 @@ namespace Penguin.AppCode.Chart
 
         #region Override
         /// <summary>
-        /// Rebuilds m_arrChartCalcData with one PCIData per input bar, in the same order, so
-        /// indexes line up with m_arrOrgData for drawing.
+        /// Rebuilds m_arrChartCalcData with one entry per input bar (null for a null bar), in the
+        /// same order, so indexes line up with m_arrOrgData for drawing.
         /// </summary>
         public override bool Calc()
         {
@@ -49,6 +49,11 @@ namespace Penguin.AppCode.Chart
                 PCIData rciData = new PCIData();
 
                 cChartData chartOrgData = (cChartData)m_arrOrgData[v];
+                if (chartOrgData == null)
+                {
+                    m_arrChartCalcData.Add(null);
+                    continue;
+                }
                 rciData.m_Date = chartOrgData.m_Date;
 
                 rciData.m_arrValue[PCIData.BidOpenIndex] = chartOrgData.m_arrValue[PCIData.BidOpenIndex];
@@ -286,8 +291,7 @@ namespace Penguin.AppCode.Chart
             )
         {
             // When the visible range fits in the data, all _iNum slots are filled. Otherwise only
-            // bars up to the last one are placed, and the remaining array slots keep their default
-            // (0,0) points.
+            // bars up to the last one are placed, and the remaining array slots hold NaN points.
             if (_iStart + _iNum <= m_arrChartCalcData.Count)
             {
                 // The y-range is taken over the visible bars only, so all three lines share one
@@ -356,12 +360,18 @@ namespace Penguin.AppCode.Chart
             else
             {
                 // Only bars up to the end of the data are measured for the y-range.
-                double[] fMaxMin = this.GetValueMinMax(_iStart, m_arrChartCalcData.Count + _iStart - 1);
+                double[] fMaxMin = this.GetValueMinMax(_iStart, m_arrChartCalcData.Count - 1);
                 double fStepW = _Width / _iNum;
                 int i = m_arrChartCalcData.Count - 1;
                 PointF[] arrPoints = new PointF[_iNum];
                 PointF[] arrPointsPciPercentage = new PointF[_iNum];
                 PointF[] arrPointsPciSlowPercentage = new PointF[_iNum];
+                for (int k = 0; k < _iNum; k++)
+                {
+                    arrPoints[k] = new PointF(float.NaN, float.NaN);
+                    arrPointsPciPercentage[k] = new PointF(float.NaN, float.NaN);
+                    arrPointsPciSlowPercentage[k] = new PointF(float.NaN, float.NaN);
+                }
                 double x = _X + fStepW / 2;
 
                 int size = i - _iStart;
@@ -480,9 +490,9 @@ namespace Penguin.AppCode.Chart
             System.Resources.ResourceManager _strTable = new global::System.Resources.ResourceManager(typeof(global::Penguin.Languages.HRSFX032000CSV));
 
             String[] headerText = { _strTable.GetString("PCI", m_CultureInfo) + " ",
-                                  "PCI(",
-                                  "PCIPercent(",
-                                  "PCISlowPercent(" };
+                                  "PCI({0}):{1} ",
+                                  "PCIPercent({0}):{1} ",
+                                  "PCISlowPercent({0}):{1} " };
             if (_setting != null)
             {
                 _Gd.DrawString(headerText[0], fontHeaderText,
@@ -505,8 +515,7 @@ namespace Penguin.AppCode.Chart
                         switch (n)
                         {
                             case 0:
-                                // The format strings hold no placeholders, so only the label text
-                                // is drawn; the period and value arguments do not appear.
+                                // Each format string shows the period in brackets, then the value.
                                 header = String.Format(headerText[n + 1],
                                        _pciVal, !Double.IsNaN(m_TechValue1) ? m_TechValue1.ToString("0.00#")
                                        : "N/A");
@@ -548,8 +557,8 @@ namespace Penguin.AppCode.Chart
         {
             if (_setting == null)
             {
-                // With no setting, the default colors cover exactly three series. These points go
-                // to DrawLines directly, with no NaN filtering.
+                // With no setting, the default colors cover exactly three series. NaN points are
+                // skipped when drawing.
                 Color[] arrColors = new Color[]
                 {
                     Color.Red,Color.Yellow,
@@ -557,7 +566,7 @@ namespace Penguin.AppCode.Chart
                 };
                 for (int i = 0; i < _arrayPoints.Count; i++)
                 {
-                    _Gd.DrawLines(new Pen(new SolidBrush(arrColors[i])),
+                    drawLineWithoutNaNValue(_Gd, new Pen(new SolidBrush(arrColors[i])),
                         (PointF[])_arrayPoints[i]);
                 }
             }
