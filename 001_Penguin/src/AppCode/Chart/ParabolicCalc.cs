@@ -52,13 +52,18 @@ namespace Penguin.AppCode.Chart
                 arrylist = calcPARABOLIC(_InitialValue, _MaxValue, _AccValue);
             }
 
-            // The result list is rebuilt on every call, one ParabolicData per source row, in the
-            // same order.
+            // The result list is rebuilt on every call, one ParabolicData (or null for a null
+            // source row) per source row, in the same order.
             m_arrChartCalcData = new ArrayList();
             for (int i = 0; i < m_arrOrgData.Count; i++)
             {
                 ParabolicData Data = new ParabolicData();
                 cChartData dataChart = (cChartData)m_arrOrgData[i];
+                if (dataChart == null)
+                {
+                    m_arrChartCalcData.Add(null);
+                    continue;
+                }
                 Data.m_Date = dataChart.m_Date;
                 // The source rows use the same slot layout as ParabolicData, so the same index
                 // reads and writes each price.
@@ -529,6 +534,11 @@ namespace Penguin.AppCode.Chart
 
                 PointF[] _arrPoints = new PointF[_iNum];
                 PointF[] _arrBalancePoints = new PointF[_iNum];
+                for (int k = 0; k < _iNum; k++)
+                {
+                    _arrPoints[k] = new PointF(float.NaN, float.NaN);
+                    _arrBalancePoints[k] = new PointF(float.NaN, float.NaN);
+                }
                 double _PointX = _X + _WidthStep / 2.0;
                 double _PointY = _Y;
                 double _PointBalanceY = _Y;
