@@ -50,6 +50,11 @@ namespace Penguin.AppCode.Chart
             {
                 RCIData data = new RCIData();
                 cChartData _data = (cChartData)m_arrOrgData[i];
+                if (_data == null)
+                {
+                    m_arrChartCalcData.Add(null);
+                    continue;
+                }
                 data.m_Date = _data.m_Date;
                 data.m_arrValue[RCIData.BidOpenIndex] = _data.m_arrValue[RCIData.BidOpenIndex];
                 data.m_arrValue[RCIData.BidHightIndex] = _data.m_arrValue[RCIData.BidHightIndex];
@@ -285,8 +290,14 @@ namespace Penguin.AppCode.Chart
                 PointF[] _longPointF = new PointF[_iNum];
                 double _drawX = _X + _Interval / 2;
                 // When fewer entries exist than _iNum, num starts below _iNum - 1. The remaining
-                // tail slots are left as default (0,0) PointF values.
+                // tail slots are set to NaN points so that they are skipped when drawing.
                 int num = i - _iStart;
+                for (int k = num + 1; k < _iNum; k++)
+                {
+                    _shortPointF[k] = new PointF(float.NaN, float.NaN);
+                    _midPointF[k] = new PointF(float.NaN, float.NaN);
+                    _longPointF[k] = new PointF(float.NaN, float.NaN);
+                }
                 while (i >= _iStart)
                 {
                     RCIData _data = (RCIData)m_arrChartCalcData[i];
@@ -542,19 +553,18 @@ namespace Penguin.AppCode.Chart
                 m_arrValue[MidPointsIndex],
                 m_arrValue[LongPointsIndex] };
 
-            // The starting value is entry 0 even when its toggle is off. A hidden short line can
-            // therefore still widen the range.
-            double _minValue = _vals[0], _maxValue = _vals[0];
+            // The range starts as NaN and is set only from lines whose toggle is on.
+            double _minValue = Double.NaN, _maxValue = Double.NaN;
             ArrayList _toggles = chartSettings.m_arrToggles;
             for (int i = 0; i < _vals.Length; i++)
             {
                 if ((Boolean)_toggles[i])
                 {
-                    if (_minValue > _vals[i])
+                    if (Double.IsNaN(_minValue) || _minValue > _vals[i])
                     {
                         _minValue = _vals[i];
                     }
-                    if (_maxValue < _vals[i])
+                    if (Double.IsNaN(_maxValue) || _maxValue < _vals[i])
                     {
                         _maxValue = _vals[i];
                     }
