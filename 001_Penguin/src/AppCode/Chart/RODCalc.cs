@@ -57,6 +57,11 @@ namespace Penguin.AppCode.Chart
             {
                 RODData cd = new RODData();
                 cChartData sd = (cChartData)this.m_arrOrgData[i];
+                if (sd == null)
+                {
+                    this.m_arrChartCalcData.Add(null);
+                    continue;
+                }
 
                 cd.m_Date = sd.m_Date;
 
@@ -217,6 +222,12 @@ namespace Penguin.AppCode.Chart
                 PointF[] arrPointActiveStoshs = new PointF[_iNum];
                 PointF[] arrPointActiveStoshs1 = new PointF[_iNum];
                 PointF[] arrPointActiveStoshs2 = new PointF[_iNum];
+                for (int k = 0; k < _iNum; k++)
+                {
+                    arrPointActiveStoshs[k] = new PointF(float.NaN, float.NaN);
+                    arrPointActiveStoshs1[k] = new PointF(float.NaN, float.NaN);
+                    arrPointActiveStoshs2[k] = new PointF(float.NaN, float.NaN);
+                }
 
                 double curDate = _X + dx / 2;
 
