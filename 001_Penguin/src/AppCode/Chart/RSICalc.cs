@@ -68,12 +68,17 @@ namespace Penguin.AppCode.Chart
             double[] rsiLong = calcRSI(_longTerm);
 
             // The list is rebuilt on every Calc, so it always has exactly m_arrOrgData.Count
-            // entries, one RSIData per bar.
+            // entries, one RSIData per bar (null for a null bar).
             m_arrChartCalcData = new ArrayList();
             for (int i = 0; i < m_arrOrgData.Count; i++)
             {
                 RSIData RdData = new RSIData();
                 cChartData OrgData = (cChartData)m_arrOrgData[i];
+                if (OrgData == null)
+                {
+                    m_arrChartCalcData.Add(null);
+                    continue;
+                }
 
                 RdData.m_Date = OrgData.m_Date;
 
@@ -313,9 +318,9 @@ namespace Penguin.AppCode.Chart
             }
             else
             {
-                // The end index is Count + _iStart - 1, so the min/max lookup uses the same span
-                // formula as the first branch with Count in place of _iNum.
-                double[] dMinMax = GetValueMinMax(_iStart, m_arrChartCalcData.Count + _iStart - 1);
+                // The end index is the last row, Count - 1, so the min/max lookup stays within
+                // the available data.
+                double[] dMinMax = GetValueMinMax(_iStart, m_arrChartCalcData.Count - 1);
 
                 double dWidth = _Width / _iNum;
                 int iIndex = m_arrChartCalcData.Count - 1;
@@ -325,6 +330,12 @@ namespace Penguin.AppCode.Chart
                 PointF[] dataST = new PointF[_iNum];
                 PointF[] dataMD = new PointF[_iNum];
                 PointF[] dataLG = new PointF[_iNum];
+                for (int k = 0; k < _iNum; k++)
+                {
+                    dataST[k] = new PointF(float.NaN, float.NaN);
+                    dataMD[k] = new PointF(float.NaN, float.NaN);
+                    dataLG[k] = new PointF(float.NaN, float.NaN);
+                }
                 double dStartinPointF = _X + dWidth / 2;
 
                 // With fewer rows than _iNum, only the first Count-_iStart slots get a point.
