@@ -280,6 +280,11 @@ namespace Penguin.AppCode.Chart
                 var array10 = new PointF[_iNum];
                 var array11 = new PointF[_iNum];
                 var array12 = new PointF[_iNum];
+                for (var n = 0; n < _iNum; n++)
+                {
+                    array8[n] = array9[n] = array10[n] = array11[n] = array12[n] = new PointF(float.NaN, float.NaN);
+                }
+
                 var num8 = _X + num6 / 2.0;
                 var num9 = num7 - _iStart;
                 while (num7 >= _iStart)
