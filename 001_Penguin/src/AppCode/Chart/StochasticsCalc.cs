@@ -156,11 +156,17 @@ namespace Penguin.AppCode.Chart
             // K%の計算
             for (; i < count - kPeriod + 1; i++)
             {
+                if (m_arrOrgData[i] == null)
+                {
+                    kArray[i] = double.NaN;
+                    continue;
+                }
                 double MinTopBottom = double.MaxValue;
                 double MaxTopBottom = double.MinValue;
                 for (int j = i; j < i + kPeriod; j++)
                 {
                     cChartData chartData = (cChartData)m_arrOrgData[j];
+                    if (chartData == null) continue;
                     MinTopBottom = Math.Min(MinTopBottom, chartData.m_arrValue[StochasticsData.AverageLowIndex]);
                     MaxTopBottom = Math.Max(MaxTopBottom, chartData.m_arrValue[StochasticsData.AverageHightIndex]);
                 }
@@ -324,7 +330,7 @@ namespace Penguin.AppCode.Chart
             else
             {
                 // Fewer entries exist than requested, so only Count-_iStart slots are filled. The
-                // remaining slots keep the default PointF at the origin, and bar width is still
+                // remaining slots stay NaN, so they are skipped when drawing, and bar width is still
                 // based on _iNum.
                 double[] MinMax = this.GetValueMinMax(_iStart,this.m_arrChartCalcData.Count + _iStart - 1);
                 double _xWidth = _Width / (double)_iNum;
@@ -333,6 +339,10 @@ namespace Penguin.AppCode.Chart
                 PointF[] pKArray = new PointF[_iNum];
                 PointF[] pDArray = new PointF[_iNum];
                 PointF[] pSDArray = new PointF[_iNum];
+                for (int n = 0; n < _iNum; n++)
+                {
+                    pKArray[n] = pDArray[n] = pSDArray[n] = new PointF(float.NaN, float.NaN);
+                }
                 double _xWidthx = _X + _xWidth / 2.0f;
                 // Starts at Count-1-_iStart so the last available entry lands in the last filled
                 // slot.
@@ -455,9 +465,9 @@ namespace Penguin.AppCode.Chart
 
             System.Resources.ResourceManager _res = new System.Resources.ResourceManager(typeof(Penguin.Languages.HRSFX032000CSV));
             string[] _arrHeaderString = { _res.GetString("String(0)", m_CultureInfo) + "  %K(m):%D(m)/%SD(m)",
-                                            "  ",
-                                            "({0:0})  %K",
-                                            "({0})  %D"};
+                                            "  %K({0:0}):{1}",
+                                            "  %D({0:0}):{1}",
+                                            "  %SD({0:0}):{1}"};
 
             if (_setting != null)
             {
@@ -526,15 +536,15 @@ namespace Penguin.AppCode.Chart
         private void drawLines(System.Drawing.Graphics _Gd, cChartSetting _setting, ArrayList _arrayPoints)
         {
 
-            // Without a setting, all series are drawn with fixed red, yellow and green pens
-            // through DrawLines. This path has no NaN filtering and supports at most three series.
+            // Without a setting, all series are drawn with fixed red, yellow and green pens, and
+            // NaN points are skipped as in the configured path. This supports at most three series.
             if (_setting == null)
             {
                 Color[] _arrColors = { Color.Red, Color.Yellow, Color.Green};
                 for (int iLoop = 0; iLoop < _arrayPoints.Count; iLoop++)
                 {
                     Pen drawPenValue = new Pen(new SolidBrush(_arrColors[iLoop]));
-                    _Gd.DrawLines(drawPenValue, (PointF[])_arrayPoints[iLoop]);
+                    drawLineWithoutNaNValue(_Gd, drawPenValue, (PointF[])_arrayPoints[iLoop]);
                 }
             }
             else
