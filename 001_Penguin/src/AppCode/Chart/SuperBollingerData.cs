@@ -59,12 +59,11 @@ namespace Penguin.AppCode.Chart
 			double max = values[ 3 ];
 
 			// 最初からNaNじゃない値を探す
-			foreach ( double d in values ){
-				// The seed comes from the first non-NaN value even if its toggle is off, so a
-				// switched-off band can still set the range.
-				if ( double.IsNaN( d ) == false ){
-					min = d;
-					max = d;
+			for ( int i=0; i<values.Length; i++ ){
+				// The seed comes from the first non-NaN value whose toggle is on.
+				if ( double.IsNaN( values[ i ] ) == false && (bool)chartSettings.m_arrToggles[ i ] ){
+					min = values[ i ];
+					max = values[ i ];
 					break;
 				}
 			}
