@@ -147,7 +147,7 @@ namespace Penguin.AppCode.Chart.TechChart
 			_Gd.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
 			// The first branch is for a visible window fully covered by data. The second handles a
 			// window extending past the data, drawing only the bars that exist and leaving the
-			// rest of the point arrays at default (0,0).
+			// rest of the point arrays NaN, so they are skipped.
 			if (_iStart + _iNum <= m_arrChartCalcData.Count)
             {
 				double[] valueMinMax = GetValueMinMax(_iStart, _iNum + _iStart - 1);
@@ -196,11 +196,12 @@ namespace Penguin.AppCode.Chart.TechChart
 				_Gd.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.None;
 				return;
 			}
-			double[] valueMinMax2 = GetValueMinMax(_iStart, m_arrChartCalcData.Count + _iStart - 1);
+			double[] valueMinMax2 = GetValueMinMax(_iStart, m_arrChartCalcData.Count - 1);
 			double num7 = _Width / (double)_iNum;
-			int num8 = _iStart + m_arrChartCalcData.Count - 1;
+			int num8 = m_arrChartCalcData.Count - 1;
 			PointF[] array3 = new PointF[_iNum];
 			PointF[] array4 = new PointF[_iNum];
+			for (int k = 0; k < _iNum; k++) { array3[k] = array4[k] = new PointF(float.NaN, float.NaN); }
 			double num9 = _X + num7 / 2.0;
 			int num10 = num8 - _iStart;
 			while (num8 >= _iStart)
@@ -247,7 +248,7 @@ namespace Penguin.AppCode.Chart.TechChart
 				};
 				for (int i = 0; i < _arrayPoints.Count; i++)
 				{
-					_Gd.DrawLines(new Pen(new SolidBrush(array[i])), (PointF[])_arrayPoints[i]);
+					drawLineWithoutNaNValue(_Gd, new Pen(new SolidBrush(array[i])), (PointF[])_arrayPoints[i]);
 				}
 				return;
 			}
