@@ -272,7 +272,7 @@ namespace Penguin.AppCode.Chart.Trenline
                     // vertex moves back one bar width onto that bar's top point.
                     if (point != null && point.m_Date.Date > vertexTime)
                     {
-                        point = m_BasicChartCalc.GetDataAtX(end_X - widthData, chartWidth, _iStart, _iNum);
+                        point = m_BasicChartCalc.GetDataAtX(end_X - _left - widthData, chartWidth, _iStart, _iNum);
                         if (point != null)
                             end_X = point.mPointTop.X;
                     }
@@ -426,12 +426,13 @@ namespace Penguin.AppCode.Chart.Trenline
             double vertex_X = m_BasicChartCalc.TrendGetXAtTime(vertexTime, _AllWidth, _AllWidth - (_left + _right), _left, _iStart, _iNum);
             double vertex_Y = xutil.TrendMapValueToY(_Min, _Max, _AllHeight - (_top + _bottom), vertexPrice, true);
             cChartCalcData point = m_BasicChartCalc.GetDataAtX(vertex_X, chart_range, _iStart, _iNum);
-            // If the vertex falls on a bar from a later day, X moves back one bar; this result is
-            // not null-checked before use.
+            // If the vertex falls on a bar from a later day, X moves back one bar when that bar
+            // exists.
             if (point != null && point.mPointTop.X > 0 && point.m_Date.Date > vertexTime.Date)
             {
                 point = m_BasicChartCalc.GetDataAtX(vertex_X - widthData, chart_range, _iStart, _iNum);
-                vertex_X = point.mPointTop.X;
+                if (point != null)
+                    vertex_X = point.mPointTop.X;
             }
             PointF vertex = new PointF((float)vertex_X, (float)vertex_Y + _top);
             // Euclidean pixel distance, compared inclusively against distance.
@@ -478,7 +479,8 @@ namespace Penguin.AppCode.Chart.Trenline
             if (point != null && point.mPointTop.X > 0 && point.m_Date.Date > vertexTime.Date)
             {
                 point = m_BasicChartCalc.GetDataAtX(vertex_X - widthData, chartWidth, _iStart, _iNum);
-                vertex_X = point.mPointTop.X;
+                if (point != null)
+                    vertex_X = point.mPointTop.X;
             }
 
 
@@ -562,7 +564,8 @@ namespace Penguin.AppCode.Chart.Trenline
             if (point != null && point.mPointTop.X > 0 && point.m_Date.Date > vertexTime.Date)
             {
                 point = m_BasicChartCalc.GetDataAtX(vertex_X - widthData, chartWidth, _iStart, _iNum);
-                vertex_X = point.mPointTop.X;
+                if (point != null)
+                    vertex_X = point.mPointTop.X;
             }
 
             PointF StartPoint = new PointF((float)start_X, (float)start_Y + _top);
