@@ -196,9 +196,8 @@ namespace Penguin.AppCode.Chart.Trenline
 
                     if (tmpData != null && tmpData.mPointTop.X > 0 && tmpData.m_Date.Date > _startTime.Date)
                     {
-                        // This lookup omits the left offset that the first lookup subtracts; kept
-                        // as is to preserve the current snapping result.
-                        tmpData = m_BasicChartCalc.GetDataAtX(start1 - charWidth, mAllWidth, _iStart, _iNum);
+                        // Like the first lookup, this one subtracts the left offset.
+                        tmpData = m_BasicChartCalc.GetDataAtX(start1 - _left - charWidth, mAllWidth, _iStart, _iNum);
                         if (tmpData != null)
                         {
                             start1 = tmpData.mPointTop.X;
@@ -207,7 +206,7 @@ namespace Penguin.AppCode.Chart.Trenline
 
                     if (tmpData2 != null && tmpData2.mPointTop.X > 0 && tmpData2.m_Date.Date > _endTime.Date)
                     {
-                        tmpData2 = m_BasicChartCalc.GetDataAtX(end1 - charWidth, mAllWidth, _iStart, _iNum);
+                        tmpData2 = m_BasicChartCalc.GetDataAtX(end1 - _left - charWidth, mAllWidth, _iStart, _iNum);
 
                         if (tmpData2 != null)
                         {
@@ -223,7 +222,7 @@ namespace Penguin.AppCode.Chart.Trenline
                     {
                         if (tmpData.m_Date.Date > _startTime.Date)
                         {
-                            tmpData = m_BasicChartCalc.GetDataAtX(start1 - charWidth, mAllWidth, _iStart, _iNum);
+                            tmpData = m_BasicChartCalc.GetDataAtX(start1 - _left - charWidth, mAllWidth, _iStart, _iNum);
                         }
 
                         if (tmpData != null)
@@ -243,7 +242,7 @@ namespace Penguin.AppCode.Chart.Trenline
                         {
                             if (tmpData2.m_Date.Date > _endTime.Date)
                             {
-                                tmpData2 = m_BasicChartCalc.GetDataAtX(end1 - charWidth, mAllWidth, _iStart, _iNum);
+                                tmpData2 = m_BasicChartCalc.GetDataAtX(end1 - _left - charWidth, mAllWidth, _iStart, _iNum);
                             }
 
                             if (tmpData2 != null)
@@ -264,7 +263,7 @@ namespace Penguin.AppCode.Chart.Trenline
                     {
                         if (tmpData2.m_Date.Date > _endTime.Date)
                         {
-                            tmpData2 = m_BasicChartCalc.GetDataAtX(end1 - charWidth, mAllWidth, _iStart, _iNum);
+                            tmpData2 = m_BasicChartCalc.GetDataAtX(end1 - _left - charWidth, mAllWidth, _iStart, _iNum);
                         }
 
                         if (tmpData2 != null)
@@ -396,13 +395,12 @@ namespace Penguin.AppCode.Chart.Trenline
                 {
                     if (start.X != end.X)
                     {
-                        if (p.X < start.X || cal_cliper_x < p.X || p.Y < _top)
+                        if (!_drawnFiboLines[i] || p.X < start.X || cal_cliper_x < p.X || p.Y < _top)
                         { continue; }
 
-                        // This ray point uses start.Y + (end.Y - start.Y) * ratio, measured from
-                        // the start anchor. Draw measures from the end anchor, so for ratios other
-                        // than 0.5 the tested ray differs from the drawn one.
-                        PointF tmpP = IntersectionPoint(start, new PointF(end.X, start.Y + ((end.Y - start.Y) * _fiboRatio[i])), new PointF(cal_cliper_x, 0), new PointF(cal_cliper_x, (float)_AllHeight));
+                        // This ray point uses end.Y + (start.Y - end.Y) * ratio, measured from
+                        // the end anchor, the same as in Draw.
+                        PointF tmpP = IntersectionPoint(start, new PointF(end.X, end.Y + ((start.Y - end.Y) * _fiboRatio[i])), new PointF(cal_cliper_x, 0), new PointF(cal_cliper_x, (float)_AllHeight));
 
                         // A NaN intersection means the ray is parallel to the edge. Points to the
                         // right of the ray end or below the plot are skipped.
@@ -460,10 +458,10 @@ namespace Penguin.AppCode.Chart.Trenline
                 {
                     if (start.X != end.X)
                     {
-                        if (p.X < start.X || cal_cliper_x < p.X || p.Y < _top)
+                        if (!_drawnFiboLines[i] || p.X < start.X || cal_cliper_x < p.X || p.Y < _top)
                         { continue; }
 
-                        PointF tmpP = IntersectionPoint(start, new PointF(end.X, start.Y + ((end.Y - start.Y) * _fiboRatio[i])), new PointF(cal_cliper_x, 0), new PointF(cal_cliper_x, (float)_AllHeight));
+                        PointF tmpP = IntersectionPoint(start, new PointF(end.X, end.Y + ((start.Y - end.Y) * _fiboRatio[i])), new PointF(cal_cliper_x, 0), new PointF(cal_cliper_x, (float)_AllHeight));
 
                         if (float.IsNaN(tmpP.Y) || tmpP.X < p.X || _AllHeight - _bottom < p.Y)
                         { continue; }
