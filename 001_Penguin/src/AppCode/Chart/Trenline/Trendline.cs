@@ -876,6 +876,9 @@ namespace Penguin.AppCode.Chart.Trenline
           ((Line)copy).EndLineType = ((Line)obj).EndLineType;
         }
 
+        // An object matching none of the listed types leaves copy null and is skipped.
+        if (copy == null) continue;
+
         // The common fields are copied through their setters after the type-specific ones.
         copy.IsTemporaryLine= obj.IsTemporaryLine;
         copy.VertexPrice = obj.VertexPrice;
