@@ -243,11 +243,11 @@ namespace Penguin.AppCode.Chart.Trenline
             if (tDataSatrt != null)
             {
                 // If the bar found under x is dated after the line's start date, the lookup moves
-                // back one bar width, so the line snaps to the earlier bar. Note that this second
-                // lookup does not subtract _left, unlike the first.
+                // back one bar width, so the line snaps to the earlier bar when that bar exists.
+                // Like the first, this second lookup subtracts _left.
                 if (tDataSatrt.m_Date.Date > _startTime.Date)
                 {
-                    tDataSatrt = m_BasicChartCalc.GetDataAtX((xStart - tBarWidth), tWidthAvail, _iStart, _iNum);
+                    tDataSatrt = m_BasicChartCalc.GetDataAtX((xStart - _left - tBarWidth), tWidthAvail, _iStart, _iNum) ?? tDataSatrt;
                 }
                 var n = tDataSatrt.mPointTop;
                 xStart = n.X;
