@@ -452,9 +452,10 @@ namespace Penguin.AppCode.Chart
 				// 一炼Index
 				int iPointIndex = m_arrChartCalcData.Count - 1;
 
-				// When scrolled past the end, only Count - _iStart rows exist, so slots below i
-				// stay at their default (0,0).
+				// When scrolled past the end, only Count - _iStart rows exist, so the remaining
+				// slots stay NaN and are skipped when drawing.
 				PointF[] arrTempPoints = new PointF[_iNum];
+				for (int k = 0; k < _iNum; k++) { arrTempPoints[k] = new PointF(float.NaN, float.NaN); }
 
 				// 一炼X座標
 				double X40 = _X + (dWidth / 2);
@@ -587,7 +588,7 @@ namespace Penguin.AppCode.Chart
 			}
 			//文字列情報
 			ResourceManager objResourceManager = new ResourceManager(typeof(Penguin.Languages.HRSFX032000CSV));
-			string[] targetString = { objResourceManager.GetString("HRSFX032000_chartname_RSI", m_CultureInfo) + " ", "({0},{1},{2})=" };
+			string[] targetString = { objResourceManager.GetString("HRSFX032000_chartname_RSI", m_CultureInfo) + " ", "({0},{1},{2})={3}" };
 
 			//チャートヘッダーの表示文字列の描画
 			if (_setting != null)
@@ -610,8 +611,8 @@ namespace Penguin.AppCode.Chart
 					if ((bool)arrToggles[i] && i == 0)
 					{
 						titleValue = "";
-						// The format string uses only {0}, {1} and {2}, so the value passed as the
-						// fourth argument does not appear in the text.
+						// The format string shows the three periods and then the value passed as
+						// the fourth argument.
 						titleValue = string.Format(targetString[1 + i], new object[] { _uosi1, _uosi2, _uosi3, (!double.IsNaN(m_TechValue1)) ? (m_TechValue1).ToString(ChartConst.SHOW_ADJUST) : "NaN" });
 						_Gd.DrawString(titleValue, headerFont, new SolidBrush(pen.Color), titleValues, 0);
 						stringSize = _Gd.MeasureString(titleValue, headerFont);
@@ -630,13 +631,13 @@ namespace Penguin.AppCode.Chart
 		private void drawLines(Graphics _Gd, cChartSetting _setting, ArrayList _arrayPoints)
 		{
 			// Without settings, each line takes a fixed colour by its position, which allows at
-			// most three lines.
+			// most three lines; NaN points are skipped as in the configured path.
 			if (_setting == null)
 			{
 				Color[] _colors = { Color.Red, Color.Yellow, Color.Green };
 				for (int i = 0; i < _arrayPoints.Count; i++)
 				{
-					_Gd.DrawLines(new Pen(new SolidBrush(_colors[i])), (PointF[])_arrayPoints[i]);
+					drawLineWithoutNaNValue(_Gd, new Pen(new SolidBrush(_colors[i])), (PointF[])_arrayPoints[i]);
 				}
 			}
 			else
