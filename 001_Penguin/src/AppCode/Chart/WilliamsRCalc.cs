@@ -230,6 +230,7 @@ namespace Penguin.AppCode.Chart
                 PointF[] arrP1 = new PointF[_iNum];
                 PointF[] arrP2 = new PointF[_iNum];
                 PointF[] arrP3 = new PointF[_iNum];
+                for (int k = 0; k < _iNum; k++) { arrP1[k] = arrP2[k] = arrP3[k] = new PointF(float.NaN, float.NaN); }
                 // Points are placed in the middle of each bar slot, starting from the left edge.
                 double x = _X + lineWidth / 2 ;
                 // Bars are visited from newest to oldest while x moves left to right, and j counts
@@ -450,12 +451,12 @@ namespace Penguin.AppCode.Chart
             //デフォールト設定なら、標準設定 
             if (_setting == null)
             {
-                // Fallback colours for the short, mid and long lines; this path passes the point
-                // arrays straight to DrawLines, including any NaN points.
+                // Fallback colours for the short, mid and long lines; NaN points are skipped as in
+                // the configured path.
                 Color[] arrColors = { Color.Red, Color.Yellow, Color.Green };
                 for (int i = 0; i < _arrayPoints.Count; i++)
                 {
-                    _Gd.DrawLines(new Pen(new SolidBrush(arrColors[i])), (PointF[])_arrayPoints[i]);
+                    drawLineWithoutNaNValue(_Gd, new Pen(new SolidBrush(arrColors[i])), (PointF[])_arrayPoints[i]);
                 }
             }
             else
