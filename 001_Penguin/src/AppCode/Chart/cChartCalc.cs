@@ -221,6 +221,10 @@ namespace Penguin.AppCode.Chart
                 {
                     path.AddLine(start, end);
                 }
+                else
+                {
+                    path.StartFigure();
+                }
             }
             _Gd.DrawPath(_pen, path);
         }
