@@ -141,6 +141,10 @@ namespace Penguin.AppCode.Chart
                 iMin2 = Double.MinValue;
                 for (int j = i + 20; j >= i; j--)
                 {
+                    if (m_arrOrgData[j] == null)
+                    {
+                        continue;
+                    }
                     if (((cChartData)m_arrOrgData[j]).m_arrValue[istart] > iMin2)
                     {
                         iMin2 = ((cChartData)m_arrOrgData[j]).m_arrValue[istart];
@@ -162,7 +166,7 @@ namespace Penguin.AppCode.Chart
                     lastMaxHigh = iMax2;
                 }
 
-                if (iMax2 == ((cChartData)m_arrOrgData[i]).m_arrValue[iend])
+                if (m_arrOrgData[i] != null && iMax2 == ((cChartData)m_arrOrgData[i]).m_arrValue[iend])
                 {
                     m_arrBottom[i] = iMax2;
                 }
@@ -181,7 +185,7 @@ namespace Penguin.AppCode.Chart
                 {
                     lastMinLow = iMin2;
                 }
-                if (iMin2 == ((cChartData)m_arrOrgData[i]).m_arrValue[istart])
+                if (m_arrOrgData[i] != null && iMin2 == ((cChartData)m_arrOrgData[i]).m_arrValue[istart])
                 {
                     m_arrPeaks[i] = iMin2;
                 }
@@ -353,7 +357,10 @@ namespace Penguin.AppCode.Chart
             }
             // maxVal and minVal stay at Double.MinValue and Double.MaxValue when no peak or bottom
             // was found. The date sent is the m_DateEnd of index 0.
-            ShowTurningPointEvent?.Invoke(m_CurrencyPair, m_Interval, m_TradeType, maxVal, minVal, ((cChartData)m_arrOrgData[0]).m_DateEnd);
+            if (iNum > 0 && m_arrOrgData[0] != null)
+            {
+                ShowTurningPointEvent?.Invoke(m_CurrencyPair, m_Interval, m_TradeType, maxVal, minVal, ((cChartData)m_arrOrgData[0]).m_DateEnd);
+            }
 
 
             // With m_ValidID at 0, DrawOn's current-rate icons use item 0.
@@ -637,7 +644,7 @@ namespace Penguin.AppCode.Chart
             // Draws two icons on item m_ValidID and needs slot 30 for their size and colour. Trade
             // types 0, 2 and 5 draw ask then bid; 1, 3 and 6 draw bid then ask, so the second
             // paints over the first. Other types draw nothing.
-            if (m_arrOtherChartSetting.IsCurrentRateDisplay && m_arrOtherChartSetting.CurrentRateType == 3)
+            if (m_arrOtherChartSetting.IsCurrentRateDisplay && m_arrOtherChartSetting.CurrentRateType == 3 && cCandleDetailSetting != null)
             {
                 int i = 0;
 
