@@ -686,7 +686,7 @@ namespace Penguin.AppCode.Chart
             // _iNum is recomputed from the clamped range so both point arrays match the bars
             // actually drawn; e.g. start 90, 20 bars requested, 100 bars present gives dBottom 99
             // and _iNum 10.
-            _iNum = (int)dBottom - _iStart + 1;	//_iNum was wrong
+            _iNum = (int)dBottom - (int)dTop + 1;	//_iNum was wrong
             pointLineOpen = new PointF[_iNum];
             pointLineClose = new PointF[_iNum];
 
@@ -829,7 +829,7 @@ namespace Penguin.AppCode.Chart
 
             drawPositionInforLine(_Gd, _AllWidth, _AllHeight, _Width, _Height, ddMinMax, _X, _Y, m_arrSetting, false, _DecimalEffectiveDigit);
 
-            if (m_arrOtherChartSetting.IsCurrentRateDisplay && (m_arrOtherChartSetting.CurrentRateType == 3))
+            if (m_arrOtherChartSetting.IsCurrentRateDisplay && (m_arrOtherChartSetting.CurrentRateType == 3) && (priceTextSetting != null))
             {
                 var ccdata = ((cChartDLineCalcData)(m_arrChartCalcData[(int)m_ValidID]));
                 var dataLabelFont = new Font(FontProvider.Instance().ChartFont.FontFamily, priceTextSetting.CurrentRateTextSize, GraphicsUnit.Pixel);
