@@ -67,9 +67,9 @@ namespace Penguin.AppCode.Chart
             for (int i = m_iStartValueIndex; i < (m_iWsValueRange + m_iStartValueIndex) ; i ++) {
                 if (!string.IsNullOrEmpty(items[i])) {
                     double v = 0;
-                    // Parsing uses the current culture, so a locale with a comma decimal separator
-                    // would misread values.
-                    v = double.Parse(items[i]);
+                    // Parsing uses the invariant culture, so values always use a dot decimal
+                    // separator regardless of locale.
+                    v = double.Parse(items[i], System.Globalization.CultureInfo.InvariantCulture);
                     m_arrValue[i - m_iStartValueIndex] = v;
                 }
             }
