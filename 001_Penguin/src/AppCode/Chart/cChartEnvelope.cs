@@ -935,11 +935,10 @@ namespace Penguin.AppCode.Chart
             m_arrLineWidth.Add(obj.LineWidthDeviationG);
             m_arrLineWidth.Add(obj.LineWidthDeviationH);
            
-            // These two read from this instance, not from obj. When obj is another object, the
-            // visible flag and the calculation method come from the receiver while every list
-            // above comes from obj.
-            m_bVisible = this.VisibleEnvelope;
-            m_envelop_calc_sma = this.CalcMethod_SMA;
+            // These two read from obj, like every list above, so the visible flag and the
+            // calculation method match the values passed on in the lists.
+            m_bVisible = obj.VisibleEnvelope;
+            m_envelop_calc_sma = obj.CalcMethod_SMA;
         }
         
         /// <summary>
