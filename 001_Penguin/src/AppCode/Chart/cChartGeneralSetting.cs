@@ -370,8 +370,8 @@ namespace Penguin.AppCode.Chart
             m_arrLineStyle.Add(obj.LineVerticalCycleLine4);
             m_arrLineStyle.Add(obj.LineHorizontalMin);
             m_arrLineStyle.Add(obj.LineHorizontal);
-            // Read from this instance, not from obj.
-            m_bVisible = this.VisibleGeneral;
+            // Read from obj, like the lists above.
+            m_bVisible = obj.VisibleGeneral;
         }
 
         /// <summary>
