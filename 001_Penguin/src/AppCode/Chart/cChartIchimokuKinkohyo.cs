@@ -364,8 +364,8 @@ namespace Penguin.AppCode.Chart
         public bool VisibleIchimokuk { get => visibleIchimokuk; set => visibleIchimokuk = value; }
 
         /// <summary>
-        /// This fills the base-class lists from obj, but the visibility flag comes from this
-        /// instance. The list positions are fixed: toggles 0 to 5, params 0 to 4, colours 0 to 6
+        /// This fills the base-class lists and the visibility flag from obj. The list positions
+        /// are fixed: toggles 0 to 5, params 0 to 4, colours 0 to 6
         /// (cloud colours at 5 and 6), then styles and widths 0 to 4. The chart engine reads these
         /// lists by index, so the order must not change.
         /// </summary>
@@ -409,7 +409,7 @@ namespace Penguin.AppCode.Chart
             m_arrLineWidth.Add(obj.LineWidthPriorSpanB);
             m_arrLineWidth.Add(obj.LineWidthLaggingSpan);
 
-            m_bVisible = VisibleIchimokuk;
+            m_bVisible = obj.VisibleIchimokuk;
         }
         /// <summary>
         /// The output has 28 comma-separated fields: 6 toggles, 5 periods, 7 ARGB colours, 5 styles
