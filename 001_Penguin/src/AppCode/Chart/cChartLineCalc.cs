@@ -482,11 +482,11 @@ namespace Penguin.AppCode.Chart
             end = _iStart + _iNum - 1;
             if (m_arrOtherChartSetting.IsCurrentRateDisplay)
             {
-                if (m_arrOtherChartSetting.CurrentRateType == 3)
+                if (m_arrOtherChartSetting.CurrentRateType == 3 && pPriceSetting != null)
                 {
                     var j = 0;
-                    // pPriceSetting is used without a null check here, so slot 30 must be set
-                    // whenever this rate type is shown.
+                    // The rate markers need the slot 30 settings, so they are drawn only when
+                    // that slot is set.
                     var _font = new Font(FontManager.Instance().DefaultFont.FontFamily, pPriceSetting.CurrentRateTextSize, GraphicsUnit.Pixel);
                     var _clr = pPriceSetting.CurrentRateTextColor;
                     var chartData =
