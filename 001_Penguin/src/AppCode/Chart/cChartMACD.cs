@@ -312,7 +312,7 @@ namespace Penguin.AppCode.Chart
         /// <summary>
         /// List positions: toggles 0 to 2, params 0 to 2 (short EMA, long EMA, signal), colours 0
         /// to 5, then styles and widths 0 to 1. m_bBase0 passes the colouring mode on. The
-        /// visibility flag comes from this instance, not from obj.
+        /// visibility flag comes from obj as well.
         /// </summary>
         public void transferData(cChartMACD obj)
         {
@@ -340,8 +340,8 @@ namespace Penguin.AppCode.Chart
             m_arrLineWidth.Add(obj.LineWidthMACD);
             m_arrLineWidth.Add(obj.LineWidthSmoothSignal);
 
-            m_bVisible = VisibleChartMACD;
-            m_bBase0 = ColorMethod_BaseZero;
+            m_bVisible = obj.VisibleChartMACD;
+            m_bBase0 = obj.ColorMethod_BaseZero;
         }
         /// <summary>
         /// The output has 17 fields. The base-zero flag sits between the line styles and the
