@@ -765,7 +765,7 @@ namespace Penguin.AppCode.Chart
         }
 
         /// <summary>
-        /// Every value is read from obj, but the visibility comes from this instance. The shared
+        /// Every value is read from obj, the visibility included. The shared
         /// lists are rebuilt from empty each call, so calling again replaces the entries rather
         /// than appending to them.
         /// </summary>
@@ -820,7 +820,7 @@ namespace Penguin.AppCode.Chart
             m_arrLineWidth.Add(obj.LineWidthPercentD);
             m_arrLineWidth.Add(obj.LineWidthSlowPercentD);
 
-            this.m_bVisible = VisibleChartStochastic;
+            this.m_bVisible = obj.VisibleChartStochastic;
         }
 
         /// <summary>
