@@ -341,10 +341,10 @@ namespace Penguin.AppCode.Chart
             m_arrParams.Add(obj.ParamShiftDTerm);
             m_arrParams.Add(obj.ParamShiftETerm);
 
-            // Reads this instance's own flag, not the flag of obj.
-            m_bVisible = VisibleSimple;
+            // Reads the flag of obj.
+            m_bVisible = obj.VisibleSimple;
 
-            usageRate = UsageRate;
+            usageRate = obj.UsageRate;
         }
 
         /// <summary>
