@@ -284,7 +284,7 @@ namespace Penguin.AppCode.Chart
             m_arrLineWidth.Add(obj.LineWidthInterTerm);
             m_arrLineWidth.Add(obj.LineWidthLTerm);
 
-            m_bVisible = VisibleHLBand;
+            m_bVisible = obj.VisibleHLBand;
         }
         //-------------------------------------------------------------
         // 値のシリアライズ
