@@ -161,9 +161,9 @@ namespace Penguin.AppCode.Chart
 			// Slot width is taken from the requested count before _iNum is reduced to the clamped
 			// range. A short final window therefore keeps the normal spacing.
 			double num8 = _Width / (double)_iNum;
-			// This count is measured from _iStart rather than the clamped start. A negative start
-			// gives more array slots than the loop fills.
-			_iNum = num7 - _iStart + 1;
+			// This count is measured from the clamped start, so it matches the slots the loop
+			// fills.
+			_iNum = num7 - num6 + 1;
 			double num9 = _X + num8 / 2.0;
 			PointF[] array = new PointF[_iNum];
 			PointF[] array2 = new PointF[_iNum];
