@@ -252,8 +252,17 @@ namespace Penguin.AppCode.Chart
             string strResult = null;
 
             AsyncMethodCaller caller = (AsyncMethodCaller)((System.Runtime.Remoting.Messaging.AsyncResult)ar).AsyncDelegate;
-            // EndInvoke rethrows any exception from CallWebService here, on the worker thread.
-            strResult = caller.EndInvoke(ar);
+            // EndInvoke rethrows any exception from CallWebService here, on the worker thread; it
+            // is caught, and the load then ends as a load error.
+            try
+            {
+                strResult = caller.EndInvoke(ar);
+            }
+            catch (Exception e)
+            {
+                Console.WriteLine(e.Message);
+                strResult = null;
+            }
 
             if (strResult != null) ParserSeviceResult(strResult);
 
