@@ -596,9 +596,9 @@ namespace Penguin.AppCode.Chart
                 if (!flag)
                 {
                     // When no saved entry matched, the order's own RatioImgX is used. If that is
-                    // null, the icon goes to the right edge (_X + _Width), and the clamping in the
+                    // null or empty, the icon goes to the right edge (_X + _Width), and the clamping in the
                     // draw step below pulls it back inside.
-                    this.m_iImgX = (int)((this.OrderData.RatioImgX == null) ? (_Width + _X) : (double.Parse(this.OrderData.RatioImgX) * _Width));
+                    this.m_iImgX = (int)(string.IsNullOrEmpty(this.OrderData.RatioImgX) ? (_Width + _X) : (double.Parse(this.OrderData.RatioImgX) * _Width));
                     if (this.m_APImage != null)
                     {
                         // With no saved entry, the trigger icon always starts at the right edge.
