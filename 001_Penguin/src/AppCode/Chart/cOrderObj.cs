@@ -21,10 +21,11 @@ namespace Penguin.AppCode.Chart
     { 
         /// <summary>
         /// Fixed at four slots by the constructor. The last slot also holds the drag copy while a
-        /// marker is selected, so any entry stored there is replaced during a drag and cleared on
+        /// marker is selected, so any entry stored there is replaced during a drag and put back on
         /// mouse-up.
         /// </summary>
         public cOrderInfo[] m_arrOrderDetail;
+        private cOrderInfo m_SavedLast;
         /// <summary>
         /// Copy of the entry being dragged. It is non-null only between a left mouse-down on a
         /// marker and the following CheckMouseUp.
@@ -124,13 +125,13 @@ namespace Penguin.AppCode.Chart
                     {
                         if( int.Parse(m_arrOrderDetail[i].OrderData.OrderType) != 10 )
                         {
-                            if( (double.Parse(m_arrOrderDetail[i].OrderData.OrderPrice) <= _Max && double.Parse(m_arrOrderDetail[i].OrderData.OrderPrice) >= _Min) ||
+                            if( (m_arrOrderDetail[i].OrderData.OrderPrice != js.bta(310055) && double.Parse(m_arrOrderDetail[i].OrderData.OrderPrice) <= _Max && double.Parse(m_arrOrderDetail[i].OrderData.OrderPrice) >= _Min) ||
                                 (!string.IsNullOrEmpty(m_arrOrderDetail[i].OrderData.ActivatePrice) && double.Parse(m_arrOrderDetail[i].OrderData.ActivatePrice) <= _Max && double.Parse(m_arrOrderDetail[i].OrderData.ActivatePrice) >= _Min))
                             {
                                 // The two flags are set separately, so an order whose trigger
                                 // price is visible but whose order price is off-screen still draws
                                 // only the trigger marker.
-                                if( double.Parse( m_arrOrderDetail[i].OrderData.OrderPrice ) <= _Max && double.Parse( m_arrOrderDetail[i].OrderData.OrderPrice ) >= _Min )
+                                if( m_arrOrderDetail[i].OrderData.OrderPrice != js.bta(310055) && double.Parse( m_arrOrderDetail[i].OrderData.OrderPrice ) <= _Max && double.Parse( m_arrOrderDetail[i].OrderData.OrderPrice ) >= _Min )
                                 {
                                     m_arrOrderDetail[i].IsDrawObject = true;
                                 }
@@ -706,6 +707,10 @@ namespace Penguin.AppCode.Chart
         {
             if( _btn == MouseButtons.Left )
             {
+                if( m_Sel == null )
+                {
+                    m_SavedLast = m_arrOrderDetail[m_arrOrderDetail.Length - 1];
+                }
                 for( int i = 0; i < m_arrOrderDetail.Length; i++ )
                 {
                     if( m_arrOrderDetail[i] != null )
@@ -947,10 +952,13 @@ namespace Penguin.AppCode.Chart
                 }
             }
 
-            // Also empties the last slot, which held the drag copy, and unlocks the drag axis for
-            // the next drag.
+            // Also puts back the entry that the drag copy displaced from the last slot, and
+            // unlocks the drag axis for the next drag.
+            if( m_Sel != null )
+            {
+                m_arrOrderDetail[m_arrOrderDetail.Length - 1] = m_SavedLast;
+            }
             m_Sel = null;
-            m_arrOrderDetail[m_arrOrderDetail.Length - 1] = m_Sel;
             draggingDirection = (int)DirectionEnum.None;
             m_IsAP = false;
         }
