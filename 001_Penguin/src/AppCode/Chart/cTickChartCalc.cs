@@ -296,7 +296,7 @@ namespace Penguin.AppCode.Chart
             double dLength = _Width / iICOUNT;
             double dX = _X + dLength / 2;
 
-            _iNum = iEnd - _iStart + 1;
+            _iNum = iEnd - iStart + 1;
 
             PointF[] arrPointF2 = new PointF[_iNum];
             // Walks from the highest index down to iStart, so entry iEnd lands in the leftmost
@@ -358,7 +358,9 @@ namespace Penguin.AppCode.Chart
                 Color currnetRateColor = _Setting_RateText.CurrentRateTextColor;
 
                 // Markers use the entry at m_ValidID, which Calc sets to 0.
-                cChartTickCalcData chart = (cChartTickCalcData)m_arrChartCalcData[m_ValidID];
+                cChartTickCalcData chart = (m_ValidID < m_arrChartCalcData.Count)
+                    ? (cChartTickCalcData)m_arrChartCalcData[m_ValidID]
+                    : null;
 
                 // Two passes draw both markers; the trading type decides which comes first, so the
                 // second one drawn lies on top.
