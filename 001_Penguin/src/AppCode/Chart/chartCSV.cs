@@ -1839,7 +1839,7 @@ namespace Penguin.AppCode.Chart
         /// <summary>
         /// Asks for a path and writes the chart as CSV in Shift_JIS: a title row, a parameter row,
         /// then one row per period. Cancel returns without creating a file. I/O errors are
-        /// swallowed, so the user gets no message.
+        /// shown to the user in a message box.
         /// </summary>
         public void SaveCsv(Penguin.Forms.HRSFX032000 sylenex032000)
         {
@@ -3871,9 +3871,10 @@ namespace Penguin.AppCode.Chart
                     fs.Close();
                 }
             }
-            catch (IOException)
+            catch (IOException ex)
             {
                 // ファイル処理失敗
+                MessageBox.Show(ex.Message);
             }
         }
     }
