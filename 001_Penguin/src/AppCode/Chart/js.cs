@@ -172,9 +172,9 @@ namespace Penguin.AppCode.Chart {
             m_arrLineWidth.Add(obj.LineWidthDeviationB);
             m_arrLineWidth.Add(obj.LineWidthDeviationC);
 
-            // Visibility is taken from this instance's own VisibleBollinger, not from obj. The
+            // Visibility is taken from obj's VisibleBollinger. The
             // shift, IsUseShift and IsDisplayAdvanceSetting are not transferred.
-            m_bVisible = VisibleBollinger;
+            m_bVisible = obj.VisibleBollinger;
         }
 
         /// <summary>
@@ -392,7 +392,7 @@ namespace Penguin.AppCode.Chart {
         }
 
         /// <summary>
-        /// This defaults to false. transferData copies this instance's value into m_bVisible.
+        /// This defaults to false. transferData copies the source's value into m_bVisible.
         /// </summary>
         private bool visibleBollinger = false;
         public bool VisibleBollinger {
