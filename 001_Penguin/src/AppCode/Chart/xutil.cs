@@ -74,19 +74,18 @@ namespace Penguin.AppCode.Chart
         }
 
         /// <summary>
-        /// Counts decimal places by shifting the fraction left; binary rounding can leave a nonzero
-        /// remainder, and n is not bounded, so a long fraction can index past POW10_LUT.
+        /// Counts decimal places by shifting the fraction left in decimal arithmetic; the count
+        /// stops at the length of POW10_LUT.
         /// </summary>
         public static int GetFixPointNumber(double _dfValue)
         {
             int iPart = (int)_dfValue;
-            double dfFractionalPart = ((_dfValue)) - iPart;
+            decimal dfFractionalPart = ((decimal)_dfValue) - iPart;
             int n = 1;
-            while (dfFractionalPart != 0)
+            while (dfFractionalPart != 0 && n < POW10_LUT.Length)
             {
-                // Multiplies by a growing power (10, 100, 1000...), not a constant 10, so each
-                // pass shifts by more digits than the last.
-                dfFractionalPart = dfFractionalPart * POW10_LUT[n];
+                // Multiplies by 10, so each pass shifts by one digit.
+                dfFractionalPart = dfFractionalPart * 10;
                 iPart = (int)dfFractionalPart;
                 dfFractionalPart = dfFractionalPart - iPart;
                 n++;
