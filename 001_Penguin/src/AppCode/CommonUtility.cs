@@ -3704,6 +3704,7 @@ namespace Penguin.AppCode
         /// The layout must match the native OSVERSIONINFOEX structure, with its field order and a
         /// 128-character service-pack buffer. ExtraText is an extra field past the native layout.
         /// </summary>
+        [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
         internal struct OsVersionInfoEx
         {
             internal int Size;
