@@ -782,7 +782,7 @@ namespace Penguin.AppCode.Data
                         }
                         else if (AppManager.ACR == 2)
                         {
-                            return dirPath + "\\sou&nd\\upRate.wav";
+                            return dirPath + "\\sound\\upRate.wav";
                         }
                         else
                         {
