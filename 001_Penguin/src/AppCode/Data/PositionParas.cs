@@ -37,7 +37,7 @@ namespace Penguin.AppCode.Data
             positionParas.closeLimit = closeLimit;
             positionParas.closeStopLoss = closeStopLoss;
             positionParas.closeTrail = closeTrail;
-            positionParas.closeTrail = closeTrail;
+            positionParas.transferAmount = transferAmount;
             positionParas.currencyPair = currencyPair;
             positionParas.currencyPairCode = currencyPairCode;
             positionParas.dealingDateTime = dealingDateTime;
