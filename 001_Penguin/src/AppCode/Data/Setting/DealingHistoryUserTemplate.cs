@@ -255,7 +255,7 @@ namespace Penguin.AppCode.Data.Setting
 
         /// <summary>
         /// Copies the checkbox flag, column count and a new copy of the column list, then takes
-        /// orderListFormInfo as is.
+        /// orderListFormInfo and the sort state as is.
         /// </summary>
         public void InitInstance(OrderListUSerTemplateSetting newInstance)
         {
@@ -263,6 +263,8 @@ namespace Penguin.AppCode.Data.Setting
             this.displayColumn = newInstance.displayColumn;
             this.columnList = new System.Collections.Generic.List<GridViewColumnSetting>(newInstance.columnList);
             this.orderListFormInfo = newInstance.orderListFormInfo;
+            this.sortOrder = newInstance.sortOrder;
+            this.indexSortedColumn = newInstance.indexSortedColumn;
         }
     }
 
@@ -341,14 +343,17 @@ namespace Penguin.AppCode.Data.Setting
         }
 
         /// <summary>
-        /// Copies the column count, a new copy of the main column list and the FormInfo from
-        /// newInstance.
+        /// Copies the column count, new copies of both column lists, the FormInfo, the show-summary
+        /// flag and the close-button mode from newInstance.
         /// </summary>
         public void InitInstance(PositionSummaryUSerTemplateSetting newInstance)
         {
             this.displayColumn = newInstance.displayColumn;
             this.columnList = new System.Collections.Generic.List<GridViewColumnSetting>(newInstance.columnList);
             this.positionSummaryFormInfo = newInstance.positionSummaryFormInfo;
+            this.summarycolumnList = new System.Collections.Generic.List<GridViewColumnSetting>(newInstance.summarycolumnList);
+            this.isShowSummaryData = newInstance.isShowSummaryData;
+            this.displayCloseButtonMode = newInstance.displayCloseButtonMode;
         }
     }
 
@@ -504,6 +509,14 @@ namespace Penguin.AppCode.Data.Setting
             this.displayColumn_order = newInstance.displayColumn_order;
             this.columnList_order = new System.Collections.Generic.List<GridViewColumnSetting>(newInstance.columnList_order);
             this.positionListFormInfo = newInstance.positionListFormInfo;
+            this.sortOrder_position = newInstance.sortOrder_position;
+            this.indexSortedColumn_position = newInstance.indexSortedColumn_position;
+            this.sortOrder_order = newInstance.sortOrder_order;
+            this.indexSortedColumn_order = newInstance.indexSortedColumn_order;
+            this.isDisplayByError = newInstance.isDisplayByError;
+            this.locationWhenError = newInstance.locationWhenError;
+            this.isOpenOneClickButton = newInstance.isOpenOneClickButton;
+            this.displayCloseButtonMode = newInstance.displayCloseButtonMode;
         }
     }
 
