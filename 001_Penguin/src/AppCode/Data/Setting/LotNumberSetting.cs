@@ -284,8 +284,8 @@ namespace Penguin.AppCode.Data.Setting
 
         /// <summary>
         /// A '#' follows the last item of each of the first three lists, and the amount list ends
-        /// without one. An empty list writes nothing, not even its '#', so the lists after it move
-        /// one segment left when the string is loaded again. The defaults give
+        /// without one. An empty list among the first three writes only its '#', so each list keeps
+        /// its segment when the string is loaded again. The defaults give
         /// "1000|5000|10000|100000|500000|1000000#0.001|0.01|0.1|1|10#0.01|0.1|1#100|1000|10000|100000|1000000".
         /// </summary>
         public override string Save()
@@ -304,6 +304,11 @@ namespace Penguin.AppCode.Data.Setting
                 }
             }
 
+            if (this.m_lstLotSetting.Count == 0)
+            {
+                strBuilder.Append("#");
+            }
+
             for (int i = 0; i < this.m_lstRateInputSetting.Count; i++)
             {
                 strBuilder.Append(this.m_lstRateInputSetting[i].ToString());
@@ -317,6 +322,11 @@ namespace Penguin.AppCode.Data.Setting
                 }
             }
 
+            if (this.m_lstRateInputSetting.Count == 0)
+            {
+                strBuilder.Append("#");
+            }
+
             for (int i = 0; i < this.m_lstRateDiffTrailInputSetting.Count; i++)
             {
                 strBuilder.Append(this.m_lstRateDiffTrailInputSetting[i].ToString());
@@ -328,6 +338,11 @@ namespace Penguin.AppCode.Data.Setting
                 {
                     strBuilder.Append("#");
                 }
+            }
+
+            if (this.m_lstRateDiffTrailInputSetting.Count == 0)
+            {
+                strBuilder.Append("#");
             }
 
             for (int i = 0; i < this.m_lstAmountInputSetting.Count; i++)
@@ -361,35 +376,39 @@ namespace Penguin.AppCode.Data.Setting
 
             // Clearing before replacing empties the old list object, so a caller still holding it
             // from the property getter sees it empty. The same applies to the other three lists.
+            ArrayList lotCopy = new ArrayList(lstLotNumber);
             m_LotNumberSetting.m_lstLotSetting.Clear();
-            m_LotNumberSetting.m_lstLotSetting = new ArrayList(lstLotNumber);
+            m_LotNumberSetting.m_lstLotSetting = lotCopy;
 
             if (m_LotNumberSetting.m_lstRateInputSetting == null)
             {
                 m_LotNumberSetting.m_lstRateInputSetting = new ArrayList();
             }
 
+            ArrayList rateCopy = new ArrayList(lstRateInput);
             m_LotNumberSetting.m_lstRateInputSetting.Clear();
 
-            m_LotNumberSetting.m_lstRateInputSetting = new ArrayList(lstRateInput);
+            m_LotNumberSetting.m_lstRateInputSetting = rateCopy;
 
             if (m_LotNumberSetting.m_lstRateDiffTrailInputSetting == null)
             {
                 m_LotNumberSetting.m_lstRateDiffTrailInputSetting = new ArrayList();
             }
 
+            ArrayList trailCopy = new ArrayList(rateDiffTrailInput);
             m_LotNumberSetting.m_lstRateDiffTrailInputSetting.Clear();
 
-            m_LotNumberSetting.m_lstRateDiffTrailInputSetting = new ArrayList(rateDiffTrailInput);
+            m_LotNumberSetting.m_lstRateDiffTrailInputSetting = trailCopy;
 
             if (m_LotNumberSetting.m_lstAmountInputSetting == null)
             {
                 m_LotNumberSetting.m_lstAmountInputSetting = new ArrayList();
             }
 
+            ArrayList amountCopy = new ArrayList(amountInput);
             m_LotNumberSetting.m_lstAmountInputSetting.Clear();
 
-            m_LotNumberSetting.m_lstAmountInputSetting = new ArrayList(amountInput);
+            m_LotNumberSetting.m_lstAmountInputSetting = amountCopy;
         }
 
         public override void Destroy()
