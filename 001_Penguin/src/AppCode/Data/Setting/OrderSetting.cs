@@ -262,9 +262,10 @@ namespace Penguin.AppCode.Data.Setting
 
         /// <summary>
         /// Destroys each singleton and nulls the stored strings, so later Instance() calls start
-        /// from defaults. The ChartTrendlineSetting object is nulled too, so the next load does not
-        /// pick it up. NewstelopSpeedSetting and NotificationDisplaySetting are not destroyed here,
-        /// and any in-memory values they hold stay until restart.
+        /// from defaults. The ChartTrendlineSetting and TrendlineToolDisplaySetting objects are
+        /// nulled too, so the next load does not pick them up. NewstelopSpeedSetting and
+        /// NotificationDisplaySetting are not destroyed here, and any in-memory values they hold
+        /// stay until restart.
         /// </summary>
         public static void ClearSetting()
         {
@@ -305,6 +306,7 @@ namespace Penguin.AppCode.Data.Setting
             appSetting.MarginStatusSetting_White = null;
             appSetting.ShortcutDisplaySetting = null;
             appSetting.TrendlineToolDisplaySetting = null;
+            appSetting.TrendlineToolDisplaySetting_Obj = null;
             appSetting.WebBrowserSetting = null;
             appSetting.ChartStartTimeSetting = null;
             appSetting.NewstelopSpeedSetting = null;
