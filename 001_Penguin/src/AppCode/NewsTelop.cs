@@ -127,15 +127,15 @@ namespace Penguin.AppCode
         public void Start() {
             if (telopObj == null) {
                 telopObj = new NewsTelop();
-                // Reset only on the first start; after a Stop, a later Start skips this, sees
-                // stopRequested still true and returns at once.
-                stopRequested = false;
             }
+            // Reset on every start, so a Start after a Stop runs the loop again.
+            stopRequested = false;
             while (!stopRequested)
             {
                 Thread.Sleep(eventTime);
                 // With no subscribers the loop keeps sleeping but the phase does not advance.
-                if (_eventHandler != null)
+                TelopEvent handler = _eventHandler;
+                if (handler != null)
                 {
 
                     // Alternates on each tick: phase 0 sets a transparent background and Text
@@ -154,7 +154,7 @@ namespace Penguin.AppCode
                     }
                     // Handlers run on the looping thread, so Windows Forms controls must be
                     // updated through Invoke.
-                    _eventHandler(this, telopObj);
+                    handler(this, telopObj);
                 }
 
 
