@@ -64,7 +64,8 @@ namespace Penguin.AppCode.SettingTemplate
 
         public static void CheckInitTemplateList()
         {
-            if (PenguinApplicationSetting.Instance().Chart.ChartTemplateSettings != null)
+            if (PenguinApplicationSetting.Instance().Chart.ChartTemplateSettings == null
+                || PenguinApplicationSetting.Instance().Chart.ChartTemplateSettings.Count == 0)
             {
                 SaveChartConfigForFirstTime();
             }
