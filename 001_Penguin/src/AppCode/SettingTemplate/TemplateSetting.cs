@@ -705,9 +705,9 @@ namespace Penguin.AppCode.SettingTemplate
         /// <summary>
         /// ストキャスティクス設定８
         /// </summary>
-        private cChartStochastic mStochaticsSettings8 = new cChartStochastic(9);
+        private cChartStochastic mStochaticsSettings8 = new cChartStochastic(95);
         /// <summary>
-        /// The stochastics in group 8 is built with the same argument, 9, as the one in group 1.
+        /// The stochastics in group 8 is built with the argument 95, which starts the group 8 block.
         /// </summary>
         public cChartStochastic StochaticsSettings8 { get { return mStochaticsSettings8; } set { mStochaticsSettings8 = value; } }
 
