@@ -107,13 +107,13 @@ namespace Penguin.Controls.Chart
             }
             customGroupBox1.Height = this.Height - 5;
             ControlBase.ResumeDrawing(customGroupBox1);
+            this.ResumeLayout(true);
             this.Refresh();
         }
 
         private ResourceManager rm = new ResourceManager(typeof(Languages.HRSFX032002));
         /// <summary>
-        /// Items are appended with AddRange, not replaced. Calling this more than once adds the
-        /// style and width lists again.
+        /// Each call replaces the style and width lists of each combo and keeps the selected index.
         /// </summary>
         public override void ApplyLanguage(CultureInfo info)
         {
@@ -132,7 +132,7 @@ namespace Penguin.Controls.Chart
             this.cbxDeviationBFill.Text = rm.GetString("HRSFX032002_00038", info);
             this.cbxDeviationCFill.Text = rm.GetString("HRSFX032002_00039", info);
 
-            cbStandardLine.Items.AddRange(new object[]
+            ReplaceItems(cbStandardLine, new object[]
             {
                 rm.GetString("HRSFX032002_00044", info),
                 rm.GetString("HRSFX032002_00045", info),
@@ -141,7 +141,7 @@ namespace Penguin.Controls.Chart
                 rm.GetString("HRSFX032002_00048", info),
                 rm.GetString("HRSFX032002_00049", info)
             });
-            cbDeviationA.Items.AddRange(new object[]
+            ReplaceItems(cbDeviationA, new object[]
             {
                 rm.GetString("HRSFX032002_00044", info),
                 rm.GetString("HRSFX032002_00045", info),
@@ -150,7 +150,7 @@ namespace Penguin.Controls.Chart
                 rm.GetString("HRSFX032002_00048", info),
                 rm.GetString("HRSFX032002_00049", info)
             });
-            cbDeviationB.Items.AddRange(new object[]
+            ReplaceItems(cbDeviationB, new object[]
             {
                 rm.GetString("HRSFX032002_00044", info),
                 rm.GetString("HRSFX032002_00045", info),
@@ -159,7 +159,7 @@ namespace Penguin.Controls.Chart
                 rm.GetString("HRSFX032002_00048", info),
                 rm.GetString("HRSFX032002_00049", info)
             });
-            cbDeviationC.Items.AddRange(new object[]
+            ReplaceItems(cbDeviationC, new object[]
             {
                 rm.GetString("HRSFX032002_00044", info),
                 rm.GetString("HRSFX032002_00045", info),
@@ -184,10 +184,18 @@ namespace Penguin.Controls.Chart
                 new LineWidthCombobox.LineWidthComboBoxItem(5)
             };
 
-            cbbStandardLineWidth.Items.AddRange(wayOfCalculator);
-            cbbDeviationALineWidth.Items.AddRange(wayOfCalculator);
-            cbbDeviationBLineWidth.Items.AddRange(wayOfCalculator);
-            cbbDeviationCLineWidth.Items.AddRange(wayOfCalculator);
+            ReplaceItems(cbbStandardLineWidth, wayOfCalculator);
+            ReplaceItems(cbbDeviationALineWidth, wayOfCalculator);
+            ReplaceItems(cbbDeviationBLineWidth, wayOfCalculator);
+            ReplaceItems(cbbDeviationCLineWidth, wayOfCalculator);
+        }
+
+        private static void ReplaceItems(ComboBox box, object[] items)
+        {
+            int index = box.SelectedIndex;
+            box.Items.Clear();
+            box.Items.AddRange(items);
+            box.SelectedIndex = index;
         }
 
         public override void ApplyTheme(int theme)
@@ -325,6 +333,13 @@ namespace Penguin.Controls.Chart
             {
                 (sender as TextBox).Text = "1";
             }
+            // Text that is not a whole number, such as pasted text, brings back the last period.
+            int value;
+            if (txtStandardLine.Text != "" && !int.TryParse(txtStandardLine.Text, out value))
+            {
+                txtStandardLine.Text = TempTxtStandardLine;
+                return;
+            }
             // Only a non-zero period is remembered as the fallback, so leaving the box at 0
             // restores the last non-zero value.
             if (txtStandardLine.Text != "" && int.Parse(txtStandardLine.Text) != 0)
@@ -345,6 +360,13 @@ namespace Penguin.Controls.Chart
             if ((sender as TextBox).Text == "-")
             {
                 (sender as TextBox).Text = "0.1";
+            }
+            // Text that is not a number, such as pasted text, brings back the last accepted value.
+            double value;
+            if (txtDeviationA.Text != "" && txtDeviationA.Text != "." && !double.TryParse(txtDeviationA.Text, out value))
+            {
+                txtDeviationA.Text = TemptxtDeviationA;
+                return;
             }
             // If more than two digits follow the point, the text goes back to the last accepted
             // value and the caret moves to the end. For example, typing 2.125 reverts to 2.12.
@@ -372,6 +394,12 @@ namespace Penguin.Controls.Chart
             if ((sender as TextBox).Text == "-")
             {
                 (sender as TextBox).Text = "2.0";
+            }
+            double value;
+            if (txtDeviationB.Text != "" && txtDeviationB.Text != "." && !double.TryParse(txtDeviationB.Text, out value))
+            {
+                txtDeviationB.Text = TemptxtDeviationB;
+                return;
             }
             if (txtDeviationB.Text != "" && txtDeviationB.Text.Contains(".") == true && txtDeviationB.Text.Split(new char[] { '.' })[1].Length > 2)
             {
@@ -682,6 +710,12 @@ namespace Penguin.Controls.Chart
             if ((sender as TextBox).Text == "-")
             {
                 (sender as TextBox).Text = "0.1";
+            }
+            double value;
+            if (txtDeviationC.Text != "" && txtDeviationC.Text != "." && !double.TryParse(txtDeviationC.Text, out value))
+            {
+                txtDeviationC.Text = TemptxtDeviationC;
+                return;
             }
             if (txtDeviationC.Text != "" && txtDeviationC.Text.Contains(".") == true && txtDeviationC.Text.Split(new char[] { '.' })[1].Length > 2)
             {
