@@ -188,8 +188,8 @@ namespace Penguin.Controls.Chart {
 			Refresh();
 		}
 		/// <summary>
-		/// Sets translated captions and fills the combo lists. Items.AddRange appends, so each call
-		/// adds six line-type entries and five width entries to each combo.
+		/// Sets translated captions and fills the combo lists. Each call replaces the six line-type
+		/// entries and five width entries of each combo and keeps the selected index.
 		/// </summary>
 		public override void ApplyLanguage(CultureInfo info) {
 			base.ApplyLanguage(info);
@@ -217,63 +217,63 @@ namespace Penguin.Controls.Chart {
 			cbDeviationHFill.Text = rm.GetString("chkDeviationHFill", info);
 			// Six line-type entries. Their order defines the stored LineType values and the index
 			// < 3 width rule.
-			cbxStandardLine.Items.AddRange(new object[] {
+			ReplaceItems(cbxStandardLine, new object[] {
 												rm.GetString("cbxPairOption1", info),
 												rm.GetString("cbxPairOption2", info),
 												rm.GetString("cbxPairOption3", info),
 												rm.GetString("cbxPairOption4", info),
 												rm.GetString("cbxPairOption5", info),
 												rm.GetString("cbxPairOption6", info)});
-			cbxDeviationA.Items.AddRange(new object[] {
+			ReplaceItems(cbxDeviationA, new object[] {
 												rm.GetString("cbxPairOption1", info),
 												rm.GetString("cbxPairOption2", info),
 												rm.GetString("cbxPairOption3", info),
 												rm.GetString("cbxPairOption4", info),
 												rm.GetString("cbxPairOption5", info),
 												rm.GetString("cbxPairOption6", info)});
-			cbxDeviationB.Items.AddRange(new object[] {
+			ReplaceItems(cbxDeviationB, new object[] {
 												rm.GetString("cbxPairOption1", info),
 												rm.GetString("cbxPairOption2", info),
 												rm.GetString("cbxPairOption3", info),
 												rm.GetString("cbxPairOption4", info),
 												rm.GetString("cbxPairOption5", info),
 												rm.GetString("cbxPairOption6", info)});
-			cbxDeviationC.Items.AddRange(new object[] {
+			ReplaceItems(cbxDeviationC, new object[] {
 												rm.GetString("cbxPairOption1", info),
 												rm.GetString("cbxPairOption2", info),
 												rm.GetString("cbxPairOption3", info),
 												rm.GetString("cbxPairOption4", info),
 												rm.GetString("cbxPairOption5", info),
 												rm.GetString("cbxPairOption6", info)});
-			cbxDeviationD.Items.AddRange(new object[] {
+			ReplaceItems(cbxDeviationD, new object[] {
 												rm.GetString("cbxPairOption1", info),
 												rm.GetString("cbxPairOption2", info),
 												rm.GetString("cbxPairOption3", info),
 												rm.GetString("cbxPairOption4", info),
 												rm.GetString("cbxPairOption5", info),
 												rm.GetString("cbxPairOption6", info)});
-			cbxDeviationE.Items.AddRange(new object[] {
+			ReplaceItems(cbxDeviationE, new object[] {
 												rm.GetString("cbxPairOption1", info),
 												rm.GetString("cbxPairOption2", info),
 												rm.GetString("cbxPairOption3", info),
 												rm.GetString("cbxPairOption4", info),
 												rm.GetString("cbxPairOption5", info),
 												rm.GetString("cbxPairOption6", info)});
-			cbxDeviationF.Items.AddRange(new object[] {
+			ReplaceItems(cbxDeviationF, new object[] {
 												rm.GetString("cbxPairOption1", info),
 												rm.GetString("cbxPairOption2", info),
 												rm.GetString("cbxPairOption3", info),
 												rm.GetString("cbxPairOption4", info),
 												rm.GetString("cbxPairOption5", info),
 												rm.GetString("cbxPairOption6", info)});
-			cbxDeviationG.Items.AddRange(new object[] {
+			ReplaceItems(cbxDeviationG, new object[] {
 												rm.GetString("cbxPairOption1", info),
 												rm.GetString("cbxPairOption2", info),
 												rm.GetString("cbxPairOption3", info),
 												rm.GetString("cbxPairOption4", info),
 												rm.GetString("cbxPairOption5", info),
 												rm.GetString("cbxPairOption6", info)});
-			cbxDeviationH.Items.AddRange(new object[] {
+			ReplaceItems(cbxDeviationH, new object[] {
 												rm.GetString("cbxPairOption1", info),
 												rm.GetString("cbxPairOption2", info),
 												rm.GetString("cbxPairOption3", info),
@@ -288,16 +288,22 @@ namespace Penguin.Controls.Chart {
 			  new LineWidthCombobox.LineWidthComboBoxItem(4),
 			  new LineWidthCombobox.LineWidthComboBoxItem(5),
 			};
-			this.cbbStandardLineWidth.Items.AddRange(lwcbbItem);
-			this.cbbDeviationALineWidth.Items.AddRange(lwcbbItem);
-			this.cbbDeviationBLineWidth.Items.AddRange(lwcbbItem);
-			this.cbbDeviationCLineWidth.Items.AddRange(lwcbbItem);
-			this.cbbDeviationDLineWidth.Items.AddRange(lwcbbItem);
-			this.cbbDeviationELineWidth.Items.AddRange(lwcbbItem);
-			this.cbbDeviationFLineWidth.Items.AddRange(lwcbbItem);
-			this.cbbDeviationGLineWidth.Items.AddRange(lwcbbItem);
-			this.cbbDeviationHLineWidth.Items.AddRange(lwcbbItem);
+			ReplaceItems(this.cbbStandardLineWidth, lwcbbItem);
+			ReplaceItems(this.cbbDeviationALineWidth, lwcbbItem);
+			ReplaceItems(this.cbbDeviationBLineWidth, lwcbbItem);
+			ReplaceItems(this.cbbDeviationCLineWidth, lwcbbItem);
+			ReplaceItems(this.cbbDeviationDLineWidth, lwcbbItem);
+			ReplaceItems(this.cbbDeviationELineWidth, lwcbbItem);
+			ReplaceItems(this.cbbDeviationFLineWidth, lwcbbItem);
+			ReplaceItems(this.cbbDeviationGLineWidth, lwcbbItem);
+			ReplaceItems(this.cbbDeviationHLineWidth, lwcbbItem);
 
+		}
+		private static void ReplaceItems(ComboBox box, object[] items) {
+			int index = box.SelectedIndex;
+			box.Items.Clear();
+			box.Items.AddRange(items);
+			box.SelectedIndex = index;
 		}
 		/// <summary>
 		/// Applies the current theme's background, text colour and group border.
@@ -500,12 +506,18 @@ namespace Penguin.Controls.Chart {
 		}
 		/// <summary>
 		/// Keeps the period box a whole number that can be parsed. KeyPress allows only digits and
-		/// MaxLength is 3, so int.Parse sees only digit strings.
+		/// MaxLength is 3; text that is not a whole number, such as pasted text, is replaced by the
+		/// last good value.
 		/// </summary>
 		void txtStandardLine_TextChanged(object sender, System.EventArgs e) {
 			// An empty box becomes "0" at once, so the checks below always have text.
 			if((sender as TextBox).Text == "") {
 				(sender as TextBox).Text = "0";
+			}
+			int value;
+			if(!int.TryParse(txtStandardLine.Text, out value)) {
+				txtStandardLine.Text = TempTxtStandardLine;
+				return;
 			}
 			// Only non-zero values are remembered as the value to fall back to.
 			if(txtStandardLine.Text != "" && int.Parse(txtStandardLine.Text) != 0) {
@@ -526,6 +538,12 @@ namespace Penguin.Controls.Chart {
 			// An emptied box shows "0.1" straight away.
 			if(a.Text == "") {
 				a.Text = "0.1";
+			}
+			// Text that is not a number, such as pasted text, brings back the last good text.
+			double value;
+			if(a.Text != "." && !double.TryParse(a.Text, out value)) {
+				a.Text = temptxtDeviation;
+				return;
 			}
 			// Allows at most two decimal places. Typing "1.234" brings back the last good text,
 			// for example "1.23".
