@@ -290,6 +290,12 @@ namespace Penguin.Controls.Chart
 			// above CommonValue.maxValue is replaced by the maximum. Setting Text raises this
 			// handler once more with the clamped value, which then stays unchanged. Digit-only
 			// input and MaxLength 3 keep the text to at most 999 before clamping.
+			int parsedStandardLine;
+			if (this.txtStandardLine.Text != "" && !int.TryParse(this.txtStandardLine.Text, out parsedStandardLine))
+			{
+				this.txtStandardLine.Text = this.TempParamStandardLine;
+				return;
+			}
 			if (this.txtStandardLine.Text != "" && int.Parse(this.txtStandardLine.Text) != 0)
 			{
 				this.TempParamStandardLine = this.txtStandardLine.Text;
@@ -302,6 +308,12 @@ namespace Penguin.Controls.Chart
 
 		private void txtDeflectorLine_TextChanged(object sender, EventArgs e)
 		{
+			int parsedDeflectorLine;
+			if (this.txtDeflectorLine.Text != "" && !int.TryParse(this.txtDeflectorLine.Text, out parsedDeflectorLine))
+			{
+				this.txtDeflectorLine.Text = this.TempParamDeflectorLine;
+				return;
+			}
 			if (this.txtDeflectorLine.Text != "" && int.Parse(this.txtDeflectorLine.Text) != 0)
 			{
 				this.TempParamDeflectorLine = this.txtDeflectorLine.Text;
@@ -314,6 +326,12 @@ namespace Penguin.Controls.Chart
 
 		private void txtPriorSpanA_TextChanged(object sender, EventArgs e)
 		{
+			int parsedPriorSpanA;
+			if (this.txtPriorSpanA.Text != "" && !int.TryParse(this.txtPriorSpanA.Text, out parsedPriorSpanA))
+			{
+				this.txtPriorSpanA.Text = this.TempParamPriorSpanA;
+				return;
+			}
 			if (this.txtPriorSpanA.Text != "" && int.Parse(this.txtPriorSpanA.Text) != 0)
 			{
 				this.TempParamPriorSpanA = this.txtPriorSpanA.Text;
@@ -326,6 +344,12 @@ namespace Penguin.Controls.Chart
 
 		private void txtPriorSpanB_TextChanged(object sender, EventArgs e)
 		{
+			int parsedPriorSpanB;
+			if (this.txtPriorSpanB.Text != "" && !int.TryParse(this.txtPriorSpanB.Text, out parsedPriorSpanB))
+			{
+				this.txtPriorSpanB.Text = this.TempParamPriorSpanB;
+				return;
+			}
 			if (this.txtPriorSpanB.Text != "" && int.Parse(this.txtPriorSpanB.Text) != 0)
 			{
 				this.TempParamPriorSpanB = this.txtPriorSpanB.Text;
@@ -338,6 +362,12 @@ namespace Penguin.Controls.Chart
 
 		private void txtLaggingSpan_TextChanged(object sender, EventArgs e)
 		{
+			int parsedLaggingSpan;
+			if (this.txtLaggingSpan.Text != "" && !int.TryParse(this.txtLaggingSpan.Text, out parsedLaggingSpan))
+			{
+				this.txtLaggingSpan.Text = this.TempParamLaggingSpan;
+				return;
+			}
 			if (this.txtLaggingSpan.Text != "" && int.Parse(this.txtLaggingSpan.Text) != 0)
 			{
 				this.TempParamLaggingSpan = this.txtLaggingSpan.Text;
