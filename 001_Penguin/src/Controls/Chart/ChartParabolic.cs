@@ -424,37 +424,37 @@ namespace Penguin.Controls.Chart
         private void txtInitialValue_Leave(object sender, EventArgs e)
         {
             // An empty field or a lone "." takes back the last recorded value. The "#.###" format
-            // turns 0.5 into ".5". If nothing was ever recorded, the parse is given null and
-            // throws.
+            // turns 0.5 into ".5" and zero into "0". If nothing was ever recorded, zero is used.
             if (txtInitialValue.Text == "" || txtInitialValue.Text == ".")
             { 
-                double d = double.Parse(TempTxtInitialValue);
+                double d = double.Parse(TempTxtInitialValue ?? "0");
 
-                txtInitialValue.Text = d.ToString("#.###");
+                txtInitialValue.Text = d.ToString("#.###;-#.###;0");
             }
         }
 
         private void txtMaxValue_Leave(object sender, EventArgs e)
         {
-            // This field treats "0.", not ".", as unfinished. "#.#" keeps one decimal, so 0.25
-            // becomes ".3".
-            if (txtMaxValue.Text == "" || txtMaxValue.Text == "0.")
+            // This field treats "0." and "." as unfinished. "#.#" keeps one decimal, so 0.25
+            // becomes ".3"; zero, or nothing ever recorded, gives "0".
+            if (txtMaxValue.Text == "" || txtMaxValue.Text == "0." || txtMaxValue.Text == ".")
             { 
-                double d = double.Parse(TempTxtMaxValue);
+                double d = double.Parse(TempTxtMaxValue ?? "0");
 
-                txtMaxValue.Text = d.ToString("#.#");
+                txtMaxValue.Text = d.ToString("#.#;-#.#;0");
             }
         }
 
         private void txtAccelerationFactor_Leave(object sender, EventArgs e)
         {
-            // This field treats "2." as unfinished and reformats the last recorded value with one
-            // decimal.
-            if (txtAccelerationFactor.Text == "" || txtAccelerationFactor.Text == "2.")
+            // This field treats "2." and "." as unfinished and reformats the last recorded value with
+            // up to three decimals, so the default 0.01 comes back as ".01"; zero, or nothing ever
+            // recorded, gives "0".
+            if (txtAccelerationFactor.Text == "" || txtAccelerationFactor.Text == "2." || txtAccelerationFactor.Text == ".")
             { 
-                double d = double.Parse(TempTxtAccelerationFactor);
+                double d = double.Parse(TempTxtAccelerationFactor ?? "0");
 
-                txtAccelerationFactor.Text = d.ToString("#.#");
+                txtAccelerationFactor.Text = d.ToString("#.###;-#.###;0");
             }
         }
 
