@@ -103,6 +103,11 @@ namespace Penguin.Controls.Chart
 			this.txtScale3rdLine.Leave += new EventHandler(TxtScale3rdLine_Leave);
 			this.txtScale4thLine.Leave += new EventHandler(TxtScale4thLine_Leave);
 			this.txtScale5thLine.Leave += new EventHandler(TxtScale5thLine_Leave);
+			this.txtScale1stLine.KeyPress += new KeyPressEventHandler(txtPCIPercentSlow_KeyPress);
+			this.txtScale2ndLine.KeyPress += new KeyPressEventHandler(txtPCIPercentSlow_KeyPress);
+			this.txtScale3rdLine.KeyPress += new KeyPressEventHandler(txtPCIPercentSlow_KeyPress);
+			this.txtScale4thLine.KeyPress += new KeyPressEventHandler(txtPCIPercentSlow_KeyPress);
+			this.txtScale5thLine.KeyPress += new KeyPressEventHandler(txtPCIPercentSlow_KeyPress);
 			this.cbPCI.SelectedIndexChanged += new EventHandler(CbPCI_SelectedIndexChanged);
 			this.cbPCIPercent.SelectedIndexChanged += new EventHandler(CbPCIPercent_SelectedIndexChanged);
 			this.cbPCIPercentSlow.SelectedIndexChanged += new EventHandler(CbPCIPercentSlow_SelectedIndexChanged);
@@ -150,14 +155,14 @@ namespace Penguin.Controls.Chart
 		}
 
 		/// <summary>
-		/// Each non-empty text is stored as the fallback that Leave restores. A value above
-		/// CommonValue.maxScaleValue is replaced by the maximum. Setting Text raises this handler
+		/// Each non-empty, non-zero text is stored as the fallback that Leave restores. A value
+		/// above CommonValue.maxScaleValue is replaced by the maximum. Setting Text raises this handler
 		/// again with the clamped value, which is then stored instead. int.Parse assumes the box
 		/// holds digits only.
 		/// </summary>
 		private void TxtScale5thLine_TextChanged(object sender, EventArgs e)
 		{
-			if (txtScale5thLine.Text != "")
+			if (txtScale5thLine.Text != "" && int.Parse(txtScale5thLine.Text) != 0)
 			{
 		        strLine5Param = txtScale5thLine.Text;
 			}
@@ -173,7 +178,7 @@ namespace Penguin.Controls.Chart
 
 		private void TxtScale4thLine_TextChanged(object sender, EventArgs e)
 		{
-			if (txtScale4thLine.Text != "")
+			if (txtScale4thLine.Text != "" && int.Parse(txtScale4thLine.Text) != 0)
 			{
 		        strLine4Param = txtScale4thLine.Text;
 			}
@@ -189,7 +194,7 @@ namespace Penguin.Controls.Chart
 
 		private void TxtScale3rdLine_TextChanged(object sender, EventArgs e)
 		{
-			if (txtScale3rdLine.Text != "")
+			if (txtScale3rdLine.Text != "" && int.Parse(txtScale3rdLine.Text) != 0)
 			{
 		        strLine3Param = txtScale3rdLine.Text;
 			}
@@ -205,7 +210,7 @@ namespace Penguin.Controls.Chart
 
 		private void TxtScale2ndLine_TextChanged(object sender, EventArgs e)
 		{
-			if (txtScale2ndLine.Text != "")
+			if (txtScale2ndLine.Text != "" && int.Parse(txtScale2ndLine.Text) != 0)
 			{
 				strLine2Param = txtScale2ndLine.Text;
 			}
@@ -221,7 +226,7 @@ namespace Penguin.Controls.Chart
 
 		private void TxtScale1stLine_TextChanged(object sender, EventArgs e)
 		{
-			if (txtScale1stLine.Text != "")
+			if (txtScale1stLine.Text != "" && int.Parse(txtScale1stLine.Text) != 0)
 			{
 				strLine1Param = txtScale1stLine.Text;
 			}
@@ -237,7 +242,7 @@ namespace Penguin.Controls.Chart
 
 		/// <summary>
 		/// An empty box is first refilled from the cached value. A zero is then replaced by the
-		/// same cached value. A zero that was itself cached by TextChanged stays zero.
+		/// same cached value, which TextChanged never sets to zero.
 		/// </summary>
 		private void TxtScale5thLine_Leave(object sender, EventArgs e)
 		{
@@ -536,8 +541,13 @@ namespace Penguin.Controls.Chart
 			objSimple.Show_line3 = chkScale3rdLine.Checked;
 			objSimple.Show_line4 = chkScale4thLine.Checked;
 			objSimple.Show_line5 = chkScale5thLine.Checked;
-			// The scale boxes are not passed through their Leave handlers here, so their current
-			// text is parsed as is.
+			// The scale boxes are passed through their Leave handlers here, so an empty entry is
+			// replaced by the cached value before parsing.
+			TxtScale1stLine_Leave(null, null);
+			TxtScale2ndLine_Leave(null, null);
+			TxtScale3rdLine_Leave(null, null);
+			TxtScale4thLine_Leave(null, null);
+			TxtScale5thLine_Leave(null, null);
 			objSimple.ParamLine1 = int.Parse(txtScale1stLine.Text);
 			objSimple.ParamLine2 = int.Parse(txtScale2ndLine.Text);
 			objSimple.ParamLine3 = int.Parse(txtScale3rdLine.Text);
@@ -566,7 +576,7 @@ namespace Penguin.Controls.Chart
 
 
 		/// <summary>
-		/// Shared by all three period boxes; insertNumber filters the key press.
+		/// Shared by the three period boxes and the five scale boxes; insertNumber filters the key press.
 		/// </summary>
 		private void txtPCIPercentSlow_KeyPress(object sender, KeyPressEventArgs e)
 		{
