@@ -122,6 +122,18 @@ namespace Penguin.Controls.Chart
             this.cbxMidTerm.Text = this.rm.GetString(js.bta(294415), info);
             this.cbxLongTerm.Text = this.rm.GetString(js.bta(294626), info);
 
+            int shortIndex = this.cbShortTerm.SelectedIndex;
+            int midIndex = this.cbMidTerm.SelectedIndex;
+            int longIndex = this.cbLongTerm.SelectedIndex;
+            int shortWidthIndex = this.cbbShortLineWidth.SelectedIndex;
+            int midWidthIndex = this.cbbMidLineWidth.SelectedIndex;
+            int longWidthIndex = this.cbbLongLineWidth.SelectedIndex;
+            this.cbShortTerm.Items.Clear();
+            this.cbMidTerm.Items.Clear();
+            this.cbLongTerm.Items.Clear();
+            this.cbbShortLineWidth.Items.Clear();
+            this.cbbMidLineWidth.Items.Clear();
+            this.cbbLongLineWidth.Items.Clear();
             this.cbShortTerm.Items.AddRange(new object[] {
                                                               this.rm.GetString(js.bta(294614), info),
                                                                this.rm.GetString(js.bta(291684), info),
@@ -154,6 +166,12 @@ namespace Penguin.Controls.Chart
             this.cbbLongLineWidth.Items.AddRange(lineWidths);
             this.cbbMidLineWidth.Items.AddRange(lineWidths);
             this.cbbShortLineWidth.Items.AddRange(lineWidths);
+            this.cbShortTerm.SelectedIndex = shortIndex;
+            this.cbMidTerm.SelectedIndex = midIndex;
+            this.cbLongTerm.SelectedIndex = longIndex;
+            this.cbbShortLineWidth.SelectedIndex = shortWidthIndex;
+            this.cbbMidLineWidth.SelectedIndex = midWidthIndex;
+            this.cbbLongLineWidth.SelectedIndex = longWidthIndex;
         }
         /// <summary>
         /// Change the theme
