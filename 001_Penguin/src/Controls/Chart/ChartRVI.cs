@@ -234,15 +234,22 @@ namespace Penguin.Controls.Chart
 		private void txtRVITerm_TextChanged(object sender, EventArgs e)
 		{
 			// RVIT remembers the last non-empty, non-zero period, and the Leave handler passes it
-			// to textboxLeave. int.Parse throws if the text is not a whole number, and the key
-			// filter is only installed for KeyPress.
-			if (this.txtRVITerm.Text != "" && int.Parse(this.txtRVITerm.Text) != 0)
+			// to textboxLeave. Text that is not a whole number, such as pasted text, which the key
+			// filter does not see, is replaced by RVIT.
+			int term;
+			bool isNumber = int.TryParse(this.txtRVITerm.Text, out term);
+			if (!isNumber && this.txtRVITerm.Text != "")
+			{
+				this.txtRVITerm.Text = this.RVIT;
+				return;
+			}
+			if (isNumber && term != 0)
 			{
 				this.RVIT = this.txtRVITerm.Text;
 			}
 			// Values above CommonValue.maxValue are clamped. Setting Text here raises this handler
 			// again with the clamped value.
-			if (this.txtRVITerm.Text != "" && int.Parse(this.txtRVITerm.Text) > CommonValue.maxValue)
+			if (isNumber && term > CommonValue.maxValue)
 			{
 				this.txtRVITerm.Text = CommonValue.maxValue.ToString();
 			}
