@@ -84,6 +84,11 @@ namespace Penguin.Controls.Chart
             this.txtScale3rdLine.Leave += new EventHandler(this.TxtScale3rdLine_Leave);
             this.txtScale4thLine.Leave += new EventHandler(this.TxtScale4thLine_Leave);
             this.txtScale5thLine.Leave += new EventHandler(this.TxtScale5thLine_Leave);
+            this.txtScale1stLine.KeyPress += new KeyPressEventHandler(this.txtSlowPercentD_KeyPress);
+            this.txtScale2ndLine.KeyPress += new KeyPressEventHandler(this.txtSlowPercentD_KeyPress);
+            this.txtScale3rdLine.KeyPress += new KeyPressEventHandler(this.txtSlowPercentD_KeyPress);
+            this.txtScale4thLine.KeyPress += new KeyPressEventHandler(this.txtSlowPercentD_KeyPress);
+            this.txtScale5thLine.KeyPress += new KeyPressEventHandler(this.txtSlowPercentD_KeyPress);
 
             //Toggle lineWidth
             this.cbSlowPercentD.SelectedIndexChanged += new EventHandler(this.CbSlowPercentD_SelectedIndexChanged);
@@ -126,14 +131,14 @@ namespace Penguin.Controls.Chart
         }
 
         /// <summary>
-        /// Records each non-empty entry as the value to restore on Leave, then clamps anything
-        /// above CommonValue.maxScaleValue. Writing the clamped text raises TextChanged again, so
-        /// the stored fallback ends up as the clamped value. The other four scale handlers follow
-        /// the same pattern.
+        /// Records each non-empty, non-zero entry as the value to restore on Leave, then clamps
+        /// anything above CommonValue.maxScaleValue. Writing the clamped text raises TextChanged
+        /// again, so the stored fallback ends up as the clamped value. The other four scale
+        /// handlers follow the same pattern.
         /// </summary>
         private void TxtScale5thLine_TextChanged(object sender, EventArgs e)
         {
-            if (txtScale5thLine.Text != "")
+            if (txtScale5thLine.Text != "" && Int32.Parse(txtScale5thLine.Text) != 0)
             {
                 strLine5Param = txtScale5thLine.Text;
             }
@@ -147,7 +152,7 @@ namespace Penguin.Controls.Chart
 
         private void TxtScale4thLine_TextChanged(object sender, EventArgs e)
         {
-            if (this.txtScale4thLine.Text != "")
+            if (this.txtScale4thLine.Text != "" && Int32.Parse(this.txtScale4thLine.Text) != 0)
             {
                 this.strLine4Param = this.txtScale4thLine.Text;
             }
@@ -159,7 +164,7 @@ namespace Penguin.Controls.Chart
 
         private void TxtScale3rdLine_TextChanged(object sender, EventArgs e)
         {
-            if (txtScale3rdLine.Text != "")
+            if (txtScale3rdLine.Text != "" && Int32.Parse(txtScale3rdLine.Text) != 0)
             {
                 strLine3Param = txtScale3rdLine.Text;
             }
@@ -171,7 +176,7 @@ namespace Penguin.Controls.Chart
 
         private void TxtScale2ndLine_TextChanged(object sender, EventArgs e)
         {
-            if (this.txtScale2ndLine.Text != "")
+            if (this.txtScale2ndLine.Text != "" && Int32.Parse(this.txtScale2ndLine.Text) != 0)
             {
                 this.strLine2Param = this.txtScale2ndLine.Text;
             }
@@ -183,7 +188,7 @@ namespace Penguin.Controls.Chart
 
         private void TxtScale1stLine_TextChanged(object sender, EventArgs e)
         {
-            if (txtScale1stLine.Text != "")
+            if (txtScale1stLine.Text != "" && Int32.Parse(txtScale1stLine.Text) != 0)
             {
                 strLine1Param = txtScale1stLine.Text;
             }
@@ -476,7 +481,13 @@ namespace Penguin.Controls.Chart
             objSimple.Show_line4 = this.chkScale4thLine.Checked;
             objSimple.Show_line5 = this.chkScale5thLine.Checked;
 
-            // Each scale text is parsed as it stands. Empty text here makes int.Parse throw.
+            // The scale Leave handlers run first so that empty or zero text is replaced by the
+            // last recorded entry before it is parsed below.
+            TxtScale1stLine_Leave(null, null);
+            TxtScale2ndLine_Leave(null, null);
+            TxtScale3rdLine_Leave(null, null);
+            TxtScale4thLine_Leave(null, null);
+            TxtScale5thLine_Leave(null, null);
             objSimple.ParamLine1 = int.Parse(this.txtScale1stLine.Text);
             objSimple.ParamLine2 = int.Parse(this.txtScale2ndLine.Text);
             objSimple.ParamLine3 = int.Parse(this.txtScale3rdLine.Text);
@@ -502,8 +513,8 @@ namespace Penguin.Controls.Chart
         }
 
         /// <summary>
-        /// Shared KeyPress handler for all three period boxes. Input filtering is left to
-        /// CommonAction.insertNumber.
+        /// Shared KeyPress handler for the three period boxes and the five scale boxes. Input
+        /// filtering is left to CommonAction.insertNumber.
         /// </summary>
         private void txtSlowPercentD_KeyPress(object sender, KeyPressEventArgs e)
         {
@@ -1086,8 +1097,8 @@ namespace Penguin.Controls.Chart
         /// </summary>
         private System.Resources.ResourceManager rm = new System.Resources.ResourceManager(typeof(Penguin.Languages.HRSFX032002));
         /// <summary>
-        /// Last non-empty text per scale line, used to refill the box on Leave. loadDataFromObject
-        /// seeds these fields with the stored values.
+        /// Last non-empty, non-zero text per scale line, used to refill the box on Leave.
+        /// loadDataFromObject seeds these fields with the stored values.
         /// </summary>
         private string strLine1Param = "";
         private string strLine2Param = "";
