@@ -604,6 +604,11 @@ namespace Penguin.Controls.Chart
             txtScale3rdLine.Leave += new EventHandler(TxtScale3rdLine_Leave);
             txtScale4thLine.Leave += new EventHandler(TxtScale4thLine_Leave);
             txtScale5thLine.Leave += new EventHandler(TxtScale5thLine_Leave);
+            txtScale1stLine.KeyPress += new System.Windows.Forms.KeyPressEventHandler(txtLongTerm_KeyPress);
+            txtScale2ndLine.KeyPress += new System.Windows.Forms.KeyPressEventHandler(txtLongTerm_KeyPress);
+            txtScale3rdLine.KeyPress += new System.Windows.Forms.KeyPressEventHandler(txtLongTerm_KeyPress);
+            txtScale4thLine.KeyPress += new System.Windows.Forms.KeyPressEventHandler(txtLongTerm_KeyPress);
+            txtScale5thLine.KeyPress += new System.Windows.Forms.KeyPressEventHandler(txtLongTerm_KeyPress);
 
             cbLongTerm.SelectedIndexChanged += CbLongTerm_SelectedIndexChanged;
             cbMidTerm.SelectedIndexChanged += CbMidTerm_SelectedIndexChanged;
@@ -648,7 +653,7 @@ namespace Penguin.Controls.Chart
 
         private void TxtScale5thLine_TextChanged(object sender, EventArgs e)
         {
-            if (this.txtScale5thLine.Text != "")
+            if (this.txtScale5thLine.Text != "" && int.Parse(this.txtScale5thLine.Text) != 0)
             {
                 strLine5Param = this.txtScale5thLine.Text;
             }
@@ -660,7 +665,7 @@ namespace Penguin.Controls.Chart
 
         private void TxtScale4thLine_TextChanged(object sender, EventArgs e)
         {
-            if (this.txtScale4thLine.Text != "")
+            if (this.txtScale4thLine.Text != "" && int.Parse(this.txtScale4thLine.Text) != 0)
             {
                 strLine4Param = this.txtScale4thLine.Text;
             }
@@ -672,7 +677,7 @@ namespace Penguin.Controls.Chart
 
         private void TxtScale3rdLine_TextChanged(object sender, EventArgs e)
         {
-            if (this.txtScale3rdLine.Text != "")
+            if (this.txtScale3rdLine.Text != "" && int.Parse(this.txtScale3rdLine.Text) != 0)
             {
                 strLine3Param = this.txtScale3rdLine.Text;
             }
@@ -684,7 +689,7 @@ namespace Penguin.Controls.Chart
 
         private void TxtScale2ndLine_TextChanged(object sender, EventArgs e)
         {
-            if (this.txtScale2ndLine.Text != "")
+            if (this.txtScale2ndLine.Text != "" && int.Parse(this.txtScale2ndLine.Text) != 0)
             {
                 strLine2Param = this.txtScale2ndLine.Text;
             }
@@ -696,7 +701,7 @@ namespace Penguin.Controls.Chart
 
         private void TxtScale1stLine_TextChanged(object sender, EventArgs e)
         {
-            if (this.txtScale1stLine.Text != "")
+            if (this.txtScale1stLine.Text != "" && int.Parse(this.txtScale1stLine.Text) != 0)
             {
                 strLine1Param = this.txtScale1stLine.Text;
             }
@@ -947,6 +952,11 @@ namespace Penguin.Controls.Chart
             txtShortTerm_Leave(null, null);
             txtMidTerm_Leave(null, null);
             txtLongTerm_Leave(null, null);
+            TxtScale1stLine_Leave(null, null);
+            TxtScale2ndLine_Leave(null, null);
+            TxtScale3rdLine_Leave(null, null);
+            TxtScale4thLine_Leave(null, null);
+            TxtScale5thLine_Leave(null, null);
             objSimple.ToggShortTerm = this.cbxShortTerm.Checked;
             objSimple.ToggMidTerm = this.cbxMidTerm.Checked;
             objSimple.ToggLongTerm = this.cbxLongTerm.Checked;
