@@ -64,29 +64,50 @@ namespace Penguin.Controls.Chart
             // DashDot, DashDotDot, Dot, ScreenDot. Settings store the selected index, not the
             // text, so index 2 means DashDot in every language. Reordering or inserting entries
             // would change how saved settings are read back.
+            int idxPosSell = this.cbPosLineTypeSell.Items.Count > 0 ? this.cbPosLineTypeSell.SelectedIndex : 0;
+            this.cbPosLineTypeSell.Items.Clear();
             this.cbPosLineTypeSell.Items.AddRange(new object[] { rm.GetString("lblChartDisplayStyleSolid", info), rm.GetString("lblChartDisplayStyleDash", info), rm.GetString("lblChartDisplayStyleDashDot", info), rm.GetString("lblChartDisplayStyleDashDotDot", info), rm.GetString("lblChartDisplayStyleDot", info), rm.GetString("lblChartDisplayStyleScreenDot", info) });
-            // Until loadDataFromObject overwrites it, this default is shown. Position rows and
+            // On the first call, this default is shown until loadDataFromObject overwrites it;
+            // later calls keep the current selection. Position rows and
             // position info rows start at 0 (Solid). Order, trigger and alert rows start at 1
             // (Dash).
-            this.cbPosLineTypeSell.SelectedIndex = 0;
+            this.cbPosLineTypeSell.SelectedIndex = idxPosSell;
+            int idxPosBuy = this.cbPosLineTypeBuy.Items.Count > 0 ? this.cbPosLineTypeBuy.SelectedIndex : 0;
+            this.cbPosLineTypeBuy.Items.Clear();
             this.cbPosLineTypeBuy.Items.AddRange(new object[] { rm.GetString("lblChartDisplayStyleSolid", info), rm.GetString("lblChartDisplayStyleDash", info), rm.GetString("lblChartDisplayStyleDashDot", info), rm.GetString("lblChartDisplayStyleDashDotDot", info), rm.GetString("lblChartDisplayStyleDot", info), rm.GetString("lblChartDisplayStyleScreenDot", info) });
-            this.cbPosLineTypeBuy.SelectedIndex = 0;
+            this.cbPosLineTypeBuy.SelectedIndex = idxPosBuy;
+            int idxNewOrder = this.cbNewOrderLineType.Items.Count > 0 ? this.cbNewOrderLineType.SelectedIndex : 1;
+            this.cbNewOrderLineType.Items.Clear();
             this.cbNewOrderLineType.Items.AddRange(new object[] { rm.GetString("lblChartDisplayStyleSolid", info), rm.GetString("lblChartDisplayStyleDash", info), rm.GetString("lblChartDisplayStyleDashDot", info), rm.GetString("lblChartDisplayStyleDashDotDot", info), rm.GetString("lblChartDisplayStyleDot", info), rm.GetString("lblChartDisplayStyleScreenDot", info) });
-            this.cbNewOrderLineType.SelectedIndex = 1;
+            this.cbNewOrderLineType.SelectedIndex = idxNewOrder;
+            int idxNewOrderTrigger = this.cbNewOrderTriggerLineType.Items.Count > 0 ? this.cbNewOrderTriggerLineType.SelectedIndex : 1;
+            this.cbNewOrderTriggerLineType.Items.Clear();
             this.cbNewOrderTriggerLineType.Items.AddRange(new object[] { rm.GetString("lblChartDisplayStyleSolid", info), rm.GetString("lblChartDisplayStyleDash", info), rm.GetString("lblChartDisplayStyleDashDot", info), rm.GetString("lblChartDisplayStyleDashDotDot", info), rm.GetString("lblChartDisplayStyleDot", info), rm.GetString("lblChartDisplayStyleScreenDot", info) });
-            this.cbNewOrderTriggerLineType.SelectedIndex = 1;
+            this.cbNewOrderTriggerLineType.SelectedIndex = idxNewOrderTrigger;
+            int idxCloseOrder = this.cbCloseOrderLineType.Items.Count > 0 ? this.cbCloseOrderLineType.SelectedIndex : 1;
+            this.cbCloseOrderLineType.Items.Clear();
             this.cbCloseOrderLineType.Items.AddRange(new object[] { rm.GetString("lblChartDisplayStyleSolid", info), rm.GetString("lblChartDisplayStyleDash", info), rm.GetString("lblChartDisplayStyleDashDot", info), rm.GetString("lblChartDisplayStyleDashDotDot", info), rm.GetString("lblChartDisplayStyleDot", info), rm.GetString("lblChartDisplayStyleScreenDot", info) });
-            this.cbCloseOrderLineType.SelectedIndex = 1;
+            this.cbCloseOrderLineType.SelectedIndex = idxCloseOrder;
+            int idxCloseOrderTrigger = this.cbCloseOrderTriggerLineType.Items.Count > 0 ? this.cbCloseOrderTriggerLineType.SelectedIndex : 1;
+            this.cbCloseOrderTriggerLineType.Items.Clear();
             this.cbCloseOrderTriggerLineType.Items.AddRange(new object[] { rm.GetString("lblChartDisplayStyleSolid", info), rm.GetString("lblChartDisplayStyleDash", info), rm.GetString("lblChartDisplayStyleDashDot", info), rm.GetString("lblChartDisplayStyleDashDotDot", info), rm.GetString("lblChartDisplayStyleDot", info), rm.GetString("lblChartDisplayStyleScreenDot", info) });
-            this.cbCloseOrderTriggerLineType.SelectedIndex = 1;
+            this.cbCloseOrderTriggerLineType.SelectedIndex = idxCloseOrderTrigger;
+            int idxTriggerRate = this.cbTriggerRateLineType.Items.Count > 0 ? this.cbTriggerRateLineType.SelectedIndex : 1;
+            this.cbTriggerRateLineType.Items.Clear();
             this.cbTriggerRateLineType.Items.AddRange(new object[] { rm.GetString("lblChartDisplayStyleSolid", info), rm.GetString("lblChartDisplayStyleDash", info), rm.GetString("lblChartDisplayStyleDashDot", info), rm.GetString("lblChartDisplayStyleDashDotDot", info), rm.GetString("lblChartDisplayStyleDot", info), rm.GetString("lblChartDisplayStyleScreenDot", info) });
-            this.cbTriggerRateLineType.SelectedIndex = 1;
+            this.cbTriggerRateLineType.SelectedIndex = idxTriggerRate;
+            int idxBuyPosInfo = this.cbBuyPositionInforLineType.Items.Count > 0 ? this.cbBuyPositionInforLineType.SelectedIndex : 0;
+            this.cbBuyPositionInforLineType.Items.Clear();
             this.cbBuyPositionInforLineType.Items.AddRange(new object[] { rm.GetString("lblChartDisplayStyleSolid", info), rm.GetString("lblChartDisplayStyleDash", info), rm.GetString("lblChartDisplayStyleDashDot", info), rm.GetString("lblChartDisplayStyleDashDotDot", info), rm.GetString("lblChartDisplayStyleDot", info), rm.GetString("lblChartDisplayStyleScreenDot", info) });
-            this.cbBuyPositionInforLineType.SelectedIndex = 0;
+            this.cbBuyPositionInforLineType.SelectedIndex = idxBuyPosInfo;
+            int idxSellPosInfo = this.cbSellPositionInforLineType.Items.Count > 0 ? this.cbSellPositionInforLineType.SelectedIndex : 0;
+            this.cbSellPositionInforLineType.Items.Clear();
             this.cbSellPositionInforLineType.Items.AddRange(new object[] { rm.GetString("lblChartDisplayStyleSolid", info), rm.GetString("lblChartDisplayStyleDash", info), rm.GetString("lblChartDisplayStyleDashDot", info), rm.GetString("lblChartDisplayStyleDashDotDot", info), rm.GetString("lblChartDisplayStyleDot", info), rm.GetString("lblChartDisplayStyleScreenDot", info) });
-            this.cbSellPositionInforLineType.SelectedIndex = 0;
+            this.cbSellPositionInforLineType.SelectedIndex = idxSellPosInfo;
+            int idxAlert = this.cbAlertLineType.Items.Count > 0 ? this.cbAlertLineType.SelectedIndex : 1;
+            this.cbAlertLineType.Items.Clear();
             this.cbAlertLineType.Items.AddRange(new object[] { rm.GetString("lblChartDisplayStyleSolid", info), rm.GetString("lblChartDisplayStyleDash", info), rm.GetString("lblChartDisplayStyleDashDot", info), rm.GetString("lblChartDisplayStyleDashDotDot", info), rm.GetString("lblChartDisplayStyleDot", info), rm.GetString("lblChartDisplayStyleScreenDot", info) });
-            this.cbAlertLineType.SelectedIndex = 1;
+            this.cbAlertLineType.SelectedIndex = idxAlert;
 
             // Fonts are set here rather than in ApplyTheme, so they are re-read from
             // HRAFX.Instance().FontSetting on each language switch.
