@@ -343,43 +343,54 @@ namespace Penguin.Controls.Chart
             groupBox.Text = rm.GetString("ST045", info);
 
             // The item order defines the stored LineTypeTermArr values and the width rule, which
-            // treats indexes 0 to 2 as allowing a width. Items are appended, not replaced, so each
-            // call adds another copy of the list.
+            // treats indexes 0 to 2 as allowing a width. Items are replaced on each call, and the
+            // selected index is kept.
             string[] paternArr = { rm.GetString("ST011", info), rm.GetString("ST000", info), rm.GetString("ST004", info), rm.GetString("ST105", info),rm.GetString("ST108", info),rm.GetString("ST158", info)};
-            S1ComboBox.Items.AddRange(paternArr);
-            S2ComboBox.Items.AddRange(paternArr);
-            S3ComboBox.Items.AddRange(paternArr);
-            S4ComboBox.Items.AddRange(paternArr);
-            S5ComboBox.Items.AddRange(paternArr);
-            S6ComboBox.Items.AddRange(paternArr);
-            L1ComboBox.Items.AddRange(paternArr);
-            L2ComboBox.Items.AddRange(paternArr);
-            L3ComboBox.Items.AddRange(paternArr);
-            L4ComboBox.Items.AddRange(paternArr);
-            L5ComboBox.Items.AddRange(paternArr);
-            L6ComboBox.Items.AddRange(paternArr);
+            ReplaceItems(S1ComboBox, paternArr);
+            ReplaceItems(S2ComboBox, paternArr);
+            ReplaceItems(S3ComboBox, paternArr);
+            ReplaceItems(S4ComboBox, paternArr);
+            ReplaceItems(S5ComboBox, paternArr);
+            ReplaceItems(S6ComboBox, paternArr);
+            ReplaceItems(L1ComboBox, paternArr);
+            ReplaceItems(L2ComboBox, paternArr);
+            ReplaceItems(L3ComboBox, paternArr);
+            ReplaceItems(L4ComboBox, paternArr);
+            ReplaceItems(L5ComboBox, paternArr);
+            ReplaceItems(L6ComboBox, paternArr);
 
             // The items hold widths 1 to 5 at indexes 0 to 4, which the load and save mapping
             // relies on. All twelve combos share the same item instances. Like the style lists,
-            // repeated calls append further copies.
+            // repeated calls replace the items and keep the selected index.
             LineWidthCombobox.LineWidthComboBoxItem[] lineWidthArr = {
             new LineWidthCombobox.LineWidthComboBoxItem(1),
             new LineWidthCombobox.LineWidthComboBoxItem(2),
             new LineWidthCombobox.LineWidthComboBoxItem(3),
             new LineWidthCombobox.LineWidthComboBoxItem(4),
             new LineWidthCombobox.LineWidthComboBoxItem(5) };
-            cbbS1LineWidth.Items.AddRange(lineWidthArr);
-            cbbS2LineWidth.Items.AddRange(lineWidthArr);
-            cbbS3LineWidth.Items.AddRange(lineWidthArr);
-            cbbS4LineWidth.Items.AddRange(lineWidthArr);
-            cbbS5LineWidth.Items.AddRange(lineWidthArr);
-            cbbS6LineWidth.Items.AddRange(lineWidthArr);
-            cbbL1LineWidth.Items.AddRange(lineWidthArr);
-            cbbL2LineWidth.Items.AddRange(lineWidthArr);
-            cbbL3LineWidth.Items.AddRange(lineWidthArr);
-            cbbL4LineWidth.Items.AddRange(lineWidthArr);
-            cbbL5LineWidth.Items.AddRange(lineWidthArr);
-            cbbL6LineWidth.Items.AddRange(lineWidthArr);
+            ReplaceItems(cbbS1LineWidth, lineWidthArr);
+            ReplaceItems(cbbS2LineWidth, lineWidthArr);
+            ReplaceItems(cbbS3LineWidth, lineWidthArr);
+            ReplaceItems(cbbS4LineWidth, lineWidthArr);
+            ReplaceItems(cbbS5LineWidth, lineWidthArr);
+            ReplaceItems(cbbS6LineWidth, lineWidthArr);
+            ReplaceItems(cbbL1LineWidth, lineWidthArr);
+            ReplaceItems(cbbL2LineWidth, lineWidthArr);
+            ReplaceItems(cbbL3LineWidth, lineWidthArr);
+            ReplaceItems(cbbL4LineWidth, lineWidthArr);
+            ReplaceItems(cbbL5LineWidth, lineWidthArr);
+            ReplaceItems(cbbL6LineWidth, lineWidthArr);
+        }
+
+        private static void ReplaceItems(ComboBox cb, Array items)
+        {
+            int index = cb.SelectedIndex;
+            cb.Items.Clear();
+            foreach (object item in items)
+            {
+                cb.Items.Add(item);
+            }
+            cb.SelectedIndex = index < cb.Items.Count ? index : -1;
         }
 
         public override void ApplyTheme(int theme)
