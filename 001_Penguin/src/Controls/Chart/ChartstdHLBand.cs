@@ -73,8 +73,9 @@ namespace Penguin.Controls.Chart
             this.chkInterBand.Text = (string)rm.GetString("chkInterBand.Text", info);
             // Items are added in the order 1, 0, 2, 3, 4, 5, and the stored line type is the
             // position in this list, not the resource number. Reordering these entries changes
-            // what saved indexes mean.
-            this.cbbHBandLineType.Items.AddRange(new object[]
+            // what saved indexes mean. Items are replaced on each call, and the selected index is
+            // kept.
+            ReplaceItems(this.cbbHBandLineType, new object[]
             {
                 rm.GetString("cbbHBandLineType.Items1", info),
                 rm.GetString("cbbHBandLineType.Items0", info),
@@ -85,7 +86,7 @@ namespace Penguin.Controls.Chart
             });
             // The lower and in-between lists reuse the upper list's resource keys, so all three
             // line-type lists hold the same entries in the same order.
-            this.cbbLBandLineType.Items.AddRange(new object[]
+            ReplaceItems(this.cbbLBandLineType, new object[]
             {
                 rm.GetString("cbbHBandLineType.Items1", info),
                 rm.GetString("cbbHBandLineType.Items0", info),
@@ -94,7 +95,7 @@ namespace Penguin.Controls.Chart
                 rm.GetString("cbbHBandLineType.Items4", info),
                 rm.GetString("cbbHBandLineType.Items5", info)
             });
-            this.cbbInterBandLineType.Items.AddRange(new object[]
+            ReplaceItems(this.cbbInterBandLineType, new object[]
             {
                 rm.GetString("cbbHBandLineType.Items1", info),
                 rm.GetString("cbbHBandLineType.Items0", info),
@@ -113,11 +114,20 @@ namespace Penguin.Controls.Chart
                 new LineWidthCombobox.LineWidthComboBoxItem(4),
                 new LineWidthCombobox.LineWidthComboBoxItem(5)
             };
-            // AddRange appends, so each call to ApplyLanguage adds another set of entries to these
-            // lists.
-            this.cbbHLineWidth.Items.AddRange(items);
-            this.cbbLLineWidth.Items.AddRange(items);
-            this.cbbInterLineWidth.Items.AddRange(items);
+            ReplaceItems(this.cbbHLineWidth, items);
+            ReplaceItems(this.cbbLLineWidth, items);
+            ReplaceItems(this.cbbInterLineWidth, items);
+        }
+
+        private static void ReplaceItems(ComboBox cb, Array items)
+        {
+            int index = cb.SelectedIndex;
+            cb.Items.Clear();
+            foreach (object item in items)
+            {
+                cb.Items.Add(item);
+            }
+            cb.SelectedIndex = index < cb.Items.Count ? index : -1;
         }
 
         public override void ApplyTheme(int theme)
@@ -243,6 +253,13 @@ namespace Penguin.Controls.Chart
             // Only a non-empty, non-zero entry is remembered; the Leave handler falls back to this
             // value, so a blank or zero box reverts to the last valid level instead of being
             // saved.
+            int hValue;
+            if (txtHBandNumber.Text != "" && !int.TryParse(txtHBandNumber.Text, out hValue))
+            {
+                txtHBandNumber.Text = TempHBand;
+                return;
+            }
+
             if (txtHBandNumber.Text != "" && int.Parse(txtHBandNumber.Text) != 0)
             {
                 TempHBand = txtHBandNumber.Text;
@@ -259,6 +276,13 @@ namespace Penguin.Controls.Chart
 
         private void txtLBandNumber_TextChanged(object sender, EventArgs e)
         {
+            int lValue;
+            if (txtLBandNumber.Text != "" && !int.TryParse(txtLBandNumber.Text, out lValue))
+            {
+                txtLBandNumber.Text = TempLBand;
+                return;
+            }
+
             if (txtLBandNumber.Text != "" && int.Parse(txtLBandNumber.Text) != 0)
             {
                 TempLBand = txtLBandNumber.Text;
