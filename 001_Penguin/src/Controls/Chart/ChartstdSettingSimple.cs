@@ -191,59 +191,70 @@ namespace Penguin.Controls.Chart
 			// width minus one index mapping in loadDataFromObject relies on.
 			LineWidthCombobox.LineWidthComboBoxItem[] item = { new LineWidthCombobox.LineWidthComboBoxItem(1), new LineWidthCombobox.LineWidthComboBoxItem(2), new LineWidthCombobox.LineWidthComboBoxItem(3), new LineWidthCombobox.LineWidthComboBoxItem(4), new LineWidthCombobox.LineWidthComboBoxItem(5) };
 			checkBox1.Text = rm.GetString("strShortTerm", info);
-			// Each combo box gets its own copy of the names. Items are appended each time this
-			// runs, so calling it twice duplicates the entries.
+			// Each combo box gets its own copy of the names. Items are replaced each time this
+			// runs, and the selected index is kept.
 			string[] s1 = new String[s.Length];
 			s.CopyTo(s1, 0);
-			comboBox1.Items.AddRange(s1);
+			ReplaceItems(comboBox1, s1);
 			checkBox2.Text = rm.GetString("strMidTerm", info);
 			string[] s2 = new String[s.Length];
 			s.CopyTo(s2, 0);
-			comboBox2.Items.AddRange(s2);
+			ReplaceItems(comboBox2, s2);
 			checkBox3.Text = rm.GetString("strLongTerm", info);
 			string[] s3 = new String[s.Length];
 			s.CopyTo(s3, 0);
-			comboBox3.Items.AddRange(s3);
+			ReplaceItems(comboBox3, s3);
 			termACheckBox.Text = rm.GetString("strTermA", info);
 			termAShiftLabel.Text = rm.GetString("strTermShift", info);
 			string[] s4 = new String[s.Length];
 			s.CopyTo(s4, 0);
-			termALineTypeDropDownList.Items.AddRange(s4);
+			ReplaceItems(termALineTypeDropDownList, s4);
 			termBCheckBox.Text = rm.GetString("strTermB", info);
 			termBShiftLabel.Text = rm.GetString("strTermShift", info);
 			string[] s5 = new String[s.Length];
 			s.CopyTo(s5, 0);
-			termBLineTypeDropDownList.Items.AddRange(s5);
+			ReplaceItems(termBLineTypeDropDownList, s5);
 			termCCheckBox.Text = rm.GetString("strTermC", info);
 			termCShiftLabel.Text = rm.GetString("strTermShift", info);
 			string[] s6 = new String[s.Length];
 			s.CopyTo(s6, 0);
-			termCLineTypeDropDownList.Items.AddRange(s6);
+			ReplaceItems(termCLineTypeDropDownList, s6);
 			termDCheckBox.Text = rm.GetString("strTermD", info);
 			termDShiftLabel.Text = rm.GetString("strTermShift", info);
 			string[] s7 = new String[s.Length];
 			s.CopyTo(s7, 0);
-			termDLineTypeDropDownList.Items.AddRange(s7);
+			ReplaceItems(termDLineTypeDropDownList, s7);
 			termECheckBox.Text = rm.GetString("strTermE", info);
 			termEShiftLabel.Text = rm.GetString("strTermShift", info);
 			string[] s8 = new String[s.Length];
 			s.CopyTo(s8, 0);
-			termELineTypeDropDownList.Items.AddRange(s8);
+			ReplaceItems(termELineTypeDropDownList, s8);
 			chkAdvanceSetting.Text = rm.GetString("strAdvancedSetting", info);     // 詳細設定
 			lblUsageRate.Text = rm.GetString("strCalcValue", info);
 			radClose.Text = rm.GetString("RadioClose", info);
 			radOpen.Text = rm.GetString("RadioOpen", info);
 			radHigh.Text = rm.GetString("RadioHigh", info);
 			radLow.Text = rm.GetString("RadioLow", info);
-			cbbShortLineWidth.Items.AddRange( item );
-			cbbMidLineWidth.Items.AddRange( item );
-			cbbLongLineWidth.Items.AddRange( item );
-			termALineWidthDropDownList.Items.AddRange( item );
-		    termBLineWidthDropDownList.Items.AddRange( item );
-		    termCLineWidthDropDownList.Items.AddRange( item );
-		    termDLineWidthDropDownList.Items.AddRange( item );
-		    termELineWidthDropDownList.Items.AddRange( item );
+			ReplaceItems(cbbShortLineWidth, item);
+			ReplaceItems(cbbMidLineWidth, item);
+			ReplaceItems(cbbLongLineWidth, item);
+			ReplaceItems(termALineWidthDropDownList, item);
+		    ReplaceItems(termBLineWidthDropDownList, item);
+		    ReplaceItems(termCLineWidthDropDownList, item);
+		    ReplaceItems(termDLineWidthDropDownList, item);
+		    ReplaceItems(termELineWidthDropDownList, item);
 
+		}
+
+		private static void ReplaceItems(ComboBox cb, Array items)
+		{
+			int index = cb.SelectedIndex;
+			cb.Items.Clear();
+			foreach (object item in items)
+			{
+				cb.Items.Add(item);
+			}
+			cb.SelectedIndex = index < cb.Items.Count ? index : -1;
 		}
 
 		public override void ApplyTheme(int theme)
@@ -455,9 +466,18 @@ namespace Penguin.Controls.Chart
 
 			if (textBox.Text != "")
 			{
-				// Period boxes accept digits only and MaxLength is 3, so int.Parse here sees at
-				// most "999"; values above CommonValue.maxValue are clamped down.
-				if (int.Parse(textBox.Text) > CommonValue.maxValue)
+				// Text that is not a whole number, such as pasted text, is replaced by the value
+				// kept in Tag.
+				int num;
+				if (!int.TryParse(textBox.Text, out num))
+				{
+					textBox.Text = textBox.Tag as string;
+					return;
+				}
+
+				// MaxLength is 3, so the value here is at most 999; values above
+				// CommonValue.maxValue are clamped down.
+				if (num > CommonValue.maxValue)
 				{
 					textBox.Text = CommonValue.maxValue.ToString();
 				}
