@@ -384,7 +384,7 @@ namespace Penguin.Controls.Chart
                         // selection (none on first load).
                         for (int index = 0; index < lst.Length; index++)
                         {
-                            if (float.Parse(lst[index]) == obj.PriceAxisTextSize)
+                            if (float.Parse(lst[index], CultureInfo.InvariantCulture) == obj.PriceAxisTextSize)
                             {
                                 rowValue.ComboBoxForRow.SelectedIndex = index;
                                 break;
@@ -409,7 +409,7 @@ namespace Penguin.Controls.Chart
                         rowValue.ComboBoxForRow.Items.AddRange(lst);
                         for (int index = 0; index < lst.Length; index++)
                         {
-                            if (float.Parse(lst[index]) == obj.PriceCrossLineTextSize)
+                            if (float.Parse(lst[index], CultureInfo.InvariantCulture) == obj.PriceCrossLineTextSize)
                             {
                                 rowValue.ComboBoxForRow.SelectedIndex = index;
                                 break;
@@ -439,7 +439,7 @@ namespace Penguin.Controls.Chart
                         rowValue.ComboBoxForRow.Items.AddRange(lst);
                         for (int index = 0; index < lst.Length; index++)
                         {
-                            if (float.Parse(lst[index]) == obj.TimeCrossLineTextSize)
+                            if (float.Parse(lst[index], CultureInfo.InvariantCulture) == obj.TimeCrossLineTextSize)
                             {
                                 rowValue.ComboBoxForRow.SelectedIndex = index;
                                 break;
@@ -455,7 +455,7 @@ namespace Penguin.Controls.Chart
                         rowValue.ComboBoxForRow.Items.AddRange(lst);
                         for (int index = 0; index < lst.Length; index++)
                         {
-                            if (float.Parse(lst[index]) == obj.TimeAxisTextSize)
+                            if (float.Parse(lst[index], CultureInfo.InvariantCulture) == obj.TimeAxisTextSize)
                             {
                                 rowValue.ComboBoxForRow.SelectedIndex = index;
                                 break;
@@ -481,7 +481,7 @@ namespace Penguin.Controls.Chart
                         rowValue.ComboBoxForRow.Items.AddRange(lst);
                         for (int index = 0; index < lst.Length; index++)
                         {
-                            if (float.Parse(lst[index]) == obj.CurrentRateTextSize)
+                            if (float.Parse(lst[index], CultureInfo.InvariantCulture) == obj.CurrentRateTextSize)
                             {
                                 rowValue.ComboBoxForRow.SelectedIndex = index;
                                 break;
@@ -502,7 +502,7 @@ namespace Penguin.Controls.Chart
                         rowValue.ComboBoxForRow.Items.AddRange(lst);
                         for (int index = 0; index < lst.Length; index++)
                         {
-                            if (float.Parse(lst[index]) == obj.DisplayTechnicalTextSize)
+                            if (float.Parse(lst[index], CultureInfo.InvariantCulture) == obj.DisplayTechnicalTextSize)
                             {
                                 rowValue.ComboBoxForRow.SelectedIndex = index;
                                 break;
@@ -523,7 +523,7 @@ namespace Penguin.Controls.Chart
                         rowValue.ComboBoxForRow.Items.AddRange(lst);
                         for (int index = 0; index < lst.Length; index++)
                         {
-                            if (float.Parse(lst[index]) == obj.TopLeft4ValueTextSize)
+                            if (float.Parse(lst[index], CultureInfo.InvariantCulture) == obj.TopLeft4ValueTextSize)
                             {
                                 rowValue.ComboBoxForRow.SelectedIndex = index;
                                 break;
@@ -544,7 +544,7 @@ namespace Penguin.Controls.Chart
                         rowValue.ComboBoxForRow.Items.AddRange(lst);
                         for (int index = 0; index < lst.Length; index++)
                         {
-                            if (float.Parse(lst[index]) == obj.BottomLeft4ValueTextSize)
+                            if (float.Parse(lst[index], CultureInfo.InvariantCulture) == obj.BottomLeft4ValueTextSize)
                             {
                                 rowValue.ComboBoxForRow.SelectedIndex = index;
                                 break;
@@ -571,7 +571,7 @@ namespace Penguin.Controls.Chart
                 // rows from the last save.
                 rowPriceAxisTextColor = rows[(int)CHART_SETTING_ITEMS.PRICE_AXIS_TEXT_COLOR];
                 obj.PriceAxisTextColor = rowPriceAxisTextColor.ColorPanel;
-                obj.PriceAxisTextSize = float.Parse(rowPriceAxisTextColor.ComboBoxForRow.SelectedItem.ToString());
+                obj.PriceAxisTextSize = ParseSize(rowPriceAxisTextColor.ComboBoxForRow.SelectedItem, obj.PriceAxisTextSize);
 
                 rowPriceAxisAndTimeAxisBackgroundColor = rows[(int)CHART_SETTING_ITEMS.PRICE_AND_TIME_AXIS_BG_COLOR];
                 obj.PriceAxisAndTimeAxisBackgroundColor = rowPriceAxisAndTimeAxisBackgroundColor.ColorPanel;
@@ -596,7 +596,7 @@ namespace Penguin.Controls.Chart
 
                 rowTimeAxisTextColor = rows[(int)CHART_SETTING_ITEMS.TIME_AXIS_TEXT_COLOR];
                 obj.TimeAxisTextColor = rowTimeAxisTextColor.ColorPanel;
-                obj.TimeAxisTextSize = float.Parse(rowTimeAxisTextColor.ComboBoxForRow.SelectedItem.ToString());
+                obj.TimeAxisTextSize = ParseSize(rowTimeAxisTextColor.ComboBoxForRow.SelectedItem, obj.TimeAxisTextSize);
 
                 rowCurrentRateBorderColor = rows[(int)CHART_SETTING_ITEMS.CURRENT_RATE_BORDER_COLOR];
                 obj.CurrentRateBorderColor = rowCurrentRateBorderColor.ColorPanel;
@@ -612,30 +612,37 @@ namespace Penguin.Controls.Chart
 
                 rowDisplayTechnicalTextColor = rows[(int)CHART_SETTING_ITEMS.DISPLAY_TECHNICAL_TEXT_COLOR];
                 obj.DisplayTechnicalTextColor = rowDisplayTechnicalTextColor.ColorPanel;
-                obj.DisplayTechnicalTextSize = float.Parse(rowDisplayTechnicalTextColor.ComboBoxForRow.SelectedItem.ToString());
+                obj.DisplayTechnicalTextSize = ParseSize(rowDisplayTechnicalTextColor.ComboBoxForRow.SelectedItem, obj.DisplayTechnicalTextSize);
 
                 rowTopLeft4ValueBackgroundColor = rows[(int)CHART_SETTING_ITEMS.TOP_LEFT_4VALUE_BG_COLOR];
                 obj.TopLeft4ValueBackgroundColor = rowTopLeft4ValueBackgroundColor.ColorPanel;
 
                 rowTopLeft4ValueTextColor = rows[(int)CHART_SETTING_ITEMS.TOP_LEFT_4VALUE_TEXT_COLOR];
                 obj.TopLeft4ValueTextColor = rowTopLeft4ValueTextColor.ColorPanel;
-                obj.TopLeft4ValueTextSize = float.Parse(rowTopLeft4ValueTextColor.ComboBoxForRow.SelectedItem.ToString());
+                obj.TopLeft4ValueTextSize = ParseSize(rowTopLeft4ValueTextColor.ComboBoxForRow.SelectedItem, obj.TopLeft4ValueTextSize);
 
                 rowBottomLeft4ValueBackgroundColor = rows[(int)CHART_SETTING_ITEMS.BOTTOM_LEFT_4VALUE_BG_COLOR];
                 obj.BottomLeft4ValueBackgroundColor = rowBottomLeft4ValueBackgroundColor.ColorPanel;
 
                 rowBottomLeft4ValueTextColor = rows[(int)CHART_SETTING_ITEMS.BOTTOM_LEFT_4VALUE_TEXT_COLOR];
                 obj.BottomLeft4ValueTextColor = rowBottomLeft4ValueTextColor.ColorPanel;
-                obj.BottomLeft4ValueTextSize = float.Parse(rowBottomLeft4ValueTextColor.ComboBoxForRow.SelectedItem.ToString());
+                obj.BottomLeft4ValueTextSize = ParseSize(rowBottomLeft4ValueTextColor.ComboBoxForRow.SelectedItem, obj.BottomLeft4ValueTextSize);
                 
                 // These three sizes are written after the other items. Their rows were already
                 // read above, so the order does not change the result.
-                obj.PriceCrossLineTextSize = float.Parse(rowPriceCrosslineTextColor.ComboBoxForRow.SelectedItem.ToString());
+                obj.PriceCrossLineTextSize = ParseSize(rowPriceCrosslineTextColor.ComboBoxForRow.SelectedItem, obj.PriceCrossLineTextSize);
 
-                obj.CurrentRateTextSize = float.Parse(rowCurrentRateTextColor.ComboBoxForRow.SelectedItem.ToString());
+                obj.CurrentRateTextSize = ParseSize(rowCurrentRateTextColor.ComboBoxForRow.SelectedItem, obj.CurrentRateTextSize);
 
-                obj.TimeCrossLineTextSize = float.Parse(rowTimeCrosslineTextColor.ComboBoxForRow.SelectedItem.ToString());
+                obj.TimeCrossLineTextSize = ParseSize(rowTimeCrosslineTextColor.ComboBoxForRow.SelectedItem, obj.TimeCrossLineTextSize);
             }
+        }
+        /// <summary>
+        /// Reads a size from a combo box item, keeping the current value when nothing is selected.
+        /// </summary>
+        private static float ParseSize(object selectedItem, float current)
+        {
+            return selectedItem == null ? current : float.Parse(selectedItem.ToString(), CultureInfo.InvariantCulture);
         }
         #endregion function
 
