@@ -376,10 +376,14 @@ namespace Penguin.Controls.Chart.HRSFX072000
             this.ColumnSize.HeaderText = rm.GetString("div_chartSettingSize", info);
             Color oddColor = ThemeManager.GetInstance().BackColor;
             Color evenColor = ThemeManager.GetInstance().HeaderBackColor;
-            // Each call appends ROWS new rows. Indexing Rows[i] hits the new row only if the grid
-            // was empty before the loop.
+            // Rows that already exist are kept and only get new titles. Missing rows are appended.
             for (int i = 0; i < ROWS; i++)
             {
+                if (i < this.dgvMain.Rows.Count)
+                {
+                    this.dgvMain.Rows[i].Cells[0].Value = getTitleRow(i, info);
+                    continue;
+                }
                 DataGridViewRow row = new DataGridViewRow();
                 row.Height = HEIGHT_ROW;
                 // Rows 0, 2, 4… get BackgroundCell and rows 1, 3… get BackgroundCell2, which gives
@@ -497,7 +501,7 @@ namespace Penguin.Controls.Chart.HRSFX072000
                 ((DataGridViewComboBoxCell)dgvMain.Rows[index].Cells[2]).Style.ForeColor = System.Drawing.SystemColors.ControlText;
             }
 
-            ((DataGridViewComboBoxCell)dgvMain.Rows[index].Cells[2]).Value = _value.ToString();
+            ((DataGridViewComboBoxCell)dgvMain.Rows[index].Cells[2]).Value = _value.ToString(CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -533,9 +537,8 @@ namespace Penguin.Controls.Chart.HRSFX072000
                                                 obj_chartSettingCommon.ColorPointMountain,
                                                 obj_chartSettingCommon.ColorPointValley
                                                 };
-            // _value.ToString() uses the current culture, and saveDataToObject parses with
-            // float.Parse in the same culture. A value such as 11.5 therefore round-trips only
-            // while the culture does not change between load and save.
+            // Sizes are written and parsed in the invariant culture, the form of the listed sizes
+            // such as "11.5", whatever the current culture.
             for (; rowIndex < ROWS; rowIndex++)
             {
 
@@ -616,7 +619,7 @@ namespace Penguin.Controls.Chart.HRSFX072000
                 obj.PriceAxisTextColor = ((DataGridviewColoPickerCell)dgvMain.Rows[0].Cells[1]).ForeColor;
                 // Each size read needs a value already set by loadDataFromObject. A null value
                 // would throw at ToString before float.Parse runs.
-                obj.PriceAxisTextSize = float.Parse((((DataGridViewComboBoxCell)dgvMain.Rows[0].Cells[2]).Value).ToString());
+                obj.PriceAxisTextSize = float.Parse((((DataGridViewComboBoxCell)dgvMain.Rows[0].Cells[2]).Value).ToString(), CultureInfo.InvariantCulture);
                 //Price and Time axis background color
                 obj.PriceAxisAndTimeAxisBackgroundColor = ((DataGridviewColoPickerCell)dgvMain.Rows[1].Cells[1]).ForeColor;
                 //Border of price crossline color
@@ -633,7 +636,7 @@ namespace Penguin.Controls.Chart.HRSFX072000
                 obj.TimeCrosslineTextColor = ((DataGridviewColoPickerCell)dgvMain.Rows[7].Cells[1]).ForeColor;
                 //Time axis text color
                 obj.TimeAxisTextColor = ((DataGridviewColoPickerCell)dgvMain.Rows[8].Cells[1]).ForeColor;
-                obj.TimeAxisTextSize = float.Parse((((DataGridViewComboBoxCell)dgvMain.Rows[8].Cells[2]).Value).ToString());
+                obj.TimeAxisTextSize = float.Parse((((DataGridViewComboBoxCell)dgvMain.Rows[8].Cells[2]).Value).ToString(), CultureInfo.InvariantCulture);
                 //Current rate
                 obj.CurrentRateBorderColor = ((DataGridviewColoPickerCell)dgvMain.Rows[9].Cells[1]).ForeColor;
                 obj.CurrentRateBackgroundColor = ((DataGridviewColoPickerCell)dgvMain.Rows[10].Cells[1]).ForeColor;
@@ -641,32 +644,32 @@ namespace Penguin.Controls.Chart.HRSFX072000
                 //Display technical detail
                 obj.DisplayTechnicalDetailBackgroundColor = ((DataGridviewColoPickerCell)dgvMain.Rows[12].Cells[1]).ForeColor;
                 obj.DisplayTechnicalTextColor = ((DataGridviewColoPickerCell)dgvMain.Rows[13].Cells[1]).ForeColor;
-                obj.DisplayTechnicalTextSize = float.Parse((((DataGridViewComboBoxCell)dgvMain.Rows[13].Cells[2]).Value).ToString());
+                obj.DisplayTechnicalTextSize = float.Parse((((DataGridViewComboBoxCell)dgvMain.Rows[13].Cells[2]).Value).ToString(), CultureInfo.InvariantCulture);
                 //Top left 4 value
                 obj.TopLeft4ValueBackgroundColor = ((DataGridviewColoPickerCell)dgvMain.Rows[14].Cells[1]).ForeColor;
                 obj.TopLeft4ValueTextColor = ((DataGridviewColoPickerCell)dgvMain.Rows[15].Cells[1]).ForeColor;
-                obj.TopLeft4ValueTextSize = float.Parse((((DataGridViewComboBoxCell)dgvMain.Rows[15].Cells[2]).Value).ToString());
+                obj.TopLeft4ValueTextSize = float.Parse((((DataGridViewComboBoxCell)dgvMain.Rows[15].Cells[2]).Value).ToString(), CultureInfo.InvariantCulture);
                 //Bottom left 4 value
                 obj.BottomLeft4ValueBackgroundColor = ((DataGridviewColoPickerCell)dgvMain.Rows[16].Cells[1]).ForeColor;
                 obj.BottomLeft4ValueTextColor = ((DataGridviewColoPickerCell)dgvMain.Rows[17].Cells[1]).ForeColor;
-                obj.BottomLeft4ValueTextSize = float.Parse((((DataGridViewComboBoxCell)dgvMain.Rows[17].Cells[2]).Value).ToString());
+                obj.BottomLeft4ValueTextSize = float.Parse((((DataGridViewComboBoxCell)dgvMain.Rows[17].Cells[2]).Value).ToString(), CultureInfo.InvariantCulture);
 
                 // Set size for some cell . Because we have using list of DataGridViewComboxColumn
-                obj.PriceCrossLineTextSize = float.Parse((((DataGridViewComboBoxCell)dgvMain.Rows[4].Cells[2]).Value).ToString());
-                obj.CurrentRateTextSize = float.Parse((((DataGridViewComboBoxCell)dgvMain.Rows[11].Cells[2]).Value).ToString());
-                obj.TimeCrossLineTextSize = float.Parse((((DataGridViewComboBoxCell)dgvMain.Rows[7].Cells[2]).Value).ToString());
+                obj.PriceCrossLineTextSize = float.Parse((((DataGridViewComboBoxCell)dgvMain.Rows[4].Cells[2]).Value).ToString(), CultureInfo.InvariantCulture);
+                obj.CurrentRateTextSize = float.Parse((((DataGridViewComboBoxCell)dgvMain.Rows[11].Cells[2]).Value).ToString(), CultureInfo.InvariantCulture);
+                obj.TimeCrossLineTextSize = float.Parse((((DataGridViewComboBoxCell)dgvMain.Rows[7].Cells[2]).Value).ToString(), CultureInfo.InvariantCulture);
                 // The turning-point colors go to the common settings object, but their sizes go to
                 // obj, matching the split in loadDataFromObject.
                 obj_chartSettingCommon.ColorPointMountain = ((DataGridviewColoPickerCell)dgvMain.Rows[18].Cells[1]).ForeColor;
-                obj.TurningUpPriceTextSize = float.Parse((((DataGridViewComboBoxCell)dgvMain.Rows[18].Cells[2]).Value).ToString());
+                obj.TurningUpPriceTextSize = float.Parse((((DataGridViewComboBoxCell)dgvMain.Rows[18].Cells[2]).Value).ToString(), CultureInfo.InvariantCulture);
                 obj_chartSettingCommon.ColorPointValley = ((DataGridviewColoPickerCell)dgvMain.Rows[19].Cells[1]).ForeColor;
-                obj.TurningDownPriceTextSize = float.Parse((((DataGridViewComboBoxCell)dgvMain.Rows[19].Cells[2]).Value).ToString());
+                obj.TurningDownPriceTextSize = float.Parse((((DataGridViewComboBoxCell)dgvMain.Rows[19].Cells[2]).Value).ToString(), CultureInfo.InvariantCulture);
                 // Rows 20 to 24 save only sizes. Their color cells are hidden and are not read.
-                obj.HorizontalPriceTextSize = float.Parse((((DataGridViewComboBoxCell)dgvMain.Rows[20].Cells[2]).Value).ToString());
-                obj.VerticalPriceTextSize = float.Parse((((DataGridViewComboBoxCell)dgvMain.Rows[21].Cells[2]).Value).ToString());
-                obj.FiboRetraceValueTextSize = float.Parse((((DataGridViewComboBoxCell)dgvMain.Rows[22].Cells[2]).Value).ToString());
-                obj.FiboFanValueTextSize = float.Parse((((DataGridViewComboBoxCell)dgvMain.Rows[23].Cells[2]).Value).ToString());
-                obj.FiboExpanValueTextSize = float.Parse((((DataGridViewComboBoxCell)dgvMain.Rows[24].Cells[2]).Value).ToString());
+                obj.HorizontalPriceTextSize = float.Parse((((DataGridViewComboBoxCell)dgvMain.Rows[20].Cells[2]).Value).ToString(), CultureInfo.InvariantCulture);
+                obj.VerticalPriceTextSize = float.Parse((((DataGridViewComboBoxCell)dgvMain.Rows[21].Cells[2]).Value).ToString(), CultureInfo.InvariantCulture);
+                obj.FiboRetraceValueTextSize = float.Parse((((DataGridViewComboBoxCell)dgvMain.Rows[22].Cells[2]).Value).ToString(), CultureInfo.InvariantCulture);
+                obj.FiboFanValueTextSize = float.Parse((((DataGridViewComboBoxCell)dgvMain.Rows[23].Cells[2]).Value).ToString(), CultureInfo.InvariantCulture);
+                obj.FiboExpanValueTextSize = float.Parse((((DataGridViewComboBoxCell)dgvMain.Rows[24].Cells[2]).Value).ToString(), CultureInfo.InvariantCulture);
             }
         }
 
