@@ -183,14 +183,14 @@ namespace Penguin.Controls.Chart
             m_TextWidthColumn1 = (int)sizeF.Width;
             // Average pixel width per character, using integer division. For example, 76 px over 4
             // characters gives 19.
-            m_CharWidthColumn1 = m_TextWidthColumn1 / lbHeaderSettingItem.Text.Length;
+            m_CharWidthColumn1 = m_TextWidthColumn1 / Math.Max(1, lbHeaderSettingItem.Text.Length);
             m_LabelWidthColumn1 = myPanelBar1.Width - m_PaddingColumn1;
             m_LabelColumn1Location = lbHeaderSettingItem.Location;
 
             sizeF = TextRenderer.MeasureText(lbHeaderColor.Text, lbHeaderColor.Font);
             m_PaddingColumn2 = myPanelBar2.Width - lbHeaderColor.Width;
             m_TextWidthColumn2 = (int)sizeF.Width;
-            m_CharWidthColumn2 = m_TextWidthColumn2 / lbHeaderColor.Text.Length;
+            m_CharWidthColumn2 = m_TextWidthColumn2 / Math.Max(1, lbHeaderColor.Text.Length);
             m_LabelWidthColumn2 = myPanelBar2.Width - m_PaddingColumn2;
             m_LabelColumn2Location = lbHeaderColor.Location;
 
@@ -198,7 +198,7 @@ namespace Penguin.Controls.Chart
             sizeF = TextRenderer.MeasureText(lbHeaderValue.Text, lbHeaderColor.Font);
             m_PaddingColumn3 = myPanelBar3.Width - lbHeaderValue.Width;
             m_TextWidthColumn3 = (int)sizeF.Width;
-            m_CharWidthColumn3 = m_TextWidthColumn3 / lbHeaderValue.Text.Length;
+            m_CharWidthColumn3 = m_TextWidthColumn3 / Math.Max(1, lbHeaderValue.Text.Length);
             m_LabelWidthColumn3 = myPanelBar3.Width - m_PaddingColumn3;
             m_LabelColumn3Location = lbHeaderValue.Location;
         }
