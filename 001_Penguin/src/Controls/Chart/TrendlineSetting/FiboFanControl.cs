@@ -22,6 +22,7 @@ namespace Penguin.Controls.Chart.TrendlineSetting
         private int _decimalDigit = 3;
 
         private string strOldRate;
+        private string strOldEndRate;
         private string strExpRate;
         private int startIndex = 0;
         #endregion
@@ -124,9 +125,9 @@ namespace Penguin.Controls.Chart.TrendlineSetting
 
         public void LoadData(ObjectBase _selectedTrendLine)
         {
-            // Until InitFanRateControl runs, _decimalDigit stays 3. With 0 digits the rate boxes
-            // are left unchanged.
-            if(_decimalDigit > 0)
+            // Until InitFanRateControl runs, _decimalDigit stays 3. With 0 digits the rates are
+            // rounded to whole numbers.
+            if(_decimalDigit >= 0)
             {
                 this.txtFanStartRate.Text = CommonUtility.FormatDecimalText(_selectedTrendLine.StartPrice.ToString(), _decimalDigit);
                 this.txtFanEndRate.Text = CommonUtility.FormatDecimalText(_selectedTrendLine.EndPrice.ToString(), _decimalDigit);
@@ -365,9 +366,10 @@ namespace Penguin.Controls.Chart.TrendlineSetting
         #region RATE_TEXTBOX_EVENT
         private void Rate_TextChanged(object sender, EventArgs e)
         {
-            // Restoring strOldRate below raises TextChanged again. This check makes that second
+            // Restoring the old rate below raises TextChanged again. This check makes that second
             // call return at once instead of testing the pattern twice.
-            if (((TextBox)sender).Text != this.strOldRate)
+            string strOldBoxRate = sender == this.txtFanEndRate ? this.strOldEndRate : this.strOldRate;
+            if (((TextBox)sender).Text != strOldBoxRate)
             {
                 string strRate = ((TextBox)sender).Text;
                 //regex string 
@@ -376,15 +378,18 @@ namespace Penguin.Controls.Chart.TrendlineSetting
                 // rate text changes, including the text set by LoadData.
                 if (!myRegex.IsMatch(strRate))
                 {
-                    ((TextBox)sender).Text = this.strOldRate;
+                    ((TextBox)sender).Text = strOldBoxRate;
 
                     ((TextBox)sender).SelectionStart = this.startIndex;
                 }
                 else
                 {
-                    // Only text that matches the pattern becomes the value to fall back to. Both
-                    // rate boxes share this field.
-                    this.strOldRate = ((TextBox)sender).Text;
+                    // Only text that matches the pattern becomes the value to fall back to. Each
+                    // rate box keeps its own value.
+                    if (sender == this.txtFanEndRate)
+                        this.strOldEndRate = ((TextBox)sender).Text;
+                    else
+                        this.strOldRate = ((TextBox)sender).Text;
                 }
             }
         }
