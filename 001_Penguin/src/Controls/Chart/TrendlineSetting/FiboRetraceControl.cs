@@ -25,7 +25,8 @@ namespace Penguin.Controls.Chart.TrendlineSetting
         private TextBox txtRetraceStartRate;
         private TextBox txtRetraceEndRate;
         /// <summary>
-        /// Last rate text that matched the pattern. Both rate boxes share it.
+        /// Last rate text that matched the pattern. Both rate boxes share it; KeyDown reloads it
+        /// from the box being edited.
         /// </summary>
         private string strOldRate;
         private string strExpRate;
@@ -494,12 +495,13 @@ namespace Penguin.Controls.Chart.TrendlineSetting
         }
 
         /// <summary>
-        /// Runs before the keystroke edits the text, so the caret is saved at its old position and
-        /// Rate_TextChanged can put it back after a rejected edit.
+        /// Runs before the keystroke edits the text, so the caret and the text of the box being
+        /// edited are saved and Rate_TextChanged can put them back after a rejected edit.
         /// </summary>
         private void Rate_KeyDown(object sender, KeyEventArgs e)
         {
             startIndex = ((TextBox)sender).SelectionStart;
+            this.strOldRate = ((TextBox)sender).Text;
         }
     }
 }
