@@ -20,7 +20,7 @@ namespace Penguin.Controls.Chart
     {
         /// <summary>
         /// CopyBackGroud, CopyChart and OnPaint take this lock and check isDisposing before
-        /// touching any buffer.
+        /// touching any buffer; RecreateBuffers replaces the buffers under it.
         /// </summary>
         public object m_Lock = new object();
         //キャンバス描画クラス定義
@@ -106,6 +106,8 @@ namespace Penguin.Controls.Chart
         private void RecreateBuffers()
         {
             if (!initializationComplete || isDisposing) { return; }
+            lock (m_Lock)
+            {
             // define best-case dimension for height and width of backbuffer
             backbufferContext.MaximumBuffer = new Size(Math.Max(Width + 1, 1), Math.Max(Height + 1, 1));
 
@@ -163,6 +165,7 @@ namespace Penguin.Controls.Chart
             // Any resize discards the drawn chart and shows the waiting message until the caller
             // draws again.
             DoDrawWait();
+            }
             Invalidate();
         }
 
