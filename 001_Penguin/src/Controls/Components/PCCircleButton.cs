@@ -65,8 +65,8 @@ namespace Penguin.Controls.Components
                 //画像の描画
                 if (this._imageDisabled != null)
                 {
-                    int x = (ClientRect.Width - this.Image.Width) / 2 + 1;
-                    int y = (ClientRect.Height - this.Image.Height) / 2 + 1;
+                    int x = (ClientRect.Width - this._imageDisabled.Width) / 2 + 1;
+                    int y = (ClientRect.Height - this._imageDisabled.Height) / 2 + 1;
                     g.DrawImage(_imageDisabled, x, y);
                 }
             }
