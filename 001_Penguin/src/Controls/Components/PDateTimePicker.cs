@@ -322,10 +322,10 @@ namespace Penguin.Controls.Components
             }
 
             // Width and Height here hold the right and bottom screen edges, not sizes. If the
-            // cursor is over the text box, isShow stays true, so the MouseDown that follows the
-            // auto-close takes the close branch instead of reopening.
-            Point bAbsolute = this.PointToScreen(maskedTextBox1.Location);
-            RectangleF rect = new RectangleF(bAbsolute.X, bAbsolute.Y, bAbsolute.X + maskedTextBox1.Width, bAbsolute.Y + maskedTextBox1.Height);
+            // cursor is over this control (text box or drop-down button), isShow stays true, so the
+            // MouseDown that follows the auto-close takes the close branch instead of reopening.
+            Point bAbsolute = this.PointToScreen(Point.Empty);
+            RectangleF rect = new RectangleF(bAbsolute.X, bAbsolute.Y, bAbsolute.X + this.Width, bAbsolute.Y + this.Height);
             if (!(Cursor.Position.X > rect.X && Cursor.Position.X < rect.Width && Cursor.Position.Y > rect.Y && Cursor.Position.Y < rect.Height))
             {
                 Console.WriteLine("Đóng mainForm --> Set is show = false");
