@@ -349,7 +349,7 @@ namespace Penguin.Controls
                 int iTextPadding = 2;
 
                 // A row index of -1 is the column header row.
-                if (e.RowIndex < 0) //header colum
+                if (e.RowIndex < 0 && e.ColumnIndex >= 0) //header colum
                 {
                     //each pain heaer colum
                     e.Paint(rectBorderCell, DataGridViewPaintParts.ErrorIcon | DataGridViewPaintParts.Background | DataGridViewPaintParts.SelectionBackground);
@@ -890,7 +890,7 @@ namespace Penguin.Controls
         protected override void OnCellMouseDoubleClick(DataGridViewCellMouseEventArgs e)
         {
             // Double clicks on button and check box cells never reach the base handler.
-            if ((Columns[e.ColumnIndex] is DataGridViewButtonColumn || Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn))
+            if (e.ColumnIndex >= 0 && (Columns[e.ColumnIndex] is DataGridViewButtonColumn || Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn))
             {
                 return;
             }
@@ -901,7 +901,7 @@ namespace Penguin.Controls
         {
             if (e.RowIndex != -1 && Rows.Count > 0 && e.Button == MouseButtons.Left)
             {
-                if (Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn)
+                if (e.ColumnIndex >= 0 && Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn)
                 {
                     if (_isAutoCheck)
                     {
@@ -944,7 +944,7 @@ namespace Penguin.Controls
                         }
                     }
                 }
-                else if (!(Columns[e.ColumnIndex] is DataGridViewButtonColumn))
+                else if (e.ColumnIndex < 0 || !(Columns[e.ColumnIndex] is DataGridViewButtonColumn))
                 {
                     base.OnCellMouseDown(e);
                 }
