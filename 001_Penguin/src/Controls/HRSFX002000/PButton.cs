@@ -152,18 +152,21 @@ namespace Penguin.Controls.HRSFX002000
                 Image imgBut = createContentImage_Hor_Bottom();
 
                 g.DrawImage(imgBut, ClientRectangle);
+                imgBut.Dispose();
             }
             else if (buttonMode == (int)ButtonModeType.Horizontal_Top)
             {
                 Image imgBut = createContentImage_Hor_Top();
 
                 g.DrawImage(imgBut, ClientRectangle);
+                imgBut.Dispose();
             }
             else
             {
                 Image imgBut = createContentImage_Ver();
 
                 g.DrawImage(imgBut, ClientRectangle);
+                imgBut.Dispose();
             }
         }
 
