@@ -296,8 +296,9 @@ namespace Penguin.Controls.HRSFX002000
                 }
 
                 // A hidden button keeps its old bounds, so only a visible one counts as a drop
-                // target. A drop on the separator's own slot changes nothing.
-                if (end >= 0 && ((PButton)btnTools[end]).Visible && start != end)
+                // target. A drop on the separator's own slot changes nothing, nor does one while
+                // the separator's slot lies past the display setting list (the setting omits it).
+                if (end >= 0 && ((PButton)btnTools[end]).Visible && start != end && start < ShortcutDisplaySetting.Instance().LstShortcutDisplaySetting.Count)
                 {
                     Size sizeTem = (Size)sizes[start];
                     // Removing first shifts later slots left, so the separator lands on the
