@@ -331,7 +331,7 @@ namespace Penguin.Controls.HRSFX060000
                 {
                     decimalPlaces = this._parentForm.CtrlCurrencyPairBox.GetDecimalPlaces();
                     int heightPartExp = (10 - decimalPlaces);
-                    this.strExpTrailWidth = @"^\d{0," + (heightPartExp - 3) + @"}+(\.\d{0," + decimalPlaces + @"})?$";
+                    this.strExpTrailWidth = @"^\d{0," + (heightPartExp - 3) + @"}(\.\d{0," + decimalPlaces + @"})?$";
 
                     ctrlDoneRateAndPipDiff.UpdateIfRate(m_CtrlCommon.SpecRateValue);
                     ctrlDoneRateAndPipDiff.UpdateDecimalPlaces(decimalPlaces, this._parentForm.GetBidAskRate(this.DoneSellBuyType, this.ExeConditionDone), this._parentForm.SymbolCode);
