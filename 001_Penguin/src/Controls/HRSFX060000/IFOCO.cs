@@ -498,12 +498,12 @@ namespace Penguin.Controls.HRSFX060000
                 bool isCheckSpecRateValue = false;
                 string oco1Rate = string.Empty;
                 string oco1RateDiff = string.Empty;
-                if (arrSetting[3] == "1")
+                if (arrSetting.Length > 3 && arrSetting[3] == "1")
                 {
                     isCheckSpecRateValue = true;
                     oco1Rate = string.IsNullOrEmpty(arrSetting[0]) ? string.Empty : arrSetting[0];
                 }
-                else if (arrSetting[3] == "0")
+                else if (arrSetting.Length > 3 && arrSetting[3] == "0")
                 {
                     isCheckSpecRateValue = false;
                     oco1RateDiff = string.IsNullOrEmpty(arrSetting[0]) ? string.Empty : arrSetting[0];
