@@ -291,11 +291,14 @@ namespace Penguin.Controls.HRSFX060000
       bool flag = false;
       char[] chArray = new char[1]{ ',' };
       // Split always returns at least one element, so index 0 exists. A null string throws here.
-      // Expected fields are side, rate-mode flag, value and condition code.
+      // Expected fields are side, rate-mode flag, value and condition code. OCO2SettingString
+      // writes the side and mode digits without a comma between them, so they are split here.
       string[] strArray = strOCO2.Split(chArray);
-      if (strArray[0].Equals("1"))
+      if (strArray.Length == 3 && strArray[0].Length == 2)
+        strArray = new string[4]{ strArray[0].Substring(0, 1), strArray[0].Substring(1), strArray[1], strArray[2] };
+      if (strArray[0].Equals("0"))
         this.rdOCO2Buy.Checked = true;
-      else if (strArray[0].Equals("0"))
+      else if (strArray[0].Equals("1"))
         this.rdOCO2Sell.Checked = true;
       if (strArray.Length == 3)
       {
