@@ -544,8 +544,8 @@ namespace Penguin.Controls.HRSFX060000
             {
                 this.isShowPipAreaCheckBox.Checked = false;
             }
-            // Fields 10 and 11 are read together in the same way.
-            if (settings.Length > 9)
+            // Fields 10 and 11 are read together, only when the string has both.
+            if (settings.Length > 11)
             {
                 this.pnlAcceptSpread.Visible = bool.Parse(settings[10]);
                 isShowAcceptSpread = this.pnlAcceptSpread.Visible;
@@ -1858,10 +1858,10 @@ namespace Penguin.Controls.HRSFX060000
         /// </summary>
         private void UpdateBidAskRate(string strBidRate, string strAskRate)
         {
-            // Both strings must parse as decimals here, or this throws before any label is
-            // updated.
-            m_lastBidRate = decimal.Parse(strBidRate);
-            m_lastAskRate = decimal.Parse(strAskRate);
+            // A string that does not parse as a decimal, such as the placeholder, leaves the
+            // last rate at 0.
+            decimal.TryParse(strBidRate, out m_lastBidRate);
+            decimal.TryParse(strAskRate, out m_lastAskRate);
 
             // Splits the rate into three labels: the last digit, the two digits before it, and the
             // rest. For example, "110.123" becomes "110.", "12" and "3". Strings shorter than 5
