@@ -324,7 +324,7 @@ namespace Penguin.Controls.HRSFX060001
             lblExeConditionTitle.Text = res.GetString("ExeCondition", info);
             // The check must cover the same trailing codes that put Trail into lblDispRate, or the
             // title and value disagree.
-            if (this.m_OrderData.ExeCondition == Common.NARIKAKU_TRAILLIMITORDER || this.m_OrderData.ExeCondition == Common.NARI_TRACKINGSTOP)
+            if (this.m_OrderData.ExeCondition == Common.NARI_TRAILLIMITORDER || this.m_OrderData.ExeCondition == Common.NARI_TRACKINGSTOP)
             {
                 lblRateTitle.Text = res.GetString("Trail", info);
             }
