@@ -126,7 +126,7 @@ namespace Penguin.Controls.HRSFX060001
 			this.lblDoneExeConditionTitle.Text = resourceManager.GetString("236005", info);
 			this.lblDoneRateTitle.Text = resourceManager.GetString(this.lblDoneRateTitleText, info);
 			this.lblDoneTrailTitle.Text = resourceManager.GetString("235969", info);
-			if (string.IsNullOrEmpty(this.m_DoneData.PipSpread))
+			if (this.m_DoneData == null || string.IsNullOrEmpty(this.m_DoneData.PipSpread))
 			{
 				this.lblDoneRateTitle.Text = resourceManager.GetString("235975", info);
 			}
