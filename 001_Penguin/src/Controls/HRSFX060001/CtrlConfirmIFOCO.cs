@@ -345,9 +345,8 @@ namespace Penguin.Controls.HRSFX060001
             this.lblOCO1ExeConditionTitle.Text = resMan.GetString("OrderItem_OrderCondition", info);
             this.lblOCO1RateTitle.Text = resMan.GetString("OrderItem_Rate", info);
             this.lblOCO1ExpirationTitle.Text = resMan.GetString("OrderItem_Expiration", info);
-            // These reads have no null check, so this method needs both OCO legs to have been
-            // found by Init first.
-            if (string.IsNullOrEmpty(this.m_OCO1Data.PipSpread))
+            // Until Init has found an OCO leg, that leg's rate caption is used.
+            if (this.m_OCO1Data == null || string.IsNullOrEmpty(this.m_OCO1Data.PipSpread))
             {
                 this.lblOCO1RateTitle.Text = resMan.GetString("OrderItem_Rate", info);
             }
@@ -360,10 +359,13 @@ namespace Penguin.Controls.HRSFX060001
             this.lblOCO2RateTitle.Text = resMan.GetString("OrderItem_Rate", info);
             this.lblOCO2ExpirationTitle.Text = resMan.GetString("OrderItem_Expiration", info);
             this.lblOCO2TrailTitle.Text = resMan.GetString("OrderItem_OrderCondition_StopTrail", info);
-            this.lblOCO2DispExpiration.Text = resMan.GetString("OrderItem_ExpirationDate_Special", info);
+            if (this.m_OCO2Data == null)
+            {
+                this.lblOCO2DispExpiration.Text = resMan.GetString("OrderItem_ExpirationDate_Special", info);
+            }
             this.lblPipOco1.Text = resMan.GetString("OrderItem_SpreadStlPrice", info);
             this.lblPipOco2.Text = resMan.GetString("OrderItem_SpreadStlPrice", info);
-            if (string.IsNullOrEmpty(this.m_OCO2Data.PipSpread))
+            if (this.m_OCO2Data == null || string.IsNullOrEmpty(this.m_OCO2Data.PipSpread))
             {
                 this.lblOCO2RateTitle.Text = resMan.GetString("OrderItem_Rate", info);
             }
