@@ -254,7 +254,7 @@ namespace Penguin.Controls.HRSFX060001
 			OCO2TitleLabel.Text = resourceManager.GetString("lblOCO2Title", info);
 			lblOCO2SellBuyTitle.Text = resourceManager.GetString("lblOCO2Sell/Buy", info);
 			lblOCO2ExeConditionTitle.Text = resourceManager.GetString("lblOCO2ExeCondition", info);
-			if (m_OCO2Data.ExeCondition == 9)
+			if (m_OCO2Data != null && m_OCO2Data.ExeCondition == 9)
 			{
 				lblOCO2RateTitle.Text = resourceManager.GetString("lblOCO2RateTitleLC", info);
 			}
