@@ -466,7 +466,7 @@ namespace Penguin.Controls.HRSFX061000
 		public void SetDecimalPlacesForCombobox()
 		{
 			int precision = (7 - this.m_decimalPlaces);
-			this.strExpTrailWidth = "^-?((\\d{0,c}){0,1}((\\.\\d{1,d})?)){0,1}$".Replace("c", precision.ToString()).Replace("d", this.m_decimalPlaces.ToString());
+			this.strExpTrailWidth = "^-?((\\d{0,c}){0,1}((\\.\\d{1,d})?)){0,1}$".Replace("{0,c}", "{0," + precision.ToString() + "}").Replace("{1,d}", "{1," + this.m_decimalPlaces.ToString() + "}");
 			
 			// The maximum is ten nines scaled by the precision, and the step is one unit of the
 			// last decimal. With 3 decimals the maximum is 9999999.999 and the step is 0.001.
@@ -1711,6 +1711,8 @@ namespace Penguin.Controls.HRSFX061000
 			this.txtExpireMinute.Size = new System.Drawing.Size(30, 22);
 			this.txtExpireMinute.TabIndex = 10;
 			this.txtExpireMinute.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.txtExpireMinute.TextChanged += new System.EventHandler(this.txtMinute_TextChanged);
+			this.txtExpireMinute.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtMinute_KeyPress);
 			// 
 			// txtExpireHour
 			// 
@@ -1720,6 +1722,8 @@ namespace Penguin.Controls.HRSFX061000
 			this.txtExpireHour.Size = new System.Drawing.Size(30, 22);
 			this.txtExpireHour.TabIndex = 9;
 			this.txtExpireHour.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.txtExpireHour.TextChanged += new System.EventHandler(this.txtHour_TextChanged);
+			this.txtExpireHour.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtHour_KeyPress);
 			// 
 			// dtpExpiration
 			// 
