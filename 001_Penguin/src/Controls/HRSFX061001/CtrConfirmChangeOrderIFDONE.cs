@@ -229,7 +229,7 @@ namespace Penguin.Controls.HRSFX061001
 			this.lblDoneTrailTitle.Text = rm.GetString("cwPnAreaTrail", info);
 			this.lblDoneExpirationTitle.Text = rm.GetString("cwPnArea", info);
 			
-			if ( String.IsNullOrEmpty( m_DoneParas.pipSpread ) )
+			if ( m_DoneParas == null || String.IsNullOrEmpty( m_DoneParas.pipSpread ) )
 			{
 				lblDoneRateTitle.Text = rm.GetString("cwPnGyaku", info);
 			}
