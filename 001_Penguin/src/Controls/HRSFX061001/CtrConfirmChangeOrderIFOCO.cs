@@ -419,7 +419,7 @@ namespace Penguin.Controls.HRSFX061001
             lblOCO1ExpirationTitle.Text = rm.GetString("STR_OCO15", info);
 
             //rate or pip spread
-            if (string.IsNullOrEmpty(m_OCO1Paras.pipSpread))
+            if (m_OCO1Paras == null || string.IsNullOrEmpty(m_OCO1Paras.pipSpread))
             {
                 lblOCO1RateTitle.Text = rm.GetString("STR_OCO14", info);
             }
