@@ -128,8 +128,8 @@ namespace Penguin.Controls.HRSFX061001
             }
             this.lblDispExeCondition.Text = execution;
 
-            // Limit, Stop and TrailingStop show specifiedRate, while MIT shows the trail value,
-            // both under the rate title. Any other condition leaves the value label empty.
+            // Limit, Stop and TrailingStop show specifiedRate under the rate title, while MIT shows
+            // the trail value under the trail title. Any other condition leaves the value label empty.
             if (m_DoneParas.executionCondition == FXLibHRS.ExecutionCondition.Limit || m_DoneParas.executionCondition == FXLibHRS.ExecutionCondition.Stop || m_DoneParas.executionCondition == FXLibHRS.ExecutionCondition.TrailingStop)
             {
                 this.lblRateTitle.Visible = true;
@@ -138,8 +138,8 @@ namespace Penguin.Controls.HRSFX061001
             }
             else if (m_DoneParas.executionCondition == FXLibHRS.ExecutionCondition.MIT)
             {
-                this.lblRateTitle.Visible = true;
-                this.lblTrailTitle.Visible = false;
+                this.lblRateTitle.Visible = false;
+                this.lblTrailTitle.Visible = true;
                 this.lblDispRateOrTrail.Text = m_DoneParas.trail;
             }
             //Expiration
