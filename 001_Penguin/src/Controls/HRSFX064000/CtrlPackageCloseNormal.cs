@@ -480,7 +480,7 @@ namespace Penguin.Controls.HRSFX064000
                 // selectedIndex is an index into exeConditionList, not into the table. The two
                 // match only because 17, the one entry that may be left out, is last in the list.
                 // A skippable entry placed earlier would shift every later row by one.
-                if (m_exeCondition == exeConditionList[i])
+                if (m_exeCondition == exeConditionList[i] && i < dtbExeCondition.Rows.Count)
                 {
                     selectedIndex = i;
                 }
