@@ -589,12 +589,12 @@ namespace Penguin.Controls.HRSFX064000
             //Expression rate.
             integerPart = 10 - m_decimalPlaces;
             this.strExpRate = "^([0-9]{0,9})+(\\.[0-9]{0,$})?$";
-            this.strExpRate = this.strExpRate.Replace("$", m_decimalPlaces.ToString());
+            this.strExpRate = this.strExpRate.Replace("{0,$}", "{0," + m_decimalPlaces.ToString() + "}");
 
             //Expression Trail.
             integerPart = 7 - m_decimalPlaces;
             this.strExpTrailWidth = "^([0-9]{0,7})+(\\.[0-9]{0,$})?$";
-            this.strExpTrailWidth = this.strExpTrailWidth.Replace("$", m_decimalPlaces.ToString());
+            this.strExpTrailWidth = this.strExpTrailWidth.Replace("{0,$}", "{0," + m_decimalPlaces.ToString() + "}");
 
             //Expression expected profit loss.
             this.strExpExpProfitLoss = "^(-?[0-9]{0,11})$";
@@ -1076,7 +1076,7 @@ namespace Penguin.Controls.HRSFX064000
 
                         // With no master trail margin, the editor text is cleared, so the box
                         // shows blank rather than a formatted zero.
-                        if (currencyPairSelected.TrailMargin == string.Empty)
+                        if (currencyPairSelected == null || currencyPairSelected.TrailMargin == string.Empty)
                         {
                             this.txtOCO2TempTrailWidth.Text = string.Empty;
                         }
