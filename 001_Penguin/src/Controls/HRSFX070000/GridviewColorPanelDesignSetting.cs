@@ -217,7 +217,14 @@ namespace Penguin.Controls.HRSFX070000
 				return;
 			}
 			// When the rows fit, the bar stays visible but disabled. Because of this,
-			// vScrollBar_VisibleChanged (and ReloadTable) is not triggered from here.
+			// vScrollBar_VisibleChanged is not triggered from here, so the rows are moved back
+			// by the current Value and Value is reset to 0.
+			int num3 = this.vScrollBar.Value;
+			foreach (RowPanel rowPanel in this.lstRow)
+			{
+				rowPanel.Location = new Point(rowPanel.Location.X, rowPanel.Location.Y + num3);
+			}
+			this.vScrollBar.Value = 0;
 			this.vScrollBar.Visible = true;
 			this.vScrollBar.Enabled = false;
 		}
