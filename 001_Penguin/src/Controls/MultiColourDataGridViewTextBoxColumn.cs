@@ -78,7 +78,10 @@ namespace Penguin.Controls
             {
                 colorValue = GlobalClass.ColorSettings.DataGridViewDefaultCellColor;
             }
-            graphics.FillRectangles(new SolidBrush(cellStyle.BackColor), new Rectangle[] { cellBounds });
+            using (SolidBrush backBrush = new SolidBrush(cellStyle.BackColor))
+            {
+                graphics.FillRectangles(backBrush, new Rectangle[] { cellBounds });
+            }
             // The base paint gets an empty string so it draws background and borders only, and the
             // pieces below are the only text shown.
             base.Paint(graphics, clipBounds, cellBounds, rowIndex, cellState, value, "", errorText, cellStyle, advancedBorderStyle, paintParts);
@@ -105,8 +108,11 @@ namespace Penguin.Controls
 
             // Parts marked true in LstIsFormat are drawn red and the rest in the theme text
             // colour.
-            StringPrintInfo[] toPrint = GetConsectiveNumbers(valueString, new SolidBrush(colorValue), Brushes.Red);
+            SolidBrush textColorBrush = new SolidBrush(colorValue);
+            StringPrintInfo[] toPrint = GetConsectiveNumbers(valueString, textColorBrush, Brushes.Red);
             PrintConsectiveNumbers(toPrint, graphics, drawFont, consecutiveCharColor, cellBounds, StringFormat.GenericDefault);
+            textColorBrush.Dispose();
+            drawFont.Dispose();
 
             base.PaintBorder(graphics, clipBounds, cellBounds, cellStyle, advancedBorderStyle);
         }
@@ -186,8 +192,8 @@ namespace Penguin.Controls
 
             for (int i = 0; i < toPrint.Length; i++)
             {
-                // The offset only moves next to a "t" piece; in the other cases pieces start at
-                // the same offset.
+                // The offset advances by the width of the previous piece, with tighter spacing
+                // next to a "t" piece.
                 if (i > 0)
                 {
                     System.Drawing.SizeF prevSize = graphics.MeasureString(toPrint[i - 1].str, font);
@@ -198,6 +204,10 @@ namespace Penguin.Controls
                     else if (toPrint[i - 1].str.Equals("t"))
                     {
                         oldDistance += 6;
+                    }
+                    else
+                    {
+                        oldDistance += prevSize.Width;
                     }
                 }
 
