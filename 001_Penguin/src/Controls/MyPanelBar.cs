@@ -81,9 +81,12 @@ namespace Penguin.Controls
             // The selected fill comes before the back fill, so selection wins over BackColor.
             if (_selected)
             {
-                // A new brush is made on every paint and never disposed; _SelectedBrush is not
-                // used here.
-                g.FillRectangle(new System.Drawing.SolidBrush(_selectedColor), rect);
+                // A new brush is made on every paint and disposed after the fill; _SelectedBrush
+                // is not used here.
+                using (System.Drawing.SolidBrush selectedBrush = new System.Drawing.SolidBrush(_selectedColor))
+                {
+                    g.FillRectangle(selectedBrush, rect);
+                }
                 g.DrawLine(_BottomRightPen, rect.Width, rect.Height, rect.Width, 1);
                 g.DrawLine(_BottomRightPen, 0, 0, rect.Width, 0);
             }
