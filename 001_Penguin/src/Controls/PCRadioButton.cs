@@ -49,8 +49,10 @@ namespace Penguin.Controls
             // is best left empty when TextDraw is used. Settings.Current must be available here.
             if (!this.Enabled)
             {
-                pe.Graphics.DrawString(TextDraw, this.Font,
-                    new SolidBrush(Settings.Current.LockedText.FontColor), 16, 2);
+                using (SolidBrush brush = new SolidBrush(Settings.Current.LockedText.FontColor))
+                {
+                    pe.Graphics.DrawString(TextDraw, this.Font, brush, 16, 2);
+                }
             }
         }
 
