@@ -55,14 +55,23 @@ namespace Penguin.Controls
                 // FixedSingle draws its bottom edge two more pixels up.
                 r.Height--;
                 r.Height--;
-                e.Graphics.DrawRectangle(new Pen(GlobalClass.ColorSettings.ComboBoxNormalBorderColor), r);
+                using (Pen p = new Pen(GlobalClass.ColorSettings.ComboBoxNormalBorderColor))
+                {
+                    e.Graphics.DrawRectangle(p, r);
+                }
                 return;
             }
             //--Banda ShaDo F4f7f8--//
             Color cTopLeft = GlobalClass.ColorSettings.ComboBoxNormalBorderColorLeft;
             Color cBottomRight = GlobalClass.ColorSettings.ComboBoxNormalBorderColorRight;
-            e.Graphics.DrawRectangle(new Pen(cBottomRight, 3), 0, 0, r.Width, r.Height);
-            e.Graphics.DrawRectangle(new Pen(cTopLeft, 1), 0, 0, r.Width - 1, r.Height - 1);
+            using (Pen pBottomRight = new Pen(cBottomRight, 3))
+            {
+                e.Graphics.DrawRectangle(pBottomRight, 0, 0, r.Width, r.Height);
+            }
+            using (Pen pTopLeft = new Pen(cTopLeft, 1))
+            {
+                e.Graphics.DrawRectangle(pTopLeft, 0, 0, r.Width - 1, r.Height - 1);
+            }
             // A width of 0 means no selection bar; XSelectedT is the bar's left edge.
             if (this.WidhtSelectedT != 0)
             {
