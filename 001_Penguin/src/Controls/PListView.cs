@@ -48,6 +48,7 @@ namespace Penguin.Controls
         #region public method
         public void AddItem(PListViewItem item)
         {
+            RemoveSpacer();
             int topPadding = 7;
             PPanelItem panelItem = new PPanelItem();
             panelItem.Name = _rowindex.ToString();
@@ -96,6 +97,7 @@ namespace Penguin.Controls
         /// </summary>
         public void SetStyleScrollBar()
         {
+            RemoveSpacer();
             // For example, 7 rows need 182 pixels, which is more than the 150-pixel panel, so the
             // scroll is turned on.
             if (panel1.Controls.Count > 0 && panel1.Height < (HEIGHTITEM * panel1.Controls.Count))
@@ -122,6 +124,19 @@ namespace Penguin.Controls
 
                 panel1.Controls.Add(panelItem);
                 panelItem.Height = (panel1.Height + HEIGHTITEM);
+            }
+        }
+
+        private void RemoveSpacer()
+        {
+            for (int i = panel1.Controls.Count - 1; i >= 0; i--)
+            {
+                if (panel1.Controls[i].Controls.Count == 0)
+                {
+                    Control spacer = panel1.Controls[i];
+                    panel1.Controls.RemoveAt(i);
+                    spacer.Dispose();
+                }
             }
         }
 
@@ -186,8 +201,18 @@ namespace Penguin.Controls
         /// </summary>
         public void ClearItem()
         {
-            // Cleared rows are removed but not disposed.
-            panel1.Controls.Clear();
+            // Cleared rows are removed and disposed, along with the text label fonts.
+            while (panel1.Controls.Count > 0)
+            {
+                Control row = panel1.Controls[0];
+                panel1.Controls.RemoveAt(0);
+                Font font = row.Controls.Count > 1 ? row.Controls[1].Font : null;
+                row.Dispose();
+                if (font != null)
+                {
+                    font.Dispose();
+                }
+            }
             _rowindex = 0;
         }
         #endregion
