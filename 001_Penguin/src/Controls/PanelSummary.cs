@@ -87,14 +87,20 @@ namespace Penguin.Controls
         }
         #endregion
         #region parentChanged & Form Size Changed
+        private Control subscribedParent;
         protected override void OnParentChanged(EventArgs e)
         {
             base.OnParentChanged(e);
+            if (subscribedParent != null)
+            {
+                subscribedParent.SizeChanged -= new EventHandler(OnFormSizeChanged);
+                subscribedParent = null;
+            }
             if (this.Parent != null)
             {
-                // Subscribes on every parent change and never unsubscribes, so a panel added again
-                // is subscribed twice.
+                // Subscribes to the current parent; the previous parent is unsubscribed above.
                 this.Parent.SizeChanged += new EventHandler(OnFormSizeChanged);
+                subscribedParent = this.Parent;
             }
         }
 
