@@ -134,7 +134,7 @@ namespace Penguin.Controls
 
 
             #region 7 to 8
-            path.AddArc(rect.Right - size.Width-1, rect.Top+1, size.Width, size.Height, 270F, 90F);
+            path.AddArc(rect.Right - size.Width-1, rect.Top+1, size.Width, size.Height, 0F, -90F);
             #endregion
 
             #region 8 to 9
@@ -142,7 +142,7 @@ namespace Penguin.Controls
             #endregion
 
             #region 9 to 10
-            path.AddArc(rect.Left + 1, rect.Top+1, size.Width, size.Height, 180F, 90F);
+            path.AddArc(rect.Left + 1, rect.Top+1, size.Width, size.Height, 270F, -90F);
             #endregion
 
             #region 10 to 1
