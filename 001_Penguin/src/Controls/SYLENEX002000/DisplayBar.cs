@@ -532,7 +532,8 @@ namespace Penguin.Controls.HRSFX002000
 				{
 					if (Data.Setting.MarginStatusSetting.Instance().LstMarginSetting[i].ToString() == MarginSetting.marginsetting_CashAmount.ToString())
 					{
-						this.lblSecInfo[i].Text = double.Parse(this.dicMarginValue[Data.Setting.MarginStatusSetting.Instance().LstMarginSetting[i].ToString()]).ToString("N0", CultureInfo.InvariantCulture);
+						string cashText = this.dicMarginValue[Data.Setting.MarginStatusSetting.Instance().LstMarginSetting[i].ToString()];
+						this.lblSecInfo[i].Text = (cashText == "" || cashText == "--") ? cashText : double.Parse(cashText).ToString("N0", CultureInfo.InvariantCulture);
 						if (this.lblSecInfo[i].Text == "--")
 						{
 							this.lblSecInfo[i].Text = "0";
@@ -544,8 +545,9 @@ namespace Penguin.Controls.HRSFX002000
 					}
 					else if (Data.Setting.MarginStatusSetting.Instance().LstMarginSetting[i].ToString() == MarginSetting.marginsetting_ReceivedMargin.ToString())
 					{
-						double num = double.Parse(this.dicMarginValue[Data.Setting.MarginStatusSetting.Instance().LstMarginSetting[i].ToString()]);
-						this.lblSecInfo[i].Text = num.ToString("N0", CultureInfo.InvariantCulture);
+						string receivedText = this.dicMarginValue[Data.Setting.MarginStatusSetting.Instance().LstMarginSetting[i].ToString()];
+						double num = receivedText == "" ? 0.0 : double.Parse(receivedText);
+						this.lblSecInfo[i].Text = receivedText == "" ? "" : num.ToString("N0", CultureInfo.InvariantCulture);
 						string[] array2 = Data.Setting.MarginStatusSetting.Instance().BasicColorSetting.Split(',');
 						this.lblSecInfo[i].ForeColor = Color.FromArgb(int.Parse(array2[0]), int.Parse(array2[1]), int.Parse(array2[2]));
 					}
