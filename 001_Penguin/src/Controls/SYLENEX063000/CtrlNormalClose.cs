@@ -507,7 +507,7 @@ namespace Penguin.Controls.SYLENEX063000
                true, _parentForm.positionPanelCtrl.DealingPrice, _parentForm.ClosingLotNumber, _parentForm.currencyPairBox.GetMarketCondtion().SymbolCode, m_exeCondition);
             // calculate rate for first time control update after data has been fetched
             
-            if (String.IsNullOrEmpty(_parentForm.CloseOrderParas.specRateValue))
+            if (_parentForm.CloseOrderParas == null || String.IsNullOrEmpty(_parentForm.CloseOrderParas.specRateValue))
             {
                 decimal closingLot = _parentForm.ClosingLotNumber;
                 decimal dealPrice = m_dealingPrice;
@@ -807,7 +807,7 @@ namespace Penguin.Controls.SYLENEX063000
                         // The pair's default trail width. When that default is empty, the box is
                         // cleared so it shows blank rather than 0.
                         nudTrailWidth.Value = trailValue;
-                        if (curr.TrailMargin == string.Empty)
+                        if (curr == null || curr.TrailMargin == string.Empty)
                         {
                             txtTempTrailWidth.Text = string.Empty;
                         }
