@@ -397,9 +397,9 @@ namespace Penguin.Controls.SYLENEX063000
         public void SetDecimalPlacesForCombobox()
         {
             int decimalSub = 7 - m_decimalPlaces;
-            this.strExpTrailWidth = @"^[0-9]{1,$}$|(^[0-9]{1,0}(\.)[0-9]{0,$}$)";
-            this.strExpTrailWidth = this.strExpTrailWidth.Replace("$", decimalSub.ToString());
-            this.strExpTrailWidth = this.strExpTrailWidth.Replace("0", m_decimalPlaces.ToString());
+            this.strExpTrailWidth = @"^[0-9]{1,<SUB>}$|(^[0-9]{1,<SUB>}(\.)[0-9]{0,<DP>}$)";
+            this.strExpTrailWidth = this.strExpTrailWidth.Replace("<SUB>", decimalSub.ToString());
+            this.strExpTrailWidth = this.strExpTrailWidth.Replace("<DP>", m_decimalPlaces.ToString());
             decimal divideNum = (decimal)Math.Pow(10, m_decimalPlaces);
             // Keeps seven digits in total. Example: 3 decimal places gives divideNum 1000, Maximum
             // 9999.999 and Increment 0.001.
