@@ -1022,6 +1022,12 @@ namespace Penguin.Controls
 			base.Dispose(disposing);
 		}
 
+		protected override void OnResize(EventArgs e)
+		{
+			this.RecreateBuffers();
+			base.OnResize(e);
+		}
+
 		protected override void OnPaint(PaintEventArgs pe)
 		{
 			// Painting only copies the back buffer. All drawing takes place in drawControl.
@@ -1037,9 +1043,10 @@ namespace Penguin.Controls
                 if (rect.Contains(new PointF(e.X, e.Y)))
                 {
                     this.drawControl(2);
-                    // DateChanged is raised with SelectedDay as the sender and no handler check. A
-                    // handler therefore has to be attached before a PDF day can be clicked.
-                    DateChanged(SelectedDay, new MouseEventArgs(MouseButtons.None, 0, 0, 0, 0));
+                    // DateChanged is raised with SelectedDay as the sender when a handler is
+                    // attached.
+                    if (DateChanged != null)
+                        DateChanged(SelectedDay, new MouseEventArgs(MouseButtons.None, 0, 0, 0, 0));
                 }
             }
 
