@@ -429,6 +429,8 @@ namespace Penguin.Controls.ZALNETIX
             // is still added as a shown entry.
             ResourceManager resFID = new ResourceManager(typeof(Penguin.Languages.HRSFX032000));
 
+            lstItems.Clear();
+
             //SPCが設定されていない値
             for (int i = 0; i < lstName.Length; i++)
             {
