@@ -423,13 +423,14 @@ namespace Penguin.Controls.ZALNETIX
 
 
         /// <summary>
-        /// Appends to lstItems: entries missing from the saved list come first as hidden, in
+        /// Rebuilds lstItems: entries missing from the saved list come first as hidden, in
         /// lstName order, then every saved ID as displayed, in saved order. Saved IDs are added
         /// whether or not lstName contains them.
         /// </summary>
         private void LoadData()
         {
             ResourceManager resxLx = new ResourceManager(typeof(Penguin.Languages.HRSFX032000));
+            lstItems.Clear();
             for (int i = 0; i < lstName.Length; i++)
             {
                 if (!AppCode.Data.Setting.Chart.ChartContextMenuDisplaySetting.Instance().LstChartContextMenuDisplaySetting.Contains(lstName[i]))
