@@ -84,6 +84,9 @@ namespace Penguin.Controls.ZALNETIX
         #region Initializing
         private void Init()
         {
+            this.rdOpeningStandard.CheckedChanged -= new EventHandler(RdOpeningStandard_CheckedChanged);
+            this.txtTempChartMarginValue.TextChanged -= new System.EventHandler(TxtTempChartMarginValue_TextChanged);
+            this.txtTempChartMarginValue.KeyPress -= new System.Windows.Forms.KeyPressEventHandler(TxtTempChartMarginValue_KeyPress);
             // Stored values are loaded before the CheckedChanged handler is attached, so setting
             // the radio buttons from the saved choice does not open the confirmation dialog.
             SetDataForControls();
