@@ -291,6 +291,7 @@ namespace Penguin.Controls.ZALNETIX
             // The order of this array defines the positions that ColumnIndex names and that the
             // hard-coded indices 1, 2 and 4 in the edit handlers assume. Any reordering here must
             // be matched in ColumnIndex and in those handlers.
+            this.gvCusCurrencyPair.Columns.Clear();
             this.gvCusCurrencyPair.Columns.AddRange(new DataGridViewColumn[] { CurrencyPair, StardardLotNumber, TrailMargin, AllowedSlip, AcceptSpread, LimitMargin, StopLossMargin, CloseLimitMargin, CloseStopLossMargin });
             DataGridViewCellStyle dataGridViewCellStyle6 = new DataGridViewCellStyle();
             dataGridViewCellStyle6.BackColor = Settings.ColorStyle.GridMainHeaderBgColor;
