@@ -468,12 +468,15 @@ namespace Penguin.Controls.ZALNETIX
         {
             ResourceManager resource = new ResourceManager(typeof(Penguin.Languages.HRSFX002000));
             ResourceManager resourceSetting = new ResourceManager(typeof(Penguin.Languages.OrderSetting));
+            // This runs on every ApplyLanguage: the items are rebuilt, and the colour rows are added
+            // only while the grid has none.
+            this.lstItems.Clear();
             // A non-null BasicColorSetting is taken to mean that all seven colour strings and the
             // item list were saved. Each string is then parsed as "R,G,B". Color.FromArgb throws
             // if a component is outside 0–255, and int.Parse throws on a non-numeric part.
             if (MarginSetting.Instance().BasicColorSetting != null)
             {
-                if (this.grdColorSetting != null)
+                if (this.grdColorSetting != null && this.grdColorSetting.NumberOfColumn == 0)
                 {
                     string[] basicColor = MarginSetting.Instance().BasicColorSetting.Split(",".ToCharArray());
                     Color basicColorSetting = Color.FromArgb(int.Parse(basicColor[0]), int.Parse(basicColor[1]), int.Parse(basicColor[2]));
@@ -567,7 +570,7 @@ namespace Penguin.Controls.ZALNETIX
         private void InitDefaultColor()
         {
             ResourceManager resourceSetting = new ResourceManager(typeof(Penguin.Languages.OrderSetting));
-            if (this.grdColorSetting != null)
+            if (this.grdColorSetting != null && this.grdColorSetting.NumberOfColumn == 0)
             {
                 this.grdColorSetting.SetHeader(resourceSetting.GetString("mngr_sts_item1", this.m_CulInfo), resourceSetting.GetString("mngr_sts_color", this.m_CulInfo));
                 this.grdColorSetting.AddRows(resourceSetting.GetString("common", this.m_CulInfo), colorDefault[0]);
