@@ -151,6 +151,7 @@ namespace Penguin.Controls.ZALNETIX {
       // DataGridView_CellBeginEdit.
       col4.DefaultCellStyle = cellStyle1;
 
+      gvCusCurrencyPair.Columns.Clear();
       gvCusCurrencyPair.Columns.AddRange(new DataGridViewColumn[] { col1, col2, col3, col4 });
 
       // Headerスタイル
