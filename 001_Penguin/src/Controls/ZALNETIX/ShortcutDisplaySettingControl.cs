@@ -279,6 +279,7 @@ namespace Penguin.Controls.ZALNETIX
             this.btnDefaultItem.Text = resManager.GetString("CTL_HRSFX011000_000016", m_CulInfo);
             this.lblHide.Text = resManager.GetString("CTL_HRSFX011000_000011", m_CulInfo);
             this.lblDisplay.Text = resManager.GetString("CTL_HRSFX011000_000012", m_CulInfo);
+            lstItems.Clear();
             LoadData();
         }
         /// <summary>
