@@ -283,8 +283,8 @@ namespace Penguin.Controls
                 else if (e.X < ColumnOffset)
                 {
                     // Dragging left shrinks by the same distance: width 100, press at 300, move to
-                    // 260 gives 60.
-                    Columns[ColumnResized].Width = ColumnWidth - (ColumnOffset - e.X);
+                    // 260 gives 60. The width stops at the column's MinimumWidth.
+                    Columns[ColumnResized].Width = System.Math.Max(Columns[ColumnResized].MinimumWidth, ColumnWidth - (ColumnOffset - e.X));
                 }
             }
         }
