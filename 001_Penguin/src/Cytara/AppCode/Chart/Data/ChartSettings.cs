@@ -905,7 +905,7 @@ namespace Penguin.AppCode.Chart.Data
 
             if (technicalKind != -1)
             {
-                _tempChartRVI = new cChartRVI(null, (int)Technical.RVI期間);
+                _tempChartRVI = new cChartRVI(null, technicalKind);
 
                 _tempChartRVI.ToggRVITerm = Boolean.Parse(standardRVI[0]);
                 _tempChartRVI.ToggSignalTerm = Boolean.Parse(standardRVI[1]);
