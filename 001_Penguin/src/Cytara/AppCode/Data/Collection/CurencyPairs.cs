@@ -128,6 +128,7 @@ namespace Penguin.AppCode.Data.Collection
             set
             {
                 _master = value;
+                _MasterIndexSortedList.Clear();
             }
         }
 
@@ -175,6 +176,7 @@ namespace Penguin.AppCode.Data.Collection
             ArrayList lstSequenceOrder = new ArrayList();
 
             _master = new List<CURRENCYPAIR>();
+            _MasterIndexSortedList.Clear();
 
             System.Resources.ResourceManager resmgr = new System.Resources.ResourceManager(typeof(Penguin.Languages.CMMSG));
             //Get Master SortedList
@@ -198,9 +200,9 @@ namespace Penguin.AppCode.Data.Collection
                 {
                     for (int j = 0; j < lstSequenceOrder.Count; j++)
                     {
-                        // decimal.Parse throws on a non-numeric sequence; an empty sequence never
-                        // moves forward and goes to the end.
-                        if (!string.IsNullOrEmpty(currencyPair.MarketCondition.symbolSequence) && decimal.Parse(currencyPair.MarketCondition.symbolSequence) < decimal.Parse(lstSequenceOrder[j].ToString()))
+                        // decimal.Parse throws on a non-numeric sequence; an empty sequence, new or
+                        // stored, is not compared, so a new empty one goes to the end.
+                        if (!string.IsNullOrEmpty(currencyPair.MarketCondition.symbolSequence) && !string.IsNullOrEmpty((string)lstSequenceOrder[j]) && decimal.Parse(currencyPair.MarketCondition.symbolSequence) < decimal.Parse(lstSequenceOrder[j].ToString()))
                         {
                             lstSequenceOrder.Insert(j, currencyPair.MarketCondition.symbolSequence);
                             _master.Insert(j, currencyPair);
@@ -536,22 +538,26 @@ namespace Penguin.AppCode.Data.Collection
                     }
                 }
 
-                // Integer sort on symbolSequence; when either value is not an integer the comparer
-                // returns -1 both ways, which is inconsistent and gives an unstable order.
+                // Integer sort on symbolSequence; values that are not integers sort after the
+                // integer ones and compare equal to each other.
                 _masterUpdate.Sort(delegate (CURRENCYPAIR c1, CURRENCYPAIR c2)
                 {
                     int value1, value2;
-                    if (int.TryParse(c1.MarketCondition.symbolSequence, out value1) &&
-                            int.TryParse(c2.MarketCondition.symbolSequence, out value2))
+                    bool ok1 = int.TryParse(c1.MarketCondition.symbolSequence, out value1);
+                    bool ok2 = int.TryParse(c2.MarketCondition.symbolSequence, out value2);
+                    if (ok1 && ok2)
                     {
                         if (value1 == value2)
                             return 0;
                         return (value1 > value2) ? 1 : -1;
                     }
-                    return -1;
+                    if (ok1 != ok2)
+                        return ok1 ? -1 : 1;
+                    return 0;
                 });
 
                 _master = _masterUpdate;
+                _MasterIndexSortedList.Clear();
             }
             catch (Exception ex)
             {
@@ -672,7 +678,7 @@ namespace Penguin.AppCode.Data.Collection
 
         /// <summary>
         /// Finds a pair by code or by display text and caches the index under both keys. The cache
-        /// is never cleared, so it goes stale once Master is replaced or reordered.
+        /// is cleared whenever Master is replaced.
         /// </summary>
         public CURRENCYPAIR GetCurrencyPairWithMasterIndexSortedList(string key)
         {
