@@ -331,7 +331,7 @@ namespace Penguin.Controls.Chart
         public void SaveDataToObject(cChartSuperBollingerBands superBollingerSettingObject)
         {
             // The two Leave handlers run first so that an empty or zero period is swapped back to
-            // the last remembered non-zero value before double.Parse reads the text below.
+            // the last remembered non-zero value before double.TryParse reads the text below.
             txtStandardLine_Leave(null, null);
             txtChikouSpanLine_Leave(null, null);
             superBollingerSettingObject.ToggleStandardLine = this.cbxStandardLine.Checked;
@@ -349,9 +349,16 @@ namespace Penguin.Controls.Chart
             superBollingerSettingObject.ToggleDeviationBDownFill = this.cbxDeviationBDownFill.Checked;
             superBollingerSettingObject.ToggleDeviationCDownFill = this.cbxDeviationCDownFill.Checked;
             // The text is already digits only and non-zero at this point, unless no fallback had
-            // been stored.
-            superBollingerSettingObject.ParamStandardLine = double.Parse(this.txtStandardLine.Text);
-            superBollingerSettingObject.ParamChikouSpanLine = double.Parse(this.txtChikouSpanLine.Text);
+            // been stored, in which case the object's current period is kept.
+            double param;
+            if (double.TryParse(this.txtStandardLine.Text, out param))
+            {
+                superBollingerSettingObject.ParamStandardLine = param;
+            }
+            if (double.TryParse(this.txtChikouSpanLine.Text, out param))
+            {
+                superBollingerSettingObject.ParamChikouSpanLine = param;
+            }
             // Colours are saved from each panel's BackColor, while load writes SelectedColor. The
             // designer starts both as black.
             superBollingerSettingObject.ColorStandardLine = this.colorStandardLine.BackColor;
@@ -399,14 +406,9 @@ namespace Penguin.Controls.Chart
         /// </summary>
         private void txtStandardLine_TextChanged(object sender, EventArgs e)
         {
-            // 入力途中で0入力不可のトラップにはまっちゃうからね。最後に条件チェック
-            // ""から先頭1文字目なら入力を阻害しない様にトリックを入れる
-            if (((TextBox)sender).Text == "")
-            {
-                ((TextBox)sender).Text = "\b";
-            }
+            int value;
             // Only a non-zero entry is remembered, so the fallback used on Leave is never zero.
-            if (!String.IsNullOrEmpty(this.txtStandardLine.Text) && int.Parse(this.txtStandardLine.Text) != 0)
+            if (int.TryParse(this.txtStandardLine.Text, out value) && value != 0)
             {
                 // This value is the fallback that the Leave handler restores when the box is left
                 // empty or zero.
@@ -414,7 +416,7 @@ namespace Penguin.Controls.Chart
             }
             // Values above CommonValue.maxValue are clamped to it. MaxLength 3 in the designer
             // also caps typed input at three digits.
-            if (!String.IsNullOrEmpty(this.txtStandardLine.Text) && int.Parse(this.txtStandardLine.Text) > AppCode.Chart.CommonValue.maxValue)
+            if (int.TryParse(this.txtStandardLine.Text, out value) && value > AppCode.Chart.CommonValue.maxValue)
             {
                 this.txtStandardLine.Text = AppCode.Chart.CommonValue.maxValue.ToString();
             }
@@ -428,18 +430,14 @@ namespace Penguin.Controls.Chart
         /// </summary>
         private void txtChikouSpanLine_TextChanged(object sender, EventArgs e)
         {
-            // 入力途中で0入力不可のトラップにはまっちゃうからね。最後に条件チェック
-            if (((TextBox)sender).Text == "")
-            {
-                ((TextBox)sender).Text = "\b";
-            }
+            int value;
             // As with the standard line, only a non-zero entry becomes the fallback.
-            if (!String.IsNullOrEmpty(this.txtChikouSpanLine.Text) && int.Parse(this.txtChikouSpanLine.Text) != 0)
+            if (int.TryParse(this.txtChikouSpanLine.Text, out value) && value != 0)
             {
                 this.TempTxtChikouSpanLine = this.txtChikouSpanLine.Text;
             }
             // The value is clamped to CommonValue.maxValue.
-            if (!String.IsNullOrEmpty(this.txtChikouSpanLine.Text) && int.Parse(this.txtChikouSpanLine.Text) > AppCode.Chart.CommonValue.maxValue)
+            if (int.TryParse(this.txtChikouSpanLine.Text, out value) && value > AppCode.Chart.CommonValue.maxValue)
             {
                 this.txtChikouSpanLine.Text = AppCode.Chart.CommonValue.maxValue.ToString();
             }
@@ -468,14 +466,15 @@ namespace Penguin.Controls.Chart
         /// </summary>
         private void txtStandardLine_Leave(System.Object sender, System.EventArgs e)
         {
-            // An empty box takes the remembered value. That value stays null until a non-zero
-            // entry has been typed or TempTxtStandardLine has been set from outside.
-            if (String.IsNullOrEmpty(this.txtStandardLine.Text))
+            int value;
+            // An empty or non-numeric box takes the remembered value. That value stays null until a
+            // non-zero entry has been typed or TempTxtStandardLine has been set from outside.
+            if (!int.TryParse(this.txtStandardLine.Text, out value))
             {
                 this.txtStandardLine.Text = this.TempTxtStandardLine;
             }
             // Zero is not accepted as a period, so it is also replaced by the remembered value.
-            if (int.Parse(this.txtStandardLine.Text) == 0)
+            if (int.TryParse(this.txtStandardLine.Text, out value) && value == 0)
             {
                 this.txtStandardLine.Text = this.TempTxtStandardLine;
             }
@@ -488,14 +487,15 @@ namespace Penguin.Controls.Chart
         /// </summary>
         private void txtChikouSpanLine_Leave(System.Object sender, System.EventArgs e)
         {
-            // This works the same way as the standard line: empty text takes the remembered value,
-            // which stays null until one has been stored.
-            if (String.IsNullOrEmpty(this.txtChikouSpanLine.Text))
+            int value;
+            // This works the same way as the standard line: empty or non-numeric text takes the
+            // remembered value, which stays null until one has been stored.
+            if (!int.TryParse(this.txtChikouSpanLine.Text, out value))
             {
                 this.txtChikouSpanLine.Text = this.TempTxtChikouSpanLine;
             }
             // A zero period is replaced by the remembered value.
-            if (int.Parse(this.txtChikouSpanLine.Text) == 0)
+            if (int.TryParse(this.txtChikouSpanLine.Text, out value) && value == 0)
             {
                 this.txtChikouSpanLine.Text = this.TempTxtChikouSpanLine;
             }
