@@ -61,6 +61,7 @@ namespace Penguin.Controls.HRSFX067000
 
 		protected override void OnPaint(PaintEventArgs pevent)
 		{
+			base.OnPaint(pevent);
 			Graphics graphics = pevent.Graphics;
 			Rectangle displayRectangle = DisplayRectangle;
 			if (_selected)
@@ -73,6 +74,7 @@ namespace Penguin.Controls.HRSFX067000
 			{
 				graphics.FillRectangle(new SolidBrush(BackColor), displayRectangle);
 			}
+			TextRenderer.DrawText(graphics, Text, Font, displayRectangle, ForeColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
 			enableBorder = true;
 			if (enableBorder)
 			{
@@ -83,7 +85,6 @@ namespace Penguin.Controls.HRSFX067000
 				graphics.DrawLine(new Pen(ccb, 1f), 1, 0, displayRectangle.Width - 2, 0);
 				graphics.DrawLine(new Pen(ccb, 1f), displayRectangle.Width - 2, displayRectangle.Height, displayRectangle.Width - 2, 0);
 			}
-			base.OnPaint(pevent);
 		}
 
 		protected override void Dispose(bool disposing)
