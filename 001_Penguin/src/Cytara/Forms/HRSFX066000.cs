@@ -137,8 +137,9 @@ namespace Penguin.Forms
 
             Init();
 
-            // These are static events, so they hold a reference to this form until OnClosed
-            // unsubscribes. Without that, a closed form would keep getting price pushes.
+            // These are static events, so they hold a reference to this form until OnClosed (or
+            // ShowInstance, for a form it does not show) unsubscribes. Without that, a closed form
+            // would keep getting price pushes.
             PositionUpdateManager.PositionListRefreshed += PushPositionThread_UpdatePositionRate;
             PositionUpdateManager.PositionListChanged += PushPositionThread_UpdatePosition;
             // Saving a colour theme re-reads the colours and repaints the grid while the form is
@@ -202,7 +203,8 @@ namespace Penguin.Forms
 
         /// <summary>
         /// Only one instance is shown at a time. A new form is taken only when none is stored or
-        /// the stored one is closed. Otherwise the form passed in is neither stored nor shown.
+        /// the stored one is closed. Otherwise the form passed in is neither stored nor shown, and
+        /// its event subscriptions are released.
         /// </summary>
         public static void ShowInstance(HRSFX066000 form)
         {
@@ -221,6 +223,13 @@ namespace Penguin.Forms
                     formInstance = form;
                     bFlag = true;
                 }
+            }
+
+            if (!bFlag && form != null && form != formInstance)
+            {
+                ColorSetting.RemoveEventDesignSettingSaved(form.SettingsSavingEventHandler);
+                PositionUpdateManager.PositionListRefreshed -= form.PushPositionThread_UpdatePositionRate;
+                PositionUpdateManager.PositionListChanged -= form.PushPositionThread_UpdatePosition;
             }
 
             if (bFlag)
@@ -993,7 +1002,7 @@ namespace Penguin.Forms
 				}
 				else
 				{
-					// An empty status shows no message and leaves the form hidden.
+					// An empty status shows a general error message and shows the form again.
 					if (!String.IsNullOrEmpty(exitOrder.MessageDetail))
 					{
 					    ResourceManager rm = new ResourceManager(typeof(OrderMessages));
@@ -1002,6 +1011,14 @@ namespace Penguin.Forms
 					        null,
 					        exitOrder.StatusDetail,
 					        this);  
+					    this.Show();
+					}
+					else
+					{
+					    Penguin.AppCode.CommonUtility.ShowErrorCodeMessage(_culInfo
+					        , this.Name
+					        , SQLStrings.ERR_EXCEPTION
+					        , this);
 					    this.Show();
 					}
 				}
