@@ -249,7 +249,7 @@ namespace Penguin.Dialogs
 
                 var txt3Column = new DataGridViewTextBoxColumn();
                 txt3Column.HeaderText = strNotApplyTechnical;
-                txt3Column.DataPropertyName = "AppliedTechnical";
+                txt3Column.DataPropertyName = "TechnicalArray";
                 txt3Column.Name = "AppliedTechnical";
                 txt3Column.Width = 187;
                 txt3Column.ReadOnly = true;
