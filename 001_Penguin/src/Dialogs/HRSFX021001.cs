@@ -438,6 +438,10 @@ namespace Penguin.Dialogs
                     prefix = RFD;
                     orten = DEALING_HISTORY_MAX;
                     break;
+                case FROM_SCREEN_ORDER_HISTORY:
+                    prefix = LST;
+                    orten = ORDER_HISTORY_MAX;
+                    break;
                 case FROM_SCREEN_RECEIPT_TRANFER_HISTORY:
                     prefix = ZNH;
                     orten = RECEIPT_TRANFER_HISTORY_MAX;
