@@ -98,7 +98,7 @@ namespace Penguin.Dialogs
             if (_lastTemplateList.Count > 0)
             {
                 TreeNode lastChat = new TreeNode();
-                lastChat.Name = "Template_0003";
+                lastChat.Name = "TemplateTreeView.LastChartClosedFolder";
                 lastChat.Text = LAST_CHART_CLOSE_STRING;
                 lastChat.ImageIndex = 100;
                 lastChat.SelectedImageIndex = 100;
@@ -223,6 +223,11 @@ namespace Penguin.Dialogs
                     // Overwriting keeps the replaced template's default flag, so replacing the
                     // default does not leave the app without one.
                     template.IsDefault = existItem.IsDefault;
+                    _userTemplateList[_userTemplateList.IndexOf(existItem)] = template;
+                    if (existItem.ID.Equals(_IdDefault))
+                    {
+                        _IdDefault = template.ID;
+                    }
 
                     TemplateSetting removeItem = PenguinApplicationSetting.Instance().Chart.ChartTemplateSettings.Find(
                         delegate (TemplateSetting item) { return item.Name == existItem.Name; });
@@ -828,6 +833,12 @@ namespace Penguin.Dialogs
             if (e.Button == System.Windows.Forms.MouseButtons.Right)
             {
                 this.treeViewTemplate.SelectedNode = null;
+                btnSetDefault.Enabled = false;
+                btnRename.Enabled = false;
+                btnMoveUp.Enabled = false;
+                btnMoveDown.Enabled = false;
+                btnDelete.Enabled = false;
+                btnExport.Enabled = false;
                 return;
             }            
         }
@@ -896,11 +907,16 @@ namespace Penguin.Dialogs
         /// <summary>
         /// Appends the default suffix to the node named mName. The folder is chosen from the
         /// numeric part of _IdDefault: for example, "Template_0002" gives 2 and searches the fixed
-        /// folder, while "Template_0004" gives 4 and searches the user folder. _IdDefault must
-        /// therefore contain an underscore followed by an integer.
+        /// folder, while "Template_0004" gives 4 and searches the user folder. An empty _IdDefault
+        /// (no default template) marks nothing; any other must contain an underscore followed by
+        /// an integer.
         /// </summary>
         private void SetDefaultTemplateNameOnTreeView(string mName)
         {
+            if (string.IsNullOrEmpty(_IdDefault))
+            {
+                return;
+            }
             if (Convert.ToInt32(_IdDefault.Split('_')[1]) <= 2)
             {
                 foreach (TreeNode node in this.treeViewTemplate.Nodes.Find("TemplateTreeView.FixTemplateFolder", false)[0].Nodes)
