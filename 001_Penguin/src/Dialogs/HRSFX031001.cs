@@ -209,7 +209,7 @@ namespace Penguin.Dialogs
                     isSuccess = false;
                     strMessage = _rm.GetString(StringResources.HRSFX031001_006, this._culInfo);
                 }
-                else if (this.txtInput.Text == this.strTemplateName)
+                else if (this.txtInput.Text.Trim() == this.strTemplateName)
                 {
                     isSuccess = false;
                     strMessage = _rm.GetString(StringResources.MESS18, this._culInfo);
@@ -218,7 +218,7 @@ namespace Penguin.Dialogs
                 {
                     for (int i = 0; i < this.usrTemplate.Count; i++)
                     {
-                        if (this.usrTemplate[i].Name == this.txtInput.Text)
+                        if (this.usrTemplate[i].Name == this.txtInput.Text.Trim())
                         {
                             isSuccess = false;
                             strMessage = this._rm.GetString(StringResources.MESS18, this._culInfo);
@@ -374,8 +374,8 @@ namespace Penguin.Dialogs
         /// </summary>
         public string TextName
         {
-            // The getter returns trimmed text, whereas validation in btnChange_Click compared the
-            // untrimmed text.
+            // The getter returns trimmed text, the same text that validation in btnChange_Click
+            // compares.
             get { return this.txtInput.Text.Trim(); }
             set
             {
