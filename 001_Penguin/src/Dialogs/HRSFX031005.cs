@@ -216,6 +216,7 @@ namespace Penguin.Dialogs
                 // Text shorter than the icon is raised to 40; taller text gets 20 pixels of
                 // padding.
                 this.lbContent.Height = contentSize.Height < iconHeight ? iconHeight : contentSize.Height + 20;
+                this.chkShowAgain.Top = this.lbContent.Bottom;
 
                 // Adds the non-client frame height back in; 50 pixels below the label leaves room
                 // for the button outside the painted border.
