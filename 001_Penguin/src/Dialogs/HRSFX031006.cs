@@ -191,8 +191,8 @@ namespace Penguin.Dialogs
         /// </summary>
         protected override void OnClosed(EventArgs e)
         {
-            // The first argument is true only when DialogResult is OK, which btnOK_Click sets only
-            // in modal mode; the second is the check box state at close time.
+            // The first argument is true only when DialogResult is OK, which a click on btnOK sets
+            // in both modes; the second is the check box state at close time.
             base.OnClosed(e);
             if (this._onCloseDelegate != null)
             {
@@ -464,7 +464,7 @@ namespace Penguin.Dialogs
           // btnOK
           // 
           this.btnOK.BackColor = System.Drawing.Color.Transparent;
-          this.btnOK.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+          this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
           this.btnOK.Location = new System.Drawing.Point(81, 87);
           this.btnOK.Name = "btnOK";
           this.btnOK.ReadOnly = false;
