@@ -206,10 +206,17 @@ namespace Penguin.Dialogs
       else
       {
         this.btnOK.Enabled = true;
-        // Keys are filtered to digits, but text set by other means (paste) is not, so this parse
-        // can throw on non-digits; a long digit string can also overflow int. Anything above the
-        // limit is rewritten to the limit, which raises TextChanged again and then returns here.
-        if (int.Parse(this.txtDeletePastData.Text) <= HRSFX032000.MaxTrenline)
+        // Keys are filtered to digits, but text set by other means (paste) is not, so text that
+        // does not parse as an int (non-digits, or a digit string too long for int) clears the box.
+        // Anything above the limit is rewritten to the limit, which raises TextChanged again and
+        // then returns here.
+        int iPastData;
+        if (!int.TryParse(this.txtDeletePastData.Text, out iPastData))
+        {
+          this.txtDeletePastData.Text = string.Empty;
+          return;
+        }
+        if (iPastData <= HRSFX032000.MaxTrenline)
           return;
         this.txtDeletePastData.Text = string.Concat((object) HRSFX032000.MaxTrenline);
       }
@@ -226,7 +233,13 @@ namespace Penguin.Dialogs
         this.btnOK.Enabled = true;
         // Same clamp as the past-data box: a value above HRSFX032000.MaxTrenline is replaced by
         // the limit, and the reassignment re-enters this handler once with an in-range value.
-        if (int.Parse(this.txtDeleteOldestOrder.Text) <= HRSFX032000.MaxTrenline)
+        int iOldest;
+        if (!int.TryParse(this.txtDeleteOldestOrder.Text, out iOldest))
+        {
+          this.txtDeleteOldestOrder.Text = string.Empty;
+          return;
+        }
+        if (iOldest <= HRSFX032000.MaxTrenline)
           return;
         this.txtDeleteOldestOrder.Text = string.Concat((object) HRSFX032000.MaxTrenline);
       }
