@@ -405,10 +405,11 @@ namespace Penguin.Dialogs
                         // With no records there is a single disabled "N/A" item, and the grid is
                         // disabled.
                         this.comboBox1.Items.Add(Const.HRSFX051020_N_A + _item);
+                        selectedIndex = 0;
                         this.comboBox1.Enabled = false;
                         this.ursDtViewCustom1.dataGridview.Enable = false;
                     }
-                    // In the empty case selectedIndex may be non-zero while only one item exists.
+                    // In the empty case selectedIndex has been reset to the single item.
                     this.comboBox1.SelectedIndex = selectedIndex;
                     this.button2.Enabled = true;
                     this.button4.Enabled = true;
