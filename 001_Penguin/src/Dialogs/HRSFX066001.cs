@@ -558,8 +558,8 @@ namespace Penguin.Dialogs
         private void HRSFX066001_KeyDown(object sender, KeyEventArgs e)
         {
             // KeyPreview is set on the form, so these keys reach the form even while a button or
-            // the grid has focus. Pressing Enter confirms the close order even when focus is on
-            // the Back button.
+            // the grid has focus. Pressing Enter while focus is on the Back button goes back;
+            // otherwise it confirms the close order.
             if (e.KeyCode == Keys.Escape)
             {
                 // Result 0 means cancel, the same as btnBack_Click.
@@ -568,11 +568,19 @@ namespace Penguin.Dialogs
             }
             // Keys.Enter and Keys.Return have the same value, so the second test adds nothing.
             // Setting DialogResult closes the modal dialog with the same result as clicking the
-            // Order button.
+            // focused Back button, or otherwise the Order button.
             if (e.KeyCode == Keys.Enter || e.KeyCode == Keys.Return)
             {
-                m_result = DEFINE.NUM_1;
-                DialogResult = DialogResult.OK;
+                if (btnBack.ContainsFocus)
+                {
+                    m_result = DEFINE.NUM_0;
+                    DialogResult = DialogResult.Cancel;
+                }
+                else
+                {
+                    m_result = DEFINE.NUM_1;
+                    DialogResult = DialogResult.OK;
+                }
             }
         }
 
