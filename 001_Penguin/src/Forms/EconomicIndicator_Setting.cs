@@ -85,12 +85,10 @@ namespace Penguin.Forms
 				this.chkILS.Visible = false;
 				this.picILS.Visible = false;
 				// 33 is the row pitch of the nation grid: the CZK/THB/ILS row sits at y=278 and
-				// the BRL/HUF row above it at y=245. The group box, panel, both buttons and the
-				// form all move or shrink by that amount together so the layout stays aligned.
+				// the BRL/HUF row above it at y=245. The group box, panel and form shrink by that
+				// amount together; the buttons keep their place inside the button panel.
 				this.gbNation.Size = new Size(this.gbNation.Width, this.gbNation.Height - 33);
 				this.pnNationSelection.Size = new Size(this.pnNationSelection.Width, this.pnNationSelection.Height - 33);
-				this.btnOK.Location = new Point(this.btnOK.Location.X, this.btnOK.Location.Y - 33);
-				this.btnCancel.Location = new Point(this.btnCancel.Location.X, this.btnCancel.Location.Y - 33);
 				base.Height -= 33;
 			}
 			// This is a copy, so editing LstCpCode in the dialog leaves the caller's list
@@ -260,6 +258,7 @@ namespace Penguin.Forms
 					this.lstNation.Add(this.chkCZK);
 					this.lstNation.Add(this.chkTHB);
 					this.lstNation.Add(this.chkILS);
+					this.iNumberOfChecked_Nation += this.CountCheckedExtraNations();
 				}
 			}
 			else if (this.rdEcoSource_Sylenex24.Checked)
@@ -274,6 +273,7 @@ namespace Penguin.Forms
 				this.picILS.Visible = false;
 				if (this.lstNation.Contains(this.chkHUF))
 				{
+					this.iNumberOfChecked_Nation -= this.CountCheckedExtraNations();
 					this.lstNation.Remove(this.chkHUF);
 					this.lstNation.Remove(this.chkCZK);
 					this.lstNation.Remove(this.chkTHB);
@@ -283,6 +283,19 @@ namespace Penguin.Forms
 			this.ResizeFormByEcoSource();
 			ControlBase.ResumeDrawing(this.flMainPanel);
 			this.flMainPanel.Refresh();
+		}
+
+		private int CountCheckedExtraNations()
+		{
+			int count = 0;
+			foreach (CustomCheckbox customCheckbox in new CustomCheckbox[] { this.chkHUF, this.chkCZK, this.chkTHB, this.chkILS })
+			{
+				if (customCheckbox.Checked)
+				{
+					count++;
+				}
+			}
+			return count;
 		}
 
 		/// <summary>
