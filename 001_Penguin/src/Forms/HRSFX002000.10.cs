@@ -498,7 +498,7 @@ namespace Penguin.Forms
 				}
 			}
 			// The count is capped at 5, so any larger collection falls into the case for 5.
-			int num = (5 > Penguin.AppCode.Data.Workspace.HRSFX06000Collection.Count) ? Penguin.AppCode.Data.Workspace.HRSFX06000Collection.Count : 5;
+			int num = (Penguin.AppCode.Data.Workspace.HRSFX06000Collection == null) ? 0 : ((5 > Penguin.AppCode.Data.Workspace.HRSFX06000Collection.Count) ? Penguin.AppCode.Data.Workspace.HRSFX06000Collection.Count : 5);
 			switch (num)
 			{
 			case 5:
@@ -532,7 +532,7 @@ namespace Penguin.Forms
 					}
 				}
 			}
-			int num = (5 > Penguin.AppCode.Data.Workspace.HRSFX06900Collection.Count) ? Penguin.AppCode.Data.Workspace.HRSFX06900Collection.Count : 5;
+			int num = (Penguin.AppCode.Data.Workspace.HRSFX06900Collection == null) ? 0 : ((5 > Penguin.AppCode.Data.Workspace.HRSFX06900Collection.Count) ? Penguin.AppCode.Data.Workspace.HRSFX06900Collection.Count : 5);
 			int j;
 			// Counts leading entries up to the cap. A null entry stops the count early, which
 			// makes the method return true.
