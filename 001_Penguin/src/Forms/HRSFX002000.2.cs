@@ -596,14 +596,14 @@ namespace Penguin.Forms
         {
             try
             {
-                // m_IsDisconnect is never cleared here, so once it is set, Disconnected runs on
-                // every tick. Any exception from it is caught and ignored so the timer keeps
+                // m_IsDisconnect is cleared after Disconnected runs, so each disconnect is handled
+                // once. Any exception from it is caught and ignored so the timer keeps
                 // running.
                 if (m_IsDisconnect)
                 {
                     Disconnected();
 
-                    m_IsDisconnect = true;
+                    m_IsDisconnect = false;
                 }
             }
             catch
