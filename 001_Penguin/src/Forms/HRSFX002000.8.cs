@@ -304,11 +304,12 @@ namespace Penguin.Forms
 				// Items are placed into slots by GetIndexMenuItem. Spot-order items are shifted
 				// past all change-rate items, and future-order items are shifted past both.
 				// Example: with 2 change-rate items, a spot order whose base index is 5 goes to
-				// slot 7.
+				// slot 7. Slots run past 42 by at most twice the item count: the shift plus the
+				// collisions.
 				if (_added)
 				{
 					// sort
-					ToolStripMenuItem[] arr = new ToolStripMenuItem[43];
+					ToolStripMenuItem[] arr = new ToolStripMenuItem[43 + 2 * wsMenu.DropDownItems.Count];
 
 					for (int index = 0; index < wsMenu.DropDownItems.Count; index++)
 					{
