@@ -546,27 +546,27 @@ namespace Penguin.Forms
                             {
                                 //Start
                                 chartLogDtos _chart_log_dtos_temp = chartlogDto.chartLogDtos[0];
-                                // Double.Parse uses the current culture and throws on a
-                                // non-numeric string. That includes the "-.-----" placeholder
-                                // written by LoadDataByDisconnect, if it is still held for a
-                                // symbol that the server returns.
+                                // Values use the current culture. A held value that does not
+                                // parse, such as the "-.-----" placeholder written by
+                                // LoadDataByDisconnect, gives way to the returned value.
                                 double _ask_high_price_new = Double.Parse(chartlogDto.chartLogDtos[0].askHighPrice);
                                 double _ask_low_price_new = Double.Parse(chartlogDto.chartLogDtos[0].askLowPrice);
                                 double _bid_high_price_new = Double.Parse(chartlogDto.chartLogDtos[0].bidHighPrice);
                                 double _bid_low_price_new = Double.Parse(chartlogDto.chartLogDtos[0].bidLowPrice);
-                                if (_ask_high_price_new < Double.Parse(Penguin.AppCode.Chart.Data.OHLC.Instance().ChartLogs[i].chartLogDtos[0].askHighPrice))
+                                double _held_price;
+                                if (Double.TryParse(Penguin.AppCode.Chart.Data.OHLC.Instance().ChartLogs[i].chartLogDtos[0].askHighPrice, out _held_price) && _ask_high_price_new < _held_price)
                                 {
                                     _chart_log_dtos_temp.askHighPrice = Penguin.AppCode.Chart.Data.OHLC.Instance().ChartLogs[i].chartLogDtos[0].askHighPrice;
                                 }
-                                if (_ask_low_price_new > Double.Parse(Penguin.AppCode.Chart.Data.OHLC.Instance().ChartLogs[i].chartLogDtos[0].askLowPrice))
+                                if (Double.TryParse(Penguin.AppCode.Chart.Data.OHLC.Instance().ChartLogs[i].chartLogDtos[0].askLowPrice, out _held_price) && _ask_low_price_new > _held_price)
                                 {
                                     _chart_log_dtos_temp.askLowPrice = Penguin.AppCode.Chart.Data.OHLC.Instance().ChartLogs[i].chartLogDtos[0].askLowPrice;
                                 }
-                                if (_bid_high_price_new < Double.Parse(Penguin.AppCode.Chart.Data.OHLC.Instance().ChartLogs[i].chartLogDtos[0].bidHighPrice))
+                                if (Double.TryParse(Penguin.AppCode.Chart.Data.OHLC.Instance().ChartLogs[i].chartLogDtos[0].bidHighPrice, out _held_price) && _bid_high_price_new < _held_price)
                                 {
                                     _chart_log_dtos_temp.bidHighPrice = Penguin.AppCode.Chart.Data.OHLC.Instance().ChartLogs[i].chartLogDtos[0].bidHighPrice;
                                 }
-                                if (_bid_low_price_new > Double.Parse(Penguin.AppCode.Chart.Data.OHLC.Instance().ChartLogs[i].chartLogDtos[0].bidLowPrice))
+                                if (Double.TryParse(Penguin.AppCode.Chart.Data.OHLC.Instance().ChartLogs[i].chartLogDtos[0].bidLowPrice, out _held_price) && _bid_low_price_new > _held_price)
                                 {
                                     _chart_log_dtos_temp.bidLowPrice = Penguin.AppCode.Chart.Data.OHLC.Instance().ChartLogs[i].chartLogDtos[0].bidLowPrice;
                                 }
