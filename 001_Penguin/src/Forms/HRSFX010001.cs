@@ -82,13 +82,13 @@ namespace Penguin.Forms
 
 
             //강제로 선입력내용을 보여준다.
-            txtLotNumber.Text = m_Paras.LotNumber;
-            txtAllowedSlip.Text = m_Paras.AllowedSlip ;
-            txtAcceptSpread.Text = m_Paras.AcceptSpread;
-            txtLimit.Text = m_Paras.Limit;
-            txtStopLoss.Text = m_Paras.StopLoss;
-            txtCloseLimit.Text = m_Paras.CloseLimit;
-            txtCloseStopLoss.Text = m_Paras.CloseStopLoss;
+            strTempLotNumber = txtLotNumber.Text = m_Paras.LotNumber;
+            strTempAllowedSlip = txtAllowedSlip.Text = m_Paras.AllowedSlip ;
+            strTempAcceptSpread = txtAcceptSpread.Text = m_Paras.AcceptSpread;
+            strTempLimit = txtLimit.Text = m_Paras.Limit;
+            strTempStopLoss = txtStopLoss.Text = m_Paras.StopLoss;
+            strTempCloseLimit = txtCloseLimit.Text = m_Paras.CloseLimit;
+            strTempCloseStopLoss = txtCloseStopLoss.Text = m_Paras.CloseStopLoss;
 
 
             // event
