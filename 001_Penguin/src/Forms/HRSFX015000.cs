@@ -200,26 +200,26 @@ namespace Penguin.Forms
             // Each list is indexed by row 0..MAXITEM-1 in MailSet order, so both lists must keep
             // exactly MAXITEM entries. The strings become combo names, and the GetDataFrom methods
             // dispatch on those names.
-            webItemNames.Add("WebOrderFlg");
-            webItemNames.Add("WebOrderDeliverFlg");
-            webItemNames.Add("WebCancelOrderFlg");
-            webItemNames.Add("WebPaymentConfirmFlg");
-            webItemNames.Add("WebAlertDeliverFlg");
+            webItemNames.Add(WEBORDERRECEIPT);
+            webItemNames.Add(WEBORDERCONTRACT);
+            webItemNames.Add(WEBCANCELLATIONORDER);
+            webItemNames.Add(WEBPAYMENTCONFIRM);
+            webItemNames.Add(WEBALERTMAIL);
             // Disabled buttons raise no mouse events of their own, so the form finds the child
             // under the cursor and shows that child's tooltip itself for 5 seconds, offset down by
             // the header height.
-            webItemNames.Add("WebStoporddeliverFlg");
-            webItemNames.Add("SwapTransferWebFlg");
-            webItemNames.Add("LoginWebFlg");
+            webItemNames.Add(WEBLOSSCUTTING);
+            webItemNames.Add(WEBSWAPTRANSER);
+            webItemNames.Add(LOGINWEBFLG);
 
-            mobileItemNames.Add("MobileOrderFlg");
-            mobileItemNames.Add("MobileOrderDeliverFlg");
-            mobileItemNames.Add("MobileCancelOrderFlg");
-            mobileItemNames.Add("MobilePaymentConfirmFlg");
-            mobileItemNames.Add("MobileAlertDeliverFlg");
-            mobileItemNames.Add("MobileStoporddeliverFlg");
-            mobileItemNames.Add("SwapTransferMobileFlg");
-            mobileItemNames.Add("LoginMobileFlg");
+            mobileItemNames.Add(MOBILEORDERRECEIPT);
+            mobileItemNames.Add(MOBILEORDERCONTRACT);
+            mobileItemNames.Add(MOBILECANCELLATIONORDER);
+            mobileItemNames.Add(MOBILEPAYMENTCONFIRM);
+            mobileItemNames.Add(MOBILEALERTMAIL);
+            mobileItemNames.Add(MOBILELOSSCUTTING);
+            mobileItemNames.Add(MOBILESWAPTRANSER);
+            mobileItemNames.Add(LOGINMOBILEFLG);
 
             base.setupControlsEN();
 
