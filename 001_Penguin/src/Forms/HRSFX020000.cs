@@ -2963,10 +2963,29 @@ namespace Penguin.Forms
                         var cp = _currencyPairList[srcIndex];
                         _currencyPairList.RemoveAt(srcIndex);
                         _currencyPairList.Insert(rmIndex, cp);
+                        MoveItem(_rawData, srcIndex, rmIndex);
+                        MoveItem(_arrowBid, srcIndex, rmIndex);
+                        MoveItem(_arrowAsk, srcIndex, rmIndex);
                         _hrsfx020001.updateData(_currencyPairDisplayCnt, _currencyPairList);
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// Moves one entry of a per-tile list so it follows the tile order; lists without that
+        /// entry are left as they are.
+        /// </summary>
+        private static void MoveItem<T>(List<T> list, int from, int to)
+        {
+            if (list == null || from >= list.Count || to >= list.Count)
+            {
+                return;
+            }
+
+            var item = list[from];
+            list.RemoveAt(from);
+            list.Insert(to, item);
         }
 
         /// <summary>
