@@ -1930,12 +1930,12 @@ namespace Penguin.Forms
 					string text5 = CalculatePercentChange(priceAndQuotation.ChangeRatio, priceAndQuotation.PreviousClosePrice);
 					// Values are positional and must follow the column order Ratelist_0 to
 					// Ratelist_13.
-					_dgv.Rows.Add(symbolText, bidRate, askRate, stardardLotNumber, lotAmount, openPrice, text, text2, text3, previousClosePrice, text4, num3.ToString("F2"), text5, "");
-					((Controls.Datagridview.TickRateCell)_dgv.Rows[i].Cells["Ratelist_13"]).AddRate(bidRate);
+					int rowIndex = _dgv.Rows.Add(symbolText, bidRate, askRate, stardardLotNumber, lotAmount, num3.ToString("F2"), openPrice, text, text3, text2, text4, text5, previousClosePrice, "");
+					((Controls.Datagridview.TickRateCell)_dgv.Rows[rowIndex].Cells["Ratelist_13"]).AddRate(bidRate);
 					// The Tag carries the symbol code that LoadData and the order paths match
 					// against; the Value holds the display text.
-					_dgv.Rows[i].Cells["Ratelist_0"].Tag = CP[i].SymbolCode;
-					_dgv.Rows[i].Cells["Ratelist_11"].Style.ForeColor = UpdatePercentChangeTextColor(text5);
+					_dgv.Rows[rowIndex].Cells["Ratelist_0"].Tag = CP[i].SymbolCode;
+					_dgv.Rows[rowIndex].Cells["Ratelist_11"].Style.ForeColor = UpdatePercentChangeTextColor(text5);
 					if (arrowAsk != null)
 					{
 						arrowAsk.Add(0);
@@ -2669,14 +2669,21 @@ namespace Penguin.Forms
 				ReOrderDGVColumns(m_LotDisplayCols);
 				_CPsDisplayCnt = settingData.CPDisplayCount;
 				_CPsList.Clear();
-				int num2 = _CPsDisplayCnt;
+				int num2 = 0;
+				int num3 = 0;
 				foreach (string cP in settingData.CPList)
 				{
-					// Lot mode skips null codes.
-					if (!(cP == null))
+					// Lot mode skips null codes and codes missing from the master list. num2 counts the
+					// pairs kept among the first _CPsDisplayCnt entries, which corrects the shown count.
+					if (!(cP == null) && GetItem(cP) != null)
 					{
 						_CPsList.Add(GetItem(cP));
+						if (num3 < _CPsDisplayCnt)
+						{
+							num2++;
+						}
 					}
+					num3++;
 				}
 				foreach (CURRENCYPAIR item in CurencyPairs.Instance().Master)
 				{
@@ -3282,9 +3289,9 @@ namespace Penguin.Forms
 		{
 			HRSFX032006 dialog = new HRSFX032006(this);
 			AlertSetting alertSetting = new AlertSetting();
-			string rateType = _dgv.Rows[_cellRowIndex].Cells["Ratelist_1"].Value.ToString();
+			string rateType = _dgv.Rows[_cellRowIndex].Cells["Ratelist_0"].Value.ToString();
 			string text = (_dgv.Columns[_cellColumnIndex].Name.Equals("Ratelist_2") ? "Ask" : "Bid");
-			string rateValue = ((text == "Ask") ? _dgv.Rows[_cellRowIndex].Cells["Ratelist_2"].Value.ToString() : _dgv.Rows[_cellRowIndex].Cells["Ratelist_6"].Value.ToString());
+			string rateValue = ((text == "Ask") ? _dgv.Rows[_cellRowIndex].Cells["Ratelist_2"].Value.ToString() : _dgv.Rows[_cellRowIndex].Cells["Ratelist_1"].Value.ToString());
 			alertSetting.RateType = rateType;
 			alertSetting.RateValue = rateValue;
 			alertSetting.BidAsk = text;
@@ -3490,7 +3497,7 @@ namespace Penguin.Forms
 				{
 					flag = true;
 				}
-				else if (int.Parse(text) == 0)
+				else if (decimal.Parse(text) == 0m)
 				{
 					flag = true;
 				}
