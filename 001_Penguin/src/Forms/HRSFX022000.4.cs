@@ -43,7 +43,11 @@ namespace Penguin.Forms
 							{
 								_dtTemp.Rows[si][Const_Penguin.dtTemp_ORDER_STATUS_NO_Index] = 0;
 							}
-							if (lstUpdate[cnt].OrderStatus.Equals(ORDER_STATUS_1_VALUE))
+							if (lstUpdate[cnt].OrderStatus == null)
+							{
+								// A null status keeps the row's status text.
+							}
+							else if (lstUpdate[cnt].OrderStatus.Equals(ORDER_STATUS_1_VALUE))
 							{
 								_dtTemp.Rows[si][Const_Penguin.dtTemp_ORDER_STATUS_Index] = rm.GetString(CommonMultiLanguageConst.STR_ORDER_STATUS_1, _culInfo);
 							}
