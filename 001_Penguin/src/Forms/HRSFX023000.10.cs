@@ -201,7 +201,7 @@ namespace Penguin.Forms
 							        // string, and fn.afm formats that string with a screen format
 							        // key.
 							        string temp = lstUpdate[index1].OrderExpireDate +
-							                      "YYYYMMDD_WITH_SPACE" +
+							                      " " +
 							                      lstUpdate[index1].OrderExpireTime;
 							        m_tableDGV2.Rows[index2][CN.ORDER_EXPIRE_DATETIME] =
 							            fn.afm(temp, 0, "SCRID1_FORMAT07");
@@ -234,7 +234,7 @@ namespace Penguin.Forms
 							            lstUpdate[index1].OrderExpireTime != string.Empty)
 							        {
 							            string strTime = lstUpdate[index1].OrderExpireDate +
-							                             "YYYYMMDD_WITH_SPACE" +
+							                             " " +
 							                             lstUpdate[index1].OrderExpireTime;
 							            m_tableDGV2.Rows[index2][CN.ORDER_EXPIRE_DATETIME_DISPLAY] =
 							                fn.afm(strTime, 0, "SCRID1_FORMAT07");
@@ -477,7 +477,7 @@ namespace Penguin.Forms
 
 						// After an order row changes, the linked position row is rebuilt so that
 						// its closing price columns reflect the change.
-						UpdateSettlePosition(lstUpdate[index1].PositionId, lstUpdate[index1].OrderType, CurencyPairs.Instance().GetDecimalEffectiveDigitWithMasterIndexSortedList(m_tableDGV2.Rows[index2][CN.SYMBOL_CODE].ToString()));
+						UpdateSettlePosition(lstUpdate[index1].PositionId, lstUpdate[index1].OrderType ?? string.Empty, CurencyPairs.Instance().GetDecimalEffectiveDigitWithMasterIndexSortedList(m_tableDGV2.Rows[index2][CN.SYMBOL_CODE].ToString()));
 
 						// Detection End of Process
 						break;
