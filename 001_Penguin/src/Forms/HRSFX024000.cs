@@ -460,7 +460,7 @@ namespace Penguin.Forms
 						}
 						else
 						{
-							m_tbData.Rows[j][3] = "-";
+							m_tbData.Rows[j][3] = "0";
 						}
 						m_tbData.Rows[j][4] = CommonUtility.FormatPrice(lstUpdate.ElementAt(i).buyExecPrice);
 						m_tbData.Rows[j][5] = CommonUtility.FormatPrice(lstUpdate.ElementAt(i).orderRequiredMargin);
@@ -1908,8 +1908,9 @@ namespace Penguin.Forms
 	        }
 
 			// Column names missing from a shorter list are appended in grid order, so the full
-			// list always has TOTAL_NUMBER_COLUMN entries to pick from.
-			if (m_ColListFromTbSetting.Count < TOTAL_NUMBER_COLUMN)
+			// list always has TOTAL_NUMBER_COLUMN entries to pick from. A legacy list of 12 entries
+			// is completed by the insert below instead.
+			if (m_ColListFromTbSetting.Count < TOTAL_NUMBER_COLUMN && settingData.DisplayColumnList.Count != 12)
 			{
                 for (int k = m_ColListFromTbSetting.Count + 1; k <= TOTAL_NUMBER_COLUMN; k++)
 				{
@@ -2345,7 +2346,16 @@ namespace Penguin.Forms
 			RawPosition _rawPos = RawPosition.Instance();
 
 			string currencyPairText = m_positionSumUp.SelectedRows[0].Cells["column" + 0].Value.ToString();
-			CURRENCYPAIR currencyPair = CurencyPairs.Instance().GetCurrencyPairWithMasterIndexSortedList(currencyPairText);
+			string symbolCodeOfRow = currencyPairText;
+			for (int j = 0; j < m_tbData.Rows.Count; j++)
+			{
+				if (currencyPairText.Equals(m_tbData.Rows[j]["column" + 0].ToString()))
+				{
+					symbolCodeOfRow = m_tbData.Rows[j]["column" + 0 + "CurrencyPairCode"].ToString();
+					break;
+				}
+			}
+			CURRENCYPAIR currencyPair = CurencyPairs.Instance().GetCurrencyPairWithMasterIndexSortedList(symbolCodeOfRow);
 			if (currencyPair != null)
 			{
 				int decimalDigit;
