@@ -336,8 +336,8 @@ namespace Penguin.Forms
             this.FormatNumber((Label)m_LabelsValue[3], accountMarginInfo.PaymentPossibleAmount, 0);
             this.FormatNumber((Label)m_LabelsValue[4], accountMarginInfo.PaymentScheduledAmount, 0);
             // OrderRequiredMargin must not be null here. The ratio cell is blanked only when the
-            // value is exactly the string "[0]".
-            if (accountMarginInfo.OrderRequiredMargin.Equals("[0]"))
+            // value is exactly the string "0".
+            if (accountMarginInfo.OrderRequiredMargin.Equals("0"))
                 ((Label)m_LabelsValue[5]).Text = "";
             else
                 this.FormatNumberRatio((Label)m_LabelsValue[5], accountMarginInfo.MarginMaintenanceRatio, 2);
