@@ -759,11 +759,11 @@ namespace Penguin.Forms
                                     }
                                     else if (Math.Abs(yMouse) > Math.Abs(xMouse))
                                     {
-                                        _tempTrendLine.BeginPoint = new PointF(x1, y1 + yMouse);
-                                        _tempTrendLine.EndMove = new PointF(x2, y2 + yMouse);
+                                        _tempTrendLine.BeginPoint = new PointF(x1, top + y1 + yMouse);
+                                        _tempTrendLine.EndMove = new PointF(x2, top + y2 + yMouse);
                                         if (_currentTrendLine as FiboExpansion != null)
                                         {
-                                            _tempTrendLine.VertexMove = new PointF(x3, y3 + yMouse);
+                                            _tempTrendLine.VertexMove = new PointF(x3, top + y3 + yMouse);
                                         }
                                     }
                                     // The magnet snaps the clone's points before price and time
