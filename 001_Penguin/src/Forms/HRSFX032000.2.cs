@@ -217,6 +217,7 @@ public partial class HRSFX032000:MDIForm,Penguin.Controls.Components.IPDateTimeP
             {
                 _isDateChart = true;
 
+                string prevComCod = _comCod;
                 _comCod = CurrentcyLut[cbbcurrentpair.Items[_currencyIndex].ToString()];
                 // currentCp is looked up only when it has no symbol code yet. Otherwise the value
                 // set by the last restart is kept.
@@ -235,9 +236,10 @@ public partial class HRSFX032000:MDIForm,Penguin.Controls.Components.IPDateTimeP
                 //수정 : 중복된 주기와 심벌, Xa에 대한 데이터인 경우 데이터 목록이 재요청되지 않도록 한다.
                 if (_dataThread != null)
                 {
-                    // If the current provider already has this date as its key, nothing is
-                    // requested again, and the existing subscription stays in place.
-                    if (_dataThread.m_strKey == strRDate)
+                    // If the current provider already has this date as its key for the same pair
+                    // and interval, nothing is requested again, and the existing subscription
+                    // stays in place.
+                    if (_dataThread.m_strKey == strRDate && prevComCod == _comCod && IntervalString == IntervalLut[_timeUnitSelectedKey])
                         return;
 
                     // Detach only after the early return above, so an unchanged date keeps
