@@ -873,7 +873,7 @@ namespace Penguin.Forms
                                 {
                                     _techChart7CountDecimal = 0;
                                     _chartValueTech7 = (xutil.MapYToValueTechnical(_tech7MinMax[0], _tech7MinMax[1],
-                                        chartTech7.Height - (0 + iBottomMarginTech), pointDouble.Y - iMarginTopTech7, true, _techChart7CountDecimal));
+                                        chartTech7.Height - (iMarginTopTech7 + iBottomMarginTech), pointDouble.Y - iMarginTopTech7, true, _techChart7CountDecimal));
                                 }
                                 else if (className == js.bta(235316))
                                 {
