@@ -275,8 +275,8 @@ namespace Penguin.AppCode.Chart
             m_arrLineWidth.Add(obj.LineWidthDIMinus);
             m_arrLineWidth.Add(obj.LineWidthADX);
             m_arrLineWidth.Add(obj.LineWidthADXR);
-            // Visibility is taken from this instance, while every other value comes from obj.
-            m_bVisible = this.VisibleChartDMI;
+            // Visibility is taken from obj, like every other value.
+            m_bVisible = obj.VisibleChartDMI;
         }
 
         public override string ToString()
