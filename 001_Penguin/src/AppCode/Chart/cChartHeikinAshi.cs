@@ -186,8 +186,8 @@ namespace Penguin.AppCode.Chart
             m_arrColors.Add(obj.ColorCandleNegativeLineFill);
             m_arrColors.Add(obj.ColorCandleConcurrentLine);
 
-            // Read from this instance, not from obj.
-            m_bVisible = VisibleChartHeikinAshi;
+            // Read from obj, like the lists above.
+            m_bVisible = obj.VisibleChartHeikinAshi;
         }
 
         /// <summary>
