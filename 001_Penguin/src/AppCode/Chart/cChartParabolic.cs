@@ -170,7 +170,7 @@ namespace Penguin.AppCode.Chart
 
         /// <summary>
         /// The order is buy before sell in every list: toggles, params 0 to 2, colours, styles and
-        /// widths. The visibility flag comes from this instance, not from obj.
+        /// widths. The visibility flag comes from obj as well.
         /// </summary>
         public void transferData(cChartParabolic obj)
         {
@@ -191,7 +191,7 @@ namespace Penguin.AppCode.Chart
             m_arrLineWidth.Add(obj.LineWidthBuy);
             m_arrLineWidth.Add(obj.LineWidthSell);
 
-            m_bVisible = VisibleChartParabolic;
+            m_bVisible = obj.VisibleChartParabolic;
         }
         /// <summary>
         /// The output has 11 fields. Parameters come first, unlike the other indicators, and styles
