@@ -582,9 +582,8 @@ namespace Penguin.AppCode.Chart
             this.m_arrLineWidth.Add(obj.LineWidthPCI);
             this.m_arrLineWidth.Add(obj.LineWidthPCIPercent);
             this.m_arrLineWidth.Add(obj.LineWidthPCIPercentSlow);
-            // Visibility is read from this instance rather than from obj, unlike every other value
-            // copied here.
-            this.m_bVisible = VisibleChartPsychologicalLine;
+            // Visibility is read from obj, like every other value copied here.
+            this.m_bVisible = obj.VisibleChartPsychologicalLine;
         }
 
         /// <summary>
