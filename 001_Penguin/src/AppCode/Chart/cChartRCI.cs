@@ -776,7 +776,7 @@ namespace Penguin.AppCode.Chart
 	    m_arrLineWidth.Add(obj.LineWidthLongTerm);
 
 	    // 表示切替 
-	    m_bVisible = VisibleChartRCI;
+	    m_bVisible = obj.VisibleChartRCI;
 	}
 
 	/**
@@ -1245,7 +1245,7 @@ namespace Penguin.AppCode.Chart
 	    m_arrLineWidth.Add(obj.LineWidthLongTerm);
 
 	    // 表示切替 
-	    m_bVisible = VisibleChartROC;
+	    m_bVisible = obj.VisibleChartROC;
 	}
 
 
