@@ -606,9 +606,8 @@ namespace Penguin.AppCode.Chart
             m_arrLineStyle.Add(obj.LineTypeLine4);
             m_arrLineStyle.Add(obj.LineTypeLine5);
 
-            // Visibility comes from this instance, not from obj. When obj is another object, its
-            // VisibleChartRSI is ignored.
-            m_bVisible = VisibleChartRSI;
+            // Visibility comes from obj, like the lists above.
+            m_bVisible = obj.VisibleChartRSI;
 
 
 
