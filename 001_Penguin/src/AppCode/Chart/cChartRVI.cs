@@ -217,8 +217,8 @@ namespace Penguin.AppCode.Chart
             m_arrLineWidth.Add(obj.LineWidthRVITerm);
             m_arrLineWidth.Add(obj.LineWidthSignalTerm);
 
-            // Visibility is taken from this instance, not from obj.
-            m_bVisible = VisibleChartRVI;
+            // Visibility is taken from obj, like the lists above.
+            m_bVisible = obj.VisibleChartRVI;
 
         }
         /// <summary>
