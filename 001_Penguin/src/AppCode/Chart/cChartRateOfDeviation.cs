@@ -278,7 +278,7 @@ namespace Penguin.AppCode.Chart
 
         /// <summary>
         /// Each base list gets three entries in short, mid and long order. Visibility comes from
-        /// this instance, not from obj.
+        /// obj as well.
         /// </summary>
         public void transferData(cChartRateOfDeviation obj)
         {
@@ -298,7 +298,7 @@ namespace Penguin.AppCode.Chart
             this.m_arrLineWidth.Add(obj.LineWidthShortTerm);
             this.m_arrLineWidth.Add(obj.LineWidthMidTerm);
             this.m_arrLineWidth.Add(obj.LineWidthLongTerm);
-            this.m_bVisible = VisibleChartRateOfDeviation;
+            this.m_bVisible = obj.VisibleChartRateOfDeviation;
         }
 
         /// <summary>
