@@ -95,7 +95,7 @@ namespace Penguin.AppCode.Chart
             m_arrLineWidth.Add(obj.LineWidthSpanB);
             m_arrLineWidth.Add(obj.LineWidthLateLine);
 
-            m_bVisible = VisibleSpanModel;
+            m_bVisible = obj.VisibleSpanModel;
         }
     }
 
