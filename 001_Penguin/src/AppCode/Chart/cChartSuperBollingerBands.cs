@@ -841,7 +841,7 @@ namespace Penguin.AppCode.Chart
             // Only lines have styles and widths. These two lists hold eight entries each, and
             // fills have none.
             base.m_arrToggles.Add(obj.ToggleDeviationAUp);
-            // Visibility is taken from this instance's VisibleSuperBollinger, not from obj.
+            // Visibility is taken from obj's VisibleSuperBollinger, like the lists.
             base.m_arrToggles.Add(obj.ToggleStandardLine);
             base.m_arrToggles.Add(obj.ToggleDeviationADown);
             base.m_arrToggles.Add(obj.ToggleDeviationBDown);
@@ -885,7 +885,7 @@ namespace Penguin.AppCode.Chart
             base.m_arrLineWidth.Add(obj.LineWidthDeviationBDown);
             base.m_arrLineWidth.Add(obj.LineWidthDeviationCDown);
             base.m_arrLineWidth.Add(obj.LineWidthChikouSpanLine);
-            base.m_bVisible = this.VisibleSuperBollinger;
+            base.m_bVisible = obj.VisibleSuperBollinger;
         }
 
         /// <summary>
