@@ -155,8 +155,8 @@ namespace Penguin.AppCode.Chart
             m_arrLineWidth.Add(obj.LineWidthMidTerm);
             m_arrLineWidth.Add(obj.LineWidthLongTerm);
 
-            // Reads this instance's own flag, not the flag of obj.
-            m_bVisible = VisibleExponentiation;
+            // Reads the flag of obj.
+            m_bVisible = obj.VisibleExponentiation;
         }
 
         /// <summary>
