@@ -205,7 +205,7 @@ namespace Penguin.AppCode.Chart
 
         /// <summary>
         /// Rebuilds the shared lists from obj, one entry each, except three params in the order
-        /// Param1 to Param3. Visibility is taken from this instance, not from obj.
+        /// Param1 to Param3. Visibility is taken from obj as well.
         /// </summary>
         public void transferData(cChartUltimateOscillator obj)
         {
@@ -219,7 +219,7 @@ namespace Penguin.AppCode.Chart
             m_arrLineStyle.Add(obj.LineUOSI);
             m_arrLineWidth.Add(obj.LineWidthUOSI);
 
-            this.m_bVisible = VisibleChartUltimateOscillator;
+            this.m_bVisible = obj.VisibleChartUltimateOscillator;
         }
 
         public override string ToString()
