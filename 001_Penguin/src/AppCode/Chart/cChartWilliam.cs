@@ -516,8 +516,8 @@ namespace Penguin.AppCode.Chart
 			m_arrLineWidth.Add(obj.LineWidthMidTerm);
 			m_arrLineWidth.Add(obj.LineWidthLongTerm);
 
-			// The visibility flag is taken from this instance, not from obj.
-			m_bVisible = VisibleChartWilliam;
+			// The visibility flag is taken from obj, like the lists above.
+			m_bVisible = obj.VisibleChartWilliam;
 
 		}
 
