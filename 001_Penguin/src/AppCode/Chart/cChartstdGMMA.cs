@@ -77,7 +77,7 @@ namespace Penguin.AppCode.Chart
                 m_arrLineStyle.Add(obj.LineTypeTermArr[i]);
                 m_arrLineWidth.Add(obj.LineWidthTermArr[i]);
             }
-            m_bVisible = VisibleGMMA;
+            m_bVisible = obj.VisibleGMMA;
         }
     }
 }
