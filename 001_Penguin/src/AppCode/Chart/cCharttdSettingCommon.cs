@@ -120,7 +120,7 @@ namespace Penguin.AppCode.Chart
             m_arrLineStyle.Add(obj.LineBIDASKASK);
             m_arrLineStyle.Add(obj.LineCurrentRateLine);
 
-            m_bVisible = VisibleSettingCommon;
+            m_bVisible = obj.VisibleSettingCommon;
         }
     }
 }
