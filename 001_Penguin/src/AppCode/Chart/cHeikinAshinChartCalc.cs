@@ -664,11 +664,11 @@ namespace Penguin.AppCode.Chart
 				drawPositionInforLine(_Gd, _AllWidth, _AllHeight, _Width, _Height, range, _X, _Y, m_arrSetting, false, _DecimalEffectiveDigit);
 			}
 			// Rate type 3 draws two icons. The order of ask and bid depends on the trade type.
-			if (m_arrOtherChartSetting.IsCurrentRateDisplay && m_arrOtherChartSetting.CurrentRateType == 3)
+			if (m_arrOtherChartSetting.IsCurrentRateDisplay && m_arrOtherChartSetting.CurrentRateType == 3 && detailSetting != null)
 			{
 				int iconIndex = 0;
 				cChartHeikinAshinCalcData currentData = (cChartHeikinAshinCalcData)m_arrChartCalcData[m_ValidID];
-				// detailSetting comes from m_arrSetting[30] and must not be null here.
+				// detailSetting comes from m_arrSetting[30]; the icons are drawn only when it is set.
 				Font rateFont = new Font(FontManager.GetInstance().DefaultFont.FontFamily, detailSetting.CurrentRateTextSize, GraphicsUnit.Pixel);
 				Color currentPriceTextColor = detailSetting.CurrentRateTextColor;
 				do
