@@ -204,6 +204,29 @@ namespace Penguin.Tests
             ChartDataManager.Clear();
         }
 
+        private class UnreachableFeed : cDataThread
+        {
+            public UnreachableFeed() : base(null, UsdJpy, null, "B", "B", "5", 0) { }
+
+            public override string CallWebService()
+            {
+                throw new System.Net.WebException("the trading server is unreachable");
+            }
+        }
+
+        [Fact]
+        public void AFeedWhoseRequestFailsEndsAsALoadError()
+        {
+            cDataThread feed = new UnreachableFeed();
+            feed.RefreshData();
+            DateTime until = DateTime.Now.AddSeconds(10);
+            while (feed.State == CommonValue.RefreshDataStateEnum.LOADING && DateTime.Now < until)
+            {
+                Thread.Sleep(50);
+            }
+            Assert.Equal(CommonValue.RefreshDataStateEnum.LOADERROR, feed.State);
+        }
+
         [Fact]
         public void TemplatesStartWithTheFixedOnesAndKeepOneDefaultAndOneLastTemplate()
         {
