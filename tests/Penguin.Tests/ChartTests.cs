@@ -228,6 +228,23 @@ namespace Penguin.Tests
         }
 
         [Fact]
+        public void AChartLogLineKeepsItsPricesWhereTheDecimalSeparatorIsAComma()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                cCandleChartData bar = new cCandleChartData("2024/01/01 09:00:00,100.5,101.25,99.75,100.125,100.52,101.27,99.77,100.145", "yyyy/MM/dd HH:mm:ss");
+                Assert.Equal(100.5, bar.m_arrValue[cCandleChartData.CANDLE_CHARTVALUE_BIDOPEN_INDEX], 9);
+                Assert.Equal(100.145, bar.m_arrValue[cCandleChartData.CANDLE_CHARTVALUE_ASKCLOSE_INDEX], 9);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
         public void TemplatesStartWithTheFixedOnesAndKeepOneDefaultAndOneLastTemplate()
         {
             if (PenguinApplicationSetting.Instance().Chart == null)
