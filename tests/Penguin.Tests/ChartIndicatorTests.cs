@@ -193,6 +193,16 @@ namespace Penguin.Tests
         }
 
         [Fact]
+        public void StochasticsWithAMissingBar()
+        {
+            ArrayList bars = Bars();
+            bars[5] = null;
+            cChartCalc calc = Run(new StochasticsCalc(bars, Params(4, 3, 2), null, "USDJPY", "5"));
+            // The newest %K window (bars 0 to 3) does not reach the missing bar.
+            Assert.Equal(500.0 / 7, V(calc, 0, StochasticsData.KValueIndex), 9);
+        }
+
+        [Fact]
         public void ParabolicSar()
         {
             cChartCalc calc = Run(new ParabolicCalc(Bars(), Params(0.02, 0.2, 0.02), null, "USDJPY", "5"));
