@@ -362,6 +362,27 @@ namespace Penguin.Tests
         }
 
         [Fact]
+        public void AnEmptiedRateListIsSavedSoTheListsAfterItAreReadBackInPlace()
+        {
+            LotNumberSetting setting = LotNumberSetting.Instance();
+            System.Collections.ArrayList lots = new System.Collections.ArrayList(setting.LstLotSetting), rates = new System.Collections.ArrayList(setting.LstRateInputSetting),
+                trails = new System.Collections.ArrayList(setting.LstRateDiffTrailInputSetting), amounts = new System.Collections.ArrayList(setting.LstAmountInputSetting);
+            try
+            {
+                // The rate list's Delete on the lot page can remove all its entries.
+                LotNumberSetting.UpdateData(lots, new System.Collections.ArrayList(), trails, amounts);
+                setting.Load(setting.Save());
+                Assert.Equal(lots.ToArray(), setting.LstLotSetting.ToArray());
+                Assert.Equal(trails.ToArray(), setting.LstRateDiffTrailInputSetting.ToArray());
+                Assert.Equal(amounts.ToArray(), setting.LstAmountInputSetting.ToArray());
+            }
+            finally
+            {
+                LotNumberSetting.UpdateData(lots, rates, trails, amounts);
+            }
+        }
+
+        [Fact]
         public void TheDefaultOrderMethodWithAFillConditionIsSavedAsSeven()
         {
             // On the shared UI thread: X11 calls from two threads at once crash Mono's X11 driver.
