@@ -330,6 +330,24 @@ namespace Penguin.Tests
         }
 
         [Fact]
+        public void TextPastedIntoTheEnvelopesPeriodBoxGivesBackTheLastPeriod()
+        {
+            PositionsUi.Start();
+            // The envelope page of the indicator dialog (HRSFX032002), on the UI thread.
+            PositionsUi.Run(() =>
+            {
+                using (Penguin.Controls.Chart.ChartEnvelope page = new Penguin.Controls.Chart.ChartEnvelope())
+                {
+                    TextBox period = Field<TextBox>(page, "txtStandardLine");
+                    period.Text = "25";
+                    // A paste is not filtered by the box's KeyPress, which lets only digits be typed.
+                    period.Text = "ab";
+                    Assert.Equal("25", period.Text);
+                }
+            });
+        }
+
+        [Fact]
         public void ALineDrawnWithThePalettesTrendLineToolIsKeptByTheChartUntilDeleteAll()
         {
             WithChart(chart =>
