@@ -370,6 +370,27 @@ namespace Penguin.Tests
             PositionsUi.Run(() => Call(summary, "PushPositionThread_UpdatePositionSummary", null, new PositionUpdateManager.PositionSummaryEventArgs(one, none, none)));
             Assert.Equal(before, rows());
         }
+
+        [Fact]
+        public void SummaryTakesTheShowSummaryChoiceOfTheSavedTemplate()
+        {
+            Penguin.AppCode.Data.Setting.PositionSummaryUSerTemplateSetting current = Penguin.AppCode.Data.Setting.PositionSummaryUSerTemplateSetting.Instance();
+            bool shown = current.IsShowSummaryData;
+            // The template as the setting file gives it (a copy of this one), which the main
+            // window's start hands on.
+            Penguin.AppCode.Data.Setting.PositionSummaryUSerTemplateSetting saved = (Penguin.AppCode.Data.Setting.PositionSummaryUSerTemplateSetting)
+                typeof(object).GetMethod("MemberwiseClone", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(current, null);
+            saved.IsShowSummaryData = !shown;
+            try
+            {
+                current.InitInstance(saved);
+                Assert.Equal(!shown, current.IsShowSummaryData);
+            }
+            finally
+            {
+                current.IsShowSummaryData = shown;
+            }
+        }
         #endregion
 
         #region job 41: auto-settlement
