@@ -173,9 +173,9 @@ namespace Penguin.Controls.Chart
             this.cbxADXR.Text = rm.GetString("STID_272874", info);
 
             // The same six entries, in the same order, go to all four style boxes. A line's saved
-            // style index means the same entry whichever line it belongs to. AddRange appends to
-            // any items already in the list.
-            this.cbDIPlus.Items.AddRange(new object[]
+            // style index means the same entry whichever line it belongs to. ReplaceItems replaces
+            // any items already in the list and keeps the selected index.
+            ReplaceItems(this.cbDIPlus, new object[]
             {
                 rm.GetString("STID_272841", info),
                 rm.GetString("STID_272833", info),
@@ -185,7 +185,7 @@ namespace Penguin.Controls.Chart
                 rm.GetString("STID_272498", info),
             });
 
-            this.cbDIMinus.Items.AddRange(new object[]
+            ReplaceItems(this.cbDIMinus, new object[]
             {
                 rm.GetString("STID_272841", info),
                 rm.GetString("STID_272833", info),
@@ -195,7 +195,7 @@ namespace Penguin.Controls.Chart
                 rm.GetString("STID_272498", info),
             });
 
-            this.cbADX.Items.AddRange(new object[]
+            ReplaceItems(this.cbADX, new object[]
             {
                 rm.GetString("STID_272841", info),
                 rm.GetString("STID_272833", info),
@@ -205,7 +205,7 @@ namespace Penguin.Controls.Chart
                 rm.GetString("STID_272498", info),
             });
 
-            this.cbADXR.Items.AddRange(new object[]
+            ReplaceItems(this.cbADXR, new object[]
             {
                 rm.GetString("STID_272841", info),
                 rm.GetString("STID_272833", info),
@@ -225,10 +225,18 @@ namespace Penguin.Controls.Chart
                 new LineWidthCombobox.LineWidthComboBoxItem(4),
                 new LineWidthCombobox.LineWidthComboBoxItem(5),
             };
-            this.cbbDIPlusLineWidth.Items.AddRange(items);
-            this.cbbDIMinusLineWidth.Items.AddRange(items);
-            this.cbbADXLineWidth.Items.AddRange(items);
-            this.cbbADXRLineWidth.Items.AddRange(items);
+            ReplaceItems(this.cbbDIPlusLineWidth, items);
+            ReplaceItems(this.cbbDIMinusLineWidth, items);
+            ReplaceItems(this.cbbADXLineWidth, items);
+            ReplaceItems(this.cbbADXRLineWidth, items);
+        }
+
+        private static void ReplaceItems(ComboBox box, object[] items)
+        {
+            int index = box.SelectedIndex;
+            box.Items.Clear();
+            box.Items.AddRange(items);
+            box.SelectedIndex = index;
         }
         #endregion for language
 
