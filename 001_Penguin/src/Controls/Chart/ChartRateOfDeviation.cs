@@ -83,21 +83,21 @@ namespace Penguin.Controls.Chart
             // The position of each style string is the index stored in LineShortTerm, LineMidTerm
             // and LineLongTerm, so the order of the six keys must stay the same in all three
             // boxes.
-            this.cbShortTerm.Items.AddRange(new object[] {
+            ReplaceItems(this.cbShortTerm, new object[] {
             this.rm.GetString("GC000017", info),
             this.rm.GetString("GC000018", info),
             this.rm.GetString("GC000019", info),
             this.rm.GetString("GC000020", info),
             this.rm.GetString("GC000021", info),
             this.rm.GetString("GC000022", info)});
-            this.cbMidTerm.Items.AddRange(new object[] {
+            ReplaceItems(this.cbMidTerm, new object[] {
             this.rm.GetString("GC000017", info),
             this.rm.GetString("GC000018", info),
             this.rm.GetString("GC000019", info),
             this.rm.GetString("GC000020", info),
             this.rm.GetString("GC000021", info),
             this.rm.GetString("GC000022", info)});
-            this.cbLongTerm.Items.AddRange(new object[] {
+            ReplaceItems(this.cbLongTerm, new object[] {
             this.rm.GetString("GC000017", info),
             this.rm.GetString("GC000018", info),
             this.rm.GetString("GC000019", info),
@@ -113,9 +113,17 @@ namespace Penguin.Controls.Chart
             new LineWidthCombobox.LineWidthComboBoxItem(5)};
 
             // All three width boxes receive the same item instances from one array.
-            this.cbbLongLineWidth.Items.AddRange(arrLine);
-            this.cbbMidLineWidth.Items.AddRange(arrLine);
-            this.cbbShortLineWidth.Items.AddRange(arrLine);
+            ReplaceItems(this.cbbLongLineWidth, arrLine);
+            ReplaceItems(this.cbbMidLineWidth, arrLine);
+            ReplaceItems(this.cbbShortLineWidth, arrLine);
+        }
+
+        private static void ReplaceItems(ComboBox box, object[] items)
+        {
+            int index = box.SelectedIndex;
+            box.Items.Clear();
+            box.Items.AddRange(items);
+            box.SelectedIndex = index;
         }
 
         /// <summary>
