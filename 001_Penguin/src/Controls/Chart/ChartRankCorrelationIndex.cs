@@ -183,7 +183,7 @@ namespace Penguin.Controls.Chart
             chkAdvanceSetting.Text = rm.GetString("rciAdvanceSetting", info);
             // The item order is the stored line-style index. LineShortTerm 1 means the second
             // entry, SolidLine, and the same applies to every style combo below.
-            cbShortTerm.Items.AddRange(new object[] {
+            ReplaceItems(cbShortTerm, new object[] {
                                                                 rm.GetString("DashedLine", info),
                                                                 rm.GetString("SolidLine", info),
                                                                 rm.GetString("DotLine", info),
@@ -191,7 +191,7 @@ namespace Penguin.Controls.Chart
                                                                 rm.GetString("LongDashedDot", info),
                                                                 rm.GetString("ShortDash", info)});
 
-            cbMidTerm.Items.AddRange(new object[] {
+            ReplaceItems(cbMidTerm, new object[] {
                                                                 rm.GetString("DashedLine", info),
                                                                 rm.GetString("SolidLine", info),
                                                                 rm.GetString("DotLine", info),
@@ -199,7 +199,7 @@ namespace Penguin.Controls.Chart
                                                                 rm.GetString("LongDashedDot", info),
                                                                 rm.GetString("ShortDash", info)});
 
-            cbLongTerm.Items.AddRange(new object[] {
+            ReplaceItems(cbLongTerm, new object[] {
                                                                 rm.GetString("DashedLine", info),
                                                                 rm.GetString("SolidLine", info),
                                                                 rm.GetString("DotLine", info),
@@ -207,7 +207,7 @@ namespace Penguin.Controls.Chart
                                                                 rm.GetString("LongDashedDot", info),
                                                                 rm.GetString("ShortDash", info)});
 
-            cb1stLine.Items.AddRange(new object[] {
+            ReplaceItems(cb1stLine, new object[] {
                                                                 rm.GetString("DashedLine", info),
                                                                 rm.GetString("SolidLine", info),
                                                                 rm.GetString("DotLine", info),
@@ -215,7 +215,7 @@ namespace Penguin.Controls.Chart
                                                                 rm.GetString("LongDashedDot", info),
                                                                 rm.GetString("ShortDash", info)});
 
-            cb2ndLine.Items.AddRange(new object[] {
+            ReplaceItems(cb2ndLine, new object[] {
                                                                 rm.GetString("DashedLine", info),
                                                                 rm.GetString("SolidLine", info),
                                                                 rm.GetString("DotLine", info),
@@ -223,7 +223,7 @@ namespace Penguin.Controls.Chart
                                                                 rm.GetString("LongDashedDot", info),
                                                                 rm.GetString("ShortDash", info)});
 
-            cb3rdLine.Items.AddRange(new object[] {
+            ReplaceItems(cb3rdLine, new object[] {
                                                                rm.GetString("DashedLine", info),
                                                                 rm.GetString("SolidLine", info),
                                                                 rm.GetString("DotLine", info),
@@ -231,7 +231,7 @@ namespace Penguin.Controls.Chart
                                                                 rm.GetString("LongDashedDot", info),
                                                                 rm.GetString("ShortDash", info)});
 
-            cb4thLine.Items.AddRange(new object[] {
+            ReplaceItems(cb4thLine, new object[] {
                                                                 rm.GetString("DashedLine", info),
                                                                 rm.GetString("SolidLine", info),
                                                                 rm.GetString("DotLine", info),
@@ -239,7 +239,7 @@ namespace Penguin.Controls.Chart
                                                                 rm.GetString("LongDashedDot", info),
                                                                 rm.GetString("ShortDash", info)});
 
-            cb5thLine.Items.AddRange(new object[] {
+            ReplaceItems(cb5thLine, new object[] {
                                                                 rm.GetString("DashedLine", info),
                                                                 rm.GetString("SolidLine", info),
                                                                 rm.GetString("DotLine", info),
@@ -248,24 +248,32 @@ namespace Penguin.Controls.Chart
                                                                 rm.GetString("ShortDash", info)});
 
             // Widths 1 to 5 sit at indexes 0 to 4. loadDataFromObject relies on index = width - 1.
-            this.cbbLongLineWidth.Items.AddRange(new LineWidthCombobox.LineWidthComboBoxItem[] {
+            ReplaceItems(this.cbbLongLineWidth, new LineWidthCombobox.LineWidthComboBoxItem[] {
                                                                 new LineWidthCombobox.LineWidthComboBoxItem(1),
                                                                 new LineWidthCombobox.LineWidthComboBoxItem(2),
                                                                 new LineWidthCombobox.LineWidthComboBoxItem(3),
                                                                 new LineWidthCombobox.LineWidthComboBoxItem(4),
                                                                 new LineWidthCombobox.LineWidthComboBoxItem(5),});
-            this.cbbMidLineWidth.Items.AddRange(new LineWidthCombobox.LineWidthComboBoxItem[] {
+            ReplaceItems(this.cbbMidLineWidth, new LineWidthCombobox.LineWidthComboBoxItem[] {
                                                                 new LineWidthCombobox.LineWidthComboBoxItem(1),
                                                                 new LineWidthCombobox.LineWidthComboBoxItem(2),
                                                                 new LineWidthCombobox.LineWidthComboBoxItem(3),
                                                                 new LineWidthCombobox.LineWidthComboBoxItem(4),
                                                                 new LineWidthCombobox.LineWidthComboBoxItem(5),});
-            this.cbbShortLineWidth.Items.AddRange(new LineWidthCombobox.LineWidthComboBoxItem[] {
+            ReplaceItems(this.cbbShortLineWidth, new LineWidthCombobox.LineWidthComboBoxItem[] {
                                                                 new LineWidthCombobox.LineWidthComboBoxItem(1),
                                                                 new LineWidthCombobox.LineWidthComboBoxItem(2),
                                                                 new LineWidthCombobox.LineWidthComboBoxItem(3),
                                                                 new LineWidthCombobox.LineWidthComboBoxItem(4),
                                                                 new LineWidthCombobox.LineWidthComboBoxItem(5),});
+        }
+
+        private static void ReplaceItems(ComboBox box, object[] items)
+        {
+            int index = box.SelectedIndex;
+            box.Items.Clear();
+            box.Items.AddRange(items);
+            box.SelectedIndex = index;
         }
 
         /// <summary>
