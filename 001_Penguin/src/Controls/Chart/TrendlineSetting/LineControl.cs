@@ -30,8 +30,8 @@ namespace Penguin.Controls.Chart.TrendlineSetting
             this.txtLineStartRate.TextChanged += new EventHandler(Rate_TextChanged);
             this.txtLineEndRate.TextChanged += new EventHandler(Rate_TextChanged);
 
-            // KeyDown fires before the text changes, so the caret saved here is where
-            // Rate_TextChanged puts it back after rejecting an edit.
+            // KeyDown fires before the text changes, so the caret and text saved here are what
+            // Rate_TextChanged puts back after rejecting an edit.
             this.txtLineStartRate.KeyDown += new KeyEventHandler(Rate_KeyDown);
             this.txtLineEndRate.KeyDown += new KeyEventHandler(Rate_KeyDown);
         }
@@ -39,13 +39,13 @@ namespace Penguin.Controls.Chart.TrendlineSetting
         /// <summary>
         /// Call InitLineRateControl and SetupLanguage first. Setting the rate text runs
         /// Rate_TextChanged, which needs the pattern. SelectedIndex 0..2 needs the combo items, or
-        /// it throws ArgumentOutOfRangeException. When _decimalDigit is 0 the rate boxes keep their
-        /// previous text. The casts throw InvalidCastException unless the object is a Line.
+        /// it throws ArgumentOutOfRangeException. When _decimalDigit is 0 the rates are rounded to
+        /// whole numbers. The casts throw InvalidCastException unless the object is a Line.
         /// </summary>
         public void LoadData(Penguin.AppCode.Chart.Trenline.ObjectBase _selectedTrendLine)
         {
             // Line
-            if (_decimalDigit > 0)
+            if (_decimalDigit >= 0)
             {
                 txtLineStartRate.Text = CommonUtility.FormatDecimalText(_selectedTrendLine.StartPrice.ToString(), _decimalDigit);
                 txtLineEndRate.Text = CommonUtility.FormatDecimalText(_selectedTrendLine.EndPrice.ToString(), _decimalDigit);
@@ -307,6 +307,7 @@ namespace Penguin.Controls.Chart.TrendlineSetting
         private void Rate_KeyDown(object sender, KeyEventArgs e)
         {
             startIndex = ((TextBox)sender).SelectionStart;
+            this.strOldRate = ((TextBox)sender).Text;
         }
         #endregion
     }
