@@ -250,8 +250,8 @@ namespace Penguin.Controls.Chart.TrendlineSetting
 
 		public void LoadData(ObjectBase _selectedTrendLine)
 		{
-			// With zero decimal digits the rate boxes are left untouched here.
-			if (_decimalDigit > 0)
+			// With zero decimal digits the rates are rounded to whole numbers.
+			if (_decimalDigit >= 0)
 			{
 				txtExpanStartRate.Text = CommonUtility.FormatDecimalText(_selectedTrendLine.StartPrice.ToString(), _decimalDigit);
 				txtExpanEndRate.Text = CommonUtility.FormatDecimalText(_selectedTrendLine.EndPrice.ToString(), _decimalDigit);
@@ -527,8 +527,9 @@ namespace Penguin.Controls.Chart.TrendlineSetting
 
 		/// <summary>
 		/// Reverts the edit to the last accepted text when it fails strExpRate. strOldRate is
-		/// shared by all three rate boxes. InitExpanRateControl must run before any rate text
-		/// changes, because a null pattern makes the Regex constructor throw.
+		/// shared by all three rate boxes; KeyDown reloads it from the box being edited.
+		/// InitExpanRateControl must run before any rate text changes, because a null pattern makes
+		/// the Regex constructor throw.
 		/// </summary>
 		private void Rate_TextChanged(object sender, EventArgs e)
 		{
@@ -551,12 +552,13 @@ namespace Penguin.Controls.Chart.TrendlineSetting
 		}
 
 		/// <summary>
-		/// Records the caret before the key changes the text, so a rejected edit can put the caret
-		/// back where it was.
+		/// Records the caret and the text before the key changes the text, so a rejected edit can
+		/// put both back as they were.
 		/// </summary>
 		private void Rate_KeyDown(object sender, KeyEventArgs e)
 		{
 			startIndex = ((TextBox)sender).SelectionStart;
+			strOldRate = ((TextBox)sender).Text;
 		}
 
 		protected override void Dispose(bool disposing)
