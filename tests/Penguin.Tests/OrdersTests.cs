@@ -458,6 +458,78 @@ namespace Penguin.Tests
         }
 
         [Fact]
+        public void IfDoneTrailWidthKeepsANumberAndRevertsOtherText()
+        {
+            HRSFX060000 order = OpenNewOrderWindow();
+            try
+            {
+                PositionsUi.Run(() =>
+                {
+                    ChooseTab(order, Common.HRSFX060000_IFDONE);
+                    TextBox width = RatesTests.Field<TextBox>(order.ifDoneUserCtrl, "txtTempTrailWidth");
+                    width.Text = "1.5";
+                    Assert.Equal("1.5", width.Text);
+                    width.Text = "1.5x";
+                    Assert.Equal("1.5", width.Text);
+                });
+            }
+            finally
+            {
+                PositionsUi.Run(() => order.Close());
+            }
+        }
+
+        [Fact]
+        public void OcoSecondLegSettingIsRestoredAsSaved()
+        {
+            HRSFX060000 order = OpenNewOrderWindow();
+            try
+            {
+                PositionsUi.Run(() =>
+                {
+                    ChooseTab(order, Common.HRSFX060000_OCO);
+                    object oco = order.ocoUserCtrl;
+                    RatesTests.Field<RadioButton>(oco, "rdOCO2Sell").Checked = true;
+                    RatesTests.Field<RadioButton>(oco, "conditionTrailRadButton").Checked = true;
+                    RatesTests.Field<TextBox>(oco, "txtTempTrailWidthOCO2").Text = "1.5";
+                    string saved = (string)oco.GetType().GetMethod("OCO2SettingString", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oco, null);
+
+                    RatesTests.Field<RadioButton>(oco, "rdOCO2Buy").Checked = true;
+                    RatesTests.Field<RadioButton>(oco, "conditionLimitRadButton").Checked = true;
+                    oco.GetType().GetMethod("OCO2LoadSetting", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oco, new object[] { saved });
+                    Assert.True(RatesTests.Field<RadioButton>(oco, "rdOCO2Sell").Checked, saved);
+                    Assert.True(RatesTests.Field<RadioButton>(oco, "conditionTrailRadButton").Checked, saved);
+                    Assert.Equal(1.5m, decimal.Parse(RatesTests.Field<TextBox>(oco, "txtTempTrailWidthOCO2").Text, System.Globalization.CultureInfo.InvariantCulture));
+                });
+            }
+            finally
+            {
+                PositionsUi.Run(() => order.Close());
+            }
+        }
+
+        [Fact]
+        public void StreamingSettingSavedBeforeTheAcceptSpreadFieldsLoads()
+        {
+            HRSFX060000 order = OpenNewOrderWindow();
+            try
+            {
+                PositionsUi.Run(() =>
+                {
+                    ChooseTab(order, Common.HRSFX060000_STREAMMING);
+                    string[] saved = order.streammingUserCtrl.SettingString().Split(',');
+                    // The first ten fields: lot, slip, limit, stop, trail, pip area, stop/trail.
+                    order.streammingUserCtrl.LoadSetting(string.Join(",", saved.Take(10)));
+                    Assert.Equal(saved[7], RatesTests.Field<TextBox>(order.streammingUserCtrl, "txtTempTrailWidth").Text);
+                });
+            }
+            finally
+            {
+                PositionsUi.Run(() => order.Close());
+            }
+        }
+
+        [Fact]
         public void AnOrderWithoutCrossOrderOpensAPositionWhenNoneIsOpposite()
         {
             InputOrder order = Leg(Common.OrderSubID.Normal, Common.OrderType.Market, Sell, null);
