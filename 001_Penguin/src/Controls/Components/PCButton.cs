@@ -237,10 +237,8 @@ namespace Penguin.Controls.Components
                     //draw icon
                     if (this._imageDisabled != null)
                     {
-                        // The position uses the size of Image, not the disabled image, so both
-                        // should share one size.
-                        int x = (ClientRect.Width - this.Image.Width) / 2;
-                        int y = ((ClientRect.Height - this.Image.Height) / 2) + 2;
+                        int x = (ClientRect.Width - this._imageDisabled.Width) / 2;
+                        int y = ((ClientRect.Height - this._imageDisabled.Height) / 2) + 2;
                         g.DrawImage(this._imageDisabled, x, y);
                     }
                 }
