@@ -293,7 +293,7 @@ namespace Penguin.Controls
                 #region " Paint Header Row Event "
 
                 // Header Event
-                if (e.RowIndex < 0)
+                if (e.RowIndex < 0 && e.ColumnIndex >= 0)
                 {
                     // Header cells paint only background, error icon and selection here; the
                     // caption is drawn below, so base text painting is left out to avoid drawing
