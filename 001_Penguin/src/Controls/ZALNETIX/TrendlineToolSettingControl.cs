@@ -539,11 +539,12 @@ namespace Penguin.Controls.ZALNETIX
 		/// <summary>
 		/// Hidden tools are added first in lstName order, then displayed tools in saved order, so
 		/// the saved order becomes the display order. Saved IDs are resource keys, and the text is
-		/// localized with m_CulInfo. This appends to lstItems rather than replacing it.
+		/// localized with m_CulInfo. This replaces the contents of lstItems.
 		/// </summary>
 		private void LoadData()
 		{
 			ResourceManager resourceManager = new ResourceManager(typeof(Penguin.Languages.HRSFX002000));
+			lstItems.Clear();
 			for (int i = 0; i < lstName.Length; i++)
 			{
 				// Compares against the saved IDs, not the localized text.
