@@ -12,6 +12,7 @@ using Penguin.AppCode;
 using Penguin.AppCode.Data;
 using Penguin.AppCode.Data.API;
 using Penguin.AppCode.Data.Collection;
+using Penguin.AppCode.Data.Setting;
 using Penguin.Controls;
 using Penguin.Core.HTTP;
 using Penguin.Core.Security;
@@ -264,6 +265,36 @@ namespace Penguin.Tests
             Assert.Contains(Held(), p => p.PositionId == second);
             Assert.True(WaitFor(() => PositionsUi.Run(() => bulk.IsDisposed)), "the bulk close screen stays open");
             CloseAtServer(second);
+        }
+
+        [Fact]
+        public void BulkCloseOfTheBidAskStopOpensOnTheFirstConditionWhileThatStopIsSwitchedOff()
+        {
+            string id = Open("1", "1", "5");
+            int bidAskStop = PositionsUi.Run(() => OperationSetting.Instance().BidAskStop);
+            PositionsUi.Run(() => OperationSetting.Instance().BidAskStop = 0);
+            try
+            {
+                // The list hands on the saved close condition (InitValueSetting.CloseExeCondition),
+                // here the bid/ask stop (17), which the switched-off setting leaves out of the list.
+                PackageCloseOrderParas package = new PackageCloseOrderParas
+                {
+                    ListPosition = new List<PositionParas> { Paras(Held(id)) },
+                    OrderMethod = OrderMethod.Package,
+                    ExeCondition = 17,
+                };
+                HRSFX064000 bulk = Show(() => new HRSFX064000(package), HRSFX064000.ShowInstance);
+                Control normal = PositionsUi.Run(() => Field<Control>(bulk, "normalCtrl"));
+                Assert.Equal(0, PositionsUi.Run(() => Field<ComboBox>(normal, "cbbExeCondition").SelectedIndex));
+                // The rest of the screen is set up too: the expiration box has its choices.
+                Assert.NotEqual(0, PositionsUi.Run(() => Field<ComboBox>(normal, "cbbExpiration").Items.Count));
+                PositionsUi.Run(() => bulk.Close());
+            }
+            finally
+            {
+                PositionsUi.Run(() => OperationSetting.Instance().BidAskStop = bidAskStop);
+                CloseAtServer(id);
+            }
         }
 
         [Fact]
