@@ -236,6 +236,41 @@ namespace Penguin.Tests
         }
 
         [Fact]
+        public void AnOcoCloseTakesATrailWidthWithFourWholeDigits()
+        {
+            string id = Open("1");
+            CloseOrderParas paras = CloseParas(Held(id));
+            paras.orderMethod = (int)Common.OrderMethod.OCO;
+            // The screen keeps one instance: one left open by an earlier close goes first.
+            PositionsUi.Run(() => Application.OpenForms.OfType<HRSFX063000>().ToList().ForEach(form => form.Close()));
+            HRSFX063000 close = Show(() => new HRSFX063000(paras), HRSFX063000.ShowInstance);
+            try
+            {
+                // The second leg's trail condition, then a width typed key by key into its box;
+                // USD/JPY has three decimal places, so a width goes up to 9999.999.
+                string kept = PositionsUi.Run(() =>
+                {
+                    Control oco = Field<Control>(close, "ocoCtrl");
+                    Field<RadioButton[]>(oco, "conditionInputs")[1].Checked = true;
+                    TextBox width = Field<TextBox>(oco, "txtOCO2TempTrailWidth");
+                    close.Activate();
+                    width.Focus();
+                    foreach (char key in "1234.5")
+                    {
+                        width.Text += key;
+                    }
+                    return width.Text;
+                });
+                Assert.Equal("1234.5", kept);
+            }
+            finally
+            {
+                PositionsUi.Run(() => close.Close());
+                CloseAtServer(id);
+            }
+        }
+
+        [Fact]
         public void CloseSelectedClosesEverySelectedPosition()
         {
             string first = Open("1", "1", "3"), second = Open("2", "1", "4");
