@@ -635,7 +635,7 @@ namespace Penguin.Controls
                     }
                     else if (e.X < ColumnOffset)
                     {
-                        this.Columns[ColumnResized].Width = ColumnWidth - (ColumnOffset - e.X);
+                        this.Columns[ColumnResized].Width = Math.Max(this.Columns[ColumnResized].MinimumWidth, ColumnWidth - (ColumnOffset - e.X));
                     }
                 }
             }
