@@ -389,10 +389,10 @@ namespace Penguin.Dialogs
         private void HRSFX064001_KeyDown(object sender, KeyEventArgs e)
         {
             // KeyPreview is true, so Enter confirms and Escape goes back even while a child
-            // control has focus.
+            // control has focus; Enter on the Back button goes back.
             if (e.KeyCode == Keys.Enter)
             {
-                this.DialogResult = DialogResult.OK;
+                this.DialogResult = btnBack.ContainsFocus ? DialogResult.Cancel : DialogResult.OK;
                 return;
             }
 
