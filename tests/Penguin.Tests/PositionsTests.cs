@@ -280,6 +280,22 @@ namespace Penguin.Tests
         }
 
         [Fact]
+        public void EnterOnTheBackButtonOfTheCloseConfirmationGoesBack()
+        {
+            Penguin.Dialogs.HRSFX066001 confirm = PositionsUi.Run(() =>
+            {
+                Penguin.Dialogs.HRSFX066001 dlg = new Penguin.Dialogs.HRSFX066001(new List<CloseOrderParas>()) { Owner = PositionsUi.Main, StartPosition = FormStartPosition.Manual, ShowInTaskbar = false };
+                dlg.Show();
+                Field<Button>(dlg, "btnBack").Focus();
+                Call(dlg, "HRSFX066001_KeyDown", dlg, new KeyEventArgs(Keys.Enter));
+                return dlg;
+            });
+            Assert.Equal(DialogResult.Cancel, PositionsUi.Run(() => confirm.DialogResult));
+            Assert.Equal(0, confirm.Result);
+            PositionsUi.Run(() => confirm.Dispose());
+        }
+
+        [Fact]
         public void BulkCloseClosesTheTickedPositionsOfThePairAndSide()
         {
             string first = Open("1", "1", "5"), second = Open("1", "2", "5");
