@@ -256,6 +256,27 @@ namespace Penguin.Tests
         });
 
         [Fact]
+        public void MasterDataTakesAPairWithoutASequenceAndOrdersTheOthersBySequence() => PositionsUi.Run(() =>
+        {
+            var master = CurencyPairs.Instance().Master;
+            try
+            {
+                CurencyPairs.Instance().GetMasterData(new[]
+                {
+                    new MarketConditions { SymbolCode = "1", SymbolText = "USD/JPY", symbolSequence = "2" },
+                    new MarketConditions { SymbolCode = "2", SymbolText = "EUR/JPY", symbolSequence = "" },
+                    new MarketConditions { SymbolCode = "3", SymbolText = "GBP/JPY", symbolSequence = "3" },
+                    new MarketConditions { SymbolCode = "4", SymbolText = "AUD/JPY", symbolSequence = "1" },
+                }.ToList());
+                Assert.Equal(new[] { "4", "1", "2", "3" }, CurencyPairs.Instance().Master.Select(p => p.SymbolCode).ToArray());
+            }
+            finally
+            {
+                CurencyPairs.Instance().Master = master;
+            }
+        });
+
+        [Fact]
         public void WrongPasswordIsRefusedByTheLogIn() => PositionsUi.Run(() =>
         {
             PIXAPIResponse result = SignIn("not-the-password");
