@@ -348,6 +348,24 @@ namespace Penguin.Tests
         }
 
         [Fact]
+        public void ASuperBollingerPeriodTypedIntoTheEmptiedBoxIsKept()
+        {
+            PositionsUi.Start();
+            PositionsUi.Run(() =>
+            {
+                using (Penguin.Controls.Chart.ChartSuperBollingerBands page = new Penguin.Controls.Chart.ChartSuperBollingerBands())
+                {
+                    TextBox box = Field<TextBox>(page, "txtStandardLine");
+                    box.Text = "21";
+                    box.Text = "";
+                    box.SelectedText = "25";
+                    Call(page, "txtStandardLine_Leave", null, EventArgs.Empty);
+                    Assert.Equal("25", box.Text);
+                }
+            });
+        }
+
+        [Fact]
         public void ALineDrawnWithThePalettesTrendLineToolIsKeptByTheChartUntilDeleteAll()
         {
             WithChart(chart =>
