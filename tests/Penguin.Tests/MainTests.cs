@@ -539,5 +539,40 @@ namespace Penguin.Tests
             Assert.True(Ui(() => Field<ArrayList>(toolbar, "btnTools").OfType<PButton>().All(b => b.Visible)));
         }
         #endregion
+
+        #region reconnect
+        /// <summary>
+        /// A reconnect first holds every bar as the "-.-----" placeholder (LoadDataByDisconnect);
+        /// the bars the server then returns take its place.
+        /// </summary>
+        [Fact]
+        public void AReconnectTakesTheServersBarsOverThePlaceholder()
+        {
+            List<Penguin.Data.chartDtos> logs = Penguin.AppCode.Chart.Data.OHLC.Instance().ChartLogs;
+            List<Penguin.Data.chartDtos> held = Ui(() => logs.ToList());
+            Penguin.Data.chartLogDtos placeholder = new Penguin.Data.chartLogDtos { askHighPrice = "-.-----", askLowPrice = "-.-----", bidHighPrice = "-.-----", bidLowPrice = "-.-----" };
+            try
+            {
+                Ui(() =>
+                {
+                    logs.Clear();
+                    foreach (Penguin.AppCode.Data.Collection.CURRENCYPAIR pair in Penguin.AppCode.Data.Collection.CurencyPairs.Instance().Master)
+                    {
+                        logs.Add(new Penguin.Data.chartDtos { symbolCode = pair.SymbolCode, chartLogDtos = new List<Penguin.Data.chartLogDtos> { placeholder } });
+                    }
+                });
+                Assert.Equal(Penguin.Core.ServerCommunicationStatus.SERVER_NORMAL, Ui(() => HRSFX002000.UpdateChartLog()).sCode);
+                Assert.Contains(Ui(() => logs.ToList()), l => l.chartLogDtos[0].askHighPrice != "-.-----");
+            }
+            finally
+            {
+                Ui(() =>
+                {
+                    logs.Clear();
+                    logs.AddRange(held);
+                });
+            }
+        }
+        #endregion
     }
 }
