@@ -80,6 +80,24 @@ namespace Penguin.Tests
         }
 
         /// <summary>
+        /// The rows built when the list opens hold each value in its own column, as the updates do.
+        /// </summary>
+        [Fact]
+        public void RateListOpensWithTheOpenAndPreviousCloseInTheirColumns()
+        {
+            PositionsUi.Run(() =>
+            {
+                PositionsUi.Main.RateList();
+                HRSFX021000 list = Workspace.Current.HRSFX02100;
+                DataGridViewRow row = Find<DataGridView>(list).First().Rows[0];
+                PriceAndQuotation quote = CommonUtility.GetPriceAndQuotation(row.Cells["Ratelist_0"].Tag.ToString());
+                Assert.Equal(quote.OpenPrice, row.Cells["Ratelist_6"].Value);
+                Assert.Equal(quote.PreviousClosePrice, row.Cells["Ratelist_12"].Value);
+                list.Close();
+            });
+        }
+
+        /// <summary>
         /// A press and a release on an ask cell, the pointer not moved, is a click: it opens the
         /// new order window on the buy side with the row's lot (no row drag starts on the press).
         /// </summary>
