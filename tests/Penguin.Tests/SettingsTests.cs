@@ -263,6 +263,39 @@ namespace Penguin.Tests
             Assert.Equal("penguin01@mobile.example.com", MailSetting.Instance().MailDelivery.MailSettingDto.mobileMailAddress);
         }
 
+        /// <summary>
+        /// The mail setting window (HRSFX015000): the option chosen for the order receipt by web
+        /// mail is what Done sends.
+        /// </summary>
+        [Fact]
+        public void MailSettingWindowSendsTheChosenOption()
+        {
+            MailSetting.Instance().UpdateData();
+            Penguin.Data.MailSetting before = MailSetting.Instance().MailDelivery.MailSettingDto;
+            string chosen = null;
+            try
+            {
+                PositionsUi.Run(() =>
+                {
+                    HRSFX015000 window = new HRSFX015000();
+                    window.Show();
+                    ComboBox receipt = ((ComboBox[])typeof(HRSFX015000).GetField("_comboBoxesEmail1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window))[0];
+                    receipt.SelectedIndex = 1 - receipt.SelectedIndex;
+                    chosen = (string)receipt.SelectedValue;
+                    typeof(HRSFX015000).GetMethod("btnDone_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window, new object[] { null, EventArgs.Empty });
+                    window.Dispose();
+                });
+                PositionsUi.TakeDialogs();
+                MailSetting.Instance().UpdateData();
+                Assert.Equal(chosen, MailSetting.Instance().MailDelivery.MailSettingDto.orderWebFlg);
+            }
+            finally
+            {
+                MailSetting.Instance().MailDelivery.MailSettingDto = before;
+                MailSetting.Instance().UpdateMailSetting();
+            }
+        }
+
         [Fact]
         public void ServerSavedSettingPageOpensThroughItsOneTimeUrl()
         {
