@@ -43,10 +43,9 @@ namespace Penguin.AppCode.Chart
                                                     m_arrValue[EMADATA_MID_POINTS_INDEX],
                                                     m_arrValue[EMADATA_LONG_POINTS_INDEX] };
 
-            // Min and max both start from the short value even when its toggle is off, so a hidden
-            // short line still widens the range it returns.
-            double minDataValue = tempMinMaxArray[0];
-            double maxDataValue = tempMinMaxArray[0];
+            // Min and max start as NaN and are set only from lines whose toggle is on.
+            double minDataValue = double.NaN;
+            double maxDataValue = double.NaN;
 
             // Toggle slots 0, 1 and 2 map to short, mid and long in that order; the list needs at
             // least three entries or the casts below throw.
@@ -75,19 +74,19 @@ namespace Penguin.AppCode.Chart
 
                 if (bTemp == true)
                 {
-                    if (minDataValue > tempMinMaxArray[i])
+                    if (double.IsNaN(minDataValue) || minDataValue > tempMinMaxArray[i])
                     {
                         minDataValue = tempMinMaxArray[i];
                     }
 
-                    if (maxDataValue < tempMinMaxArray[i])
+                    if (double.IsNaN(maxDataValue) || maxDataValue < tempMinMaxArray[i])
                     {
                         maxDataValue = tempMinMaxArray[i];
                     }
                 }
             }
-            // If an enabled value is NaN, the comparisons against it are false, so it is skipped;
-            // a NaN short value, however, stays as the seed of both min and max.
+            // An enabled NaN value never replaces a number already taken, so it is skipped; if
+            // every enabled value is NaN, both bounds stay NaN.
             return (new double[]{minDataValue , maxDataValue});
         }
     }
