@@ -74,10 +74,9 @@ namespace Penguin.AppCode.Chart
                                                     m_arrValue[ENVELOPE_PREHUP_VALUE_INDEX],
                                                     m_arrValue[ENVELOPE_PREHDOWN_VALUE_INDEX]};
 
-            // Min and max start from the standard value even when its toggle is off, so a hidden
-            // standard line still widens the range.
-            double minDataValue = tempMinMaxArray[0];
-            double maxDataValue = tempMinMaxArray[0];
+            // Min and max start as NaN and are set only from lines whose toggle is on.
+            double minDataValue = double.NaN;
+            double maxDataValue = double.NaN;
 
             // Toggle 0 is the standard line; toggles 1 to 8 each enable one up/down pair, at array
             // positions 2k-1 and 2k.
@@ -170,16 +169,16 @@ namespace Penguin.AppCode.Chart
                     }
                 }
 
-                // NaN band values fail both comparisons and never change the result, except a NaN
-                // standard value, which stays in as the seed.
+                // A NaN band value never replaces a number already taken, so it does not change
+                // the result.
                 if (bTemp == true)
                 {
-                    if (minDataValue > tempMinMaxArray[i])
+                    if (double.IsNaN(minDataValue) || minDataValue > tempMinMaxArray[i])
                     {
                         minDataValue = tempMinMaxArray[i];
                     }
 
-                    if (maxDataValue < tempMinMaxArray[i])
+                    if (double.IsNaN(maxDataValue) || maxDataValue < tempMinMaxArray[i])
                     {
                         maxDataValue = tempMinMaxArray[i];
                     }
