@@ -56,9 +56,9 @@ namespace Penguin.AppCode.Chart
                                                 m_arrValue[HLBANDDATA_INTERBAND_INDEX],
                                                 m_arrValue[HLBANDDATA_LBAND_INDEX]};
 
-            // Both min and max start from the HBand value, whether or not HBand is toggled on.
-            double min = bandValues[0];
-            double max = bandValues[0];
+            // Both min and max start as NaN and are set only from bands that are toggled on.
+            double min = double.NaN;
+            double max = double.NaN;
 
             for (int index = 0; index < bandValues.Length; index++)
             {
@@ -71,12 +71,12 @@ namespace Penguin.AppCode.Chart
 
                 if (isTaged == true)
                 {
-                    if (min > bandValues[index])
+                    if (double.IsNaN(min) || min > bandValues[index])
                     {
                         min = bandValues[index];
                     }
 
-                    if (max < bandValues[index])
+                    if (double.IsNaN(max) || max < bandValues[index])
                     {
                         max = bandValues[index];
                     }
