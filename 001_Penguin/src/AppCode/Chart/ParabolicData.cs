@@ -97,36 +97,29 @@ namespace Penguin.AppCode.Chart
             arrPara[0] = this.m_arrValue[PARABOLICDATA_BUY_VALUE_INDEX];
             arrPara[1] = this.m_arrValue[PARABOLICDATA_SELL_VALUE_INDEX];
 
-            // Both bounds start at the buy value, or at the sell value when buy is NaN, so a NaN
-            // buy never fixes the range. When both are NaN the result stays NaN.
-            double dMin = arrPara[0];
-            double dMax = arrPara[0];
-
-            //パラ値=NaNの場合は、NaNでない値に設定する
-            if (Double.IsNaN(dMin) || Double.IsNaN(dMax))
-            {
-                dMin = arrPara[1];
-                dMax = arrPara[1];
-            }
+            // Both bounds start as NaN and are set only from lines that are switched on. When
+            // no such line has a value the result stays NaN.
+            double dMin = double.NaN;
+            double dMax = double.NaN;
 
             ArrayList arrToggles = chartSettings.m_arrToggles;
             for (int i = 0; i < arrPara.Length; i++)
             {
                 bool bDisplay = false;
                 // Toggle 0 governs the buy line and toggle 1 the sell line; a hidden line does not
-                // widen the range. The seed value is taken even when its toggle is off.
+                // widen the range.
                 if ((bool)arrToggles[i])
                 {
                     bDisplay = true;
                 }
                 if (bDisplay)
                 {
-                    // Comparisons with NaN are always false, so a NaN signal never moves a bound.
-                    if (dMin > arrPara[i])
+                    // A NaN signal never replaces a number already taken.
+                    if (Double.IsNaN(dMin) || dMin > arrPara[i])
                     {
                         dMin = arrPara[i];
                     }
-                    if (dMax < arrPara[i])
+                    if (Double.IsNaN(dMax) || dMax < arrPara[i])
                     {
                         dMax = arrPara[i];
                     }
