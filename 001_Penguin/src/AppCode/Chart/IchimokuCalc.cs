@@ -174,6 +174,10 @@ namespace Penguin.AppCode.Chart
 				PointF[] Precedin1st_PointsF = new PointF[_iNum];
 				PointF[] Precedin2nd_PointsF = new PointF[_iNum];
 				PointF[] Delay_PointsF = new PointF[_iNum];
+				for (int k = 0; k < _iNum; k++)
+				{
+					Standard_PointsF[k] = Turning_PointsF[k] = Precedin1st_PointsF[k] = Precedin2nd_PointsF[k] = Delay_PointsF[k] = new PointF(float.NaN, float.NaN);
+				}
 
 				//各値を格納するリスト
 				ArrayList arrayData = new ArrayList();
