@@ -91,6 +91,36 @@ namespace Penguin.Tests
         }
 
         [Fact]
+        public void ANullBarIsKeptAsAGap()
+        {
+            // A feed may hold an empty (null) bar; each indicator keeps it as an empty entry.
+            cCharttdSettingSimple sma = new cCharttdSettingSimple();
+            sma.transferData(sma);
+            Func<ArrayList, cChartCalc>[] indicators =
+            {
+                bars => new SMACalc(bars, sma, null, "USDJPY", "5"),
+                bars => new EMACalc(bars, Params(3, 5, 8), null, "USDJPY", "5"),
+                bars => new MACDCalc(bars, Params(3, 5, 2), null, "USDJPY", "5"),
+                bars => new RSICalc(bars, Params(3, 4, 5), null, "USDJPY", "5"),
+                bars => new RCICalc(bars, Params(5, 6, 7), null, "USDJPY", "5"),
+                bars => new ParabolicCalc(bars, Params(0.02, 0.2, 0.02), null, "USDJPY", "5"),
+                bars => new EnvelopeCalc(bars, Params(5, 1, 2, 3, 4, 5, 6, 7, 8), null, "USDJPY", "5"),
+                bars => new HLBandDataCalc(bars, Params(4, 4), null, "USDJPY", "5"),
+                bars => new GMMACalc(bars, Params(3, 5, 8, 10, 12, 15, 30, 35, 40, 45, 50, 60), null, "USDJPY", "5"),
+                bars => new RODCalc(bars, Params(5, 6, 7), null, "USDJPY", "5"),
+                bars => new PCICalc(bars, Params(3, 2, 2), null, "USDJPY", "5"),
+            };
+            foreach (Func<ArrayList, cChartCalc> indicator in indicators)
+            {
+                ArrayList bars = Bars();
+                bars[0] = null;
+                cChartCalc calc = Run(indicator(bars));
+                Assert.Null(calc.m_arrChartCalcData[0]);
+                Assert.NotNull(calc.m_arrChartCalcData[1]);
+            }
+        }
+
+        [Fact]
         public void BollingerBands()
         {
             cChartSetting setting = Params(5, 1, 2, 3);
