@@ -159,6 +159,19 @@ namespace Penguin.Tests
         }
 
         [Fact]
+        public void IchimokuRangeLeavesOutHiddenLines()
+        {
+            // Only the turning line and the lagging span are shown; the hidden standard line (108
+            // on item 4) does not widen the range of turning 108.5 and lagging 111.
+            cChartSetting setting = Params(4, 2, 3, 5, 3);
+            setting.m_arrToggles.AddRange(new object[] { false, true, false, false, true });
+            cChartCalc calc = Run(new IchimokuCalc(Bars(), setting, null, "USDJPY", "5"));
+            double[] range = ((cChartCalcData)calc.m_arrChartCalcData[4]).GetValueMinMax(setting);
+            Assert.Equal(108.5, range[0], 9);
+            Assert.Equal(111.0, range[1], 9);
+        }
+
+        [Fact]
         public void SpanModel()
         {
             // Turning (and the shift) 2, span 2 over 5, standard (and lagging) 4; spans are not shifted.
