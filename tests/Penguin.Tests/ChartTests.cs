@@ -366,6 +366,21 @@ namespace Penguin.Tests
         }
 
         [Fact]
+        public void APeriodBoxOfTheIndicatorPagesTakesNoLetter()
+        {
+            // The indicator pages' period boxes filter keys through insertNumber; a period that
+            // starts with 1 takes no letter either.
+            PositionsUi.Start();
+            bool handled = PositionsUi.Run(() =>
+            {
+                KeyPressEventArgs key = new KeyPressEventArgs('a');
+                CommonAction.insertNumber(new TextBox { Text = "14" }, key);
+                return key.Handled;
+            });
+            Assert.True(handled);
+        }
+
+        [Fact]
         public void ALineDrawnWithThePalettesTrendLineToolIsKeptByTheChartUntilDeleteAll()
         {
             WithChart(chart =>
