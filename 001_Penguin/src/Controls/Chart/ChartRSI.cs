@@ -33,8 +33,8 @@ namespace Penguin.Controls.Chart
         private string mid;
         private string longTerm;
         /// <summary>
-        /// The last non-empty text of each level-line box. Leave restores it when the box is left
-        /// empty or zero.
+        /// The last non-empty, non-zero text of each level-line box. Leave restores it when the box
+        /// is left empty or zero.
         /// </summary>
         private string strLine1Param = "";
         private string strLine2Param = "";
@@ -64,6 +64,11 @@ namespace Penguin.Controls.Chart
             txtScale3rdLine.Leave += TxtScale3rdLine_Leave;
             txtScale4thLine.Leave += TxtScale4thLine_Leave;
             txtScale5thLine.Leave += TxtScale5thLine_Leave;
+            txtScale1stLine.KeyPress += txtLongTerm_KeyPress;
+            txtScale2ndLine.KeyPress += txtLongTerm_KeyPress;
+            txtScale3rdLine.KeyPress += txtLongTerm_KeyPress;
+            txtScale4thLine.KeyPress += txtLongTerm_KeyPress;
+            txtScale5thLine.KeyPress += txtLongTerm_KeyPress;
 
             cbLongTerm.SelectedIndexChanged += CbLongTerm_SelectedIndexChanged;
             cbMidTerm.SelectedIndexChanged += CbMidTerm_SelectedIndexChanged;
@@ -110,14 +115,14 @@ namespace Penguin.Controls.Chart
 
         #region 「抔粤」と「0」と「挽粤」を入れないようにする first Line, second Line, third Line, fourth Line, fifth Line
         /// <summary>
-        /// Each non-empty text is kept as the fallback for Leave. A value above maxScaleValue is
-        /// then replaced. That assignment raises TextChanged again, so the fallback ends up holding
-        /// the clamped value. Example: with a max of 100, typing 150 leaves "100" in the box and in
+        /// Each non-empty, non-zero text is kept as the fallback for Leave. A value above
+        /// maxScaleValue is then replaced. That assignment raises TextChanged again, so the fallback
+        /// ends up holding the clamped value. Example: with a max of 100, typing 150 leaves "100" in the box and in
         /// strLine5Param.
         /// </summary>
         private void TxtScale5thLine_TextChanged(object sender, EventArgs e)
         {
-            if (txtScale5thLine.Text != "")
+            if (txtScale5thLine.Text != "" && int.Parse(txtScale5thLine.Text) != 0)
             {
                 strLine5Param = txtScale5thLine.Text;
             }
@@ -129,7 +134,7 @@ namespace Penguin.Controls.Chart
         }
         private void TxtScale4thLine_TextChanged(object sender, EventArgs e)
         {
-            if (txtScale4thLine.Text != "")
+            if (txtScale4thLine.Text != "" && int.Parse(txtScale4thLine.Text) != 0)
             {
                 strLine4Param = txtScale4thLine.Text;
             }
@@ -140,7 +145,7 @@ namespace Penguin.Controls.Chart
         }
         private void TxtScale3rdLine_TextChanged(object sender, EventArgs e)
         {
-            if (txtScale3rdLine.Text != "")
+            if (txtScale3rdLine.Text != "" && int.Parse(txtScale3rdLine.Text) != 0)
             {
                 strLine3Param = txtScale3rdLine.Text;
             }
@@ -151,7 +156,7 @@ namespace Penguin.Controls.Chart
         }
         private void TxtScale2ndLine_TextChanged(object sender, EventArgs e)
         {
-            if (txtScale2ndLine.Text != "")
+            if (txtScale2ndLine.Text != "" && int.Parse(txtScale2ndLine.Text) != 0)
             {
                 strLine2Param = txtScale2ndLine.Text;
             }
@@ -162,7 +167,7 @@ namespace Penguin.Controls.Chart
         }
         private void TxtScale1stLine_TextChanged(object sender, EventArgs e)
         {
-            if (txtScale1stLine.Text != "")
+            if (txtScale1stLine.Text != "" && int.Parse(txtScale1stLine.Text) != 0)
             {
                 strLine1Param = txtScale1stLine.Text;
             }
@@ -173,8 +178,8 @@ namespace Penguin.Controls.Chart
         }
 
         /// <summary>
-        /// An empty box is refilled from the last non-empty text first, so the int.Parse on the
-        /// next line has digits to read. A zero is also replaced by that saved value.
+        /// An empty box is refilled from the last non-empty, non-zero text first, so the int.Parse
+        /// on the next line has digits to read. A zero is also replaced by that saved value.
         /// </summary>
         private void TxtScale5thLine_Leave(object sender, EventArgs e)
         {
@@ -448,8 +453,13 @@ namespace Penguin.Controls.Chart
             objSimple.Show_line3 = this.chkScale3rdLine.Checked;
             objSimple.Show_line4 = this.chkScale4thLine.Checked;
             objSimple.Show_line5 = this.chkScale5thLine.Checked;
-            // int.Parse here needs each level box to hold digits, which its Leave handler restores
-            // when the box is left empty or zero.
+            // int.Parse here needs each level box to hold digits, so the Leave handlers run first
+            // and restore a box that is left empty or zero.
+            TxtScale1stLine_Leave(null, null);
+            TxtScale2ndLine_Leave(null, null);
+            TxtScale3rdLine_Leave(null, null);
+            TxtScale4thLine_Leave(null, null);
+            TxtScale5thLine_Leave(null, null);
             objSimple.ParamLine1 = int.Parse(this.txtScale1stLine.Text);
             objSimple.ParamLine2 = int.Parse(this.txtScale2ndLine.Text);
             objSimple.ParamLine3 = int.Parse(this.txtScale3rdLine.Text);
@@ -478,7 +488,7 @@ namespace Penguin.Controls.Chart
 
         /// <summary>
         /// Shared KeyPress handler. The designer attaches it to all three period textboxes, not
-        /// only the long-term one.
+        /// only the long-term one, and the constructor to the five level-line boxes.
         /// </summary>
         private void txtLongTerm_KeyPress(object sender, KeyPressEventArgs e)
         {
