@@ -13,6 +13,7 @@ using Penguin.AppCode.Chart.Trenline;
 using Penguin.AppCode.Data;
 using Penguin.AppCode.Data.Collection;
 using Penguin.AppCode.SettingTemplate;
+using Penguin.Controls.Chart;
 using Penguin.Data;
 using Penguin.Dialogs;
 using Penguin.Forms;
@@ -378,6 +379,58 @@ namespace Penguin.Tests
                 return key.Handled;
             });
             Assert.True(handled);
+        }
+
+        [Fact]
+        public void TheParabolicPageSavesTheLoadedFactorWhenOnlyAPointIsLeftInItsBox()
+        {
+            PositionsUi.Start();
+            cChartParabolic saved = new cChartParabolic { ParamAccelerationFactor = 0.5 };
+            PositionsUi.Run(() =>
+            {
+                ChartParabolic page = new ChartParabolic();
+                page.ApplyLanguage(CultureInfo.CurrentCulture);
+                page.loadDataFromObject(new cChartParabolic());
+                Field<TextBox>(page, "txtAccelerationFactor").Text = ".";
+                page.saveDataToObject(saved);
+            });
+            Assert.Equal(0.01, saved.ParamAccelerationFactor, 9);
+        }
+
+        [Fact]
+        public void TheRviPageKeepsItsPeriodWhenTextIsPastedIntoIt()
+        {
+            PositionsUi.Start();
+            cChartRVI saved = new cChartRVI { ParamRVITerm = 5 };
+            string shown = PositionsUi.Run(() =>
+            {
+                ChartRVI page = new ChartRVI("RVI");
+                page.ApplyLanguage(CultureInfo.CurrentCulture);
+                page.loadDataFromObject(new cChartRVI());
+                // Pasted text does not pass the key filter.
+                Field<TextBox>(page, "txtRVITerm").Text = "abc";
+                page.saveDataToObject(saved);
+                return Field<TextBox>(page, "txtRVITerm").Text;
+            });
+            Assert.Equal("10", shown);
+            Assert.Equal(10.0, saved.ParamRVITerm, 9);
+        }
+
+        [Fact]
+        public void TheWilliamsPercentRPageSavesTheLastLevelOfABoxClearedBeforeOk()
+        {
+            PositionsUi.Start();
+            cChartWilliam saved = new cChartWilliam { ParamLine1 = 50 };
+            PositionsUi.Run(() =>
+            {
+                ChartWilliam page = new ChartWilliam("William");
+                page.ApplyLanguage(CultureInfo.CurrentCulture);
+                page.loadDataFromObject(new cChartWilliam());
+                // Cleared, then OK by Enter: the box is never left.
+                Field<TextBox>(page, "txtScale1stLine").Text = "";
+                page.saveDataToObject(saved);
+            });
+            Assert.Equal(20, saved.ParamLine1);
         }
 
         [Fact]
