@@ -91,6 +91,36 @@ namespace Penguin.Tests
         }
 
         [Fact]
+        public void ANullBarIsKeptAsAGap()
+        {
+            // A feed may hold an empty (null) bar; each indicator keeps it as an empty entry.
+            cCharttdSettingSimple sma = new cCharttdSettingSimple();
+            sma.transferData(sma);
+            Func<ArrayList, cChartCalc>[] indicators =
+            {
+                bars => new SMACalc(bars, sma, null, "USDJPY", "5"),
+                bars => new EMACalc(bars, Params(3, 5, 8), null, "USDJPY", "5"),
+                bars => new MACDCalc(bars, Params(3, 5, 2), null, "USDJPY", "5"),
+                bars => new RSICalc(bars, Params(3, 4, 5), null, "USDJPY", "5"),
+                bars => new RCICalc(bars, Params(5, 6, 7), null, "USDJPY", "5"),
+                bars => new ParabolicCalc(bars, Params(0.02, 0.2, 0.02), null, "USDJPY", "5"),
+                bars => new EnvelopeCalc(bars, Params(5, 1, 2, 3, 4, 5, 6, 7, 8), null, "USDJPY", "5"),
+                bars => new HLBandDataCalc(bars, Params(4, 4), null, "USDJPY", "5"),
+                bars => new GMMACalc(bars, Params(3, 5, 8, 10, 12, 15, 30, 35, 40, 45, 50, 60), null, "USDJPY", "5"),
+                bars => new RODCalc(bars, Params(5, 6, 7), null, "USDJPY", "5"),
+                bars => new PCICalc(bars, Params(3, 2, 2), null, "USDJPY", "5"),
+            };
+            foreach (Func<ArrayList, cChartCalc> indicator in indicators)
+            {
+                ArrayList bars = Bars();
+                bars[0] = null;
+                cChartCalc calc = Run(indicator(bars));
+                Assert.Null(calc.m_arrChartCalcData[0]);
+                Assert.NotNull(calc.m_arrChartCalcData[1]);
+            }
+        }
+
+        [Fact]
         public void BollingerBands()
         {
             cChartSetting setting = Params(5, 1, 2, 3);
@@ -126,6 +156,19 @@ namespace Penguin.Tests
             Assert.Equal(110.0, V(calc, 0, IchimokuData.ICHIMOKUDATA_1ST_PRECEDING_POINTS_INDEX), 9);
             Assert.Equal(109.5, V(calc, 0, IchimokuData.ICHIMOKUDATA_2ND_PRECEDING_POINTS_INDEX), 9);
             Assert.Equal(111.0, V(calc, 4, IchimokuData.ICHIMOKUDATA_DELAY_POINTS_INDEX), 9);
+        }
+
+        [Fact]
+        public void IchimokuRangeLeavesOutHiddenLines()
+        {
+            // Only the turning line and the lagging span are shown; the hidden standard line (108
+            // on item 4) does not widen the range of turning 108.5 and lagging 111.
+            cChartSetting setting = Params(4, 2, 3, 5, 3);
+            setting.m_arrToggles.AddRange(new object[] { false, true, false, false, true });
+            cChartCalc calc = Run(new IchimokuCalc(Bars(), setting, null, "USDJPY", "5"));
+            double[] range = ((cChartCalcData)calc.m_arrChartCalcData[4]).GetValueMinMax(setting);
+            Assert.Equal(108.5, range[0], 9);
+            Assert.Equal(111.0, range[1], 9);
         }
 
         [Fact]
@@ -190,6 +233,16 @@ namespace Penguin.Tests
             Assert.Equal(500.0 / 7, V(calc, 0, StochasticsData.KValueIndex), 9);
             Assert.Equal(75.0, V(calc, 0, StochasticsData.DValueIndex), 9);
             Assert.Equal(78.4090909090909, V(calc, 0, StochasticsData.SlowDValueIndex), 9);
+        }
+
+        [Fact]
+        public void StochasticsWithAMissingBar()
+        {
+            ArrayList bars = Bars();
+            bars[5] = null;
+            cChartCalc calc = Run(new StochasticsCalc(bars, Params(4, 3, 2), null, "USDJPY", "5"));
+            // The newest %K window (bars 0 to 3) does not reach the missing bar.
+            Assert.Equal(500.0 / 7, V(calc, 0, StochasticsData.KValueIndex), 9);
         }
 
         [Fact]

@@ -13,6 +13,7 @@ using Penguin.AppCode.Chart.Trenline;
 using Penguin.AppCode.Data;
 using Penguin.AppCode.Data.Collection;
 using Penguin.AppCode.SettingTemplate;
+using Penguin.Controls.Chart;
 using Penguin.Data;
 using Penguin.Dialogs;
 using Penguin.Forms;
@@ -204,6 +205,46 @@ namespace Penguin.Tests
             ChartDataManager.Clear();
         }
 
+        private class UnreachableFeed : cDataThread
+        {
+            public UnreachableFeed() : base(null, UsdJpy, null, "B", "B", "5", 0) { }
+
+            public override string CallWebService()
+            {
+                throw new System.Net.WebException("the trading server is unreachable");
+            }
+        }
+
+        [Fact]
+        public void AFeedWhoseRequestFailsEndsAsALoadError()
+        {
+            cDataThread feed = new UnreachableFeed();
+            feed.RefreshData();
+            DateTime until = DateTime.Now.AddSeconds(10);
+            while (feed.State == CommonValue.RefreshDataStateEnum.LOADING && DateTime.Now < until)
+            {
+                Thread.Sleep(50);
+            }
+            Assert.Equal(CommonValue.RefreshDataStateEnum.LOADERROR, feed.State);
+        }
+
+        [Fact]
+        public void AChartLogLineKeepsItsPricesWhereTheDecimalSeparatorIsAComma()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                cCandleChartData bar = new cCandleChartData("2024/01/01 09:00:00,100.5,101.25,99.75,100.125,100.52,101.27,99.77,100.145", "yyyy/MM/dd HH:mm:ss");
+                Assert.Equal(100.5, bar.m_arrValue[cCandleChartData.CANDLE_CHARTVALUE_BIDOPEN_INDEX], 9);
+                Assert.Equal(100.145, bar.m_arrValue[cCandleChartData.CANDLE_CHARTVALUE_ASKCLOSE_INDEX], 9);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
         [Fact]
         public void TemplatesStartWithTheFixedOnesAndKeepOneDefaultAndOneLastTemplate()
         {
@@ -287,6 +328,109 @@ namespace Penguin.Tests
                 Assert.Equal(new[] { 100.0, 120.0 }, saved.FixMinMax);
                 Assert.Equal(!positions, saved.OtherChartSettingNew.IsPositionDisplay);
             });
+        }
+
+        [Fact]
+        public void TextPastedIntoTheEnvelopesPeriodBoxGivesBackTheLastPeriod()
+        {
+            PositionsUi.Start();
+            // The envelope page of the indicator dialog (HRSFX032002), on the UI thread.
+            PositionsUi.Run(() =>
+            {
+                using (Penguin.Controls.Chart.ChartEnvelope page = new Penguin.Controls.Chart.ChartEnvelope())
+                {
+                    TextBox period = Field<TextBox>(page, "txtStandardLine");
+                    period.Text = "25";
+                    // A paste is not filtered by the box's KeyPress, which lets only digits be typed.
+                    period.Text = "ab";
+                    Assert.Equal("25", period.Text);
+                }
+            });
+        }
+
+        [Fact]
+        public void ASuperBollingerPeriodTypedIntoTheEmptiedBoxIsKept()
+        {
+            PositionsUi.Start();
+            PositionsUi.Run(() =>
+            {
+                using (Penguin.Controls.Chart.ChartSuperBollingerBands page = new Penguin.Controls.Chart.ChartSuperBollingerBands())
+                {
+                    TextBox box = Field<TextBox>(page, "txtStandardLine");
+                    box.Text = "21";
+                    box.Text = "";
+                    box.SelectedText = "25";
+                    Call(page, "txtStandardLine_Leave", null, EventArgs.Empty);
+                    Assert.Equal("25", box.Text);
+                }
+            });
+        }
+
+        [Fact]
+        public void APeriodBoxOfTheIndicatorPagesTakesNoLetter()
+        {
+            // The indicator pages' period boxes filter keys through insertNumber; a period that
+            // starts with 1 takes no letter either.
+            PositionsUi.Start();
+            bool handled = PositionsUi.Run(() =>
+            {
+                KeyPressEventArgs key = new KeyPressEventArgs('a');
+                CommonAction.insertNumber(new TextBox { Text = "14" }, key);
+                return key.Handled;
+            });
+            Assert.True(handled);
+        }
+
+        [Fact]
+        public void TheParabolicPageSavesTheLoadedFactorWhenOnlyAPointIsLeftInItsBox()
+        {
+            PositionsUi.Start();
+            cChartParabolic saved = new cChartParabolic { ParamAccelerationFactor = 0.5 };
+            PositionsUi.Run(() =>
+            {
+                ChartParabolic page = new ChartParabolic();
+                page.ApplyLanguage(CultureInfo.CurrentCulture);
+                page.loadDataFromObject(new cChartParabolic());
+                Field<TextBox>(page, "txtAccelerationFactor").Text = ".";
+                page.saveDataToObject(saved);
+            });
+            Assert.Equal(0.01, saved.ParamAccelerationFactor, 9);
+        }
+
+        [Fact]
+        public void TheRviPageKeepsItsPeriodWhenTextIsPastedIntoIt()
+        {
+            PositionsUi.Start();
+            cChartRVI saved = new cChartRVI { ParamRVITerm = 5 };
+            string shown = PositionsUi.Run(() =>
+            {
+                ChartRVI page = new ChartRVI("RVI");
+                page.ApplyLanguage(CultureInfo.CurrentCulture);
+                page.loadDataFromObject(new cChartRVI());
+                // Pasted text does not pass the key filter.
+                Field<TextBox>(page, "txtRVITerm").Text = "abc";
+                page.saveDataToObject(saved);
+                return Field<TextBox>(page, "txtRVITerm").Text;
+            });
+            Assert.Equal("10", shown);
+            Assert.Equal(10.0, saved.ParamRVITerm, 9);
+        }
+
+        [Fact]
+        public void TheWilliamsPercentRPageSavesTheLastLevelOfABoxClearedBeforeOk()
+        {
+            PositionsUi.Start();
+            cChartWilliam saved = new cChartWilliam { ParamLine1 = 50 };
+            PositionsUi.Run(() =>
+            {
+                ChartWilliam page = new ChartWilliam("William");
+                page.ApplyLanguage(CultureInfo.CurrentCulture);
+                page.loadDataFromObject(new cChartWilliam());
+                // Cleared, then OK by Enter: the box is never left.
+                Field<TextBox>(page, "txtScale1stLine").Text = "";
+                page.saveDataToObject(saved);
+            });
+            Assert.Equal(20, saved.ParamLine1);
         }
 
         [Fact]

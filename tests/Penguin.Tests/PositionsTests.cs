@@ -12,6 +12,7 @@ using Penguin.AppCode;
 using Penguin.AppCode.Data;
 using Penguin.AppCode.Data.API;
 using Penguin.AppCode.Data.Collection;
+using Penguin.AppCode.Data.Setting;
 using Penguin.Controls;
 using Penguin.Core.HTTP;
 using Penguin.Core.Security;
@@ -235,12 +236,63 @@ namespace Penguin.Tests
         }
 
         [Fact]
+        public void AnOcoCloseTakesATrailWidthWithFourWholeDigits()
+        {
+            string id = Open("1");
+            CloseOrderParas paras = CloseParas(Held(id));
+            paras.orderMethod = (int)Common.OrderMethod.OCO;
+            // The screen keeps one instance: one left open by an earlier close goes first.
+            PositionsUi.Run(() => Application.OpenForms.OfType<HRSFX063000>().ToList().ForEach(form => form.Close()));
+            HRSFX063000 close = Show(() => new HRSFX063000(paras), HRSFX063000.ShowInstance);
+            try
+            {
+                // The second leg's trail condition, then a width typed key by key into its box;
+                // USD/JPY has three decimal places, so a width goes up to 9999.999.
+                string kept = PositionsUi.Run(() =>
+                {
+                    Control oco = Field<Control>(close, "ocoCtrl");
+                    Field<RadioButton[]>(oco, "conditionInputs")[1].Checked = true;
+                    TextBox width = Field<TextBox>(oco, "txtOCO2TempTrailWidth");
+                    close.Activate();
+                    width.Focus();
+                    foreach (char key in "1234.5")
+                    {
+                        width.Text += key;
+                    }
+                    return width.Text;
+                });
+                Assert.Equal("1234.5", kept);
+            }
+            finally
+            {
+                PositionsUi.Run(() => close.Close());
+                CloseAtServer(id);
+            }
+        }
+
+        [Fact]
         public void CloseSelectedClosesEverySelectedPosition()
         {
             string first = Open("1", "1", "3"), second = Open("2", "1", "4");
             HRSFX066000 close = Show(() => new HRSFX066000(new List<CloseOrderParas> { CloseParas(Held(first)), CloseParas(Held(second)) }), HRSFX066000.ShowInstance);
             Order(close);
             Assert.True(WaitFor(() => !Held().Any(p => p.PositionId == first || p.PositionId == second)), "the stand-in still holds a selected position");
+        }
+
+        [Fact]
+        public void EnterOnTheBackButtonOfTheCloseConfirmationGoesBack()
+        {
+            Penguin.Dialogs.HRSFX066001 confirm = PositionsUi.Run(() =>
+            {
+                Penguin.Dialogs.HRSFX066001 dlg = new Penguin.Dialogs.HRSFX066001(new List<CloseOrderParas>()) { Owner = PositionsUi.Main, StartPosition = FormStartPosition.Manual, ShowInTaskbar = false };
+                dlg.Show();
+                Field<Button>(dlg, "btnBack").Focus();
+                Call(dlg, "HRSFX066001_KeyDown", dlg, new KeyEventArgs(Keys.Enter));
+                return dlg;
+            });
+            Assert.Equal(DialogResult.Cancel, PositionsUi.Run(() => confirm.DialogResult));
+            Assert.Equal(0, confirm.Result);
+            PositionsUi.Run(() => confirm.Dispose());
         }
 
         [Fact]
@@ -264,6 +316,36 @@ namespace Penguin.Tests
             Assert.Contains(Held(), p => p.PositionId == second);
             Assert.True(WaitFor(() => PositionsUi.Run(() => bulk.IsDisposed)), "the bulk close screen stays open");
             CloseAtServer(second);
+        }
+
+        [Fact]
+        public void BulkCloseOfTheBidAskStopOpensOnTheFirstConditionWhileThatStopIsSwitchedOff()
+        {
+            string id = Open("1", "1", "5");
+            int bidAskStop = PositionsUi.Run(() => OperationSetting.Instance().BidAskStop);
+            PositionsUi.Run(() => OperationSetting.Instance().BidAskStop = 0);
+            try
+            {
+                // The list hands on the saved close condition (InitValueSetting.CloseExeCondition),
+                // here the bid/ask stop (17), which the switched-off setting leaves out of the list.
+                PackageCloseOrderParas package = new PackageCloseOrderParas
+                {
+                    ListPosition = new List<PositionParas> { Paras(Held(id)) },
+                    OrderMethod = OrderMethod.Package,
+                    ExeCondition = 17,
+                };
+                HRSFX064000 bulk = Show(() => new HRSFX064000(package), HRSFX064000.ShowInstance);
+                Control normal = PositionsUi.Run(() => Field<Control>(bulk, "normalCtrl"));
+                Assert.Equal(0, PositionsUi.Run(() => Field<ComboBox>(normal, "cbbExeCondition").SelectedIndex));
+                // The rest of the screen is set up too: the expiration box has its choices.
+                Assert.NotEqual(0, PositionsUi.Run(() => Field<ComboBox>(normal, "cbbExpiration").Items.Count));
+                PositionsUi.Run(() => bulk.Close());
+            }
+            finally
+            {
+                PositionsUi.Run(() => OperationSetting.Instance().BidAskStop = bidAskStop);
+                CloseAtServer(id);
+            }
         }
 
         [Fact]
@@ -369,6 +451,27 @@ namespace Penguin.Tests
             Assert.Equal(before + 1, rows());
             PositionsUi.Run(() => Call(summary, "PushPositionThread_UpdatePositionSummary", null, new PositionUpdateManager.PositionSummaryEventArgs(one, none, none)));
             Assert.Equal(before, rows());
+        }
+
+        [Fact]
+        public void SummaryTakesTheShowSummaryChoiceOfTheSavedTemplate()
+        {
+            Penguin.AppCode.Data.Setting.PositionSummaryUSerTemplateSetting current = Penguin.AppCode.Data.Setting.PositionSummaryUSerTemplateSetting.Instance();
+            bool shown = current.IsShowSummaryData;
+            // The template as the setting file gives it (a copy of this one), which the main
+            // window's start hands on.
+            Penguin.AppCode.Data.Setting.PositionSummaryUSerTemplateSetting saved = (Penguin.AppCode.Data.Setting.PositionSummaryUSerTemplateSetting)
+                typeof(object).GetMethod("MemberwiseClone", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(current, null);
+            saved.IsShowSummaryData = !shown;
+            try
+            {
+                current.InitInstance(saved);
+                Assert.Equal(!shown, current.IsShowSummaryData);
+            }
+            finally
+            {
+                current.IsShowSummaryData = shown;
+            }
         }
         #endregion
 

@@ -263,6 +263,39 @@ namespace Penguin.Tests
             Assert.Equal("penguin01@mobile.example.com", MailSetting.Instance().MailDelivery.MailSettingDto.mobileMailAddress);
         }
 
+        /// <summary>
+        /// The mail setting window (HRSFX015000): the option chosen for the order receipt by web
+        /// mail is what Done sends.
+        /// </summary>
+        [Fact]
+        public void MailSettingWindowSendsTheChosenOption()
+        {
+            MailSetting.Instance().UpdateData();
+            Penguin.Data.MailSetting before = MailSetting.Instance().MailDelivery.MailSettingDto;
+            string chosen = null;
+            try
+            {
+                PositionsUi.Run(() =>
+                {
+                    HRSFX015000 window = new HRSFX015000();
+                    window.Show();
+                    ComboBox receipt = ((ComboBox[])typeof(HRSFX015000).GetField("_comboBoxesEmail1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window))[0];
+                    receipt.SelectedIndex = 1 - receipt.SelectedIndex;
+                    chosen = (string)receipt.SelectedValue;
+                    typeof(HRSFX015000).GetMethod("btnDone_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window, new object[] { null, EventArgs.Empty });
+                    window.Dispose();
+                });
+                PositionsUi.TakeDialogs();
+                MailSetting.Instance().UpdateData();
+                Assert.Equal(chosen, MailSetting.Instance().MailDelivery.MailSettingDto.orderWebFlg);
+            }
+            finally
+            {
+                MailSetting.Instance().MailDelivery.MailSettingDto = before;
+                MailSetting.Instance().UpdateMailSetting();
+            }
+        }
+
         [Fact]
         public void ServerSavedSettingPageOpensThroughItsOneTimeUrl()
         {
@@ -359,6 +392,27 @@ namespace Penguin.Tests
             AllSettlementOrderSetting.Instance().Load("700000");
             Assert.Equal("700000", AllSettlementOrderSetting.Instance().UpperLimit);
             Assert.Equal(string.Empty, AllSettlementOrderSetting.Instance().LowerLimit);
+        }
+
+        [Fact]
+        public void AnEmptiedRateListIsSavedSoTheListsAfterItAreReadBackInPlace()
+        {
+            LotNumberSetting setting = LotNumberSetting.Instance();
+            System.Collections.ArrayList lots = new System.Collections.ArrayList(setting.LstLotSetting), rates = new System.Collections.ArrayList(setting.LstRateInputSetting),
+                trails = new System.Collections.ArrayList(setting.LstRateDiffTrailInputSetting), amounts = new System.Collections.ArrayList(setting.LstAmountInputSetting);
+            try
+            {
+                // The rate list's Delete on the lot page can remove all its entries.
+                LotNumberSetting.UpdateData(lots, new System.Collections.ArrayList(), trails, amounts);
+                setting.Load(setting.Save());
+                Assert.Equal(lots.ToArray(), setting.LstLotSetting.ToArray());
+                Assert.Equal(trails.ToArray(), setting.LstRateDiffTrailInputSetting.ToArray());
+                Assert.Equal(amounts.ToArray(), setting.LstAmountInputSetting.ToArray());
+            }
+            finally
+            {
+                LotNumberSetting.UpdateData(lots, rates, trails, amounts);
+            }
         }
 
         [Fact]
