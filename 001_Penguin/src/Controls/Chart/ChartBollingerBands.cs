@@ -190,14 +190,6 @@ namespace Penguin.Controls.Chart
             ReplaceItems(cbbDeviationCLineWidth, wayOfCalculator);
         }
 
-        private static void ReplaceItems(ComboBox box, object[] items)
-        {
-            int index = box.SelectedIndex;
-            box.Items.Clear();
-            box.Items.AddRange(items);
-            box.SelectedIndex = index;
-        }
-
         public override void ApplyTheme(int theme)
         {
             base.ApplyTheme(theme);

@@ -230,14 +230,6 @@ namespace Penguin.Controls.Chart
             ReplaceItems(this.cbbADXLineWidth, items);
             ReplaceItems(this.cbbADXRLineWidth, items);
         }
-
-        private static void ReplaceItems(ComboBox box, object[] items)
-        {
-            int index = box.SelectedIndex;
-            box.Items.Clear();
-            box.Items.AddRange(items);
-            box.SelectedIndex = index;
-        }
         #endregion for language
 
         #region for theme

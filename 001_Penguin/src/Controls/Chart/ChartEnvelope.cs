@@ -299,12 +299,6 @@ namespace Penguin.Controls.Chart {
 			ReplaceItems(this.cbbDeviationHLineWidth, lwcbbItem);
 
 		}
-		private static void ReplaceItems(ComboBox box, object[] items) {
-			int index = box.SelectedIndex;
-			box.Items.Clear();
-			box.Items.AddRange(items);
-			box.SelectedIndex = index;
-		}
 		/// <summary>
 		/// Applies the current theme's background, text colour and group border.
 		/// </summary>

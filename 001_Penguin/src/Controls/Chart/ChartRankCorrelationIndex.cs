@@ -268,14 +268,6 @@ namespace Penguin.Controls.Chart
                                                                 new LineWidthCombobox.LineWidthComboBoxItem(5),});
         }
 
-        private static void ReplaceItems(ComboBox box, object[] items)
-        {
-            int index = box.SelectedIndex;
-            box.Items.Clear();
-            box.Items.AddRange(items);
-            box.SelectedIndex = index;
-        }
-
         /// <summary>
         /// Shared TextChanged handler for the five scale-line boxes. Tag always holds the last text
         /// that parsed as a number, so an edit that stops parsing can be rolled back to it.

@@ -118,14 +118,6 @@ namespace Penguin.Controls.Chart
             ReplaceItems(this.cbbShortLineWidth, arrLine);
         }
 
-        private static void ReplaceItems(ComboBox box, object[] items)
-        {
-            int index = box.SelectedIndex;
-            box.Items.Clear();
-            box.Items.AddRange(items);
-            box.SelectedIndex = index;
-        }
-
         /// <summary>
         /// Apply theme
         /// </summary>

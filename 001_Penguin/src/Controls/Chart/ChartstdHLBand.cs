@@ -119,16 +119,6 @@ namespace Penguin.Controls.Chart
             ReplaceItems(this.cbbInterLineWidth, items);
         }
 
-        private static void ReplaceItems(ComboBox cb, Array items)
-        {
-            int index = cb.SelectedIndex;
-            cb.Items.Clear();
-            foreach (object item in items)
-            {
-                cb.Items.Add(item);
-            }
-            cb.SelectedIndex = index < cb.Items.Count ? index : -1;
-        }
 
         public override void ApplyTheme(int theme)
         {

@@ -7,7 +7,7 @@ namespace Penguin.Controls.Chart
     using System.Windows.Forms;
 
     /// <summary>
-    /// Adds no behaviour of its own; everything comes from ControlBase.
+    /// Adds only ReplaceItems, which its panels share; everything else comes from ControlBase.
     /// </summary>
     public class VirtualChartControl : ControlBase
     {
@@ -25,6 +25,18 @@ namespace Penguin.Controls.Chart
                 this.components.Dispose();
             }
             base.Dispose(disposing);
+        }
+
+        /// <summary>
+        /// Replaces a list's items and keeps its selected index, so a panel can apply the
+        /// language again without the lists growing.
+        /// </summary>
+        protected static void ReplaceItems(ComboBox box, object[] items)
+        {
+            int index = box.SelectedIndex;
+            box.Items.Clear();
+            box.Items.AddRange(items);
+            box.SelectedIndex = index;
         }
 
         /// <summary>
