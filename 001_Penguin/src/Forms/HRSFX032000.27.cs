@@ -587,11 +587,11 @@ namespace Penguin.Forms
                 // year.
                 if (double.Parse(IntervalString) == -1)
                 {
-                    _dateTimeFormatBasicChartHeader = "yyyy/MM/dd ";
+                    _dateTimeFormatBasicChartHeader = "{0:yyyy/MM/dd} ";
                 }
                 else
                 {
-                    _dateTimeFormatBasicChartHeader = double.Parse(IntervalString) > 720 ? "MM/dd " : "yyyy/MM/dd ";
+                    _dateTimeFormatBasicChartHeader = double.Parse(IntervalString) > 720 ? "{0:MM/dd} " : "{0:yyyy/MM/dd} ";
                 }
                 Font headerFont = CreateFontToDrawChart();
                 string stringDefault = string.Empty;
@@ -654,11 +654,11 @@ namespace Penguin.Forms
                 //Data time format for basic chart
                 if (double.Parse(IntervalString) < 0)
                 {
-                    _dateTimeFormatBasicChartHeader = "yyyy/MM/dd ";
+                    _dateTimeFormatBasicChartHeader = "{0:yyyy/MM/dd} ";
                 }
                 else
                 {
-                    _dateTimeFormatBasicChartHeader = double.Parse(IntervalString) > 720 ? "MM/dd " : "yyyy/MM/dd ";
+                    _dateTimeFormatBasicChartHeader = double.Parse(IntervalString) > 720 ? "{0:MM/dd} " : "{0:yyyy/MM/dd} ";
                 }
                 Font headerFont = CreateFontToDrawChart();
                 string stringDefault = string.Empty;
