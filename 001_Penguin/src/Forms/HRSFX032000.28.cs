@@ -217,7 +217,7 @@ namespace Penguin.Forms
                 // is re-aligned from its first real value rather than padded twice.
                 if (_showTech[i] && _techChartCalc[i] != null && _techChartCalc[i].m_arrChartCalcData.Count > 0)
                 {
-                    while (_techChartCalc[i].m_arrChartCalcData[0] == null)
+                    while (_techChartCalc[i].m_arrChartCalcData.Count > 0 && _techChartCalc[i].m_arrChartCalcData[0] == null)
                     {
                         _techChartCalc[i].m_arrChartCalcData.RemoveAt(0);
                     }
@@ -239,6 +239,7 @@ namespace Penguin.Forms
                 }
             }
             SetCalculatedChartData(chart.Name, _techChartCalc);
+            bool backgroundCopied = false;
             for (int i = 0; i < _showTech.Length; i++)
             {
                 if (_showTech[i] && _techChartCalc[i] != null)
@@ -255,7 +256,11 @@ namespace Penguin.Forms
                     // the drawing surface is not read while it is half drawn.
                     lock (chart.m_Lock)
                     {
-                        chart.CopyBackGroud();
+                        if (!backgroundCopied)
+                        {
+                            chart.CopyBackGroud();
+                            backgroundCopied = true;
+                        }
 
                         _techChartCalc[i].m_arrSetting = _chartSetting;
                         _techChartCalc[i].Top4ValueAreaHeight = margin["Top4Value"];
@@ -302,6 +307,8 @@ namespace Penguin.Forms
                 }
             }
         }
+
+        private Cursor _moveCursor;
 
         void TechChart_MouseMove(object sender, MouseEventArgs e)
         {
@@ -415,7 +422,11 @@ namespace Penguin.Forms
             }
             else if (isMoveTechChart)
             {
-                this.Cursor = new Cursor(Resource.icon_move_normal.GetHicon());
+                if (_moveCursor == null)
+                {
+                    _moveCursor = new Cursor(Resource.icon_move_normal.GetHicon());
+                }
+                this.Cursor = _moveCursor;
             }
             // Only the panel under the mouse records its inside flag and is redrawn.
             if (((Penguin.Controls.Chart.chart)sender).Name == this.chartTech1.Name)
