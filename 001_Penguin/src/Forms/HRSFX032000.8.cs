@@ -55,7 +55,7 @@ namespace Penguin.Forms
                 }
                 // The move is capped at the limit, so paging forward never runs past the newest
                 // screen.
-                hsbchartmove.Value = newValue > maxValueScroll ? maxValueScroll : newValue;
+                hsbchartmove.Value = Math.Min(newValue > maxValueScroll ? maxValueScroll : newValue, hsbchartmove.Maximum);
             }
             else
             {
@@ -226,7 +226,7 @@ namespace Penguin.Forms
                     dragChartTimer.Enabled = true;
                     iMouseDownX = e.X;
                     iMouseDownY = e.Y;
-                    Cursor = new Cursor(Penguin.Properties.Resources.icon_move_normal.GetHicon());
+                    Cursor = _moveCursor ?? (_moveCursor = new Cursor(Penguin.Properties.Resources.icon_move_normal.GetHicon()));
                 }
             }
             // Focus is taken so the chart receives keyboard and wheel input after a click.
