@@ -297,14 +297,14 @@ namespace Penguin.Forms
                         }
 
                         time = _chartDateValue;
-                        if (time == DateTime.MaxValue)
+                        if (time == DateTime.MaxValue && _dataThread.m_arrData != null && _dataThread.m_arrData.Count > 0)
                         {
                             cCandleChartData candleData = (cCandleChartData)_dataThread.m_arrData[0];
                             time = candleData.m_Date;
                             SetOHLCPrices(candleData);
                         }
 
-                        if (_chartDateValue.CompareTo(((cCandleChartData)_dataThread.m_arrData[0]).m_Date) == 0)
+                        if (_dataThread.m_arrData != null && _dataThread.m_arrData.Count > 0 && _chartDateValue.CompareTo(((cCandleChartData)_dataThread.m_arrData[0]).m_Date) == 0)
                         {
                             SetOHLCPrices((cCandleChartData)_dataThread.m_arrData[0]);
                         }
