@@ -440,7 +440,8 @@ namespace Penguin.Forms
             if (isValidAll && rdbFixedScaleWidth.Checked)
             {
                 //makesure has a valid sclae width
-                if (this.txtScaleWidth.Text == "" || double.Parse(this.txtScaleWidth.Text) <= 0)
+                double scaleWidth;
+                if (this.txtScaleWidth.Text == "" || !double.TryParse(this.txtScaleWidth.Text, out scaleWidth) || scaleWidth <= 0)
                 {
                     isValidAll = false;
 
