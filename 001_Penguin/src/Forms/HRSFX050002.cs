@@ -2515,7 +2515,7 @@ namespace Penguin.Forms
 			string srcName = gridviewCustom1.dataGridview.Columns[srcIndex].Name;
 			if (srcName.Equals("SellBuyImage"))
 			{
-				srcName = "Order_history_4";
+				srcName = "col_spreadGroup";
 			}
 			strLst_Collection.Remove(srcName);
 			// Insert past Count throws, so a drop beyond the end of the list appends instead.
