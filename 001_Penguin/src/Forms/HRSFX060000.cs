@@ -17,6 +17,7 @@ using Penguin.AppCode.Data.Setting;
 using System.Drawing.Drawing2D;
 using System.Text.RegularExpressions;
 using System.Data;
+using System.Globalization;
 using Penguin.Data;
 using HardCoded = Penguin.AppCode.ThemeManager;
 using GlobalCore = Penguin.AppCode.ThemeManager;
@@ -574,7 +575,7 @@ namespace Penguin.Forms
             int lot = 0;
             // The button text is the amount, or the placeholder text when hidden. Removing the
             // placeholder and failing to parse leaves 0, which sets the lot to 0.
-            int.TryParse(btnPossibleLot.Text.Replace(Penguin.Languages.Order.HRSFX060000_ID_32, ""), out lot);
+            int.TryParse(btnPossibleLot.Text.Replace(Penguin.Languages.Order.HRSFX060000_ID_32, ""), NumberStyles.Integer | NumberStyles.AllowThousands, CultureInfo.CurrentCulture, out lot);
             if (lot >= 0)
             {
                 nudLotNumber.Value = lot;
