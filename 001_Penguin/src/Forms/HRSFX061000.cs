@@ -1137,16 +1137,16 @@ namespace Penguin.Forms
                         if (normalSpecCloseCtrl != null)
                         {
                             normalSpecCloseCtrl.UpdateClosingLot(LotNumberValue);
+                            normalSpecCloseCtrl.UpdateCalculate();
                         }
-                        normalSpecCloseCtrl.UpdateCalculate();
                         break;
 
                     case (int)Common.ORDER_METHODS.IFD:
                         if (ifDoneSpecCloseCtrl != null)
                         {
                             ifDoneSpecCloseCtrl.UpdateClosingLot(LotNumberValue);
+                            ifDoneSpecCloseCtrl.UpdateCalculate();
                         }
-                        ifDoneSpecCloseCtrl.UpdateCalculate();
                         break;
 
                     case (int)Common.ORDER_METHODS.OCO:
@@ -1154,8 +1154,8 @@ namespace Penguin.Forms
                         if (ifOCOSpecCloseCtrl != null)
                         {
                             ifOCOSpecCloseCtrl.UpdateClosingLot(LotNumberValue);
+                            ifOCOSpecCloseCtrl.UpdateCalculate();
                         }
-                        ifOCOSpecCloseCtrl.UpdateCalculate();
                         break;
                 }
             }
