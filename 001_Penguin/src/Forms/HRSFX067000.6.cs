@@ -167,7 +167,7 @@ namespace Penguin.Forms
                     }
                     else if (this.radBidAskStop.Checked)
                     {
-                        stopText = string.Format("{0}[{1}]", this.stopLossRadButton.Text, this.stoplossNumbericUpDown.Value);
+                        stopText = string.Format("{0}[{1}]", this.radBidAskStop.Text, this.stoplossNumbericUpDown.Value);
                     }
                     else
                     {
