@@ -45,10 +45,11 @@ namespace Penguin.Forms
 
             GetInitPriceListAndSettings initPrice = Raw.Instance().InitPriceListAndSetting;
             PriceAndQuotation priceAndQuotation = default(PriceAndQuotation);
+            bool isPriceFound = false;
             // set latest price
             List<PriceAndQuotation> priceAndQuotationDtos = initPrice.PriceAndQuotationDtos;
             // If the symbol is missing from the list, priceAndQuotation keeps its default value
-            // and its rates are parsed as they stand.
+            // and no rates are set.
             if (priceAndQuotationDtos != null &&
                 priceAndQuotationDtos.Count > 0)
             {
@@ -57,17 +58,21 @@ namespace Penguin.Forms
                     if (m_SymbolCode.Equals(priceAndQuotationDtos[i].SymbolCode))
                     {
                         priceAndQuotation = priceAndQuotationDtos[i];
+                        isPriceFound = true;
                         break;
                     }
                 }
                 double dBidRate, dAskRate;
                 // The rates arrive as strings and are reformatted with the pair's effective
                 // decimal digits before being shown.
-                dBidRate = Double.Parse(priceAndQuotation.BidRate);
-                dAskRate = Double.Parse(priceAndQuotation.AskRate);
                 m_FormaParser = xutil.doCreateParserFormatDoubleToString(xutil.getDecimalEffectiveDigit(m_CurrencyPair, false));
-                ctr_Streaming.SetAskBidRate(string.Format(m_FormaParser, dBidRate), string.Format(m_FormaParser, dAskRate),
-                  priceAndQuotation.Seq, priceAndQuotation.CalcTime);
+                if (isPriceFound)
+                {
+                    dBidRate = Double.Parse(priceAndQuotation.BidRate);
+                    dAskRate = Double.Parse(priceAndQuotation.AskRate);
+                    ctr_Streaming.SetAskBidRate(string.Format(m_FormaParser, dBidRate), string.Format(m_FormaParser, dAskRate),
+                      priceAndQuotation.Seq, priceAndQuotation.CalcTime);
+                }
                 ctr_Streaming.InitControl();
             }
 
