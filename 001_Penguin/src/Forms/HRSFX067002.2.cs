@@ -401,9 +401,8 @@ namespace Penguin.Forms
         public void UpdatePossibleLot()
         {
             ResourceManager rm = new System.Resources.ResourceManager(typeof(Languages.Order));
-            // The BREAK template takes the line break as argument {0}; passing only the ratio here
-            // fills {0} with the ratio.
-            lblPossibleLotExplain.Text = string.Format(rm.GetString("LBL_ORDERLBL_4_BREAK", _culInfo), OperationSetting.Instance().PossibleLotRatio);
+            // The BREAK template takes the line break as argument {0} and the ratio as argument {1}.
+            lblPossibleLotExplain.Text = string.Format(rm.GetString("LBL_ORDERLBL_4_BREAK", _culInfo), Environment.NewLine, OperationSetting.Instance().PossibleLotRatio);
             UpdatePossibleLotButton();
         }
 
