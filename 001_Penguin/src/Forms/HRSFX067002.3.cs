@@ -215,9 +215,9 @@ namespace Penguin.Forms
                     baseFontBold =
                         new Font(Global.storageFontMS.bold.FontFamily, Global.storageFontMS.bold.SizeInPoints * normalControlRation,
                             FontStyle.Bold);
-                    // Unlike the regular branch, non-right-aligned panels at ratios up to 1.5 use
-                    // normalControlRation here, not SpecialControlRatio. So caption sizes differ
-                    // between bold and regular for the same ratios.
+                    // As in the regular branch, non-right-aligned panels at ratios up to 1.5 use
+                    // SpecialControlRatio here. So caption sizes match between bold and regular
+                    // for the same ratios.
                     if (normalControlRation <= 1.5)
                     {
                         foreach (Control ctrl in tlGrid.Controls)
@@ -240,7 +240,7 @@ namespace Penguin.Forms
                                     {
                                         ctrl.Font = baseFontBold =
                                             new Font(Global.storageFontMS.bold.FontFamily,
-                                                Global.storageFontMS.bold.SizeInPoints * normalControlRation,
+                                                Global.storageFontMS.bold.SizeInPoints * SpecialControlRatio,
                                                 FontStyle.Bold);
                                     }
                                 }
