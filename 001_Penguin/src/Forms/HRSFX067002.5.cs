@@ -38,9 +38,9 @@ namespace Penguin.Forms
 			if (!isDoten)
 			{
 				// The spinner's text box (Controls[1]) is read instead of Value because a cleared
-				// box still keeps its last Value. An empty box and the text "1" are both rejected
+				// box still keeps its last Value. An empty box and the text "0" are both rejected
 				// here.
-				if (((TextBox)this.lotNumberNUpDown.Controls[1]).Text.Equals(string.Empty) || ((TextBox)this.lotNumberNUpDown.Controls[1]).Text.Equals("1"))
+				if (((TextBox)this.lotNumberNUpDown.Controls[1]).Text.Equals(string.Empty) || ((TextBox)this.lotNumberNUpDown.Controls[1]).Text.Equals("0"))
 				{
 					empty = manager.GetString("M0055", culture);
 					CommonUtility.ShowMessage(str, "M0048", empty, this);
