@@ -889,10 +889,9 @@ namespace Penguin.Forms
                     {
                         if (ctr_Streaming != null)
                         {
-                            // The extra 0.00001 is taken from bid − average only in this handler.
-                            // At 5 digits that lowers the raw pips by 1 before rounding, so the
-                            // same rates can show one pip less here than in InitPanel.
-                            double _buyPip = Math.Round((ctr_Streaming.BidRate - buyAverage - 0.00001) * Math.Pow(10, m_DecimalDegit));
+                            // Buy pips are bid − average, scaled and rounded the same way as in
+                            // InitPanel, so the same rates show the same pips here.
+                            double _buyPip = Math.Round((ctr_Streaming.BidRate - buyAverage) * Math.Pow(10, m_DecimalDegit));
                             lbBuyPip.Text = _buyPip.ToString().ExGetCoraTempFJ();
                         }
 
