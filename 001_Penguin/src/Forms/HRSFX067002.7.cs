@@ -193,9 +193,10 @@ namespace Penguin.Forms
         {
             if (!m_IsAutoClose)
             {
-                // e is cast to MouseEventArgs, so this handler expects to be raised by a mouse
-                // click.
-                contextMenuStripLot.Show(btnLotChooser, ((MouseEventArgs)e).X + 15, ((MouseEventArgs)e).Y);
+                // A mouse click opens the menu at the click point; keyboard activation opens it
+                // at the button's corner.
+                MouseEventArgs me = e as MouseEventArgs;
+                contextMenuStripLot.Show(btnLotChooser, (me != null ? me.X : 0) + 15, me != null ? me.Y : 0);
                 m_IsMenuShowed = true;
             }
             else
@@ -246,13 +247,17 @@ namespace Penguin.Forms
             if (!string.IsNullOrEmpty(m_CurrencyPair))
             {
                 int expectIndent = 7;
-                // cp is dereferenced here before the null check below. The pair's digit count sets
-                // the trail label indent: with 3 digits, expectIndent is 7 - 3 = 4.
-                int decimalEffectiveDigit = int.Parse(cp.DecimalEffectiveDigit);
-                expectIndent = expectIndent - decimalEffectiveDigit;
+                // The pair's digit count sets the trail label indent: with 3 digits, expectIndent
+                // is 7 - 3 = 4.
+                int decimalEffectiveDigit = 0;
+                if (cp != null)
+                {
+                    decimalEffectiveDigit = int.Parse(cp.DecimalEffectiveDigit);
+                    expectIndent = expectIndent - decimalEffectiveDigit;
 
-                strExpTrailWidth = rmForm67000.GetString("OTSFX_TrailPip", this._culInfo).Replace("_", expectIndent.ToString());
-                strExpTrailWidth = strExpTrailWidth.Replace("〇", cp.DecimalEffectiveDigit);
+                    strExpTrailWidth = rmForm67000.GetString("OTSFX_TrailPip", this._culInfo).Replace("_", expectIndent.ToString());
+                    strExpTrailWidth = strExpTrailWidth.Replace("〇", cp.DecimalEffectiveDigit);
+                }
 
                 // The rates and panel are refreshed before the per-pair settings below are loaded
                 // into the inputs.
