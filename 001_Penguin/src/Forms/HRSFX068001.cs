@@ -158,7 +158,7 @@ namespace Penguin.Forms
             // nested call do nothing.
             if (tb.Text != strTempLotNumber)
             {
-                string target = @"^(-?[1-9][0-9]{0,)}(\.[0-9]{0,)})?$".Replace(@"(\.[0-9]{0,)}){", Length.ToString());
+                string target = @"^(-?[1-9][0-9]{0,#}(\.[0-9]{0,#})?)?$".Replace("#", Length.ToString());
                 string val = tb.Text;
                 // Text that fails the pattern is replaced with the last accepted text. The caret
                 // goes back to where nudLot_KeyDown recorded it.
