@@ -202,7 +202,7 @@ namespace Penguin.Forms
             ResourceManager rMgr = new ResourceManager(typeof(Penguin.Languages.HRSFX068000));
             // 値が入っているもののみ処理を実施
             // 空白の場合はそのまま表示
-            if (gridviewCustom1.dataGridview.Columns[e.ColumnIndex].Name.Equals("Straddle"))
+            if (gridviewCustom1.dataGridview.Columns[e.ColumnIndex].Name.Equals(COL_STRADDLE))
             { 
                 int value;
                 // Integer keys are replaced with localized enum names. Cell text that does not
