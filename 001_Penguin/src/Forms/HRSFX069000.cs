@@ -2298,16 +2298,14 @@ namespace Penguin.Forms
 
             //3 number after, mainly: 100
             int numOfPermissibleNumbersBefore = 3;
-            // Each width box takes at most 2 typed characters.
-            int numOfPermissibleNumbersAfter = 2;
 
             int decimalEffectDigit = 1;
 
-            strExpLimitWidth = @"'(([0-9]?\d)|(100)))'";
+            strExpLimitWidth = @"^(([0-9]?\d)|(100))?$";
 
-            strExpStopWidth = @"'(([0-9]?\d)|(100)))'";
+            strExpStopWidth = @"^(([0-9]?\d)|(100))?$";
 
-            strExpTrailWidth = @"'((([1-9]?\d)|(100))([.]\d{1,5})?)'";
+            strExpTrailWidth = @"^((([1-9]?\d)|(100))([.]\d{1,5})?)?$";
 
             // Width text is checked against the patterns as it is typed. KeyDown records the caret
             // so a rejected edit can put it back.
@@ -2344,7 +2342,7 @@ namespace Penguin.Forms
                 cp = CurencyPairs.Instance().Master[index];
 
                 decimalEffectDigit -= int.Parse(cp.DecimalEffectiveDigit);
-                strExpTrailWidth = @"'((([0-9]?\d)|(100))([.]\d{1,number}))'";
+                strExpTrailWidth = @"^((([0-9]?\d)|(100))([.]\d{0,number})?)?$";
                 strExpTrailWidth = strExpTrailWidth.Replace(numOfPermissibleNumbersBefore.ToString(), decimalEffectDigit.ToString());
                 strExpTrailWidth = strExpTrailWidth.Replace("number", cp.DecimalEffectiveDigit);
             }
@@ -2409,9 +2407,9 @@ namespace Penguin.Forms
                     }
                 }
             }
-            ((TextBox)(limitNumbericUpDown.Controls[1])).MaxLength = numOfPermissibleNumbersAfter;
-            ((TextBox)(trailNumbericUpDown.Controls[1])).MaxLength = numOfPermissibleNumbersAfter;
-            ((TextBox)(stoplossNumbericUpDown.Controls[1])).MaxLength = numOfPermissibleNumbersAfter;
+            ((TextBox)(limitNumbericUpDown.Controls[1])).MaxLength = numOfPermissibleNumbersBefore;
+            ((TextBox)(trailNumbericUpDown.Controls[1])).MaxLength = trailNumbericUpDown.Maximum.ToString().Length;
+            ((TextBox)(stoplossNumbericUpDown.Controls[1])).MaxLength = numOfPermissibleNumbersBefore;
 
             // Set again here, since InitForPip may also be called apart from the load handler.
             m_IsLoadComplete = true;
@@ -2985,8 +2983,8 @@ namespace Penguin.Forms
             #region 3number after, mainly: 100
             int decimalEffectDigit = 7;
             decimalEffectDigit -= int.Parse(cp.DecimalEffectiveDigit);
-            strExpTrailWidth = @"'((([0-9]?\d)|(100))([.]\d{1,number}))'";
-            strExpTrailWidth = strExpTrailWidth.Replace("0", decimalEffectDigit.ToString());
+            strExpTrailWidth = @"^((([0-9]?\d)|(100))([.]\d{0,number})?)?$";
+            strExpTrailWidth = strExpTrailWidth.Replace("3", decimalEffectDigit.ToString());
             strExpTrailWidth = strExpTrailWidth.Replace("number", cp.DecimalEffectiveDigit);
             #endregion
 
