@@ -8,6 +8,7 @@ using Penguin.Languages;
 using Penguin.Controls.HRSFX070000;
 using Penguin.AppCode;
 using System.Drawing;
+using System.Runtime.InteropServices;
 
 namespace Penguin.Forms
 {
@@ -187,6 +188,27 @@ namespace Penguin.Forms
                 cp.ExStyle |= 0x02000000;    // Turn on WS_EX_COMPOSITED
                 cp.ExStyle |= 0x00080000;   // Turn on WS_EX_LAYERED
                 return cp; 
+            }
+        }
+
+        [DllImport("user32.dll")]
+        private static extern bool SetLayeredWindowAttributes(IntPtr hwnd, uint crKey, byte bAlpha, uint dwFlags);
+
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            // A layered window is painted only once its attributes are set; full alpha keeps it
+            // opaque when no opacity or transparency key is in use. Where user32 has no such
+            // entry (Mono's Windows Forms), nothing is set.
+            if (this.Opacity >= 1.0 && this.TransparencyKey.IsEmpty)
+            {
+                try
+                {
+                    SetLayeredWindowAttributes(this.Handle, 0, 255, 0x2);    // LWA_ALPHA
+                }
+                catch (EntryPointNotFoundException)
+                {
+                }
             }
         }
 
