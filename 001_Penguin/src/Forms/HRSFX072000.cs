@@ -120,6 +120,10 @@ namespace Penguin.Forms
 
             this.chartStdSettingCom.Size = this.childPanel.Size;
 
+            this.chartColorpickerDetailSetting = new Penguin.Controls.Chart.HRSFX072000.GridviewColorPickerChartSetting();
+            this.chartColorpickerDetailSetting.Anchor = (AnchorStyles.Top | AnchorStyles.Bottom) | AnchorStyles.Left | AnchorStyles.Right;
+            this.chartColorpickerDetailSetting.Size = this.childPanel.Size;
+
 
             this.chartStdDisplaySetting = new ChartstdDisplaySetting();
 
