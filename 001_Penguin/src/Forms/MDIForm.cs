@@ -812,12 +812,11 @@ namespace Penguin.Forms
             get
             {
 
-                // The AND removes every other extended style the base set; WS_EX_COMPOSITED
-                // survives only if the base had already set it.
+                // The OR keeps every extended style the base set and adds WS_EX_COMPOSITED.
                 CreateParams cp = base.CreateParams;
 
-                // Keep only the WS_EX_COMPOSITED bit
-                cp.ExStyle &= 0x02000000;
+                // Add the WS_EX_COMPOSITED bit
+                cp.ExStyle |= 0x02000000;
 
                 return cp;
             }
@@ -849,7 +848,7 @@ namespace Penguin.Forms
                 { // Window size from edge
                     // The low and high words of LParam are screen coordinates, converted to client
                     // coordinates before being compared with the 4-pixel grip.
-                    Point p = new Point(m.LParam.ToInt32() & 0xffff, m.LParam.ToInt32() >> 16);
+                    Point p = new Point((short)(m.LParam.ToInt64() & 0xffff), (short)((m.LParam.ToInt64() >> 16) & 0xffff));
                     p = this.PointToClient(p);
                     // Corners are tested before the plain edges so a corner grip wins where two
                     // edges meet. Points outside every grip fall through to base handling, so the
