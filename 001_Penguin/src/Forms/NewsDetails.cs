@@ -52,6 +52,7 @@ namespace Penguin.Forms
         private string mTitle = "";
         private string mNewsId = "";
         private string mVendorId = "";
+        private BackgroundWorker mCurrentWorker;
 
         private string NEWS_PATH = Penguin.AppCode.AppGlobals.Instance().SettingFolder + Profile.NewsDetailSetting;
 
@@ -113,7 +114,8 @@ namespace Penguin.Forms
             BackgroundWorker bgWorker = new BackgroundWorker();
             bgWorker.DoWork += new DoWorkEventHandler(this.bgWorker_DoWork);
             bgWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.bgWorker_RunWorkerCompleted);
-            bgWorker.RunWorkerAsync();
+            this.mCurrentWorker = bgWorker;
+            bgWorker.RunWorkerAsync(new string[] { this.mVendorId, this.mNewsId });
         }
 
         /// <summary>
@@ -122,10 +124,10 @@ namespace Penguin.Forms
         /// </summary>
         private void bgWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            NewsDetailService corpService = e.Result as NewsDetailService;
+            NewsDetailService corpService = e.Error == null ? e.Result as NewsDetailService : null;
             // The window may be closed before the response arrives, so the disposed text box is
             // left untouched.
-            if (!this.IsDisposed)
+            if (!this.IsDisposed && sender == this.mCurrentWorker)
             {
                 // On failure only the header stays visible. The body is appended after the hyphen
                 // line.
@@ -140,8 +142,9 @@ namespace Penguin.Forms
         {
             string server = ServiceUrls.BaseUrl + ServiceUrls.NewsDetail;
             NewsDetailService service = new NewsDetailService();
-            service.VendorId = this.mVendorId;
-            service.NewsId = this.mNewsId;
+            string[] args = (string[])e.Argument;
+            service.VendorId = args[0];
+            service.NewsId = args[1];
             service.SessionId = PDBase.Instance().SessionId;
             string jsonRequest = service.ToJson(true);
             PenguinHttp http = new PenguinHttp();
