@@ -106,7 +106,9 @@ namespace Penguin.Forms {
 					PointF trendLineEndPos = CalcPositionTrendlineMagnet(_tempTrendLine.EndMove);
 					// Same rule as the expansion case, with two anchors: a (0,0) snap result is
 					// treated as no snap and the line is shifted along X instead.
-					if (trendLineBeginPos.X == 0 && trendLineBeginPos.Y == 0) {
+					if (trendLineBeginPos.X == 0 && trendLineBeginPos.Y == 0 && trendLineEndPos.X == 0 && trendLineEndPos.Y == 0) {
+						// Neither anchor snapped; the line keeps its moved position.
+					} else if (trendLineBeginPos.X == 0 && trendLineBeginPos.Y == 0) {
 						float offsetPos = obj.EndMove.X;
 						offsetPos = trendLineEndPos.X - offsetPos;
 						obj.BeginPoint = new System.Drawing.PointF(obj.BeginPoint.X + offsetPos, obj.BeginPoint.Y);
