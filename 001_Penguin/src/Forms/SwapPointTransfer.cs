@@ -243,6 +243,11 @@ namespace Penguin.Forms
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                PositionUpdateManager.PositionListChanged -= PushPositionThread_UpdatePosition;
+                ColorSetting.RemoveEventDesignSettingSaved(SettingsSavingEventHandler);
+            }
             base.Dispose(disposing);
         }
 
@@ -255,7 +260,7 @@ namespace Penguin.Forms
         /// <param name="e"></param>
         private void M_DgvObject_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            if (gvPosition.DataGridView.Columns[e.ColumnIndex].Name == ColumnIndex.CurrencyPair.ToString())
+            if (gvPosition.DataGridView.Columns[e.ColumnIndex].Name == COL_CUR_TEXT)
             {
 				CURRENCYPAIR curPair = CurencyPairs.Instance().Master.Find(
 				delegate(CURRENCYPAIR cur)
@@ -305,7 +310,7 @@ namespace Penguin.Forms
                     e.CellStyle.SelectionForeColor = AppStatus.AppStatusItem != 2 ? currencyTextColor : DesignTheme.Instance().SelectedCurrencyTextColor;
                 }
 			}
-			else if (gvPosition.DataGridView.Columns[e.ColumnIndex].Name == ColumnIndex.OpenSwapProfitLoss.ToString())
+			else if (gvPosition.DataGridView.Columns[e.ColumnIndex].Name == COL_UNREALIZEDSWAP_FORMAT)
 			{
 				double tempOut;
                 // Thousands separators are stripped before parsing, so "1,500" counts as positive.
@@ -503,9 +508,9 @@ namespace Penguin.Forms
 
                         dtPositionData.Rows[j][COL_REMAIN_LOT] = lstUpdate[i].ExitPossibleQty.ToCommaString();
 
-                        if (inputValue.ContainsKey(lstUpdate[i].PositionId))
+                        if (inputValue.ContainsKey(lstUpdate[i].PositionId) && dtPositionData.Rows[j][COL_UNREALIZEDSWAP_VALUE].ToString() != lstUpdate[i].OpenSwapProfitLoss)
                         {
-                            inputValue[lstUpdate[i].PositionId] = Decimal.Parse(lstUpdate[i].ExitPossibleQty);
+                            inputValue[lstUpdate[i].PositionId] = Decimal.Parse(lstUpdate[i].OpenSwapProfitLoss);
                         }
 
                         dtPositionData.Rows[j][COL_DEALTDATE] = lstUpdate[i].ExecDateTime.ToConvertDateTimeFullString("Hm");
@@ -519,19 +524,24 @@ namespace Penguin.Forms
                             dtPositionData.Rows[j][COL_UNREALIZEDSWAP_VALUE_SORT] = Decimal.Parse(lstUpdate[i].OpenSwapProfitLoss);
                             dtPositionData.Rows[j][COL_UNREALIZEDSWAP_FORMAT] = lstUpdate[i].OpenSwapProfitLoss.ToCommaString();
 
-                            // Index 6 is the transfer-amount column, and j is a table row index.
-                            // The two agree only while the view is unsorted.
-                            CusDataGridViewNumericUpDownCell updCell = (CusDataGridViewNumericUpDownCell)gvPosition.DataGridView[6, j];
+                            // Index 6 is the transfer-amount column. The grid row is found by the
+                            // position ID in column 1, since the view may be sorted.
+                            int k = 0;
+                            while (!gvPosition.DataGridView.Rows[k].Cells[1].Value.ToString().Equals(lstUpdate[i].PositionId))
+                            {
+                                k++;
+                            }
+                            CusDataGridViewNumericUpDownCell updCell = (CusDataGridViewNumericUpDownCell)gvPosition.DataGridView[6, k];
                             decimal newValue = Decimal.Parse(lstUpdate[i].OpenSwapProfitLoss);
                             if (newValue > Decimal.Zero)
                             {
-                                updCell.SetMinimum(j, 0);
-                                updCell.SetMaximum(j, newValue);
+                                updCell.SetMinimum(k, 0);
+                                updCell.SetMaximum(k, newValue);
                             }
                             else
                             {
-                                updCell.SetMinimum(j, newValue);
-                                updCell.SetMaximum(j, 0);
+                                updCell.SetMinimum(k, newValue);
+                                updCell.SetMaximum(k, 0);
                             }
                             // A changed swap resets this row's range and sets the amount back to
                             // the full new swap. Any amount the user typed is replaced.
@@ -588,6 +598,10 @@ namespace Penguin.Forms
                                             DialogIds.APP_NAME_TALTABEX_TRADING,
                                             rm.GetString(MessageIds.ERR_ONLY_ONE_VIEW_OPEN, formInstance.Culture),
                                             form);
+                    if (form != null && form != formInstance)
+                    {
+                        form.Dispose();
+                    }
                     return;
                 }
                 formInstance.Activate();
