@@ -824,8 +824,8 @@ namespace Penguin.Forms
                 // not go through the ValueChanged path. _oldThickness is then set from the value
                 // the control actually holds.
                 RemoveEventHandler();
-                // Values from 0 to 10 pass through. Anything outside that range falls back to 1.
-                if ((value > -1) && (value < 11))
+                // Values from 1 to 10 pass through. Anything outside that range falls back to 1.
+                if ((value > 0) && (value < 11))
                 {
                     this.thicknessNumbericUD.Value = value;
                 }
