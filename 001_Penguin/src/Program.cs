@@ -235,6 +235,8 @@ namespace Penguin
                             }
                             catch (Exception e)
                             {
+                                Penguin.AppCode.Common.RecordLogExceptionError(e.StackTrace, Log.Instance.level);
+                                Penguin.Program.runningForm = Penguin.Program.MainForm.Login;
                             }
                             break;
                         case Penguin.Program.MainForm.LoginMess:
@@ -255,6 +257,8 @@ namespace Penguin
                             }
                             catch (Exception e)
                             {
+                                Penguin.AppCode.Common.RecordLogExceptionError(e.StackTrace, Log.Instance.level);
+                                Penguin.Program.runningForm = Penguin.Program.MainForm.Login;
                             }
                             break;
                         case Penguin.Program.MainForm.Login:
