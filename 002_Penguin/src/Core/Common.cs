@@ -154,11 +154,11 @@ namespace Penguin.Core
             //OSがWIN XPの場合は・・・
             if (System.Environment.OSVersion.Version.Major < 6)
             {
-                _filePath = parent + appendPath;
+                _filePath = System.IO.Path.Combine(parent, appendPath);
             }
             else
             {
-                _filePath = System.IO.Directory.GetParent(parent).FullName + appendPath;
+                _filePath = System.IO.Path.Combine(System.IO.Directory.GetParent(parent).FullName, appendPath);
             }
 
             //ディレクトリが存在しない場合
