@@ -175,13 +175,13 @@ namespace Penguin.Core.Data
             else
 
             {
-                // economicCalendarType is sent only in the null-skipping branch; this branch
-                // writes the other keys and nulls as JSON null.
+                // This branch writes every key, with nulls as JSON null.
                 JObject _economicCalendarConditionDtoJson = new JObject();
                 json.Add(new JProperty("sessionId", this._sessionId));
                 json.Add(new JProperty("companyCode", this.companyCode));
                 json.Add(new JProperty("channel", this.channel));
                 json.Add(new JProperty("locale", this.locale));
+                json.Add(new JProperty("economicCalendarType", this.economicCalendarType));
                 _economicCalendarConditionDtoJson.Add(new JProperty("announceDate", this.economicCalendarConditionDto.announceDate));
                 _economicCalendarConditionDtoJson.Add(new JProperty("giCurrencyCode", this.economicCalendarConditionDto.giCurrencyCode));
                 _economicCalendarConditionDtoJson.Add(new JProperty("importance", this.economicCalendarConditionDto.importance));
