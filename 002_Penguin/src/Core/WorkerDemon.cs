@@ -71,7 +71,7 @@ namespace Penguin.Core
             if (demonEventHandler != null)
             {
                 // An exception from the handler is caught by BackgroundWorker and placed in the
-                // completed event's Error. The callback is still invoked and does not see it.
+                // completed event's Error. The completed handler logs it instead of invoking the callback.
                 demonEventHandler();
             }
         }// backgroundWorker_DoWork メソッド 
@@ -81,6 +81,11 @@ namespace Penguin.Core
         /// </summary>
         public void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                Log.Instance.send(e.Error.ToString(), e.Error.StackTrace, true);
+                return;
+            }
             if (demonCallback != null)
             {
                 demonCallback(); 
