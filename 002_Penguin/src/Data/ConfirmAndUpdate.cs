@@ -132,7 +132,8 @@ namespace Penguin.Data
                 JObject Jobject1 = (JObject)data[SPECIFIEDRATESETTINGDTO];
                 // The setting id is written into the struct field in place. The alert that was
                 // sent in specifiedRateSetting is left unchanged.
-                specifiedRateSettingDto.settingId = (string)Jobject1[SETTINGID];  //SettingId
+                if (Jobject1 != null)
+                    specifiedRateSettingDto.settingId = (string)Jobject1[SETTINGID];  //SettingId
             }
         }
         #endregion IPDServices Implementations
