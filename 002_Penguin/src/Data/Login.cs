@@ -424,7 +424,7 @@ namespace Penguin.Data
                 Newtonsoft.Json.Linq.JObject jPasswordInfo = null;
                 // The password section is read only when it has child values. An empty object
                 // leaves passwordInfoDto as it was.
-                if (json[CResPrmLogin.PasswordInfo].HasValues == true)
+                if (json[CResPrmLogin.PasswordInfo]?.HasValues == true)
                 {
                     jPasswordInfo = (Newtonsoft.Json.Linq.JObject)json[CResPrmLogin.PasswordInfo];
                 }
@@ -432,7 +432,7 @@ namespace Penguin.Data
                 Newtonsoft.Json.Linq.JObject jAgreement = null;
                 // The agreement section follows the same rule: an empty object leaves agreementDto
                 // unchanged.
-                if (json[CResPrmLogin.Agreement].HasValues == true)
+                if (json[CResPrmLogin.Agreement]?.HasValues == true)
                 {
                     jAgreement = (Newtonsoft.Json.Linq.JObject)json[CResPrmLogin.Agreement];
                 }
