@@ -101,9 +101,8 @@ namespace Penguin.Data
 		/// <param name="jsonData"></param>
 		public override void ParseJson(string jsonData)
 		{
-			// Unlike the userInfo lookup, the checks for passwordInfo and agreement dereference
-			// the token directly, so a reply missing either key throws NullReferenceException
-			// rather than skipping it.
+			// Like the userInfo lookup, the checks for passwordInfo and agreement skip a key
+			// that is missing from the reply.
 			if (jsonData != "" && jsonData != null)
 			{
 				JObject items           = JObject.Parse(jsonData);
@@ -112,12 +111,12 @@ namespace Penguin.Data
 			    // HasValues is false for an empty object or JSON null, which leaves passwordInfo
 			    // null and skips its block. A non-object with values, such as an array, fails the
 			    // cast.
-			    if (items["passwordInfo"].HasValues)
+			    if (items["passwordInfo"] != null && items["passwordInfo"].HasValues)
 			    {
 			        passwordInfo        = (JObject)items["passwordInfo"];
 			    }
                 JObject agreement       = null;
-                if (items["agreement"].HasValues)
+                if (items["agreement"] != null && items["agreement"].HasValues)
                 {
                     agreement           = (JObject)items["agreement"];
                 }
