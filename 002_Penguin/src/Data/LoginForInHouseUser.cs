@@ -304,7 +304,7 @@ namespace Penguin.Data
             }
             else
             {
-                // With ignoreNullValue false, the session id is never written, and an empty
+                // With ignoreNullValue false, every key is written, and an empty
                 // login-info object is always appended last.
                 json.Add(new Newtonsoft.Json.Linq.JProperty(CReqPrmLoginForInHouseUser.ApiKey, this.apiKey));
                 json.Add(new Newtonsoft.Json.Linq.JProperty(CReqPrmLoginForInHouseUser.AppliVer, this.appliVer));
@@ -314,6 +314,7 @@ namespace Penguin.Data
                 json.Add(new Newtonsoft.Json.Linq.JProperty(CReqPrmLoginForInHouseUser.CheckAppliVer, this.checkAppliVer));
                 json.Add(new Newtonsoft.Json.Linq.JProperty(CReqPrmLoginForInHouseUser.OperationNumber, this.operationNumber));
                 json.Add(new Newtonsoft.Json.Linq.JProperty(CReqPrmLoginForInHouseUser.AuthKey, this.authKey));
+                json.Add(new Newtonsoft.Json.Linq.JProperty(CReqPrmLoginForInHouseUser.SessionId, this.SessionId));
 
                 Newtonsoft.Json.Linq.JObject jLoginInfo = new Newtonsoft.Json.Linq.JObject();
 
