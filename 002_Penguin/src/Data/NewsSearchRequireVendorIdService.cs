@@ -129,11 +129,21 @@ namespace Penguin.Data
                 {
                     headLineSearchConditionDto.deliveryDateFrom = (string)headLineSearchConditionDtoObject[DELIVERYDATEFROM];
                     headLineSearchConditionDto.deliveryDateTo = (string)headLineSearchConditionDtoObject[DELIVERYDATETO];
-                    // This appends rather than replaces, so each parse that carries the condition
-                    // adds another entry to vendorIds. The value is read with a string cast, which
-                    // accepts a single scalar only; if the reply holds a JSON array here, the cast
-                    // throws.
-                    headLineSearchConditionDto.vendorIds.Add((string)headLineSearchConditionDtoObject[VENDORIDs]);
+                    // This replaces the previous vendorIds. A JSON array is read element by
+                    // element; a single scalar is read with a string cast.
+                    JToken vendorIdsToken = headLineSearchConditionDtoObject[VENDORIDs];
+                    headLineSearchConditionDto.vendorIds.Clear();
+                    if (vendorIdsToken is JArray)
+                    {
+                        foreach (JToken vendorIdToken in (JArray)vendorIdsToken)
+                        {
+                            headLineSearchConditionDto.vendorIds.Add((string)vendorIdToken);
+                        }
+                    }
+                    else
+                    {
+                        headLineSearchConditionDto.vendorIds.Add((string)vendorIdsToken);
+                    }
 
                     // Paging conditions are nested inside the search condition, so they are read
                     // only when the outer object is present as well.
