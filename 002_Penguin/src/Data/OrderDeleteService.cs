@@ -54,6 +54,7 @@ namespace Penguin.Data
             }
             else
             {
+                jObject.Add(new JProperty(SESSIONID, _sessionId));
                 JArray jArray = new JArray();
 
                 jArray.Add(orderIds);
