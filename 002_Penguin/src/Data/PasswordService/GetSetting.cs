@@ -59,7 +59,7 @@ namespace Penguin.Data.PasswordService
                 // This local hides the field, so this.pwInfoDto is the stored copy. All nine
                 // values are read as strings, with null for absent keys, and are set only when the
                 // value is a JSON object.
-                JObject pwInfoDto = (JObject)obj["pwInfoDto"];
+                JObject pwInfoDto = obj["pwInfoDto"] as JObject;
                 if (pwInfoDto is JObject)
                 {
                     this.pwInfoDto.loginPasswordRegistStatus = (string)pwInfoDto["loginPasswordRegistStatus"];
