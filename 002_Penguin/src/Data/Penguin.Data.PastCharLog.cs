@@ -340,10 +340,9 @@ namespace Penguin.Data
             }
             else
             {
-                    JArray jsonParam = new JArray();
-                    // This branch needs pastChartDataDtos to be non-null; enumerating null throws
-                    // NullReferenceException.
-                    foreach (var val in this.pastChartDataDtos)
+                    JArray jsonParam = this.pastChartDataDtos == null ? null : new JArray();
+                    // A null pastChartDataDtos is written as JSON null for the array key.
+                    foreach (var val in this.pastChartDataDtos ?? new List<pastChartDataDtos>())
                     {
                         JObject temp = new JObject();
                         temp.Add(new JProperty(SYMBOLCODE, val.symbolCode));
