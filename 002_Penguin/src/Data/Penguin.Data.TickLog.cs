@@ -316,10 +316,9 @@ namespace Penguin.Data
             }
             else
             {
-                    JArray jsonParam = new JArray();
-                    // This branch needs chartDataDtos to be set; foreach over null throws
-                    // NullReferenceException.
-                    foreach (var val in this.chartDataDtos)
+                    JArray jsonParam = this.chartDataDtos != null ? new JArray() : null;
+                    // A null chartDataDtos is written as JSON null.
+                    foreach (var val in this.chartDataDtos ?? new List<tickChartDataDtos>())
                     {
                         JObject temp = new JObject();
                         temp.Add(new JProperty(SYMBOLCODE, val.symbolCode));
