@@ -249,13 +249,13 @@ namespace Penguin.Data
                             wrappingItem1.Add(new JProperty(Field.clientTickPrice, val1.InputOrderDtoOfFirst.ClientTickPrice));
                             wrappingItem1.Add(new JProperty(Field.activatePrice, val1.InputOrderDtoOfFirst.activatePrice));
                             // AcceptSpread is the only linked-order field omitted when null, and
-                            // only in this path; the other path never sends it at all.
+                            // only in this path; the other path writes it as JSON null.
                             if (val1.InputOrderDtoOfFirst.AcceptSpread != null)
                             {
                                 wrappingItem1.Add(new JProperty(Field.acceptSpread, val1.InputOrderDtoOfFirst.AcceptSpread));
                             }
 
-                            // ClientTickCalcDateTime is sent only when ignoreNullValue is true.
+                            // ClientTickCalcDateTime is sent in both paths.
                             wrappingItem1.Add(new JProperty(Field.clientTickCalcDateTime, val1.InputOrderDtoOfFirst.ClientTickCalcDateTime));
 
                             arrayItem1.Add(new JProperty(Field.inputOrderDtoOfFirst, wrappingItem1));
@@ -323,6 +323,9 @@ namespace Penguin.Data
 
                             wrappingItem1.Add(new JProperty(Field.clientTickPrice, val1.InputOrderDtoOfFirst.ClientTickPrice));
                             wrappingItem1.Add(new JProperty(Field.activatePrice, val1.InputOrderDtoOfFirst.activatePrice));
+                            wrappingItem1.Add(new JProperty(Field.acceptSpread, val1.InputOrderDtoOfFirst.AcceptSpread));
+
+                            wrappingItem1.Add(new JProperty(Field.clientTickCalcDateTime, val1.InputOrderDtoOfFirst.ClientTickCalcDateTime));
                             arrayItem1.Add(new JProperty(Field.inputOrderDtoOfFirst, wrappingItem1));
                         }
 
