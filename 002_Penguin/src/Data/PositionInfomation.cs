@@ -441,7 +441,7 @@ namespace Penguin.Data
     public class ValidationPositionSettlement : PDBase
     {
         private const string POSITIONIDS = "positionIds";
-        private const string POSITIONSETTLEMENTDTOSCNT = "positionSettlementDtoｓCnt";
+        private const string POSITIONSETTLEMENTDTOSCNT = "positionSettlementDtosCnt";
         private const string POSITIONSETTLEMENTDTOS = "positionSettlementDtos";
         private const string POSITIONID = "positionId";
         private const string VERSION = "version";
