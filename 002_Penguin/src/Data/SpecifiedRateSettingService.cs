@@ -109,8 +109,8 @@ namespace Penguin.Data
                 // array is read.
                 this.specifiedRateSettingDtos = new System.Collections.Generic.List<SpecifiedRateSettingDto>();
 
-                JArray jASpecifiedRateSettingDtos = (JArray)data[SPECIFIEDRATESETTINGDTOS];
-                for (int i0 = 0; i0 < jASpecifiedRateSettingDtos.Count; i0++)
+                JArray jASpecifiedRateSettingDtos = data[SPECIFIEDRATESETTINGDTOS] as JArray;
+                for (int i0 = 0; jASpecifiedRateSettingDtos != null && i0 < jASpecifiedRateSettingDtos.Count; i0++)
                 {
                     // Each alert is a new struct value, and it is copied into the list by Add.
                     // Later changes to the local do not reach the list.
