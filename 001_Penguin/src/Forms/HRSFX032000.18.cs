@@ -1301,7 +1301,7 @@ namespace Penguin.Forms
                                 dragChartTimer.Interval = 10;
                                 dragChartTimer.Tick += dragChartTimer_Tick;
                                 dragChartTimer.Enabled = true;
-                                this.Cursor = new System.Windows.Forms.Cursor(Penguin.Properties.Resources.icon_move_normal.GetHicon());
+                                this.Cursor = _moveCursor ?? (_moveCursor = new System.Windows.Forms.Cursor(Penguin.Properties.Resources.icon_move_normal.GetHicon()));
                             }
                             else if (_stdMinMax != null && _stdMinMax.Length > 1 && _stdMinMax[0] < 0)
                                 _stdMinMax[0] = 0;
