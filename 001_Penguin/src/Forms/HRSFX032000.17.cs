@@ -22,6 +22,8 @@ namespace Penguin.Forms
 {
     public partial class HRSFX032000 : MDIForm, IPDateTimePickerDelegate
     {
+        private Cursor _moveFreeCursor;
+
         #region Event Chart
         private void chartStd_MouseMove(object sender, MouseEventArgs _e)
         {
@@ -165,11 +167,11 @@ namespace Penguin.Forms
                     isMoveChart = true;
                     if (moveMode == 1)
                     {
-                        this.Cursor = new Cursor(Properties.Resources.icon_move_free.GetHicon());
+                        this.Cursor = _moveFreeCursor ?? (_moveFreeCursor = new Cursor(Properties.Resources.icon_move_free.GetHicon()));
                     }
                     else
                     {
-                        this.Cursor = new Cursor(Properties.Resources.icon_move_normal.GetHicon());
+                        this.Cursor = _moveCursor ?? (_moveCursor = new Cursor(Properties.Resources.icon_move_normal.GetHicon()));
                     }
                     return;
                 }
