@@ -312,7 +312,7 @@ namespace Penguin.Forms
                         if (IsShowBidAndAskPrices())
                         {
                             btnRateDatetime = String.Format(_dateTimeFormatBasicChartHeader, time);
-                            rateString5line = String.Format(_dateTimeFormatBasicChartHeader + "{0}" + str_open + "={1}, " + str_hight + "={2}, " + str_low + "={3}, " + str_close + "={4})   ", time, String.Format(this.FormatParserBasicChartOnHeader, _bidOpenPrice), String.Format(this.FormatParserBasicChartOnHeader, _bidHighPrice), String.Format(this.FormatParserBasicChartOnHeader, _bidLowPrice), String.Format(this.FormatParserBasicChartOnHeader, _bidClosePrice));
+                            rateString5line = String.Format(_dateTimeFormatBasicChartHeader + str_open + "={1}, " + str_hight + "={2}, " + str_low + "={3}, " + str_close + "={4})   ", time, String.Format(this.FormatParserBasicChartOnHeader, _bidOpenPrice), String.Format(this.FormatParserBasicChartOnHeader, _bidHighPrice), String.Format(this.FormatParserBasicChartOnHeader, _bidLowPrice), String.Format(this.FormatParserBasicChartOnHeader, _bidClosePrice));
                             rateString1line = String.Format("   " + str_open + "={0}, " + str_hight + "={1}, " + str_low + "={2}, " + str_close + "={3}", String.Format(this.FormatParserBasicChartOnHeader, _askOpenPrice), String.Format(this.FormatParserBasicChartOnHeader, _askHighPrice), String.Format(this.FormatParserBasicChartOnHeader, _askLowPrice), String.Format(this.FormatParserBasicChartOnHeader, _askClosePrice));
                         }
                         else
@@ -332,7 +332,7 @@ namespace Penguin.Forms
                         if (IsShowBidAndAskPrices())
                         {
                             btnRateDatetime = String.Format(_dateTimeFormatBasicChartHeader, time);
-                            rateString5line = String.Format(_dateTimeFormatBasicChartHeader + "{0}" + str_open + "={1}, " + str_hight + "={2}, " + str_low + "={3}, " + str_close + "={4})   ", time, String.Format(this.FormatParserBasicChartOnHeader, _bidOpenPrice), String.Format(this.FormatParserBasicChartOnHeader, _bidHighPrice), String.Format(this.FormatParserBasicChartOnHeader, _bidLowPrice), String.Format(this.FormatParserBasicChartOnHeader, _bidClosePrice));
+                            rateString5line = String.Format(_dateTimeFormatBasicChartHeader + str_open + "={1}, " + str_hight + "={2}, " + str_low + "={3}, " + str_close + "={4})   ", time, String.Format(this.FormatParserBasicChartOnHeader, _bidOpenPrice), String.Format(this.FormatParserBasicChartOnHeader, _bidHighPrice), String.Format(this.FormatParserBasicChartOnHeader, _bidLowPrice), String.Format(this.FormatParserBasicChartOnHeader, _bidClosePrice));
                             rateString1line = String.Format("   " + str_open + "={0}, " + str_hight + "={1}, " + str_low + "={2}, " + str_close + "={3}", String.Format(this.FormatParserBasicChartOnHeader, _askOpenPrice), String.Format(this.FormatParserBasicChartOnHeader, _askHighPrice), String.Format(this.FormatParserBasicChartOnHeader, _askLowPrice), String.Format(this.FormatParserBasicChartOnHeader, _askClosePrice));
                         }
                         else
