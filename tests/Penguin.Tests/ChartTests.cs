@@ -12,6 +12,7 @@ using Penguin.AppCode.Chart;
 using Penguin.AppCode.Chart.Trenline;
 using Penguin.AppCode.Data;
 using Penguin.AppCode.Data.Collection;
+using Penguin.AppCode.Data.Setting.Chart;
 using Penguin.AppCode.SettingTemplate;
 using Penguin.Controls.Chart;
 using Penguin.Data;
@@ -497,6 +498,56 @@ namespace Penguin.Tests
                 Func<string, double, bool> price = (text, expected) => double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out double value)
                     && Math.Abs(value - expected) < 0.001;
                 Assert.Contains(rows, r => { string[] f = r.Split(','); return f.Length > 4 && closed.Any(c => new[] { 0, 1, 2, 3 }.All(i => price(f[f.Length - 4 + i], c[i]))); });
+            });
+        }
+
+        [Fact]
+        public void TheChartsHeaderShowsTheNewestCandlesDate()
+        {
+            WithChart(chart =>
+            {
+                string header = PositionsUi.Run(() => ((List<string>)Call(chart, "GetHeaderInformation", false))[0]);
+                DateTime newest = PositionsUi.Run(() => ((cChartData)chart.ChartArrayData[0]).m_Date);
+                Assert.StartsWith(newest.ToString("yyyy/MM/dd") + " ", header);
+            });
+        }
+
+        [Fact]
+        public void TheNextScreenButtonStopsAtTheNewestScreenWhenTheRightMarginIsWide()
+        {
+            // The setting dialog's right margin of 95 empty bars, a view of 100 bars.
+            ChartStartTimeSetting setting = ChartStartTimeSetting.Instance();
+            int margin = setting.ChartMarginValue;
+            setting.UpdateData(setting.ChartStartTime, setting.LineChartTurningSetting, 95);
+            try
+            {
+                WithChart(chart => PositionsUi.Run(() =>
+                {
+                    HScrollBar bar = Field<HScrollBar>(chart, "hsbchartmove");
+                    Assert.Equal("100", Field<ComboBox>(chart, "cbbchartzoom").Text.Trim());
+                    Call(chart, "BtnChartMoveToNextScreen_Click", null, EventArgs.Empty);
+                    Assert.Equal(bar.Maximum, bar.Value);
+                }));
+            }
+            finally
+            {
+                setting.UpdateData(setting.ChartStartTime, setting.LineChartTurningSetting, margin);
+            }
+        }
+
+        [Fact]
+        public void TextPastedIntoTheFixedScaleWidthBoxTurnsDoneOff()
+        {
+            WithChart(chart =>
+            {
+                Answer(() => Call(chart, "toolStripMenuItem11_Click", null, EventArgs.Empty), f => f is HRSFX032003, f =>
+                {
+                    Field<RadioButton>(f, "rdbFixedScaleWidth").Checked = true;
+                    // A paste from the box's menu is not filtered by its KeyPress.
+                    Field<TextBox>(f, "txtScaleWidth").Text = "abc";
+                    Assert.False(Field<Button>(f, "btnDone").Enabled);
+                    Call(f, "btnCancel_Click", null, EventArgs.Empty);
+                });
             });
         }
 
