@@ -669,7 +669,7 @@ namespace Penguin.Forms
             int iTemp = 0;
             // The button text is read back as an integer after its "(回)" suffix is removed. If the
             // text does not parse, iTemp stays 0 and the lot is set to 0.
-            int.TryParse(btnPossibleLot.Text.Replace("(回)", ""), out iTemp);
+            int.TryParse(btnPossibleLot.Text.Replace("(回)", ""), NumberStyles.Integer | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out iTemp);
             if (iTemp >= 0)
             {
                 nudLotNumber.Value = iTemp;
