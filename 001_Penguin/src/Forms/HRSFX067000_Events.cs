@@ -415,7 +415,7 @@ namespace Penguin.Forms
             int lot = 0;
             // The unit suffix is stripped before parsing; text that does not parse gives 0, which
             // is still applied.
-            int.TryParse(btnPossibleLot.Text.Replace(js.bta(147444), ""), out lot);
+            int.TryParse(btnPossibleLot.Text.Replace(js.bta(147444), ""), System.Globalization.NumberStyles.Integer | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture, out lot);
             if (lot >= 0)
             {
                 lotNumberNUpDown.Value = lot;
