@@ -870,7 +870,7 @@ namespace Penguin.Forms
             int possibleLot = 0;
             // The button text is parsed after its label prefix is removed. Text that fails to
             // parse, such as "-", yields 0, so the lot box is set to 0.
-            int.TryParse(this.btnPossibleLot.Text.Replace("可能発注数", ""), out possibleLot);
+            int.TryParse(this.btnPossibleLot.Text.Replace("可能発注数", ""), System.Globalization.NumberStyles.Integer | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture, out possibleLot);
             if (possibleLot >= 0)
             {
                 this.cbLotNumber.Value = possibleLot;
