@@ -535,10 +535,11 @@ namespace Penguin.Forms
         /// <param name="e"></param>
         protected override void OnClosed(EventArgs e)
         {
-            // Stops the rate and theme callbacks before the form is gone, so they do not reach a
-            // closed form.
+            // Stops the rate, theme and margin callbacks before the form is gone, so they do not
+            // reach a closed form.
             Collection.Raw.UpdateRate -= new Collection.Raw.UpdateRateEventHandler(Raw_UpdateRate);
             ColorSetting.RemoveEventDesignSettingSaved(SettingsSavingEventHandler);
+            AccountInfoWorker.AccountMarginUpdated -= PushMarginThread_UpdateMargin;
             base.Dispose();
             base.OnClosed(e);
         }
