@@ -379,6 +379,42 @@ namespace Penguin.Tests
             Cancel(orderId);
         }
 
+        /// <summary>
+        /// The repeat order window as the main window opens it takes a limit width of 100 and a
+        /// trail width typed with decimals, and reverts other text.
+        /// </summary>
+        [Fact]
+        public void RepeatOrderWindowTakesItsWidths()
+        {
+            List<HRSFX069000> before = PositionsUi.Run(() => Workspace.HRSFX06900Collection.ToList());
+            PositionsUi.Run(() => typeof(HRSFX002000).GetMethod("OpenRepeatOrder", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(PositionsUi.Main, null));
+            HRSFX069000 repeat = PositionsUi.Run(() => Workspace.HRSFX06900Collection.Except(before).Single());
+            try
+            {
+                PositionsUi.Run(() =>
+                {
+                    TextBox limit = RatesTests.Field<TextBox>(repeat, "txtTempLimitWidth");
+                    limit.Text = "100";
+                    limit.Text = "10a";
+                    Assert.Equal("100", limit.Text);
+
+                    RatesTests.Field<CheckBox>(repeat, "stop_trailCheckBox").Checked = true;
+                    RatesTests.Field<RadioButton>(repeat, "trailRadButton").Checked = true;
+                    RatesTests.Field<NumericUpDown>(repeat, "trailNumbericUpDown").Focus();
+                    TextBox trail = RatesTests.Field<TextBox>(repeat, "txtTempTrailWidth");
+                    foreach (string typed in new[] { "1", "1.", "1.5", "1.5a" })
+                    {
+                        trail.Text = typed;
+                    }
+                    Assert.Equal("1.5", trail.Text);
+                });
+            }
+            finally
+            {
+                PositionsUi.Run(() => repeat.Close());
+            }
+        }
+
         [Fact]
         public void CancelWindowCancelsTheOrder()
         {
