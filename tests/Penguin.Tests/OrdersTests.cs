@@ -274,6 +274,27 @@ namespace Penguin.Tests
             Assert.True(execPrice > 0m);
         }
 
+        /// <summary>
+        /// The smart order list's change dialog (its change-all button) opens with the lot it is
+        /// given, takes a typed lot and reverts other text.
+        /// </summary>
+        [Fact]
+        public void SmartOrderChangeDialogTakesATypedLot()
+        {
+            PositionsUi.Run(() =>
+            {
+                using (HRSFX068001 change = new HRSFX068001("2", "1", "5"))
+                {
+                    change.Show();
+                    TextBox lot = (TextBox)RatesTests.Field<NumericUpDown>(change, "nudLot").Controls[1];
+                    Assert.Equal("5", lot.Text);
+                    lot.Text = "12";
+                    lot.Text = "12a";
+                    Assert.Equal("12", lot.Text);
+                }
+            });
+        }
+
         [Fact]
         public void RepeatOrderIsSentWithItsTimeAndRepeatEnd()
         {
