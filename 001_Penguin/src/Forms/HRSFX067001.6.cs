@@ -744,7 +744,7 @@ namespace Penguin.Forms
                 }
                 else if (radBidAskStop.Checked)
                 {
-                    strFormat += string.Format("{0} {1}, ", radioButtonSettlementTopLost.Text, numSettlementToplost.Value);
+                    strFormat += string.Format("{0} {1}, ", radBidAskStop.Text, numSettlementToplost.Value);
                 }
                 else
                 {
