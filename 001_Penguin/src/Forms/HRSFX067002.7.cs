@@ -756,7 +756,7 @@ namespace Penguin.Forms
             {
                 headerText += this.limitCheckBox.Checked == true ? string.Format(js.bta(166934), limitCheckBox.Text, limitNumbericUpDown.Value) : this.rmForm67000.GetString("OTSFX_NotDisplayLimit", this._culInfo) + m_SpaceCharacterFullSize;
                 headerText += stop_trailCheckBox.Checked == true ? (stopLossRadButton.Checked == true ? string.Format(js.bta(167117), stopLossRadButton.Text, stoplossNumbericUpDown.Value) :
-                   (radBidAskStop.Checked == true ? string.Format(js.bta(167143), stopLossRadButton.Text, stoplossNumbericUpDown.Value)
+                   (radBidAskStop.Checked == true ? string.Format(js.bta(167143), radBidAskStop.Text, stoplossNumbericUpDown.Value)
                    : trailRadButton.Text + "：" + trailNumbericUpDown.Value.ToString("F" + trailNumbericUpDown.DecimalPlaceFormat.ToString())))
                     : this.rmForm67000.GetString("OTSFX_NotDisplayStopLoss", this._culInfo);
             }
