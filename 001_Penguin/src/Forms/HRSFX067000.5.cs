@@ -506,9 +506,9 @@ namespace Penguin.Forms
 
             GetInitPriceListAndSettings initPricePairStreamSetting = Raw.Instance().InitPriceListAndSetting;
             PriceAndQuotation priceQutatation = new PriceAndQuotation();
+            bool isPriceFound = false;
 
-            // When no entry matches m_SymbolCode, priceQutatation stays a new, empty object.
-            // double.Parse of its BidRate would then fail.
+            // When no entry matches m_SymbolCode, no rates are set.
             List<PriceAndQuotation> lstPriceAndQuotationDtos = initPricePairStreamSetting.PriceAndQuotationDtos;
 
             if (lstPriceAndQuotationDtos != null && lstPriceAndQuotationDtos.Count > 0)
@@ -518,21 +518,25 @@ namespace Penguin.Forms
                     if (m_SymbolCode.Equals(lstPriceAndQuotationDtos[index].SymbolCode))
                     {
                         priceQutatation = lstPriceAndQuotationDtos[index];
+                        isPriceFound = true;
                         break;
                     }
                 }
-
-                double bidValue = double.Parse(priceQutatation.BidRate);
-                double askValue = double.Parse(priceQutatation.AskRate);
 
                 // The format string is rebuilt here from the pair's decimal digits.
                 // UpdatePanelPositionPush uses it for the average price labels.
                 m_FormaParser = xutil.doCreateParserFormatDoubleToString(xutil.getDecimalEffectiveDigit(CurrencyPair, false));
 
-                // The bid value is passed first and the ask value second. Check SetAskBidRate's
-                // parameter order before changing this.
-                ctr_Streaming.SetAskBidRate(string.Format(m_FormaParser, bidValue), string.Format(m_FormaParser, askValue),
-                    priceQutatation.Seq, priceQutatation.CalcTime);
+                if (isPriceFound)
+                {
+                    double bidValue = double.Parse(priceQutatation.BidRate);
+                    double askValue = double.Parse(priceQutatation.AskRate);
+
+                    // The bid value is passed first and the ask value second. Check SetAskBidRate's
+                    // parameter order before changing this.
+                    ctr_Streaming.SetAskBidRate(string.Format(m_FormaParser, bidValue), string.Format(m_FormaParser, askValue),
+                        priceQutatation.Seq, priceQutatation.CalcTime);
+                }
 
                 ctr_Streaming.InitControl();
             }
