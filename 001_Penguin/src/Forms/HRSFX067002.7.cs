@@ -42,6 +42,7 @@ namespace Penguin.Forms
 
             GetInitPriceListAndSettings om_iPriceList = Raw.Instance().InitPriceListAndSetting;
             PriceAndQuotation price = new PriceAndQuotation();
+            bool isPriceFound = false;
 
             // When the initial price list is empty, the streaming control keeps its previous
             // rates.
@@ -49,25 +50,28 @@ namespace Penguin.Forms
             {
                 List<PriceAndQuotation> lstPriceAndQuotation = om_iPriceList.PriceAndQuotationDtos;
 
-                // This picks the first entry for the current symbol. With no match, price stays a
-                // fresh PriceAndQuotation and its rate strings are parsed as they are.
+                // This picks the first entry for the current symbol. With no match, no rates are
+                // set.
                 for (int i = 0; i < lstPriceAndQuotation.Count; i++)
                 {
                     if (m_SymbolCode.Equals(lstPriceAndQuotation[i].SymbolCode))
                     {
                         price = lstPriceAndQuotation[i];
+                        isPriceFound = true;
                         break;
                     }
                 }
-
-                double rateBid = double.Parse(price.BidRate);
-                double rateAsk = double.Parse(price.AskRate);
 
                 // The format has as many decimals as the pair has effective digits, so bid and ask
                 // display at the pair's precision.
                 m_FormaParser = xutil.doCreateParserFormatDoubleToString(xutil.getDecimalEffectiveDigit(m_CurrencyPair, false));                
 
-                ctr_Streaming.SetAskBidRate(string.Format(m_FormaParser, rateBid), string.Format(m_FormaParser, rateAsk), price.Seq, price.CalcTime);
+                if (isPriceFound)
+                {
+                    double rateBid = double.Parse(price.BidRate);
+                    double rateAsk = double.Parse(price.AskRate);
+                    ctr_Streaming.SetAskBidRate(string.Format(m_FormaParser, rateBid), string.Format(m_FormaParser, rateAsk), price.Seq, price.CalcTime);
+                }
                 ctr_Streaming.InitControl();
             }
             mdidlg.OrderSettingItemOpenIndex = 7;
