@@ -710,9 +710,10 @@ namespace Penguin.Forms
         {
             if (!m_IsAutoClose)
             {
-                // This cast to MouseEventArgs throws if the click comes from the keyboard or from
-                // PerformClick, which pass plain EventArgs.
-                contextMenuStripLot.Show(btnLotChooser, ((MouseEventArgs)e).X + 15, ((MouseEventArgs)e).Y);
+                // A mouse click opens the menu at the click point; keyboard activation opens it
+                // at the button's corner.
+                MouseEventArgs me = e as MouseEventArgs;
+                contextMenuStripLot.Show(btnLotChooser, (me != null ? me.X : 0) + 15, me != null ? me.Y : 0);
                 m_IsMenuShowed = true;
             }
             else
