@@ -772,13 +772,16 @@ namespace Penguin.Forms
             if (!string.IsNullOrEmpty(CurrencyPair))
             {
                 // tricats is 7 minus the digit count, falling back to 3 digits when parsing fails.
-                // For example, 3 digits gives 4. masterPair must be non-null here, because it is
-                // read before the null check below.
+                // For example, 3 digits gives 4.
                 int tricats = 7;
-                int decimalEffectiveDigit = int.TryParse(masterPair.DecimalEffectiveDigit, out decimalEffectiveDigit) ? decimalEffectiveDigit : 3;
-                tricats -= decimalEffectiveDigit;
-                strExpTrailWidth = js.bta(169179).Replace(js.bta(169125), tricats.ToString());
-                strExpTrailWidth = strExpTrailWidth.Replace(js.bta(169088), masterPair.DecimalEffectiveDigit);
+                int decimalEffectiveDigit = 0;
+                if (masterPair != null)
+                {
+                    decimalEffectiveDigit = int.TryParse(masterPair.DecimalEffectiveDigit, out decimalEffectiveDigit) ? decimalEffectiveDigit : 3;
+                    tricats -= decimalEffectiveDigit;
+                    strExpTrailWidth = js.bta(169179).Replace(js.bta(169125), tricats.ToString());
+                    strExpTrailWidth = strExpTrailWidth.Replace(js.bta(169088), masterPair.DecimalEffectiveDigit);
+                }
 
                 InitDataControl();
                 InitPanel();
