@@ -328,17 +328,19 @@ namespace Penguin.Forms
             if (!string.IsNullOrEmpty(m_CurrencyPair))
             {
                 int iTrailWidth = 7;
-                // This runs only when m_CurrencyPair is non-empty, and it reads curPair without a
-                // null check. The DecimalEffectiveDigit must therefore be an integer string for
-                // any selectable pair.
-                int iAcceptSpread = int.Parse(curPair.DecimalEffectiveDigit);
+                // The DecimalEffectiveDigit must be an integer string for any pair in the master.
+                int iAcceptSpread = 0;
+                if (curPair != null)
+                {
+                    iAcceptSpread = int.Parse(curPair.DecimalEffectiveDigit);
 
-                // The trail width is 7 minus the pair's decimal digits. For example, 3 digits
-                // gives 4 and 2 digits gives 5.
-                iTrailWidth -= iAcceptSpread;
+                    // The trail width is 7 minus the pair's decimal digits. For example, 3 digits
+                    // gives 4 and 2 digits gives 5.
+                    iTrailWidth -= iAcceptSpread;
 
-                strExpTrailWidth = @"#,##0".Replace(@"0", iTrailWidth.ToString());
-                strExpTrailWidth = strExpTrailWidth.Replace(@".", curPair.DecimalEffectiveDigit); // from MasterDB
+                    strExpTrailWidth = @"#,##0".Replace(@"0", iTrailWidth.ToString());
+                    strExpTrailWidth = strExpTrailWidth.Replace(@".", curPair.DecimalEffectiveDigit); // from MasterDB
+                }
 
                 // Prices are loaded first, and InitPanel runs after m_SymbolCode and the format
                 // are updated.
