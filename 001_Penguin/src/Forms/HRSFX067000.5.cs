@@ -342,10 +342,8 @@ namespace Penguin.Forms
                         if (ctr_Streaming != null)
                         {
                             // The buy pip is the current bid minus the average entry, scaled by
-                            // 10^digits. The 0.00001 subtracted before Math.Round shifts values
-                            // that sit exactly on .5 downward. For example, with 3 digits,
-                            // (110.2005 - 110.200 - 0.00001) * 1000 = 0.49, which rounds to 0.
-                            var price = Math.Round((ctr_Streaming.BidRate - buyAveragePrice - .00001) * Math.Pow(10, m_DecimalDegit));
+                            // 10^digits and rounded the same way as in InitPanel.
+                            var price = Math.Round((ctr_Streaming.BidRate - buyAveragePrice) * Math.Pow(10, m_DecimalDegit));
                             lbBuyPip.Text = CommonUtility.FormatPrice(price.ToString());
                         }
                     }
