@@ -915,11 +915,8 @@ namespace Penguin.Forms
                 {
                     if (ctr_Streaming != null)
                     {
-                        // Only on this path the buy pip subtracts a further 0.00001 before scaling
-                        // and rounding. With 3 digits this moves the scaled value down by 0.01,
-                        // which can change the rounding only when the result sits very close to a
-                        // .5 boundary.
-                        double calPipBuy = Math.Round((ctr_Streaming.BidRate - dBuyAverage - 0.00001) * Math.Pow(10, m_DecimalDegit));
+                        // The buy pip is scaled and rounded the same way as in InitPanel.
+                        double calPipBuy = Math.Round((ctr_Streaming.BidRate - dBuyAverage) * Math.Pow(10, m_DecimalDegit));
                         this.lbBuyPip.Text = calPipBuy.ToString().ToCalculate();
                     }
                 }
