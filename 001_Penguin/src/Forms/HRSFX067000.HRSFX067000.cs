@@ -108,8 +108,8 @@ namespace Penguin.Forms
             else
             {
 
-                // In bold the non-right-aligned bars under 1.5 use the normal ratio, unlike the
-                // regular branch, which uses SpecialControlRatio.
+                // As in the regular branch, the non-right-aligned bars under 1.5 use
+                // SpecialControlRatio.
                 Font tempFont = new Font(FontParams.GetInstance().FxNormal.FontFamily, FontParams.GetInstance().FxNormal.SizeInPoints * normalControlRation, FontStyle.Bold);
 
                 if (normalControlRation <= 1.5)
@@ -124,7 +124,7 @@ namespace Penguin.Forms
                             }
                             else
                             {
-                                panelbar.Font = tempFont = new Font(FontParams.GetInstance().FxNormal.FontFamily, FontParams.GetInstance().FxNormal.SizeInPoints * normalControlRation, FontStyle.Bold);
+                                panelbar.Font = tempFont = new Font(FontParams.GetInstance().FxNormal.FontFamily, FontParams.GetInstance().FxNormal.SizeInPoints * SpecialControlRatio, FontStyle.Bold);
                             }
                         }
                     }
