@@ -209,6 +209,43 @@ namespace Penguin.Tests
             PositionsUi.Run(() => quick.Close());
         }
 
+        [Fact]
+        public void LargeQuickOrderTakesALotOfOne()
+        {
+            CURRENCYPAIR pair = PositionsUi.Run(() => CurencyPairs.Instance().Master.First());
+            HRSFX067002 quick = (HRSFX067002)OpenQuickOrder("large", pair);
+            PositionsUi.TakeDialogs();
+            PositionsUi.Run(() => SetLot(quick, "1"));
+            Assert.True(PositionsUi.Run(() => quick.ValidateInputtedInfor(false)), "a lot of one refused: " + string.Join(" | ", PositionsUi.TakeDialogs()));
+            PositionsUi.Run(() => quick.Close());
+        }
+
+        /// <summary>
+        /// The lot chooser pressed from the keyboard (Click with plain EventArgs) opens its menu.
+        /// </summary>
+        [Theory]
+        [InlineData("standard")]
+        [InlineData("large")]
+        public void QuickOrderLotChooserOpensFromTheKeyboard(string kind)
+        {
+            CURRENCYPAIR pair = PositionsUi.Run(() => CurencyPairs.Instance().Master.First());
+            Form quick = OpenQuickOrder(kind, pair);
+            try
+            {
+                PositionsUi.Run(() =>
+                {
+                    Click(Field<Control>(quick, "btnLotChooser"));
+                    ContextMenuStrip menu = Field<ContextMenuStrip>(quick, "contextMenuStripLot");
+                    Assert.True(menu.Visible, "the lot menu did not open");
+                    menu.Close();
+                });
+            }
+            finally
+            {
+                PositionsUi.Run(() => quick.Close());
+            }
+        }
+
         /// <summary>
         /// The large quick order's limit width takes a number of up to nine digits and reverts
         /// other text to the last one taken; its spin arrows step it; the lot unit label shows the
