@@ -268,6 +268,9 @@ namespace Penguin.Forms
                 {
                     formInstance.Activate();
                 }
+                Collection.Raw.UpdateRate -= form.Raw_UpdateRate;
+                ColorSetting.RemoveEventDesignSettingSaved(form.SettingsSavingEventHandler);
+                form.Dispose();
             }
         }
 
