@@ -430,6 +430,11 @@ namespace Penguin.Forms
             {
                 formInstance.Activate();
             }
+            if (!blFirst)
+            {
+                ColorSetting.RemoveEventDesignSettingSaved(form.SettingsSavingEventHandler);
+                form.Dispose();
+            }
         }
 
         /// <summary>ドラッグ＆ドロップで通貨ペア設定</summary>
