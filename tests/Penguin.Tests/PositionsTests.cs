@@ -423,6 +423,33 @@ namespace Penguin.Tests
             PositionsUi.Run(() => swap.Close());
             CloseAtServer(id);
         }
+
+        [Fact]
+        public void SwapTransferAmountsStayWithTheirPositionsThroughAPushAndASort()
+        {
+            string a = Open("1", "1", "2"), b = Open("1", "1", "2");
+            PositionParas rowA = Paras(Held(a)), rowB = Paras(Held(b));
+            rowA.unrealizedSwap = "500";
+            rowB.unrealizedSwap = "300";
+            SwapPointTransfer swap = Show(() => new SwapPointTransfer(new List<PositionParas> { rowA, rowB }), SwapPointTransfer.ShowInstance);
+            DataGridView grid = PositionsUi.Run(() => Field<DataGridViewWithScrollBar>(swap, "gvPosition").DataGridView);
+            // Presses on the position id's header: ascending, descending (b above a), unsorted.
+            Action sortById = () => Call(grid, "OnColumnHeaderMouseClick", new DataGridViewCellMouseEventArgs(1, -1, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)));
+            Func<string, string> amount = id => PositionsUi.Run(() => Convert.ToString(grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells[1].Value) == id).Cells[6].Value));
+            PositionsUi.Run(() => { sortById(); sortById(); });
+            // What PositionUpdateManager hands on when a's swap grows to 600 and b's stays.
+            PositionSearch pushA = Held(a), pushB = Held(b);
+            pushA.OpenSwapProfitLoss = "600";
+            pushB.OpenSwapProfitLoss = "300";
+            PositionSearch[] none = new PositionSearch[0];
+            PositionsUi.Run(() => Call(swap, "UpdatePosition", none, none, new[] { pushA, pushB }));
+            Assert.Equal(new[] { "600", "300" }, new[] { amount(a), amount(b) });
+            PositionsUi.Run(sortById);
+            Assert.Equal(new[] { "600", "300" }, new[] { amount(a), amount(b) });
+            PositionsUi.Run(() => swap.Close());
+            CloseAtServer(a);
+            CloseAtServer(b);
+        }
         #endregion
 
         #region job 40: position summary
