@@ -1,9 +1,14 @@
 using System;
 using System.Collections.Specialized;
 using System.ComponentModel;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Runtime.Serialization;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using Penguin.AppCode;
@@ -353,6 +358,44 @@ namespace Penguin.Tests
             Assert.Equal(Program.MainForm.Trade, Program.runningForm);
             progress.Dispose();
         });
+
+        [Fact]
+        public void AnEmptyQueFileGoesOnToTheLogIn()
+        {
+            // The program started on its own, with an empty re-login file in its folder (two levels
+            // above the application-data folder, README); a copy of it names a listener of this
+            // test as the trading server, which the log-in's server check reaches.
+            string dir = Path.Combine(Path.GetTempPath(), "penguin-que-" + Guid.NewGuid().ToString("N"));
+            string bin = Path.GetDirectoryName(typeof(Program).Assembly.Location);
+            Directory.CreateDirectory(Path.Combine(dir, "user", "Penguin"));
+            Directory.CreateDirectory(Path.Combine(dir, "bin"));
+            File.WriteAllText(Path.Combine(dir, "user", "Penguin", "que"), string.Empty);
+            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            string url = "http://127.0.0.1:" + ((IPEndPoint)free.LocalEndpoint).Port + "/";
+            free.Stop();
+            File.Copy(Path.Combine(bin, "Penguin.exe"), Path.Combine(dir, "bin", "Penguin.exe"));
+            File.WriteAllText(Path.Combine(dir, "bin", "Penguin.exe.config"), Regex.Replace(File.ReadAllText(Path.Combine(bin, "Penguin.exe.config")), "http://127.0.0.1:[0-9]+/", url));
+            HttpListener server = new HttpListener();
+            server.Prefixes.Add(url);
+            server.Start();
+            ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + Path.Combine(dir, "bin", "Penguin.exe") + "\"") { UseShellExecute = false };
+            start.EnvironmentVariables["XDG_CONFIG_HOME"] = Path.Combine(dir, "user", "AppData", "Roaming");
+            start.EnvironmentVariables["MONO_PATH"] = bin;
+            start.EnvironmentVariables["MONO_IOMAP"] = "all";
+            Process program = Process.Start(start);
+            try
+            {
+                Assert.True(server.GetContextAsync().Wait(60000), "the start did not go on to the log-in");
+            }
+            finally
+            {
+                program.Kill();
+                program.WaitForExit();
+                server.Stop();
+                Directory.Delete(dir, true);
+            }
+        }
         #endregion
 
         #region 7. terms agreement
