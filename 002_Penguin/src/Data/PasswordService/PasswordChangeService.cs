@@ -79,10 +79,9 @@ namespace Penguin.Data.PasswordService
                 // This is overwritten on every parse, and set to null when the reply lacks the
                 // key.
                 this.operationNumber = (string)obj[OPERATIONNUMBER];
-                // A missing key gives null, which the check below skips. A value that is present
-                // but not an object makes this cast throw. When skipped, the DTO keeps its earlier
-                // values.
-                JObject passwordChangeDto = (JObject)obj[PASSWORDCHANGEDTO];
+                // A missing key or a value that is not an object gives null, which the check below
+                // skips. When skipped, the DTO keeps its earlier values.
+                JObject passwordChangeDto = obj[PASSWORDCHANGEDTO] as JObject;
                 if (passwordChangeDto is JObject)
                 {
                     this.passwordChangeDto.loginPasswordOld = (string)passwordChangeDto[LOGINPASSWORDOLD];
