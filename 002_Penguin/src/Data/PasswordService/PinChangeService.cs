@@ -79,7 +79,7 @@ namespace Penguin.Data.PasswordService
                 this.operationNumber = (string)obj[OPERATIONNUMBER];
                 // This local hides the property of the same name inside this method. Values are
                 // read from it and stored into the pinChangeDto field.
-                JObject PinChangeDto = (JObject)obj[PASSWORDCHANGEDTO];
+                JObject PinChangeDto = obj[PASSWORDCHANGEDTO] as JObject;
                 if (PinChangeDto is JObject)
                 {
                     this.pinChangeDto.pinOld = (string)PinChangeDto[PINOLD];
