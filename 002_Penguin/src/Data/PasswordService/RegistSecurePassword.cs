@@ -71,9 +71,8 @@ namespace Penguin.Data.PasswordService
             {
                 JObject obj = JObject.Parse(jsonData);
                 this.operationNumber = (string)obj[OPERATIONNUMBER];
-                // The DTO value is set only when the key holds a JSON object. A non-object value
-                // makes the cast throw.
-                JObject passwordChangeDto = (JObject)obj[PASSWORDCHANGEDTO];
+                // The DTO value is set only when the key holds a JSON object.
+                JObject passwordChangeDto = obj[PASSWORDCHANGEDTO] as JObject;
                 if (passwordChangeDto is JObject)
                 {
                     this.registSecureDto.securePasswordNew1 = (string)passwordChangeDto[SECUREPASSWORDNEW1];
