@@ -13,5 +13,13 @@ namespace Penguin.Tests
             Assert.Equal("ok", r.sMessage);
             Assert.Equal("{\"sessionId\":\"S1\"}", r.sRespJson);
         }
+
+        [Fact]
+        public void LoginReplyWithoutPasswordOrAgreementSectionGivesTheSession()
+        {
+            var login = new Penguin.Data.Login();
+            login.ParseJson("{\"userInfoDto\":{\"sessionId\":\"S1\"},\"operationNumber\":\"7\"}");
+            Assert.Equal("S1", login.UserInfoDto.SessionId);
+        }
     }
 }
