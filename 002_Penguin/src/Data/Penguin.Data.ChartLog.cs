@@ -344,10 +344,9 @@ namespace Penguin.Data
             }
             else
             {
-                    JArray jsonParam = new JArray();
-                    // This branch needs chartDataDtos to be set; a foreach over a null list throws
-                    // NullReferenceException.
-                    foreach (var val in this.chartDataDtos)
+                    JArray jsonParam = this.chartDataDtos != null ? new JArray() : null;
+                    // A null chartDataDtos is written as JSON null.
+                    foreach (var val in this.chartDataDtos ?? new List<chartDataDtos>())
                     {
                         JObject temp = new JObject();
                         temp.Add(new JProperty(SYMBOLCODE, val.symbolCode));
