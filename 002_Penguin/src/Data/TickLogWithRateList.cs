@@ -313,9 +313,9 @@ namespace Penguin.Data
             }
             else
             {
-                // This branch walks chartDataDtos directly, so it expects the list to be set.
-                JArray tranRates = new JArray();
-                foreach (tickChartDataDtos temp in chartDataDtos)
+                // A null chartDataDtos is written as JSON null.
+                JArray tranRates = chartDataDtos != null ? new JArray() : null;
+                foreach (tickChartDataDtos temp in chartDataDtos ?? new List<tickChartDataDtos>())
                 {
                     JObject jsobj = new JObject();
                     jsobj.Add(new JProperty(SYMBOLCODE, temp.symbolCode));
