@@ -136,7 +136,7 @@ namespace Penguin.Data
             // A new list is always created here, so any earlier result is discarded on every
             // non-empty reply.
             this.orderSearchDtos = new List<OrderSearch>();
-            for (int i=0; i<orderSearchDtosArray.Count; i++)
+            for (int i=0; orderSearchDtosArray != null && i<orderSearchDtosArray.Count; i++)
             {
                 var tmpOrderSearchDtos = new OrderSearch();
                 tmpOrderSearchDtos.AdjPrice = (string)orderSearchDtosArray[i][OrderSearchDetailService.ADJPRICE];
