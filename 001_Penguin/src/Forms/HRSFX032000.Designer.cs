@@ -297,14 +297,14 @@ namespace Penguin.Forms
                         }
 
                         time = _chartDateValue;
-                        if (time == DateTime.MaxValue)
+                        if (time == DateTime.MaxValue && _dataThread.m_arrData != null && _dataThread.m_arrData.Count > 0)
                         {
                             cCandleChartData candleData = (cCandleChartData)_dataThread.m_arrData[0];
                             time = candleData.m_Date;
                             SetOHLCPrices(candleData);
                         }
 
-                        if (_chartDateValue.CompareTo(((cCandleChartData)_dataThread.m_arrData[0]).m_Date) == 0)
+                        if (_dataThread.m_arrData != null && _dataThread.m_arrData.Count > 0 && _chartDateValue.CompareTo(((cCandleChartData)_dataThread.m_arrData[0]).m_Date) == 0)
                         {
                             SetOHLCPrices((cCandleChartData)_dataThread.m_arrData[0]);
                         }
@@ -312,7 +312,7 @@ namespace Penguin.Forms
                         if (IsShowBidAndAskPrices())
                         {
                             btnRateDatetime = String.Format(_dateTimeFormatBasicChartHeader, time);
-                            rateString5line = String.Format(_dateTimeFormatBasicChartHeader + "{0}" + str_open + "={1}, " + str_hight + "={2}, " + str_low + "={3}, " + str_close + "={4})   ", time, String.Format(this.FormatParserBasicChartOnHeader, _bidOpenPrice), String.Format(this.FormatParserBasicChartOnHeader, _bidHighPrice), String.Format(this.FormatParserBasicChartOnHeader, _bidLowPrice), String.Format(this.FormatParserBasicChartOnHeader, _bidClosePrice));
+                            rateString5line = String.Format(_dateTimeFormatBasicChartHeader + str_open + "={1}, " + str_hight + "={2}, " + str_low + "={3}, " + str_close + "={4})   ", time, String.Format(this.FormatParserBasicChartOnHeader, _bidOpenPrice), String.Format(this.FormatParserBasicChartOnHeader, _bidHighPrice), String.Format(this.FormatParserBasicChartOnHeader, _bidLowPrice), String.Format(this.FormatParserBasicChartOnHeader, _bidClosePrice));
                             rateString1line = String.Format("   " + str_open + "={0}, " + str_hight + "={1}, " + str_low + "={2}, " + str_close + "={3}", String.Format(this.FormatParserBasicChartOnHeader, _askOpenPrice), String.Format(this.FormatParserBasicChartOnHeader, _askHighPrice), String.Format(this.FormatParserBasicChartOnHeader, _askLowPrice), String.Format(this.FormatParserBasicChartOnHeader, _askClosePrice));
                         }
                         else
@@ -332,7 +332,7 @@ namespace Penguin.Forms
                         if (IsShowBidAndAskPrices())
                         {
                             btnRateDatetime = String.Format(_dateTimeFormatBasicChartHeader, time);
-                            rateString5line = String.Format(_dateTimeFormatBasicChartHeader + "{0}" + str_open + "={1}, " + str_hight + "={2}, " + str_low + "={3}, " + str_close + "={4})   ", time, String.Format(this.FormatParserBasicChartOnHeader, _bidOpenPrice), String.Format(this.FormatParserBasicChartOnHeader, _bidHighPrice), String.Format(this.FormatParserBasicChartOnHeader, _bidLowPrice), String.Format(this.FormatParserBasicChartOnHeader, _bidClosePrice));
+                            rateString5line = String.Format(_dateTimeFormatBasicChartHeader + str_open + "={1}, " + str_hight + "={2}, " + str_low + "={3}, " + str_close + "={4})   ", time, String.Format(this.FormatParserBasicChartOnHeader, _bidOpenPrice), String.Format(this.FormatParserBasicChartOnHeader, _bidHighPrice), String.Format(this.FormatParserBasicChartOnHeader, _bidLowPrice), String.Format(this.FormatParserBasicChartOnHeader, _bidClosePrice));
                             rateString1line = String.Format("   " + str_open + "={0}, " + str_hight + "={1}, " + str_low + "={2}, " + str_close + "={3}", String.Format(this.FormatParserBasicChartOnHeader, _askOpenPrice), String.Format(this.FormatParserBasicChartOnHeader, _askHighPrice), String.Format(this.FormatParserBasicChartOnHeader, _askLowPrice), String.Format(this.FormatParserBasicChartOnHeader, _askClosePrice));
                         }
                         else

@@ -268,6 +268,9 @@ namespace Penguin.Forms
                 {
                     formInstance.Activate();
                 }
+                Collection.Raw.UpdateRate -= form.Raw_UpdateRate;
+                ColorSetting.RemoveEventDesignSettingSaved(form.SettingsSavingEventHandler);
+                form.Dispose();
             }
         }
 
@@ -669,7 +672,7 @@ namespace Penguin.Forms
             int iTemp = 0;
             // The button text is read back as an integer after its "(回)" suffix is removed. If the
             // text does not parse, iTemp stays 0 and the lot is set to 0.
-            int.TryParse(btnPossibleLot.Text.Replace("(回)", ""), out iTemp);
+            int.TryParse(btnPossibleLot.Text.Replace("(回)", ""), NumberStyles.Integer | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out iTemp);
             if (iTemp >= 0)
             {
                 nudLotNumber.Value = iTemp;
@@ -1137,16 +1140,16 @@ namespace Penguin.Forms
                         if (normalSpecCloseCtrl != null)
                         {
                             normalSpecCloseCtrl.UpdateClosingLot(LotNumberValue);
+                            normalSpecCloseCtrl.UpdateCalculate();
                         }
-                        normalSpecCloseCtrl.UpdateCalculate();
                         break;
 
                     case (int)Common.ORDER_METHODS.IFD:
                         if (ifDoneSpecCloseCtrl != null)
                         {
                             ifDoneSpecCloseCtrl.UpdateClosingLot(LotNumberValue);
+                            ifDoneSpecCloseCtrl.UpdateCalculate();
                         }
-                        ifDoneSpecCloseCtrl.UpdateCalculate();
                         break;
 
                     case (int)Common.ORDER_METHODS.OCO:
@@ -1154,8 +1157,8 @@ namespace Penguin.Forms
                         if (ifOCOSpecCloseCtrl != null)
                         {
                             ifOCOSpecCloseCtrl.UpdateClosingLot(LotNumberValue);
+                            ifOCOSpecCloseCtrl.UpdateCalculate();
                         }
-                        ifOCOSpecCloseCtrl.UpdateCalculate();
                         break;
                 }
             }

@@ -342,10 +342,8 @@ namespace Penguin.Forms
                         if (ctr_Streaming != null)
                         {
                             // The buy pip is the current bid minus the average entry, scaled by
-                            // 10^digits. The 0.00001 subtracted before Math.Round shifts values
-                            // that sit exactly on .5 downward. For example, with 3 digits,
-                            // (110.2005 - 110.200 - 0.00001) * 1000 = 0.49, which rounds to 0.
-                            var price = Math.Round((ctr_Streaming.BidRate - buyAveragePrice - .00001) * Math.Pow(10, m_DecimalDegit));
+                            // 10^digits and rounded the same way as in InitPanel.
+                            var price = Math.Round((ctr_Streaming.BidRate - buyAveragePrice) * Math.Pow(10, m_DecimalDegit));
                             lbBuyPip.Text = CommonUtility.FormatPrice(price.ToString());
                         }
                     }
@@ -506,9 +504,9 @@ namespace Penguin.Forms
 
             GetInitPriceListAndSettings initPricePairStreamSetting = Raw.Instance().InitPriceListAndSetting;
             PriceAndQuotation priceQutatation = new PriceAndQuotation();
+            bool isPriceFound = false;
 
-            // When no entry matches m_SymbolCode, priceQutatation stays a new, empty object.
-            // double.Parse of its BidRate would then fail.
+            // When no entry matches m_SymbolCode, no rates are set.
             List<PriceAndQuotation> lstPriceAndQuotationDtos = initPricePairStreamSetting.PriceAndQuotationDtos;
 
             if (lstPriceAndQuotationDtos != null && lstPriceAndQuotationDtos.Count > 0)
@@ -518,21 +516,25 @@ namespace Penguin.Forms
                     if (m_SymbolCode.Equals(lstPriceAndQuotationDtos[index].SymbolCode))
                     {
                         priceQutatation = lstPriceAndQuotationDtos[index];
+                        isPriceFound = true;
                         break;
                     }
                 }
-
-                double bidValue = double.Parse(priceQutatation.BidRate);
-                double askValue = double.Parse(priceQutatation.AskRate);
 
                 // The format string is rebuilt here from the pair's decimal digits.
                 // UpdatePanelPositionPush uses it for the average price labels.
                 m_FormaParser = xutil.doCreateParserFormatDoubleToString(xutil.getDecimalEffectiveDigit(CurrencyPair, false));
 
-                // The bid value is passed first and the ask value second. Check SetAskBidRate's
-                // parameter order before changing this.
-                ctr_Streaming.SetAskBidRate(string.Format(m_FormaParser, bidValue), string.Format(m_FormaParser, askValue),
-                    priceQutatation.Seq, priceQutatation.CalcTime);
+                if (isPriceFound)
+                {
+                    double bidValue = double.Parse(priceQutatation.BidRate);
+                    double askValue = double.Parse(priceQutatation.AskRate);
+
+                    // The bid value is passed first and the ask value second. Check SetAskBidRate's
+                    // parameter order before changing this.
+                    ctr_Streaming.SetAskBidRate(string.Format(m_FormaParser, bidValue), string.Format(m_FormaParser, askValue),
+                        priceQutatation.Seq, priceQutatation.CalcTime);
+                }
 
                 ctr_Streaming.InitControl();
             }
@@ -706,9 +708,10 @@ namespace Penguin.Forms
         {
             if (!m_IsAutoClose)
             {
-                // This cast to MouseEventArgs throws if the click comes from the keyboard or from
-                // PerformClick, which pass plain EventArgs.
-                contextMenuStripLot.Show(btnLotChooser, ((MouseEventArgs)e).X + 15, ((MouseEventArgs)e).Y);
+                // A mouse click opens the menu at the click point; keyboard activation opens it
+                // at the button's corner.
+                MouseEventArgs me = e as MouseEventArgs;
+                contextMenuStripLot.Show(btnLotChooser, (me != null ? me.X : 0) + 15, me != null ? me.Y : 0);
                 m_IsMenuShowed = true;
             }
             else
@@ -767,13 +770,16 @@ namespace Penguin.Forms
             if (!string.IsNullOrEmpty(CurrencyPair))
             {
                 // tricats is 7 minus the digit count, falling back to 3 digits when parsing fails.
-                // For example, 3 digits gives 4. masterPair must be non-null here, because it is
-                // read before the null check below.
+                // For example, 3 digits gives 4.
                 int tricats = 7;
-                int decimalEffectiveDigit = int.TryParse(masterPair.DecimalEffectiveDigit, out decimalEffectiveDigit) ? decimalEffectiveDigit : 3;
-                tricats -= decimalEffectiveDigit;
-                strExpTrailWidth = js.bta(169179).Replace(js.bta(169125), tricats.ToString());
-                strExpTrailWidth = strExpTrailWidth.Replace(js.bta(169088), masterPair.DecimalEffectiveDigit);
+                int decimalEffectiveDigit = 0;
+                if (masterPair != null)
+                {
+                    decimalEffectiveDigit = int.TryParse(masterPair.DecimalEffectiveDigit, out decimalEffectiveDigit) ? decimalEffectiveDigit : 3;
+                    tricats -= decimalEffectiveDigit;
+                    strExpTrailWidth = js.bta(169179).Replace(js.bta(169125), tricats.ToString());
+                    strExpTrailWidth = strExpTrailWidth.Replace(js.bta(169088), masterPair.DecimalEffectiveDigit);
+                }
 
                 InitDataControl();
                 InitPanel();

@@ -45,10 +45,11 @@ namespace Penguin.Forms
 
             GetInitPriceListAndSettings initPrice = Raw.Instance().InitPriceListAndSetting;
             PriceAndQuotation priceAndQuotation = default(PriceAndQuotation);
+            bool isPriceFound = false;
             // set latest price
             List<PriceAndQuotation> priceAndQuotationDtos = initPrice.PriceAndQuotationDtos;
             // If the symbol is missing from the list, priceAndQuotation keeps its default value
-            // and its rates are parsed as they stand.
+            // and no rates are set.
             if (priceAndQuotationDtos != null &&
                 priceAndQuotationDtos.Count > 0)
             {
@@ -57,17 +58,21 @@ namespace Penguin.Forms
                     if (m_SymbolCode.Equals(priceAndQuotationDtos[i].SymbolCode))
                     {
                         priceAndQuotation = priceAndQuotationDtos[i];
+                        isPriceFound = true;
                         break;
                     }
                 }
                 double dBidRate, dAskRate;
                 // The rates arrive as strings and are reformatted with the pair's effective
                 // decimal digits before being shown.
-                dBidRate = Double.Parse(priceAndQuotation.BidRate);
-                dAskRate = Double.Parse(priceAndQuotation.AskRate);
                 m_FormaParser = xutil.doCreateParserFormatDoubleToString(xutil.getDecimalEffectiveDigit(m_CurrencyPair, false));
-                ctr_Streaming.SetAskBidRate(string.Format(m_FormaParser, dBidRate), string.Format(m_FormaParser, dAskRate),
-                  priceAndQuotation.Seq, priceAndQuotation.CalcTime);
+                if (isPriceFound)
+                {
+                    dBidRate = Double.Parse(priceAndQuotation.BidRate);
+                    dAskRate = Double.Parse(priceAndQuotation.AskRate);
+                    ctr_Streaming.SetAskBidRate(string.Format(m_FormaParser, dBidRate), string.Format(m_FormaParser, dAskRate),
+                      priceAndQuotation.Seq, priceAndQuotation.CalcTime);
+                }
                 ctr_Streaming.InitControl();
             }
 
@@ -323,17 +328,19 @@ namespace Penguin.Forms
             if (!string.IsNullOrEmpty(m_CurrencyPair))
             {
                 int iTrailWidth = 7;
-                // This runs only when m_CurrencyPair is non-empty, and it reads curPair without a
-                // null check. The DecimalEffectiveDigit must therefore be an integer string for
-                // any selectable pair.
-                int iAcceptSpread = int.Parse(curPair.DecimalEffectiveDigit);
+                // The DecimalEffectiveDigit must be an integer string for any pair in the master.
+                int iAcceptSpread = 0;
+                if (curPair != null)
+                {
+                    iAcceptSpread = int.Parse(curPair.DecimalEffectiveDigit);
 
-                // The trail width is 7 minus the pair's decimal digits. For example, 3 digits
-                // gives 4 and 2 digits gives 5.
-                iTrailWidth -= iAcceptSpread;
+                    // The trail width is 7 minus the pair's decimal digits. For example, 3 digits
+                    // gives 4 and 2 digits gives 5.
+                    iTrailWidth -= iAcceptSpread;
 
-                strExpTrailWidth = @"#,##0".Replace(@"0", iTrailWidth.ToString());
-                strExpTrailWidth = strExpTrailWidth.Replace(@".", curPair.DecimalEffectiveDigit); // from MasterDB
+                    strExpTrailWidth = @"#,##0".Replace(@"0", iTrailWidth.ToString());
+                    strExpTrailWidth = strExpTrailWidth.Replace(@".", curPair.DecimalEffectiveDigit); // from MasterDB
+                }
 
                 // Prices are loaded first, and InitPanel runs after m_SymbolCode and the format
                 // are updated.
@@ -739,7 +746,7 @@ namespace Penguin.Forms
                 }
                 else if (radBidAskStop.Checked)
                 {
-                    strFormat += string.Format("{0} {1}, ", radioButtonSettlementTopLost.Text, numSettlementToplost.Value);
+                    strFormat += string.Format("{0} {1}, ", radBidAskStop.Text, numSettlementToplost.Value);
                 }
                 else
                 {

@@ -42,6 +42,7 @@ namespace Penguin.Forms
 
             GetInitPriceListAndSettings om_iPriceList = Raw.Instance().InitPriceListAndSetting;
             PriceAndQuotation price = new PriceAndQuotation();
+            bool isPriceFound = false;
 
             // When the initial price list is empty, the streaming control keeps its previous
             // rates.
@@ -49,25 +50,28 @@ namespace Penguin.Forms
             {
                 List<PriceAndQuotation> lstPriceAndQuotation = om_iPriceList.PriceAndQuotationDtos;
 
-                // This picks the first entry for the current symbol. With no match, price stays a
-                // fresh PriceAndQuotation and its rate strings are parsed as they are.
+                // This picks the first entry for the current symbol. With no match, no rates are
+                // set.
                 for (int i = 0; i < lstPriceAndQuotation.Count; i++)
                 {
                     if (m_SymbolCode.Equals(lstPriceAndQuotation[i].SymbolCode))
                     {
                         price = lstPriceAndQuotation[i];
+                        isPriceFound = true;
                         break;
                     }
                 }
-
-                double rateBid = double.Parse(price.BidRate);
-                double rateAsk = double.Parse(price.AskRate);
 
                 // The format has as many decimals as the pair has effective digits, so bid and ask
                 // display at the pair's precision.
                 m_FormaParser = xutil.doCreateParserFormatDoubleToString(xutil.getDecimalEffectiveDigit(m_CurrencyPair, false));                
 
-                ctr_Streaming.SetAskBidRate(string.Format(m_FormaParser, rateBid), string.Format(m_FormaParser, rateAsk), price.Seq, price.CalcTime);
+                if (isPriceFound)
+                {
+                    double rateBid = double.Parse(price.BidRate);
+                    double rateAsk = double.Parse(price.AskRate);
+                    ctr_Streaming.SetAskBidRate(string.Format(m_FormaParser, rateBid), string.Format(m_FormaParser, rateAsk), price.Seq, price.CalcTime);
+                }
                 ctr_Streaming.InitControl();
             }
             mdidlg.OrderSettingItemOpenIndex = 7;
@@ -193,9 +197,10 @@ namespace Penguin.Forms
         {
             if (!m_IsAutoClose)
             {
-                // e is cast to MouseEventArgs, so this handler expects to be raised by a mouse
-                // click.
-                contextMenuStripLot.Show(btnLotChooser, ((MouseEventArgs)e).X + 15, ((MouseEventArgs)e).Y);
+                // A mouse click opens the menu at the click point; keyboard activation opens it
+                // at the button's corner.
+                MouseEventArgs me = e as MouseEventArgs;
+                contextMenuStripLot.Show(btnLotChooser, (me != null ? me.X : 0) + 15, me != null ? me.Y : 0);
                 m_IsMenuShowed = true;
             }
             else
@@ -246,13 +251,17 @@ namespace Penguin.Forms
             if (!string.IsNullOrEmpty(m_CurrencyPair))
             {
                 int expectIndent = 7;
-                // cp is dereferenced here before the null check below. The pair's digit count sets
-                // the trail label indent: with 3 digits, expectIndent is 7 - 3 = 4.
-                int decimalEffectiveDigit = int.Parse(cp.DecimalEffectiveDigit);
-                expectIndent = expectIndent - decimalEffectiveDigit;
+                // The pair's digit count sets the trail label indent: with 3 digits, expectIndent
+                // is 7 - 3 = 4.
+                int decimalEffectiveDigit = 0;
+                if (cp != null)
+                {
+                    decimalEffectiveDigit = int.Parse(cp.DecimalEffectiveDigit);
+                    expectIndent = expectIndent - decimalEffectiveDigit;
 
-                strExpTrailWidth = rmForm67000.GetString("OTSFX_TrailPip", this._culInfo).Replace("_", expectIndent.ToString());
-                strExpTrailWidth = strExpTrailWidth.Replace("〇", cp.DecimalEffectiveDigit);
+                    strExpTrailWidth = rmForm67000.GetString("OTSFX_TrailPip", this._culInfo).Replace("_", expectIndent.ToString());
+                    strExpTrailWidth = strExpTrailWidth.Replace("〇", cp.DecimalEffectiveDigit);
+                }
 
                 // The rates and panel are refreshed before the per-pair settings below are loaded
                 // into the inputs.
@@ -751,7 +760,7 @@ namespace Penguin.Forms
             {
                 headerText += this.limitCheckBox.Checked == true ? string.Format(js.bta(166934), limitCheckBox.Text, limitNumbericUpDown.Value) : this.rmForm67000.GetString("OTSFX_NotDisplayLimit", this._culInfo) + m_SpaceCharacterFullSize;
                 headerText += stop_trailCheckBox.Checked == true ? (stopLossRadButton.Checked == true ? string.Format(js.bta(167117), stopLossRadButton.Text, stoplossNumbericUpDown.Value) :
-                   (radBidAskStop.Checked == true ? string.Format(js.bta(167143), stopLossRadButton.Text, stoplossNumbericUpDown.Value)
+                   (radBidAskStop.Checked == true ? string.Format(js.bta(167143), radBidAskStop.Text, stoplossNumbericUpDown.Value)
                    : trailRadButton.Text + "：" + trailNumbericUpDown.Value.ToString("F" + trailNumbericUpDown.DecimalPlaceFormat.ToString())))
                     : this.rmForm67000.GetString("OTSFX_NotDisplayStopLoss", this._culInfo);
             }
