@@ -50,9 +50,7 @@ namespace Penguin.Controls.Chart
 			this.checkBox3.Text = this.rm.GetString("HRSFX032002000010", info);
 			this.checkBox2.Text = this.rm.GetString("HRSFX032002000011", info);
 			this.checkBox1.Text = this.rm.GetString("HRSFX032002000012", info);
-			int index1 = this.comboBox1.SelectedIndex;
-			this.comboBox1.Items.Clear();
-			this.comboBox1.Items.AddRange(new object[]
+			ReplaceItems(this.comboBox1, new object[]
 			{
 				this.rm.GetString("HRSFX032002000013", info),
 				this.rm.GetString("HRSFX032002000014", info),
@@ -61,10 +59,7 @@ namespace Penguin.Controls.Chart
 				this.rm.GetString("HRSFX032002000017", info),
 				this.rm.GetString("HRSFX032002000018", info)
 			});
-			this.comboBox1.SelectedIndex = index1;
-			int index2 = this.comboBox2.SelectedIndex;
-			this.comboBox2.Items.Clear();
-			this.comboBox2.Items.AddRange(new object[]
+			ReplaceItems(this.comboBox2, new object[]
 			{
 				this.rm.GetString("HRSFX032002000013", info),
 				this.rm.GetString("HRSFX032002000014", info),
@@ -73,10 +68,7 @@ namespace Penguin.Controls.Chart
 				this.rm.GetString("HRSFX032002000017", info),
 				this.rm.GetString("HRSFX032002000018", info)
 			});
-			this.comboBox2.SelectedIndex = index2;
-			int index3 = this.comboBox3.SelectedIndex;
-			this.comboBox3.Items.Clear();
-			this.comboBox3.Items.AddRange(new object[]
+			ReplaceItems(this.comboBox3, new object[]
 			{
 				this.rm.GetString("HRSFX032002000013", info),
 				this.rm.GetString("HRSFX032002000014", info),
@@ -85,10 +77,7 @@ namespace Penguin.Controls.Chart
 				this.rm.GetString("HRSFX032002000017", info),
 				this.rm.GetString("HRSFX032002000018", info)
 			});
-			this.comboBox3.SelectedIndex = index3;
-			int index4 = this.comboBox4.SelectedIndex;
-			this.comboBox4.Items.Clear();
-			this.comboBox4.Items.AddRange(new object[]
+			ReplaceItems(this.comboBox4, new object[]
 			{
 				this.rm.GetString("HRSFX032002000013", info),
 				this.rm.GetString("HRSFX032002000014", info),
@@ -97,10 +86,7 @@ namespace Penguin.Controls.Chart
 				this.rm.GetString("HRSFX032002000017", info),
 				this.rm.GetString("HRSFX032002000018", info)
 			});
-			this.comboBox4.SelectedIndex = index4;
-			int index5 = this.comboBox5.SelectedIndex;
-			this.comboBox5.Items.Clear();
-			this.comboBox5.Items.AddRange(new object[]
+			ReplaceItems(this.comboBox5, new object[]
 			{
 				this.rm.GetString("HRSFX032002000013", info),
 				this.rm.GetString("HRSFX032002000014", info),
@@ -109,10 +95,7 @@ namespace Penguin.Controls.Chart
 				this.rm.GetString("HRSFX032002000017", info),
 				this.rm.GetString("HRSFX032002000018", info)
 			});
-			this.comboBox5.SelectedIndex = index5;
-			int index6 = this.comboBox6.SelectedIndex;
-			this.comboBox6.Items.Clear();
-			this.comboBox6.Items.AddRange(new object[]
+			ReplaceItems(this.comboBox6, new object[]
 			{
 				this.rm.GetString("HRSFX032002000013", info),
 				this.rm.GetString("HRSFX032002000014", info),
@@ -121,10 +104,7 @@ namespace Penguin.Controls.Chart
 				this.rm.GetString("HRSFX032002000017", info),
 				this.rm.GetString("HRSFX032002000018", info)
 			});
-			this.comboBox6.SelectedIndex = index6;
-			int index7 = this.comboBox7.SelectedIndex;
-			this.comboBox7.Items.Clear();
-			this.comboBox7.Items.AddRange(new object[]
+			ReplaceItems(this.comboBox7, new object[]
 			{
 				this.rm.GetString("HRSFX032002000013", info),
 				this.rm.GetString("HRSFX032002000014", info),
@@ -133,10 +113,7 @@ namespace Penguin.Controls.Chart
 				this.rm.GetString("HRSFX032002000017", info),
 				this.rm.GetString("HRSFX032002000018", info)
 			});
-			this.comboBox7.SelectedIndex = index7;
-			int index8 = this.comboBox8.SelectedIndex;
-			this.comboBox8.Items.Clear();
-			this.comboBox8.Items.AddRange(new object[]
+			ReplaceItems(this.comboBox8, new object[]
 			{
 				this.rm.GetString("HRSFX032002000013", info),
 				this.rm.GetString("HRSFX032002000014", info),
@@ -145,10 +122,7 @@ namespace Penguin.Controls.Chart
 				this.rm.GetString("HRSFX032002000017", info),
 				this.rm.GetString("HRSFX032002000018", info)
 			});
-			this.comboBox8.SelectedIndex = index8;
-			int index9 = this.comboBox9.SelectedIndex;
-			this.comboBox9.Items.Clear();
-			this.comboBox9.Items.AddRange(new object[]
+			ReplaceItems(this.comboBox9, new object[]
 			{
 				this.rm.GetString("HRSFX032002000013", info),
 				this.rm.GetString("HRSFX032002000014", info),
@@ -157,7 +131,6 @@ namespace Penguin.Controls.Chart
 				this.rm.GetString("HRSFX032002000017", info),
 				this.rm.GetString("HRSFX032002000018", info)
 			});
-			this.comboBox9.SelectedIndex = index9;
 		}
 
 		public void loadDataFromObject(cChartGeneralSetting objGeneral)

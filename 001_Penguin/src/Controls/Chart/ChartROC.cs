@@ -122,33 +122,21 @@ namespace Penguin.Controls.Chart
             this.cbxMidTerm.Text = this.rm.GetString(js.bta(294415), info);
             this.cbxLongTerm.Text = this.rm.GetString(js.bta(294626), info);
 
-            int shortIndex = this.cbShortTerm.SelectedIndex;
-            int midIndex = this.cbMidTerm.SelectedIndex;
-            int longIndex = this.cbLongTerm.SelectedIndex;
-            int shortWidthIndex = this.cbbShortLineWidth.SelectedIndex;
-            int midWidthIndex = this.cbbMidLineWidth.SelectedIndex;
-            int longWidthIndex = this.cbbLongLineWidth.SelectedIndex;
-            this.cbShortTerm.Items.Clear();
-            this.cbMidTerm.Items.Clear();
-            this.cbLongTerm.Items.Clear();
-            this.cbbShortLineWidth.Items.Clear();
-            this.cbbMidLineWidth.Items.Clear();
-            this.cbbLongLineWidth.Items.Clear();
-            this.cbShortTerm.Items.AddRange(new object[] {
+            ReplaceItems(this.cbShortTerm, new object[] {
                                                               this.rm.GetString(js.bta(294614), info),
                                                                this.rm.GetString(js.bta(291684), info),
                                                                this.rm.GetString(js.bta(291671), info),
                                                                this.rm.GetString(js.bta(291640), info),
                                                                this.rm.GetString(js.bta(291628), info),
                                                                this.rm.GetString(js.bta(291602), info)});
-            this.cbMidTerm.Items.AddRange(new object[] {
+            ReplaceItems(this.cbMidTerm, new object[] {
                                             this.rm.GetString(js.bta(294614), info),
                                                                this.rm.GetString(js.bta(291684), info),
                                                                this.rm.GetString(js.bta(291671), info),
                                                                this.rm.GetString(js.bta(291640), info),
                                                                this.rm.GetString(js.bta(291628), info),
                                                                this.rm.GetString(js.bta(291602), info)});
-            this.cbLongTerm.Items.AddRange(new object[] {
+            ReplaceItems(this.cbLongTerm, new object[] {
                                                                 this.rm.GetString(js.bta(294614), info),
                                                                this.rm.GetString(js.bta(291684), info),
                                                                this.rm.GetString(js.bta(291671), info),
@@ -163,15 +151,9 @@ namespace Penguin.Controls.Chart
                 ,new LineWidthCombobox.LineWidthComboBoxItem(3)
                 ,new LineWidthCombobox.LineWidthComboBoxItem(4)
                 ,new LineWidthCombobox.LineWidthComboBoxItem(5)};
-            this.cbbLongLineWidth.Items.AddRange(lineWidths);
-            this.cbbMidLineWidth.Items.AddRange(lineWidths);
-            this.cbbShortLineWidth.Items.AddRange(lineWidths);
-            this.cbShortTerm.SelectedIndex = shortIndex;
-            this.cbMidTerm.SelectedIndex = midIndex;
-            this.cbLongTerm.SelectedIndex = longIndex;
-            this.cbbShortLineWidth.SelectedIndex = shortWidthIndex;
-            this.cbbMidLineWidth.SelectedIndex = midWidthIndex;
-            this.cbbLongLineWidth.SelectedIndex = longWidthIndex;
+            ReplaceItems(this.cbbLongLineWidth, lineWidths);
+            ReplaceItems(this.cbbMidLineWidth, lineWidths);
+            ReplaceItems(this.cbbShortLineWidth, lineWidths);
         }
         /// <summary>
         /// Change the theme

@@ -262,18 +262,9 @@ namespace Penguin.Controls.Chart
                             this.rm.GetString(CommonDefine.LBL_HRS_012016, info),
                             this.rm.GetString(CommonDefine.LBL_HRS_012017, info),
                             this.rm.GetString(CommonDefine.LBL_HRS_012018, info)};
-            int spanAType = this.cbSpanA.SelectedIndex;
-            int spanBType = this.cbSpanB.SelectedIndex;
-            int lateLineType = this.cbLateLine.SelectedIndex;
-            this.cbSpanA.Items.Clear();
-            this.cbSpanB.Items.Clear();
-            this.cbLateLine.Items.Clear();
-            this.cbSpanA.Items.AddRange(items);
-            this.cbSpanB.Items.AddRange(items);
-            this.cbLateLine.Items.AddRange(items);
-            this.cbSpanA.SelectedIndex = spanAType;
-            this.cbSpanB.SelectedIndex = spanBType;
-            this.cbLateLine.SelectedIndex = lateLineType;
+            ReplaceItems(this.cbSpanA, items);
+            ReplaceItems(this.cbSpanB, items);
+            ReplaceItems(this.cbLateLine, items);
 
             // Widths 1 to 5 sit at indexes 0 to 4, so a box's index is always the width minus one.
             // The same item objects are shared by all three width boxes.
@@ -282,18 +273,9 @@ namespace Penguin.Controls.Chart
                 new LineWidthCombobox.LineWidthComboBoxItem(3), new LineWidthCombobox.LineWidthComboBoxItem(4),
                 new LineWidthCombobox.LineWidthComboBoxItem(5) };
 
-            int spanAWidth = this.cbbSpanALineWidth.SelectedIndex;
-            int spanBWidth = this.cbbSpanBLineWidth.SelectedIndex;
-            int lateLineWidth = this.cbbLateLineWidth.SelectedIndex;
-            this.cbbSpanALineWidth.Items.Clear();
-            this.cbbSpanBLineWidth.Items.Clear();
-            this.cbbLateLineWidth.Items.Clear();
-            this.cbbSpanALineWidth.Items.AddRange(lineWidths);
-            this.cbbSpanBLineWidth.Items.AddRange(lineWidths);
-            this.cbbLateLineWidth.Items.AddRange(lineWidths);
-            this.cbbSpanALineWidth.SelectedIndex = spanAWidth;
-            this.cbbSpanBLineWidth.SelectedIndex = spanBWidth;
-            this.cbbLateLineWidth.SelectedIndex = lateLineWidth;
+            ReplaceItems(this.cbbSpanALineWidth, lineWidths);
+            ReplaceItems(this.cbbSpanBLineWidth, lineWidths);
+            ReplaceItems(this.cbbLateLineWidth, lineWidths);
         }
 
         /// <summary>

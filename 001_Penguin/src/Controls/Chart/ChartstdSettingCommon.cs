@@ -103,24 +103,18 @@ namespace Penguin.Controls.Chart
             lblCrossLineSettingTitle.Text = rm.GetString("2206", info);
             // Each call refills every style combo with the six line-style names (keys 5000 to 5005),
             // keeping the current selection.
-            int sel1 = comboBox1.SelectedIndex, sel2 = comboBox2.SelectedIndex, sel3 = comboBox3.SelectedIndex;
-            int sel4 = comboBox4.SelectedIndex, selCross = cbbCrosslineLine.SelectedIndex;
-            comboBox1.Items.Clear(); comboBox2.Items.Clear(); comboBox3.Items.Clear();
-            comboBox4.Items.Clear(); cbbCrosslineLine.Items.Clear();
             // Saved Line* values are positions in this list, so its order is the stored format: a
             // saved 2 means the name under key 5002.
-            comboBox1.Items.AddRange(
+            ReplaceItems(comboBox1,
                 new object[6] { rm.GetString("5000", info), rm.GetString("5001", info), rm.GetString("5002", info), rm.GetString("5003", info), rm.GetString("5004", info), rm.GetString("5005", info) });
-            comboBox2.Items.AddRange(
+            ReplaceItems(comboBox2,
                 new object[6] { rm.GetString("5000", info), rm.GetString("5001", info), rm.GetString("5002", info), rm.GetString("5003", info), rm.GetString("5004", info), rm.GetString("5005", info) });
-            comboBox3.Items.AddRange(
+            ReplaceItems(comboBox3,
                 new object[6] { rm.GetString("5000", info), rm.GetString("5001", info), rm.GetString("5002", info), rm.GetString("5003", info), rm.GetString("5004", info), rm.GetString("5005", info) });
-            comboBox4.Items.AddRange(
+            ReplaceItems(comboBox4,
                 new object[6] { rm.GetString("5000", info), rm.GetString("5001", info), rm.GetString("5002", info), rm.GetString("5003", info), rm.GetString("5004", info), rm.GetString("5005", info) });
-            cbbCrosslineLine.Items.AddRange(
+            ReplaceItems(cbbCrosslineLine,
                 new object[6] { rm.GetString("5000", info), rm.GetString("5001", info), rm.GetString("5002", info), rm.GetString("5003", info), rm.GetString("5004", info), rm.GetString("5005", info) });
-            comboBox1.SelectedIndex = sel1; comboBox2.SelectedIndex = sel2; comboBox3.SelectedIndex = sel3;
-            comboBox4.SelectedIndex = sel4; cbbCrosslineLine.SelectedIndex = selCross;
 
             // The font is read from the shared ThemeManager at call time, so a later change to
             // m_fontDefault reaches this panel only when ApplyLanguage runs again.
