@@ -149,7 +149,7 @@ namespace Penguin.Forms
         private const string DEFAULT_CHART_ZOOM = "100";
 
         /// <summary>
-        /// A template's start date: saved as "yyyy/MM/dd HH:mm:ss.fff" (HRSFX032000.13); the
+        /// A template's start date: saved as "yyyy/MM/dd HH:mm:ss.fff" (HRSFX032000.TemplateData.cs); the
         /// shorter forms and the older "M/d/yyyy HH:mm:ss" are read too.
         /// </summary>
         private static DateTime ParseStartDate(string text)

@@ -24,7 +24,7 @@ namespace Penguin.AppCode.Chart.Trenline
     }
 
     /// <summary>
-    /// The tools as the chart's mouse-down handling (HRSFX032000.18) names them: the tools that
+    /// The tools as the chart's mouse-down handling (HRSFX032000.StdChartMouseDown.cs) names them: the tools that
     /// draw on a press (trend line and the three Fibonacci tools) and the modes that pick lines
     /// (move/copy, select/edit, erase and the line setting). Horizontal and vertical lines are
     /// placed on the mouse-up instead.
