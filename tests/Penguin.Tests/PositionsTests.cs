@@ -705,7 +705,7 @@ namespace Penguin.Tests
             Penguin.AppCode.Data.Setting.OrderSetting.LoadSetting();
             Raw.CreateRawInstance();
             hc.anr();
-            hy.axs(Penguin.AppCode.Data.Setting.AppConfig.Instance.Theme);
+            ThemeStore.ApplyTheme(Penguin.AppCode.Data.Setting.AppConfig.Instance.Theme);
             Check(AutoSettlementSetting.Instance().GetAutoSettlementSetting());
             OrderRuleService rules = new OrderRuleService { SessionId = PDBase.Instance().SessionId };
             PIXAPIResponse reply = new PIXAPI().WebMethod(rules.ToJson(true), WebAPI.HTTP_REQUEST + WebAPI.CurrencyPairService);

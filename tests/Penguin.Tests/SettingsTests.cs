@@ -39,7 +39,7 @@ namespace Penguin.Tests
             // What the start does before the main window (Program: the setting folders;
             // HRSFX001001: the theme, the order texts and the account data).
             Config.InitConfigFile(ApplicationSettingManager.GetPenguinDefaultSettingPath());
-            hy.axs(0);
+            ThemeStore.ApplyTheme(0);
             Common.LoadData(CultureInfo.CurrentCulture);
             // The setting dialogs open from the main window, whose theme they take: the shared
             // UI's, signed in with the account data loaded.

@@ -30,10 +30,10 @@ namespace Penguin.AppCode
         /// </summary>
         public string SettingFolder => CommonUtility.GetAppDataPath() + Path.DirectorySeparatorChar;
 
-        public Font FontXSmall => hy.axr().bzn;
-        public Font FontSmall => hy.axr().bzo;
-        public Font FontMedium => hy.axr().bzp;
-        public Font FontLarge => hy.axr().bzq;
-        public Font FontXLarge => hy.axr().bzr;
+        public Font FontXSmall => ThemeStore.GetInstance().FontXSmall;
+        public Font FontSmall => ThemeStore.GetInstance().FontSmall;
+        public Font FontMedium => ThemeStore.GetInstance().FontMedium;
+        public Font FontLarge => ThemeStore.GetInstance().FontLarge;
+        public Font FontXLarge => ThemeStore.GetInstance().FontXLarge;
     }
 }

@@ -18,7 +18,7 @@ namespace Penguin.AppCode
         /// </summary>
         public static Color FontColor
         {
-            get { return hy.axr().cak; }
+            get { return ThemeStore.GetInstance().TextColor; }
         }
     }
 }

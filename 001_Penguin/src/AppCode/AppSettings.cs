@@ -5,7 +5,7 @@ namespace Penguin.AppCode
     /// <summary>
     /// The look of the order and position screens under the name some of them read it by
     /// (AppSettings.Instance().X). Nothing is stored here: every value is the current theme's
-    /// (ThemeManager / hy), as the screens' siblings read it.
+    /// (ThemeManager / ThemeStore), as the screens' siblings read it.
     /// </summary>
     public class AppSettings
     {
@@ -25,18 +25,18 @@ namespace Penguin.AppCode
             get { return ThemeManager.GetInstance(); }
         }
 
-        /// <summary>Background of a panel or form (hy.cbe).</summary>
+        /// <summary>Background of a panel or form (ThemeStore.BackColor).</summary>
         public Color BackgroundColor { get { return Theme.BackgroundColor; } }
         public Color FormBackColor { get { return Theme.FormBackColor; } }
-        /// <summary>Text of labels and radio buttons (hy.cak).</summary>
+        /// <summary>Text of labels and radio buttons (ThemeStore.TextColor).</summary>
         public Color DarkTextColor { get { return Theme.TextColor; } }
-        /// <summary>Label font (hy.bzm).</summary>
+        /// <summary>Label font (ThemeStore.BaseFont).</summary>
         public Font LabelFont { get { return Theme.LabelFont; } }
-        /// <summary>Border of group boxes (hy.cbf).</summary>
+        /// <summary>Border of group boxes (ThemeStore.BorderColor).</summary>
         public Color GroupBoxBorderColor { get { return Theme.GroupBoxBorderColor; } }
-        /// <summary>Text of a selected grid cell (hy.cci, as the order list's selected cells).</summary>
+        /// <summary>Text of a selected grid cell (ThemeStore.SelectedCurrencyPairTextColor, as the order list's selected cells).</summary>
         public Color SelectionCellForeColor { get { return Theme.TableSelectionTextColor; } }
-        /// <summary>Background of the focused (selected) grid cell (hy.car).</summary>
+        /// <summary>Background of the focused (selected) grid cell (ThemeStore.SelectedBackColor).</summary>
         public Color FocusCellBackColor { get { return Theme.SelectedBackColor; } }
     }
 }

@@ -41,7 +41,7 @@ namespace Penguin.AppCode
 				string text = "";
 				using (StringWriter stringWriter = new StringWriter())
 				{
-					CommonUtility.WriteLog("SaveApplicationSetting start pass = " + APP_SETTING_PATH, hy.axr().cbc);
+					CommonUtility.WriteLog("SaveApplicationSetting start pass = " + APP_SETTING_PATH, ThemeStore.GetInstance().LogFilePath);
 					XmlWriterSettings xmlWriterSettings = new XmlWriterSettings();
 					xmlWriterSettings.Indent = true;
 					// This setting has no effect here. An XmlWriter over a StringWriter takes the
@@ -69,7 +69,7 @@ namespace Penguin.AppCode
 			}
 			catch (Exception ex)
 			{
-				CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
+				CommonUtility.WriteLog(ex.StackTrace, ThemeStore.GetInstance().LogFilePath);
 				return false;
 			}
 		}
@@ -84,7 +84,7 @@ namespace Penguin.AppCode
 				string text = "";
 				using (StringWriter stringWriter = new StringWriter())
 				{
-					CommonUtility.WriteLog("SaveBackupApplicationSetting start pass = " + APP_BACKUP_SETTING_PATH, hy.axr().cbc);
+					CommonUtility.WriteLog("SaveBackupApplicationSetting start pass = " + APP_BACKUP_SETTING_PATH, ThemeStore.GetInstance().LogFilePath);
 					XmlWriterSettings xmlWriterSettings = new XmlWriterSettings();
 					xmlWriterSettings.Indent = true;
 					xmlWriterSettings.Encoding = Encoding.Default;
@@ -105,7 +105,7 @@ namespace Penguin.AppCode
 			}
 			catch (Exception ex)
 			{
-				CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
+				CommonUtility.WriteLog(ex.StackTrace, ThemeStore.GetInstance().LogFilePath);
 				return false;
 			}
 		}
@@ -119,7 +119,7 @@ namespace Penguin.AppCode
 			PenguinApplicationSetting penguinApplicationSetting = null;
 			try
 			{
-				CommonUtility.WriteLog("LoadApplicationSetting start pass = " + APP_SETTING_PATH, hy.axr().cbc);
+				CommonUtility.WriteLog("LoadApplicationSetting start pass = " + APP_SETTING_PATH, ThemeStore.GetInstance().LogFilePath);
 				if (!File.Exists(APP_SETTING_PATH))
 				{
 					penguinApplicationSetting = this.CreatePatchFile();
@@ -151,7 +151,7 @@ namespace Penguin.AppCode
 			}
 			catch (Exception ex)
 			{
-				CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
+				CommonUtility.WriteLog(ex.StackTrace, ThemeStore.GetInstance().LogFilePath);
 				return null;
 			}
 		}
@@ -306,7 +306,7 @@ namespace Penguin.AppCode
 			PenguinApplicationSetting result = null;
 			try
 			{
-				CommonUtility.WriteLog("LoadBackupApplicationSetting start pass = " + APP_BACKUP_SETTING_PATH, hy.axr().cbc);
+				CommonUtility.WriteLog("LoadBackupApplicationSetting start pass = " + APP_BACKUP_SETTING_PATH, ThemeStore.GetInstance().LogFilePath);
 				if (File.Exists(APP_BACKUP_SETTING_PATH))
 				{
 					new XmlSerializer(typeof(PenguinApplicationSetting));
@@ -324,7 +324,7 @@ namespace Penguin.AppCode
 			}
 			catch (Exception ex)
 			{
-				CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
+				CommonUtility.WriteLog(ex.StackTrace, ThemeStore.GetInstance().LogFilePath);
 				return null;
 			}
 		}
@@ -342,7 +342,7 @@ namespace Penguin.AppCode
 				}
 				catch (Exception ex)
 				{
-					CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
+					CommonUtility.WriteLog(ex.StackTrace, ThemeStore.GetInstance().LogFilePath);
 				}
 			}
 		}
@@ -363,7 +363,7 @@ namespace Penguin.AppCode
 			}
 			catch (Exception ex)
 			{
-				CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
+				CommonUtility.WriteLog(ex.StackTrace, ThemeStore.GetInstance().LogFilePath);
 				return null;
 			}
 		}
@@ -410,7 +410,7 @@ namespace Penguin.AppCode
 			}
 			catch (Exception ex)
 			{
-				CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
+				CommonUtility.WriteLog(ex.StackTrace, ThemeStore.GetInstance().LogFilePath);
 				// An empty result makes both setting paths relative to the current directory,
 				// since Path.Combine then returns only the second part.
 				return string.Empty;

@@ -38,7 +38,7 @@ namespace Penguin.AppCode
             {
                 if (e.Error != null)
                 {
-                    CommonUtility.WriteLog(e.Error.ToString(), hy.axr().cbc);
+                    CommonUtility.WriteLog(e.Error.ToString(), ThemeStore.GetInstance().LogFilePath);
                 }
                 if (!_cancelled && _completed != null)
                 {

@@ -124,7 +124,7 @@ namespace Penguin.AppCode
             {
                 // On any failure the stack trace is logged and 0 is returned, so callers must
                 // treat a zero rate as invalid.
-                CommonUtility.WriteLog(e.StackTrace, hy.axr().cbc);
+                CommonUtility.WriteLog(e.StackTrace, ThemeStore.GetInstance().LogFilePath);
                 return 0;
             }
 
@@ -539,7 +539,7 @@ namespace Penguin.AppCode
             }
             catch (Exception e)
             {
-                CommonUtility.WriteLog(e.StackTrace, hy.axr().cbc);
+                CommonUtility.WriteLog(e.StackTrace, ThemeStore.GetInstance().LogFilePath);
                 return 0;
             }
 
@@ -591,7 +591,7 @@ namespace Penguin.AppCode
             }
             catch (Exception e)
             {
-                CommonUtility.WriteLog(e.StackTrace, hy.axr().cbc);
+                CommonUtility.WriteLog(e.StackTrace, ThemeStore.GetInstance().LogFilePath);
                 return 0;
             }
 

@@ -51,7 +51,7 @@ namespace Penguin.AppCode
         /// </summary>
         public static void ShowServerErrorMessage(string title, string code, string message, MasterForm owner)
         {
-            CommonUtility.WriteLog(code + " " + message, hy.axr().cbc);
+            CommonUtility.WriteLog(code + " " + message, ThemeStore.GetInstance().LogFilePath);
             CommonUtility.ShowMessage(title, null, message, owner);
         }
     }

@@ -47,7 +47,7 @@ namespace Penguin.AppCode
 
         public void WriteTraceLog(string message, HYPER_TRACE_KIND kind)
         {
-            CommonUtility.WriteLog(message, hy.axr().cbc);
+            CommonUtility.WriteLog(message, ThemeStore.GetInstance().LogFilePath);
         }
     }
 }

@@ -21,9 +21,9 @@ namespace Penguin.AppCode
             return _instance;
         }
 
-        public Font applFont => hy.axr().bzm;
-        public Color ActiveForeColor => hy.axr().cak;
-        public Color ActiveBorderColor => hy.axr().cbf;
-        public Color ActiveFormBackColor => hy.axr().cbe;
+        public Font applFont => ThemeStore.GetInstance().BaseFont;
+        public Color ActiveForeColor => ThemeStore.GetInstance().TextColor;
+        public Color ActiveBorderColor => ThemeStore.GetInstance().BorderColor;
+        public Color ActiveFormBackColor => ThemeStore.GetInstance().BackColor;
     }
 }

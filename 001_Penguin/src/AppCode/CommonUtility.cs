@@ -578,13 +578,13 @@ namespace Penguin.AppCode
                 if (th == 0)
                 {
                     result = true;
-                    File.Delete(hy.axr().cba);
+                    File.Delete(ThemeStore.GetInstance().PinFilePath);
                 }
                 else if (th == 1 || th == 2)
                 {
-                    if (File.Exists(hy.axr().cba))
+                    if (File.Exists(ThemeStore.GetInstance().PinFilePath))
                     {
-                        TextReader reader = new StreamReader(hy.axr().cba);
+                        TextReader reader = new StreamReader(ThemeStore.GetInstance().PinFilePath);
                         string pin = reader.ReadLine();
                         // The stored text must decrypt to "pin,flag". The flag has to parse as a
                         // bool. A parse or decrypt failure is written to the console and leaves
@@ -619,7 +619,7 @@ namespace Penguin.AppCode
             }
             else if (ns == 0)
             {
-                File.Delete(hy.axr().cba);
+                File.Delete(ThemeStore.GetInstance().PinFilePath);
             }
 
             return result;
@@ -696,7 +696,7 @@ namespace Penguin.AppCode
             }
             catch (Exception e)
             {
-                WriteLog(e.StackTrace, hy.axr().cbc);
+                WriteLog(e.StackTrace, ThemeStore.GetInstance().LogFilePath);
                 msg = e.Message;
                 return false;
             }
@@ -761,7 +761,7 @@ namespace Penguin.AppCode
             }
             catch (Exception ee)
             {
-                WriteLog(ee.StackTrace, hy.axr().cbc);
+                WriteLog(ee.StackTrace, ThemeStore.GetInstance().LogFilePath);
                 msg = ee.Message;
                 return default(T);
             }
@@ -1032,7 +1032,7 @@ namespace Penguin.AppCode
             }
             catch (Exception e)
             {
-                WriteLog(e.StackTrace, hy.axr().cbc);
+                WriteLog(e.StackTrace, ThemeStore.GetInstance().LogFilePath);
             }
 
             if (Directory.Exists(sourceDirPathA))
@@ -1048,11 +1048,11 @@ namespace Penguin.AppCode
                     }
                     catch (IOException ie)
                     {
-                        WriteLog(ie.StackTrace, hy.axr().cbc);
+                        WriteLog(ie.StackTrace, ThemeStore.GetInstance().LogFilePath);
                     }
                     catch (Exception e)
                     {
-                        WriteLog(e.StackTrace, hy.axr().cbc);
+                        WriteLog(e.StackTrace, ThemeStore.GetInstance().LogFilePath);
                     }
                 }
 
@@ -1093,7 +1093,7 @@ namespace Penguin.AppCode
             }
             catch (Exception e)
             {
-                WriteLog(e.StackTrace, hy.axr().cbc);
+                WriteLog(e.StackTrace, ThemeStore.GetInstance().LogFilePath);
             }
 
             if (Directory.Exists(sourceDirPathA))
@@ -1116,11 +1116,11 @@ namespace Penguin.AppCode
                     }
                     catch (IOException ie)
                     {
-                        WriteLog(ie.StackTrace, hy.axr().cbc);
+                        WriteLog(ie.StackTrace, ThemeStore.GetInstance().LogFilePath);
                     }
                     catch (Exception e)
                     {
-                        WriteLog(e.StackTrace, hy.axr().cbc);
+                        WriteLog(e.StackTrace, ThemeStore.GetInstance().LogFilePath);
                     }
                 }
 
@@ -1263,7 +1263,7 @@ namespace Penguin.AppCode
                 rec.Width--;
                 rec.Height--;
 
-                e.Graphics.DrawRectangle(new Pen(hy.axr().cbf), rec);
+                e.Graphics.DrawRectangle(new Pen(ThemeStore.GetInstance().BorderColor), rec);
             }
         }
 
@@ -1488,7 +1488,7 @@ namespace Penguin.AppCode
             }
             catch (Exception e)
             {
-                WriteLog(e.StackTrace, hy.axr().cbc);
+                WriteLog(e.StackTrace, ThemeStore.GetInstance().LogFilePath);
                 return false;
             }
         }
@@ -1846,19 +1846,19 @@ namespace Penguin.AppCode
             switch ((int)Workspace.FontSize)
             {
                 case 0:
-                    charY = (int)hy.axr().bzn.GetHeight();
+                    charY = (int)ThemeStore.GetInstance().FontXSmall.GetHeight();
                     break;
                 case 1:
-                    charY = (int)hy.axr().bzo.GetHeight();
+                    charY = (int)ThemeStore.GetInstance().FontSmall.GetHeight();
                     break;
                 case 2:
-                    charY = (int)hy.axr().bzp.GetHeight();
+                    charY = (int)ThemeStore.GetInstance().FontMedium.GetHeight();
                     break;
                 case 3:
-                    charY = (int)hy.axr().bzq.GetHeight();
+                    charY = (int)ThemeStore.GetInstance().FontLarge.GetHeight();
                     break;
                 case 4:
-                    charY = (int)hy.axr().bzr.GetHeight();
+                    charY = (int)ThemeStore.GetInstance().FontXLarge.GetHeight();
                     break;
                 default:
                     break;
@@ -1968,14 +1968,14 @@ namespace Penguin.AppCode
                 dialog.ShowDialog(GetTopMostForm(masterForm));
             }
 
-            WriteLog(js.bta(287911) + message, hy.axr().cbc);
+            WriteLog(js.bta(287911) + message, ThemeStore.GetInstance().LogFilePath);
         }
 
         public static void SavePinSetting(string pin, bool isEnablePin)
         {
             // Written in the "pin,flag" form that LoadPinSetting splits on the comma. A PIN that
             // itself contains a comma would shift the flag.
-            File.WriteAllText(hy.axr().cba, Penguin.Core.Security.AesHelper.Encrypt(string.Format(js.bta(287895), pin, isEnablePin.ToString())));
+            File.WriteAllText(ThemeStore.GetInstance().PinFilePath, Penguin.Core.Security.AesHelper.Encrypt(string.Format(js.bta(287895), pin, isEnablePin.ToString())));
         }
 
         public static void ShowResponseError(CultureInfo culture, Penguin.Core.HTTP.PIXAPIResponse errorJson, MasterForm masterForm)
@@ -1997,7 +1997,7 @@ namespace Penguin.AppCode
             SYLENEX002000.MakeValidFormLocation(dialog);
             dialog.Show(GetTopMostForm(masterForm));
 
-            WriteLog(js.bta(287881) + message, hy.axr().cbc);
+            WriteLog(js.bta(287881) + message, ThemeStore.GetInstance().LogFilePath);
         }
 
         public static void ShowResponseNotice(CultureInfo culture, Penguin.Core.HTTP.PIXAPIResponse errorJson, MasterForm masterForm)
@@ -2018,7 +2018,7 @@ namespace Penguin.AppCode
 
                 if (errorCode.Equals(js.bta(301950)))
                 {
-                    WriteLog(js.bta(301913) + message, hy.axr().cbc);
+                    WriteLog(js.bta(301913) + message, ThemeStore.GetInstance().LogFilePath);
                 }
 
                 string title = rm.GetString(js.bta(301897), culture);

@@ -16,11 +16,11 @@ namespace Penguin.AppCode
         }
 
         /// <summary>
-        /// The program's log file (hy.cbc), the one CommonUtility.WriteLog callers name.
+        /// The program's log file (ThemeStore.LogFilePath), the one CommonUtility.WriteLog callers name.
         /// </summary>
         public static string LOG_COMMON
         {
-            get { return hy.axr().cbc; }
+            get { return ThemeStore.GetInstance().LogFilePath; }
         }
     }
 }

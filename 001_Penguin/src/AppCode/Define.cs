@@ -7,7 +7,7 @@ namespace Penguin.AppCode
     /// Definitions the screens read by fixed paths: the look of the current user's selected theme
     /// (CurrentUserSetting.StyleSetting.SelectedTheme, which is ThemeManager), the server base
     /// address (Constants.BASEURL), the toolbar's images and layout of the applied theme
-    /// (Constant, from hy) and the names of the chart tool buttons.
+    /// (Constant, from ThemeStore) and the names of the chart tool buttons.
     /// </summary>
     public static class Define
     {
@@ -47,17 +47,17 @@ namespace Penguin.AppCode
         {
             public static List<Image> toolbarImage
             {
-                get { return hy.axr().cbq; }
+                get { return ThemeStore.GetInstance().ToolbarImages; }
             }
 
             public static List<Image> toolbarImageHover
             {
-                get { return hy.axr().cbr; }
+                get { return ThemeStore.GetInstance().ToolbarHoverImages; }
             }
 
             public static List<Image> toolbarImageClick
             {
-                get { return hy.axr().cbs; }
+                get { return ThemeStore.GetInstance().ToolbarClickImages; }
             }
 
             /// <summary>
@@ -65,42 +65,42 @@ namespace Penguin.AppCode
             /// </summary>
             public static Image toolbarButtonImage
             {
-                get { return hy.axr().cbq[0]; }
+                get { return ThemeStore.GetInstance().ToolbarImages[0]; }
             }
 
             public static int toolbarIconLeft
             {
-                get { return hy.axr().cbt; }
+                get { return ThemeStore.GetInstance().ToolbarImageTop; }
             }
 
             public static int toolbarIconTop
             {
-                get { return hy.axr().cbu; }
+                get { return ThemeStore.GetInstance().ToolbarButtonTop; }
             }
 
             public static int toolbarLeftText
             {
-                get { return hy.axr().cbv; }
+                get { return ThemeStore.GetInstance().ToolbarTextLeft; }
             }
 
             public static int toolbarWordsTop
             {
-                get { return hy.axr().cbx; }
+                get { return ThemeStore.GetInstance().ToolbarTextTop; }
             }
 
             public static Color toolBar_line_1
             {
-                get { return hy.axr().cdd; }
+                get { return ThemeStore.GetInstance().ToolbarLine1Color; }
             }
 
             public static Color toolBar_line_2
             {
-                get { return hy.axr().cde; }
+                get { return ThemeStore.GetInstance().ToolbarLine2Color; }
             }
 
             public static Color toolbar_border
             {
-                get { return hy.axr().cbp; }
+                get { return ThemeStore.GetInstance().ToolbarBorderColor; }
             }
         }
     }

@@ -25,7 +25,7 @@ namespace Penguin.AppCode
             return instance;
         }
 
-        public Font axisFont => hy.axr().bzm;
-        public Color crosslineColor => hy.axr().cbf;
+        public Font axisFont => ThemeStore.GetInstance().BaseFont;
+        public Color crosslineColor => ThemeStore.GetInstance().BorderColor;
     }
 }

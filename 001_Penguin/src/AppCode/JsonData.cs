@@ -600,7 +600,7 @@ namespace Penguin.AppCode
             {
                 // A failed parse or any other exception in the loop is logged and reported as
                 // false with execPrice 0.
-                CommonUtility.WriteLog(e.StackTrace, hy.axr().cbc);
+                CommonUtility.WriteLog(e.StackTrace, ThemeStore.GetInstance().LogFilePath);
                 execPrice = 0;
                 return false;
             }

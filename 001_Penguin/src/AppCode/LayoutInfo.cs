@@ -18,10 +18,10 @@ namespace Penguin.AppCode
             return _instance;
         }
 
-        public Font H_Deal_Grid_Font_XSmall => hy.axr().bzn;
-        public Font H_Deal_Grid_Font_Small => hy.axr().bzo;
-        public Font H_Deal_Grid_Font_Medium => hy.axr().bzp;
-        public Font H_Deal_Grid_Font_Large => hy.axr().bzq;
-        public Font H_Deal_Grid_Font_XLarge => hy.axr().bzr;
+        public Font H_Deal_Grid_Font_XSmall => ThemeStore.GetInstance().FontXSmall;
+        public Font H_Deal_Grid_Font_Small => ThemeStore.GetInstance().FontSmall;
+        public Font H_Deal_Grid_Font_Medium => ThemeStore.GetInstance().FontMedium;
+        public Font H_Deal_Grid_Font_Large => ThemeStore.GetInstance().FontLarge;
+        public Font H_Deal_Grid_Font_XLarge => ThemeStore.GetInstance().FontXLarge;
     }
 }

@@ -33,20 +33,20 @@ namespace Penguin.AppCode
         /// </summary>
         public bool IsUsedInJapan => System.Threading.Thread.CurrentThread.CurrentCulture.Name == "ja-JP";
 
-        public Font FontSize => hy.axr().bzm;
-        public Font FONT_SETTING_SMALLEST => hy.axr().bzn;
-        public Font FONT_SETTING_SMALL => hy.axr().bzo;
-        public Font FONT_SETTING_NORMAL => hy.axr().bzp;
-        public Font FONT_SETTING_LARGE => hy.axr().bzq;
-        public Font FONT_SETTING_LARGEST => hy.axr().bzr;
+        public Font FontSize => ThemeStore.GetInstance().BaseFont;
+        public Font FONT_SETTING_SMALLEST => ThemeStore.GetInstance().FontXSmall;
+        public Font FONT_SETTING_SMALL => ThemeStore.GetInstance().FontSmall;
+        public Font FONT_SETTING_NORMAL => ThemeStore.GetInstance().FontMedium;
+        public Font FONT_SETTING_LARGE => ThemeStore.GetInstance().FontLarge;
+        public Font FONT_SETTING_LARGEST => ThemeStore.GetInstance().FontXLarge;
 
-        public Color COLOR_SETTING_BACKGROUND => hy.axr().cbe;
-        public Color COLOR_SETTING_NORMALTEXT => hy.axr().cak;
+        public Color COLOR_SETTING_BACKGROUND => ThemeStore.GetInstance().BackColor;
+        public Color COLOR_SETTING_NORMALTEXT => ThemeStore.GetInstance().TextColor;
 
         /// <summary>
         /// The log file of the errors.
         /// </summary>
-        public string COLORERR => hy.axr().cbc;
+        public string COLORERR => ThemeStore.GetInstance().LogFilePath;
 
         /// <summary>
         /// Height of the text of the current window size.

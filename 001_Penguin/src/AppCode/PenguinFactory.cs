@@ -4,7 +4,7 @@ using Penguin.AppCode.Data.Setting;
 namespace Penguin.AppCode
 {
     /// <summary>
-    /// Hands out the colour and font sets of the current theme (hy and the colour setting of the
+    /// Hands out the colour and font sets of the current theme (ThemeStore and the colour setting of the
     /// theme) under the names that the margin-status and quick-order screens read.
     /// </summary>
     public static class PenguinFactory
@@ -27,25 +27,25 @@ namespace Penguin.AppCode
         /// </summary>
         public class ThemeSetting
         {
-            public Color HRSForm24252627_FormBackgroundColor => hy.axr().cbe;
-            public Color HRSForm24252627_BackgroundColor => hy.axr().cbe;
-            public Color HRSForm24252627_ControlBackgroundColor => hy.axr().can;
-            public Color HRSForm24252627_SummaryBackgroundColor => hy.axr().cam;
-            public Color HRSForm24252627_SummaryBackgroundEvenColor => hy.axr().cap;
-            public Color HRSForm24252627_SummaryBackgroundOddColor => hy.axr().caq;
-            public Color HRSForm24252627_SummaryValueBackgroundColor => hy.axr().cam;
-            public Color TextColor => hy.axr().cak;
-            public Color SummaryMainTextColor => hy.axr().cak;
+            public Color HRSForm24252627_FormBackgroundColor => ThemeStore.GetInstance().BackColor;
+            public Color HRSForm24252627_BackgroundColor => ThemeStore.GetInstance().BackColor;
+            public Color HRSForm24252627_ControlBackgroundColor => ThemeStore.GetInstance().HeaderBackColor;
+            public Color HRSForm24252627_SummaryBackgroundColor => ThemeStore.GetInstance().GridBackColor;
+            public Color HRSForm24252627_SummaryBackgroundEvenColor => ThemeStore.GetInstance().RowBackColor;
+            public Color HRSForm24252627_SummaryBackgroundOddColor => ThemeStore.GetInstance().AlternatingRowBackColor;
+            public Color HRSForm24252627_SummaryValueBackgroundColor => ThemeStore.GetInstance().GridBackColor;
+            public Color TextColor => ThemeStore.GetInstance().TextColor;
+            public Color SummaryMainTextColor => ThemeStore.GetInstance().TextColor;
             public Color QTO_TotalProfitLossLabelColor => ColorSetting.CurrentThemeSetting.LSPlusValueTextColor;
             public Color QTO_TotalLabelColor => ColorSetting.CurrentThemeSetting.LSMinusValueTextColor;
-            public Color PanelBarDefault => hy.axr().cam;
+            public Color PanelBarDefault => ThemeStore.GetInstance().GridBackColor;
 
-            public Font LBLFont1 => hy.axr().bzm;
-            public Font LBLFont8 => hy.axr().bzn;
-            public Font LBLFont10 => hy.axr().bzo;
-            public Font LBLFont4 => hy.axr().bzp;
-            public Font LBLFont5 => hy.axr().bzq;
-            public Font LBLFont6 => hy.axr().bzr;
+            public Font LBLFont1 => ThemeStore.GetInstance().BaseFont;
+            public Font LBLFont8 => ThemeStore.GetInstance().FontXSmall;
+            public Font LBLFont10 => ThemeStore.GetInstance().FontSmall;
+            public Font LBLFont4 => ThemeStore.GetInstance().FontMedium;
+            public Font LBLFont5 => ThemeStore.GetInstance().FontLarge;
+            public Font LBLFont6 => ThemeStore.GetInstance().FontXLarge;
         }
     }
 }

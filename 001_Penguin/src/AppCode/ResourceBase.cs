@@ -8,7 +8,7 @@ namespace Penguin.AppCode
     /// The images, colour and font the toolbar buttons (Controls.HRSFX002000.PButton) paint
     /// with: the left cap, middle and right cap of the hovered and of the pressed button
     /// background, in the blue images for the dark theme (index 0) and the white ones otherwise,
-    /// the border colour and the text font of the current theme (hy).
+    /// the border colour and the text font of the current theme (ThemeStore).
     /// </summary>
     public class ResourceBase
     {
@@ -30,12 +30,12 @@ namespace Penguin.AppCode
 
         public Font FontNormal
         {
-            get { return hy.axr().bzm; }
+            get { return ThemeStore.GetInstance().BaseFont; }
         }
 
         public Color ColorButtonBorder
         {
-            get { return hy.axr().cbf; }
+            get { return ThemeStore.GetInstance().BorderColor; }
         }
 
         public Image ImageBtnColor_Hover_Left

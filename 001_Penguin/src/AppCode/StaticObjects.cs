@@ -18,14 +18,14 @@ namespace Penguin.AppCode
             return _instance;
         }
 
-        public Font CurrentFont => hy.axr().bzm;
-        public Font SmallFont => hy.axr().bzn;
-        public Font MediumSmallFont => hy.axr().bzo;
-        public Font MediumFont => hy.axr().bzp;
-        public Font MediumLargeFont => hy.axr().bzq;
-        public Font LargeFont => hy.axr().bzr;
+        public Font CurrentFont => ThemeStore.GetInstance().BaseFont;
+        public Font SmallFont => ThemeStore.GetInstance().FontXSmall;
+        public Font MediumSmallFont => ThemeStore.GetInstance().FontSmall;
+        public Font MediumFont => ThemeStore.GetInstance().FontMedium;
+        public Font MediumLargeFont => ThemeStore.GetInstance().FontLarge;
+        public Font LargeFont => ThemeStore.GetInstance().FontXLarge;
 
-        public Color FormBackColor => hy.axr().cbe;
-        public Color CurRePriceSelectRowBackColor => hy.axr().car;
+        public Color FormBackColor => ThemeStore.GetInstance().BackColor;
+        public Color CurRePriceSelectRowBackColor => ThemeStore.GetInstance().SelectedBackColor;
     }
 }

@@ -5,7 +5,7 @@ namespace Penguin.AppCode
 {
     /// <summary>
     /// The display settings of the whole program as the history and download screens read them:
-    /// the fonts of the five grid sizes, the form and text colours of the current theme (hy) and the
+    /// the fonts of the five grid sizes, the form and text colours of the current theme (ThemeStore) and the
     /// language. ColorPattern and FxType select the edition's colour pattern and its themes.
     /// </summary>
     public class SystemSetting
@@ -34,16 +34,16 @@ namespace Penguin.AppCode
 
         public CultureInfo CurrentLanguage => CultureInfo.CurrentUICulture;
 
-        public Font FormMenuFont => hy.axr().bzm;
-        public Font FontSmall => hy.axr().bzn;
-        public Font FontMedium => hy.axr().bzo;
-        public Font FontLarge => hy.axr().bzp;
-        public Font FontLL => hy.axr().bzq;
-        public Font FontLLL => hy.axr().bzr;
+        public Font FormMenuFont => ThemeStore.GetInstance().BaseFont;
+        public Font FontSmall => ThemeStore.GetInstance().FontXSmall;
+        public Font FontMedium => ThemeStore.GetInstance().FontSmall;
+        public Font FontLarge => ThemeStore.GetInstance().FontMedium;
+        public Font FontLL => ThemeStore.GetInstance().FontLarge;
+        public Font FontLLL => ThemeStore.GetInstance().FontXLarge;
 
-        public Color CommonFormBackColor => hy.axr().cbe;
-        public Color CommonTextColor => hy.axr().cak;
-        public Color FormColor => hy.axr().cbe;
-        public Color FormBorderColor => hy.axr().cbf;
+        public Color CommonFormBackColor => ThemeStore.GetInstance().BackColor;
+        public Color CommonTextColor => ThemeStore.GetInstance().TextColor;
+        public Color FormColor => ThemeStore.GetInstance().BackColor;
+        public Color FormBorderColor => ThemeStore.GetInstance().BorderColor;
     }
 }

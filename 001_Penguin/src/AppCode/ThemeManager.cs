@@ -5,7 +5,7 @@ namespace Penguin.AppCode
 {
     /// <summary>
     /// The current theme under the names the screens read it by. Nothing is stored here: every
-    /// colour, font, image and path comes from hy, which hy.axs fills for the theme index when
+    /// colour, font, image and path comes from ThemeStore, which ThemeStore.ApplyTheme fills for the theme index when
     /// the user logs in, and the streaming-order colours come from the design setting of the
     /// current theme (ColorSetting.CurrentThemeSetting). Many screens reach the same values
     /// under their own names (ThemeSetting, AppTheme, DesignTheme, FontParams ...); those names
@@ -16,7 +16,7 @@ namespace Penguin.AppCode
         #region const field
         /// <summary>
         /// Theme indexes as MasterForm._theme and AppConfig.Theme hold them: 0 is the dark theme
-        /// with the blue images and 1 the light theme with the white images (see hy.axs).
+        /// with the blue images and 1 the light theme with the white images (see ThemeStore.ApplyTheme).
         /// </summary>
         public const int BLUE = 0;
         public const int SILVER = 1;
@@ -90,11 +90,11 @@ namespace Penguin.AppCode
         public static ThemeManager AppColorTheme() { return GetInstance(); }
         public static ThemeManager SingletonObj => GetInstance();
         public static ThemeManager LSThemeSetting => GetInstance();
-        public static Color LSAccentColor => H.cah;
-        public static Color LSHeaderLowTextColor => H.cak;
-        public static Color LSListColor => H.cap;
-        public static Color LSListColor1 => H.cap;
-        public static Color LSListColor2 => H.caq;
+        public static Color LSAccentColor => H.AccentColor;
+        public static Color LSHeaderLowTextColor => H.TextColor;
+        public static Color LSListColor => H.RowBackColor;
+        public static Color LSListColor1 => H.RowBackColor;
+        public static Color LSListColor2 => H.AlternatingRowBackColor;
 
         public static ThemeManager Theme => GetInstance();
         public static ThemeManager CurrentTheme => GetInstance();
@@ -113,44 +113,44 @@ namespace Penguin.AppCode
         /// <summary>
         /// The applied theme.
         /// </summary>
-        private static hy H => hy.axr();
+        private static ThemeStore H => ThemeStore.GetInstance();
 
         /// <summary>
         /// Colours of the current theme's design setting.
         /// </summary>
         private static Data.Setting.ColorModel Design => Data.Setting.ColorSetting.CurrentThemeSetting;
 
-        private static Font Bold => new Font(H.bzm, FontStyle.Bold);
+        private static Font Bold => new Font(H.BaseFont, FontStyle.Bold);
         #endregion
 
         #region static members
-        public static Color CfontUnActiveEnable => H.cak;
-        public static Color CfontActiveEnable => H.cdj;
-        public static Color CfontActiveDisable => H.cdk;
-        public static Color Cline1 => H.cbf;
-        public static Color Cbackground3 => H.cbe;
-        public static Color getColorContTradeW2() { return H.cak; }
-        public static Color getColorContTradeAreaBack() { return H.cbe; }
-        public static Color MainTextColor => H.cak;
-        public static Color gcClientColor => H.cbe;
-        public static Color PanelBorderColor => H.can;
-        public static Color PanelCapColor => H.cap;
-        public static Color PanelAlternateColor => H.caq;
-        public static Color PanelSeparatorColor => H.caq;
-        public static Color ORDER_GRP_BOX => H.cbe;
-        public static Color ORDER_TITLE_LABEL => H.cak;
+        public static Color CfontUnActiveEnable => H.TextColor;
+        public static Color CfontActiveEnable => H.SelectedTabTextColor;
+        public static Color CfontActiveDisable => H.TabTextColor;
+        public static Color Cline1 => H.BorderColor;
+        public static Color Cbackground3 => H.BackColor;
+        public static Color getColorContTradeW2() { return H.TextColor; }
+        public static Color getColorContTradeAreaBack() { return H.BackColor; }
+        public static Color MainTextColor => H.TextColor;
+        public static Color gcClientColor => H.BackColor;
+        public static Color PanelBorderColor => H.HeaderBackColor;
+        public static Color PanelCapColor => H.RowBackColor;
+        public static Color PanelAlternateColor => H.AlternatingRowBackColor;
+        public static Color PanelSeparatorColor => H.AlternatingRowBackColor;
+        public static Color ORDER_GRP_BOX => H.BackColor;
+        public static Color ORDER_TITLE_LABEL => H.TextColor;
         public static Font ORDER_DEFAULT_FONT_BOLD => Bold;
-        public static Font FONT_CHART_INDICATOR => H.bzm;
-        public static Font FONT_CHART_TEXT => H.bzm;
-        public static Font getFontIv15() { return H.bzm; }
+        public static Font FONT_CHART_INDICATOR => H.BaseFont;
+        public static Font FONT_CHART_TEXT => H.BaseFont;
+        public static Font getFontIv15() { return H.BaseFont; }
 
         // The pair-selection dialogs (HRSFX011000 as DEF, HRSFX020001 as Lib).
-        public static Color COLOR_CELL_BASE_FONT => H.cak;
-        public static Color COLOR_LABEL_FORECOLOR => H.cak;
-        public static Color COLOR_DIALOG_SEPARATE_LINE => H.cbf;
-        public static Color COLOR_PANEL_LINE => H.cbf;
-        public static Color COLOR_CELL_BASE_SELECTED_BG => H.car;
-        public static Color COLOR_SELECTED_ITEM_2 => H.car;
+        public static Color COLOR_CELL_BASE_FONT => H.TextColor;
+        public static Color COLOR_LABEL_FORECOLOR => H.TextColor;
+        public static Color COLOR_DIALOG_SEPARATE_LINE => H.BorderColor;
+        public static Color COLOR_PANEL_LINE => H.BorderColor;
+        public static Color COLOR_CELL_BASE_SELECTED_BG => H.SelectedBackColor;
+        public static Color COLOR_SELECTED_ITEM_2 => H.SelectedBackColor;
 
         /// <summary>
         /// Light or dark, from the current theme index.
@@ -164,300 +164,300 @@ namespace Penguin.AppCode
         {
             switch (Workspace.FontSize)
             {
-                case 0: return (int)H.bzn.Size;
-                case 1: return (int)H.bzo.Size;
-                case 2: return (int)H.bzp.Size;
-                case 3: return (int)H.bzq.Size;
-                default: return (int)H.bzr.Size;
+                case 0: return (int)H.FontXSmall.Size;
+                case 1: return (int)H.FontSmall.Size;
+                case 2: return (int)H.FontMedium.Size;
+                case 3: return (int)H.FontLarge.Size;
+                default: return (int)H.FontXLarge.Size;
             }
         }
         #endregion
 
         #region text colour
-        public Color TextColor => H.cak;
-        public Color fontdefaultColor => H.cak;
-        public Color FontColor => H.cak;
-        public Color EntryRateUsed_Color => H.cak;
-        public Color DetailForeColor => H.cak;
-        public Color textColor => H.cak;
-        public Color drtBlack => H.cak;
-        public Color ForeColor => H.cak;
-        public Color ForegroundColor => H.cak;
-        public Color AgencyTextColor => H.cak;
-        public Color Base => H.cak;
-        public Color BaseFontTheme => H.cak;
-        public Color BasicTextColor0 => H.cak;
-        public Color BlackTextColor => H.cak;
-        public Color clrForeColor => H.cak;
-        public Color clrTextDefaultBlack => H.cak;
-        public Color cmnColorn10 => H.cak;
-        public Color CnAccuracyAvailableMaxLevellblColor => H.cak;
-        public Color COLOR_IND_USR_NAME => H.cak;
-        public Color Color_JJM_ControlText => H.cak;
-        public Color ColorDefault => H.cak;
-        public Color ColorFont => H.cak;
-        public Color ColorText => H.cak;
-        public Color ControlFontColor => H.cak;
-        public Color ControlForeColor => H.cak;
-        public Color ControlTextColor => H.cak;
-        public Color DIALOG_LABEL_COLOR => H.cak;
-        public Color DialogForeColor => H.cak;
-        public Color DialogTextColor => H.cak;
-        public Color formatStandardForecolor => H.cak;
-        public Color Font_01Color => H.cak;
-        public Color FontColorStandard => H.cak;
-        public Color FontGray => H.cak;
-        public Color ForeColorLabel => H.cak;
-        public Color ForeColors => H.cak;
-        public Color FormForeColor => H.cak;
-        public Color FormTxt => H.cak;
-        public Color FrontColor => H.cak;
-        public Color f101314 => H.cak;
-        public Color cn_FG => H.cak;
-        public Color GLB_COLOR_CONTENT_TC => H.cak;
-        public Color GlobalHeaderForeColor => H.cak;
-        public Color HeaderForeColor => H.cak;
-        public Color Itemcolorsheader => H.cak;
-        public Color LABEL_COLOR => H.cak;
-        public Color LabelColor => H.cak;
-        public Color LabelForeColor => H.cak;
-        public Color LabelTextColor => H.cak;
-        public Color m_foreColor => H.cak;
-        public Color NormalOrderTitleColor => H.cak;
-        public Color NormalTextColor => H.cak;
-        public Color orderButton_foreColor => H.cak;
-        public Color PanelFixTextColor => H.cak;
-        public Color PanelNameColor => H.cak;
-        public Color RadioForeColor => H.cak;
-        public Color SettileByGroupTitleColor => H.cak;
-        public Color TabBackGroundColorStart => H.cak;
-        public Color TextAndArrow => H.cak;
-        public Color TextColorForCommonDataGridView => H.cak;
-        public Color TextColorLabel => H.cak;
-        public Color textColorOfColorBox => H.cak;
-        public Color TextForeColor => H.cak;
-        public Color TitleForeColor => H.cak;
-        public Color WorkspaceTextColor => H.cak;
-        public Color backModalButton => H.cak;
-        public Color DisableForeColor => H.cfd;
-        public Color TextColorForDGVPipSetCurrenyPairColumn => H.cch;
-        public Color drtStrongBlue => H.cah;
-        public Color BuyTextColor => H.bzv;
-        public Color SellTextColor => H.bzy;
+        public Color TextColor => H.TextColor;
+        public Color fontdefaultColor => H.TextColor;
+        public Color FontColor => H.TextColor;
+        public Color EntryRateUsed_Color => H.TextColor;
+        public Color DetailForeColor => H.TextColor;
+        public Color textColor => H.TextColor;
+        public Color drtBlack => H.TextColor;
+        public Color ForeColor => H.TextColor;
+        public Color ForegroundColor => H.TextColor;
+        public Color AgencyTextColor => H.TextColor;
+        public Color Base => H.TextColor;
+        public Color BaseFontTheme => H.TextColor;
+        public Color BasicTextColor0 => H.TextColor;
+        public Color BlackTextColor => H.TextColor;
+        public Color clrForeColor => H.TextColor;
+        public Color clrTextDefaultBlack => H.TextColor;
+        public Color cmnColorn10 => H.TextColor;
+        public Color CnAccuracyAvailableMaxLevellblColor => H.TextColor;
+        public Color COLOR_IND_USR_NAME => H.TextColor;
+        public Color Color_JJM_ControlText => H.TextColor;
+        public Color ColorDefault => H.TextColor;
+        public Color ColorFont => H.TextColor;
+        public Color ColorText => H.TextColor;
+        public Color ControlFontColor => H.TextColor;
+        public Color ControlForeColor => H.TextColor;
+        public Color ControlTextColor => H.TextColor;
+        public Color DIALOG_LABEL_COLOR => H.TextColor;
+        public Color DialogForeColor => H.TextColor;
+        public Color DialogTextColor => H.TextColor;
+        public Color formatStandardForecolor => H.TextColor;
+        public Color Font_01Color => H.TextColor;
+        public Color FontColorStandard => H.TextColor;
+        public Color FontGray => H.TextColor;
+        public Color ForeColorLabel => H.TextColor;
+        public Color ForeColors => H.TextColor;
+        public Color FormForeColor => H.TextColor;
+        public Color FormTxt => H.TextColor;
+        public Color FrontColor => H.TextColor;
+        public Color f101314 => H.TextColor;
+        public Color cn_FG => H.TextColor;
+        public Color GLB_COLOR_CONTENT_TC => H.TextColor;
+        public Color GlobalHeaderForeColor => H.TextColor;
+        public Color HeaderForeColor => H.TextColor;
+        public Color Itemcolorsheader => H.TextColor;
+        public Color LABEL_COLOR => H.TextColor;
+        public Color LabelColor => H.TextColor;
+        public Color LabelForeColor => H.TextColor;
+        public Color LabelTextColor => H.TextColor;
+        public Color m_foreColor => H.TextColor;
+        public Color NormalOrderTitleColor => H.TextColor;
+        public Color NormalTextColor => H.TextColor;
+        public Color orderButton_foreColor => H.TextColor;
+        public Color PanelFixTextColor => H.TextColor;
+        public Color PanelNameColor => H.TextColor;
+        public Color RadioForeColor => H.TextColor;
+        public Color SettileByGroupTitleColor => H.TextColor;
+        public Color TabBackGroundColorStart => H.TextColor;
+        public Color TextAndArrow => H.TextColor;
+        public Color TextColorForCommonDataGridView => H.TextColor;
+        public Color TextColorLabel => H.TextColor;
+        public Color textColorOfColorBox => H.TextColor;
+        public Color TextForeColor => H.TextColor;
+        public Color TitleForeColor => H.TextColor;
+        public Color WorkspaceTextColor => H.TextColor;
+        public Color backModalButton => H.TextColor;
+        public Color DisableForeColor => H.DisabledTextColor;
+        public Color TextColorForDGVPipSetCurrenyPairColumn => H.CurrencyPairTextColor;
+        public Color drtStrongBlue => H.AccentColor;
+        public Color BuyTextColor => H.BuyTextColor;
+        public Color SellTextColor => H.SellTextColor;
         #endregion
 
         #region background colour
-        public Color BackColor => H.cbe;
-        public Color screenColor => H.cbe;
-        public Color ContentsBackColor => H.cbe;
-        public Color DetailBackColor => H.cbe;
-        public Color backColor => H.cbe;
-        public Color drtWhiteColorOf213231238 => H.cbe;
-        public Color Normal => H.cbe;
-        public Color PanelBackColor => H.cbe;
-        public Color BackgroundColor => H.cbe;
-        public Color BackColorControl => H.cbe;
-        public Color backGround => H.cbe;
-        public Color Background => H.cbe;
-        public Color BackgroundColorForCommonDataGridViewColor => H.cbe;
-        public Color backgroundColorOfColorBox => H.cbe;
-        public Color BackgroundListItemColor => H.cbe;
-        public Color BackgroundWhite => H.cbe;
-        public Color BackControlColor => H.cbe;
-        public Color BaseFrameColor => H.cbe;
-        public Color BGColor => H.cbe;
-        public Color ButtonBackColor => H.cbe;
-        public Color ChartWindowBackground => H.cbe;
-        public Color clrBackColor => H.cbe;
-        public Color clrBackMainForm => H.cbe;
-        public Color COLOR_IND_RESET_AREA => H.cbe;
-        public Color Color_JJM_ConditionBack => H.cbe;
-        public Color ColorBackground => H.cbe;
-        public Color ColorBackgroundDefault => H.cbe;
-        public Color ColorWndInside => H.cbe;
-        public Color Common_1 => H.cbe;
-        public Color ControlBackColor => H.cbe;
-        public Color ControlBackgroundColor => H.cbe;
-        public Color ControlColor => H.cbe;
-        public Color DefaultColor => H.cbe;
-        public Color DIALOG_BACKGROUND_COLOR => H.cbe;
-        public Color DialogBackColor => H.cbe;
-        public Color DialogBackgroundColor => H.cbe;
-        public Color f101312 => H.cbe;
-        public Color fm_BG => H.cbe;
-        public Color Form_Background => H.cbe;
-        public Color FORM_COLOR => H.cbe;
-        public Color FormBackColor => H.cbe;
-        public Color FormBackgroundColor => H.cbe;
-        public Color FormBG => H.cbe;
-        public Color FormColor => H.cbe;
-        public Color GLB_COLOR_CONTENT_BG => H.cbe;
-        public Color GlobalControlBackColor => H.cbe;
-        public Color GlobalControlLowerPartBackColor => H.cbe;
-        public Color IFDoneBackGroundColor => H.cbe;
-        public Color m_backColorFix => H.cbe;
-        public Color normalBackground => H.cbe;
-        public Color OneClickDeposBgColor => H.cbe;
-        public Color panelBackcolor => H.cbe;
-        public Color PanelBackgroundColor01 => H.cbe;
-        public Color pictureBox_color => H.cbe;
-        public Color PopupFormBackground => H.cbe;
-        public Color ScrollBarCornerColor => H.cbe;
-        public Color SettingBackColor => H.cbe;
-        public Color StatusPanelBackground => H.cbe;
-        public Color LogoBackgroundColor => H.cbe;
-        public Color RateZoneBackgroundColor => H.cam;
-        public Color WhiteColor => H.cbe;
-        public Color WorkspaceBackgroundColor => H.cbe;
+        public Color BackColor => H.BackColor;
+        public Color screenColor => H.BackColor;
+        public Color ContentsBackColor => H.BackColor;
+        public Color DetailBackColor => H.BackColor;
+        public Color backColor => H.BackColor;
+        public Color drtWhiteColorOf213231238 => H.BackColor;
+        public Color Normal => H.BackColor;
+        public Color PanelBackColor => H.BackColor;
+        public Color BackgroundColor => H.BackColor;
+        public Color BackColorControl => H.BackColor;
+        public Color backGround => H.BackColor;
+        public Color Background => H.BackColor;
+        public Color BackgroundColorForCommonDataGridViewColor => H.BackColor;
+        public Color backgroundColorOfColorBox => H.BackColor;
+        public Color BackgroundListItemColor => H.BackColor;
+        public Color BackgroundWhite => H.BackColor;
+        public Color BackControlColor => H.BackColor;
+        public Color BaseFrameColor => H.BackColor;
+        public Color BGColor => H.BackColor;
+        public Color ButtonBackColor => H.BackColor;
+        public Color ChartWindowBackground => H.BackColor;
+        public Color clrBackColor => H.BackColor;
+        public Color clrBackMainForm => H.BackColor;
+        public Color COLOR_IND_RESET_AREA => H.BackColor;
+        public Color Color_JJM_ConditionBack => H.BackColor;
+        public Color ColorBackground => H.BackColor;
+        public Color ColorBackgroundDefault => H.BackColor;
+        public Color ColorWndInside => H.BackColor;
+        public Color Common_1 => H.BackColor;
+        public Color ControlBackColor => H.BackColor;
+        public Color ControlBackgroundColor => H.BackColor;
+        public Color ControlColor => H.BackColor;
+        public Color DefaultColor => H.BackColor;
+        public Color DIALOG_BACKGROUND_COLOR => H.BackColor;
+        public Color DialogBackColor => H.BackColor;
+        public Color DialogBackgroundColor => H.BackColor;
+        public Color f101312 => H.BackColor;
+        public Color fm_BG => H.BackColor;
+        public Color Form_Background => H.BackColor;
+        public Color FORM_COLOR => H.BackColor;
+        public Color FormBackColor => H.BackColor;
+        public Color FormBackgroundColor => H.BackColor;
+        public Color FormBG => H.BackColor;
+        public Color FormColor => H.BackColor;
+        public Color GLB_COLOR_CONTENT_BG => H.BackColor;
+        public Color GlobalControlBackColor => H.BackColor;
+        public Color GlobalControlLowerPartBackColor => H.BackColor;
+        public Color IFDoneBackGroundColor => H.BackColor;
+        public Color m_backColorFix => H.BackColor;
+        public Color normalBackground => H.BackColor;
+        public Color OneClickDeposBgColor => H.BackColor;
+        public Color panelBackcolor => H.BackColor;
+        public Color PanelBackgroundColor01 => H.BackColor;
+        public Color pictureBox_color => H.BackColor;
+        public Color PopupFormBackground => H.BackColor;
+        public Color ScrollBarCornerColor => H.BackColor;
+        public Color SettingBackColor => H.BackColor;
+        public Color StatusPanelBackground => H.BackColor;
+        public Color LogoBackgroundColor => H.BackColor;
+        public Color RateZoneBackgroundColor => H.GridBackColor;
+        public Color WhiteColor => H.BackColor;
+        public Color WorkspaceBackgroundColor => H.BackColor;
         #endregion
 
         #region header, grid and row colour
-        public Color HeaderBackColor => H.can;
-        public Color BackgroundColorForCommonDataGridViewHeader => H.can;
-        public Color cn_BG => H.can;
-        public Color DataGridColumnHeadersDefaultCellStyleBGColor => H.can;
-        public Color f101311 => H.can;
-        public Color GirdView_Header => H.can;
-        public Color GlobalHeaderBackColor => H.can;
-        public Color GridHeaderBackColor => H.can;
-        public Color LSHeaderBackColor => H.can;
-        public Color TabBackGroundColorEnd => H.can;
-        public Color WorkspaceBackgroundButtonBarBGColor => H.can;
+        public Color HeaderBackColor => H.HeaderBackColor;
+        public Color BackgroundColorForCommonDataGridViewHeader => H.HeaderBackColor;
+        public Color cn_BG => H.HeaderBackColor;
+        public Color DataGridColumnHeadersDefaultCellStyleBGColor => H.HeaderBackColor;
+        public Color f101311 => H.HeaderBackColor;
+        public Color GirdView_Header => H.HeaderBackColor;
+        public Color GlobalHeaderBackColor => H.HeaderBackColor;
+        public Color GridHeaderBackColor => H.HeaderBackColor;
+        public Color LSHeaderBackColor => H.HeaderBackColor;
+        public Color TabBackGroundColorEnd => H.HeaderBackColor;
+        public Color WorkspaceBackgroundButtonBarBGColor => H.HeaderBackColor;
 
-        public Color GridBackColor => H.cam;
-        public Color ColorLayerContentPanel => H.cam;
-        public Color cc_BG => H.cam;
-        public Color DataGridBackgoundColor => H.cam;
-        public Color f101310 => H.cam;
-        public Color FormBackground => H.cam;
-        public Color GridBackgroundColor => H.cam;
-        public Color GridviewBackground => H.cam;
-        public Color TabSelectedBgColor => H.cam;
+        public Color GridBackColor => H.GridBackColor;
+        public Color ColorLayerContentPanel => H.GridBackColor;
+        public Color cc_BG => H.GridBackColor;
+        public Color DataGridBackgoundColor => H.GridBackColor;
+        public Color f101310 => H.GridBackColor;
+        public Color FormBackground => H.GridBackColor;
+        public Color GridBackgroundColor => H.GridBackColor;
+        public Color GridviewBackground => H.GridBackColor;
+        public Color TabSelectedBgColor => H.GridBackColor;
 
-        public Color CellBackColor => H.cap;
-        public Color DefaultCellColor => H.cap;
-        public Color BackColorRowEven => H.cap;
-        public Color DataGridViewCellColor1 => H.cap;
-        public Color DgvGirdviewCurrencyDisplay => H.cap;
-        public Color LightLineColor => H.cap;
-        public Color LSFirstRowBackgroundColor => H.cap;
-        public Color RowBackColor => H.cap;
-        public Color Yellow_gridview => H.cap;
+        public Color CellBackColor => H.RowBackColor;
+        public Color DefaultCellColor => H.RowBackColor;
+        public Color BackColorRowEven => H.RowBackColor;
+        public Color DataGridViewCellColor1 => H.RowBackColor;
+        public Color DgvGirdviewCurrencyDisplay => H.RowBackColor;
+        public Color LightLineColor => H.RowBackColor;
+        public Color LSFirstRowBackgroundColor => H.RowBackColor;
+        public Color RowBackColor => H.RowBackColor;
+        public Color Yellow_gridview => H.RowBackColor;
 
-        public Color AlternatingRowBackColor => H.caq;
-        public Color AlternateRowColor => H.caq;
-        public Color AlternatingRows_gridview => H.caq;
-        public Color BackColorRowOdd => H.caq;
-        public Color DarkLineColor => H.caq;
-        public Color DataGridViewCellColor2 => H.caq;
-        public Color DgvGirdviewCurrencyDisplayOdd => H.caq;
-        public Color Green_gridview => H.caq;
-        public Color LSSecondRowBackgroundColor => H.caq;
+        public Color AlternatingRowBackColor => H.AlternatingRowBackColor;
+        public Color AlternateRowColor => H.AlternatingRowBackColor;
+        public Color AlternatingRows_gridview => H.AlternatingRowBackColor;
+        public Color BackColorRowOdd => H.AlternatingRowBackColor;
+        public Color DarkLineColor => H.AlternatingRowBackColor;
+        public Color DataGridViewCellColor2 => H.AlternatingRowBackColor;
+        public Color DgvGirdviewCurrencyDisplayOdd => H.AlternatingRowBackColor;
+        public Color Green_gridview => H.AlternatingRowBackColor;
+        public Color LSSecondRowBackgroundColor => H.AlternatingRowBackColor;
 
-        public Color HighlightLineColor => H.cca;
-        public Color GridShadowColor => H.ccb;
+        public Color HighlightLineColor => H.HighlightLineColor;
+        public Color GridShadowColor => H.ShadowLineColor;
         #endregion
 
         #region selection colour
-        public Color SelectedBackColor => H.car;
-        public Color DownBackgroundColor => H.car;
-        public Color HeaderSelectedBackColor => H.car;
-        public Color ListBoxColumnHeadingPressedColor => H.car;
-        public Color listboxSelected => H.car;
-        public Color ListItemSelectedBackColor => H.car;
-        public Color ListSelectedBackColor => H.car;
-        public Color LSSelectedBackgroundColor => H.car;
-        public Color SELECTION_BACKGROUND => H.car;
-        public Color SelectedLineColor => H.car;
+        public Color SelectedBackColor => H.SelectedBackColor;
+        public Color DownBackgroundColor => H.SelectedBackColor;
+        public Color HeaderSelectedBackColor => H.SelectedBackColor;
+        public Color ListBoxColumnHeadingPressedColor => H.SelectedBackColor;
+        public Color listboxSelected => H.SelectedBackColor;
+        public Color ListItemSelectedBackColor => H.SelectedBackColor;
+        public Color ListSelectedBackColor => H.SelectedBackColor;
+        public Color LSSelectedBackgroundColor => H.SelectedBackColor;
+        public Color SELECTION_BACKGROUND => H.SelectedBackColor;
+        public Color SelectedLineColor => H.SelectedBackColor;
 
-        public Color DataGridViewDefaultCellColor => H.cac;
-        public Color Mode51500P_Black => H.cac;
-        public Color SelectedCurrencyTextColor => H.cac;
-        public Color SellBuyType_1_Color => H.cac;
+        public Color DataGridViewDefaultCellColor => H.SelectedTextColor;
+        public Color Mode51500P_Black => H.SelectedTextColor;
+        public Color SelectedCurrencyTextColor => H.SelectedTextColor;
+        public Color SellBuyType_1_Color => H.SelectedTextColor;
 
         /// <summary>
         /// Selected text in the lists of the second program variant (fi.acr 2).
         /// </summary>
-        public Color BlkBgColor => H.cci;
-        public Color DownForeColorMatrix => H.cci;
-        public Color TableSelectionTextColor => H.cci;
+        public Color BlkBgColor => H.SelectedCurrencyPairTextColor;
+        public Color DownForeColorMatrix => H.SelectedCurrencyPairTextColor;
+        public Color TableSelectionTextColor => H.SelectedCurrencyPairTextColor;
         #endregion
 
         #region border colour
-        public Color BorderColor => H.cbf;
-        public Color drtBorderColor => H.cbf;
-        public Color borderColor => H.cbf;
-        public Color shadowColor => H.can;
-        public Color AlternateCellBorderColor => H.cbf;
-        public Color BaseBorderColor => H.cbf;
-        public Color bn_BD => H.cbf;
-        public Color Border_0 => H.cbf;
-        public Color BorderDataGridview => H.cbf;
-        public Color BorderFocusColor => H.cbf;
-        public Color BorderHoverColor => H.cbf;
-        public Color btnHoverBorderColor => H.cbf;
-        public Color btnNormalBorderColor => H.cbf;
-        public Color ButtonBorderColor => H.cbf;
-        public Color ButtonTextColor => H.cbf;
-        public Color cmnColorn08 => H.cbf;
-        public Color COLOR_IND_PAT_NAME => H.cbf;
-        public Color Color_JJM_ConditionBorder => H.cbf;
-        public Color ColorBorder => H.cbf;
-        public Color ColorBottomDataGridView => H.cbf;
-        public Color ColorForGroupBorder => H.cbf;
-        public Color ColorFrameBar => H.cbf;
-        public Color ColorItemGrandIndex => H.cbf;
-        public Color ComboBoxNormalBorderColor => H.cbf;
-        public Color ComboBoxNormalBorderColorLeft => H.cbf;
-        public Color ComboBoxNormalBorderColorRight => H.cbf;
-        public Color COMPONENT_BORDER_COLOR => H.cbf;
-        public Color ControlBorderColor => H.cbf;
-        public Color DefaultCellBorderColor => H.cbf;
-        public Color DIALOG_BORDER_COL => H.cbf;
-        public Color DialogBorderColor => H.cbf;
-        public Color DialogControl_BorderColor => H.cbf;
-        public Color DrkAccountColor => H.cbf;
-        public Color FormBorder => H.cbf;
-        public Color FrameBorderColor => H.cbf;
-        public Color GLB_CHARTCOMM_GROUP_BOX_BORDER => H.cbf;
-        public Color GRID_LINE_COLOR => H.cbf;
-        public Color GroupBoxBorderColor => H.cbf;
-        public Color LightBlueFontLogin => H.cbf;
-        public Color ls_light_silver => H.cbf;
-        public Color m_borderColor => H.cbf;
-        public Color NewGridBorderColor => H.cbf;
-        public Color NotFocusBorderColor => H.cbf;
-        public Color PanelFixBorderColor => H.cbf;
-        public Color RecommendedSelectedBorderColor => H.cbf;
-        public Color Seperate_Line_Color => H.cbf;
-        public Color SettileByGroupBorder => H.cbf;
-        public Color RedColor => H.asa;
-        public Color BorderTopLeftColor => H.cca;
-        public Color BtnAddColorLeft => H.cca;
-        public Color BorderBottomRightColor => H.ccb;
-        public Color BtnAddColorRight => H.ccb;
-        public SolidBrush SortGlyphBrush => H.bzl;
+        public Color BorderColor => H.BorderColor;
+        public Color drtBorderColor => H.BorderColor;
+        public Color borderColor => H.BorderColor;
+        public Color shadowColor => H.HeaderBackColor;
+        public Color AlternateCellBorderColor => H.BorderColor;
+        public Color BaseBorderColor => H.BorderColor;
+        public Color bn_BD => H.BorderColor;
+        public Color Border_0 => H.BorderColor;
+        public Color BorderDataGridview => H.BorderColor;
+        public Color BorderFocusColor => H.BorderColor;
+        public Color BorderHoverColor => H.BorderColor;
+        public Color btnHoverBorderColor => H.BorderColor;
+        public Color btnNormalBorderColor => H.BorderColor;
+        public Color ButtonBorderColor => H.BorderColor;
+        public Color ButtonTextColor => H.BorderColor;
+        public Color cmnColorn08 => H.BorderColor;
+        public Color COLOR_IND_PAT_NAME => H.BorderColor;
+        public Color Color_JJM_ConditionBorder => H.BorderColor;
+        public Color ColorBorder => H.BorderColor;
+        public Color ColorBottomDataGridView => H.BorderColor;
+        public Color ColorForGroupBorder => H.BorderColor;
+        public Color ColorFrameBar => H.BorderColor;
+        public Color ColorItemGrandIndex => H.BorderColor;
+        public Color ComboBoxNormalBorderColor => H.BorderColor;
+        public Color ComboBoxNormalBorderColorLeft => H.BorderColor;
+        public Color ComboBoxNormalBorderColorRight => H.BorderColor;
+        public Color COMPONENT_BORDER_COLOR => H.BorderColor;
+        public Color ControlBorderColor => H.BorderColor;
+        public Color DefaultCellBorderColor => H.BorderColor;
+        public Color DIALOG_BORDER_COL => H.BorderColor;
+        public Color DialogBorderColor => H.BorderColor;
+        public Color DialogControl_BorderColor => H.BorderColor;
+        public Color DrkAccountColor => H.BorderColor;
+        public Color FormBorder => H.BorderColor;
+        public Color FrameBorderColor => H.BorderColor;
+        public Color GLB_CHARTCOMM_GROUP_BOX_BORDER => H.BorderColor;
+        public Color GRID_LINE_COLOR => H.BorderColor;
+        public Color GroupBoxBorderColor => H.BorderColor;
+        public Color LightBlueFontLogin => H.BorderColor;
+        public Color ls_light_silver => H.BorderColor;
+        public Color m_borderColor => H.BorderColor;
+        public Color NewGridBorderColor => H.BorderColor;
+        public Color NotFocusBorderColor => H.BorderColor;
+        public Color PanelFixBorderColor => H.BorderColor;
+        public Color RecommendedSelectedBorderColor => H.BorderColor;
+        public Color Seperate_Line_Color => H.BorderColor;
+        public Color SettileByGroupBorder => H.BorderColor;
+        public Color RedColor => H.RedColor;
+        public Color BorderTopLeftColor => H.HighlightLineColor;
+        public Color BtnAddColorLeft => H.HighlightLineColor;
+        public Color BorderBottomRightColor => H.ShadowLineColor;
+        public Color BtnAddColorRight => H.ShadowLineColor;
+        public SolidBrush SortGlyphBrush => H.SortGlyphBrush;
         #endregion
 
         #region chart colour
-        public Color PriceAxisTextColor => H.cak;
-        public Color TimeAxisTextColor => H.cak;
-        public Color PriceCrosslineTextColor => H.cak;
-        public Color TimeCrosslineTextColor => H.cak;
-        public Color CurrentRateTextColor => H.cak;
-        public Color DisplayTechnicalTextColor => H.cak;
-        public Color TopLeft4ValueTextColor => H.cak;
-        public Color BottomLeft4ValueTextColor => H.cak;
-        public Color PriceAxisAndTimeAxisBackgroundColor => H.cbe;
-        public Color PriceCrosslineBackgroundColor => H.cbe;
-        public Color TimeCrosslineBackgroundColor => H.cbe;
-        public Color CurrentRateBackgroundColor => H.cbe;
-        public Color DisplayTechnicalDetailBackgroundColor => H.cbe;
-        public Color TopLeft4ValueBackgroundColor => H.cbe;
-        public Color BottomLeft4ValueBackgroundColor => H.cbe;
-        public Color BorderOfPriceCrosslineColor => H.cbf;
-        public Color BorderOfTimeCrosslineColor => H.cbf;
-        public Color CurrentRateBorderColor => H.cbf;
+        public Color PriceAxisTextColor => H.TextColor;
+        public Color TimeAxisTextColor => H.TextColor;
+        public Color PriceCrosslineTextColor => H.TextColor;
+        public Color TimeCrosslineTextColor => H.TextColor;
+        public Color CurrentRateTextColor => H.TextColor;
+        public Color DisplayTechnicalTextColor => H.TextColor;
+        public Color TopLeft4ValueTextColor => H.TextColor;
+        public Color BottomLeft4ValueTextColor => H.TextColor;
+        public Color PriceAxisAndTimeAxisBackgroundColor => H.BackColor;
+        public Color PriceCrosslineBackgroundColor => H.BackColor;
+        public Color TimeCrosslineBackgroundColor => H.BackColor;
+        public Color CurrentRateBackgroundColor => H.BackColor;
+        public Color DisplayTechnicalDetailBackgroundColor => H.BackColor;
+        public Color TopLeft4ValueBackgroundColor => H.BackColor;
+        public Color BottomLeft4ValueBackgroundColor => H.BackColor;
+        public Color BorderOfPriceCrosslineColor => H.BorderColor;
+        public Color BorderOfTimeCrosslineColor => H.BorderColor;
+        public Color CurrentRateBorderColor => H.BorderColor;
         #endregion
 
         #region streaming order colour
@@ -468,176 +468,176 @@ namespace Penguin.AppCode
         #endregion
 
         #region font
-        public Font DefaultFont => H.bzm;
-        public Font Font => H.bzm;
-        public Font textFont => H.bzm;
-        public Font drtMainFont => H.bzm;
-        public Font NormalFont => H.bzm;
-        public Font TextFont => H.bzm;
-        public Font ApplicationNormalFont => H.bzm;
-        public Font BaseFont => H.bzm;
-        public Font BaseFontM => H.bzm;
-        public Font bf_lb => H.bzm;
-        public Font BizFont01 => H.bzm;
-        public Font ButtonFont => H.bzm;
-        public Font ChartFont => H.bzm;
-        public Font CheckBoxFont => H.bzm;
-        public Font cmnFontNormal => H.bzm;
-        public Font ControlFont => H.bzm;
-        public Font ControlsFont => H.bzm;
-        public Font Default => H.bzm;
-        public Font DialogFont => H.bzm;
-        public Font EnglishFont => H.bzm;
-        public Font font_10_arial => H.bzn;
-        public Font AxisFont => H.bzm;
-        public Font f102426 => H.bzm;
-        public Font FontBase => H.bzm;
-        public Font fontControlLabel => H.bzm;
-        public Font FontNormal => H.bzm;
-        public Font FontSetting => H.bzm;
-        public Font FontStandard => H.bzm;
-        public Font FontStyleControlRadioButton => H.bzm;
-        public Font FontTextNor => H.bzm;
-        public Font fontTypeThree => H.bzm;
-        public Font FormFont => H.bzm;
-        public Font GeneralFont => H.bzm;
-        public Font GetFont_GenerateCtrl2 => H.bzm;
-        public Font GlobalTextFont => H.bzm;
-        public Font GridFont => H.bzm;
-        public Font HeaderFont => H.bzm;
-        public Font Label3 => H.bzm;
-        public Font LabelFont => H.bzm;
-        public Font m_fontDefault => H.bzm;
-        public Font MainFont => H.bzm;
-        public Font NormalTitleFontStyle => H.bzm;
-        public Font orderButton_middleFont => H.bzm;
-        public Font TitleFont => H.bzm;
-        public Font WindowStatusFont => H.bzm;
-        public Font plainFont => H.bzm;
+        public Font DefaultFont => H.BaseFont;
+        public Font Font => H.BaseFont;
+        public Font textFont => H.BaseFont;
+        public Font drtMainFont => H.BaseFont;
+        public Font NormalFont => H.BaseFont;
+        public Font TextFont => H.BaseFont;
+        public Font ApplicationNormalFont => H.BaseFont;
+        public Font BaseFont => H.BaseFont;
+        public Font BaseFontM => H.BaseFont;
+        public Font bf_lb => H.BaseFont;
+        public Font BizFont01 => H.BaseFont;
+        public Font ButtonFont => H.BaseFont;
+        public Font ChartFont => H.BaseFont;
+        public Font CheckBoxFont => H.BaseFont;
+        public Font cmnFontNormal => H.BaseFont;
+        public Font ControlFont => H.BaseFont;
+        public Font ControlsFont => H.BaseFont;
+        public Font Default => H.BaseFont;
+        public Font DialogFont => H.BaseFont;
+        public Font EnglishFont => H.BaseFont;
+        public Font font_10_arial => H.FontXSmall;
+        public Font AxisFont => H.BaseFont;
+        public Font f102426 => H.BaseFont;
+        public Font FontBase => H.BaseFont;
+        public Font fontControlLabel => H.BaseFont;
+        public Font FontNormal => H.BaseFont;
+        public Font FontSetting => H.BaseFont;
+        public Font FontStandard => H.BaseFont;
+        public Font FontStyleControlRadioButton => H.BaseFont;
+        public Font FontTextNor => H.BaseFont;
+        public Font fontTypeThree => H.BaseFont;
+        public Font FormFont => H.BaseFont;
+        public Font GeneralFont => H.BaseFont;
+        public Font GetFont_GenerateCtrl2 => H.BaseFont;
+        public Font GlobalTextFont => H.BaseFont;
+        public Font GridFont => H.BaseFont;
+        public Font HeaderFont => H.BaseFont;
+        public Font Label3 => H.BaseFont;
+        public Font LabelFont => H.BaseFont;
+        public Font m_fontDefault => H.BaseFont;
+        public Font MainFont => H.BaseFont;
+        public Font NormalTitleFontStyle => H.BaseFont;
+        public Font orderButton_middleFont => H.BaseFont;
+        public Font TitleFont => H.BaseFont;
+        public Font WindowStatusFont => H.BaseFont;
+        public Font plainFont => H.BaseFont;
         public Font BoldFont => Bold;
         public Font EntryRateUsed_Font => Bold;
 
-        public Font fontDefaultSmall => H.bzn;
-        public Font DetailFontS => H.bzn;
-        public Font Secondary10NFont => H.bzn;
-        public Font SmallFont => H.bzn;
-        public Font BaseFontL => H.bzp;
+        public Font fontDefaultSmall => H.FontXSmall;
+        public Font DetailFontS => H.FontXSmall;
+        public Font Secondary10NFont => H.FontXSmall;
+        public Font SmallFont => H.FontXSmall;
+        public Font BaseFontL => H.FontMedium;
 
-        public Font FxXSmall => H.bzn;
+        public Font FxXSmall => H.FontXSmall;
         public Font FxSmall => H.bzu;
-        public Font FxNormal => H.bzm;
-        public Font FxBig => H.bzp;
-        public Font bigFont => H.bzp;
+        public Font FxNormal => H.BaseFont;
+        public Font FxBig => H.FontMedium;
+        public Font bigFont => H.FontMedium;
 
         /// <summary>
         /// One font for each font-size step, Small to SuperLarge (10, 12, 14, 17 and 22 pixels).
         /// </summary>
-        public Font gridviewSizeDefault => H.bzm;
-        public Font gridviewSizeSmall => H.bzn;
-        public Font gridviewSizeStandard => H.bzo;
-        public Font gridviewSizeLarger => H.bzp;
-        public Font gridviewSizeBig => H.bzq;
-        public Font gridviewSizeHuge => H.bzr;
-        public Font HiragiFontNormal13 => H.bzm;
-        public Font HiragiFontSmall => H.bzn;
-        public Font HiragiFontMedium => H.bzo;
-        public Font HiragiFontLarge => H.bzp;
-        public Font HiragiFontExtraLarge => H.bzq;
-        public Font HiragiFontExtraExtraLarge => H.bzr;
-        public Font FontNormalMyriad => H.bzn;
-        public Font FontLageMyriad => H.bzo;
-        public Font FontVeryLargeMyriad => H.bzp;
-        public Font FontHugeMyriad => H.bzq;
-        public Font FontMassiveMyriad => H.bzr;
-        public Font FontSmallest => H.bzn;
-        public Font FontSmall => H.bzo;
-        public Font FontMedium => H.bzp;
-        public Font FontLarge => H.bzq;
-        public Font FontLargest => H.bzr;
-        public Font FontSize_All_90 => H.bzn;
-        public Font FontSize_All_100 => H.bzo;
-        public Font FontSize_All_120 => H.bzp;
-        public Font FontSize_All_140 => H.bzq;
-        public Font FontSize_All_160 => H.bzr;
-        public Font uti_cap_white_size => H.bzm;
-        public Color uti_bas_color => H.cbe;
-        public Color uti_bor_color => H.cbf;
-        public Color uti_dbc_color => H.cam;
-        public Color uti_lis_color => H.can;
-        public Color uti_lisfon_color => H.cak;
-        public Color uti_win_low_color => H.cap;
-        public Color uti_win_high_color => H.caq;
-        public Color SplitterColor => H.cbf;
-        public Color SplitterUpperLineColor => H.cbf;
-        public Color SplitterLowerLineColor => H.cbe;
-        public Color MainPanelBgColor => H.cbe;
-        public Color ContentBackColor => H.cbe;
-        public Color LSBottomLineDividingTableColor => H.cbf;
-        public Color LSTopLineDividingTableColor => H.cbe;
-        public Color LSRightLineTable => H.cbf;
-        public Color LSEmptyColumntx => H.can;
-        public Color LSTextHeaderTable => H.cak;
-        public Color LSNumberColumnBackColor => H.cap;
-        public Font CLStatus => H.bzm;
-        public Font ColumnHeaderFont => H.bzm;
-        public Color PriceGenenralForeColor => H.cak;
-        public Color MainBackColor => H.cbe;
-        public Color ControlButtonTextColor => H.cak;
-        public Font NormalControlButtonFont => H.bzm;
-        public Color LSDataBackColor => H.cap;
-        public Color LSDialogBackColor => H.cbe;
-        public Color LSLineColor => H.cbf;
-        public Font LSTextFont => H.bzm;
-        public Font FontDialog => H.bzm;
-        public Font NormalFont11 => H.bzm;
-        public Color BodyColor => H.cbe;
-        public Color BorderColorTitle => H.cbf;
-        public Color FontsColor => H.cak;
-        public Color BtnBorderColor => H.cbf;
-        public Color GridSelectedForeColor => H.cac;
+        public Font gridviewSizeDefault => H.BaseFont;
+        public Font gridviewSizeSmall => H.FontXSmall;
+        public Font gridviewSizeStandard => H.FontSmall;
+        public Font gridviewSizeLarger => H.FontMedium;
+        public Font gridviewSizeBig => H.FontLarge;
+        public Font gridviewSizeHuge => H.FontXLarge;
+        public Font HiragiFontNormal13 => H.BaseFont;
+        public Font HiragiFontSmall => H.FontXSmall;
+        public Font HiragiFontMedium => H.FontSmall;
+        public Font HiragiFontLarge => H.FontMedium;
+        public Font HiragiFontExtraLarge => H.FontLarge;
+        public Font HiragiFontExtraExtraLarge => H.FontXLarge;
+        public Font FontNormalMyriad => H.FontXSmall;
+        public Font FontLageMyriad => H.FontSmall;
+        public Font FontVeryLargeMyriad => H.FontMedium;
+        public Font FontHugeMyriad => H.FontLarge;
+        public Font FontMassiveMyriad => H.FontXLarge;
+        public Font FontSmallest => H.FontXSmall;
+        public Font FontSmall => H.FontSmall;
+        public Font FontMedium => H.FontMedium;
+        public Font FontLarge => H.FontLarge;
+        public Font FontLargest => H.FontXLarge;
+        public Font FontSize_All_90 => H.FontXSmall;
+        public Font FontSize_All_100 => H.FontSmall;
+        public Font FontSize_All_120 => H.FontMedium;
+        public Font FontSize_All_140 => H.FontLarge;
+        public Font FontSize_All_160 => H.FontXLarge;
+        public Font uti_cap_white_size => H.BaseFont;
+        public Color uti_bas_color => H.BackColor;
+        public Color uti_bor_color => H.BorderColor;
+        public Color uti_dbc_color => H.GridBackColor;
+        public Color uti_lis_color => H.HeaderBackColor;
+        public Color uti_lisfon_color => H.TextColor;
+        public Color uti_win_low_color => H.RowBackColor;
+        public Color uti_win_high_color => H.AlternatingRowBackColor;
+        public Color SplitterColor => H.BorderColor;
+        public Color SplitterUpperLineColor => H.BorderColor;
+        public Color SplitterLowerLineColor => H.BackColor;
+        public Color MainPanelBgColor => H.BackColor;
+        public Color ContentBackColor => H.BackColor;
+        public Color LSBottomLineDividingTableColor => H.BorderColor;
+        public Color LSTopLineDividingTableColor => H.BackColor;
+        public Color LSRightLineTable => H.BorderColor;
+        public Color LSEmptyColumntx => H.HeaderBackColor;
+        public Color LSTextHeaderTable => H.TextColor;
+        public Color LSNumberColumnBackColor => H.RowBackColor;
+        public Font CLStatus => H.BaseFont;
+        public Font ColumnHeaderFont => H.BaseFont;
+        public Color PriceGenenralForeColor => H.TextColor;
+        public Color MainBackColor => H.BackColor;
+        public Color ControlButtonTextColor => H.TextColor;
+        public Font NormalControlButtonFont => H.BaseFont;
+        public Color LSDataBackColor => H.RowBackColor;
+        public Color LSDialogBackColor => H.BackColor;
+        public Color LSLineColor => H.BorderColor;
+        public Font LSTextFont => H.BaseFont;
+        public Font FontDialog => H.BaseFont;
+        public Font NormalFont11 => H.BaseFont;
+        public Color BodyColor => H.BackColor;
+        public Color BorderColorTitle => H.BorderColor;
+        public Color FontsColor => H.TextColor;
+        public Color BtnBorderColor => H.BorderColor;
+        public Color GridSelectedForeColor => H.SelectedTextColor;
         public Color LSCurrencyColor => Design.LSCurrencyPairTextColor;
-        public Font MessageFont => H.bzm;
-        public Font LetterSizeSmallFont => H.bzn;
-        public Font LetterSizeRegularFont => H.bzo;
-        public Font LetterSizeBigFont => H.bzp;
-        public Font LetterSizeVeryBigFont => H.bzq;
-        public Font LetterSizeHugeFont => H.bzr;
+        public Font MessageFont => H.BaseFont;
+        public Font LetterSizeSmallFont => H.FontXSmall;
+        public Font LetterSizeRegularFont => H.FontSmall;
+        public Font LetterSizeBigFont => H.FontMedium;
+        public Font LetterSizeVeryBigFont => H.FontLarge;
+        public Font LetterSizeHugeFont => H.FontXLarge;
         #endregion
 
         #region shared controls
         // The names of the shared controls: myStyle (UserControl2, UrsDtViewCustom), Configs
         // (DataGridViewWithScrollBar), Utilities (UsrMonthCalendar) and Consts
         // (MultiCheckBoxDataGridview, the twin of CustomDataGridview).
-        public Color curFillButtonFocus => H.cah;
-        public Color curBorderColorControlBase => H.cbf;
-        public Color curBackgroundCell => H.cap;
-        public Color curBackgroundHeader => H.can;
-        public Color HeaderColor => H.can;
-        public Color GridColor => H.cbf;
-        public Color GridLinesColor => H.cap;
-        public Color AlternativeRowColor => H.caq;
-        public Color HilitheLinesColor => H.cca;
-        public Color NonHighlitheLinesColor => H.ccb;
-        public Font DataGridFont => H.bzm;
-        public Color DayInColor => H.cap;
-        public Color DayOutColor => H.caq;
-        public Color DayHoverColor => H.cca;
-        public Color DayClickColor => H.car;
-        public Color PROCESSING_FORM_BACK_COLOR => H.cam;
-        public Color BACKGROUND_COLOR => H.can;
-        public Color BACKGROUND_HEADER => H.cbe;
-        public Color BACK_AREA => H.cbf;
-        public Color INACTIVED_DIALOG_COLOR => H.cbf;
-        public Color ALTERNATE_BORDER_COLOR => H.cbf;
-        public Color BORDER_TOP_LEFT_COLOR => H.cca;
-        public Color BORDER_BOTTOM_RIGHT_COLOR => H.ccb;
-        public Color FONT_ACTIVED => H.cak;
+        public Color curFillButtonFocus => H.AccentColor;
+        public Color curBorderColorControlBase => H.BorderColor;
+        public Color curBackgroundCell => H.RowBackColor;
+        public Color curBackgroundHeader => H.HeaderBackColor;
+        public Color HeaderColor => H.HeaderBackColor;
+        public Color GridColor => H.BorderColor;
+        public Color GridLinesColor => H.RowBackColor;
+        public Color AlternativeRowColor => H.AlternatingRowBackColor;
+        public Color HilitheLinesColor => H.HighlightLineColor;
+        public Color NonHighlitheLinesColor => H.ShadowLineColor;
+        public Font DataGridFont => H.BaseFont;
+        public Color DayInColor => H.RowBackColor;
+        public Color DayOutColor => H.AlternatingRowBackColor;
+        public Color DayHoverColor => H.HighlightLineColor;
+        public Color DayClickColor => H.SelectedBackColor;
+        public Color PROCESSING_FORM_BACK_COLOR => H.GridBackColor;
+        public Color BACKGROUND_COLOR => H.HeaderBackColor;
+        public Color BACKGROUND_HEADER => H.BackColor;
+        public Color BACK_AREA => H.BorderColor;
+        public Color INACTIVED_DIALOG_COLOR => H.BorderColor;
+        public Color ALTERNATE_BORDER_COLOR => H.BorderColor;
+        public Color BORDER_TOP_LEFT_COLOR => H.HighlightLineColor;
+        public Color BORDER_BOTTOM_RIGHT_COLOR => H.ShadowLineColor;
+        public Color FONT_ACTIVED => H.TextColor;
 
         /// <summary>
-        /// The error log file (hy.cbc), under the name MultiCheckBoxDataGridview passes to
+        /// The error log file (ThemeStore.LogFilePath), under the name MultiCheckBoxDataGridview passes to
         /// CommonUtility.WriteLog.
         /// </summary>
-        public string ERROR_COLOR => H.cbc;
+        public string ERROR_COLOR => H.LogFilePath;
         #endregion
 
         #region setting dialogs
@@ -649,71 +649,71 @@ namespace Penguin.AppCode
         public static ThemeManager ColorStyle => GetInstance();
         public ThemeManager appTheme => this;
 
-        public Color DialogTextForeColor => H.cak;
-        public Color DialogCaptionForeColor => H.cak;
-        public Color textcolor1 => H.cak;
-        public Color ThemeForeColor => H.cak;
-        public Color ssTx_14 => H.cak;
+        public Color DialogTextForeColor => H.TextColor;
+        public Color DialogCaptionForeColor => H.TextColor;
+        public Color textcolor1 => H.TextColor;
+        public Color ThemeForeColor => H.TextColor;
+        public Color ssTx_14 => H.TextColor;
         public Color CurrencyPairTextColor => Design.LSCurrencyPairTextColor;
-        public Color maincolor => H.cbe;
-        public Color ssb_01 => H.cbe;
-        public Color FORMCOLOR => H.cbe;
-        public Color bordercolor => H.cbf;
-        public Color DialogBorder => H.cbf;
-        public Color ssLr_3 => H.cbf;
-        public Color CRectangle => H.cbf;
-        public Color GridBorderColor => H.cbf;
-        public Color ThemeBackColor => H.can;
-        public Color ssbg_52 => H.can;
-        public Color GridMainHeaderBgColor => H.can;
-        public Color ssb_23 => H.cap;
-        public Color GridDataGroup1BgColor => H.cap;
-        public Color ssb_7 => H.caq;
-        public Color GridDataGroup2BgColor => H.caq;
-        public Color ContentSelectedBackColor => H.car;
-        public Color ssb_118 => H.car;
-        public Color ssb_8 => H.car;
-        public Font appMinimodalFont => H.bzm;
-        public Font labelfont => H.bzm;
-        public Font ThemeFont => H.bzm;
-        public Font MainCellTextFont => H.bzm;
+        public Color maincolor => H.BackColor;
+        public Color ssb_01 => H.BackColor;
+        public Color FORMCOLOR => H.BackColor;
+        public Color bordercolor => H.BorderColor;
+        public Color DialogBorder => H.BorderColor;
+        public Color ssLr_3 => H.BorderColor;
+        public Color CRectangle => H.BorderColor;
+        public Color GridBorderColor => H.BorderColor;
+        public Color ThemeBackColor => H.HeaderBackColor;
+        public Color ssbg_52 => H.HeaderBackColor;
+        public Color GridMainHeaderBgColor => H.HeaderBackColor;
+        public Color ssb_23 => H.RowBackColor;
+        public Color GridDataGroup1BgColor => H.RowBackColor;
+        public Color ssb_7 => H.AlternatingRowBackColor;
+        public Color GridDataGroup2BgColor => H.AlternatingRowBackColor;
+        public Color ContentSelectedBackColor => H.SelectedBackColor;
+        public Color ssb_118 => H.SelectedBackColor;
+        public Color ssb_8 => H.SelectedBackColor;
+        public Font appMinimodalFont => H.BaseFont;
+        public Font labelfont => H.BaseFont;
+        public Font ThemeFont => H.BaseFont;
+        public Font MainCellTextFont => H.BaseFont;
         public Font FontBoldLeft => Bold;
         #endregion
 
         #region image, interval, flag and path
-        public Image MagnetOffImage => H.cad;
-        public Image MagnetOnImage => H.cae;
+        public Image MagnetOffImage => H.MagnetOffImage;
+        public Image MagnetOnImage => H.MagnetOnImage;
 
         /// <summary>
         /// Interval of the panel animation timers, in milliseconds.
         /// </summary>
-        public int AnimationInterval => H.caz;
-        public int Speed => H.caz;
+        public int AnimationInterval => H.AnimationInterval;
+        public int Speed => H.AnimationInterval;
 
         /// <summary>
-        /// Whether summer time is in effect (hy.bzg).
+        /// Whether summer time is in effect (ThemeStore.IsSummerTime).
         /// </summary>
-        public bool HasEffectiveTime => H.bzg;
+        public bool HasEffectiveTime => H.IsSummerTime;
 
         /// <summary>
-        /// The error log file that CommonUtility.WriteLog writes to (hy.cbc).
+        /// The error log file that CommonUtility.WriteLog writes to (ThemeStore.LogFilePath).
         /// </summary>
-        public string LogFilePath => H.cbc;
-        public string LogPath => H.cbc;
-        public string LogSetting => H.cbc;
-        public string log_Path => H.cbc;
-        public string ErrorLogFileName => H.cbc;
-        public string ErrorLogSetting => H.cbc;
-        public string ErrConcerningLoadTemplateSelection => H.cbc;
-        public string LogErrorTextColor => H.cbc;
-        public string IsDebuggerMode => H.cbc;
-        public string ErrorCaption => H.cbc;
+        public string LogFilePath => H.LogFilePath;
+        public string LogPath => H.LogFilePath;
+        public string LogSetting => H.LogFilePath;
+        public string log_Path => H.LogFilePath;
+        public string ErrorLogFileName => H.LogFilePath;
+        public string ErrorLogSetting => H.LogFilePath;
+        public string ErrConcerningLoadTemplateSelection => H.LogFilePath;
+        public string LogErrorTextColor => H.LogFilePath;
+        public string IsDebuggerMode => H.LogFilePath;
+        public string ErrorCaption => H.LogFilePath;
 
         /// <summary>
-        /// The control-data log that the quick-order windows write to (hy.cbc), and the folder
+        /// The control-data log that the quick-order windows write to (ThemeStore.LogFilePath), and the folder
         /// of the program.
         /// </summary>
-        public string ControlLogName => H.cbc;
+        public string ControlLogName => H.LogFilePath;
         public string StartupPath => System.Windows.Forms.Application.StartupPath;
         #endregion
     }

@@ -11,33 +11,33 @@ namespace Penguin.AppCode
 
 	/// <summary>
 	/// Process-wide holder of the current theme: colours, fonts, toolbar and menu images, layout
-	/// sizes and the paths of the settings files. Reach it through axr(); the constructor is
+	/// sizes and the paths of the settings files. Reach it through GetInstance(); the constructor is
 	/// private so only one instance exists.
 	/// </summary>
-	public class hy
+	public class ThemeStore
 	{
 		/// <summary>
-		/// The single shared instance. It is created lazily by axr() and filled in by axs(), so
-		/// every member stays at its default value until axs() has run.
+		/// The single shared instance. It is created lazily by GetInstance() and filled in by ApplyTheme(), so
+		/// every member stays at its default value until ApplyTheme() has run.
 		/// </summary>
-		private static hy arb;
-		private int arc;
+		private static ThemeStore _instance;
+		private int _animationInterval;
 		private int avk;
 		private int avl;
-		private bool avq;
+		private bool _isSummerTime;
 		private Color ars;
 		private Color art;
-		private Color aru;
-		private Color arv;
+		private Color _disabledTextColor;
+		private Color _accentColor;
 		private Color arw;
-		private Color arx;
-		private Color ary;
-		private Color asb = Color.FromArgb(141, 161, 182);
-		private Color asc;
-		private Color asd;
-		private Color ase;
-		private Color asf;
-		private Color asg;
+		private Color _windowBackColor;
+		private Color _textColor;
+		private Color _reportHeaderFontColor = Color.FromArgb(141, 161, 182);
+		private Color _borderColor;
+		private Color _panelBorderColor;
+		private Color _backColor;
+		private Color _highlightLineColor;
+		private Color _shadowLineColor;
 		private Color ash;
 		private Color asi;
 		private Color asj;
@@ -46,31 +46,31 @@ namespace Penguin.AppCode
 		private Color asm;
 		private Color asn;
 		private Color aso;
-		private Color asp;
-		private Color asq;
-		private Color asr;
-		private Color ass;
+		private Color _currencyPairTextColor;
+		private Color _selectedCurrencyPairTextColor;
+		private Color _splitterLineColor;
+		private Color _splitterShadowColor;
 		private Color ast;
 		private Color asu;
-		private Color asv;
+		private Color _buyTextColor;
 		private Color asw;
 		private Color asx;
-		private Color asy;
+		private Color _sellTextColor;
 		private Color asz;
 		private Color ata;
-		private Color atb;
-		private Color atc;
+		private Color _selectedTextColor;
+		private Color _selectedItemBackColor;
 		private bool atd;
 		private bool ate;
 		private ContentAlignment atf;
-		private Color atg;
-		private Color ath;
-		private Color ati;
-		private Color atj;
-		private Color atk;
-		private Color atl;
+		private Color _activeFrameOuterLineColor;
+		private Color _activeFrameMiddleLineColor;
+		private Color _activeFrameColor;
+		private Color _inactiveFrameOuterLineColor;
+		private Color _inactiveFrameMiddleLineColor;
+		private Color _inactiveFrameColor;
 		private Color atm;
-		private Color atn;
+		private Color _frameTitleTextColor;
 		private Color ato;
 		private Color atp;
 		private Color atq;
@@ -83,20 +83,20 @@ namespace Penguin.AppCode
 		private Color atx;
 		private Color aty;
 		private Color atz;
-		private Color aua;
+		private Color _noteTextColor;
 		private Color aub;
 		private Color auc;
 		private Color aud;
-		private Color aue;
-		private Color auf;
-		private Color aug;
-		private Color auh;
-		private Color aui;
-		private Color auj;
+		private Color _sellSettleButtonGradientTop;
+		private Color _buySettleButtonGradientTop;
+		private Color _allSettleButtonGradientTop;
+		private Color _sellSettleButtonGradientBottom;
+		private Color _buySettleButtonGradientBottom;
+		private Color _allSettleButtonGradientBottom;
 		private Color auk;
 		private Color aul;
-		private Color aum;
-		private Color aun;
+		private Color _chartBackColor;
+		private Color _currentPriceTextColor;
 		private Color auo;
 		private Color aup;
 		private Color auq;
@@ -113,27 +113,27 @@ namespace Penguin.AppCode
 		private Color avb;
 		private Color avc;
 		private Color avd;
-		private Color ave;
+		private Color _zoomBarBackColor;
 		private Color avf;
 		private Color avg;
-		private string avh;
+		private string _pinFilePath;
 		private string avi;
-		private string avj;
+		private string _logFilePath;
 		/// <summary>
-		/// Default for bzh. It is replaceable through the setter and is never touched by axs().
+		/// Default for bzh. It is replaceable through the setter and is never touched by ApplyTheme().
 		/// </summary>
 		private string avm = Strings.bta(280369);
-		private Font ard;
+		private Font _baseFont;
 		/// <summary>
-		/// The constants below mirror the pixel sizes passed to the bzn..bzu font properties. Those
+		/// The constants below mirror the pixel sizes passed to the FontXSmall..bzu font properties. Those
 		/// properties use literal numbers, so changing a constant here does not change the font it
 		/// sits beside.
 		/// </summary>
-		private const float are = 10f;
-		private const float arf = 12f;
-		private const float arg = 14f;
-		private const float arh = 17f;
-		private const float ari = 22f;
+		private const float FontXSmallSize = 10f;
+		private const float FontSmallSize = 12f;
+		private const float FontMediumSize = 14f;
+		private const float FontLargeSize = 17f;
+		private const float FontXLargeSize = 22f;
 		private const float arj = 11.333f;
 		private const float ark = 12f;
 		private const float arl = 10.667f;
@@ -146,47 +146,47 @@ namespace Penguin.AppCode
 		public const float aro = 1.2f;
 		public const float arp = 1.45f;
 		public const float arq = 1.84f;
-		public Color arz = Color.Yellow;
-		public Color asa = Color.Red;
+		public Color YellowColor = Color.Yellow;
+		public Color RedColor = Color.Red;
 		private Size avn;
-		private Size avo;
+		private Size _windowMinimumSize;
 		private int avp;
-		private Image avr;
-		private Image avs;
-		private Color avt;
-		private Color avu;
+		private Image _magnetOffImage;
+		private Image _magnetOnImage;
+		private Color _gridBackColor;
+		private Color _headerBackColor;
 		private Color avv;
-		private Color avw;
-		private Color avx;
-		private Color avy;
+		private Color _rowBackColor;
+		private Color _alternatingRowBackColor;
+		private Color _selectedBackColor;
 		private Color avz;
-		private SolidBrush awa;
+		private SolidBrush _sortGlyphBrush;
 		private Color awb;
 		private Color awc;
 		private Color awd;
-		private Image awe;
-		private Image awf;
-		private Image awg;
-		private Image awh;
-		private Image awi;
-		private Image awj;
-		private Color awk;
-		private List<Image> awl;
-		private List<Image> awm;
-		private List<Image> awn;
-		private Color awo;
-		private Color awp;
-		private Color awq;
-		private Color awr;
-		private Color aws;
-		private Color awt;
-		private int awu;
-		private int awv;
-		private int aww;
+		private Image _toolbarHoverImage;
+		private Image _toolbarLeftHoverImage;
+		private Image _toolbarRightHoverImage;
+		private Image _toolbarClickImage;
+		private Image _toolbarLeftClickImage;
+		private Image _toolbarRightClickImage;
+		private Color _toolbarBorderColor;
+		private List<Image> _toolbarImages;
+		private List<Image> _toolbarClickImages;
+		private List<Image> _toolbarHoverImages;
+		private Color _toolbarLine1Color;
+		private Color _toolbarLine2Color;
+		private Color _tabBarBorderLineColor;
+		private Color _tabBarBorderFillColor;
+		private Color _selectedTabTextColor;
+		private Color _tabTextColor;
+		private int _toolbarImageTop;
+		private int _toolbarButtonTop;
+		private int _toolbarTextLeft;
 		private bool awx;
 		private Color awy;
 		private Color awz;
-		private int axa;
+		private int _toolbarTextTop;
 		private Color axb;
 		private Color axc;
 		private Color axd;
@@ -204,38 +204,38 @@ namespace Penguin.AppCode
 
 		public Color ReportHeaderFontColor
 		{
-			get => asb;
-			set => asb = value;
+			get => _reportHeaderFontColor;
+			set => _reportHeaderFontColor = value;
 
 		}
 
 		/// <summary>
-		/// Private, so that axr() alone creates instances. The base font is built here, so bzm is
-		/// set even if axs() is never called.
+		/// Private, so that GetInstance() alone creates instances. The base font is built here, so BaseFont is
+		/// set even if ApplyTheme() is never called.
 		/// </summary>
-		private hy()
+		private ThemeStore()
 		{
 			// The size is in pixels rather than points, so text keeps the same pixel height
 			// whatever the system DPI. The last argument is the GDI character set byte; every font
 			// derived with the same size/style form keeps it.
-			ard = new Font(Strings.bta(280556), 12f, FontStyle.Regular, GraphicsUnit.Pixel, (byte)128);
+			_baseFont = new Font(Strings.bta(280556), 12f, FontStyle.Regular, GraphicsUnit.Pixel, (byte)128);
 		}
 
 		/// <summary>
 		/// Returns the shared instance and creates it on first use. On creation it also makes sure
 		/// the user's data folder exists and records the three settings file paths. It does not set
-		/// any colours, so call axs() before reading theme members. There is no locking, so first
+		/// any colours, so call ApplyTheme() before reading theme members. There is no locking, so first
 		/// use from two threads at once could build two instances.
 		/// </summary>
-		public static hy axr()
+		public static ThemeStore GetInstance()
 		{
-			if (arb == null)
+			if (_instance == null)
 			{
-				arb = new hy();
+				_instance = new ThemeStore();
 				// The folder name is a fixed prefix followed by the entry assembly's name. Each
 				// executable that uses this class therefore gets its own folder. Without a managed
 				// entry point (a test host's domain) this assembly's name stands in.
-				string folderName = Strings.bta(280535) + (Assembly.GetEntryAssembly() ?? typeof(hy).Assembly).GetName().Name;
+				string folderName = Strings.bta(280535) + (Assembly.GetEntryAssembly() ?? typeof(ThemeStore).Assembly).GetName().Name;
 				// Takes the parent of the roaming ApplicationData folder.
 				string appDataParent = Directory.GetParent(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData)).FullName;
 				// Goes one level higher again. On Vista and later (major version 6 and up)
@@ -248,19 +248,19 @@ namespace Penguin.AppCode
 				// concatenation, so the prefix from Strings.bta must begin with a path separator.
 				dataFolder = ((Environment.OSVersion.Version.Major < 6) ? (appDataParent + folderName) : (profileRoot + folderName));
 				// CreateDirectory would succeed on an existing folder anyway, so this check only
-				// saves a call. A failure such as access denied propagates to the caller of axr().
+				// saves a call. A failure such as access denied propagates to the caller of GetInstance().
 				if (!Directory.Exists(dataFolder))
 				{
 					Directory.CreateDirectory(dataFolder);
 				}
-				// The three paths are built by concatenation onto the data folder. axs()
+				// The three paths are built by concatenation onto the data folder. ApplyTheme()
 				// overwrites them straight away using different Strings.bta keys, so the values
 				// set here last only until the theme is applied.
-				arb.avi = dataFolder + Strings.bta(280537);
-				arb.avj = dataFolder + Strings.bta(280523);
-				arb.avh = dataFolder + Strings.bta(280503);
+				_instance.avi = dataFolder + Strings.bta(280537);
+				_instance._logFilePath = dataFolder + Strings.bta(280523);
+				_instance._pinFilePath = dataFolder + Strings.bta(280503);
 			}
-			return arb;
+			return _instance;
 		}
 
 		/// <summary>
@@ -269,17 +269,17 @@ namespace Penguin.AppCode
 		/// values above the two branches, so every theme colour, image and list stays at
 		/// default(Color) or null.
 		/// </summary>
-		public static void axs(int themeIndex)
+		public static void ApplyTheme(int themeIndex)
 		{
 			// Ensures the instance exists before writing to it. Calling this more than once simply
 			// overwrites the same fields with the values of the new theme.
-			arb = axr();
-			arb.arc = 50;
-			arb.avk = 2;
-			arb.avl = 2000;
-			// This repeats the data folder setup from axr(), but with its own Strings.bta keys.
-			// After this method the folder and file paths come from here, not from axr().
-			string folderName = Strings.bta(280459) + (Assembly.GetEntryAssembly() ?? typeof(hy).Assembly).GetName().Name;
+			_instance = GetInstance();
+			_instance._animationInterval = 50;
+			_instance.avk = 2;
+			_instance.avl = 2000;
+			// This repeats the data folder setup from GetInstance(), but with its own Strings.bta keys.
+			// After this method the folder and file paths come from here, not from GetInstance().
+			string folderName = Strings.bta(280459) + (Assembly.GetEntryAssembly() ?? typeof(ThemeStore).Assembly).GetName().Name;
 			string appDataParent = Directory.GetParent(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData)).FullName;
 			string profileRoot = Directory.GetParent(appDataParent).FullName;
 			string dataFolder = string.Empty;
@@ -288,380 +288,380 @@ namespace Penguin.AppCode
 			{
 				Directory.CreateDirectory(dataFolder);
 			}
-			arb.avi = dataFolder + Strings.bta(280141);
-			arb.avj = dataFolder + Strings.bta(280075);
-			arb.avh = dataFolder + Strings.bta(280287);
+			_instance.avi = dataFolder + Strings.bta(280141);
+			_instance._logFilePath = dataFolder + Strings.bta(280075);
+			_instance._pinFilePath = dataFolder + Strings.bta(280287);
 			// The status flag is worked out once from the current date and time when the theme is
-			// applied. It is not re-checked later unless axs() runs again or the bzg setter is
+			// applied. It is not re-checked later unless ApplyTheme() runs again or the IsSummerTime setter is
 			// used.
-			arb.avq = CommonUtility.IsSummerTime(DateTime.Now);
-			arb.avn = new Size(140, 25);
-			arb.avo = new Size(180, 25);
-			arb.avp = 20;
-			arb.att = true;
-			arb.ats = false;
-			arb.awu = 7;
-			arb.awv = 3;
-			arb.aww = 10;
-			arb.awx = true;
-			arb.ate = false;
-			arb.atd = true;
-			arb.atf = ContentAlignment.BottomRight;
-			arb.axa = 30;
+			_instance._isSummerTime = CommonUtility.IsSummerTime(DateTime.Now);
+			_instance.avn = new Size(140, 25);
+			_instance._windowMinimumSize = new Size(180, 25);
+			_instance.avp = 20;
+			_instance.att = true;
+			_instance.ats = false;
+			_instance._toolbarImageTop = 7;
+			_instance._toolbarButtonTop = 3;
+			_instance._toolbarTextLeft = 10;
+			_instance.awx = true;
+			_instance.ate = false;
+			_instance.atd = true;
+			_instance.atf = ContentAlignment.BottomRight;
+			_instance._toolbarTextTop = 30;
 			// The values from here up to the themeIndex check are the same for both themes. They
 			// are also the only colours set when themeIndex is neither 0 nor 1.
-			arb.aru = Color.FromArgb(128, 128, 128);
-			arb.aug = Color.FromArgb(247, 247, 247);
-			arb.auf = Color.FromArgb(248, 146, 146);
-			arb.aue = Color.FromArgb(147, 217, 179);
-			arb.auj = Color.FromArgb(217, 216, 216);
-			arb.aui = Color.FromArgb(240, 138, 138);
-			arb.auh = Color.FromArgb(135, 205, 167);
+			_instance._disabledTextColor = Color.FromArgb(128, 128, 128);
+			_instance._allSettleButtonGradientTop = Color.FromArgb(247, 247, 247);
+			_instance._buySettleButtonGradientTop = Color.FromArgb(248, 146, 146);
+			_instance._sellSettleButtonGradientTop = Color.FromArgb(147, 217, 179);
+			_instance._allSettleButtonGradientBottom = Color.FromArgb(217, 216, 216);
+			_instance._buySettleButtonGradientBottom = Color.FromArgb(240, 138, 138);
+			_instance._sellSettleButtonGradientBottom = Color.FromArgb(135, 205, 167);
 			if (themeIndex == 0)
 			{
-				arb.ars = Color.FromArgb(159, 165, 217);
-				arb.art = Color.FromArgb(127, 127, 127);
-				arb.awb = Color.FromArgb(254, 254, 254);
-				arb.awc = Color.FromArgb(79, 99, 130);
-				arb.awd = Color.FromArgb(49, 155, 230);
-				arb.awe = Resources.toolbar_hover_blue;
-				arb.awf = Resources.toolbar_Lefthover_blue;
-				arb.awg = Resources.toolbar_Righthover_blue;
-				arb.awh = Resources.toolbar_click_blue;
-				arb.awi = Resources.toolbar_click_left_blue;
-				arb.awj = Resources.toolbar_click_right_blue;
-				arb.avr = Resources.magnet_blue;
-				arb.avs = Resources.magnet_click_blue;
-				arb.awk = Color.FromArgb(30, 32, 34);
-				arb.arx = Color.FromArgb(107, 108, 112);
-				arb.ary = Color.White;
-				arb.arw = Color.FromArgb(255, 0, 0);
-				arb.arv = Color.FromArgb(0, 0, 255);
+				_instance.ars = Color.FromArgb(159, 165, 217);
+				_instance.art = Color.FromArgb(127, 127, 127);
+				_instance.awb = Color.FromArgb(254, 254, 254);
+				_instance.awc = Color.FromArgb(79, 99, 130);
+				_instance.awd = Color.FromArgb(49, 155, 230);
+				_instance._toolbarHoverImage = Resources.toolbar_hover_blue;
+				_instance._toolbarLeftHoverImage = Resources.toolbar_Lefthover_blue;
+				_instance._toolbarRightHoverImage = Resources.toolbar_Righthover_blue;
+				_instance._toolbarClickImage = Resources.toolbar_click_blue;
+				_instance._toolbarLeftClickImage = Resources.toolbar_click_left_blue;
+				_instance._toolbarRightClickImage = Resources.toolbar_click_right_blue;
+				_instance._magnetOffImage = Resources.magnet_blue;
+				_instance._magnetOnImage = Resources.magnet_click_blue;
+				_instance._toolbarBorderColor = Color.FromArgb(30, 32, 34);
+				_instance._windowBackColor = Color.FromArgb(107, 108, 112);
+				_instance._textColor = Color.White;
+				_instance.arw = Color.FromArgb(255, 0, 0);
+				_instance._accentColor = Color.FromArgb(0, 0, 255);
 				// In the dark theme these are aliases, copied by value from colours assigned just
 				// above. This order must be kept: moving the alias ahead of its source would copy
 				// default(Color), which is transparent black.
-				arb.ase = arb.arx;
-				arb.asc = Color.FromArgb(0, 0, 0);
-				arb.asd = arb.asc;
-				arb.avt = Color.FromArgb(38, 41, 51);
-				arb.avu = Color.FromArgb(27, 29, 36);
-				arb.avv = Color.FromArgb(15, 16, 20);
-				arb.avy = Color.FromArgb(159, 165, 217);
-				arb.avw = Color.FromArgb(73, 74, 80);
-				arb.avx = Color.FromArgb(49, 51, 57);
-				arb.asf = Color.FromArgb(96, 97, 102);
-				arb.asg = Color.FromArgb(0, 0, 0);
-				arb.avz = Color.FromArgb(127, 128, 130);
-				arb.ash = Color.White;
-				arb.asi = Color.FromArgb(255, 26, 64);
-				arb.asj = Color.Black;
-				arb.ask = Color.FromArgb(255, 26, 64);
-				arb.asl = Color.White;
-				arb.asm = Color.FromArgb(0, 0, 0);
-				arb.asn = Color.FromArgb(107, 124, 255);
-				arb.aso = Color.FromArgb(49, 51, 57);
-				arb.asp = Color.FromArgb(255, 208, 44);
-				arb.asq = Color.FromArgb(255, 208, 44);
-				arb.asr = arb.asc;
-				arb.ass = Color.FromArgb(122, 122, 122);
-				arb.ast = Color.FromArgb(159, 165, 217);
-				// atb is assigned from ary twice in this branch, here and again below. ary is
+				_instance._backColor = _instance._windowBackColor;
+				_instance._borderColor = Color.FromArgb(0, 0, 0);
+				_instance._panelBorderColor = _instance._borderColor;
+				_instance._gridBackColor = Color.FromArgb(38, 41, 51);
+				_instance._headerBackColor = Color.FromArgb(27, 29, 36);
+				_instance.avv = Color.FromArgb(15, 16, 20);
+				_instance._selectedBackColor = Color.FromArgb(159, 165, 217);
+				_instance._rowBackColor = Color.FromArgb(73, 74, 80);
+				_instance._alternatingRowBackColor = Color.FromArgb(49, 51, 57);
+				_instance._highlightLineColor = Color.FromArgb(96, 97, 102);
+				_instance._shadowLineColor = Color.FromArgb(0, 0, 0);
+				_instance.avz = Color.FromArgb(127, 128, 130);
+				_instance.ash = Color.White;
+				_instance.asi = Color.FromArgb(255, 26, 64);
+				_instance.asj = Color.Black;
+				_instance.ask = Color.FromArgb(255, 26, 64);
+				_instance.asl = Color.White;
+				_instance.asm = Color.FromArgb(0, 0, 0);
+				_instance.asn = Color.FromArgb(107, 124, 255);
+				_instance.aso = Color.FromArgb(49, 51, 57);
+				_instance._currencyPairTextColor = Color.FromArgb(255, 208, 44);
+				_instance._selectedCurrencyPairTextColor = Color.FromArgb(255, 208, 44);
+				_instance._splitterLineColor = _instance._borderColor;
+				_instance._splitterShadowColor = Color.FromArgb(122, 122, 122);
+				_instance.ast = Color.FromArgb(159, 165, 217);
+				// _selectedTextColor is assigned from _textColor twice in this branch, here and again below. _textColor is
 				// already set at both points, so both give the same result.
-				arb.atb = arb.ary;
-				// A new brush is created on every call to axs(). The brush from any earlier call
+				_instance._selectedTextColor = _instance._textColor;
+				// A new brush is created on every call to ApplyTheme(). The brush from any earlier call
 				// is replaced without being disposed.
-				arb.awa = new SolidBrush(Color.White);
-				arb.asu = Color.FromArgb(205, 205, 205);
-				arb.asv = Color.Black;
-				arb.asw = Color.Black;
-				arb.asx = Color.FromArgb(148, 77, 77);
-				arb.asy = Color.Black;
-				arb.asz = Color.Black;
-				arb.ata = Color.FromArgb(132, 145, 105);
-				arb.atb = arb.ary;
-				arb.atc = Color.FromArgb(204, 208, 238);
+				_instance._sortGlyphBrush = new SolidBrush(Color.White);
+				_instance.asu = Color.FromArgb(205, 205, 205);
+				_instance._buyTextColor = Color.Black;
+				_instance.asw = Color.Black;
+				_instance.asx = Color.FromArgb(148, 77, 77);
+				_instance._sellTextColor = Color.Black;
+				_instance.asz = Color.Black;
+				_instance.ata = Color.FromArgb(132, 145, 105);
+				_instance._selectedTextColor = _instance._textColor;
+				_instance._selectedItemBackColor = Color.FromArgb(204, 208, 238);
 				// The three image lists hold 11 entries in parallel order: normal, hover, then
 				// click. Resource 11 sits in the fourth slot, between 3 and 4. A caller indexing
 				// by position relies on this order being the same across the three lists and
 				// across both themes.
-				arb.awl = new List<Image>();
-				arb.awl.Add(Resources._1_blue);
-				arb.awl.Add(Resources._2_blue);
-				arb.awl.Add(Resources._3_blue);
-				arb.awl.Add(Resources._11_blue);
-				arb.awl.Add(Resources._4_blue);
-				arb.awl.Add(Resources._5_blue);
-				arb.awl.Add(Resources._6_blue);
-				arb.awl.Add(Resources._7_blue);
-				arb.awl.Add(Resources._8_blue);
-				arb.awl.Add(Resources._9_blue);
-				arb.awl.Add(Resources._10_blue);
-				arb.awn = new List<Image>();
-				arb.awn.Add(Resources._1_hover_blue);
-				arb.awn.Add(Resources._2_hover_blue);
-				arb.awn.Add(Resources._3_hover_blue);
-				arb.awn.Add(Resources._11_hover_blue);
-				arb.awn.Add(Resources._4_hover_blue);
-				arb.awn.Add(Resources._5_hover_blue);
-				arb.awn.Add(Resources._6_hover_blue);
-				arb.awn.Add(Resources._7_hover_blue);
-				arb.awn.Add(Resources._8_hover_blue);
-				arb.awn.Add(Resources._9_hover_blue);
-				arb.awn.Add(Resources._10_hover_blue);
-				arb.awm = new List<Image>();
-				arb.awm.Add(Resources._1_click_blue);
-				arb.awm.Add(Resources._2_click_blue);
-				arb.awm.Add(Resources._3_click_blue);
-				arb.awm.Add(Resources._11_click_blue);
-				arb.awm.Add(Resources._4_click_blue);
-				arb.awm.Add(Resources._5_click_blue);
-				arb.awm.Add(Resources._6_click_blue);
-				arb.awm.Add(Resources._7_click_blue);
-				arb.awm.Add(Resources._8_click_blue);
-				arb.awm.Add(Resources._9_click_blue);
-				arb.awm.Add(Resources._10_click_blue);
-				arb.atg = Color.FromArgb(0, 0, 0);
-				arb.ath = Color.FromArgb(76, 76, 76);
-				arb.ati = Color.FromArgb(38, 38, 38);
-				arb.atj = Color.FromArgb(51, 51, 51);
-				arb.atk = Color.FromArgb(112, 112, 112);
-				arb.atl = Color.FromArgb(81, 81, 81);
-				arb.atm = Color.FromArgb(38, 41, 51);
-				arb.atn = Color.FromArgb(255, 255, 255);
-				arb.ato = Color.FromArgb(91, 92, 96);
-				arb.atp = Color.FromArgb(27, 29, 36);
-				arb.atq = Color.FromArgb(12, 13, 14);
-				arb.atr = Color.FromArgb(94, 94, 94);
-				arb.awo = Color.FromArgb(73, 74, 77);
-				arb.awp = Color.FromArgb(0, 0, 0);
-				arb.atu = Color.FromArgb(242, 242, 242);
-				arb.atv = Color.FromArgb(193, 193, 193);
-				arb.awq = arb.asc;
-				arb.awr = Color.FromArgb(127, 128, 133);
-				arb.aws = Color.FromArgb(255, 255, 255);
-				arb.awt = Color.FromArgb(180, 180, 180);
-				arb.atz = Color.FromArgb(131, 137, 153);
-				arb.aty = Color.FromArgb(184, 187, 196);
-				arb.atx = Color.FromArgb(131, 137, 153);
-				arb.atw = Color.FromArgb(184, 187, 196);
-				arb.aua = Color.FromArgb(255, 102, 0);
-				arb.aub = Color.FromArgb(255, 255, 255);
-				arb.auc = Color.FromArgb(255, 0, 72);
-				arb.auk = Color.FromArgb(18, 18, 19);
-				arb.aul = Color.FromArgb(124, 125, 128);
-				arb.aum = Color.FromArgb(45, 45, 46);
-				arb.aun = Color.FromArgb(229, 229, 229);
+				_instance._toolbarImages = new List<Image>();
+				_instance._toolbarImages.Add(Resources._1_blue);
+				_instance._toolbarImages.Add(Resources._2_blue);
+				_instance._toolbarImages.Add(Resources._3_blue);
+				_instance._toolbarImages.Add(Resources._11_blue);
+				_instance._toolbarImages.Add(Resources._4_blue);
+				_instance._toolbarImages.Add(Resources._5_blue);
+				_instance._toolbarImages.Add(Resources._6_blue);
+				_instance._toolbarImages.Add(Resources._7_blue);
+				_instance._toolbarImages.Add(Resources._8_blue);
+				_instance._toolbarImages.Add(Resources._9_blue);
+				_instance._toolbarImages.Add(Resources._10_blue);
+				_instance._toolbarHoverImages = new List<Image>();
+				_instance._toolbarHoverImages.Add(Resources._1_hover_blue);
+				_instance._toolbarHoverImages.Add(Resources._2_hover_blue);
+				_instance._toolbarHoverImages.Add(Resources._3_hover_blue);
+				_instance._toolbarHoverImages.Add(Resources._11_hover_blue);
+				_instance._toolbarHoverImages.Add(Resources._4_hover_blue);
+				_instance._toolbarHoverImages.Add(Resources._5_hover_blue);
+				_instance._toolbarHoverImages.Add(Resources._6_hover_blue);
+				_instance._toolbarHoverImages.Add(Resources._7_hover_blue);
+				_instance._toolbarHoverImages.Add(Resources._8_hover_blue);
+				_instance._toolbarHoverImages.Add(Resources._9_hover_blue);
+				_instance._toolbarHoverImages.Add(Resources._10_hover_blue);
+				_instance._toolbarClickImages = new List<Image>();
+				_instance._toolbarClickImages.Add(Resources._1_click_blue);
+				_instance._toolbarClickImages.Add(Resources._2_click_blue);
+				_instance._toolbarClickImages.Add(Resources._3_click_blue);
+				_instance._toolbarClickImages.Add(Resources._11_click_blue);
+				_instance._toolbarClickImages.Add(Resources._4_click_blue);
+				_instance._toolbarClickImages.Add(Resources._5_click_blue);
+				_instance._toolbarClickImages.Add(Resources._6_click_blue);
+				_instance._toolbarClickImages.Add(Resources._7_click_blue);
+				_instance._toolbarClickImages.Add(Resources._8_click_blue);
+				_instance._toolbarClickImages.Add(Resources._9_click_blue);
+				_instance._toolbarClickImages.Add(Resources._10_click_blue);
+				_instance._activeFrameOuterLineColor = Color.FromArgb(0, 0, 0);
+				_instance._activeFrameMiddleLineColor = Color.FromArgb(76, 76, 76);
+				_instance._activeFrameColor = Color.FromArgb(38, 38, 38);
+				_instance._inactiveFrameOuterLineColor = Color.FromArgb(51, 51, 51);
+				_instance._inactiveFrameMiddleLineColor = Color.FromArgb(112, 112, 112);
+				_instance._inactiveFrameColor = Color.FromArgb(81, 81, 81);
+				_instance.atm = Color.FromArgb(38, 41, 51);
+				_instance._frameTitleTextColor = Color.FromArgb(255, 255, 255);
+				_instance.ato = Color.FromArgb(91, 92, 96);
+				_instance.atp = Color.FromArgb(27, 29, 36);
+				_instance.atq = Color.FromArgb(12, 13, 14);
+				_instance.atr = Color.FromArgb(94, 94, 94);
+				_instance._toolbarLine1Color = Color.FromArgb(73, 74, 77);
+				_instance._toolbarLine2Color = Color.FromArgb(0, 0, 0);
+				_instance.atu = Color.FromArgb(242, 242, 242);
+				_instance.atv = Color.FromArgb(193, 193, 193);
+				_instance._tabBarBorderLineColor = _instance._borderColor;
+				_instance._tabBarBorderFillColor = Color.FromArgb(127, 128, 133);
+				_instance._selectedTabTextColor = Color.FromArgb(255, 255, 255);
+				_instance._tabTextColor = Color.FromArgb(180, 180, 180);
+				_instance.atz = Color.FromArgb(131, 137, 153);
+				_instance.aty = Color.FromArgb(184, 187, 196);
+				_instance.atx = Color.FromArgb(131, 137, 153);
+				_instance.atw = Color.FromArgb(184, 187, 196);
+				_instance._noteTextColor = Color.FromArgb(255, 102, 0);
+				_instance.aub = Color.FromArgb(255, 255, 255);
+				_instance.auc = Color.FromArgb(255, 0, 72);
+				_instance.auk = Color.FromArgb(18, 18, 19);
+				_instance.aul = Color.FromArgb(124, 125, 128);
+				_instance._chartBackColor = Color.FromArgb(45, 45, 46);
+				_instance._currentPriceTextColor = Color.FromArgb(229, 229, 229);
 				// The four-argument FromArgb takes alpha first. 230 and 190 make these colours
 				// partly transparent, while 255 makes a colour opaque.
-				arb.auo = Color.FromArgb(230, 255, 153, 0);
-				arb.aup = Color.FromArgb(255, 229, 229, 229);
-				arb.auq = Color.FromArgb(255, 45, 45, 46);
-				arb.aux = Color.FromArgb(255, 229, 229, 229);
-				arb.ava = Color.FromArgb(255, 45, 45, 46);
-				arb.avb = Color.FromArgb(255, 229, 229, 229);
-				arb.avc = Color.FromArgb(255, 45, 45, 46);
-				arb.avd = Color.FromArgb(255, 229, 229, 229);
-				arb.aur = Color.FromArgb(204, 122, 0);
-				arb.aus = Color.FromArgb(190, 229, 229, 229);
-				arb.aut = Color.FromArgb(0, 0, 0);
-				arb.auu = Color.FromArgb(255, 0, 0, 0);
-				arb.auv = Color.FromArgb(190, 229, 229, 229);
-				arb.auw = Color.FromArgb(0, 0, 0);
-				arb.auy = Color.FromArgb(0, 0, 0);
-				arb.auz = Color.FromArgb(255, 255, 255);
-				arb.ave = Color.FromArgb(127, 128, 130);
-				arb.avf = Color.FromArgb(255, 255, 255);
-				arb.avg = Color.FromArgb(176, 176, 176);
-				arb.axb = Color.FromArgb(173, 174, 179);
-				arb.axc = Color.FromArgb(255, 255, 255);
-				arb.axd = Color.FromArgb(107, 124, 255);
-				arb.axe = Color.FromArgb(159, 165, 217);
-				arb.axf = Color.FromArgb(107, 124, 255);
-				arb.axg = Color.FromArgb(159, 165, 217);
-				arb.axh = Color.FromArgb(159, 165, 217);
-				arb.axi = Color.FromArgb(255, 255, 255);
-				arb.axj = Color.FromArgb(0, 0, 0);
-				arb.axk = Color.FromArgb(153, 153, 153);
-				arb.axl = Color.FromArgb(255, 255, 255);
-				arb.axm = Color.FromArgb(0, 0, 0);
-				arb.axn = Color.FromArgb(0, 0, 0);
-				arb.axo = Color.FromArgb(223, 223, 223);
-				arb.aud = Color.FromArgb(153, 153, 153);
-				arb.awz = Color.FromArgb(255, 26, 64);
-				arb.awy = Color.FromArgb(0, 0, 0);
+				_instance.auo = Color.FromArgb(230, 255, 153, 0);
+				_instance.aup = Color.FromArgb(255, 229, 229, 229);
+				_instance.auq = Color.FromArgb(255, 45, 45, 46);
+				_instance.aux = Color.FromArgb(255, 229, 229, 229);
+				_instance.ava = Color.FromArgb(255, 45, 45, 46);
+				_instance.avb = Color.FromArgb(255, 229, 229, 229);
+				_instance.avc = Color.FromArgb(255, 45, 45, 46);
+				_instance.avd = Color.FromArgb(255, 229, 229, 229);
+				_instance.aur = Color.FromArgb(204, 122, 0);
+				_instance.aus = Color.FromArgb(190, 229, 229, 229);
+				_instance.aut = Color.FromArgb(0, 0, 0);
+				_instance.auu = Color.FromArgb(255, 0, 0, 0);
+				_instance.auv = Color.FromArgb(190, 229, 229, 229);
+				_instance.auw = Color.FromArgb(0, 0, 0);
+				_instance.auy = Color.FromArgb(0, 0, 0);
+				_instance.auz = Color.FromArgb(255, 255, 255);
+				_instance._zoomBarBackColor = Color.FromArgb(127, 128, 130);
+				_instance.avf = Color.FromArgb(255, 255, 255);
+				_instance.avg = Color.FromArgb(176, 176, 176);
+				_instance.axb = Color.FromArgb(173, 174, 179);
+				_instance.axc = Color.FromArgb(255, 255, 255);
+				_instance.axd = Color.FromArgb(107, 124, 255);
+				_instance.axe = Color.FromArgb(159, 165, 217);
+				_instance.axf = Color.FromArgb(107, 124, 255);
+				_instance.axg = Color.FromArgb(159, 165, 217);
+				_instance.axh = Color.FromArgb(159, 165, 217);
+				_instance.axi = Color.FromArgb(255, 255, 255);
+				_instance.axj = Color.FromArgb(0, 0, 0);
+				_instance.axk = Color.FromArgb(153, 153, 153);
+				_instance.axl = Color.FromArgb(255, 255, 255);
+				_instance.axm = Color.FromArgb(0, 0, 0);
+				_instance.axn = Color.FromArgb(0, 0, 0);
+				_instance.axo = Color.FromArgb(223, 223, 223);
+				_instance.aud = Color.FromArgb(153, 153, 153);
+				_instance.awz = Color.FromArgb(255, 26, 64);
+				_instance.awy = Color.FromArgb(0, 0, 0);
 			}
 			if (themeIndex == 1)
 			{
-				arb.ars = Color.FromArgb(199, 220, 255);
-				arb.art = Color.FromArgb(153, 153, 152);
-				arb.awb = Color.FromArgb(254, 254, 254);
-				arb.awc = Color.FromArgb(229, 229, 229);
-				arb.awd = Color.FromArgb(242, 242, 242);
-				arb.awe = Resources.toolbar_hover_white;
-				arb.awh = Resources.toolbar_click_white;
-				arb.awf = Resources.toolbar_Lefthover_white;
-				arb.awg = Resources.toolbar_Righthover_white;
-				arb.awi = Resources.toolbar_click_left_white;
-				arb.awj = Resources.toolbar_click_right_white;
-				arb.avr = Resources.magnet_white;
-				arb.avs = Resources.magnet_click_white;
-				arb.awk = Color.FromArgb(153, 153, 153);
-				arb.arx = Color.FromArgb(239, 239, 239);
-				arb.ary = Color.Black;
-				arb.arw = Color.FromArgb(255, 76, 126);
-				arb.arv = Color.FromArgb(76, 126, 255);
-				arb.ase = Color.FromArgb(239, 239, 239);
-				arb.asd = Color.FromArgb(131, 137, 153);
-				arb.asc = Color.FromArgb(131, 137, 153);
-				arb.avt = Color.FromArgb(237, 239, 242);
-				arb.avu = Color.FromArgb(212, 214, 220);
-				arb.avv = Color.FromArgb(194, 197, 205);
-				arb.avy = Color.FromArgb(199, 220, 255);
-				arb.avw = Color.White;
-				arb.avx = Color.FromArgb(219, 225, 235);
+				_instance.ars = Color.FromArgb(199, 220, 255);
+				_instance.art = Color.FromArgb(153, 153, 152);
+				_instance.awb = Color.FromArgb(254, 254, 254);
+				_instance.awc = Color.FromArgb(229, 229, 229);
+				_instance.awd = Color.FromArgb(242, 242, 242);
+				_instance._toolbarHoverImage = Resources.toolbar_hover_white;
+				_instance._toolbarClickImage = Resources.toolbar_click_white;
+				_instance._toolbarLeftHoverImage = Resources.toolbar_Lefthover_white;
+				_instance._toolbarRightHoverImage = Resources.toolbar_Righthover_white;
+				_instance._toolbarLeftClickImage = Resources.toolbar_click_left_white;
+				_instance._toolbarRightClickImage = Resources.toolbar_click_right_white;
+				_instance._magnetOffImage = Resources.magnet_white;
+				_instance._magnetOnImage = Resources.magnet_click_white;
+				_instance._toolbarBorderColor = Color.FromArgb(153, 153, 153);
+				_instance._windowBackColor = Color.FromArgb(239, 239, 239);
+				_instance._textColor = Color.Black;
+				_instance.arw = Color.FromArgb(255, 76, 126);
+				_instance._accentColor = Color.FromArgb(76, 126, 255);
+				_instance._backColor = Color.FromArgb(239, 239, 239);
+				_instance._panelBorderColor = Color.FromArgb(131, 137, 153);
+				_instance._borderColor = Color.FromArgb(131, 137, 153);
+				_instance._gridBackColor = Color.FromArgb(237, 239, 242);
+				_instance._headerBackColor = Color.FromArgb(212, 214, 220);
+				_instance.avv = Color.FromArgb(194, 197, 205);
+				_instance._selectedBackColor = Color.FromArgb(199, 220, 255);
+				_instance._rowBackColor = Color.White;
+				_instance._alternatingRowBackColor = Color.FromArgb(219, 225, 235);
 				// In the light theme avz, ato and atp are aliases, copied by value from colours
 				// set earlier in this branch. They must stay after their source assignments.
-				arb.avz = arb.avu;
-				arb.asf = Color.FromArgb(242, 243, 245);
-				arb.asg = Color.FromArgb(131, 157, 153);
-				arb.ash = Color.FromArgb(0, 0, 0);
-				arb.asi = Color.FromArgb(229, 11, 48);
-				arb.asj = Color.FromArgb(0, 0, 0);
-				arb.ask = Color.FromArgb(229, 11, 48);
-				arb.asl = Color.Black;
-				arb.asm = Color.FromArgb(170, 170, 170);
-				arb.asn = Color.FromArgb(136, 136, 136);
-				arb.aso = Color.FromArgb(255, 255, 255);
-				arb.asp = Color.FromArgb(37, 76, 145);
-				arb.asq = Color.FromArgb(255, 132, 25);
-				arb.asr = Color.FromArgb(191, 191, 191);
-				arb.ass = Color.FromArgb(253, 253, 253);
-				arb.ast = Color.FromArgb(205, 205, 205);
-				arb.asv = Color.Black;
-				arb.asw = Color.Black;
-				arb.asx = Color.FromArgb(148, 77, 77);
-				arb.asy = Color.Black;
-				arb.asz = Color.Black;
-				arb.ata = Color.FromArgb(132, 145, 105);
-				arb.atc = Color.FromArgb(199, 220, 255);
-				arb.awa = new SolidBrush(Color.FromArgb(77, 80, 89));
-				arb.asu = Color.FromArgb(153, 153, 153);
-				arb.awl = new List<Image>();
-				arb.awl.Add(Resources._1_white);
-				arb.awl.Add(Resources._2_white);
-				arb.awl.Add(Resources._3_white);
-				arb.awl.Add(Resources._11_white);
-				arb.awl.Add(Resources._4_white);
-				arb.awl.Add(Resources._5_white);
-				arb.awl.Add(Resources._6_white);
-				arb.awl.Add(Resources._7_white);
-				arb.awl.Add(Resources._8_white);
-				arb.awl.Add(Resources._9_white);
-				arb.awl.Add(Resources._10_white);
-				arb.awn = new List<Image>();
-				arb.awn.Add(Resources._1_hover_white);
-				arb.awn.Add(Resources._2_hover_white);
-				arb.awn.Add(Resources._3_hover_white);
-				arb.awn.Add(Resources._11_hover_white);
-				arb.awn.Add(Resources._4_hover_white);
-				arb.awn.Add(Resources._5_hover_white);
-				arb.awn.Add(Resources._6_hover_white);
-				arb.awn.Add(Resources._7_hover_white);
-				arb.awn.Add(Resources._8_hover_white);
-				arb.awn.Add(Resources._9_hover_white);
-				arb.awn.Add(Resources._10_hover_white);
-				arb.awm = new List<Image>();
-				arb.awm.Add(Resources._1_click_white);
-				arb.awm.Add(Resources._2_click_white);
-				arb.awm.Add(Resources._3_click_white);
-				arb.awm.Add(Resources._11_click_white);
-				arb.awm.Add(Resources._4_click_white);
-				arb.awm.Add(Resources._5_click_white);
-				arb.awm.Add(Resources._6_click_white);
-				arb.awm.Add(Resources._7_click_white);
-				arb.awm.Add(Resources._8_click_white);
-				arb.awm.Add(Resources._9_click_white);
-				arb.awm.Add(Resources._10_click_white);
-				arb.atg = Color.FromArgb(79, 83, 89);
-				arb.ath = Color.FromArgb(212, 214, 219);
-				arb.ati = Color.FromArgb(136, 139, 146);
-				arb.atj = Color.FromArgb(131, 134, 138);
-				arb.atk = Color.FromArgb(212, 214, 219);
-				arb.atl = Color.FromArgb(171, 174, 178);
-				arb.atm = Color.FromArgb(237, 239, 242);
-				arb.atn = Color.FromArgb(255, 255, 255);
-				arb.ato = arb.arx;
-				arb.atp = arb.avu;
-				arb.atq = Color.FromArgb(204, 204, 204);
-				arb.atr = Color.FromArgb(255, 255, 255);
-				arb.awo = Color.FromArgb(255, 255, 255);
-				arb.awp = Color.FromArgb(0, 0, 0);
-				arb.atu = Color.FromArgb(249, 249, 249);
-				arb.atv = Color.FromArgb(237, 237, 237);
-				arb.awq = arb.asc;
-				arb.awr = Color.FromArgb(237, 237, 240);
-				arb.aws = Color.FromArgb(0, 0, 0);
-				arb.awt = Color.FromArgb(41, 41, 41);
-				arb.atz = Color.FromArgb(170, 170, 170);
-				arb.aty = Color.FromArgb(203, 203, 203);
-				arb.atx = Color.FromArgb(170, 170, 170);
-				arb.atw = Color.FromArgb(203, 203, 203);
-				arb.aua = Color.FromArgb(255, 102, 0);
-				arb.aub = Color.FromArgb(0, 0, 0);
-				arb.auc = Color.FromArgb(76, 126, 255);
-				arb.auk = Color.FromArgb(247, 247, 247);
-				arb.aul = Color.FromArgb(255, 255, 255);
-				arb.aum = Color.FromArgb(255, 240, 240, 242);
-				arb.aun = Color.FromArgb(255, 0, 0, 0);
-				arb.auo = Color.FromArgb(255, 255, 153, 0);
-				arb.aup = Color.FromArgb(255, 0, 0, 0);
-				arb.auq = Color.FromArgb(255, 240, 240, 242);
-				arb.aux = Color.FromArgb(255, 0, 0, 0);
-				arb.ava = Color.FromArgb(255, 240, 240, 242);
-				arb.avb = Color.FromArgb(255, 0, 0, 0);
-				arb.avc = Color.FromArgb(255, 240, 240, 242);
-				arb.avd = Color.FromArgb(255, 0, 0, 0);
-				arb.aur = Color.FromArgb(255, 204, 122, 0);
-				arb.aus = Color.FromArgb(255, 193, 200, 212);
-				arb.aut = Color.FromArgb(255, 0, 0, 0);
-				arb.auu = Color.FromArgb(255, 131, 137, 153);
-				arb.auv = Color.FromArgb(255, 193, 200, 212);
-				arb.auw = Color.FromArgb(255, 0, 0, 0);
-				arb.auy = Color.FromArgb(255, 131, 137, 153);
-				arb.auz = Color.FromArgb(255, 255, 255, 255);
-				arb.ave = Color.FromArgb(212, 214, 220);
-				arb.avf = Color.FromArgb(0, 0, 0);
-				arb.avg = Color.FromArgb(0, 0, 0);
-				arb.axb = Color.FromArgb(237, 239, 242);
-				arb.axc = Color.FromArgb(255, 255, 255);
-				arb.axd = Color.FromArgb(107, 164, 255);
-				arb.axe = Color.FromArgb(199, 220, 255);
-				arb.axf = Color.FromArgb(107, 164, 255);
-				arb.axg = Color.FromArgb(199, 220, 255);
-				arb.axh = Color.FromArgb(199, 220, 255);
-				arb.axi = Color.FromArgb(255, 255, 255);
-				// atb copies ary, and ary is set earlier in this branch to black.
-				arb.atb = arb.ary;
-				arb.axj = Color.FromArgb(0, 0, 0);
-				arb.axk = Color.FromArgb(172, 168, 153);
-				arb.axl = Color.FromArgb(255, 255, 255);
-				arb.axm = Color.FromArgb(0, 0, 0);
-				arb.axn = Color.FromArgb(0, 0, 0);
-				arb.axo = Color.FromArgb(255, 255, 255);
-				arb.aud = Color.FromArgb(153, 153, 153);
-				arb.awz = Color.FromArgb(229, 11, 48);
-				arb.awy = Color.FromArgb(0, 0, 0);
+				_instance.avz = _instance._headerBackColor;
+				_instance._highlightLineColor = Color.FromArgb(242, 243, 245);
+				_instance._shadowLineColor = Color.FromArgb(131, 157, 153);
+				_instance.ash = Color.FromArgb(0, 0, 0);
+				_instance.asi = Color.FromArgb(229, 11, 48);
+				_instance.asj = Color.FromArgb(0, 0, 0);
+				_instance.ask = Color.FromArgb(229, 11, 48);
+				_instance.asl = Color.Black;
+				_instance.asm = Color.FromArgb(170, 170, 170);
+				_instance.asn = Color.FromArgb(136, 136, 136);
+				_instance.aso = Color.FromArgb(255, 255, 255);
+				_instance._currencyPairTextColor = Color.FromArgb(37, 76, 145);
+				_instance._selectedCurrencyPairTextColor = Color.FromArgb(255, 132, 25);
+				_instance._splitterLineColor = Color.FromArgb(191, 191, 191);
+				_instance._splitterShadowColor = Color.FromArgb(253, 253, 253);
+				_instance.ast = Color.FromArgb(205, 205, 205);
+				_instance._buyTextColor = Color.Black;
+				_instance.asw = Color.Black;
+				_instance.asx = Color.FromArgb(148, 77, 77);
+				_instance._sellTextColor = Color.Black;
+				_instance.asz = Color.Black;
+				_instance.ata = Color.FromArgb(132, 145, 105);
+				_instance._selectedItemBackColor = Color.FromArgb(199, 220, 255);
+				_instance._sortGlyphBrush = new SolidBrush(Color.FromArgb(77, 80, 89));
+				_instance.asu = Color.FromArgb(153, 153, 153);
+				_instance._toolbarImages = new List<Image>();
+				_instance._toolbarImages.Add(Resources._1_white);
+				_instance._toolbarImages.Add(Resources._2_white);
+				_instance._toolbarImages.Add(Resources._3_white);
+				_instance._toolbarImages.Add(Resources._11_white);
+				_instance._toolbarImages.Add(Resources._4_white);
+				_instance._toolbarImages.Add(Resources._5_white);
+				_instance._toolbarImages.Add(Resources._6_white);
+				_instance._toolbarImages.Add(Resources._7_white);
+				_instance._toolbarImages.Add(Resources._8_white);
+				_instance._toolbarImages.Add(Resources._9_white);
+				_instance._toolbarImages.Add(Resources._10_white);
+				_instance._toolbarHoverImages = new List<Image>();
+				_instance._toolbarHoverImages.Add(Resources._1_hover_white);
+				_instance._toolbarHoverImages.Add(Resources._2_hover_white);
+				_instance._toolbarHoverImages.Add(Resources._3_hover_white);
+				_instance._toolbarHoverImages.Add(Resources._11_hover_white);
+				_instance._toolbarHoverImages.Add(Resources._4_hover_white);
+				_instance._toolbarHoverImages.Add(Resources._5_hover_white);
+				_instance._toolbarHoverImages.Add(Resources._6_hover_white);
+				_instance._toolbarHoverImages.Add(Resources._7_hover_white);
+				_instance._toolbarHoverImages.Add(Resources._8_hover_white);
+				_instance._toolbarHoverImages.Add(Resources._9_hover_white);
+				_instance._toolbarHoverImages.Add(Resources._10_hover_white);
+				_instance._toolbarClickImages = new List<Image>();
+				_instance._toolbarClickImages.Add(Resources._1_click_white);
+				_instance._toolbarClickImages.Add(Resources._2_click_white);
+				_instance._toolbarClickImages.Add(Resources._3_click_white);
+				_instance._toolbarClickImages.Add(Resources._11_click_white);
+				_instance._toolbarClickImages.Add(Resources._4_click_white);
+				_instance._toolbarClickImages.Add(Resources._5_click_white);
+				_instance._toolbarClickImages.Add(Resources._6_click_white);
+				_instance._toolbarClickImages.Add(Resources._7_click_white);
+				_instance._toolbarClickImages.Add(Resources._8_click_white);
+				_instance._toolbarClickImages.Add(Resources._9_click_white);
+				_instance._toolbarClickImages.Add(Resources._10_click_white);
+				_instance._activeFrameOuterLineColor = Color.FromArgb(79, 83, 89);
+				_instance._activeFrameMiddleLineColor = Color.FromArgb(212, 214, 219);
+				_instance._activeFrameColor = Color.FromArgb(136, 139, 146);
+				_instance._inactiveFrameOuterLineColor = Color.FromArgb(131, 134, 138);
+				_instance._inactiveFrameMiddleLineColor = Color.FromArgb(212, 214, 219);
+				_instance._inactiveFrameColor = Color.FromArgb(171, 174, 178);
+				_instance.atm = Color.FromArgb(237, 239, 242);
+				_instance._frameTitleTextColor = Color.FromArgb(255, 255, 255);
+				_instance.ato = _instance._windowBackColor;
+				_instance.atp = _instance._headerBackColor;
+				_instance.atq = Color.FromArgb(204, 204, 204);
+				_instance.atr = Color.FromArgb(255, 255, 255);
+				_instance._toolbarLine1Color = Color.FromArgb(255, 255, 255);
+				_instance._toolbarLine2Color = Color.FromArgb(0, 0, 0);
+				_instance.atu = Color.FromArgb(249, 249, 249);
+				_instance.atv = Color.FromArgb(237, 237, 237);
+				_instance._tabBarBorderLineColor = _instance._borderColor;
+				_instance._tabBarBorderFillColor = Color.FromArgb(237, 237, 240);
+				_instance._selectedTabTextColor = Color.FromArgb(0, 0, 0);
+				_instance._tabTextColor = Color.FromArgb(41, 41, 41);
+				_instance.atz = Color.FromArgb(170, 170, 170);
+				_instance.aty = Color.FromArgb(203, 203, 203);
+				_instance.atx = Color.FromArgb(170, 170, 170);
+				_instance.atw = Color.FromArgb(203, 203, 203);
+				_instance._noteTextColor = Color.FromArgb(255, 102, 0);
+				_instance.aub = Color.FromArgb(0, 0, 0);
+				_instance.auc = Color.FromArgb(76, 126, 255);
+				_instance.auk = Color.FromArgb(247, 247, 247);
+				_instance.aul = Color.FromArgb(255, 255, 255);
+				_instance._chartBackColor = Color.FromArgb(255, 240, 240, 242);
+				_instance._currentPriceTextColor = Color.FromArgb(255, 0, 0, 0);
+				_instance.auo = Color.FromArgb(255, 255, 153, 0);
+				_instance.aup = Color.FromArgb(255, 0, 0, 0);
+				_instance.auq = Color.FromArgb(255, 240, 240, 242);
+				_instance.aux = Color.FromArgb(255, 0, 0, 0);
+				_instance.ava = Color.FromArgb(255, 240, 240, 242);
+				_instance.avb = Color.FromArgb(255, 0, 0, 0);
+				_instance.avc = Color.FromArgb(255, 240, 240, 242);
+				_instance.avd = Color.FromArgb(255, 0, 0, 0);
+				_instance.aur = Color.FromArgb(255, 204, 122, 0);
+				_instance.aus = Color.FromArgb(255, 193, 200, 212);
+				_instance.aut = Color.FromArgb(255, 0, 0, 0);
+				_instance.auu = Color.FromArgb(255, 131, 137, 153);
+				_instance.auv = Color.FromArgb(255, 193, 200, 212);
+				_instance.auw = Color.FromArgb(255, 0, 0, 0);
+				_instance.auy = Color.FromArgb(255, 131, 137, 153);
+				_instance.auz = Color.FromArgb(255, 255, 255, 255);
+				_instance._zoomBarBackColor = Color.FromArgb(212, 214, 220);
+				_instance.avf = Color.FromArgb(0, 0, 0);
+				_instance.avg = Color.FromArgb(0, 0, 0);
+				_instance.axb = Color.FromArgb(237, 239, 242);
+				_instance.axc = Color.FromArgb(255, 255, 255);
+				_instance.axd = Color.FromArgb(107, 164, 255);
+				_instance.axe = Color.FromArgb(199, 220, 255);
+				_instance.axf = Color.FromArgb(107, 164, 255);
+				_instance.axg = Color.FromArgb(199, 220, 255);
+				_instance.axh = Color.FromArgb(199, 220, 255);
+				_instance.axi = Color.FromArgb(255, 255, 255);
+				// _selectedTextColor copies _textColor, and _textColor is set earlier in this branch to black.
+				_instance._selectedTextColor = _instance._textColor;
+				_instance.axj = Color.FromArgb(0, 0, 0);
+				_instance.axk = Color.FromArgb(172, 168, 153);
+				_instance.axl = Color.FromArgb(255, 255, 255);
+				_instance.axm = Color.FromArgb(0, 0, 0);
+				_instance.axn = Color.FromArgb(0, 0, 0);
+				_instance.axo = Color.FromArgb(255, 255, 255);
+				_instance.aud = Color.FromArgb(153, 153, 153);
+				_instance.awz = Color.FromArgb(229, 11, 48);
+				_instance.awy = Color.FromArgb(0, 0, 0);
 			}
 		}
 
 		/// <summary>
-		/// Set by axs() from CommonUtility.IsSummerTime for the current date. The setter lets callers override that
-		/// result until the next axs() call.
+		/// Set by ApplyTheme() from CommonUtility.IsSummerTime for the current date. The setter lets callers override that
+		/// result until the next ApplyTheme() call.
 		/// </summary>
-		public bool bzg
+		public bool IsSummerTime
 		{
-			get { return avq; }
-			set { avq = value; }
+			get { return _isSummerTime; }
+			set { _isSummerTime = value; }
 		}
 
 		public string bzh
@@ -682,73 +682,73 @@ namespace Penguin.AppCode
 
 		public Color bzk => art;
 
-		public SolidBrush bzl => awa;
+		public SolidBrush SortGlyphBrush => _sortGlyphBrush;
 
-		public Font bzm => ard;
+		public Font BaseFont => _baseFont;
 
 		/// <summary>
-		/// Each read of bzn..bzr builds a new Font object in the base family at a fixed pixel size.
+		/// Each read of FontXSmall..FontXLarge builds a new Font object in the base family at a fixed pixel size.
 		/// Callers own the instance and should dispose it, or store it rather than reading the
 		/// property over and over.
 		/// </summary>
-		public Font bzn => new Font(ard.FontFamily, 10f, FontStyle.Regular, GraphicsUnit.Pixel, (byte)128);
+		public Font FontXSmall => new Font(_baseFont.FontFamily, 10f, FontStyle.Regular, GraphicsUnit.Pixel, (byte)128);
 
-		public Font bzo => new Font(ard.FontFamily, 12f, FontStyle.Regular, GraphicsUnit.Pixel, (byte)128);
+		public Font FontSmall => new Font(_baseFont.FontFamily, 12f, FontStyle.Regular, GraphicsUnit.Pixel, (byte)128);
 
-		public Font bzp => new Font(ard.FontFamily, 14f, FontStyle.Regular, GraphicsUnit.Pixel, (byte)128);
+		public Font FontMedium => new Font(_baseFont.FontFamily, 14f, FontStyle.Regular, GraphicsUnit.Pixel, (byte)128);
 
-		public Font bzq => new Font(ard.FontFamily, 17f, FontStyle.Regular, GraphicsUnit.Pixel, (byte)128);
+		public Font FontLarge => new Font(_baseFont.FontFamily, 17f, FontStyle.Regular, GraphicsUnit.Pixel, (byte)128);
 
-		public Font bzr => new Font(ard.FontFamily, 22f, FontStyle.Regular, GraphicsUnit.Pixel, (byte)128);
+		public Font FontXLarge => new Font(_baseFont.FontFamily, 22f, FontStyle.Regular, GraphicsUnit.Pixel, (byte)128);
 
 		/// <summary>
-		/// Unlike bzn..bzr, these three copy the base font's style and leave out the character set
+		/// Unlike FontXSmall..FontXLarge, these three copy the base font's style and leave out the character set
 		/// argument. In Font's constructor that falls back to the default character set instead of
 		/// the base font's one.
 		/// </summary>
-		public Font bzs => new Font(ard.FontFamily, 11.333f, ard.Style, GraphicsUnit.Pixel);
+		public Font bzs => new Font(_baseFont.FontFamily, 11.333f, _baseFont.Style, GraphicsUnit.Pixel);
 
-		public Font bzt => new Font(ard.FontFamily, 12f, ard.Style, GraphicsUnit.Pixel);
+		public Font bzt => new Font(_baseFont.FontFamily, 12f, _baseFont.Style, GraphicsUnit.Pixel);
 
-		public Font bzu => new Font(ard.FontFamily, 10.667f, ard.Style, GraphicsUnit.Pixel);
+		public Font bzu => new Font(_baseFont.FontFamily, 10.667f, _baseFont.Style, GraphicsUnit.Pixel);
 
-		public Color bzv => asv;
+		public Color BuyTextColor => _buyTextColor;
 
 		public Color bzw => asw;
 
 		public Color bzx => asx;
 
-		public Color bzy => asy;
+		public Color SellTextColor => _sellTextColor;
 
 		public Color bzz => asz;
 
 		public Color caa => ata;
 
-		public Color cab => atc;
+		public Color SelectedItemBackColor => _selectedItemBackColor;
 
-		public Color cac => atb;
+		public Color SelectedTextColor => _selectedTextColor;
 
-		public Image cad
+		public Image MagnetOffImage
 		{
 			get
 			{
-				return avr;
+				return _magnetOffImage;
 			}
 			set
 			{
-				avr = value;
+				_magnetOffImage = value;
 			}
 		}
 
-		public Image cae
+		public Image MagnetOnImage
 		{
 			get
 			{
-				return avs;
+				return _magnetOnImage;
 			}
 			set
 			{
-				avs = value;
+				_magnetOnImage = value;
 			}
 		}
 
@@ -756,27 +756,27 @@ namespace Penguin.AppCode
 
 		public Color cag => ars;
 
-		public Color cah => arv;
+		public Color AccentColor => _accentColor;
 
 		public Color cai => arw;
 
-		public Color caj => arx;
+		public Color WindowBackColor => _windowBackColor;
 
-		public Color cak => ary;
+		public Color TextColor => _textColor;
 
-		public Color cal => asd;
+		public Color PanelBorderColor => _panelBorderColor;
 
-		public Color cam => avt;
+		public Color GridBackColor => _gridBackColor;
 
-		public Color can => avu;
+		public Color HeaderBackColor => _headerBackColor;
 
 		public Color cao => avv;
 
-		public Color cap => avw;
+		public Color RowBackColor => _rowBackColor;
 
-		public Color caq => avx;
+		public Color AlternatingRowBackColor => _alternatingRowBackColor;
 
-		public Color car => avy;
+		public Color SelectedBackColor => _selectedBackColor;
 
 		public Color cas => avz;
 
@@ -792,19 +792,19 @@ namespace Penguin.AppCode
 
 		public Color cay => aud;
 
-		public int caz => arc;
+		public int AnimationInterval => _animationInterval;
 
-		public string cba => avh;
+		public string PinFilePath => _pinFilePath;
 
 		public string cbb => avi;
 
-		public string cbc => avj;
+		public string LogFilePath => _logFilePath;
 
 		public int cbd => avk;
 
-		public Color cbe => ase;
+		public Color BackColor => _backColor;
 
-		public Color cbf => asc;
+		public Color BorderColor => _borderColor;
 
 		public Color cbg => awb;
 
@@ -812,47 +812,47 @@ namespace Penguin.AppCode
 
 		public Color cbi => awd;
 
-		public Image cbj => awe;
+		public Image ToolbarHoverImage => _toolbarHoverImage;
 
-		public Image cbk => awf;
+		public Image ToolbarLeftHoverImage => _toolbarLeftHoverImage;
 
-		public Image cbl => awg;
+		public Image ToolbarRightHoverImage => _toolbarRightHoverImage;
 
-		public Image cbm => awh;
+		public Image ToolbarClickImage => _toolbarClickImage;
 
-		public Image cbn => awi;
+		public Image ToolbarLeftClickImage => _toolbarLeftClickImage;
 
-		public Image cbo => awj;
+		public Image ToolbarRightClickImage => _toolbarRightClickImage;
 
-		public Color cbp => awk;
+		public Color ToolbarBorderColor => _toolbarBorderColor;
 
-		public List<Image> cbq => awl;
+		public List<Image> ToolbarImages => _toolbarImages;
 
-		public List<Image> cbr => awn;
+		public List<Image> ToolbarHoverImages => _toolbarHoverImages;
 
-		public List<Image> cbs => awm;
+		public List<Image> ToolbarClickImages => _toolbarClickImages;
 
-		public int cbt => awu;
+		public int ToolbarImageTop => _toolbarImageTop;
 
-		public int cbu => awv;
+		public int ToolbarButtonTop => _toolbarButtonTop;
 
-		public int cbv => aww;
+		public int ToolbarTextLeft => _toolbarTextLeft;
 
 		public bool cbw => awx;
 
-		public int cbx => axa;
+		public int ToolbarTextTop => _toolbarTextTop;
 
 		public Color cby => awy;
 
 		public Color cbz => awz;
 
-		public Color cca => asf;
+		public Color HighlightLineColor => _highlightLineColor;
 
-		public Color ccb => asg;
+		public Color ShadowLineColor => _shadowLineColor;
 
-		public Color ccc => asr;
+		public Color SplitterLineColor => _splitterLineColor;
 
-		public Color ccd => ass;
+		public Color SplitterShadowColor => _splitterShadowColor;
 
 		public Color cce => asm;
 
@@ -860,31 +860,31 @@ namespace Penguin.AppCode
 
 		public Color ccg => aso;
 
-		public Color cch => asp;
+		public Color CurrencyPairTextColor => _currencyPairTextColor;
 
-		public Color cci => asq;
+		public Color SelectedCurrencyPairTextColor => _selectedCurrencyPairTextColor;
 
 		public Size ccj => avn;
 
-		public Size cck => avo;
+		public Size WindowMinimumSize => _windowMinimumSize;
 
 		public int ccl => avp;
 
-		public Color ccm => atg;
+		public Color ActiveFrameOuterLineColor => _activeFrameOuterLineColor;
 
-		public Color ccn => ath;
+		public Color ActiveFrameMiddleLineColor => _activeFrameMiddleLineColor;
 
-		public Color cco => ati;
+		public Color ActiveFrameColor => _activeFrameColor;
 
-		public Color ccp => atj;
+		public Color InactiveFrameOuterLineColor => _inactiveFrameOuterLineColor;
 
-		public Color ccq => atk;
+		public Color InactiveFrameMiddleLineColor => _inactiveFrameMiddleLineColor;
 
-		public Color ccr => atl;
+		public Color InactiveFrameColor => _inactiveFrameColor;
 
 		public Color ccs => atm;
 
-		public Color cct => atn;
+		public Color FrameTitleTextColor => _frameTitleTextColor;
 
 		public bool ccu => ate;
 
@@ -904,21 +904,21 @@ namespace Penguin.AppCode
 
 		public bool cdc => att;
 
-		public Color cdd => awo;
+		public Color ToolbarLine1Color => _toolbarLine1Color;
 
-		public Color cde => awp;
+		public Color ToolbarLine2Color => _toolbarLine2Color;
 
 		public Color cdf => atu;
 
 		public Color cdg => atv;
 
-		public Color cdh => awq;
+		public Color TabBarBorderLineColor => _tabBarBorderLineColor;
 
-		public Color cdi => awr;
+		public Color TabBarBorderFillColor => _tabBarBorderFillColor;
 
-		public Color cdj => aws;
+		public Color SelectedTabTextColor => _selectedTabTextColor;
 
-		public Color cdk => awt;
+		public Color TabTextColor => _tabTextColor;
 
 		public Color cdl => atz;
 
@@ -928,7 +928,7 @@ namespace Penguin.AppCode
 
 		public Color cdo => atw;
 
-		public Color cdp => aua;
+		public Color NoteTextColor => _noteTextColor;
 
 		public Color cdq => aub;
 
@@ -938,9 +938,9 @@ namespace Penguin.AppCode
 
 		public Color cdt => aul;
 
-		public Color cdu => aum;
+		public Color ChartBackColor => _chartBackColor;
 
-		public Color cdv => aun;
+		public Color CurrentPriceTextColor => _currentPriceTextColor;
 
 		public Color cdw => auo;
 
@@ -960,7 +960,7 @@ namespace Penguin.AppCode
 
 		public Color cee => auz;
 
-		public Color cef => ave;
+		public Color ZoomBarBackColor => _zoomBarBackColor;
 
 		public Color ceg => aup;
 
@@ -984,109 +984,109 @@ namespace Penguin.AppCode
 		/// These read through the static instance rather than this. They return the same values as
 		/// instance fields would, because only one instance ever exists.
 		/// </summary>
-		public Color cep => arb.axb;
+		public Color cep => _instance.axb;
 
-		public Color ceq => arb.axc;
+		public Color ceq => _instance.axc;
 
-		public Color cer => arb.axd;
+		public Color cer => _instance.axd;
 
-		public Color ces => arb.axe;
+		public Color ces => _instance.axe;
 
-		public Color cet => arb.axf;
+		public Color cet => _instance.axf;
 
-		public Color ceu => arb.axg;
+		public Color ceu => _instance.axg;
 
-		public Color cev => arb.axh;
+		public Color cev => _instance.axh;
 
-		public Color cew => arb.axi;
+		public Color cew => _instance.axi;
 
-		public Color cex => arb.axj;
+		public Color cex => _instance.axj;
 
-		public Color cey => arb.axk;
+		public Color cey => _instance.axk;
 
-		public Color cez => arb.axl;
+		public Color cez => _instance.axl;
 
-		public Color cfa => arb.axm;
+		public Color cfa => _instance.axm;
 
-		public Color cfb => arb.axn;
+		public Color cfb => _instance.axn;
 
-		public Color cfc => arb.axo;
+		public Color cfc => _instance.axo;
 
-		public Color cfd => arb.aru;
+		public Color DisabledTextColor => _instance._disabledTextColor;
 
 		/// <summary>
-		/// The setters on cfe..cfj let callers change these shared colours at run time. The next
-		/// call to axs() resets them to their fixed values.
+		/// The setters on AllSettleButtonGradientTop..BuySettleButtonGradientBottom let callers change these shared colours at run time. The next
+		/// call to ApplyTheme() resets them to their fixed values.
 		/// </summary>
-		public Color cfe
+		public Color AllSettleButtonGradientTop
 		{
 			get
 			{
-				return aug;
+				return _allSettleButtonGradientTop;
 			}
 			set
 			{
-				aug = value;
+				_allSettleButtonGradientTop = value;
 			}
 		}
 
-		public Color cff
+		public Color SellSettleButtonGradientTop
 		{
 			get
 			{
-				return aue;
+				return _sellSettleButtonGradientTop;
 			}
 			set
 			{
-				aue = value;
+				_sellSettleButtonGradientTop = value;
 			}
 		}
 
-		public Color cfg
+		public Color BuySettleButtonGradientTop
 		{
 			get
 			{
-				return auf;
+				return _buySettleButtonGradientTop;
 			}
 			set
 			{
-				auf = value;
+				_buySettleButtonGradientTop = value;
 			}
 		}
 
-		public Color cfh
+		public Color AllSettleButtonGradientBottom
 		{
 			get
 			{
-				return auj;
+				return _allSettleButtonGradientBottom;
 			}
 			set
 			{
-				auj = value;
+				_allSettleButtonGradientBottom = value;
 			}
 		}
 
-		public Color cfi
+		public Color SellSettleButtonGradientBottom
 		{
 			get
 			{
-				return auh;
+				return _sellSettleButtonGradientBottom;
 			}
 			set
 			{
-				auh = value;
+				_sellSettleButtonGradientBottom = value;
 			}
 		}
 
-		public Color cfj
+		public Color BuySettleButtonGradientBottom
 		{
 			get
 			{
-				return aui;
+				return _buySettleButtonGradientBottom;
 			}
 			set
 			{
-				aui = value;
+				_buySettleButtonGradientBottom = value;
 			}
 		}
 	}

@@ -438,7 +438,7 @@ namespace Penguin.AppCode
             }
             catch (Exception e)
             {
-                CommonUtility.WriteLog(e.Message + Environment.NewLine + e.StackTrace, hy.axr().cbc);
+                CommonUtility.WriteLog(e.Message + Environment.NewLine + e.StackTrace, ThemeStore.GetInstance().LogFilePath);
             }
         }
 

@@ -10,7 +10,7 @@ namespace Penguin.AppCode
 {
     public class ib
     {
-        public static readonly string bij = hy.axr().cbb + js.bta(293930);
+        public static readonly string bij = ThemeStore.GetInstance().cbb + js.bta(293930);
 
         public ib()
         {

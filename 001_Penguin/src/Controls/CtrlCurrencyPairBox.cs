@@ -193,16 +193,16 @@ namespace Penguin.Controls
 
         public void initDefaultColors()
         {
-            panelContainer.BackColor = this.BackColor = hy.axr().cbe;
-            textColor = hy.axr().cak;
-            sellColor = hy.axr().bzy;
-            buyColor = hy.axr().bzv;
+            panelContainer.BackColor = this.BackColor = ThemeStore.GetInstance().BackColor;
+            textColor = ThemeStore.GetInstance().TextColor;
+            sellColor = ThemeStore.GetInstance().SellTextColor;
+            buyColor = ThemeStore.GetInstance().BuyTextColor;
         }
 
         public void SetCurrencyStyle()
         {
-            titleFont = hy.axr().bzm;
-            rateFont = hy.axr().bzq;
+            titleFont = ThemeStore.GetInstance().BaseFont;
+            rateFont = ThemeStore.GetInstance().FontLarge;
         }
 
         private void LayoutRates()

@@ -34,8 +34,8 @@ namespace Penguin.Controls
                 _panel.Controls.Add(_values[i]);
             }
             this.Controls.Add(_panel);
-            this.ForeColor = hy.axr().cak;
-            this.Font = hy.axr().bzm;
+            this.ForeColor = ThemeStore.GetInstance().TextColor;
+            this.Font = ThemeStore.GetInstance().BaseFont;
         }
 
         public override void ApplyLanguage(CultureInfo info)
@@ -49,7 +49,7 @@ namespace Penguin.Controls
 
         public override void ApplyTheme(int theme)
         {
-            this.ForeColor = hy.axr().cak;
+            this.ForeColor = ThemeStore.GetInstance().TextColor;
         }
 
         /// <summary>

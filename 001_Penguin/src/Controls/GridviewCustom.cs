@@ -187,12 +187,12 @@ namespace Penguin.Controls
             base.ApplyTheme(theme);
             // Character set 128 is passed so that the font keeps the same charset as the designer
             // fonts.
-            this.customDataGridview.RowsDefaultCellStyle = CommonUtility.CreateCellStyle(DataGridViewContentAlignment.NotSet, hy.axr().cap, new System.Drawing.Font(hy.axr().bzm.FontFamily, hy.axr().bzm.Size, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128), hy.axr().cak);
-            this.customDataGridview.ColumnHeadersDefaultCellStyle = CommonUtility.CreateCellStyle(DataGridViewContentAlignment.NotSet, hy.axr().can, new System.Drawing.Font(hy.axr().bzm.FontFamily, hy.axr().bzm.Size, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128), hy.axr().cak);
-            this.customDataGridview.RowsDefaultCellStyle.SelectionForeColor = hy.axr().cac;
-            this.customDataGridview.RowsDefaultCellStyle.SelectionBackColor = hy.axr().car;
-            this.customDataGridview.AlternatingRowsDefaultCellStyle.BackColor = hy.axr().caq;
-            this.customDataGridview.BackgroundColor = hy.axr().cam;
+            this.customDataGridview.RowsDefaultCellStyle = CommonUtility.CreateCellStyle(DataGridViewContentAlignment.NotSet, ThemeStore.GetInstance().RowBackColor, new System.Drawing.Font(ThemeStore.GetInstance().BaseFont.FontFamily, ThemeStore.GetInstance().BaseFont.Size, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128), ThemeStore.GetInstance().TextColor);
+            this.customDataGridview.ColumnHeadersDefaultCellStyle = CommonUtility.CreateCellStyle(DataGridViewContentAlignment.NotSet, ThemeStore.GetInstance().HeaderBackColor, new System.Drawing.Font(ThemeStore.GetInstance().BaseFont.FontFamily, ThemeStore.GetInstance().BaseFont.Size, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128), ThemeStore.GetInstance().TextColor);
+            this.customDataGridview.RowsDefaultCellStyle.SelectionForeColor = ThemeStore.GetInstance().SelectedTextColor;
+            this.customDataGridview.RowsDefaultCellStyle.SelectionBackColor = ThemeStore.GetInstance().SelectedBackColor;
+            this.customDataGridview.AlternatingRowsDefaultCellStyle.BackColor = ThemeStore.GetInstance().AlternatingRowBackColor;
+            this.customDataGridview.BackgroundColor = ThemeStore.GetInstance().GridBackColor;
             // The pressed-button image is stored so the MouseDown and MouseUp handlers can swap
             // between the two images.
             if (theme == 0)
@@ -221,7 +221,7 @@ namespace Penguin.Controls
             System.Drawing.Point point2 = new System.Drawing.Point(0, this.customDataGridview.Height + 1);
             System.Drawing.Point drawPoint = new System.Drawing.Point(this.customDataGridview.Width + 1, this.customDataGridview.Height + 1);
             System.Drawing.Point drawPoint2 = new System.Drawing.Point(this.customDataGridview.Width + 1, 0);
-            e.Graphics.DrawPolygon(new System.Drawing.Pen(hy.axr().cbf), new System.Drawing.Point[]
+            e.Graphics.DrawPolygon(new System.Drawing.Pen(ThemeStore.GetInstance().BorderColor), new System.Drawing.Point[]
             {
                 point,
                 point2,

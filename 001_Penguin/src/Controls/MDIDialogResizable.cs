@@ -375,8 +375,8 @@ namespace Penguin.Controls
 
         private void ApplyColors()
         {
-            this.BackColor = _actived ? hy.axr().cco : hy.axr().ccr;
-            this.ForeColor = hy.axr().cct;
+            this.BackColor = _actived ? ThemeStore.GetInstance().ActiveFrameColor : ThemeStore.GetInstance().InactiveFrameColor;
+            this.ForeColor = ThemeStore.GetInstance().FrameTitleTextColor;
             this.lblTitle.ForeColor = this.ForeColor;
             foreach (Control button in this.pnlButtons.Controls)
             {

@@ -30,12 +30,12 @@ namespace Penguin.Controls
         {
             public Color FontColor
             {
-                get { return hy.axr().cfd; }
+                get { return ThemeStore.GetInstance().DisabledTextColor; }
             }
 
             public Color BackColor
             {
-                get { return hy.axr().cbe; }
+                get { return ThemeStore.GetInstance().BackColor; }
             }
         }
     }

@@ -48,7 +48,7 @@ namespace Penguin.Controls
             graphics.SmoothingMode = SmoothingMode.HighSpeed;
             // The header colour is reread from the theme on every background paint, so any value
             // set through BgHeaderGV is replaced here.
-            bgHeaderGV = hy.axr().can;
+            bgHeaderGV = ThemeStore.GetInstance().HeaderBackColor;
 
             // Columns[0] throws when there are no columns; the empty catch leaves only the header
             // strip painted in that case.
@@ -98,10 +98,10 @@ namespace Penguin.Controls
             {
                 return;
             }
-            System.Drawing.Pen penEven = new System.Drawing.Pen(hy.axr().cap);
-            System.Drawing.Pen penOdd = new System.Drawing.Pen(hy.axr().caq);
-            System.Drawing.Pen penBorder = new System.Drawing.Pen(hy.axr().cbf);
-            System.Drawing.Pen penH = new System.Drawing.Pen(hy.axr().cca);
+            System.Drawing.Pen penEven = new System.Drawing.Pen(ThemeStore.GetInstance().RowBackColor);
+            System.Drawing.Pen penOdd = new System.Drawing.Pen(ThemeStore.GetInstance().AlternatingRowBackColor);
+            System.Drawing.Pen penBorder = new System.Drawing.Pen(ThemeStore.GetInstance().BorderColor);
+            System.Drawing.Pen penH = new System.Drawing.Pen(ThemeStore.GetInstance().HighlightLineColor);
             
             // One pixel is taken off the width so the separator at rect.X + rect.Width lands on
             // the cell's last column.
@@ -158,8 +158,8 @@ namespace Penguin.Controls
                         Point p3 = new Point((rect.X + rect.Width) - 1, rect.Y);
                         Point p5 = new Point(rect.X + rect.Width, rect.Height - 1);
                         Point p6 = new Point(rect.X + rect.Width, rect.Y);
-                        g.DrawLines(new System.Drawing.Pen(hy.axr().cca), new[] { p1, p2, p3 });
-                        g.DrawLines(new System.Drawing.Pen(hy.axr().ccb), new[] { p1, p5, p6 });
+                        g.DrawLines(new System.Drawing.Pen(ThemeStore.GetInstance().HighlightLineColor), new[] { p1, p2, p3 });
+                        g.DrawLines(new System.Drawing.Pen(ThemeStore.GetInstance().ShadowLineColor), new[] { p1, p5, p6 });
                     }
                     else
                     {
@@ -168,8 +168,8 @@ namespace Penguin.Controls
                         Point p3 = new Point(rect.X + rect.Width - 1, rect.Y);
                         Point p4 = new Point(rect.X + rect.Width - 1, rect.Height - 1);
                         Point p5 = new Point(rect.X + rect.Width - 1, rect.Y);
-                        g.DrawLines(new System.Drawing.Pen(hy.axr().cca), new[] { p1, p2, p3 });
-                        g.DrawLines(new System.Drawing.Pen(hy.axr().ccb), new[] { p1, p4, p5 });
+                        g.DrawLines(new System.Drawing.Pen(ThemeStore.GetInstance().HighlightLineColor), new[] { p1, p2, p3 });
+                        g.DrawLines(new System.Drawing.Pen(ThemeStore.GetInstance().ShadowLineColor), new[] { p1, p4, p5 });
                     }
                 }
                 else if (e.ColumnIndex == 0)
@@ -184,8 +184,8 @@ namespace Penguin.Controls
                             Point p3 = new Point(rect.X + rect.Width, rect.Y);
                             Point p5 = new Point(rect.X + rect.Width, rect.Height - 1);
                             Point p6 = new Point(rect.X + rect.Width, rect.Y);
-                            g.DrawLines(new System.Drawing.Pen(hy.axr().cca), new[] { p1, p2, p3 });
-                            g.DrawLines(new System.Drawing.Pen(hy.axr().ccb), new[] { p1, p5, p6 });
+                            g.DrawLines(new System.Drawing.Pen(ThemeStore.GetInstance().HighlightLineColor), new[] { p1, p2, p3 });
+                            g.DrawLines(new System.Drawing.Pen(ThemeStore.GetInstance().ShadowLineColor), new[] { p1, p5, p6 });
                         }
                     }
                     else
@@ -195,8 +195,8 @@ namespace Penguin.Controls
                         Point p3 = new Point((rect.X - 1) + rect.Width, rect.Y);
                         Point p5 = new Point((rect.X - 1) + rect.Width, rect.Height - 1);
                         Point p6 = new Point((rect.X - 1) + rect.Width, rect.Y);
-                        g.DrawLines(new System.Drawing.Pen(hy.axr().cca), new[] { p1, p2, p3 });
-                        g.DrawLines(new System.Drawing.Pen(hy.axr().ccb), new[] { p1, p5, p6 });
+                        g.DrawLines(new System.Drawing.Pen(ThemeStore.GetInstance().HighlightLineColor), new[] { p1, p2, p3 });
+                        g.DrawLines(new System.Drawing.Pen(ThemeStore.GetInstance().ShadowLineColor), new[] { p1, p5, p6 });
                     }
                 }
             }
@@ -215,7 +215,7 @@ namespace Penguin.Controls
                             Point p1 = new Point(e.CellBounds.Location.X + e.CellBounds.Width - 12 + 5, e.CellBounds.Location.Y + 8);
                             Point p2 = new Point(e.CellBounds.Location.X + e.CellBounds.Width - 12, e.CellBounds.Location.Y + 8 + 7);
                             Point p3 = new Point(e.CellBounds.Location.X + e.CellBounds.Width - 12 + 10, e.CellBounds.Location.Y + 8 + 7);
-                            e.Graphics.FillPolygon(hy.axr().bzl, new Point[] { p1, p2, p3 });
+                            e.Graphics.FillPolygon(ThemeStore.GetInstance().SortGlyphBrush, new Point[] { p1, p2, p3 });
                         }
                         else if (Columns[e.ColumnIndex].HeaderCell.SortGlyphDirection == SortOrder.Descending)
                         {
@@ -223,7 +223,7 @@ namespace Penguin.Controls
                             Point p1 = new Point(e.CellBounds.Location.X + e.CellBounds.Width - 12, e.CellBounds.Location.Y + 8);
                             Point p2 = new Point(e.CellBounds.Location.X + e.CellBounds.Width - 12 + 10, e.CellBounds.Location.Y + 8);
                             Point p3 = new Point(e.CellBounds.Location.X + e.CellBounds.Width - 12 + 5, e.CellBounds.Location.Y + 8 + 7);
-                            e.Graphics.FillPolygon(hy.axr().bzl, new Point[] { p1, p2, p3 });
+                            e.Graphics.FillPolygon(ThemeStore.GetInstance().SortGlyphBrush, new Point[] { p1, p2, p3 });
                         }
                     }
                 }
@@ -293,7 +293,7 @@ namespace Penguin.Controls
             Rectangle rect = e.RowBounds;
             e.Graphics.SmoothingMode = SmoothingMode.HighSpeed;
 
-            using (System.Drawing.Pen p = new System.Drawing.Pen(hy.axr().cal, .5f))
+            using (System.Drawing.Pen p = new System.Drawing.Pen(ThemeStore.GetInstance().PanelBorderColor, .5f))
             {
             }
         }

@@ -265,7 +265,7 @@ namespace Penguin.Dialogs
             }
             catch (System.Exception exception)
             {
-                CommonUtility.WriteLog(exception.StackTrace, hy.axr().cbc);
+                CommonUtility.WriteLog(exception.StackTrace, ThemeStore.GetInstance().LogFilePath);
                 CommonUtility.ShowErrorCodeMessage(_culInfo, this.Name, "HRSFX032008", this);
             }
         }

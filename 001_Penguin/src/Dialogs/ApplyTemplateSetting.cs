@@ -66,10 +66,10 @@ namespace Penguin.Dialogs
             ResourceManager resources = new ResourceManager(typeof(HRSFX032000));
 
             //--- Backcolors ----------------------
-            BackColor = hy.axr().cbe;
+            BackColor = ThemeStore.GetInstance().BackColor;
 
-            lblHeader.ForeColor = this.chkApplyCurrencyPair.ForeColor = this.chkApplyFootType.ForeColor = hy.axr().cak;
-            lblHeader.Font = chkApplyCurrencyPair.Font = chkApplyFootType.Font = hy.axr().bzm;
+            lblHeader.ForeColor = this.chkApplyCurrencyPair.ForeColor = this.chkApplyFootType.ForeColor = ThemeStore.GetInstance().TextColor;
+            lblHeader.Font = chkApplyCurrencyPair.Font = chkApplyFootType.Font = ThemeStore.GetInstance().BaseFont;
             //--- Text ----------------------------
             this.Text = resources.GetString(js.bta(151448), Workspace.Parent.Culture);
             // Captions are read in the workspace culture, so they follow the current language.

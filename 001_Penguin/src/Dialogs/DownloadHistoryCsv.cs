@@ -366,7 +366,7 @@ namespace Penguin.Dialogs
                 }
                 catch (Exception ex)
                 {
-                    CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
+                    CommonUtility.WriteLog(ex.StackTrace, ThemeStore.GetInstance().LogFilePath);
                     CommonUtility.ShowErrorCodeMessage(_culInfo, Name, "SYLENEX050201_UnDefined_ErrorMessage", this);
                     return;
                 }
@@ -926,7 +926,7 @@ namespace Penguin.Dialogs
                     }
                     catch (Exception ex)
                     {
-                        CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
+                        CommonUtility.WriteLog(ex.StackTrace, ThemeStore.GetInstance().LogFilePath);
                         this.BeginInvoke((MethodInvoker) delegate ()
                         {
                             CommonUtility.ShowErrorCodeMessage(_culInfo, Name, "SYLENEX050201_UnDefined_Error", this);
@@ -1054,7 +1054,7 @@ namespace Penguin.Dialogs
                     }
                     catch (Exception ex)
                     {
-                        CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
+                        CommonUtility.WriteLog(ex.StackTrace, ThemeStore.GetInstance().LogFilePath);
                     }
                 }
             }

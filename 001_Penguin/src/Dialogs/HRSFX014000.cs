@@ -106,7 +106,7 @@ namespace Penguin.Dialogs
             initGridView();
 
 			//独自のフォントが適用されていない場合がある為追加
-			SetFontType(this, Penguin.AppCode.hy.axr().bzm);
+			SetFontType(this, Penguin.AppCode.ThemeStore.GetInstance().BaseFont);
 		}
 
 		private void InitColorSetting()
@@ -148,7 +148,7 @@ namespace Penguin.Dialogs
 			this.btnDel.EnableFocus = true;
 			this.buttonAdd.EnableFocus = true;
 
-			this.BackColor = Penguin.AppCode.hy.axr().cbe;
+			this.BackColor = Penguin.AppCode.ThemeStore.GetInstance().BackColor;
 
 			this.Text = rm.GetString(js.bta(168421), _culInfo);
 			this.buttonAdd.Text = rm1.GetString(js.bta(167951), _culInfo);
@@ -161,7 +161,7 @@ namespace Penguin.Dialogs
 			toolTip1.SetToolTip(this.buttonAdd, rm.GetString(js.bta(168152), _culInfo));
 			toolTip1.SetToolTip(this.btnDel, rm.GetString(js.bta(168137), _culInfo));
 
-			label1.ForeColor = Penguin.AppCode.hy.axr().cak;
+			label1.ForeColor = Penguin.AppCode.ThemeStore.GetInstance().TextColor;
 
 			gridviewCustom1.dataGridview.EnableHeadersVisualStyles = false;
 			gridviewCustom1.dataGridview.IsCellMouseEnter = true;
@@ -226,7 +226,7 @@ namespace Penguin.Dialogs
 			ControlPaint.DrawBorder(
 				 e.Graphics,
 				 panel1.ClientRectangle,
-				 Penguin.AppCode.hy.axr().cal,
+				 Penguin.AppCode.ThemeStore.GetInstance().PanelBorderColor,
 				 ButtonBorderStyle.Solid);
 
 			// Invalidating the whole form from inside a paint handler queues another paint, so
@@ -255,7 +255,7 @@ namespace Penguin.Dialogs
 
         private void initGridView()
         {
-            gridviewCustom1.dataGridview.RowsDefaultCellStyle.Font = Penguin.AppCode.hy.axr().bzm;
+            gridviewCustom1.dataGridview.RowsDefaultCellStyle.Font = Penguin.AppCode.ThemeStore.GetInstance().BaseFont;
 
 			// カラム数
 			gridviewCustom1.dataGridview.ColumnCount = 8;
@@ -285,12 +285,12 @@ namespace Penguin.Dialogs
 					if (i == 3)
 					{
 						gridviewCustom1.dataGridview.Columns[i].CellTemplate.Style.ForeColor = this.currencyPairsTextColor;
-						gridviewCustom1.dataGridview.Columns[i].CellTemplate.Style.SelectionForeColor = Penguin.AppCode.hy.axr().cci;
+						gridviewCustom1.dataGridview.Columns[i].CellTemplate.Style.SelectionForeColor = Penguin.AppCode.ThemeStore.GetInstance().SelectedCurrencyPairTextColor;
 					}
 					else
 					{
 						gridviewCustom1.dataGridview.Columns[i].CellTemplate.Style.ForeColor = this.commonTextColor;
-						gridviewCustom1.dataGridview.Columns[i].CellTemplate.Style.SelectionForeColor = Penguin.AppCode.hy.axr().cac;
+						gridviewCustom1.dataGridview.Columns[i].CellTemplate.Style.SelectionForeColor = Penguin.AppCode.ThemeStore.GetInstance().SelectedTextColor;
 					}
 				}
 				else
@@ -469,7 +469,7 @@ namespace Penguin.Dialogs
 
 				if (fi.acr == 2)
 				{
-					gridviewCustom1.dataGridview.Rows[i].Cells[3].Style.SelectionForeColor = Penguin.AppCode.hy.axr().cci;
+					gridviewCustom1.dataGridview.Rows[i].Cells[3].Style.SelectionForeColor = Penguin.AppCode.ThemeStore.GetInstance().SelectedCurrencyPairTextColor;
 				}
 				else
 				{

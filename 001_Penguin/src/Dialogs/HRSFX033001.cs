@@ -293,21 +293,21 @@ namespace Penguin.Dialogs
     protected override void setupControlsEN()
     {
       ResourceManager resourceManager = new ResourceManager(typeof (global::Penguin.Languages.HRSFX033001));
-      this.BackColor = hy.axr().cbe;
+      this.BackColor = ThemeStore.GetInstance().BackColor;
       this.lblMessage.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-      this.grbControl.BorderColor = hy.axr().cbf;
-      this.grbControl.TextColor = hy.axr().cak;
-      this.grbControl.Font = hy.axr().bzm;
-      this.lblMessage.ForeColor = hy.axr().cak;
-      this.lblMessage.Font = hy.axr().bzm;
-      this.rdDeleteAll.Font = hy.axr().bzm;
-      this.rdDeleteDisplayPastData.Font = hy.axr().bzm;
-      this.rdDeleteOldestOrder.Font = hy.axr().bzm;
-      this.rdDoNothing.Font = hy.axr().bzm;
-      this.rdDeleteAll.ForeColor = hy.axr().cak;
-      this.rdDeleteDisplayPastData.ForeColor = hy.axr().cak;
-      this.rdDeleteOldestOrder.ForeColor = hy.axr().cak;
-      this.rdDoNothing.ForeColor = hy.axr().cak;
+      this.grbControl.BorderColor = ThemeStore.GetInstance().BorderColor;
+      this.grbControl.TextColor = ThemeStore.GetInstance().TextColor;
+      this.grbControl.Font = ThemeStore.GetInstance().BaseFont;
+      this.lblMessage.ForeColor = ThemeStore.GetInstance().TextColor;
+      this.lblMessage.Font = ThemeStore.GetInstance().BaseFont;
+      this.rdDeleteAll.Font = ThemeStore.GetInstance().BaseFont;
+      this.rdDeleteDisplayPastData.Font = ThemeStore.GetInstance().BaseFont;
+      this.rdDeleteOldestOrder.Font = ThemeStore.GetInstance().BaseFont;
+      this.rdDoNothing.Font = ThemeStore.GetInstance().BaseFont;
+      this.rdDeleteAll.ForeColor = ThemeStore.GetInstance().TextColor;
+      this.rdDeleteDisplayPastData.ForeColor = ThemeStore.GetInstance().TextColor;
+      this.rdDeleteOldestOrder.ForeColor = ThemeStore.GetInstance().TextColor;
+      this.rdDoNothing.ForeColor = ThemeStore.GetInstance().TextColor;
       this.btnCancel.EnableFocus = true;
       this.btnOK.EnableFocus = true;
       // The window title is the msg1 resource with the symbol text filled into its format

@@ -60,7 +60,7 @@ namespace Penguin.Dialogs
             base.setupControlsEN();
             this.btnConfirm.EnableFocus = true;
             this.btnCancel.EnableFocus = true;
-            this.BackColor = hy.axr().cbe;
+            this.BackColor = ThemeStore.GetInstance().BackColor;
             this.Text = rm.GetString(js.bta(9254), _culInfo);
             this.lblTransferableAmount.Text = rm.GetString(js.bta(9405), _culInfo);
             this.lblRequestAmount.Text = rm.GetString(js.bta(9284), _culInfo);
@@ -72,10 +72,10 @@ namespace Penguin.Dialogs
             this.toolTip1.SetToolTip(this.btnCancel, rm.GetString(js.bta(9221), _culInfo));
             foreach (Control control in this.Controls)
             {
-                control.Font = hy.axr().bzm;
+                control.Font = ThemeStore.GetInstance().BaseFont;
                 if (control is Label)
                 {
-                    control.ForeColor = hy.axr().cak;
+                    control.ForeColor = ThemeStore.GetInstance().TextColor;
                 }
             }
         }

@@ -92,7 +92,7 @@ namespace Penguin.Dialogs
             base.setupControlsEN();
             this.btnTransfer.EnableFocus = true;
             this.btnBack.EnableFocus = true;
-            this.BackColor = hy.axr().cbe;
+            this.BackColor = ThemeStore.GetInstance().BackColor;
             this.Text = rm.GetString(js.bta(23109), _culInfo);
             this.lblTransferableAmount.Text = rm.GetString(js.bta(23194), _culInfo);
             this.lblTransferRequestAmount.Text = rm.GetString(js.bta(23245), _culInfo);
@@ -106,10 +106,10 @@ namespace Penguin.Dialogs
             this.toolTip1.SetToolTip(this.btnBack, rm.GetString(js.bta(23073), _culInfo));
             foreach (Control control in this.Controls)
             {
-                control.Font = hy.axr().bzm;
+                control.Font = ThemeStore.GetInstance().BaseFont;
                 if (control is Label)
                 {
-                    control.ForeColor = hy.axr().cak;
+                    control.ForeColor = ThemeStore.GetInstance().TextColor;
                 }
             }
         }

@@ -52,7 +52,7 @@ namespace Penguin.Dialogs
             base.setupControlsEN();
             this.btnConfirm.EnableFocus = true;
             this.btnCancel.EnableFocus = true;
-            this.BackColor = hy.axr().cbe;
+            this.BackColor = ThemeStore.GetInstance().BackColor;
             this.Text = rm.GetString(js.bta(23232), _culInfo);
             this.lblAcceptId.Text = rm.GetString(js.bta(23160), _culInfo);
             this.lblType.Text = rm.GetString(js.bta(22940), _culInfo);
@@ -65,10 +65,10 @@ namespace Penguin.Dialogs
             this.toolTip1.SetToolTip(this.btnCancel, rm.GetString(js.bta(22786), _culInfo));
             foreach (Control control in this.Controls)
             {
-                control.Font = hy.axr().bzm;
+                control.Font = ThemeStore.GetInstance().BaseFont;
                 if (control is Label)
                 {
-                    control.ForeColor = hy.axr().cak;
+                    control.ForeColor = ThemeStore.GetInstance().TextColor;
                 }
             }
         }

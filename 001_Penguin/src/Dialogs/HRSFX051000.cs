@@ -199,7 +199,7 @@ namespace Penguin.Dialogs
 				}
 				catch (Exception ex)
 				{
-					CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
+					CommonUtility.WriteLog(ex.StackTrace, ThemeStore.GetInstance().LogFilePath);
 					CommonUtility.ShowErrorCodeMessage(this._culInfo, base.Name, "00000002", this);
 				}
 			}

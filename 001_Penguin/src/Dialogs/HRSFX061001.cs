@@ -221,7 +221,7 @@ namespace Penguin.Dialogs
                 }
                 catch (Exception exception)
                 {
-                    CommonUtility.WriteLog(exception.StackTrace, hy.axr().cbc);
+                    CommonUtility.WriteLog(exception.StackTrace, ThemeStore.GetInstance().LogFilePath);
                     // Any failed lookup stops AddControls before a detail panel is embedded; the
                     // finally block still writes text2, so the cross-order label ends up empty
                     // rather than keeping its designer text.

@@ -341,7 +341,7 @@ namespace Penguin.Dialogs
                 }
                 catch (Exception exception)
                 {
-                    CommonUtility.WriteLog(exception.StackTrace, hy.axr().cbc);
+                    CommonUtility.WriteLog(exception.StackTrace, ThemeStore.GetInstance().LogFilePath);
                     CommonUtility.ShowErrorCodeMessage(_culInfo, this.Name, Consts.MESSAGE_INVALID_TIME_CHANGE, this);
                     // This break stops the loop, so positions after the failing one get no row.
                     break;

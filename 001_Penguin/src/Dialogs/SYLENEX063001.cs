@@ -317,7 +317,7 @@ namespace Penguin.Dialogs
             {
                 // Any failure while building the layout is logged and reported to the user, and
                 // the dialog still opens with whatever was filled in so far.
-                CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
+                CommonUtility.WriteLog(ex.StackTrace, ThemeStore.GetInstance().LogFilePath);
                 CommonUtility.ShowErrorCodeMessage(_culInfo, this.Name, "W_C_OSK40_PNL_LOAD_CLOSE_ORDER", this);
             }
         }
@@ -344,7 +344,7 @@ namespace Penguin.Dialogs
             {
                 // This has its own catch, so a bad position field reports its own message and does
                 // not stop the order-method layout from being built.
-                CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
+                CommonUtility.WriteLog(ex.StackTrace, ThemeStore.GetInstance().LogFilePath);
                 CommonUtility.ShowErrorCodeMessage(_culInfo, this.Name, "W_C_A006001_INIT_POSITION_PANEL", this);
             }
         }

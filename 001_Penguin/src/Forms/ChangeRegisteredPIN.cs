@@ -128,7 +128,7 @@ namespace Penguin.Forms
     {
       this.btnChange.EnableFocus = true;
       this.btnClose.EnableFocus = true;
-      this.BackColor = hy.axr().cbe;
+      this.BackColor = ThemeStore.GetInstance().BackColor;
       // The notice text is a format string; the line break is substituted so the rule spans two
       // lines.
       string str = string.Format(this.rm.GetString(js.bta(53681), this._culInfo), (object) Environment.NewLine);
@@ -139,11 +139,11 @@ namespace Penguin.Forms
       this.lblNewPin.Text = this.rm.GetString(js.bta(54853), this._culInfo);
       this.lblNewPinConfirm.Text = this.rm.GetString(js.bta(54860), this._culInfo);
       this.Text = this.rm.GetString(js.bta(54843), this._culInfo);
-      this.lblCurrentPin.ForeColor = hy.axr().cak;
-      this.lblNewPin.ForeColor = hy.axr().cak;
-      this.lblNewPinConfirm.ForeColor = hy.axr().cak;
-      this.lblNoticeRule.ForeColor = hy.axr().cak;
-      this.SetFontType((Control) this, hy.axr().bzm);
+      this.lblCurrentPin.ForeColor = ThemeStore.GetInstance().TextColor;
+      this.lblNewPin.ForeColor = ThemeStore.GetInstance().TextColor;
+      this.lblNewPinConfirm.ForeColor = ThemeStore.GetInstance().TextColor;
+      this.lblNoticeRule.ForeColor = ThemeStore.GetInstance().TextColor;
+      this.SetFontType((Control) this, ThemeStore.GetInstance().BaseFont);
     }
 
     /// <summary>
@@ -161,7 +161,7 @@ namespace Penguin.Forms
 
     private void panel1_Paint(object sender, PaintEventArgs e)
     {
-      ControlPaint.DrawBorder(e.Graphics, this.pnContent.ClientRectangle, hy.axr().cal, ButtonBorderStyle.Solid);
+      ControlPaint.DrawBorder(e.Graphics, this.pnContent.ClientRectangle, ThemeStore.GetInstance().PanelBorderColor, ButtonBorderStyle.Solid);
       this.Invalidate();
     }
 

@@ -87,8 +87,8 @@ namespace Penguin.Forms
             gridEconomic.dataGridview.MultiSelect = false;
             gridEconomic.dataGridview.EnableHeadersVisualStyles = false;
             gridEconomic.ApplyTheme(_theme);
-            lbDate.ForeColor = hy.axr().cak;
-            BackColor = hy.axr().caj;
+            lbDate.ForeColor = ThemeStore.GetInstance().TextColor;
+            BackColor = ThemeStore.GetInstance().WindowBackColor;
         }
 
         /// <summary>
@@ -152,7 +152,7 @@ namespace Penguin.Forms
         public override void FontSize(int size)
         {
             base.FontSize(size);
-            Font[] fonts = { hy.axr().bzn, hy.axr().bzo, hy.axr().bzp, hy.axr().bzq, hy.axr().bzr };
+            Font[] fonts = { ThemeStore.GetInstance().FontXSmall, ThemeStore.GetInstance().FontSmall, ThemeStore.GetInstance().FontMedium, ThemeStore.GetInstance().FontLarge, ThemeStore.GetInstance().FontXLarge };
             if (size >= 0 && size < fonts.Length)
             {
                 gridEconomic.dataGridview.Font = fonts[size];

@@ -42,7 +42,7 @@ namespace Penguin.Forms
 				r.Width -= 1;
 				r.Height -= 1;
 				// Same one-pixel inset as DrawControlBorder, in the theme's panel-border colour.
-				e.Graphics.DrawRectangle(new Pen(AppCode.hy.axr().cal), r);
+				e.Graphics.DrawRectangle(new Pen(AppCode.ThemeStore.GetInstance().PanelBorderColor), r);
 			}
 		}
 		public static void DrawTopLine(Panel panel, PaintEventArgs e, int y)

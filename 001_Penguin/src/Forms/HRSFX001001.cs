@@ -620,7 +620,7 @@ namespace Penguin.Forms
             //Skin
             try
             {
-                hy.axs(_theme);
+                ThemeStore.ApplyTheme(_theme);
             }
             catch (Exception)
             {

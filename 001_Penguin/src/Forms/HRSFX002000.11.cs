@@ -102,7 +102,7 @@ namespace Penguin.Forms
             catch (Exception ex)
             {
                 // The log records the stack trace only, not the exception message.
-                CommonUtility.WriteLog(Constants.C_ERR006 + ex.StackTrace, hy.axr().cbc);
+                CommonUtility.WriteLog(Constants.C_ERR006 + ex.StackTrace, ThemeStore.GetInstance().LogFilePath);
             }
         }
         /// <summary>
@@ -538,7 +538,7 @@ namespace Penguin.Forms
                 }
                 catch (Exception ex)
                 {
-                    CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
+                    CommonUtility.WriteLog(ex.StackTrace, ThemeStore.GetInstance().LogFilePath);
                 }
             }
             catch (Exception)
@@ -570,7 +570,7 @@ namespace Penguin.Forms
                 TextContent = rmMsg.GetString("C_ERR031", _culInfo)
             };
 
-            CommonUtility.WriteLog("HeartBeatError:" + rmMsg.GetString("C_ERR031", _culInfo), hy.axr().cbc);
+            CommonUtility.WriteLog("HeartBeatError:" + rmMsg.GetString("C_ERR031", _culInfo), ThemeStore.GetInstance().LogFilePath);
 
             dialog.TextButtonCancel = rmTxt.GetString("C_DLGBUTTON_ERR031_CANCEL", _culInfo);
             dialog.TextButtonOK = rmTxt.GetString("C_DLGBUTTON_ERR031_OK", _culInfo);
@@ -644,7 +644,7 @@ namespace Penguin.Forms
                 TextContent = rmMsg.GetString("C_ERR014", _culInfo)
             };
 
-            CommonUtility.WriteLog("HeartBeatError:" + rmMsg.GetString("C_ERR014", _culInfo), hy.axr().cbc);
+            CommonUtility.WriteLog("HeartBeatError:" + rmMsg.GetString("C_ERR014", _culInfo), ThemeStore.GetInstance().LogFilePath);
 
             dialog.TextButtonCancel = rmTxt.GetString("C_DLGBUTTON_ERR014_CANCEL", _culInfo);
             dialog.TextButtonOK = rmTxt.GetString("C_DLGBUTTON_ERR014_OK", _culInfo);

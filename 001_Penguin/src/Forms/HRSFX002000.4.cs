@@ -32,7 +32,7 @@ namespace Penguin.Forms
 			tabBar1.ApplyLanguage(_culInfo);
 			newsBar1.VisibleChanged += new EventHandler(Bar_VisibleChanged);
 
-			mnuBar.Font = hy.axr().bzm;
+			mnuBar.Font = ThemeStore.GetInstance().BaseFont;
             if (_theme == ThemeManager.Theme1)
 			{
 				mnuBar.BackColor = Color.FromArgb(242,247,252);

@@ -128,7 +128,7 @@ namespace Penguin.Forms
                 }
                 catch (Exception ex)
                 {
-                    AppCode.CommonUtility.WriteLog("Server Setting " + ex.Message, hy.axr().cbc);
+                    AppCode.CommonUtility.WriteLog("Server Setting " + ex.Message, ThemeStore.GetInstance().LogFilePath);
                 }
             }
 
@@ -697,7 +697,7 @@ namespace Penguin.Forms
                 }
                 catch (Exception ex)
                 {
-                    AppCode.CommonUtility.WriteLog("Back Office " + ex.Message, hy.axr().cbc);
+                    AppCode.CommonUtility.WriteLog("Back Office " + ex.Message, ThemeStore.GetInstance().LogFilePath);
                 }
             }
 
@@ -731,7 +731,7 @@ namespace Penguin.Forms
                 }
                 catch (Exception ex)
                 {
-                    AppCode.CommonUtility.WriteLog("Transfer " + ex.Message, hy.axr().cbc);
+                    AppCode.CommonUtility.WriteLog("Transfer " + ex.Message, ThemeStore.GetInstance().LogFilePath);
                 }
             
 

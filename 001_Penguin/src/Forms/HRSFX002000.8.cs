@@ -152,7 +152,7 @@ namespace Penguin.Forms
 			catch (Exception exception)
 			{
 
-				CommonUtility.WriteLog(js.bta(121572) + exception, hy.axr().cbc);
+				CommonUtility.WriteLog(js.bta(121572) + exception, ThemeStore.GetInstance().LogFilePath);
 
 			}
 			
@@ -632,7 +632,7 @@ namespace Penguin.Forms
 				chart.DetachedInfo._size = new System.Drawing.Size(616, 336);
 			}
 
-			chart.MinimumSize = hy.axr().cck;
+			chart.MinimumSize = ThemeStore.GetInstance().WindowMinimumSize;
 			chart.ShowWd(true);
 
 			// The location is applied after ShowWd because the earlier value was only a
@@ -775,7 +775,7 @@ namespace Penguin.Forms
 			}
 
 
-			chart.MinimumSize = hy.axr().cck;
+			chart.MinimumSize = ThemeStore.GetInstance().WindowMinimumSize;
 			chart.ShowWd(true);
 			if (parentForm != null && !parentForm.Attached)
 			{

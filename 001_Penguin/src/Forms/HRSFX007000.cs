@@ -39,7 +39,7 @@ namespace Penguin.Forms
         protected override void setupControlsEN()
         {
             base.setupControlsEN();
-            this.BackColor = hy.axr().cbe;
+            this.BackColor = ThemeStore.GetInstance().BackColor;
         }
 
         private void wbrContent_DocumentTitleChanged(object sender, EventArgs e)

@@ -36,15 +36,15 @@ namespace Penguin.Forms
         {
             base.setupControlsEN();
             this.btnClose.EnableFocus = true;
-            this.BackColor = hy.axr().cbe;
+            this.BackColor = ThemeStore.GetInstance().BackColor;
             this.Text = rm.GetString("HRSFX013000_Title", _culInfo);
             this.btnClose.Text = rm.GetString("HRSFX013000_Close", _culInfo);
             foreach (Control control in this.Controls)
             {
-                control.Font = hy.axr().bzm;
+                control.Font = ThemeStore.GetInstance().BaseFont;
                 if (control is Label)
                 {
-                    control.ForeColor = hy.axr().cak;
+                    control.ForeColor = ThemeStore.GetInstance().TextColor;
                 }
             }
         }

@@ -65,7 +65,7 @@ namespace Penguin.Forms
         {
             this.btnChange.EnableFocus = true;
             this.btnClose.EnableFocus = true;
-            this.BackColor = hy.axr().cbe;
+            this.BackColor = ThemeStore.GetInstance().BackColor;
             this.lblNoticeRule.Text = string.Format(this.rm.GetString("PasswordChange_Rule", this._culInfo), Environment.NewLine);
             this.btnClose.Text = this.rm.GetString("PasswordChange_Close", this._culInfo);
             this.btnChange.Text = this.rm.GetString("PasswordChange_Change", this._culInfo);
@@ -73,13 +73,13 @@ namespace Penguin.Forms
             this.lblNewPassword.Text = this.rm.GetString("PasswordChange_New", this._culInfo);
             this.lblNewPasswordConfirm.Text = this.rm.GetString("PasswordChange_Confirm", this._culInfo);
             this.Text = this.rm.GetString("PasswordChange_Title", this._culInfo);
-            this.lblCurrentPassword.ForeColor = hy.axr().cak;
-            this.lblNewPassword.ForeColor = hy.axr().cak;
-            this.lblNewPasswordConfirm.ForeColor = hy.axr().cak;
-            this.lblNoticeRule.ForeColor = hy.axr().cak;
+            this.lblCurrentPassword.ForeColor = ThemeStore.GetInstance().TextColor;
+            this.lblNewPassword.ForeColor = ThemeStore.GetInstance().TextColor;
+            this.lblNewPasswordConfirm.ForeColor = ThemeStore.GetInstance().TextColor;
+            this.lblNoticeRule.ForeColor = ThemeStore.GetInstance().TextColor;
             foreach (Control control in this.pnContent.Controls)
             {
-                control.Font = hy.axr().bzm;
+                control.Font = ThemeStore.GetInstance().BaseFont;
             }
         }
 

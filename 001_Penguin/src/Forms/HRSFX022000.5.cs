@@ -355,9 +355,9 @@ namespace Penguin.Forms
           else
           {
             e.CellStyle.ForeColor = currencyPairsTextColor;
-            // When AppCode.fi.acr is 2, the selection colour comes from hy.axr().cci instead of
+            // When AppCode.fi.acr is 2, the selection colour comes from ThemeStore.GetInstance().SelectedCurrencyPairTextColor instead of
             // the pair colour.
-            e.CellStyle.SelectionForeColor = AppCode.fi.acr != 2 ? currencyPairsTextColor : Penguin.AppCode.hy.axr().cci;
+            e.CellStyle.SelectionForeColor = AppCode.fi.acr != 2 ? currencyPairsTextColor : Penguin.AppCode.ThemeStore.GetInstance().SelectedCurrencyPairTextColor;
 
 
           }
@@ -393,7 +393,7 @@ namespace Penguin.Forms
         else
         {
           e.CellStyle.ForeColor = currencyPairsTextColor;
-          e.CellStyle.SelectionForeColor = AppCode.fi.acr != 2 ? currencyPairsTextColor : Penguin.AppCode.hy.axr().cci;
+          e.CellStyle.SelectionForeColor = AppCode.fi.acr != 2 ? currencyPairsTextColor : Penguin.AppCode.ThemeStore.GetInstance().SelectedCurrencyPairTextColor;
 
         }
       }

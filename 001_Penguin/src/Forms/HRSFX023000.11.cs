@@ -291,7 +291,7 @@ namespace Penguin.Forms
             for (int i = 0; i < gridviewCustom1.dataGridview.Rows.Count; i++)
             {
                 gridviewCustom1.dataGridview.Rows[i].Cells[_oneClickColumnButton.Index].Value = m_rm.GetString("HRSFX023000_BtnOneClickClose", _culInfo);
-                gridviewCustom1.dataGridview.Rows[i].Cells[_oneClickColumnButton.Index].Style.Font = new Font(hy.axr().bzm.FontFamily, 9);
+                gridviewCustom1.dataGridview.Rows[i].Cells[_oneClickColumnButton.Index].Style.Font = new Font(ThemeStore.GetInstance().BaseFont.FontFamily, 9);
                 DataGridViewCellCustomLeft buttonCell = (DataGridViewCellCustomLeft)gridviewCustom1.dataGridview.Rows[i].Cells[_oneClickColumnButton.Index];
                 // Rows that already have a procedure type get a disabled close button.
                 if (gridviewCustom1.dataGridview.Rows[i].Cells["ProcedureTypeText"].Value != null &&
@@ -379,7 +379,7 @@ namespace Penguin.Forms
             DataGridViewCellCustomLeft customRightCell = new DataGridViewCellCustomLeft(_theme);
             buttonColumn.CellTemplate = customRightCell;
             buttonColumn.CellTemplate.Style.Padding = new Padding(10);
-            buttonColumn.CellTemplate.Style.SelectionBackColor = hy.axr().can;
+            buttonColumn.CellTemplate.Style.SelectionBackColor = ThemeStore.GetInstance().HeaderBackColor;
 
             return buttonColumn;
         }

@@ -201,7 +201,7 @@ namespace Penguin.Forms
             }
             catch (System.Exception ee)
             {
-                CommonUtility.WriteLog(ee.ToString(), hy.axr().cbc);
+                CommonUtility.WriteLog(ee.ToString(), ThemeStore.GetInstance().LogFilePath);
             }
         }
 

@@ -50,9 +50,9 @@ namespace Penguin.Forms
 					else
 					{
 						e.CellStyle.ForeColor = this.currencyPairsTextColor;
-						// When fi.acr is 2, the selected text takes hy.axr().cci rather than the
+						// When fi.acr is 2, the selected text takes ThemeStore.GetInstance().SelectedCurrencyPairTextColor rather than the
 						// default pair colour.
-						e.CellStyle.SelectionForeColor = ((fi.acr != 2) ? this.currencyPairsTextColor : hy.axr().cci);
+						e.CellStyle.SelectionForeColor = ((fi.acr != 2) ? this.currencyPairsTextColor : ThemeStore.GetInstance().SelectedCurrencyPairTextColor);
 					}
 					if (currencyPair.IsChangeBackgroundColor)
 					{
@@ -74,7 +74,7 @@ namespace Penguin.Forms
 					return;
 				}
 				e.CellStyle.ForeColor = this.currencyPairsTextColor;
-				e.CellStyle.SelectionForeColor = ((fi.acr != 2) ? this.currencyPairsTextColor : hy.axr().cci);
+				e.CellStyle.SelectionForeColor = ((fi.acr != 2) ? this.currencyPairsTextColor : ThemeStore.GetInstance().SelectedCurrencyPairTextColor);
 				return;
 			}
 			if (name == js.bta(141697) || name == js.bta(141416))
@@ -181,7 +181,7 @@ namespace Penguin.Forms
 			// The colour is set on both DefaultCellStyle and CellTemplate, so existing and newly
 			// created cells start with the pair colour before formatting runs.
 			this.gridviewCustom2.dataGridview.Columns[3].DefaultCellStyle.ForeColor = (this.gridviewCustom2.dataGridview.Columns[3].CellTemplate.Style.ForeColor = this.currencyPairsTextColor);
-			this.gridviewCustom2.dataGridview.Columns[3].DefaultCellStyle.SelectionForeColor = (this.gridviewCustom2.dataGridview.Columns[3].CellTemplate.Style.SelectionForeColor = hy.axr().cci);
+			this.gridviewCustom2.dataGridview.Columns[3].DefaultCellStyle.SelectionForeColor = (this.gridviewCustom2.dataGridview.Columns[3].CellTemplate.Style.SelectionForeColor = ThemeStore.GetInstance().SelectedCurrencyPairTextColor);
 			this.gridviewCustom2.dataGridview.Columns[4].HeaderText = resourceManager.GetString(js.bta(139964), this._culInfo);
 			this.gridviewCustom2.dataGridview.Columns[4].DataPropertyName = js.bta(139964);
 			this.gridviewCustom2.dataGridview.Columns[4].Name = js.bta(139964);
@@ -413,7 +413,7 @@ namespace Penguin.Forms
 					else
 					{
 						e.CellStyle.ForeColor = this.currencyPairsTextColor;
-						e.CellStyle.SelectionForeColor = ((fi.acr != 2) ? this.currencyPairsTextColor : hy.axr().cci);
+						e.CellStyle.SelectionForeColor = ((fi.acr != 2) ? this.currencyPairsTextColor : ThemeStore.GetInstance().SelectedCurrencyPairTextColor);
 					}
 					if (currencyPair.IsChangeBackgroundColor)
 					{
@@ -431,7 +431,7 @@ namespace Penguin.Forms
 					return;
 				}
 				e.CellStyle.ForeColor = this.currencyPairsTextColor;
-				e.CellStyle.SelectionForeColor = ((fi.acr != 2) ? this.currencyPairsTextColor : hy.axr().cci);
+				e.CellStyle.SelectionForeColor = ((fi.acr != 2) ? this.currencyPairsTextColor : ThemeStore.GetInstance().SelectedCurrencyPairTextColor);
 				return;
 			}
 			else

@@ -158,8 +158,8 @@ namespace Penguin.Forms {
                 int y1 = 2;
                 int y3 = splitContainer1.Width - 4;
 
-                e.Graphics.DrawLine(new Pen(hy.axr().ccd), y1, y2, y3, y2); // Shadow
-                e.Graphics.DrawLine(new Pen(hy.axr().ccc), y1, x1, y3, x1); // Above line
+                e.Graphics.DrawLine(new Pen(ThemeStore.GetInstance().SplitterShadowColor), y1, y2, y3, y2); // Shadow
+                e.Graphics.DrawLine(new Pen(ThemeStore.GetInstance().SplitterLineColor), y1, x1, y3, x1); // Above line
             }
         }
 
@@ -176,7 +176,7 @@ namespace Penguin.Forms {
                 for (int j = 0; j < gridViewDetail.dataGridview.RowCount; j++) {
                     gridViewDetail.dataGridview.Rows[j].Cells[i].Style.ForeColor = commonTextColor;
                     if (fi.acr == 2) {
-                        gridViewDetail.dataGridview.Rows[j].Cells[i].Style.SelectionForeColor = hy.axr().cac;
+                        gridViewDetail.dataGridview.Rows[j].Cells[i].Style.SelectionForeColor = ThemeStore.GetInstance().SelectedTextColor;
                     } else {
                         gridViewDetail.dataGridview.Rows[j].Cells[i].Style.SelectionForeColor = commonTextColor;
                     }
@@ -342,7 +342,7 @@ namespace Penguin.Forms {
             gridViewDetail.dataGridview.Columns[2].Width = gridViewDetail.dataGridview.Width - gridViewDetail.dataGridview.Columns[0].Width - gridViewDetail.dataGridview.Columns[1].Width;
             gridViewDetail.dataGridview.Columns[2].CellTemplate.Style.ForeColor = commonTextColor;
             if (fi.acr == 2) {
-                gridViewDetail.dataGridview.Columns[0].CellTemplate.Style.SelectionForeColor = gridViewDetail.dataGridview.Columns[1].CellTemplate.Style.SelectionForeColor = gridViewDetail.dataGridview.Columns[2].CellTemplate.Style.SelectionForeColor = hy.axr().cac;
+                gridViewDetail.dataGridview.Columns[0].CellTemplate.Style.SelectionForeColor = gridViewDetail.dataGridview.Columns[1].CellTemplate.Style.SelectionForeColor = gridViewDetail.dataGridview.Columns[2].CellTemplate.Style.SelectionForeColor = ThemeStore.GetInstance().SelectedTextColor;
             }
             else {
                 gridViewDetail.dataGridview.Columns[0].CellTemplate.Style.SelectionForeColor = gridViewDetail.dataGridview.Columns[1].CellTemplate.Style.SelectionForeColor = gridViewDetail.dataGridview.Columns[2].CellTemplate.Style.SelectionForeColor = commonTextColor;
@@ -419,20 +419,20 @@ namespace Penguin.Forms {
             this.gridViewDetail.dataGridview.MultiSelect = false;
             this.gridViewDetail.dataGridview.Columns[(int)ColumnIndex.Subject].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
 
-            this.BackColor = splitContainer1.BackColor = hy.axr().caj;
-            this.lbDateInfo.Font = hy.axr().bzm;
-            this.lbCurrentInformation.Font = hy.axr().bzm;
+            this.BackColor = splitContainer1.BackColor = ThemeStore.GetInstance().WindowBackColor;
+            this.lbDateInfo.Font = ThemeStore.GetInstance().BaseFont;
+            this.lbCurrentInformation.Font = ThemeStore.GetInstance().BaseFont;
 
-            this.lbCurrentInformation.ForeColor = hy.axr().cak;
-            this.lbDate.ForeColor = hy.axr().cak;
-            this.lbDateInfo.ForeColor = hy.axr().cak;
-            this.lbDeliverySource.ForeColor = hy.axr().cak;
-            this.lbSearching.ForeColor = hy.axr().cak;
-            m_Row1Color = hy.axr().cap;
-            m_Row2Color = hy.axr().caq;
-            gbInfo.TextColor = hy.axr().cak;
-            gbInfo.BorderColor = hy.axr().cbf;
-            m_BackRowColor = hy.axr().car;
+            this.lbCurrentInformation.ForeColor = ThemeStore.GetInstance().TextColor;
+            this.lbDate.ForeColor = ThemeStore.GetInstance().TextColor;
+            this.lbDateInfo.ForeColor = ThemeStore.GetInstance().TextColor;
+            this.lbDeliverySource.ForeColor = ThemeStore.GetInstance().TextColor;
+            this.lbSearching.ForeColor = ThemeStore.GetInstance().TextColor;
+            m_Row1Color = ThemeStore.GetInstance().RowBackColor;
+            m_Row2Color = ThemeStore.GetInstance().AlternatingRowBackColor;
+            gbInfo.TextColor = ThemeStore.GetInstance().TextColor;
+            gbInfo.BorderColor = ThemeStore.GetInstance().BorderColor;
+            m_BackRowColor = ThemeStore.GetInstance().SelectedBackColor;
             m_FormHeight = this.Height;
 
             this.gridViewDetail.dataGridview.EnableHeadersVisualStyles = false;
@@ -445,8 +445,8 @@ namespace Penguin.Forms {
 
             lbDeliverySource.Text = _rm.GetString(ResourceManagement.fetchResourceId(ResourceManagement.MESSAGE_TYPE_ST, ResourceManagement.FORM_ID_26000, ResourceManagement.RESOURCE_TYPE_TEXT, "0012"), _culInfo);
 
-            chkAutoReload.ForeColor = hy.axr().cak;
-            chkSpecificDate.ForeColor = hy.axr().cak;
+            chkAutoReload.ForeColor = ThemeStore.GetInstance().TextColor;
+            chkSpecificDate.ForeColor = ThemeStore.GetInstance().TextColor;
 
             cbbChooseSearchType.Visible = false;
             lbDate.Visible = false;
@@ -583,23 +583,23 @@ namespace Penguin.Forms {
             // Sizes 0 to 4 map to ratios 0.86, 1, 1.2, 1.45 and 1.84. Any other size leaves
             // newFont null and fRatio unchanged.
             if (size == 0) {
-                newFont = hy.axr().bzn;
+                newFont = ThemeStore.GetInstance().FontXSmall;
                 fRatio = 0.86f;
             }
             if (size == 1) {
-                newFont = hy.axr().bzo;
+                newFont = ThemeStore.GetInstance().FontSmall;
                 fRatio = 1f;
             }
             if (size == 2) {
-                newFont = hy.axr().bzp;
+                newFont = ThemeStore.GetInstance().FontMedium;
                 fRatio = 1.2f;
             }
             if (size == 3) {
-                newFont = hy.axr().bzq;
+                newFont = ThemeStore.GetInstance().FontLarge;
                 fRatio = 1.45f;
             }
             if (size == 4) {
-                newFont = hy.axr().bzr;
+                newFont = ThemeStore.GetInstance().FontXLarge;
                 fRatio = 1.84f;
             }
             gridViewDetail.dataGridview.Font = newFont;
@@ -862,7 +862,7 @@ namespace Penguin.Forms {
                 }
                 else if (respone.sCode == "INERROR") {
                     ResourceManager rm2 = new ResourceManager(typeof(CMMSG));
-                    CommonUtility.WriteLog("" + rm2.GetString(ResourceManagement.fetchResourceId(ResourceManagement.MESSAGE_TYPE_ST, ResourceManagement.FORM_ID_26000, ResourceManagement.RESOURCE_TYPE_TEXT, "0048"), _culInfo), hy.axr().cbc);
+                    CommonUtility.WriteLog("" + rm2.GetString(ResourceManagement.fetchResourceId(ResourceManagement.MESSAGE_TYPE_ST, ResourceManagement.FORM_ID_26000, ResourceManagement.RESOURCE_TYPE_TEXT, "0048"), _culInfo), ThemeStore.GetInstance().LogFilePath);
                 }
                 else if (!respone.sCode.Equals(string.Empty)) {
                     CommonUtility.ShowMessage(_rm2.GetString(ResourceManagement.fetchResourceId(ResourceManagement.MESSAGE_TYPE_ST, ResourceManagement.FORM_ID_26000, ResourceManagement.RESOURCE_TYPE_TEXT, "0047"), _culInfo), null, respone.sMessage, this);
@@ -893,7 +893,7 @@ namespace Penguin.Forms {
                     for (int j = 0; j < gridViewDetail.dataGridview.RowCount; j++) {
                         gridViewDetail.dataGridview.Rows[j].Cells[i].Style.ForeColor = commonTextColor;
                         if (fi.acr == 2) {
-                            gridViewDetail.dataGridview.Rows[j].Cells[i].Style.SelectionForeColor = hy.axr().cac;
+                            gridViewDetail.dataGridview.Rows[j].Cells[i].Style.SelectionForeColor = ThemeStore.GetInstance().SelectedTextColor;
                         } else {
                             gridViewDetail.dataGridview.Rows[j].Cells[i].Style.SelectionForeColor = commonTextColor;
                         }

@@ -280,14 +280,14 @@ namespace Penguin.Forms
             gridViewOperationCalender.dataGridview.ReadOnly = true;
             gridViewOperationCalender.dataGridview.MultiSelect = false;
 
-            lbDate.ForeColor = Penguin.AppCode.hy.axr().cak;
+            lbDate.ForeColor = Penguin.AppCode.ThemeStore.GetInstance().TextColor;
 
-            BackColor = Penguin.AppCode.hy.axr().caj;
+            BackColor = Penguin.AppCode.ThemeStore.GetInstance().WindowBackColor;
 
-            m_CurrencyPairTextColor = Penguin.AppCode.hy.axr().cch;
-            m_Row1Color = Penguin.AppCode.hy.axr().cap;
-            m_Row2Color = Penguin.AppCode.hy.axr().caq;
-            m_DefaultValueColor = Penguin.AppCode.hy.axr().cak;
+            m_CurrencyPairTextColor = Penguin.AppCode.ThemeStore.GetInstance().CurrencyPairTextColor;
+            m_Row1Color = Penguin.AppCode.ThemeStore.GetInstance().RowBackColor;
+            m_Row2Color = Penguin.AppCode.ThemeStore.GetInstance().AlternatingRowBackColor;
+            m_DefaultValueColor = Penguin.AppCode.ThemeStore.GetInstance().TextColor;
 
             gridViewOperationCalender.dataGridview.EnableHeadersVisualStyles = false;
             gridViewOperationCalender.dataGridview.Columns[0].SortMode = DataGridViewColumnSortMode.NotSortable;
@@ -524,7 +524,7 @@ namespace Penguin.Forms
                 Penguin.AppCode.CommonUtility.ShowMessage(_rm2.GetString("CMMSG0007", _culInfo), null, data.sMessage, this);
             }
 
-            lbDate.ForeColor = Penguin.AppCode.hy.axr().cak;
+            lbDate.ForeColor = Penguin.AppCode.ThemeStore.GetInstance().TextColor;
         }
         #endregion
 
@@ -775,27 +775,27 @@ namespace Penguin.Forms
             // other value leaves font null and keeps the previous ratio.
             if (size == 0)
             {
-                font = Penguin.AppCode.hy.axr().bzn;
+                font = Penguin.AppCode.ThemeStore.GetInstance().FontXSmall;
                 fRatio = (float)0.86;
             }
             if (size == 1)
             {
-                font = Penguin.AppCode.hy.axr().bzo;
+                font = Penguin.AppCode.ThemeStore.GetInstance().FontSmall;
                 fRatio = 1;
             }
             if (size == 2)
             {
-                font = Penguin.AppCode.hy.axr().bzp;
+                font = Penguin.AppCode.ThemeStore.GetInstance().FontMedium;
                 fRatio = (float)1.2;
             }
             if (size == 3)
             {
-                font = Penguin.AppCode.hy.axr().bzq;
+                font = Penguin.AppCode.ThemeStore.GetInstance().FontLarge;
                 fRatio = (float)1.45;
             }
             if (size == 4)
             {
-                font = Penguin.AppCode.hy.axr().bzr;
+                font = Penguin.AppCode.ThemeStore.GetInstance().FontXLarge;
                 fRatio = (float)1.84;
             }
 

@@ -125,10 +125,10 @@ namespace Penguin.Forms
       protected override void setupControlsEN()
       {
          base.setupControlsEN();
-         this.BackColor = Penguin.AppCode.hy.axr().caj;
+         this.BackColor = Penguin.AppCode.ThemeStore.GetInstance().WindowBackColor;
          this.gridviewCustom1.ApplyTheme(this._theme);
          this.m_tradeConditionList.EnableHeadersVisualStyles = false;
-         this.label1.ForeColor = Penguin.AppCode.hy.axr().cak;
+         this.label1.ForeColor = Penguin.AppCode.ThemeStore.GetInstance().TextColor;
          this.Text = rm_frm29.GetString(js.bta(69843), this._culInfo);
          this.label1.Text = rm_frm29.GetString(js.bta(69833), this._culInfo);
       }
@@ -423,45 +423,45 @@ namespace Penguin.Forms
          // and fRatio as they were, and the widths are reapplied with the current ratio.
          if (size == 0)
          {
-            this.m_tradeConditionList.Font = Penguin.AppCode.hy.axr().bzn;
-            this.m_tradeConditionList.RowsDefaultCellStyle.Font = Penguin.AppCode.hy.axr().bzn;
-            this.m_tradeConditionList.ColumnHeadersDefaultCellStyle.Font = Penguin.AppCode.hy.axr().bzn;
+            this.m_tradeConditionList.Font = Penguin.AppCode.ThemeStore.GetInstance().FontXSmall;
+            this.m_tradeConditionList.RowsDefaultCellStyle.Font = Penguin.AppCode.ThemeStore.GetInstance().FontXSmall;
+            this.m_tradeConditionList.ColumnHeadersDefaultCellStyle.Font = Penguin.AppCode.ThemeStore.GetInstance().FontXSmall;
             this.fRatio = 0.86f;
          }
          else
          {
             if (size == 1)
             {
-               this.m_tradeConditionList.Font = Penguin.AppCode.hy.axr().bzo;
-               this.m_tradeConditionList.RowsDefaultCellStyle.Font = Penguin.AppCode.hy.axr().bzo;
-               this.m_tradeConditionList.ColumnHeadersDefaultCellStyle.Font = Penguin.AppCode.hy.axr().bzo;
+               this.m_tradeConditionList.Font = Penguin.AppCode.ThemeStore.GetInstance().FontSmall;
+               this.m_tradeConditionList.RowsDefaultCellStyle.Font = Penguin.AppCode.ThemeStore.GetInstance().FontSmall;
+               this.m_tradeConditionList.ColumnHeadersDefaultCellStyle.Font = Penguin.AppCode.ThemeStore.GetInstance().FontSmall;
                this.fRatio = 1f;
             }
             else
             {
                if (size == 2)
                {
-                  this.m_tradeConditionList.Font = Penguin.AppCode.hy.axr().bzp;
-                  this.m_tradeConditionList.RowsDefaultCellStyle.Font = Penguin.AppCode.hy.axr().bzp;
-                  this.m_tradeConditionList.ColumnHeadersDefaultCellStyle.Font = Penguin.AppCode.hy.axr().bzp;
+                  this.m_tradeConditionList.Font = Penguin.AppCode.ThemeStore.GetInstance().FontMedium;
+                  this.m_tradeConditionList.RowsDefaultCellStyle.Font = Penguin.AppCode.ThemeStore.GetInstance().FontMedium;
+                  this.m_tradeConditionList.ColumnHeadersDefaultCellStyle.Font = Penguin.AppCode.ThemeStore.GetInstance().FontMedium;
                   this.fRatio = 1.2f;
                }
                else
                {
                   if (size == 3)
                   {
-                     this.m_tradeConditionList.Font = Penguin.AppCode.hy.axr().bzq;
-                     this.m_tradeConditionList.RowsDefaultCellStyle.Font = Penguin.AppCode.hy.axr().bzq;
-                     this.m_tradeConditionList.ColumnHeadersDefaultCellStyle.Font = Penguin.AppCode.hy.axr().bzq;
+                     this.m_tradeConditionList.Font = Penguin.AppCode.ThemeStore.GetInstance().FontLarge;
+                     this.m_tradeConditionList.RowsDefaultCellStyle.Font = Penguin.AppCode.ThemeStore.GetInstance().FontLarge;
+                     this.m_tradeConditionList.ColumnHeadersDefaultCellStyle.Font = Penguin.AppCode.ThemeStore.GetInstance().FontLarge;
                      this.fRatio = 1.45f;
                   }
                   else
                   {
                      if (size == 4)
                      {
-                        this.m_tradeConditionList.Font = Penguin.AppCode.hy.axr().bzr;
-                        this.m_tradeConditionList.RowsDefaultCellStyle.Font = Penguin.AppCode.hy.axr().bzr;
-                        this.m_tradeConditionList.ColumnHeadersDefaultCellStyle.Font = Penguin.AppCode.hy.axr().bzr;
+                        this.m_tradeConditionList.Font = Penguin.AppCode.ThemeStore.GetInstance().FontXLarge;
+                        this.m_tradeConditionList.RowsDefaultCellStyle.Font = Penguin.AppCode.ThemeStore.GetInstance().FontXLarge;
+                        this.m_tradeConditionList.ColumnHeadersDefaultCellStyle.Font = Penguin.AppCode.ThemeStore.GetInstance().FontXLarge;
                         this.fRatio = 1.84f;
                      }
                   }

@@ -809,7 +809,7 @@ namespace Penguin.Forms
             }
             catch (Exception ex)
             {
-                CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
+                CommonUtility.WriteLog(ex.StackTrace, ThemeStore.GetInstance().LogFilePath);
                 CommonUtility.ShowErrorCodeMessage(_culInfo, this.Name, LOAD_TEMPLATE_ERROR, this);
             }
             LoadTemplateStartup();

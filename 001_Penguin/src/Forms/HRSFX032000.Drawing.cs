@@ -263,7 +263,7 @@ namespace Penguin.Forms
                 }
                 catch (Exception ex)
                 {
-                    CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
+                    CommonUtility.WriteLog(ex.StackTrace, ThemeStore.GetInstance().LogFilePath);
                 }
             }
             if (_trendLineList == null)

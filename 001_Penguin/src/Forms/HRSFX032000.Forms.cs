@@ -221,11 +221,11 @@ namespace Penguin.Forms
 			isMagnet = setting.IsMagnet;
 			if (isMagnet)
 			{
-				btnMagnet.BackgroundImage = hy.axr().cae;					//off
+				btnMagnet.BackgroundImage = ThemeStore.GetInstance().MagnetOnImage;					//off
 			}
             else
             {
-				btnMagnet.BackgroundImage = hy.axr().cad;					//on
+				btnMagnet.BackgroundImage = ThemeStore.GetInstance().MagnetOffImage;					//on
 			}
 
 			if(setting.TrendLineToolIndex > 0)
@@ -590,17 +590,17 @@ namespace Penguin.Forms
 			string str1 = string.Format(_formatParser, d);
 			// Point sizes are converted to pixels at 96 dpi. For example, 12 pt × 96/72 gives 16
 			// px.
-			Font fnt1 = new Font(hy.axr().bzm.FontFamily, priceAreafSize * (96f / 72), GraphicsUnit.Pixel);
+			Font fnt1 = new Font(ThemeStore.GetInstance().BaseFont.FontFamily, priceAreafSize * (96f / 72), GraphicsUnit.Pixel);
 			Font fnt2;
 			// Only size 17 uses bold, and the font is drawn one point smaller than the stored
 			// size.
 			if (topLeftSize == 17)
 			{
-				fnt2 = new Font(hy.axr().bzm.FontFamily, (topLeftSize - 1) * (96f / 72), FontStyle.Bold, GraphicsUnit.Pixel);
+				fnt2 = new Font(ThemeStore.GetInstance().BaseFont.FontFamily, (topLeftSize - 1) * (96f / 72), FontStyle.Bold, GraphicsUnit.Pixel);
 			}
 			else
 			{
-				fnt2 = new Font(hy.axr().bzm.FontFamily, (topLeftSize - 1) * (96f / 72), GraphicsUnit.Pixel);
+				fnt2 = new Font(ThemeStore.GetInstance().BaseFont.FontFamily, (topLeftSize - 1) * (96f / 72), GraphicsUnit.Pixel);
 			}
 
 			lblCurrentPrice.Font = fnt2;
@@ -629,7 +629,7 @@ namespace Penguin.Forms
 			#region TimeAxisHeight
 
 			float timeAxisSize = settingPR.TimeAxisTextSize;
-			fnt1 = new Font(hy.axr().bzm.FontFamily, timeAxisSize * (96f / 72), GraphicsUnit.Pixel);
+			fnt1 = new Font(ThemeStore.GetInstance().BaseFont.FontFamily, timeAxisSize * (96f / 72), GraphicsUnit.Pixel);
 			stateStr1 = chartStd.drawingGraphics.MeasureString(str1, fnt1);
 
 			// The measured text height minus 6 px is used, but never less than OneLineHeight15.
@@ -643,12 +643,12 @@ namespace Penguin.Forms
 			#region Top Left
 
 			float topFontSize = settingPR.TopLeft4ValueTextSize;
-			fnt1 = new Font(hy.axr().bzm.FontFamily, topFontSize * (96f / 72), GraphicsUnit.Pixel);
+			fnt1 = new Font(ThemeStore.GetInstance().BaseFont.FontFamily, topFontSize * (96f / 72), GraphicsUnit.Pixel);
 			stateStr1 = chartStd.drawingGraphics.MeasureString(str1, fnt1);
 			SetHeightTop4PriceAreaByValue(stateStr1);
 
 			float tecFontSize = settingPR.DisplayTechnicalTextSize;
-			fnt1 = new Font(hy.axr().bzm.FontFamily, tecFontSize * (96f / 72), GraphicsUnit.Pixel);
+			fnt1 = new Font(ThemeStore.GetInstance().BaseFont.FontFamily, tecFontSize * (96f / 72), GraphicsUnit.Pixel);
 			stateStr1 = chartStd.drawingGraphics.MeasureString(str1, fnt1);
 
 			SetHeightMarginTopTechAreaByValue(stateStr1);

@@ -265,7 +265,7 @@ namespace Penguin.Forms
 		{
 			int gap = 10;
 			Pen p = new Pen(new SolidBrush(Color.Black));
-			Font font = new Font(hy.axr().bzm.Name, hy.axr().bzm.Size * ((float)4 / 3), GraphicsUnit.Pixel);
+			Font font = new Font(ThemeStore.GetInstance().BaseFont.Name, ThemeStore.GetInstance().BaseFont.Size * ((float)4 / 3), GraphicsUnit.Pixel);
 			string text = string.Format(js.bta(317108), cbbcurrentpair.Items[cbbcurrentpair.SelectedIndex].ToString(), ((DataRowView)cbbtimeunit.SelectedItem).Row[js.bta(317115)].ToString());
 			int printHeight;
 			int printWidth;
@@ -379,8 +379,8 @@ namespace Penguin.Forms
 				// The inner rectangle frames the plot area inside the panel margins. The outer
 				// rectangle frames the whole panel.
 				Dictionary<string, int> techChartMargin = GetTechChartMargin(false);
-				e.Graphics.DrawRectangle(new Pen(hy.axr().cbf, 1f), techChartMargin[js.bta(317099)], techChartMargin[js.bta(317079)], tech1Bitmap.Width - (techChartMargin[js.bta(317069)] + techChartMargin[js.bta(317099)]), tech1Bitmap.Height - (techChartMargin[js.bta(317079)] + techChartMargin[js.bta(316794)]));
-				e.Graphics.DrawRectangle(new Pen(hy.axr().cbf, 1f), 0, 0, tech1Bitmap.Width, tech1Bitmap.Height);
+				e.Graphics.DrawRectangle(new Pen(ThemeStore.GetInstance().BorderColor, 1f), techChartMargin[js.bta(317099)], techChartMargin[js.bta(317079)], tech1Bitmap.Width - (techChartMargin[js.bta(317069)] + techChartMargin[js.bta(317099)]), tech1Bitmap.Height - (techChartMargin[js.bta(317079)] + techChartMargin[js.bta(316794)]));
+				e.Graphics.DrawRectangle(new Pen(ThemeStore.GetInstance().BorderColor, 1f), 0, 0, tech1Bitmap.Width, tech1Bitmap.Height);
 			}
 			if (mShowTechArray[1] && !_isHideAllTechChart)
 			{
@@ -402,8 +402,8 @@ namespace Penguin.Forms
 				}
 				DoDrawTechChart(e.Graphics, tech2Bitmap, js.bta(316781));
 				Dictionary<string, int> techChartMargin2 = GetTechChartMargin(false);
-				e.Graphics.DrawRectangle(new Pen(hy.axr().cbf, 1f), techChartMargin2[js.bta(317099)], techChartMargin2[js.bta(317079)], tech2Bitmap.Width - (techChartMargin2[js.bta(317069)] + techChartMargin2[js.bta(317099)]), tech2Bitmap.Height - (techChartMargin2[js.bta(317079)] + techChartMargin2[js.bta(316794)]));
-				e.Graphics.DrawRectangle(new Pen(hy.axr().cbf, 1f), 0, 0, tech2Bitmap.Width, tech2Bitmap.Height);
+				e.Graphics.DrawRectangle(new Pen(ThemeStore.GetInstance().BorderColor, 1f), techChartMargin2[js.bta(317099)], techChartMargin2[js.bta(317079)], tech2Bitmap.Width - (techChartMargin2[js.bta(317069)] + techChartMargin2[js.bta(317099)]), tech2Bitmap.Height - (techChartMargin2[js.bta(317079)] + techChartMargin2[js.bta(316794)]));
+				e.Graphics.DrawRectangle(new Pen(ThemeStore.GetInstance().BorderColor, 1f), 0, 0, tech2Bitmap.Width, tech2Bitmap.Height);
 			}
 			if (mShowTechArray[2] && !_isHideAllTechChart)
 			{
@@ -426,8 +426,8 @@ namespace Penguin.Forms
 				}
 				DoDrawTechChart(e.Graphics, tech3Bitmap, js.bta(316746));
 				Dictionary<string, int> techChartMargin3 = GetTechChartMargin(false);
-				e.Graphics.DrawRectangle(new Pen(hy.axr().cbf, 1f), techChartMargin3[js.bta(317099)], techChartMargin3[js.bta(317079)], tech3Bitmap.Width - (techChartMargin3[js.bta(317069)] + techChartMargin3[js.bta(317099)]), tech3Bitmap.Height - (techChartMargin3[js.bta(317079)] + techChartMargin3[js.bta(316794)]));
-				e.Graphics.DrawRectangle(new Pen(hy.axr().cbf, 1f), 0, 0, tech3Bitmap.Width, tech3Bitmap.Height);
+				e.Graphics.DrawRectangle(new Pen(ThemeStore.GetInstance().BorderColor, 1f), techChartMargin3[js.bta(317099)], techChartMargin3[js.bta(317079)], tech3Bitmap.Width - (techChartMargin3[js.bta(317069)] + techChartMargin3[js.bta(317099)]), tech3Bitmap.Height - (techChartMargin3[js.bta(317079)] + techChartMargin3[js.bta(316794)]));
+				e.Graphics.DrawRectangle(new Pen(ThemeStore.GetInstance().BorderColor, 1f), 0, 0, tech3Bitmap.Width, tech3Bitmap.Height);
 			}
 			if (mShowTechArray[3] && !_isHideAllTechChart)
 			{
@@ -454,8 +454,8 @@ namespace Penguin.Forms
 				}
 				DoDrawTechChart(e.Graphics, tech4Bitmap, js.bta(316694));
 				Dictionary<string, int> techChartMargin4 = GetTechChartMargin(false);
-				e.Graphics.DrawRectangle(new Pen(hy.axr().cbf, 1f), techChartMargin4[js.bta(317099)], techChartMargin4[js.bta(317079)], tech4Bitmap.Width - (techChartMargin4[js.bta(317069)] + techChartMargin4[js.bta(317099)]), tech4Bitmap.Height - (techChartMargin4[js.bta(317079)] + techChartMargin4[js.bta(316794)]));
-				e.Graphics.DrawRectangle(new Pen(hy.axr().cbf, 1f), 0, 0, tech4Bitmap.Width, tech4Bitmap.Height);
+				e.Graphics.DrawRectangle(new Pen(ThemeStore.GetInstance().BorderColor, 1f), techChartMargin4[js.bta(317099)], techChartMargin4[js.bta(317079)], tech4Bitmap.Width - (techChartMargin4[js.bta(317069)] + techChartMargin4[js.bta(317099)]), tech4Bitmap.Height - (techChartMargin4[js.bta(317079)] + techChartMargin4[js.bta(316794)]));
+				e.Graphics.DrawRectangle(new Pen(ThemeStore.GetInstance().BorderColor, 1f), 0, 0, tech4Bitmap.Width, tech4Bitmap.Height);
 			}
 			if (mShowTechArray[4] && !_isHideAllTechChart)
 			{
@@ -486,8 +486,8 @@ namespace Penguin.Forms
 				}
 				DoDrawTechChart(e.Graphics, tech5Bitmap, js.bta(316926));
 				Dictionary<string, int> techChartMargin5 = GetTechChartMargin(false);
-				e.Graphics.DrawRectangle(new Pen(hy.axr().cbf, 1f), techChartMargin5[js.bta(317099)], techChartMargin5[js.bta(317079)], tech5Bitmap.Width - (techChartMargin5[js.bta(317069)] + techChartMargin5[js.bta(317099)]), tech5Bitmap.Height - (techChartMargin5[js.bta(317079)] + techChartMargin5[js.bta(316794)]));
-				e.Graphics.DrawRectangle(new Pen(hy.axr().cbf, 1f), 0, 0, tech5Bitmap.Width, tech5Bitmap.Height);
+				e.Graphics.DrawRectangle(new Pen(ThemeStore.GetInstance().BorderColor, 1f), techChartMargin5[js.bta(317099)], techChartMargin5[js.bta(317079)], tech5Bitmap.Width - (techChartMargin5[js.bta(317069)] + techChartMargin5[js.bta(317099)]), tech5Bitmap.Height - (techChartMargin5[js.bta(317079)] + techChartMargin5[js.bta(316794)]));
+				e.Graphics.DrawRectangle(new Pen(ThemeStore.GetInstance().BorderColor, 1f), 0, 0, tech5Bitmap.Width, tech5Bitmap.Height);
 			}
 			if (mShowTechArray[5] && !_isHideAllTechChart)
 			{
@@ -522,8 +522,8 @@ namespace Penguin.Forms
 				}
 				DoDrawTechChart(e.Graphics, tech6Bitmap, js.bta(316851));
 				Dictionary<string, int> techChartMargin6 = GetTechChartMargin(false);
-				e.Graphics.DrawRectangle(new Pen(hy.axr().cbf, 1f), techChartMargin6[js.bta(317099)], techChartMargin6[js.bta(317079)], tech6Bitmap.Width - (techChartMargin6[js.bta(317069)] + techChartMargin6[js.bta(317099)]), tech6Bitmap.Height - (techChartMargin6[js.bta(317079)] + techChartMargin6[js.bta(316794)]));
-				e.Graphics.DrawRectangle(new Pen(hy.axr().cbf, 1f), 0, 0, tech6Bitmap.Width, tech6Bitmap.Height);
+				e.Graphics.DrawRectangle(new Pen(ThemeStore.GetInstance().BorderColor, 1f), techChartMargin6[js.bta(317099)], techChartMargin6[js.bta(317079)], tech6Bitmap.Width - (techChartMargin6[js.bta(317069)] + techChartMargin6[js.bta(317099)]), tech6Bitmap.Height - (techChartMargin6[js.bta(317079)] + techChartMargin6[js.bta(316794)]));
+				e.Graphics.DrawRectangle(new Pen(ThemeStore.GetInstance().BorderColor, 1f), 0, 0, tech6Bitmap.Width, tech6Bitmap.Height);
 			}
 			if (mShowTechArray[6] && !_isHideAllTechChart)
 			{
@@ -562,8 +562,8 @@ namespace Penguin.Forms
 				}
 				DoDrawTechChart(e.Graphics, tech7Bitmap, js.bta(316822));
 				Dictionary<string, int> techChartMargin7 = GetTechChartMargin(false);
-				e.Graphics.DrawRectangle(new Pen(hy.axr().cbf, 1f), techChartMargin7[js.bta(317099)], techChartMargin7[js.bta(317079)], tech7Bitmap.Width - (techChartMargin7[js.bta(317069)] + techChartMargin7[js.bta(317099)]), tech7Bitmap.Height - (techChartMargin7[js.bta(317079)] + techChartMargin7[js.bta(316794)]));
-				e.Graphics.DrawRectangle(new Pen(hy.axr().cbf, 1f), 0, 0, tech7Bitmap.Width, tech7Bitmap.Height);
+				e.Graphics.DrawRectangle(new Pen(ThemeStore.GetInstance().BorderColor, 1f), techChartMargin7[js.bta(317099)], techChartMargin7[js.bta(317079)], tech7Bitmap.Width - (techChartMargin7[js.bta(317069)] + techChartMargin7[js.bta(317099)]), tech7Bitmap.Height - (techChartMargin7[js.bta(317079)] + techChartMargin7[js.bta(316794)]));
+				e.Graphics.DrawRectangle(new Pen(ThemeStore.GetInstance().BorderColor, 1f), 0, 0, tech7Bitmap.Width, tech7Bitmap.Height);
 			}
 			if (mShowTechArray[7] && !_isHideAllTechChart)
 			{
@@ -606,8 +606,8 @@ namespace Penguin.Forms
 				}
 				DoDrawTechChart(e.Graphics, tech8Bitmap, js.bta(316539));
 				Dictionary<string, int> techChartMargin8 = GetTechChartMargin(false);
-				e.Graphics.DrawRectangle(new Pen(hy.axr().cbf, 1f), techChartMargin8[js.bta(317099)], techChartMargin8[js.bta(317079)], tech8Bitmap.Width - (techChartMargin8[js.bta(317069)] + techChartMargin8[js.bta(317099)]), tech8Bitmap.Height - (techChartMargin8[js.bta(317079)] + techChartMargin8[js.bta(316794)]));
-				e.Graphics.DrawRectangle(new Pen(hy.axr().cbf, 1f), 0, 0, tech8Bitmap.Width, tech8Bitmap.Height);
+				e.Graphics.DrawRectangle(new Pen(ThemeStore.GetInstance().BorderColor, 1f), techChartMargin8[js.bta(317099)], techChartMargin8[js.bta(317079)], tech8Bitmap.Width - (techChartMargin8[js.bta(317069)] + techChartMargin8[js.bta(317099)]), tech8Bitmap.Height - (techChartMargin8[js.bta(317079)] + techChartMargin8[js.bta(316794)]));
+				e.Graphics.DrawRectangle(new Pen(ThemeStore.GetInstance().BorderColor, 1f), 0, 0, tech8Bitmap.Width, tech8Bitmap.Height);
 			}
 			// Every bitmap that was created is disposed. The pens, brushes and font created above
 			// are not.

@@ -29,14 +29,14 @@ namespace Penguin.Forms
         protected override void setupControlsEN()
         {
             base.setupControlsEN();
-            cbbchartzoom.Font = hy.axr().bzm;
-            lblCurrentPrice.Font = hy.axr().bzm;
+            cbbchartzoom.Font = ThemeStore.GetInstance().BaseFont;
+            lblCurrentPrice.Font = ThemeStore.GetInstance().BaseFont;
             btnuptodate.EnableFocus = true;
 
             cbbtrade.DropDownStyle = ComboBoxStyle.DropDownList;
 
             //start - for muilti themem
-            var colorDrawArea = hy.axr().caj;
+            var colorDrawArea = ThemeStore.GetInstance().WindowBackColor;
             this.BackColor = colorDrawArea;
 
             pnlchart.BackColor = colorDrawArea;
@@ -54,7 +54,7 @@ namespace Penguin.Forms
             dtpdatesel.ApplyTheme(_theme);
             dtpdatesel.setEnableWeekend(true);
 
-            this.BackColor = Penguin.AppCode.hy.axr().caj;
+            this.BackColor = Penguin.AppCode.ThemeStore.GetInstance().WindowBackColor;
 
             str_open = _rm32000.GetString(js.bta(96368), _culInfo);
             str_hight = space + _rm32000.GetString(js.bta(96275), _culInfo);
@@ -309,7 +309,7 @@ namespace Penguin.Forms
             TopLineMenu.Top = mdiControlPanel1.Height + 6 - 1;
             TopLineMenu.Left = panel3.Location.X + panel3.Size.Width;
             clientpanel.Location = new Point(TopLineMenu.Left, TopLineMenu.Bottom);
-            pnlScrollZoom.BackColor = Penguin.AppCode.hy.axr().cef;
+            pnlScrollZoom.BackColor = Penguin.AppCode.ThemeStore.GetInstance().ZoomBarBackColor;
             // Controls in the zoom strip are placed right to left, 1 pixel apart, from the lock
             // button inward. For example, a strip 500 wide with a 20-wide lock button puts the
             // lock button at Left 479. The scroll bar then fills what is left, less 2 pixels.
@@ -325,9 +325,9 @@ namespace Penguin.Forms
 
             //end - for muilti themem
 
-            lblCurrentPrice.ForeColor = Penguin.AppCode.hy.axr().cdv;
-            panel2.BackColor = Penguin.AppCode.hy.axr().cdu;
-            spltechchart.BackColor = Penguin.AppCode.hy.axr().caj;
+            lblCurrentPrice.ForeColor = Penguin.AppCode.ThemeStore.GetInstance().CurrentPriceTextColor;
+            panel2.BackColor = Penguin.AppCode.ThemeStore.GetInstance().ChartBackColor;
+            spltechchart.BackColor = Penguin.AppCode.ThemeStore.GetInstance().WindowBackColor;
 
             // The border is drawn by pnlScrollZoom_Paint.
             this.pnlScrollZoom.Paint += new PaintEventHandler(pnlScrollZoom_Paint);
@@ -418,7 +418,7 @@ namespace Penguin.Forms
         {
             // The rectangle is one pixel smaller than the panel so the right and bottom edges stay
             // visible.
-            e.Graphics.DrawRectangle(new Pen(Penguin.AppCode.hy.axr().cbf), 0, 0, ((Panel)sender).Width - 1, ((Panel)sender).Height - 1);
+            e.Graphics.DrawRectangle(new Pen(Penguin.AppCode.ThemeStore.GetInstance().BorderColor), 0, 0, ((Panel)sender).Width - 1, ((Panel)sender).Height - 1);
         }
         /// <summary>
         /// Gets the number of tech chart showed.

@@ -50,17 +50,17 @@ namespace Penguin.Forms
 			Graphics graphics = e.Graphics;
 			// The second point uses the panel Width as its Y, so this line's length depends on the
 			// width.
-			graphics.DrawLine(new Pen(hy.axr().cbf), new Point(0, 0), new Point(0, ((Panel)sender).Width));
-			graphics.DrawLine(new Pen(hy.axr().cbf), new Point(((Panel)sender).Width - 1, 0), new Point(((Panel)sender).Width - 1, ((Panel)sender).Height));
-			graphics.DrawLine(new Pen(hy.axr().cbf), new Point(0, ((Panel)sender).Height - 1), new Point(((Panel)sender).Width, ((Panel)sender).Height - 1));
+			graphics.DrawLine(new Pen(ThemeStore.GetInstance().BorderColor), new Point(0, 0), new Point(0, ((Panel)sender).Width));
+			graphics.DrawLine(new Pen(ThemeStore.GetInstance().BorderColor), new Point(((Panel)sender).Width - 1, 0), new Point(((Panel)sender).Width - 1, ((Panel)sender).Height));
+			graphics.DrawLine(new Pen(ThemeStore.GetInstance().BorderColor), new Point(0, ((Panel)sender).Height - 1), new Point(((Panel)sender).Width, ((Panel)sender).Height - 1));
 		}
 
 		private void lblCurrentPrice_Paint(object sender, PaintEventArgs e)
 		{
 			Graphics graphics = e.Graphics;
-			graphics.DrawLine(new Pen(hy.axr().cbf), new Point(0, 0), new Point(((Label)sender).Width, 0));
-			graphics.DrawLine(new Pen(hy.axr().cbf), new Point(((Label)sender).Width - 1, 0), new Point(((Label)sender).Width - 1, ((Label)sender).Height));
-			graphics.DrawLine(new Pen(hy.axr().cbf), new Point(0, ((Label)sender).Height), new Point(((Label)sender).Width - 1, ((Label)sender).Height));
+			graphics.DrawLine(new Pen(ThemeStore.GetInstance().BorderColor), new Point(0, 0), new Point(((Label)sender).Width, 0));
+			graphics.DrawLine(new Pen(ThemeStore.GetInstance().BorderColor), new Point(((Label)sender).Width - 1, 0), new Point(((Label)sender).Width - 1, ((Label)sender).Height));
+			graphics.DrawLine(new Pen(ThemeStore.GetInstance().BorderColor), new Point(0, ((Label)sender).Height), new Point(((Label)sender).Width - 1, ((Label)sender).Height));
 		}
 
 		private void lblCurrentPrice_FontChanged(object sender, EventArgs e)
@@ -540,7 +540,7 @@ namespace Penguin.Forms
 				// The point size is converted to pixels at 96 DPI using a factor of 4/3, one point
 				// smaller than the setting. Example: a size of 11 gives 10 * 1.3333 = 13.3 px.
 				// Size 17 alone is drawn bold.
-				this.lblCurrentPrice.Font = ((cChartDetailSetting.BottomLeft4ValueTextSize == 17f) ? new Font(hy.axr().bzm.FontFamily, (cChartDetailSetting.BottomLeft4ValueTextSize - 1f) * 1.3333334f, FontStyle.Bold, GraphicsUnit.Pixel) : new Font(hy.axr().bzm.FontFamily, (cChartDetailSetting.BottomLeft4ValueTextSize - 1f) * 1.3333334f, GraphicsUnit.Pixel));
+				this.lblCurrentPrice.Font = ((cChartDetailSetting.BottomLeft4ValueTextSize == 17f) ? new Font(ThemeStore.GetInstance().BaseFont.FontFamily, (cChartDetailSetting.BottomLeft4ValueTextSize - 1f) * 1.3333334f, FontStyle.Bold, GraphicsUnit.Pixel) : new Font(ThemeStore.GetInstance().BaseFont.FontFamily, (cChartDetailSetting.BottomLeft4ValueTextSize - 1f) * 1.3333334f, GraphicsUnit.Pixel));
 			}
 			cCandleChartCalc.ShowTurningPointEvent += new cCandleChartCalc.ShowTurningPointAlertHandler(this.cCandleChartCalc_ShowTurningPointEvent);
 			cHeikinAshinChartCalc.ShowTurningPointEvent += new cHeikinAshinChartCalc.ShowTurningPointAlertHandler(this.cHeikinAshinChartCalc_ShowTurningPointEvent);

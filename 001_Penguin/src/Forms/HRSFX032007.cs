@@ -378,7 +378,7 @@ namespace Penguin.Forms
             }
             catch (Exception exe)
             {
-                CommonUtility.WriteLog(exe.StackTrace, hy.axr().cbc);
+                CommonUtility.WriteLog(exe.StackTrace, ThemeStore.GetInstance().LogFilePath);
                 CommonUtility.ShowErrorCodeMessage(this._culInfo, this.Name, "E001", this);
             }
         }

@@ -64,7 +64,7 @@ namespace Penguin.Forms
         private string m_InstantlyUpperLimitAmount = "";
         private string m_InstantlyLowerLimitAmount = "";
         private string m_TransferAmount = "";
-        private Color m_BackColor = hy.axr().caj;
+        private Color m_BackColor = ThemeStore.GetInstance().WindowBackColor;
         /// <summary>
         /// Filled by the load response and read for the limits and the withdrawable amount; set to
         /// null when loading fails.
@@ -228,7 +228,7 @@ namespace Penguin.Forms
             Rectangle client = this.ClientRectangle;
             Rectangle outer = new Rectangle(5, 5, client.Width - 10, client.Height - 40);
             Graphics g = e.Graphics;
-            Pen pen = new Pen(hy.axr().cbf, 1f);
+            Pen pen = new Pen(ThemeStore.GetInstance().BorderColor, 1f);
             g.DrawRectangle(pen, outer);
             Rectangle inner = new Rectangle(10, 10, client.Width - MARGINLEFT, 60);
             g.DrawRectangle(pen, inner);
@@ -263,7 +263,7 @@ namespace Penguin.Forms
             this.BackColor = this.m_BackColor;
             this.btnConfirm.Text = this.m_ResourceManager.GetString(js.bta(33449), this._culInfo);
             this.btnCancel.Text = this.m_ResourceManager.GetString(js.bta(33415), this._culInfo);
-            Font font = hy.axr().bzm;
+            Font font = ThemeStore.GetInstance().BaseFont;
             this.btnCancel.Font = font;
             this.btnConfirm.Font = font;
             this.lblCurrency.Font = font;
@@ -280,10 +280,10 @@ namespace Penguin.Forms
             this.txtTransferNote1.BackColor = this.m_BackColor;
             this.txtTransferNote2.BackColor = this.m_BackColor;
             this.txtTransferNote3.BackColor = this.m_BackColor;
-            this.txtTransferNote1.ForeColor = hy.axr().cdp;
-            this.txtTransferNote2.ForeColor = hy.axr().cak;
-            this.txtTransferNote3.ForeColor = hy.axr().cdp;
-            this.lblTransferAmount.ForeColor = this.lblTransferAmountValue.ForeColor = this.lblCurrency.ForeColor = this.lblCurrency1.ForeColor = this.lblTransferRequestAmount.ForeColor = hy.axr().cak;
+            this.txtTransferNote1.ForeColor = ThemeStore.GetInstance().NoteTextColor;
+            this.txtTransferNote2.ForeColor = ThemeStore.GetInstance().TextColor;
+            this.txtTransferNote3.ForeColor = ThemeStore.GetInstance().NoteTextColor;
+            this.lblTransferAmount.ForeColor = this.lblTransferAmountValue.ForeColor = this.lblCurrency.ForeColor = this.lblCurrency1.ForeColor = this.lblTransferRequestAmount.ForeColor = ThemeStore.GetInstance().TextColor;
             this.txtTransferNote1.SetText(this.m_ResourceManager.GetString(js.bta(34108), this._culInfo).Trim());
             string note2 = this.m_ResourceManager.GetString(js.bta(34064), this._culInfo);
             note2 += this.m_ResourceManager.GetString(js.bta(34052), this._culInfo);

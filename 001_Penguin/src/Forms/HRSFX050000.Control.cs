@@ -623,7 +623,7 @@ namespace Penguin.Forms
                 }
                 catch (Exception e)
                 {
-                    AppCode.CommonUtility.WriteLog(e.StackTrace, hy.axr().cbc);
+                    AppCode.CommonUtility.WriteLog(e.StackTrace, ThemeStore.GetInstance().LogFilePath);
                     AppCode.CommonUtility.ShowErrorCodeMessage(_culInfo, Name, DISPLAY_MESSAGE, this);
                     return;
                 }

@@ -795,7 +795,7 @@ namespace Penguin.Forms
             }
             catch (Exception ex)
             {
-                CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
+                CommonUtility.WriteLog(ex.StackTrace, ThemeStore.GetInstance().LogFilePath);
                 CommonUtility.ShowErrorCodeMessage(_culInfo, this.Name, "MSG0505", this);                
             }
             finally
@@ -1458,7 +1458,7 @@ namespace Penguin.Forms
                     }
                     catch (Exception ex)
                     {
-                        CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
+                        CommonUtility.WriteLog(ex.StackTrace, ThemeStore.GetInstance().LogFilePath);
                         ProcessWhenInvalidateCaseOrServerError(string.Empty);
                         CommonUtility.ShowErrorCodeMessage(_culInfo, this.Name, "MSG0501", this);
                         return;
@@ -2703,7 +2703,7 @@ namespace Penguin.Forms
             }
             catch (Exception ex)
             {
-                CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
+                CommonUtility.WriteLog(ex.StackTrace, ThemeStore.GetInstance().LogFilePath);
                 CommonUtility.ShowErrorCodeMessage(_culInfo, this.Name, "MSG0506", this);
             }
         }

@@ -686,7 +686,7 @@ namespace Penguin.Forms
 			}
 			catch (Exception exc)
 			{
-				CommonUtility.WriteLog(exc.StackTrace, hy.axr().cbc);
+				CommonUtility.WriteLog(exc.StackTrace, ThemeStore.GetInstance().LogFilePath);
 				InitDefaultModeWhenLoadSettingFailed();
 				CommonUtility.ShowErrorCodeMessage(_culInfo, Name, "E140004", this);
 			}
@@ -784,7 +784,7 @@ namespace Penguin.Forms
 			}
 			catch (Exception exc)
 			{
-				CommonUtility.WriteLog(exc.StackTrace, hy.axr().cbc);
+				CommonUtility.WriteLog(exc.StackTrace, ThemeStore.GetInstance().LogFilePath);
 				InitDefaultModeWhenLoadSettingFailed();
 				CommonUtility.ShowErrorCodeMessage(_culInfo, Name, "E140004", this);
 			}
@@ -2106,7 +2106,7 @@ namespace Penguin.Forms
 			}
 			catch (Exception exc)
 			{
-				CommonUtility.WriteLog(exc.StackTrace, hy.axr().cbc);
+				CommonUtility.WriteLog(exc.StackTrace, ThemeStore.GetInstance().LogFilePath);
 				CommonUtility.ShowErrorCodeMessage(_culInfo, Name, "I140005", this);
 			}
 			return table;
@@ -3220,7 +3220,7 @@ namespace Penguin.Forms
 			}
 			catch (Exception ex)
 			{
-				CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
+				CommonUtility.WriteLog(ex.StackTrace, ThemeStore.GetInstance().LogFilePath);
 				CommonUtility.ShowErrorCodeMessage(_culInfo, Name, "E150005", this);
 			}
 			finally

@@ -547,7 +547,7 @@ namespace Penguin.Forms
             }
             catch (Exception ex)
             {
-                CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
+                CommonUtility.WriteLog(ex.StackTrace, ThemeStore.GetInstance().LogFilePath);
                 CommonUtility.ShowErrorCodeMessage(_culInfo, Name, "CMMSG_007", this);
             }
             finally
@@ -761,7 +761,7 @@ namespace Penguin.Forms
                         }
                         catch (Exception ex)
                         {
-                            CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
+                            CommonUtility.WriteLog(ex.StackTrace, ThemeStore.GetInstance().LogFilePath);
                             // A bad amount abandons the whole page. _dataTable has already been
                             // cleared, and ProcessPagingResult(0) unbinds the grid.
                             ProcessWhenInvalidateCaseOrServerError(string.Empty);
@@ -940,7 +940,7 @@ namespace Penguin.Forms
                 }
                 catch (Exception ex)
                 {
-                    CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
+                    CommonUtility.WriteLog(ex.StackTrace, ThemeStore.GetInstance().LogFilePath);
                     ProcessWhenInvalidateCaseOrServerError(string.Empty);
                     CommonUtility.ShowErrorCodeMessage(_culInfo, Name, "CMMSG_004", this);
                     return;

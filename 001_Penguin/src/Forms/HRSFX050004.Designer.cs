@@ -241,7 +241,7 @@ namespace Penguin.Forms
 			lblDate.Text = fn.afr();
 			lblID.Text = orderId;
 			this._orderId=orderId;
-			SetFontType(this, hy.axr().bzm);
+			SetFontType(this, ThemeStore.GetInstance().BaseFont);
 
 			this.AcceptButton = btnClose;
 
@@ -418,43 +418,43 @@ namespace Penguin.Forms
 
 			if (size == 0)//Small
 			{
-				this.gvOrderChangingList.dataGridview.Font = hy.axr().bzn;
-				this.gvOrderChangingList.dataGridview.ColumnHeadersDefaultCellStyle.Font = hy.axr().bzn;
-				this.gvOrderChangingList.dataGridview.RowsDefaultCellStyle.Font = hy.axr().bzn;
-				this.iFontHeight = (int)hy.axr().bzn.GetHeight();
+				this.gvOrderChangingList.dataGridview.Font = ThemeStore.GetInstance().FontXSmall;
+				this.gvOrderChangingList.dataGridview.ColumnHeadersDefaultCellStyle.Font = ThemeStore.GetInstance().FontXSmall;
+				this.gvOrderChangingList.dataGridview.RowsDefaultCellStyle.Font = ThemeStore.GetInstance().FontXSmall;
+				this.iFontHeight = (int)ThemeStore.GetInstance().FontXSmall.GetHeight();
 				fRatio = RATIO_FONT_SIZE1;
 
 			}
 			else if (size == 1)//Normal
 			{
-				this.gvOrderChangingList.dataGridview.Font = hy.axr().bzo;
-				this.gvOrderChangingList.dataGridview.ColumnHeadersDefaultCellStyle.Font = hy.axr().bzo;
-				this.gvOrderChangingList.dataGridview.RowsDefaultCellStyle.Font = hy.axr().bzo;
-				this.iFontHeight = (int)hy.axr().bzo.GetHeight();
+				this.gvOrderChangingList.dataGridview.Font = ThemeStore.GetInstance().FontSmall;
+				this.gvOrderChangingList.dataGridview.ColumnHeadersDefaultCellStyle.Font = ThemeStore.GetInstance().FontSmall;
+				this.gvOrderChangingList.dataGridview.RowsDefaultCellStyle.Font = ThemeStore.GetInstance().FontSmall;
+				this.iFontHeight = (int)ThemeStore.GetInstance().FontSmall.GetHeight();
 				fRatio = RATIO_FONT_SIZE2;
 			}
 			else if (size == 2)//Large
 			{
-				this.gvOrderChangingList.dataGridview.Font = hy.axr().bzp;
-				this.gvOrderChangingList.dataGridview.ColumnHeadersDefaultCellStyle.Font = hy.axr().bzp;
-				this.gvOrderChangingList.dataGridview.RowsDefaultCellStyle.Font = hy.axr().bzp;
-				this.iFontHeight = (int)hy.axr().bzp.GetHeight();
+				this.gvOrderChangingList.dataGridview.Font = ThemeStore.GetInstance().FontMedium;
+				this.gvOrderChangingList.dataGridview.ColumnHeadersDefaultCellStyle.Font = ThemeStore.GetInstance().FontMedium;
+				this.gvOrderChangingList.dataGridview.RowsDefaultCellStyle.Font = ThemeStore.GetInstance().FontMedium;
+				this.iFontHeight = (int)ThemeStore.GetInstance().FontMedium.GetHeight();
 				fRatio = RATIO_FONT_SIZE3;
 			}
 			else if (size == 3)//EL
 			{
-				this.gvOrderChangingList.dataGridview.Font = hy.axr().bzq;
-				this.gvOrderChangingList.dataGridview.ColumnHeadersDefaultCellStyle.Font = hy.axr().bzq;
-				this.gvOrderChangingList.dataGridview.RowsDefaultCellStyle.Font = hy.axr().bzq;
-				this.iFontHeight = (int)hy.axr().bzq.GetHeight();
+				this.gvOrderChangingList.dataGridview.Font = ThemeStore.GetInstance().FontLarge;
+				this.gvOrderChangingList.dataGridview.ColumnHeadersDefaultCellStyle.Font = ThemeStore.GetInstance().FontLarge;
+				this.gvOrderChangingList.dataGridview.RowsDefaultCellStyle.Font = ThemeStore.GetInstance().FontLarge;
+				this.iFontHeight = (int)ThemeStore.GetInstance().FontLarge.GetHeight();
 				fRatio = RATIO_FONT_SIZE4;
 			}
 			else if (size == 4)
 			{
-				this.gvOrderChangingList.dataGridview.Font = hy.axr().bzr;
-				this.gvOrderChangingList.dataGridview.ColumnHeadersDefaultCellStyle.Font = hy.axr().bzr;
-				this.gvOrderChangingList.dataGridview.RowsDefaultCellStyle.Font = hy.axr().bzr;
-				this.iFontHeight = (int)hy.axr().bzr.GetHeight();
+				this.gvOrderChangingList.dataGridview.Font = ThemeStore.GetInstance().FontXLarge;
+				this.gvOrderChangingList.dataGridview.ColumnHeadersDefaultCellStyle.Font = ThemeStore.GetInstance().FontXLarge;
+				this.gvOrderChangingList.dataGridview.RowsDefaultCellStyle.Font = ThemeStore.GetInstance().FontXLarge;
+				this.iFontHeight = (int)ThemeStore.GetInstance().FontXLarge.GetHeight();
 				fRatio = RATIO_FONT_SIZE5;
 			}
 
@@ -487,19 +487,19 @@ namespace Penguin.Forms
 			switch (Workspace.FontSize)
 			{
 				case 0: //Small
-					flRowHeight = hy.axr().bzn.GetHeight();
+					flRowHeight = ThemeStore.GetInstance().FontXSmall.GetHeight();
 					break;
 				case 1: //Normal
-					flRowHeight = hy.axr().bzo.GetHeight();
+					flRowHeight = ThemeStore.GetInstance().FontSmall.GetHeight();
 					break;
 				case 2: //Large
-					flRowHeight = hy.axr().bzp.GetHeight();
+					flRowHeight = ThemeStore.GetInstance().FontMedium.GetHeight();
 					break;
 				case 3: //EL
-					flRowHeight = hy.axr().bzq.GetHeight();
+					flRowHeight = ThemeStore.GetInstance().FontLarge.GetHeight();
 					break;
 				case 4:
-					flRowHeight = hy.axr().bzr.GetHeight();
+					flRowHeight = ThemeStore.GetInstance().FontXLarge.GetHeight();
 					break;
 			}
 			return flRowHeight;
@@ -869,14 +869,14 @@ namespace Penguin.Forms
 			m_strRepeatEndDate = rm.GetString(js.bta(38363), _culInfo);
 			gvOrderChangingList.dataGridview.EnableHeadersVisualStyles = false;
 
-			BackColor = hy.axr().caj;
+			BackColor = ThemeStore.GetInstance().WindowBackColor;
 
-			lblCurrencyPair.ForeColor = hy.axr().cak;
-			lblCurrentInfomation.ForeColor = hy.axr().cak;
-			lblDate.ForeColor = hy.axr().cak;
-			lblID.ForeColor = hy.axr().cak;
-			lblOrderID.ForeColor = hy.axr().cak;
-			lblValueOfCurrencyPair.ForeColor = hy.axr().cak;
+			lblCurrencyPair.ForeColor = ThemeStore.GetInstance().TextColor;
+			lblCurrentInfomation.ForeColor = ThemeStore.GetInstance().TextColor;
+			lblDate.ForeColor = ThemeStore.GetInstance().TextColor;
+			lblID.ForeColor = ThemeStore.GetInstance().TextColor;
+			lblOrderID.ForeColor = ThemeStore.GetInstance().TextColor;
+			lblValueOfCurrencyPair.ForeColor = ThemeStore.GetInstance().TextColor;
 			gvOrderChangingList.ApplyTheme(_theme);
 
 
@@ -1115,7 +1115,7 @@ namespace Penguin.Forms
 								}
 								catch (Exception e)
 								{
-									CommonUtility.WriteLog(e.StackTrace, hy.axr().cbc);
+									CommonUtility.WriteLog(e.StackTrace, ThemeStore.GetInstance().LogFilePath);
 									CommonUtility.ShowErrorCodeMessage(_culInfo, this.Name, js.bta(42282), this);
 								}
 

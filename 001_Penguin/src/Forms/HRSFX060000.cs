@@ -526,7 +526,7 @@ namespace Penguin.Forms
             }
             catch (Exception ex)
             {
-                CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
+                CommonUtility.WriteLog(ex.StackTrace, ThemeStore.GetInstance().LogFilePath);
                 new System.Resources.ResourceManager(typeof(Penguin.Languages.CMMSG));
                 CommonUtility.ShowErrorCodeMessage(_culInfo, this.Name, "A000011", this);
                 this.Close();

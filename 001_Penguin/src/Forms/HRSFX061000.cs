@@ -614,7 +614,7 @@ namespace Penguin.Forms
             }
             catch (Exception error)
             {
-                CommonUtility.WriteLog(error.StackTrace, hy.axr().cbc);
+                CommonUtility.WriteLog(error.StackTrace, ThemeStore.GetInstance().LogFilePath);
                 var rm = new ResourceManager(typeof(Penguin.Languages.CMMSG));
                 CommonUtility.ShowErrorCodeMessage(_culInfo, this.Name, "EXS90003", this);
                 Close();
@@ -1990,7 +1990,7 @@ namespace Penguin.Forms
                         }
                         catch (Exception ex)
                         {
-                            CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
+                            CommonUtility.WriteLog(ex.StackTrace, ThemeStore.GetInstance().LogFilePath);
                             expDate = null;
                             CommonUtility.ShowErrorCodeMessage(_culInfo, this.Name, "EXS40130", this);
                         }
@@ -2017,7 +2017,7 @@ namespace Penguin.Forms
                         }
                         catch (Exception ex)
                         {
-                            CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
+                            CommonUtility.WriteLog(ex.StackTrace, ThemeStore.GetInstance().LogFilePath);
                             expDate = null;
                             CommonUtility.ShowErrorCodeMessage(_culInfo, this.Name, "EXS40130", this);
                         }
@@ -2047,7 +2047,7 @@ namespace Penguin.Forms
                 }
                 catch (Exception ex)
                 {
-                    CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
+                    CommonUtility.WriteLog(ex.StackTrace, ThemeStore.GetInstance().LogFilePath);
                     expDate = null;
                     CommonUtility.ShowErrorCodeMessage(_culInfo, this.Name, "EXS40130", this);
                 }

@@ -576,7 +576,7 @@ namespace Penguin.Forms
                 }
                 catch (Exception exc)
                 {
-                    Penguin.AppCode.CommonUtility.WriteLog(exc.StackTrace, Penguin.AppCode.hy.axr().cbc);
+                    Penguin.AppCode.CommonUtility.WriteLog(exc.StackTrace, Penguin.AppCode.ThemeStore.GetInstance().LogFilePath);
 
                     Penguin.AppCode.CommonUtility.ShowErrorCodeMessage(_culInfo
                         , this.Name

@@ -343,7 +343,7 @@ namespace Penguin.Forms
                 th,
                 eventLog,
                 nudAcceptSpread.Value),
-                    hy.axr().cbc);
+                    ThemeStore.GetInstance().LogFilePath);
         }
         #endregion
 
@@ -512,7 +512,7 @@ namespace Penguin.Forms
             #region "Base"
             base.setupControlsEN();
             Text = rmForm67000.GetString("msg000006", _culInfo);
-            BackColor = hy.axr().cbe;
+            BackColor = ThemeStore.GetInstance().BackColor;
             // The lot menu's Closed handler is attached here, during control setup.
             contextMenuStripLot.Closed += new ToolStripDropDownClosedEventHandler(contextMenuStripLot_Closed);
             #endregion
@@ -542,7 +542,7 @@ namespace Penguin.Forms
             foreach (Control tmp in list1)
             {
                 tmp.ForeColor = lblAcceptSpread.ForeColor = lotUnitLabel.ForeColor = lbPermissible.ForeColor = lbLotNumber.ForeColor = radBidAskStop.ForeColor = lblPossibleLotTitle.ForeColor =
-                lblPossibleLotExplain.ForeColor = lbCrossOrder.ForeColor = evaluatedProfitLossLabel.ForeColor = totalLabel.ForeColor = hy.axr().cak;
+                lblPossibleLotExplain.ForeColor = lbCrossOrder.ForeColor = evaluatedProfitLossLabel.ForeColor = totalLabel.ForeColor = ThemeStore.GetInstance().TextColor;
             }
 
             // The settle buttons and listed labels share the bold 12-point font, while the lot
@@ -551,20 +551,20 @@ namespace Penguin.Forms
             foreach (Control tmp in list2)
             {
                 btnSellSettleOrder.Font = btnBuySettleOrder.Font = btnAllSettleOrder.Font = totalLabel.Font = evaluatedProfitLossLabel.Font = lblAcceptSpread.Font = lbPermissible.Font = lbLotNumber.Font = btnPossibleLot.Font = lblPossibleLotTitle.Font =
-                lblPossibleLotExplain.Font = lbCrossOrder.Font = hy.axr().bzs;
+                lblPossibleLotExplain.Font = lbCrossOrder.Font = ThemeStore.GetInstance().bzs;
             }
-            lotUnitLabel.Font = hy.axr().bzn;
+            lotUnitLabel.Font = ThemeStore.GetInstance().FontXSmall;
             ctr_Streaming.ApplyLanguage(_culInfo);
 
             #region RadioButton
-            limitCheckBox.ForeColor = hy.axr().cak;
+            limitCheckBox.ForeColor = ThemeStore.GetInstance().TextColor;
             limitCheckBox.Text = rmOrder.GetString("msg000024", _culInfo);
             Control[] list = { crossOrderNoneRadButton, crossOrderYesRadButton, stopLossRadButton, trailRadButton };
             foreach (Control tmp in list)
             {
                 tmp.ForeColor = confirmCurrencyDisplayedCheckBox.ForeColor =
                 isShowPipAreaCheckBox.ForeColor = stop_trailCheckBox.ForeColor = chxShowConfirmDoten.ForeColor = trailRadButton.ForeColor = stopLossRadButton.ForeColor =
-                crossOrderYesRadButton.ForeColor = crossOrderNoneRadButton.ForeColor = hy.axr().cak;
+                crossOrderYesRadButton.ForeColor = crossOrderNoneRadButton.ForeColor = ThemeStore.GetInstance().TextColor;
             }
 
             #region ConfirmCurrencyDisplayedCheckBox
@@ -606,9 +606,9 @@ namespace Penguin.Forms
             btnAllSettleOrder.Text = rmForm67000.GetString("msg000040", _culInfo);
             btnSellSettleOrder.Text = rmForm67000.GetString("msg000043", _culInfo);
             // The sell and buy settle buttons take the application's sell and buy price colours.
-            btnSellSettleOrder.ForeColor = hy.axr().bzy;
+            btnSellSettleOrder.ForeColor = ThemeStore.GetInstance().SellTextColor;
             btnBuySettleOrder.Text = rmForm67000.GetString("msg000045", _culInfo);
-            btnBuySettleOrder.ForeColor = hy.axr().bzv;
+            btnBuySettleOrder.ForeColor = ThemeStore.GetInstance().BuyTextColor;
             closeButton.Text = rmForm67000.GetString("msg000020", _culInfo);
             // The number formatter is built from the decimal digits of the current currency pair,
             // so it must be rebuilt whenever the pair changes digit count.
@@ -618,10 +618,10 @@ namespace Penguin.Forms
             InitGridLayout();
             evaluatedProfitLossLabel.BackColor = Color.Transparent;
             evaluatedProfitLossPanelBar.Enable3D = true;
-            evaluatedProfitLossPanelBar.BackColor = hy.axr().can;
+            evaluatedProfitLossPanelBar.BackColor = ThemeStore.GetInstance().HeaderBackColor;
             totalLabel.BackColor = Color.Transparent;
             totalPanelBar.Enable3D = true;
-            totalPanelBar.BackColor = hy.axr().cap;
+            totalPanelBar.BackColor = ThemeStore.GetInstance().RowBackColor;
 
             // The default stop mode is stop loss, so the stop loss input is shown and the trail
             // input is hidden.

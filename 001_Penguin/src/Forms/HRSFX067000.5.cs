@@ -686,14 +686,14 @@ namespace Penguin.Forms
                 {
                     rect = new Rectangle(2, 2,
                         sPanel.Width - 6, tlPipArea.Bottom - 1);
-                    e.Graphics.DrawRectangle(new Pen(hy.axr().cbf), rect);
+                    e.Graphics.DrawRectangle(new Pen(ThemeStore.GetInstance().BorderColor), rect);
                 }
                 else
                 {
 
                     rect = new Rectangle(2, 2,
                                sPanel.Width - 6, isShowPipAreaCheckBox.Bottom);
-                    e.Graphics.DrawRectangle(new Pen(hy.axr().cbf), rect);
+                    e.Graphics.DrawRectangle(new Pen(ThemeStore.GetInstance().BorderColor), rect);
                 }
 
             }
@@ -723,7 +723,7 @@ namespace Penguin.Forms
 
         private void tlGrid_Paint(object sender, PaintEventArgs e)
         {
-            e.Graphics.DrawRectangle(new Pen(hy.axr().ccb), e.ClipRectangle.Left,
+            e.Graphics.DrawRectangle(new Pen(ThemeStore.GetInstance().ShadowLineColor), e.ClipRectangle.Left,
                 e.ClipRectangle.Top, e.ClipRectangle.Width - 1, e.ClipRectangle.Height - 1);
 
             base.OnPaint(e);
@@ -926,7 +926,7 @@ namespace Penguin.Forms
 
         private void pnGrid_Paint(object sender, PaintEventArgs e)
         {
-            e.Graphics.DrawRectangle(new Pen(hy.axr().ccb), e.ClipRectangle.Left,
+            e.Graphics.DrawRectangle(new Pen(ThemeStore.GetInstance().ShadowLineColor), e.ClipRectangle.Left,
                 e.ClipRectangle.Top, e.ClipRectangle.Width - 2, e.ClipRectangle.Height - 2);
 
             base.OnPaint(e);

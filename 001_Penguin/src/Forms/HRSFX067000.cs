@@ -354,14 +354,14 @@ namespace Penguin.Forms
 			// #2260 Explain Form
 			flStopTrail.SetFlowBreak(trailRadButton, true);
 			
-			btnBuySettleOrder.GradientTop =    hy.axr().cfg;
-			btnBuySettleOrder.GradientBottom = hy.axr().cfj;
+			btnBuySettleOrder.GradientTop =    ThemeStore.GetInstance().BuySettleButtonGradientTop;
+			btnBuySettleOrder.GradientBottom = ThemeStore.GetInstance().BuySettleButtonGradientBottom;
 
-			btnAllSettleOrder.GradientTop =    hy.axr().cfe;
-			btnAllSettleOrder.GradientBottom = hy.axr().cfh;
+			btnAllSettleOrder.GradientTop =    ThemeStore.GetInstance().AllSettleButtonGradientTop;
+			btnAllSettleOrder.GradientBottom = ThemeStore.GetInstance().AllSettleButtonGradientBottom;
 
-			btnSellSettleOrder.GradientTop =    hy.axr().cff;
-			btnSellSettleOrder.GradientBottom = hy.axr().cfi;
+			btnSellSettleOrder.GradientTop =    ThemeStore.GetInstance().SellSettleButtonGradientTop;
+			btnSellSettleOrder.GradientBottom = ThemeStore.GetInstance().SellSettleButtonGradientBottom;
 
 			InitInputSetting();
 			#endregion
@@ -623,7 +623,7 @@ namespace Penguin.Forms
 				if (chxShowConfirmDoten.Checked)
 				{
 					HRSFX031003 confirmForm = new HRSFX031003();
-					confirmForm.Font = hy.axr().bzm;
+					confirmForm.Font = ThemeStore.GetInstance().BaseFont;
 					confirmForm.Text = rmForm67000.GetString("HRSFX067000_107", _culInfo);
 					confirmForm.TextContent = rmForm67000.GetString("HRSFX067000_120", _culInfo).Replace("{0}", Environment.NewLine);
 					confirmForm.TextButtonOK = rmForm67000.GetString("HRSFX067000_108", _culInfo);
@@ -809,7 +809,7 @@ namespace Penguin.Forms
 				if (chxShowConfirmDoten.Checked)
 				{
 					HRSFX031003 confirmForm = new HRSFX031003();
-					confirmForm.Font = hy.axr().bzm;
+					confirmForm.Font = ThemeStore.GetInstance().BaseFont;
 					confirmForm.Text = rmForm67000.GetString("HRSFX067000_113", _culInfo);
 					confirmForm.TextContent = rmForm67000.GetString("HRSFX067000_101", _culInfo).Replace("{0}", Environment.NewLine);
 					confirmForm.TextButtonOK = rmForm67000.GetString("HRSFX067000_114", _culInfo);

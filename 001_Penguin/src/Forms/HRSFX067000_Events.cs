@@ -239,12 +239,12 @@ namespace Penguin.Forms
 
             this.UpdateLinkSettingLayout(OperationSetting.Instance().LinkSetting);
 
-            btnBuySettleOrder.GradientTop = hy.axr().cfg;
-            btnBuySettleOrder.GradientBottom = hy.axr().cfj;
-            btnAllSettleOrder.GradientTop = hy.axr().cfe;
-            btnAllSettleOrder.GradientBottom = hy.axr().cfh;
-            btnSellSettleOrder.GradientTop = hy.axr().cff;
-            btnSellSettleOrder.GradientBottom = hy.axr().cfi;
+            btnBuySettleOrder.GradientTop = ThemeStore.GetInstance().BuySettleButtonGradientTop;
+            btnBuySettleOrder.GradientBottom = ThemeStore.GetInstance().BuySettleButtonGradientBottom;
+            btnAllSettleOrder.GradientTop = ThemeStore.GetInstance().AllSettleButtonGradientTop;
+            btnAllSettleOrder.GradientBottom = ThemeStore.GetInstance().AllSettleButtonGradientBottom;
+            btnSellSettleOrder.GradientTop = ThemeStore.GetInstance().SellSettleButtonGradientTop;
+            btnSellSettleOrder.GradientBottom = ThemeStore.GetInstance().SellSettleButtonGradientBottom;
 
             if (isLoadSetting)
             {

@@ -149,7 +149,7 @@ namespace Penguin.Forms
 				{
 					HRSFX031003 confirmDialog = new HRSFX031003()
 					{
-						Font = hy.axr().bzm
+						Font = ThemeStore.GetInstance().BaseFont
 					};
 					confirmDialog.Text = this.rmForm67000.GetString("DISPLAYDOTENMESGBOX_HEADERTEXT", this._culInfo);
 					confirmDialog.TextContent = this.rmForm67000.GetString("DISPLAYDOTENMESGBOX_MESSAGE", this._culInfo).Replace("\\n", Environment.NewLine);
@@ -219,7 +219,7 @@ namespace Penguin.Forms
 				{
 					HRSFX031003 confirmDialog = new HRSFX031003()
 					{
-						Font = hy.axr().bzm
+						Font = ThemeStore.GetInstance().BaseFont
 					};
 					confirmDialog.Text = this.rmForm67000.GetString("DISPLAYDOTENMESGBOX_HEADERTEXT", this._culInfo);
 					confirmDialog.TextContent = this.rmForm67000.GetString("DISPLAYDOTENMESGBOX_MESSAGE", this._culInfo).Replace("\\n", Environment.NewLine);
@@ -467,7 +467,7 @@ namespace Penguin.Forms
 				this._isRunDeleteOrder = true;
 				HRSFX031003 confirmDialog = new HRSFX031003()
 				{
-					Font = hy.axr().bzm
+					Font = ThemeStore.GetInstance().BaseFont
 				};
 				// The dialog is always created but shown only when confirmation is on. It is
 				// disposed on both paths.
@@ -544,7 +544,7 @@ namespace Penguin.Forms
 				this._isRunDeleteOrder = true;
 				HRSFX031003 confirmDialog = new HRSFX031003()
 				{
-					Font = hy.axr().bzm
+					Font = ThemeStore.GetInstance().BaseFont
 				};
 				if (this.isConfirmCurrencyDisplayed)
 				{

@@ -238,7 +238,7 @@ namespace Penguin.Forms
 
                 }
 
-                CommonUtility.WriteLog(strMessage, hy.axr().cbc);
+                CommonUtility.WriteLog(strMessage, ThemeStore.GetInstance().LogFilePath);
             }
             catch { }
         }
@@ -504,7 +504,7 @@ namespace Penguin.Forms
                 _isRunDeleteOrder = true;
 
                 var form = new HRSFX031003();
-                form.Font = hy.axr().bzm;
+                form.Font = ThemeStore.GetInstance().BaseFont;
                 if (isConfirmCurrencyDisplayed)
                 {
                     form.Text = rmForm67000.GetString(this._strACO, this._culInfo);
@@ -809,7 +809,7 @@ namespace Penguin.Forms
         {
             // Width and height are reduced by 2 so the right and bottom border lines fall inside
             // the clip area.
-            e.Graphics.DrawRectangle(new Pen(hy.axr().ccb), e.ClipRectangle.Left, e.ClipRectangle.Top, e.ClipRectangle.Width - 2, e.ClipRectangle.Height - 2);
+            e.Graphics.DrawRectangle(new Pen(ThemeStore.GetInstance().ShadowLineColor), e.ClipRectangle.Left, e.ClipRectangle.Top, e.ClipRectangle.Width - 2, e.ClipRectangle.Height - 2);
             base.OnPaint(e);
         }
         #endregion Event

@@ -614,12 +614,12 @@ namespace Penguin.Forms
             idText = idText.Replace(Penguin.Command.IdExcludedChar3, "");
             ID = this.Name + "_" + idText;
             this.AllowDrop = true;
-            this.btnBuySettleOrder.GradientTop = hy.axr().cfg;
-            this.btnBuySettleOrder.GradientBottom = hy.axr().cfj;
-            this.btnAllSettleOrder.GradientTop = hy.axr().cfe;
-            this.btnAllSettleOrder.GradientBottom = hy.axr().cfh;
-            this.btnSellSettleOrder.GradientTop = hy.axr().cff;
-            this.btnSellSettleOrder.GradientBottom = hy.axr().cfi;
+            this.btnBuySettleOrder.GradientTop = ThemeStore.GetInstance().BuySettleButtonGradientTop;
+            this.btnBuySettleOrder.GradientBottom = ThemeStore.GetInstance().BuySettleButtonGradientBottom;
+            this.btnAllSettleOrder.GradientTop = ThemeStore.GetInstance().AllSettleButtonGradientTop;
+            this.btnAllSettleOrder.GradientBottom = ThemeStore.GetInstance().AllSettleButtonGradientBottom;
+            this.btnSellSettleOrder.GradientTop = ThemeStore.GetInstance().SellSettleButtonGradientTop;
+            this.btnSellSettleOrder.GradientBottom = ThemeStore.GetInstance().SellSettleButtonGradientBottom;
         }
 
         #region Event Handler & Event

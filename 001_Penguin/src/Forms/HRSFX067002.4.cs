@@ -29,9 +29,9 @@ namespace Penguin.Forms
       label.Dock = DockStyle.Fill;
       label.TextAlign = ContentAlignment.MiddleCenter;
       label.BackColor = Color.Transparent;
-      label.ForeColor = hy.axr().cak;
+      label.ForeColor = ThemeStore.GetInstance().TextColor;
       label.Text = rmForm67000.GetString(js.bta(141636), _culInfo);
-      panel = new MyPanelBar(true, false, new Size(cellWidth, cellHeight), hy.axr().can, new Point(0, 0));
+      panel = new MyPanelBar(true, false, new Size(cellWidth, cellHeight), ThemeStore.GetInstance().HeaderBackColor, new Point(0, 0));
       panel.Margin = new Padding(0);
       panel.Dock = DockStyle.Fill;
       panel.Controls.Add(label);
@@ -45,9 +45,9 @@ namespace Penguin.Forms
       lbSummaryWithoutLockHeader.Dock = DockStyle.Fill;
       lbSummaryWithoutLockHeader.TextAlign = ContentAlignment.MiddleCenter;
       lbSummaryWithoutLockHeader.BackColor = System.Drawing.Color.Transparent;
-      lbSummaryWithoutLockHeader.ForeColor = hy.axr().cak;
+      lbSummaryWithoutLockHeader.ForeColor = ThemeStore.GetInstance().TextColor;
       lbSummaryWithoutLockHeader.Text = rmForm67000.GetString(js.bta(141622), _culInfo);
-      panel = new MyPanelBar(true, false, new Size(cellWidth, cellHeight), hy.axr().can, new Point(0, 0));
+      panel = new MyPanelBar(true, false, new Size(cellWidth, cellHeight), ThemeStore.GetInstance().HeaderBackColor, new Point(0, 0));
       // This header is built so it holds a grid cell and can be found by Name, but it starts
       // hidden.
       lbSummaryWithoutLockHeader.Visible = false;
@@ -60,9 +60,9 @@ namespace Penguin.Forms
       label.Dock = DockStyle.Fill;
       label.TextAlign = ContentAlignment.MiddleCenter;
       label.BackColor = Color.Transparent;
-      label.ForeColor = hy.axr().cak;
+      label.ForeColor = ThemeStore.GetInstance().TextColor;
       label.Text = rmForm67000.GetString(js.bta(142796), _culInfo);
-      panel = new MyPanelBar(true, false, new Size(cellWidth, cellHeight), hy.axr().can, new Point(0, 0));
+      panel = new MyPanelBar(true, false, new Size(cellWidth, cellHeight), ThemeStore.GetInstance().HeaderBackColor, new Point(0, 0));
       panel.Margin = new Padding(0);
       panel.Dock = DockStyle.Fill;
       panel.Controls.Add(label);
@@ -75,7 +75,7 @@ namespace Penguin.Forms
       lbSellLot.TextAlign = ContentAlignment.MiddleRight;
       lbSellLot.ForeColor = commonTextColor;
       lbSellLot.BackColor = Color.Transparent;
-      panel = new MyPanelBar(false, false, new Size(cellWidth, cellHeight), hy.axr().cap, new Point(0, 0));
+      panel = new MyPanelBar(false, false, new Size(cellWidth, cellHeight), ThemeStore.GetInstance().RowBackColor, new Point(0, 0));
       panel.Dock = DockStyle.Fill;
       panel.Margin = new Padding(0);
       panel.Controls.Add(this.lbSellLot);
@@ -84,12 +84,12 @@ namespace Penguin.Forms
       label = new Label();
       label.Dock = DockStyle.Fill;
       label.TextAlign = ContentAlignment.MiddleCenter;
-      label.ForeColor = hy.axr().cak;
+      label.ForeColor = ThemeStore.GetInstance().TextColor;
       label.BackColor = Color.Transparent;
       label.Text = rmForm67000.GetString(js.bta(142760), _culInfo);
       // Caption cells in the middle column are one pixel taller, and buy cells are one pixel
       // narrower. This absorbs rounding from the integer division of the grid size.
-      panel = new MyPanelBar(true, false, new Size(cellWidth, cellHeight + 1), hy.axr().can, new Point(0, 0));
+      panel = new MyPanelBar(true, false, new Size(cellWidth, cellHeight + 1), ThemeStore.GetInstance().HeaderBackColor, new Point(0, 0));
       panel.Margin = new Padding(0);
       panel.Dock = DockStyle.Fill;
       panel.Controls.Add(label);
@@ -101,7 +101,7 @@ namespace Penguin.Forms
       this.lbBuyLot.TextAlign = ContentAlignment.MiddleRight;
       this.lbBuyLot.ForeColor = commonTextColor;
       this.lbBuyLot.BackColor = Color.Transparent;
-      panel = new MyPanelBar(false, false, new Size(cellWidth - 1, cellHeight), hy.axr().cap, new Point(0, 0));
+      panel = new MyPanelBar(false, false, new Size(cellWidth - 1, cellHeight), ThemeStore.GetInstance().RowBackColor, new Point(0, 0));
       panel.Dock = DockStyle.Fill;
       panel.Margin = new Padding(0);
       panel.Controls.Add(this.lbBuyLot);
@@ -112,7 +112,7 @@ namespace Penguin.Forms
       this.lbSellAverage.TextAlign = ContentAlignment.MiddleRight;
       this.lbSellAverage.ForeColor = commonTextColor;
       this.lbSellAverage.BackColor = Color.Transparent;
-      panel = new MyPanelBar(false, false, new Size(cellWidth, cellHeight), hy.axr().caq, new Point(0, 0));
+      panel = new MyPanelBar(false, false, new Size(cellWidth, cellHeight), ThemeStore.GetInstance().AlternatingRowBackColor, new Point(0, 0));
       panel.Margin = new Padding(0);
       panel.Dock = DockStyle.Fill;
       panel.Controls.Add(this.lbSellAverage);
@@ -121,10 +121,10 @@ namespace Penguin.Forms
       label = new Label();
       label.Dock = DockStyle.Fill;
       label.TextAlign = ContentAlignment.MiddleCenter;
-      label.ForeColor = hy.axr().cak;
+      label.ForeColor = ThemeStore.GetInstance().TextColor;
       label.BackColor = Color.Transparent;
       label.Text = rmForm67000.GetString(js.bta(142722), _culInfo);
-      panel = new MyPanelBar(true, false, new Size(cellWidth, cellHeight + 1), hy.axr().can, new Point(0, 0));
+      panel = new MyPanelBar(true, false, new Size(cellWidth, cellHeight + 1), ThemeStore.GetInstance().HeaderBackColor, new Point(0, 0));
       panel.Margin = new Padding(0);
       panel.Dock = DockStyle.Fill;
       panel.Controls.Add(label);
@@ -135,7 +135,7 @@ namespace Penguin.Forms
       this.lbBuyAverage.TextAlign = ContentAlignment.MiddleRight;
       this.lbBuyAverage.ForeColor = commonTextColor;
       this.lbBuyAverage.BackColor = Color.Transparent;
-      panel = new MyPanelBar(false, false, new Size(cellWidth - 1, cellHeight), hy.axr().caq, new Point(0, 0));
+      panel = new MyPanelBar(false, false, new Size(cellWidth - 1, cellHeight), ThemeStore.GetInstance().AlternatingRowBackColor, new Point(0, 0));
       panel.Margin = new Padding(0);
       panel.Dock = DockStyle.Fill;
       panel.Controls.Add(this.lbBuyAverage);
@@ -144,9 +144,9 @@ namespace Penguin.Forms
       this.lbSellPip = new Label();
       this.lbSellPip.Dock = DockStyle.Fill;
       this.lbSellPip.TextAlign = ContentAlignment.MiddleRight;
-      this.lbSellPip.ForeColor = hy.axr().cak;
+      this.lbSellPip.ForeColor = ThemeStore.GetInstance().TextColor;
       this.lbSellPip.BackColor = Color.Transparent;
-      panel = new MyPanelBar(false, false, new Size(cellWidth, cellHeight), hy.axr().cap, new Point(0, 0));
+      panel = new MyPanelBar(false, false, new Size(cellWidth, cellHeight), ThemeStore.GetInstance().RowBackColor, new Point(0, 0));
       panel.Dock = DockStyle.Fill;
       panel.Margin = new Padding(0);
       panel.Controls.Add(this.lbSellPip);
@@ -155,10 +155,10 @@ namespace Penguin.Forms
       label = new Label();
       label.Dock = DockStyle.Fill;
       label.TextAlign = ContentAlignment.MiddleCenter;
-      label.ForeColor = hy.axr().cak;
+      label.ForeColor = ThemeStore.GetInstance().TextColor;
       label.BackColor = Color.Transparent;
       label.Text = rmForm67000.GetString(js.bta(142418), _culInfo);
-      panel = new MyPanelBar(true, false, new Size(cellWidth, cellHeight + 1), hy.axr().can, new Point(0, 0));
+      panel = new MyPanelBar(true, false, new Size(cellWidth, cellHeight + 1), ThemeStore.GetInstance().HeaderBackColor, new Point(0, 0));
       panel.Dock = DockStyle.Fill;
       panel.Margin = new Padding(0);
       panel.Controls.Add(label);
@@ -167,9 +167,9 @@ namespace Penguin.Forms
       this.lbBuyPip = new Label();
       this.lbBuyPip.Dock = DockStyle.Fill;
       this.lbBuyPip.TextAlign = ContentAlignment.MiddleRight;
-      this.lbBuyPip.ForeColor = hy.axr().cak;
+      this.lbBuyPip.ForeColor = ThemeStore.GetInstance().TextColor;
       this.lbBuyPip.BackColor = Color.Transparent;
-      panel = new MyPanelBar(false, false, new Size(cellWidth - 1, cellHeight), hy.axr().cap, new Point(0, 0));
+      panel = new MyPanelBar(false, false, new Size(cellWidth - 1, cellHeight), ThemeStore.GetInstance().RowBackColor, new Point(0, 0));
       panel.Dock = DockStyle.Fill;
       panel.Margin = new Padding(0);
       panel.Controls.Add(this.lbBuyPip);
@@ -178,9 +178,9 @@ namespace Penguin.Forms
       this.lbSellProfitOrLoss = new Label();
       this.lbSellProfitOrLoss.Dock = DockStyle.Fill;
       this.lbSellProfitOrLoss.TextAlign = ContentAlignment.MiddleRight;
-      this.lbSellProfitOrLoss.ForeColor = hy.axr().cak;
+      this.lbSellProfitOrLoss.ForeColor = ThemeStore.GetInstance().TextColor;
       this.lbSellProfitOrLoss.BackColor = Color.Transparent;
-      panel = new MyPanelBar(false, false, new Size(cellWidth, cellHeight), hy.axr().caq, new Point(0, 0));
+      panel = new MyPanelBar(false, false, new Size(cellWidth, cellHeight), ThemeStore.GetInstance().AlternatingRowBackColor, new Point(0, 0));
       panel.Margin = new Padding(0);
       panel.Dock = DockStyle.Fill;
       panel.Controls.Add(this.lbSellProfitOrLoss);
@@ -189,10 +189,10 @@ namespace Penguin.Forms
       label = new Label();
       label.Dock = DockStyle.Fill;
       label.TextAlign = ContentAlignment.MiddleCenter;
-      label.ForeColor = hy.axr().cak;
+      label.ForeColor = ThemeStore.GetInstance().TextColor;
       label.BackColor = Color.Transparent;
       label.Text = rmForm67000.GetString(js.bta(142409), _culInfo);
-      panel = new MyPanelBar(true, false, new Size(cellWidth, cellHeight + 1), hy.axr().can, new Point(0, 0));
+      panel = new MyPanelBar(true, false, new Size(cellWidth, cellHeight + 1), ThemeStore.GetInstance().HeaderBackColor, new Point(0, 0));
       panel.Margin = new Padding(0);
       panel.Dock = DockStyle.Fill;
       panel.Controls.Add(label);
@@ -201,9 +201,9 @@ namespace Penguin.Forms
       this.lbBuyProfitOrLoss = new Label();
       this.lbBuyProfitOrLoss.Dock = DockStyle.Fill;
       this.lbBuyProfitOrLoss.TextAlign = ContentAlignment.MiddleRight;
-      this.lbBuyProfitOrLoss.ForeColor = hy.axr().cak;
+      this.lbBuyProfitOrLoss.ForeColor = ThemeStore.GetInstance().TextColor;
       this.lbBuyProfitOrLoss.BackColor = Color.Transparent;
-      panel = new MyPanelBar(false, false, new Size(cellWidth - 1, cellHeight), hy.axr().caq, new Point(0, 0));
+      panel = new MyPanelBar(false, false, new Size(cellWidth - 1, cellHeight), ThemeStore.GetInstance().AlternatingRowBackColor, new Point(0, 0));
       panel.Margin = new Padding(0);
       panel.Dock = DockStyle.Fill;
       panel.Controls.Add(this.lbBuyProfitOrLoss);
@@ -226,7 +226,7 @@ namespace Penguin.Forms
       //タイトル
       this.Text = rmForm67000.GetString(js.bta(144358), _culInfo);
       //スタイル設定
-      this.BackColor = hy.axr().cbe;
+      this.BackColor = ThemeStore.GetInstance().BackColor;
       //イベントハンドラ登録
       this.contextMenuStripLot.Closed += new ToolStripDropDownClosedEventHandler(this.contextMenuStripLot_Closed);
       //ツールチップ表示時間
@@ -245,7 +245,7 @@ namespace Penguin.Forms
       ((System.Windows.Forms.TextBox)this.stoplossNumbericUpDown.Controls[1]).MaxLength = 9;
 
       this.btnLotChooser.Image = Penguin.Properties.Resources.lot_tri;
-      evaluatedProfitLossLabel.ForeColor = this.lblPossibleLotExplain.ForeColor = this.lblPossibleLotTitle.ForeColor = this.radBidAskStop.ForeColor = this.lbLotNumber.ForeColor = lbCrossOrder.ForeColor = this.lbPermissible.ForeColor = this.lblAcceptSpread.ForeColor = lotUnitLabel.ForeColor = totalLabel.ForeColor = hy.axr().cak;
+      evaluatedProfitLossLabel.ForeColor = this.lblPossibleLotExplain.ForeColor = this.lblPossibleLotTitle.ForeColor = this.radBidAskStop.ForeColor = this.lbLotNumber.ForeColor = lbCrossOrder.ForeColor = this.lbPermissible.ForeColor = this.lblAcceptSpread.ForeColor = lotUnitLabel.ForeColor = totalLabel.ForeColor = ThemeStore.GetInstance().TextColor;
 
 
 
@@ -254,18 +254,18 @@ namespace Penguin.Forms
         System.Drawing.Font totalFont;
         // One font is assigned to the evaluated and total labels and then reused for the other
         // labels. lotUnitLabel gets it here but is set to a different font just below.
-        this.evaluatedProfitLossLabel.Font = totalFont = this.totalLabel.Font = hy.axr().bzs;
+        this.evaluatedProfitLossLabel.Font = totalFont = this.totalLabel.Font = ThemeStore.GetInstance().bzs;
         this.lotUnitLabel.Font = labelFont = totalFont;
         this.lblAcceptSpread.Font = labelFont; this.lbPermissible.Font = labelFont; this.lbLotNumber.Font = labelFont; this.btnPossibleLot.Font = labelFont; this.lblPossibleLotTitle.Font = labelFont; this.lblPossibleLotExplain.Font = labelFont; lbCrossOrder.Font = labelFont;
       }
-      this.lotUnitLabel.Font = hy.axr().bzn;
+      this.lotUnitLabel.Font = ThemeStore.GetInstance().FontXSmall;
 
 
       //OrderFormからのコントロールのプロパティ設定
       //StreamingControl
       this.ctr_Streaming.ApplyLanguage(_culInfo);
 
-      this.limitCheckBox.ForeColor = hy.axr().cak;
+      this.limitCheckBox.ForeColor = ThemeStore.GetInstance().TextColor;
 
       this.limitCheckBox.Text = this.rmOrder.GetString(js.bta(143915), _culInfo);
 
@@ -277,8 +277,8 @@ namespace Penguin.Forms
       this.toolTip1.SetToolTip(this.btnSellDoten, this.rmOrder.GetString(js.bta(144049), _culInfo));
       this.toolTip1.SetToolTip(this.chxShowConfirmDoten, this.rmOrder.GetString(js.bta(144018), _culInfo));
 
-      this.crossOrderNoneRadButton.ForeColor = this.crossOrderYesRadButton.ForeColor = this.stopLossRadButton.ForeColor = this.trailRadButton.ForeColor = hy.axr().cak;
-      this.confirmCurrencyDisplayedCheckBox.ForeColor = this.isShowPipAreaCheckBox.ForeColor = this.stop_trailCheckBox.ForeColor = chxShowConfirmDoten.ForeColor = hy.axr().cak;
+      this.crossOrderNoneRadButton.ForeColor = this.crossOrderYesRadButton.ForeColor = this.stopLossRadButton.ForeColor = this.trailRadButton.ForeColor = ThemeStore.GetInstance().TextColor;
+      this.confirmCurrencyDisplayedCheckBox.ForeColor = this.isShowPipAreaCheckBox.ForeColor = this.stop_trailCheckBox.ForeColor = chxShowConfirmDoten.ForeColor = ThemeStore.GetInstance().TextColor;
 
 
       // A setting value of 1 means confirmation dialogs are shown for close-all orders. Any other
@@ -302,9 +302,9 @@ namespace Penguin.Forms
       this.stop_trailCheckBox.Text = rmOrder.GetString(js.bta(143542), _culInfo);
       this.btnAllSettleOrder.Text = this.rmForm67000.GetString(js.bta(144637), _culInfo);
       this.btnSellSettleOrder.Text = this.rmForm67000.GetString(js.bta(144594), _culInfo);
-      this.btnSellSettleOrder.ForeColor = hy.axr().bzy;
+      this.btnSellSettleOrder.ForeColor = ThemeStore.GetInstance().SellTextColor;
       this.btnBuySettleOrder.Text = this.rmForm67000.GetString(js.bta(144570), _culInfo);
-      this.btnBuySettleOrder.ForeColor = hy.axr().bzv;
+      this.btnBuySettleOrder.ForeColor = ThemeStore.GetInstance().BuyTextColor;
       this.closeButton.Text = this.rmForm67000.GetString(js.bta(144533), _culInfo);
       this.radBidAskStop.Text = rmOrder.GetString(js.bta(144522), _culInfo) + Environment.NewLine + rmOrder.GetString(js.bta(142190), _culInfo);
       // The number formatter follows the effective decimal digits of the current currency pair. It
@@ -319,12 +319,12 @@ namespace Penguin.Forms
 
       this.evaluatedProfitLossLabel.BackColor = System.Drawing.Color.Transparent;
       this.evaluatedProfitLossPanelBar.Enable3D = true;
-      this.evaluatedProfitLossPanelBar.BackColor = hy.axr().can;
+      this.evaluatedProfitLossPanelBar.BackColor = ThemeStore.GetInstance().HeaderBackColor;
 
       //line3
       this.totalLabel.BackColor = System.Drawing.Color.Transparent;
       this.totalPanelBar.Enable3D = true;
-      this.totalPanelBar.BackColor = hy.axr().cap;
+      this.totalPanelBar.BackColor = ThemeStore.GetInstance().RowBackColor;
 
       // The stop-loss input is the default: it is shown and its radio is checked, while the trail
       // input is hidden.
@@ -383,7 +383,7 @@ namespace Penguin.Forms
         _isRunDeleteOrder = true;
 
         Dialogs.HRSFX031003 f = new Dialogs.HRSFX031003();
-        f.Font = AppCode.hy.axr().bzm;
+        f.Font = AppCode.ThemeStore.GetInstance().BaseFont;
         if (confirmCurrencyDisplayedCheckBox.Checked)
         {
           f.Text = rmForm67000.GetString(js.bta(140567), _culInfo);
@@ -483,7 +483,7 @@ namespace Penguin.Forms
       {
         _isRunDeleteOrder = true;
         Dialogs.HRSFX031003 f = new Dialogs.HRSFX031003();
-        f.Font = AppCode.hy.axr().bzm;
+        f.Font = AppCode.ThemeStore.GetInstance().BaseFont;
         if (confirmCurrencyDisplayedCheckBox.Checked)
         {
           f.Text = rmForm67000.GetString(js.bta(153708), _culInfo);
@@ -580,7 +580,7 @@ namespace Penguin.Forms
       {
         _isRunDeleteOrder = true;
         Dialogs.HRSFX031003 f = new Dialogs.HRSFX031003();
-        f.Font = AppCode.hy.axr().bzm;
+        f.Font = AppCode.ThemeStore.GetInstance().BaseFont;
         if (confirmCurrencyDisplayedCheckBox.Checked)
         {
           f.Text = rmForm67000.GetString(js.bta(155071), _culInfo);

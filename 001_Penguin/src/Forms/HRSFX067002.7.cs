@@ -409,7 +409,7 @@ namespace Penguin.Forms
 
         private void pnGrid_Paint(object sender, PaintEventArgs e)
         {
-            e.Graphics.DrawRectangle(new Pen(hy.axr().ccb), e.ClipRectangle.Left, e.ClipRectangle.Top,
+            e.Graphics.DrawRectangle(new Pen(ThemeStore.GetInstance().ShadowLineColor), e.ClipRectangle.Left, e.ClipRectangle.Top,
                 e.ClipRectangle.Width - 2, e.ClipRectangle.Height - 2);
 
             // This calls the form's own OnPaint with the panel's event arguments after drawing the
@@ -524,12 +524,12 @@ namespace Penguin.Forms
                     // The border encloses the pip area when it is shown and ends at the checkbox
                     // when it is hidden.
                     rect = new Rectangle(2, 2, panel.Width - 6, this.tlPipArea.Bottom - 1);
-                    e.Graphics.DrawRectangle(new Pen(hy.axr().cbf), rect);
+                    e.Graphics.DrawRectangle(new Pen(ThemeStore.GetInstance().BorderColor), rect);
                 }
                 else
                 {
                     rect = new Rectangle(2, 2, panel.Width - 6, this.isShowPipAreaCheckBox.Bottom);
-                    e.Graphics.DrawRectangle(new Pen(hy.axr().cbf), rect);
+                    e.Graphics.DrawRectangle(new Pen(ThemeStore.GetInstance().BorderColor), rect);
                 }
             }
         }

@@ -358,14 +358,14 @@ namespace Penguin.Forms
 			// Forces a line break in the stop/trail flow panel right after the trail radio button.
 			flStopTrail.SetFlowBreak(trailRadButton, true);
 
-			btnBuySettleOrder.GradientTop = hy.axr().cfg;
-			btnBuySettleOrder.GradientBottom = hy.axr().cfj;
+			btnBuySettleOrder.GradientTop = ThemeStore.GetInstance().BuySettleButtonGradientTop;
+			btnBuySettleOrder.GradientBottom = ThemeStore.GetInstance().BuySettleButtonGradientBottom;
 
-			btnAllSettleOrder.GradientTop = hy.axr().cfe;
-			btnAllSettleOrder.GradientBottom = hy.axr().cfh;
+			btnAllSettleOrder.GradientTop = ThemeStore.GetInstance().AllSettleButtonGradientTop;
+			btnAllSettleOrder.GradientBottom = ThemeStore.GetInstance().AllSettleButtonGradientBottom;
 
-			btnSellSettleOrder.GradientTop = hy.axr().cff;
-			btnSellSettleOrder.GradientBottom = hy.axr().cfi;
+			btnSellSettleOrder.GradientTop = ThemeStore.GetInstance().SellSettleButtonGradientTop;
+			btnSellSettleOrder.GradientBottom = ThemeStore.GetInstance().SellSettleButtonGradientBottom;
 
 			InitInputSetting();
 		}
@@ -549,7 +549,7 @@ namespace Penguin.Forms
 				if (chxShowConfirmDoten.Checked)
 				{
 					HRSFX031003 formOrderConfirm = new HRSFX031003();
-					formOrderConfirm.Font = hy.axr().bzm;
+					formOrderConfirm.Font = ThemeStore.GetInstance().BaseFont;
 					formOrderConfirm.Text = rmForm67000.GetString("QO_FirmSellText", _culInfo);
 					formOrderConfirm.TextContent = rmForm67000.GetString("QO_FirmSellTextContent", _culInfo).Replace("@#", Environment.NewLine);
 					formOrderConfirm.TextButtonOK = rmForm67000.GetString("QO_OrderExecution", _culInfo);
@@ -626,7 +626,7 @@ namespace Penguin.Forms
 				if (chxShowConfirmDoten.Checked)
 				{
 					HRSFX031003 formOrderConfirm = new HRSFX031003();
-					formOrderConfirm.Font = hy.axr().bzm;
+					formOrderConfirm.Font = ThemeStore.GetInstance().BaseFont;
 					formOrderConfirm.Text = rmForm67000.GetString("QO_FirmBuyText", _culInfo);
 					formOrderConfirm.TextContent = rmForm67000.GetString("QO_FirmBuyTextContent", _culInfo).Replace("@#", Environment.NewLine);
 					formOrderConfirm.TextButtonOK = rmForm67000.GetString("QO_OrderExecution", _culInfo);

@@ -462,7 +462,7 @@ namespace Penguin.Forms
 				ID,
 				eventLog,
 				nudAcceptSpread.Value
-			}), hy.axr().cbc);
+			}), ThemeStore.GetInstance().LogFilePath);
 		}
 
 		protected override void OnMouseLeave(EventArgs e)

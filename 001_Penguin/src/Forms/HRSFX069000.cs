@@ -642,7 +642,7 @@ namespace Penguin.Forms
             {
                 // Any setup failure is logged, a message is shown and the form closes, so a
                 // half-built order screen is never left open.
-                CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
+                CommonUtility.WriteLog(ex.StackTrace, ThemeStore.GetInstance().LogFilePath);
                 ResourceManager rm = new ResourceManager(typeof(Languages.CMMSG));
                 CommonUtility.ShowErrorCodeMessage(_culInfo, this.Name, "1000", this);
                 this.Close();

@@ -718,7 +718,7 @@ namespace Penguin.Forms
             }
             catch (Exception exp)
             {
-                CommonUtility.WriteLog(exp.StackTrace, hy.axr().cbc);
+                CommonUtility.WriteLog(exp.StackTrace, ThemeStore.GetInstance().LogFilePath);
                 CommonUtility.ShowErrorCodeMessage(_culInfo, this.Name, "/Init", this);
                 Close();
             }
@@ -1789,7 +1789,7 @@ namespace Penguin.Forms
                 }
                 catch (Exception exp)
                 {
-                    CommonUtility.WriteLog(exp.StackTrace, hy.axr().cbc);
+                    CommonUtility.WriteLog(exp.StackTrace, ThemeStore.GetInstance().LogFilePath);
                     dt = null;
                     CommonUtility.ShowErrorCodeMessage(_culInfo, this.Name, "/SendOrder", this);
                 }
@@ -1809,7 +1809,7 @@ namespace Penguin.Forms
                 }
                 catch (Exception exp)
                 {
-                    CommonUtility.WriteLog(exp.StackTrace, hy.axr().cbc);
+                    CommonUtility.WriteLog(exp.StackTrace, ThemeStore.GetInstance().LogFilePath);
                     dt = null;
                     CommonUtility.ShowErrorCodeMessage(_culInfo, this.Name, "/SendOrder", this);
                 }

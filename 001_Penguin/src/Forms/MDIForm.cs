@@ -655,7 +655,7 @@ namespace Penguin.Forms
             }
             if (pnlControl == null)
                 return;
-            this.MinimumSize = hy.axr().cck;
+            this.MinimumSize = ThemeStore.GetInstance().WindowMinimumSize;
             _isAttached = fInfo._attached;
             VisibleState = fInfo._visibleState;
             FormState = (int)FormState_Name.IDLE;
@@ -726,7 +726,7 @@ namespace Penguin.Forms
                 return;
             ShowWd(false);
 
-            this.MinimumSize = hy.axr().cck;
+            this.MinimumSize = ThemeStore.GetInstance().WindowMinimumSize;
             _isAttached = fInfo._attached;
             VisibleState = fInfo._visibleState;
             FormState = (int)FormState_Name.IDLE;
@@ -1089,15 +1089,15 @@ namespace Penguin.Forms
                 SolidBrush brF1, brF3, brF5;
                 if (_isActived)
                 {
-                    brF1 = new SolidBrush(hy.axr().ccm);
-                    brF3 = new SolidBrush(hy.axr().ccn);
-                    brF5 = new SolidBrush(hy.axr().cco);
+                    brF1 = new SolidBrush(ThemeStore.GetInstance().ActiveFrameOuterLineColor);
+                    brF3 = new SolidBrush(ThemeStore.GetInstance().ActiveFrameMiddleLineColor);
+                    brF5 = new SolidBrush(ThemeStore.GetInstance().ActiveFrameColor);
                 }
                 else
                 {
-                    brF1 = new SolidBrush(hy.axr().ccp);
-                    brF3 = new SolidBrush(hy.axr().ccq);
-                    brF5 = new SolidBrush(hy.axr().ccr);
+                    brF1 = new SolidBrush(ThemeStore.GetInstance().InactiveFrameOuterLineColor);
+                    brF3 = new SolidBrush(ThemeStore.GetInstance().InactiveFrameMiddleLineColor);
+                    brF5 = new SolidBrush(ThemeStore.GetInstance().InactiveFrameColor);
                 }
                 Graphics gs = e.Graphics;
                 Rectangle rc = this.ClientRectangle;
@@ -1129,11 +1129,11 @@ namespace Penguin.Forms
                 SolidBrush brF5;
                 if (_isActived)
                 {
-                    brF5 = new SolidBrush(hy.axr().cco);
+                    brF5 = new SolidBrush(ThemeStore.GetInstance().ActiveFrameColor);
                 }
                 else
                 {
-                    brF5 = new SolidBrush(hy.axr().ccr);
+                    brF5 = new SolidBrush(ThemeStore.GetInstance().InactiveFrameColor);
                 }
                 Graphics gs = e.Graphics;
                 Rectangle rc = this.ClientRectangle;

@@ -129,7 +129,7 @@ namespace Penguin.Forms
             this.mdidlg.Location = new Point(0, 0);
             this.mdidlg.DoubleBuffered(true);
 
-            this.BackColor = AppCode.hy.axr().cbe;
+            this.BackColor = AppCode.ThemeStore.GetInstance().BackColor;
             this.Controls.Add(this.mdidlg);
             // A newly built form does not take over FormActiving; it only dims the existing active
             // form's title bar.
@@ -233,10 +233,10 @@ namespace Penguin.Forms
         protected override void OnPaintBackground(PaintEventArgs e)
         {
             base.OnPaintBackground(e);
-            SolidBrush solidBrush = new SolidBrush(AppCode.hy.axr().ccr);
+            SolidBrush solidBrush = new SolidBrush(AppCode.ThemeStore.GetInstance().InactiveFrameColor);
             if (this._active)
             {
-                solidBrush = new SolidBrush(AppCode.hy.axr().cco);
+                solidBrush = new SolidBrush(AppCode.ThemeStore.GetInstance().ActiveFrameColor);
             }
             Graphics graphics = e.Graphics;
             Rectangle clientRectangle = base.ClientRectangle;

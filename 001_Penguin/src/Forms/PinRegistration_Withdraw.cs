@@ -40,16 +40,16 @@ namespace Penguin.Forms
         {
             this.btnRegist.EnableFocus = true;
             this.btnClose.EnableFocus = true;
-            this.BackColor = hy.axr().cbe;
+            this.BackColor = ThemeStore.GetInstance().BackColor;
             this.lblNoticeRule.Text = string.Format(this.rm.GetString(js.bta(53681), this._culInfo), Environment.NewLine);
             this.btnClose.Text = this.rm.GetString(js.bta(53641), this._culInfo);
             this.btnRegist.Text = this.rm.GetString("PinRegistration_Regist", this._culInfo);
             this.lblNewPin.Text = this.rm.GetString(js.bta(54853), this._culInfo);
             this.lblNewPinConfirm.Text = this.rm.GetString(js.bta(54860), this._culInfo);
             this.Text = this.rm.GetString("PinRegistration_Title", this._culInfo);
-            this.lblNewPin.ForeColor = hy.axr().cak;
-            this.lblNewPinConfirm.ForeColor = hy.axr().cak;
-            this.lblNoticeRule.ForeColor = hy.axr().cak;
+            this.lblNewPin.ForeColor = ThemeStore.GetInstance().TextColor;
+            this.lblNewPinConfirm.ForeColor = ThemeStore.GetInstance().TextColor;
+            this.lblNoticeRule.ForeColor = ThemeStore.GetInstance().TextColor;
         }
 
         /// <summary>

@@ -1351,7 +1351,7 @@ namespace Penguin.Forms
             // theme saves are handled by SettingsSavingEventHandler.
             this.BackColor = ThemeManager.GetInstance().DialogBackColor;
             this.lblConfirmMessage.ForeColor = ThemeManager.GetInstance().TextColor;
-            this.panel1.BorderColor = hy.axr().cbf;
+            this.panel1.BorderColor = ThemeStore.GetInstance().BorderColor;
             this.gridviewCustom1.dataGridview.EnableHeadersVisualStyles = false;
             // This reads rm, so rm must already be assigned when setupControlsEN runs. The
             // constructors set it just before calling this.

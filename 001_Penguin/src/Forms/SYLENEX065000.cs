@@ -1284,7 +1284,7 @@ namespace Penguin.Forms
                     }
                     catch (Exception c)
                     {
-                        CommonUtility.WriteLog(c.StackTrace, hy.axr().cbc);
+                        CommonUtility.WriteLog(c.StackTrace, ThemeStore.GetInstance().LogFilePath);
                         CommonUtility.ShowErrorCodeMessage(_culInfo, this.Name, Penguin.Messages.MessageId.MESSCOMMON03NE00007, this);
                         return 0;
                     }

@@ -610,7 +610,7 @@ namespace Penguin.Forms
                     strParamJson += c.ToJson(true);
                 }
                 //call log here
-                CommonUtility.WriteLog(strParamJson, hy.axr().cbc);
+                CommonUtility.WriteLog(strParamJson, ThemeStore.GetInstance().LogFilePath);
             }
             catch
             {

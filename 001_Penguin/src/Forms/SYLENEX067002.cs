@@ -645,7 +645,7 @@ namespace Penguin.Forms
                     strParam += compositOrder.ToJson(true);
                 }
 
-                CommonUtility.WriteLog(strParam, hy.axr().cbc);
+                CommonUtility.WriteLog(strParam, ThemeStore.GetInstance().LogFilePath);
             }
             catch
             {

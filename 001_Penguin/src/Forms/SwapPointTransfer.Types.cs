@@ -53,7 +53,7 @@ namespace Penguin.Forms
 
             public void WriteException(string message)
             {
-                CommonUtility.WriteLog(message, hy.axr().cbc);
+                CommonUtility.WriteLog(message, ThemeStore.GetInstance().LogFilePath);
             }
 
             public IWin32Window ShowDialogTarget(MasterForm form)

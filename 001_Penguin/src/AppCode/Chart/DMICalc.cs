@@ -603,11 +603,11 @@ namespace Penguin.AppCode.Chart
             if (((cChartDetailSetting) this.m_arrSetting[30]).DisplayTechnicalTextSize == 17f)
             {
 
-                font = new Font(hy.axr().bzm.FontFamily, (((cChartDetailSetting) this.m_arrSetting[30]).DisplayTechnicalTextSize - 1f) * 1.3333334f, FontStyle.Bold, GraphicsUnit.Pixel);
+                font = new Font(ThemeStore.GetInstance().BaseFont.FontFamily, (((cChartDetailSetting) this.m_arrSetting[30]).DisplayTechnicalTextSize - 1f) * 1.3333334f, FontStyle.Bold, GraphicsUnit.Pixel);
             }
             else
             {
-                font = new Font(hy.axr().bzm.FontFamily, (((cChartDetailSetting) this.m_arrSetting[30]).DisplayTechnicalTextSize - 1f) * 1.3333334f, GraphicsUnit.Pixel);
+                font = new Font(ThemeStore.GetInstance().BaseFont.FontFamily, (((cChartDetailSetting) this.m_arrSetting[30]).DisplayTechnicalTextSize - 1f) * 1.3333334f, GraphicsUnit.Pixel);
             }
 
             string[] strTexts = new string[] { js.bta(304155), js.bta(304139), js.bta(304360), js.bta(304326), js.bta(318158) };
@@ -636,11 +636,11 @@ namespace Penguin.AppCode.Chart
             if (((cChartDetailSetting) this.m_arrSetting[30]).DisplayTechnicalTextSize == 17f)
             {
 
-                font = new Font(hy.axr().bzm.FontFamily, (((cChartDetailSetting) this.m_arrSetting[30]).DisplayTechnicalTextSize - 1f) * 1.3333334f, FontStyle.Bold, GraphicsUnit.Pixel);
+                font = new Font(ThemeStore.GetInstance().BaseFont.FontFamily, (((cChartDetailSetting) this.m_arrSetting[30]).DisplayTechnicalTextSize - 1f) * 1.3333334f, FontStyle.Bold, GraphicsUnit.Pixel);
             }
             else
             {
-                font = new Font(hy.axr().bzm.FontFamily, (((cChartDetailSetting) this.m_arrSetting[30]).DisplayTechnicalTextSize - 1f) * 1.3333334f, GraphicsUnit.Pixel);
+                font = new Font(ThemeStore.GetInstance().BaseFont.FontFamily, (((cChartDetailSetting) this.m_arrSetting[30]).DisplayTechnicalTextSize - 1f) * 1.3333334f, GraphicsUnit.Pixel);
             }
             // While the cross line is shown, m_TechValue1 to m_TechValue4 keep the values set
             // elsewhere for the hovered bar. Otherwise the header shows the bar at m_ValidID.

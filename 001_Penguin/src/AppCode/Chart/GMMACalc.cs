@@ -606,9 +606,9 @@ namespace Penguin.AppCode.Chart
             // The text size setting is in points. Multiplying by 1.3333334 (96/72) gives pixels. A
             // size of exactly 17 is drawn in bold, and all other sizes in the regular style.
             if (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize == 17)
-                mFont = new Font(hy.axr().bzm.FontFamily, (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize - 1) * 1.3333334f, FontStyle.Bold, GraphicsUnit.Pixel);
+                mFont = new Font(ThemeStore.GetInstance().BaseFont.FontFamily, (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize - 1) * 1.3333334f, FontStyle.Bold, GraphicsUnit.Pixel);
             else
-                mFont = new Font(hy.axr().bzm.FontFamily, (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize - 1) * 1.3333334f, GraphicsUnit.Pixel);
+                mFont = new Font(ThemeStore.GetInstance().BaseFont.FontFamily, (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize - 1) * 1.3333334f, GraphicsUnit.Pixel);
 
             ResourceManager resource = new ResourceManager(typeof(Penguin.Languages.HRSFX032000CSV));
 
@@ -641,9 +641,9 @@ namespace Penguin.AppCode.Chart
             // The font must stay the same as in OnMouseMove, or the header hit box and the drawn
             // text drift apart.
             if (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize == 17)
-                mFont = new Font(hy.axr().bzm.FontFamily, (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize - 1) * 1.3333334f, FontStyle.Bold, GraphicsUnit.Pixel);
+                mFont = new Font(ThemeStore.GetInstance().BaseFont.FontFamily, (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize - 1) * 1.3333334f, FontStyle.Bold, GraphicsUnit.Pixel);
             else
-                mFont = new Font(hy.axr().bzm.FontFamily, (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize - 1) * 1.3333334f, GraphicsUnit.Pixel);
+                mFont = new Font(ThemeStore.GetInstance().BaseFont.FontFamily, (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize - 1) * 1.3333334f, GraphicsUnit.Pixel);
 
             // Without the cross line, the values come from the bar at m_ValidID. With the cross
             // line shown, the m_StdValue fields keep what was already stored in them.

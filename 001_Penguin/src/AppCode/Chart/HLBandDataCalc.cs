@@ -592,11 +592,11 @@ namespace Penguin.AppCode.Chart
             // A text size of 17 uses bold. The size minus 1 is multiplied by 4/3 to convert points
             // to pixels at 96 dpi; for example, 17 gives 16 × 1.333, or about 21.3 px.
             if (((cChartDetailSetting)m_arrSetting[(int)ChartSetting.ChartSettingItem.CHART_DETAIL_SETTING]).DisplayTechnicalTextSize == 17)
-                FontForHeader = new Font(hy.axr().bzm.FontFamily,
+                FontForHeader = new Font(ThemeStore.GetInstance().BaseFont.FontFamily,
                                        (((cChartDetailSetting)m_arrSetting[(int)ChartSetting.ChartSettingItem.CHART_DETAIL_SETTING]).DisplayTechnicalTextSize - 1) * 1.33333333f,
                                        FontStyle.Bold, GraphicsUnit.Pixel);
             else
-                FontForHeader = new Font(hy.axr().bzm.FontFamily,
+                FontForHeader = new Font(ThemeStore.GetInstance().BaseFont.FontFamily,
                                        (((cChartDetailSetting)m_arrSetting[(int)ChartSetting.ChartSettingItem.CHART_DETAIL_SETTING]).DisplayTechnicalTextSize - 1) * 1.33333333f, GraphicsUnit.Pixel);
             ResourceManager _rm = new ResourceManager(typeof(Penguin.Languages.HRSFX032000CSV));
             String[] _StrHead = new String[] { _rm.GetString("CHANALLOGS_FX", m_CultureInfo) + "：" ,
@@ -626,11 +626,11 @@ namespace Penguin.AppCode.Chart
         {
             Font FontForHeader = null;
             if (((cChartDetailSetting)m_arrSetting[(int)ChartSetting.ChartSettingItem.CHART_DETAIL_SETTING]).DisplayTechnicalTextSize == 17)
-                FontForHeader = new Font(hy.axr().bzm.FontFamily,
+                FontForHeader = new Font(ThemeStore.GetInstance().BaseFont.FontFamily,
                                            (((cChartDetailSetting)m_arrSetting[(int)ChartSetting.ChartSettingItem.CHART_DETAIL_SETTING]).DisplayTechnicalTextSize - 1) * 1.33333333f,
                                            FontStyle.Bold, GraphicsUnit.Pixel);
             else
-                FontForHeader = new Font(hy.axr().bzm.FontFamily,
+                FontForHeader = new Font(ThemeStore.GetInstance().BaseFont.FontFamily,
                                            (((cChartDetailSetting)m_arrSetting[(int)ChartSetting.ChartSettingItem.CHART_DETAIL_SETTING]).DisplayTechnicalTextSize - 1) * 1.33333333f, GraphicsUnit.Pixel);
             // While the crosshair is shown, m_StdValue1..3 are left as set elsewhere. Otherwise
             // they are read from the bar at m_ValidID.

@@ -436,11 +436,11 @@ namespace Penguin.AppCode.Chart
             // which converts points to pixels at 96 DPI.
             if ((((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize) == 17f)
             {
-                fontHeaderText = new Font(hy.axr().bzm.FontFamily, (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize - 1) * 1.3333334f, FontStyle.Bold, GraphicsUnit.Pixel);
+                fontHeaderText = new Font(ThemeStore.GetInstance().BaseFont.FontFamily, (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize - 1) * 1.3333334f, FontStyle.Bold, GraphicsUnit.Pixel);
             }
             else
             {
-                fontHeaderText = new Font(hy.axr().bzm.FontFamily, (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize - 1) * 1.3333334f, GraphicsUnit.Pixel);
+                fontHeaderText = new Font(ThemeStore.GetInstance().BaseFont.FontFamily, (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize - 1) * 1.3333334f, GraphicsUnit.Pixel);
             }
             System.Resources.ResourceManager _strTable = new global::System.Resources.ResourceManager(typeof(global::Penguin.Languages.HRSFX032000CSV));
 
@@ -474,11 +474,11 @@ namespace Penguin.AppCode.Chart
             Font fontHeaderText;
             if ((((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize) == 17f)
             {
-                fontHeaderText = new Font(hy.axr().bzm.FontFamily, (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize - 1) * 1.3333334f, FontStyle.Bold, GraphicsUnit.Pixel);
+                fontHeaderText = new Font(ThemeStore.GetInstance().BaseFont.FontFamily, (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize - 1) * 1.3333334f, FontStyle.Bold, GraphicsUnit.Pixel);
             }
             else
             {
-                fontHeaderText = new Font(hy.axr().bzm.FontFamily, (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize - 1) * 1.3333334f, GraphicsUnit.Pixel);
+                fontHeaderText = new Font(ThemeStore.GetInstance().BaseFont.FontFamily, (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize - 1) * 1.3333334f, GraphicsUnit.Pixel);
             }
             // Unless the cross line supplies values, the header shows the values at m_ValidID.
             if (!m_bIsShowCrossLine)

@@ -811,11 +811,11 @@ namespace Penguin.AppCode.Chart
             // the size minus 1 is scaled by 4/3 to turn points into pixels.
             if (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize == 17f)
             {
-                mFont = new Font(hy.axr().bzm.FontFamily, (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize - 1) * 1.3333334f, FontStyle.Bold, GraphicsUnit.Pixel);
+                mFont = new Font(ThemeStore.GetInstance().BaseFont.FontFamily, (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize - 1) * 1.3333334f, FontStyle.Bold, GraphicsUnit.Pixel);
             }
             else
             {
-                mFont = new Font(hy.axr().bzm.FontFamily, (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize - 1) * 1.3333334f, GraphicsUnit.Pixel);
+                mFont = new Font(ThemeStore.GetInstance().BaseFont.FontFamily, (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize - 1) * 1.3333334f, GraphicsUnit.Pixel);
             }
             // While the crosshair is hidden, the header shows the values at m_ValidID. While it is
             // shown, m_StdValue1 and 2 keep values set elsewhere.

@@ -235,12 +235,12 @@ namespace Penguin.AppCode.Chart
             // points to pixels at 96 DPI, so 17 gives about 21.3 px.
             if (((cChartDetailSetting)this.m_arrSetting[30]).DisplayTechnicalTextSize == 17f)
             {
-                techFont = new Font(hy.axr().bzm.FontFamily, (((cChartDetailSetting)this.m_arrSetting[30]).DisplayTechnicalTextSize - 1f) * 1.3333334f,
+                techFont = new Font(ThemeStore.GetInstance().BaseFont.FontFamily, (((cChartDetailSetting)this.m_arrSetting[30]).DisplayTechnicalTextSize - 1f) * 1.3333334f,
                     FontStyle.Bold, GraphicsUnit.Pixel);
             }
             else
             {
-                techFont = new Font(hy.axr().bzm.FontFamily, (((cChartDetailSetting)this.m_arrSetting[30]).DisplayTechnicalTextSize - 1f) * 1.3333334f,
+                techFont = new Font(ThemeStore.GetInstance().BaseFont.FontFamily, (((cChartDetailSetting)this.m_arrSetting[30]).DisplayTechnicalTextSize - 1f) * 1.3333334f,
                     GraphicsUnit.Pixel);
             }
 
@@ -274,12 +274,12 @@ namespace Penguin.AppCode.Chart
             Font techFont;
             if (((cChartDetailSetting)this.m_arrSetting[30]).DisplayTechnicalTextSize == 17f)
             {
-                techFont = new Font(hy.axr().bzm.FontFamily, (((cChartDetailSetting)this.m_arrSetting[30]).DisplayTechnicalTextSize - 1f) * 1.3333334f,
+                techFont = new Font(ThemeStore.GetInstance().BaseFont.FontFamily, (((cChartDetailSetting)this.m_arrSetting[30]).DisplayTechnicalTextSize - 1f) * 1.3333334f,
                     FontStyle.Bold, GraphicsUnit.Pixel);
             }
             else
             {
-                techFont = new Font(hy.axr().bzm.FontFamily, (((cChartDetailSetting)this.m_arrSetting[30]).DisplayTechnicalTextSize - 1f) * 1.3333334f,
+                techFont = new Font(ThemeStore.GetInstance().BaseFont.FontFamily, (((cChartDetailSetting)this.m_arrSetting[30]).DisplayTechnicalTextSize - 1f) * 1.3333334f,
                     GraphicsUnit.Pixel);
             }
 

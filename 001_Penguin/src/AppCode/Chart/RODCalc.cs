@@ -352,9 +352,9 @@ namespace Penguin.AppCode.Chart
             // Size 17 is drawn bold. Size minus one is scaled by 4/3 (points to pixels at 96 DPI),
             // so 17 gives about 21.3 px.
             if (((cChartDetailSetting)this.m_arrSetting[30]).DisplayTechnicalTextSize == 17)
-                tDF = new Font(hy.axr().bzm.FontFamily, (((cChartDetailSetting)this.m_arrSetting[30]).DisplayTechnicalTextSize - 1) * 1.3333334f, FontStyle.Bold, GraphicsUnit.Pixel);
+                tDF = new Font(ThemeStore.GetInstance().BaseFont.FontFamily, (((cChartDetailSetting)this.m_arrSetting[30]).DisplayTechnicalTextSize - 1) * 1.3333334f, FontStyle.Bold, GraphicsUnit.Pixel);
             else
-                tDF = new Font(hy.axr().bzm.FontFamily, (((cChartDetailSetting)this.m_arrSetting[30]).DisplayTechnicalTextSize - 1) * 1.3333334f, GraphicsUnit.Pixel);
+                tDF = new Font(ThemeStore.GetInstance().BaseFont.FontFamily, (((cChartDetailSetting)this.m_arrSetting[30]).DisplayTechnicalTextSize - 1) * 1.3333334f, GraphicsUnit.Pixel);
 
             System.Resources.ResourceManager rm = new System.Resources.ResourceManager(typeof(Penguin.Languages.HRSFX032000CSV));
             string[] tecParamString = new string[1];
@@ -382,9 +382,9 @@ namespace Penguin.AppCode.Chart
 
             Font tDF;
             if (((cChartDetailSetting)this.m_arrSetting[30]).DisplayTechnicalTextSize == 17)
-                tDF = new Font(hy.axr().bzm.FontFamily, (((cChartDetailSetting)this.m_arrSetting[30]).DisplayTechnicalTextSize - 1) * 1.3333334f, FontStyle.Bold, GraphicsUnit.Pixel);
+                tDF = new Font(ThemeStore.GetInstance().BaseFont.FontFamily, (((cChartDetailSetting)this.m_arrSetting[30]).DisplayTechnicalTextSize - 1) * 1.3333334f, FontStyle.Bold, GraphicsUnit.Pixel);
             else
-                tDF = new Font(hy.axr().bzm.FontFamily, (((cChartDetailSetting)this.m_arrSetting[30]).DisplayTechnicalTextSize - 1) * 1.3333334f, GraphicsUnit.Pixel);
+                tDF = new Font(ThemeStore.GetInstance().BaseFont.FontFamily, (((cChartDetailSetting)this.m_arrSetting[30]).DisplayTechnicalTextSize - 1) * 1.3333334f, GraphicsUnit.Pixel);
 
             // Without the cross line, the header shows the values at m_ValidID; with it,
             // m_TechValue1..3 keep whatever the cross line position set.

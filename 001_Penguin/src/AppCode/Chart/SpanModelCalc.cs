@@ -726,13 +726,13 @@ namespace Penguin.AppCode.Chart
             // font. Either way the pixel size is (size - 1) * 4/3, so 17 becomes about 21.3 px.
             if (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize == 17f)
             {
-                new Font(hy.axr().bzm.FontFamily,
+                new Font(ThemeStore.GetInstance().BaseFont.FontFamily,
                     (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize - 1f) *
                     1.3333334f, FontStyle.Bold, GraphicsUnit.Pixel);
             }
             else
             {
-                new Font(hy.axr().bzm.FontFamily,
+                new Font(ThemeStore.GetInstance().BaseFont.FontFamily,
                     (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize - 1f) *
                     1.3333334f, GraphicsUnit.Pixel);
             }
@@ -763,13 +763,13 @@ namespace Penguin.AppCode.Chart
             Font font;
             if (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize == 17f)
             {
-                font = new Font(hy.axr().bzm.FontFamily,
+                font = new Font(ThemeStore.GetInstance().BaseFont.FontFamily,
                     (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize - 1f) *
                     1.3333334f, FontStyle.Bold, GraphicsUnit.Pixel);
             }
             else
             {
-                font = new Font(hy.axr().bzm.FontFamily,
+                font = new Font(ThemeStore.GetInstance().BaseFont.FontFamily,
                     (((cChartDetailSetting)m_arrSetting[30]).DisplayTechnicalTextSize - 1f) *
                     1.3333334f, GraphicsUnit.Pixel);
             }

@@ -397,11 +397,11 @@ namespace Penguin.AppCode.Chart
             // gives 16 × 1.333 = 21.33 px and is the only size drawn bold.
             if (((cChartDetailSetting)this.m_arrSetting[30]).DisplayTechnicalTextSize == 17.0f)
             {
-                drawFontDetailHeader = new Font(hy.axr().bzm.FontFamily, (((cChartDetailSetting)this.m_arrSetting[30]).DisplayTechnicalTextSize - 1) * 1.3333334f, FontStyle.Bold, GraphicsUnit.Pixel);
+                drawFontDetailHeader = new Font(ThemeStore.GetInstance().BaseFont.FontFamily, (((cChartDetailSetting)this.m_arrSetting[30]).DisplayTechnicalTextSize - 1) * 1.3333334f, FontStyle.Bold, GraphicsUnit.Pixel);
             }
             else
             {
-                drawFontDetailHeader = new Font(hy.axr().bzm.FontFamily, (((cChartDetailSetting)this.m_arrSetting[30]).DisplayTechnicalTextSize - 1) * 1.3333334f, GraphicsUnit.Pixel);
+                drawFontDetailHeader = new Font(ThemeStore.GetInstance().BaseFont.FontFamily, (((cChartDetailSetting)this.m_arrSetting[30]).DisplayTechnicalTextSize - 1) * 1.3333334f, GraphicsUnit.Pixel);
             }
 
             System.Resources.ResourceManager _res = new System.Resources.ResourceManager(typeof(Penguin.Languages.HRSFX032000CSV));
@@ -445,11 +445,11 @@ namespace Penguin.AppCode.Chart
             Font drawFontDetailHeader = null;
             if (((cChartDetailSetting)this.m_arrSetting[30]).DisplayTechnicalTextSize == 17.0f)
             {
-                drawFontDetailHeader = new Font(hy.axr().bzm.FontFamily, (((cChartDetailSetting)this.m_arrSetting[30]).DisplayTechnicalTextSize - 1) * 1.3333334f, FontStyle.Bold, GraphicsUnit.Pixel);
+                drawFontDetailHeader = new Font(ThemeStore.GetInstance().BaseFont.FontFamily, (((cChartDetailSetting)this.m_arrSetting[30]).DisplayTechnicalTextSize - 1) * 1.3333334f, FontStyle.Bold, GraphicsUnit.Pixel);
             }
             else
             {
-                drawFontDetailHeader = new Font(hy.axr().bzm.FontFamily, (((cChartDetailSetting)this.m_arrSetting[30]).DisplayTechnicalTextSize - 1) * 1.3333334f, GraphicsUnit.Pixel);
+                drawFontDetailHeader = new Font(ThemeStore.GetInstance().BaseFont.FontFamily, (((cChartDetailSetting)this.m_arrSetting[30]).DisplayTechnicalTextSize - 1) * 1.3333334f, GraphicsUnit.Pixel);
             }
             Brush textColor = new SolidBrush(((cChartDetailSetting)this.m_arrSetting[30]).DisplayTechnicalTextColor);
 

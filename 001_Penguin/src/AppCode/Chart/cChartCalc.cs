@@ -233,7 +233,7 @@ namespace Penguin.AppCode.Chart
         {
             // Colour index 0 of the first setting overrides the theme colour for the plot area,
             // when it exists.
-            Color cdu = hy.axr().cdu;
+            Color cdu = ThemeStore.GetInstance().ChartBackColor;
             int index = 0;
             if ((this.m_arrSetting != null) && (this.m_arrSetting[0] != null))
             {
@@ -249,8 +249,8 @@ namespace Penguin.AppCode.Chart
             _Gd.FillRectangle(brush, (float) 0f, (float) (_Y + _Height), (float) _AllWidth, (float) (_AllHeight - (_Y + _Height)));
             _Gd.FillRectangle(brush, (float) (_X + _Width), (float) 0f, (float) (_AllWidth - (_X + _Width)), (float) _AllHeight);
             _Gd.FillRectangle(brush2, (float) _X, (float) _Y, (float) _Width, (float) (_Height + 1.0));
-            _Gd.DrawRectangle(new Pen(hy.axr().cbf, 1f), (float) (((float) _X) - 1f), (float) (((float) _Y) - 1f), (float) (((float) _Width) + 1f), (float) (_Height + 2.0));
-            _Gd.DrawRectangle(new Pen(hy.axr().cbf, 1f), (float) 0f, (float) 0f, (float) (((float) _AllWidth) - 1f), (float) _AllHeight);
+            _Gd.DrawRectangle(new Pen(ThemeStore.GetInstance().BorderColor, 1f), (float) (((float) _X) - 1f), (float) (((float) _Y) - 1f), (float) (((float) _Width) + 1f), (float) (_Height + 2.0));
+            _Gd.DrawRectangle(new Pen(ThemeStore.GetInstance().BorderColor, 1f), (float) 0f, (float) 0f, (float) (((float) _AllWidth) - 1f), (float) _AllHeight);
         }
 
         public virtual void DrawBackGroudLayer(Graphics _Gd, double _AllWidth, double _AllHeight, double _Width, double _Height, double _X, double _Y, double _Min, double _Max, int _iStart, int _iNum)
@@ -261,7 +261,7 @@ namespace Penguin.AppCode.Chart
         private void DrawAskLine(cCandleChartData item, Graphics _Gd, Pen pen, double _AllWidth, double[] arrMinMax, double _Height, double _X, double _Y, float textSize, int _DecimalEffectiveDigit, float mStartRect, float mWidthRect, Color backgroundColor, Color borderColor, Color textColor)
         {
             double num = _Y + xutil.MapValueToY(arrMinMax[0], arrMinMax[1], _Height, item.m_arrValue[cCandleChartData.CANDLE_CHARTVALUE_ASKCLOSE_INDEX], true);
-            Font font = new Font(hy.axr().bzm.FontFamily, (textSize - 2f) * (1.0f + 1f / 3f), GraphicsUnit.Pixel);
+            Font font = new Font(ThemeStore.GetInstance().BaseFont.FontFamily, (textSize - 2f) * (1.0f + 1f / 3f), GraphicsUnit.Pixel);
             string s = string.Format(xutil.doCreateParserFormatDoubleToString(_DecimalEffectiveDigit), item.m_arrValue[cCandleChartData.CANDLE_CHARTVALUE_ASKCLOSE_INDEX]);
             SizeF ef = _Gd.MeasureString(s, font);
             // Above 14 px, the tag is right-aligned to the full width and sized to the measured
@@ -293,7 +293,7 @@ namespace Penguin.AppCode.Chart
         private void DrawBidLine(cCandleChartData item, Graphics _Gd, Pen pen, double _AllWidth, double[] arrMinMax, double _Height, double _X, double _Y, float mTextSize, int _DecimalEffectiveDigit, float mStartRect, float mWidthRect, Color backgroundColor, Color borderColor, Color textColor)
         {
             double num = _Y + xutil.MapValueToY(arrMinMax[0], arrMinMax[1], _Height, item.m_arrValue[cCandleChartData.CANDLE_CHARTVALUE_BIDCLOSE_INDEX], true);
-            Font font = new Font(hy.axr().bzm.FontFamily, (mTextSize - 2f) * (1.0f + 1f / 3f), GraphicsUnit.Pixel);
+            Font font = new Font(ThemeStore.GetInstance().BaseFont.FontFamily, (mTextSize - 2f) * (1.0f + 1f / 3f), GraphicsUnit.Pixel);
             string s = string.Format(xutil.doCreateParserFormatDoubleToString(_DecimalEffectiveDigit), item.m_arrValue[cCandleChartData.CANDLE_CHARTVALUE_BIDCLOSE_INDEX]);
             SizeF ef = _Gd.MeasureString(s, font);
             if (mTextSize > 14f)
@@ -320,7 +320,7 @@ namespace Penguin.AppCode.Chart
         private void DrawCloseLine(cCandleChartData item, Graphics _Gd, Pen pen, double _AllWidth, double[] arrMinMax, double _Height, double _X, double _Y, float mTextSize, int _DecimalEffectiveDigit, float mStartRect, float mWidthRect, Color backgroundColor, Color borderColor, Color textColor)
         {
             double num = _Y + xutil.MapValueToY(arrMinMax[0], arrMinMax[1], _Height, item.m_arrValue[cCandleChartData.CANDLE_CHARTVALUE_CLOSE_INDEX], true);
-            Font font = new Font(hy.axr().bzm.FontFamily, (mTextSize - 2f) * (1.0f + 1f / 3f), GraphicsUnit.Pixel);
+            Font font = new Font(ThemeStore.GetInstance().BaseFont.FontFamily, (mTextSize - 2f) * (1.0f + 1f / 3f), GraphicsUnit.Pixel);
             string s = string.Format(xutil.doCreateParserFormatDoubleToString(_DecimalEffectiveDigit), item.m_arrValue[cCandleChartData.CANDLE_CHARTVALUE_CLOSE_INDEX]);
             SizeF ef = _Gd.MeasureString(s, font);
             if (mTextSize > 14f)
@@ -358,7 +358,7 @@ namespace Penguin.AppCode.Chart
             Color borderColor = new Color();
             Color textColor = new Color();
             cChartDetailSetting setting;
-            float mTextSize = hy.axr().bzm.Size;
+            float mTextSize = ThemeStore.GetInstance().BaseFont.Size;
             float mStartRect = 0f;
             float mWidthRect = 0f;
             // Slot 30 of the settings must be a cChartDetailSetting, or the cast throws.
@@ -573,7 +573,7 @@ namespace Penguin.AppCode.Chart
                 bool flag4 = true;
                 bool flag5 = true;
                 bool flag6 = true;
-                Font bzm = hy.axr().bzm;
+                Font bzm = ThemeStore.GetInstance().BaseFont;
                 int index = 0;
                 cChartDetailSetting setting = null;
                 if (this.m_arrSetting != null)
@@ -581,11 +581,11 @@ namespace Penguin.AppCode.Chart
                     setting = (cChartDetailSetting) _arrSetting[30];
                     if (setting.TimeAxisTextSize != 17f)
                     {
-                        bzm = new Font(hy.axr().bzm.FontFamily, (setting.TimeAxisTextSize - 2f) * (1.0f + 1f / 3f), GraphicsUnit.Pixel);
+                        bzm = new Font(ThemeStore.GetInstance().BaseFont.FontFamily, (setting.TimeAxisTextSize - 2f) * (1.0f + 1f / 3f), GraphicsUnit.Pixel);
                     }
                     else
                     {
-                        bzm = new Font(hy.axr().bzm.FontFamily, (setting.TimeAxisTextSize - 2f) * (1.0f + 1f / 3f), FontStyle.Bold, GraphicsUnit.Pixel);
+                        bzm = new Font(ThemeStore.GetInstance().BaseFont.FontFamily, (setting.TimeAxisTextSize - 2f) * (1.0f + 1f / 3f), FontStyle.Bold, GraphicsUnit.Pixel);
                     }
                     if (this.m_arrSetting[0] != null)
                     {
@@ -977,7 +977,7 @@ namespace Penguin.AppCode.Chart
             int lineWidth = 1;
             DashStyle dashStyle = DashStyle.Solid;
             Color lineColor = Color.FromArgb(63, Color.Gray);
-            Font bzm = hy.axr().bzm;
+            Font bzm = ThemeStore.GetInstance().BaseFont;
             int index = 0;
             if ((this.m_arrSetting != null) && (this.m_arrSetting[0] != null))
             {
@@ -1102,7 +1102,7 @@ namespace Penguin.AppCode.Chart
                 bool flag = true;
                 bool flag2 = true;
                 bool flag3 = false;
-                Font bzm = hy.axr().bzm;
+                Font bzm = ThemeStore.GetInstance().BaseFont;
                 Pen pen = new Pen(gray);
                 PointF[] points = new PointF[2];
                 int index = 0;
@@ -1111,10 +1111,10 @@ namespace Penguin.AppCode.Chart
                 {
                     setting = (cChartDetailSetting) _arrSetting[30];
                     float priceAxisTextSize = setting.PriceAxisTextSize;
-                    bzm = new Font(hy.axr().bzm.FontFamily, (priceAxisTextSize - 1f) * (1.0f + 1f / 3f), GraphicsUnit.Pixel);
+                    bzm = new Font(ThemeStore.GetInstance().BaseFont.FontFamily, (priceAxisTextSize - 1f) * (1.0f + 1f / 3f), GraphicsUnit.Pixel);
                     if (priceAxisTextSize == 17f)
                     {
-                        bzm = new Font(hy.axr().bzm.FontFamily, (priceAxisTextSize - 1f) * (1.0f + 1f / 3f), FontStyle.Bold, GraphicsUnit.Pixel);
+                        bzm = new Font(ThemeStore.GetInstance().BaseFont.FontFamily, (priceAxisTextSize - 1f) * (1.0f + 1f / 3f), FontStyle.Bold, GraphicsUnit.Pixel);
                     }
                     if (this.m_arrSetting[0] != null)
                     {
@@ -1597,7 +1597,7 @@ namespace Penguin.AppCode.Chart
                                 break;
                         }
                         double num3 = _Y + xutil.MapValueToY(arrMinMax[0], arrMinMax[1], _Height, num2, true);
-                        Font font = new Font(hy.axr().bzm.FontFamily, (hy.axr().bzm.Size - 3f) * (1.0f + 1f / 3f), GraphicsUnit.Pixel);
+                        Font font = new Font(ThemeStore.GetInstance().BaseFont.FontFamily, (ThemeStore.GetInstance().BaseFont.Size - 3f) * (1.0f + 1f / 3f), GraphicsUnit.Pixel);
                         string s = this.strSell + js.bta(296725) + string.Format(xutil.doCreateParserFormatDoubleToString(_DecimalEffectiveDigit), num2);
                         SizeF ef = _Gd.MeasureString(s, font);
                         StringFormat format = new StringFormat();
@@ -1649,7 +1649,7 @@ namespace Penguin.AppCode.Chart
                                 break;
                         }
                         double num5 = _Y + xutil.MapValueToY(arrMinMax[0], arrMinMax[1], _Height, num, true);
-                        Font font2 = new Font(hy.axr().bzm.FontFamily, (hy.axr().bzm.Size - 3f) * (1.0f + 1f / 3f), GraphicsUnit.Pixel);
+                        Font font2 = new Font(ThemeStore.GetInstance().BaseFont.FontFamily, (ThemeStore.GetInstance().BaseFont.Size - 3f) * (1.0f + 1f / 3f), GraphicsUnit.Pixel);
                         string str2 = this.strBuy + js.bta(296725) + string.Format(xutil.doCreateParserFormatDoubleToString(_DecimalEffectiveDigit), num);
                         SizeF ef2 = _Gd.MeasureString(str2, font2);
                         StringFormat format2 = new StringFormat();

@@ -106,7 +106,7 @@ namespace Penguin.AppCode.Chart
             // it to show.
             Label lblComment = new Label();
 
-            lblComment.BackColor = hy.axr().caj;
+            lblComment.BackColor = ThemeStore.GetInstance().WindowBackColor;
             lblComment.ForeColor = Color;
 
             lblComment.AutoSize = true;

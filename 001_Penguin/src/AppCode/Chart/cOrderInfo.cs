@@ -664,7 +664,7 @@ namespace Penguin.AppCode.Chart
             }
             string orderQty = this.orderData.OrderQty;
             // The font size follows the shared chart font size minus 3.5 px.
-            System.Drawing.Font font = new System.Drawing.Font(js.bta(309632), hy.axr().bzm.Size - 3.5f, System.Drawing.GraphicsUnit.Pixel);
+            System.Drawing.Font font = new System.Drawing.Font(js.bta(309632), ThemeStore.GetInstance().BaseFont.Size - 3.5f, System.Drawing.GraphicsUnit.Pixel);
             System.Drawing.Brush brush = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
             if (this.m_bIsMoving)
             {

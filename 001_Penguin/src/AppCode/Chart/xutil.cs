@@ -347,7 +347,7 @@ namespace Penguin.AppCode.Chart
             catch (Exception ex)
             {
                 //To write log when raise exception
-                CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
+                CommonUtility.WriteLog(ex.StackTrace, ThemeStore.GetInstance().LogFilePath);
             }
         }
 

@@ -61,25 +61,25 @@ namespace Penguin.AppCode.Data
         /// <summary>Background of the dialogs.</summary>
         public System.Drawing.Color PaleGray
         {
-            get { return hy.axr().cbe; }
+            get { return ThemeStore.GetInstance().BackColor; }
         }
 
         /// <summary>Text of the dialogs.</summary>
         public System.Drawing.Color BlackishGray
         {
-            get { return hy.axr().cak; }
+            get { return ThemeStore.GetInstance().TextColor; }
         }
 
         /// <summary>Frame lines of the dialogs.</summary>
         public System.Drawing.Color LineGreen
         {
-            get { return hy.axr().cbf; }
+            get { return ThemeStore.GetInstance().BorderColor; }
         }
 
         /// <summary>Header bars of the dialogs.</summary>
         public System.Drawing.Color SlightlyFadedGreen
         {
-            get { return hy.axr().cap; }
+            get { return ThemeStore.GetInstance().RowBackColor; }
         }
     }
 
@@ -87,7 +87,7 @@ namespace Penguin.AppCode.Data
     {
         public System.Drawing.Font CurrentFont
         {
-            get { return hy.axr().bzm; }
+            get { return ThemeStore.GetInstance().BaseFont; }
         }
     }
 }

@@ -891,14 +891,14 @@ namespace Penguin.Controls.Chart
         {
             base.ApplyTheme(theme);
 
-            BackColor = Penguin.AppCode.hy.axr().caj;
-            groupBox1.TextColor = Penguin.AppCode.hy.axr().cak;
-            cbxShortTerm.ForeColor = Penguin.AppCode.hy.axr().cak;
-            cbxMidTerm.ForeColor = Penguin.AppCode.hy.axr().cak;
-            cbxLongTerm.ForeColor = Penguin.AppCode.hy.axr().cak;
-            groupBox1.BorderColor = Penguin.AppCode.hy.axr().cbf;
-            pnAdvanceSetting.ForeColor = Penguin.AppCode.hy.axr().cak;
-            chkAdvanceSetting.ForeColor = Penguin.AppCode.hy.axr().cak;
+            BackColor = Penguin.AppCode.ThemeStore.GetInstance().WindowBackColor;
+            groupBox1.TextColor = Penguin.AppCode.ThemeStore.GetInstance().TextColor;
+            cbxShortTerm.ForeColor = Penguin.AppCode.ThemeStore.GetInstance().TextColor;
+            cbxMidTerm.ForeColor = Penguin.AppCode.ThemeStore.GetInstance().TextColor;
+            cbxLongTerm.ForeColor = Penguin.AppCode.ThemeStore.GetInstance().TextColor;
+            groupBox1.BorderColor = Penguin.AppCode.ThemeStore.GetInstance().BorderColor;
+            pnAdvanceSetting.ForeColor = Penguin.AppCode.ThemeStore.GetInstance().TextColor;
+            chkAdvanceSetting.ForeColor = Penguin.AppCode.ThemeStore.GetInstance().TextColor;
             chkScale5thLine.ForeColor = chkScale4thLine.ForeColor = chkScale3rdLine.ForeColor = chkScale2ndLine.ForeColor = chkScale1stLine.ForeColor = chkAdvanceSetting.ForeColor;
         }
 

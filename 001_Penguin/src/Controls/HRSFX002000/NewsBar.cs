@@ -3,7 +3,7 @@ using static Penguin.AppCode.hz;
 using static Penguin.AppCode.fi;
 using static Penguin.AppCode.Data.Workspace;
 using static Penguin.AppCode.fn;
-using static Penguin.AppCode.hy;
+using static Penguin.AppCode.ThemeStore;
 
 using System;
 using System.Collections.Generic;
@@ -74,7 +74,7 @@ namespace Penguin.Controls.HRSFX002000
             this._getNewsTimer = new Timer();
 
             this.urlNewsSearchService = ""; 
-            _font = new System.Drawing.Font(hy.axr().bzm.FontFamily, 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(128)));
+            _font = new System.Drawing.Font(ThemeStore.GetInstance().BaseFont.FontFamily, 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(128)));
 
             InitializeComponent();
 
@@ -98,8 +98,8 @@ namespace Penguin.Controls.HRSFX002000
             _getNewsTimer.Start();
 
             _backBrush = new SolidBrush(this.BackColor);
-            _titleBrush = new SolidBrush(hy.axr().cak);
-            _timeBrush = new SolidBrush(hy.axr().cch);
+            _titleBrush = new SolidBrush(ThemeStore.GetInstance().TextColor);
+            _timeBrush = new SolidBrush(ThemeStore.GetInstance().CurrencyPairTextColor);
             // Scrolling starts with the text just at the right edge.
             _textLeft = this.Right;
 
@@ -309,7 +309,7 @@ namespace Penguin.Controls.HRSFX002000
         {
             base.OnPaint(e);
           
-            e.Graphics.DrawLine(new Pen(hy.axr().cbf, 2), 0, 0, this.ClientSize.Width, 0);
+            e.Graphics.DrawLine(new Pen(ThemeStore.GetInstance().BorderColor, 2), 0, 0, this.ClientSize.Width, 0);
         }
 
         protected override void OnMouseClick(MouseEventArgs e)
@@ -446,7 +446,7 @@ namespace Penguin.Controls.HRSFX002000
                     else if (respone.sCode == HttpResponseCode.SESSION_EXPIRED)
                     {
                         ResourceManager rm = new ResourceManager(typeof(CMMSG));
-                        WriteLog("ERR_CMF00084" + "\n" + rm.GetString(CMID.CMF00084, this._culInfo), hy.axr().cbc);
+                        WriteLog("ERR_CMF00084" + "\n" + rm.GetString(CMID.CMF00084, this._culInfo), ThemeStore.GetInstance().LogFilePath);
 
                     }
                     else if (!respone.sCode.Equals(string.Empty))

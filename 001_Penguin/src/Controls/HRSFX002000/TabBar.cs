@@ -180,7 +180,7 @@ namespace Penguin.Controls.HRSFX002000
             {
                 btn.ImageLeft = global::Penguin.Properties.Resources.tabButton_d_white;
             }
-            btn.TextColor = hy.axr().cdk;
+            btn.TextColor = ThemeStore.GetInstance().TabTextColor;
             return btn;
         }
 
@@ -217,7 +217,7 @@ namespace Penguin.Controls.HRSFX002000
                         this.theme = theme;
                         tabButton[i].ImageLeft = global::Penguin.Properties.Resources.tabButton_d_white;
                     }
-                    tabButton[i].TextColor = hy.axr().cdk;
+                    tabButton[i].TextColor = ThemeStore.GetInstance().TabTextColor;
                 }
             }
             this.Height = global::Penguin.Properties.Resources.tabBar_bg_blue.Height;
@@ -356,7 +356,7 @@ namespace Penguin.Controls.HRSFX002000
                 this.Dock = DockStyle.Left;
                 // Vertical modes drop the bar image and use a plain BackColor.
                 this.BackgroundImage = null;
-                this.BackColor = hy.axr().can;
+                this.BackColor = ThemeStore.GetInstance().HeaderBackColor;
                 this.Width = BUTTONWIDTH + MARGINSPACING;
                 for (int i = 0; i < tabButton.Count; i++)
                 {
@@ -369,7 +369,7 @@ namespace Penguin.Controls.HRSFX002000
                 tabbarMode = (int)TabbarModeType.Vertical_Left_VerText;
                 this.Dock = DockStyle.Left;
                 this.BackgroundImage = null;
-                this.BackColor = hy.axr().can;
+                this.BackColor = ThemeStore.GetInstance().HeaderBackColor;
                 this.Width = BUTTONHEIGHT + MARGINSPACING;
                 
 
@@ -384,7 +384,7 @@ namespace Penguin.Controls.HRSFX002000
                 tabbarMode = (int)TabbarModeType.Vertical_Right_HorText;
                 this.Dock = DockStyle.Right;
                 this.BackgroundImage = null;
-                this.BackColor = hy.axr().can;
+                this.BackColor = ThemeStore.GetInstance().HeaderBackColor;
                 this.Width = BUTTONWIDTH + MARGINSPACING;
                 
                 for (int i = 0; i < tabButton.Count; i++)
@@ -398,7 +398,7 @@ namespace Penguin.Controls.HRSFX002000
                 tabbarMode = (int)TabbarModeType.Vertical_Right_VerText;
                 this.Dock = DockStyle.Right;
                 this.BackgroundImage = null;
-                this.BackColor = hy.axr().can;
+                this.BackColor = ThemeStore.GetInstance().HeaderBackColor;
                 this.Width = BUTTONHEIGHT + MARGINSPACING;
                 
 
@@ -466,7 +466,7 @@ namespace Penguin.Controls.HRSFX002000
                 tabbarMode = (int)TabbarModeType.Vertical_Left_VerText;
                 this.Dock = DockStyle.Left;
                 this.BackgroundImage = null;
-                this.BackColor = hy.axr().can;
+                this.BackColor = ThemeStore.GetInstance().HeaderBackColor;
                 this.Width = BUTTONHEIGHT + MARGINSPACING;
                 for (int i = 0; i < tabButton.Count; i++)
                 {
@@ -479,7 +479,7 @@ namespace Penguin.Controls.HRSFX002000
                 tabbarMode = (int)TabbarModeType.Vertical_Left_HorText;
                 this.Dock = DockStyle.Left;
                 this.BackgroundImage = null;
-                this.BackColor = hy.axr().can;
+                this.BackColor = ThemeStore.GetInstance().HeaderBackColor;
                 this.Width = BUTTONWIDTH + MARGINLEFT;
                 for (int i = 0; i < tabButton.Count; i++)
                 {
@@ -492,7 +492,7 @@ namespace Penguin.Controls.HRSFX002000
                 tabbarMode = (int)TabbarModeType.Vertical_Right_VerText;
                 this.Dock = DockStyle.Right;
                 this.BackgroundImage = null;
-                this.BackColor = hy.axr().can;
+                this.BackColor = ThemeStore.GetInstance().HeaderBackColor;
                 this.Width = BUTTONHEIGHT + MARGINSPACING;
                 for (int i = 0; i < tabButton.Count; i++)
                 {
@@ -505,7 +505,7 @@ namespace Penguin.Controls.HRSFX002000
                 tabbarMode = (int)TabbarModeType.Vertical_Right_HorText;
                 this.Dock = DockStyle.Right;
                 this.BackgroundImage = null;
-                this.BackColor = hy.axr().can;
+                this.BackColor = ThemeStore.GetInstance().HeaderBackColor;
                 this.Width = BUTTONWIDTH + MARGINLEFT;
                 for (int i = 0; i < tabButton.Count; i++)
                 {
@@ -558,7 +558,7 @@ namespace Penguin.Controls.HRSFX002000
                     {
                         tabButton[i].ImageLeft = global::Penguin.Properties.Resources.tabButton_d_blue;
                     }
-                    tabButton[i].TextColor = hy.axr().cdk;                    
+                    tabButton[i].TextColor = ThemeStore.GetInstance().TabTextColor;                    
                     tabButton[i].SendToBack();
                 }
             }
@@ -600,7 +600,7 @@ namespace Penguin.Controls.HRSFX002000
                 {
                     tabButton[i].ImageLeft = global::Penguin.Properties.Resources.tabButton_d_blue;
                 }
-                tabButton[i].TextColor = hy.axr().cdk;
+                tabButton[i].TextColor = ThemeStore.GetInstance().TabTextColor;
             }
 
             //Exists only 1 tab
@@ -804,7 +804,7 @@ namespace Penguin.Controls.HRSFX002000
                     {
                         tabButton[i].ImageLeft = global::Penguin.Properties.Resources.tabButton_d_blue;
                     }
-                    tabButton[i].TextColor = hy.axr().cdk;
+                    tabButton[i].TextColor = ThemeStore.GetInstance().TabTextColor;
                     tabButton[i].SendToBack();
                 }
             }
@@ -1253,7 +1253,7 @@ namespace Penguin.Controls.HRSFX002000
                             {
                                 tabButton[preSelectedIndex].ImageLeft = global::Penguin.Properties.Resources.tabButton_d_blue;
                             }
-                            tabButton[preSelectedIndex].TextColor = hy.axr().cdk;
+                            tabButton[preSelectedIndex].TextColor = ThemeStore.GetInstance().TabTextColor;
                             tabButton[preSelectedIndex].SendToBack();
                             tabButton[preSelectedIndex].Invalidate();
                         }
@@ -1295,7 +1295,7 @@ namespace Penguin.Controls.HRSFX002000
                             selectedBtn.ImageLeft = global::Penguin.Properties.Resources.tabButton_blue;
                         }
 
-                        selectedBtn.TextColor = hy.axr().cdj;
+                        selectedBtn.TextColor = ThemeStore.GetInstance().SelectedTabTextColor;
                         selectedBtn.BringToFront();
                         selectedBtn.Invalidate();
                         if (((Penguin.Forms.HRSFX002000)Workspace.Parent).MDIClient != null)
@@ -1601,11 +1601,11 @@ namespace Penguin.Controls.HRSFX002000
             Graphics g = e.Graphics;
             Rectangle recClient = this.ClientRectangle;
 
-            g.DrawLine(new Pen(hy.axr().cdh, 1), 0, 0, recClient.Width, 0);
+            g.DrawLine(new Pen(ThemeStore.GetInstance().TabBarBorderLineColor, 1), 0, 0, recClient.Width, 0);
 
-            g.FillRectangle(new SolidBrush(hy.axr().cdi), 0, 1, recClient.Width, 2);
+            g.FillRectangle(new SolidBrush(ThemeStore.GetInstance().TabBarBorderFillColor), 0, 1, recClient.Width, 2);
 
-            g.DrawLine(new Pen(hy.axr().cdh, 1), 0, 3, recClient.Width, 3);
+            g.DrawLine(new Pen(ThemeStore.GetInstance().TabBarBorderLineColor, 1), 0, 3, recClient.Width, 3);
         }
 
         /// <summary>
@@ -1931,7 +1931,7 @@ namespace Penguin.Controls.HRSFX002000
                 {
                     tabButton[Workspace.SelecedtIndex].ImageLeft = global::Penguin.Properties.Resources.tabButton_blue;
                 }
-                tabButton[Workspace.SelecedtIndex].TextColor = hy.axr().cdj;
+                tabButton[Workspace.SelecedtIndex].TextColor = ThemeStore.GetInstance().SelectedTabTextColor;
                 tabButton[Workspace.SelecedtIndex].BringToFront();
             }
             catch (System.Exception ex) { }

@@ -614,7 +614,7 @@ namespace Penguin.Controls.HRSFX002000
                     btn.ImageLeft = AppCode.Define.Constant.toolbarImage[k];
                     btn.ImageLeftHover = AppCode.Define.Constant.toolbarImageHover[k];
                     btn.ImageLeftClick = AppCode.Define.Constant.toolbarImageClick[k];
-                    if (hy.axr().cbd == 2)
+                    if (ThemeStore.GetInstance().cbd == 2)
                     {
                         // These widths must match the advance in RearrangeToolbar, which subtracts
                         // the same 8 or 9 from sizes, so the buttons sit edge to edge.
@@ -645,7 +645,7 @@ namespace Penguin.Controls.HRSFX002000
         {
             // Clearing first leaves Controls holding only the visible buttons, in btnTools order.
             this.Controls.Clear();
-            // Layout runs left to right from x = 3. With the default order and control type (hy.cbd) not 2,
+            // Layout runs left to right from x = 3. With the default order and control type (ThemeStore.cbd) not 2,
             // pb_0 sits at 3 and pb_1 at 3 + 80 - 9 = 74. The separator takes 10 px, and its line
             // is drawn 3 px into that gap.
             int left = 3;
@@ -659,7 +659,7 @@ namespace Penguin.Controls.HRSFX002000
                 else if (((PButton)btnTools[i]).Visible)
                 {
                     ((PButton)btnTools[i]).Location = new Point(left, AppCode.Define.Constant.toolbarIconTop);
-                    if (hy.axr().cbd == 2)
+                    if (ThemeStore.GetInstance().cbd == 2)
                     {
                         left = left + ((Size)this.sizes[i]).Width - 8;
                     }

@@ -95,9 +95,9 @@ namespace Penguin.Controls.HRSFX060000 {
         }
 
         private void SetThemes() {
-            this.BackColor = flPanelContainer.BackColor = AppCode.hy.axr().cbe;
-            labelTitle.ForeColor = AppCode.hy.axr().cak;
-            labelTitle.Font = AppCode.hy.axr().bzm;
+            this.BackColor = flPanelContainer.BackColor = AppCode.ThemeStore.GetInstance().BackColor;
+            labelTitle.ForeColor = AppCode.ThemeStore.GetInstance().TextColor;
+            labelTitle.Font = AppCode.ThemeStore.GetInstance().BaseFont;
 
         }
 

@@ -86,9 +86,9 @@ namespace Penguin.Controls.HRSFX060000 {
         }
 
         private void SetThemes() {
-            this.BackColor = flPanelContainer.BackColor = AppCode.hy.axr().cbe;
-            labelTitle.Font = AppCode.hy.axr().bzm;
-            labelTitle.ForeColor = AppCode.hy.axr().cak;
+            this.BackColor = flPanelContainer.BackColor = AppCode.ThemeStore.GetInstance().BackColor;
+            labelTitle.Font = AppCode.ThemeStore.GetInstance().BaseFont;
+            labelTitle.ForeColor = AppCode.ThemeStore.GetInstance().TextColor;
         }
 
 

@@ -106,10 +106,10 @@ namespace Penguin.Controls.HRSFX060001
 
 		private void SetThemes()
 		{
-			base.BackColor = hy.axr().cbe;
+			base.BackColor = ThemeStore.GetInstance().BackColor;
 			// The Done labels inherit this font and colour from panelDone.
 			this.IfTitleLabel.Font = (this.panelDone.Font = ThemeManager.GetInstance().BoldFont);
-			this.IfTitleLabel.ForeColor = (this.panelDone.ForeColor = hy.axr().cak);
+			this.IfTitleLabel.ForeColor = (this.panelDone.ForeColor = ThemeStore.GetInstance().TextColor);
 		}
 
 		public override void ApplyLanguage(CultureInfo info)

@@ -320,9 +320,9 @@ namespace Penguin.Controls.HRSFX060001
         {
             // Theme colours and fonts are read once here; SetThemes is private and is called only
             // from the constructor.
-            this.BackColor = hy.axr().cbe;//背景色
-            this.panelOCO1.Font = this.panelOCO2.Font = this.IFTitleLabel.Font = hy.axr().bzm;
-            this.panelOCO1.ForeColor = this.panelOCO2.ForeColor = this.IFTitleLabel.ForeColor = hy.axr().cak;
+            this.BackColor = ThemeStore.GetInstance().BackColor;//背景色
+            this.panelOCO1.Font = this.panelOCO2.Font = this.IFTitleLabel.Font = ThemeStore.GetInstance().BaseFont;
+            this.panelOCO1.ForeColor = this.panelOCO2.ForeColor = this.IFTitleLabel.ForeColor = ThemeStore.GetInstance().TextColor;
 
 
         }

@@ -514,7 +514,7 @@ namespace Penguin.Controls.HRSFX061000
             }
             catch (System.Exception ex)
             {
-                CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
+                CommonUtility.WriteLog(ex.StackTrace, ThemeStore.GetInstance().LogFilePath);
                 CommonUtility.ShowErrorCodeMessage(null, this.Name, "failed_to_get_server_datetime", _parentForm);
                 // Returning here skips everything below, so the condition buttons stay unfilled
                 // and m_IsLoadComplete stays false.

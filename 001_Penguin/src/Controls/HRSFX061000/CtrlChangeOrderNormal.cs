@@ -174,11 +174,11 @@ namespace Penguin.Controls.HRSFX061000
 
         public void SetThemes()
         {
-            this.BackColor = hy.axr().cbe;
-            flPanelContainer.BackColor = hy.axr().cbe;
-            panelContainer.BackColor = hy.axr().cbe;
-            labelTitle.ForeColor = hy.axr().cak;
-            labelTitle.Font = hy.axr().bzm;
+            this.BackColor = ThemeStore.GetInstance().BackColor;
+            flPanelContainer.BackColor = ThemeStore.GetInstance().BackColor;
+            panelContainer.BackColor = ThemeStore.GetInstance().BackColor;
+            labelTitle.ForeColor = ThemeStore.GetInstance().TextColor;
+            labelTitle.Font = ThemeStore.GetInstance().BaseFont;
         }
 
         public override void Tooltip(bool enable)

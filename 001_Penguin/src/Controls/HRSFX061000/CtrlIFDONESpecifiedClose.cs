@@ -316,7 +316,7 @@ namespace Penguin.Controls.HRSFX061000
 			}
 			catch (Exception ex)
 			{
-				CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
+				CommonUtility.WriteLog(ex.StackTrace, ThemeStore.GetInstance().LogFilePath);
 				CommonUtility.ShowErrorCodeMessage(null, this.Name, "cannot convert current datetime from servert", this._parentForm);
 
 				// When the server time cannot be parsed, the rest of Init is skipped and

@@ -175,7 +175,7 @@ namespace Penguin.Controls.HRSFX061000 {
             // per expiry type in ShowHideControlByExpiration.
             dtpSpecTime.setEnableWeekend(true);
          } catch (Exception ex) {
-            CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
+            CommonUtility.WriteLog(ex.StackTrace, ThemeStore.GetInstance().LogFilePath);
             CommonUtility.ShowErrorDialog(_parentForm.Culture, ex.Message, this._parentForm);
             return;
          }

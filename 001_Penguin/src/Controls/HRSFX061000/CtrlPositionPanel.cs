@@ -194,8 +194,8 @@ namespace Penguin.Controls.HRSFX061000
 
         private void tblPanelRow_CellPaint(object sender, TableLayoutCellPaintEventArgs e)
         {
-            Pen borderPen = new Pen(hy.axr().cal);
-            Pen separatorPen = new Pen(hy.axr().caq);
+            Pen borderPen = new Pen(ThemeStore.GetInstance().PanelBorderColor);
+            Pen separatorPen = new Pen(ThemeStore.GetInstance().AlternatingRowBackColor);
             Rectangle cellBounds = e.CellBounds;
             Graphics graphics = e.Graphics;
             graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighSpeed;
@@ -224,8 +224,8 @@ namespace Penguin.Controls.HRSFX061000
 
         private void tblPanelHeader_CellPaint(object sender, TableLayoutCellPaintEventArgs e)
         {
-            Pen borderPen = new Pen(hy.axr().cal);
-            Pen highlightPen = new Pen(hy.axr().cca);
+            Pen borderPen = new Pen(ThemeStore.GetInstance().PanelBorderColor);
+            Pen highlightPen = new Pen(ThemeStore.GetInstance().HighlightLineColor);
             Rectangle cellBounds = e.CellBounds;
             Graphics graphics = e.Graphics;
             graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighSpeed;
@@ -295,7 +295,7 @@ namespace Penguin.Controls.HRSFX061000
 
         private void SetThemes()
         {
-            Color headerBackColor = hy.axr().can;
+            Color headerBackColor = ThemeStore.GetInstance().HeaderBackColor;
             lblHeaderSellBuy.BackColor = headerBackColor;
             lblHeaderRemainingLot.BackColor = headerBackColor;
             lblHeaderPositonNumber.BackColor = headerBackColor;
@@ -303,14 +303,14 @@ namespace Penguin.Controls.HRSFX061000
             lblHeaderCurrencyPair.BackColor = headerBackColor;
             tblPanelHeader.BackColor = headerBackColor;
             lblHeaderAppraisalProfitLoss.BackColor = headerBackColor;
-            Color headerForeColor = hy.axr().cak;
+            Color headerForeColor = ThemeStore.GetInstance().TextColor;
             lblHeaderSellBuy.ForeColor = headerForeColor;
             lblHeaderRemainingLot.ForeColor = headerForeColor;
             lblHeaderPositonNumber.ForeColor = headerForeColor;
             lblHeaderDealingPrice.ForeColor = headerForeColor;
             lblHeaderCurrencyPair.ForeColor = headerForeColor;
             lblHeaderAppraisalProfitLoss.ForeColor = headerForeColor;
-            Color rowBackColor = hy.axr().cap;
+            Color rowBackColor = ThemeStore.GetInstance().RowBackColor;
             lblRemainingLotNumber.BackColor = rowBackColor;
             lblCurrencyPair.BackColor = rowBackColor;
             lblPositionNumber.BackColor = rowBackColor;
@@ -325,7 +325,7 @@ namespace Penguin.Controls.HRSFX061000
             lblAppraisalProfitLoss.ForeColor = commonTextColor;
             lblCurrencyPair.ForeColor = currencyPairsTextColor;
             // One theme font is shared by the header and row labels so the two tables line up.
-            Font font = hy.axr().bzm;
+            Font font = ThemeStore.GetInstance().BaseFont;
             lblRemainingLotNumber.Font = font;
             lblPositionNumber.Font = font;
             lblDealingPrice.Font = font;

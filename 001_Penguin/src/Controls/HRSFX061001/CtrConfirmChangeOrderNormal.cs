@@ -92,12 +92,12 @@ namespace Penguin.Controls.HRSFX061001
         /// </summary>
         public void SetThemes()
         {
-            this.BackColor = hy.axr().cbe;
-            this.flPanelContainer.BackColor = hy.axr().cbe;
-            this.panelContainer.BackColor = hy.axr().cbe;
-            this.panelTitle.BackColor = hy.axr().cbe;
-            this.titleLabel.ForeColor = hy.axr().cak;
-            this.titleLabel.Font = hy.axr().bzm;
+            this.BackColor = ThemeStore.GetInstance().BackColor;
+            this.flPanelContainer.BackColor = ThemeStore.GetInstance().BackColor;
+            this.panelContainer.BackColor = ThemeStore.GetInstance().BackColor;
+            this.panelTitle.BackColor = ThemeStore.GetInstance().BackColor;
+            this.titleLabel.ForeColor = ThemeStore.GetInstance().TextColor;
+            this.titleLabel.Font = ThemeStore.GetInstance().BaseFont;
             // Each call widens the title bar by another 13 pixels, so calling SetThemes more than
             // once makes it keep growing.
             panelTitle.Width += 13;

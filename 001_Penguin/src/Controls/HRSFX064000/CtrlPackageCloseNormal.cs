@@ -1410,68 +1410,68 @@ namespace Penguin.Controls.HRSFX064000
         private void SetThemes()
         {
             #region background
-            this.BackColor = hy.axr().cbe;
-            panelTrailWidth.BackColor = hy.axr().cbe;
-            lblTrailTitle.ForeColor = hy.axr().cak;
-            panelLimit_Stop.BackColor = hy.axr().cbe;
-            rdRate.ForeColor = hy.axr().cak;
-            rdEstProfitLoss.ForeColor = hy.axr().cak;
-            lblDispRate.ForeColor = hy.axr().cak;
-            panelCommon.BackColor = hy.axr().cbe;
-            lblDispSellBuy.ForeColor = hy.axr().cak;
+            this.BackColor = ThemeStore.GetInstance().BackColor;
+            panelTrailWidth.BackColor = ThemeStore.GetInstance().BackColor;
+            lblTrailTitle.ForeColor = ThemeStore.GetInstance().TextColor;
+            panelLimit_Stop.BackColor = ThemeStore.GetInstance().BackColor;
+            rdRate.ForeColor = ThemeStore.GetInstance().TextColor;
+            rdEstProfitLoss.ForeColor = ThemeStore.GetInstance().TextColor;
+            lblDispRate.ForeColor = ThemeStore.GetInstance().TextColor;
+            panelCommon.BackColor = ThemeStore.GetInstance().BackColor;
+            lblDispSellBuy.ForeColor = ThemeStore.GetInstance().TextColor;
 
-            lblExeConditionTitle.ForeColor = hy.axr().cak;
-            lblSellBuyTitle.ForeColor = hy.axr().cak;
+            lblExeConditionTitle.ForeColor = ThemeStore.GetInstance().TextColor;
+            lblSellBuyTitle.ForeColor = ThemeStore.GetInstance().TextColor;
 
-            flPanelContainer.BackColor = hy.axr().cbe;
-            panelExpiration.BackColor = hy.axr().cbe;
-            lblExpirationTitle.ForeColor = hy.axr().cak;
-            paneldtpExpiration.BackColor = hy.axr().cbe;
-            flOCO1PanelProfitLoss.BackColor = hy.axr().cbe;
-            panelExpProfitLossLabel.BackColor = hy.axr().cbe;
-            lblDispEstProfitLoss.ForeColor = hy.axr().cak;
-            panellUnitLabel.BackColor = hy.axr().cbe;
-            lblUnit.ForeColor = hy.axr().cak;
-            panelSpecTime.BackColor = hy.axr().cbe;
-            lblSpecTimeTitle.ForeColor = hy.axr().cak;
-            lblSpecHour.ForeColor = hy.axr().cak;
-            lblSpecMinute.ForeColor = hy.axr().cak;
+            flPanelContainer.BackColor = ThemeStore.GetInstance().BackColor;
+            panelExpiration.BackColor = ThemeStore.GetInstance().BackColor;
+            lblExpirationTitle.ForeColor = ThemeStore.GetInstance().TextColor;
+            paneldtpExpiration.BackColor = ThemeStore.GetInstance().BackColor;
+            flOCO1PanelProfitLoss.BackColor = ThemeStore.GetInstance().BackColor;
+            panelExpProfitLossLabel.BackColor = ThemeStore.GetInstance().BackColor;
+            lblDispEstProfitLoss.ForeColor = ThemeStore.GetInstance().TextColor;
+            panellUnitLabel.BackColor = ThemeStore.GetInstance().BackColor;
+            lblUnit.ForeColor = ThemeStore.GetInstance().TextColor;
+            panelSpecTime.BackColor = ThemeStore.GetInstance().BackColor;
+            lblSpecTimeTitle.ForeColor = ThemeStore.GetInstance().TextColor;
+            lblSpecHour.ForeColor = ThemeStore.GetInstance().TextColor;
+            lblSpecMinute.ForeColor = ThemeStore.GetInstance().TextColor;
 
-            lblExpireHour.ForeColor = hy.axr().cak;
-            lblExpireMinute.ForeColor = hy.axr().cak;
+            lblExpireHour.ForeColor = ThemeStore.GetInstance().TextColor;
+            lblExpireMinute.ForeColor = ThemeStore.GetInstance().TextColor;
             #endregion background
 
             #region front
-            lblTrailTitle.Font = hy.axr().bzm;
-            rdRate.Font = hy.axr().bzm;
-            rdEstProfitLoss.Font = hy.axr().bzm;
-            lblDispRate.Font = hy.axr().bzm;
-            lblDispSellBuy.Font = hy.axr().bzm;
-            lblExeConditionTitle.Font = hy.axr().bzm;
-            lblSellBuyTitle.Font = hy.axr().bzm;
-            lblExpirationTitle.Font = hy.axr().bzm;
-            lblDispEstProfitLoss.Font = hy.axr().bzm;
-            lblUnit.Font = hy.axr().bzm;
-            lblSpecTimeTitle.Font = hy.axr().bzm;
-            lblSpecHour.Font = hy.axr().bzm;
-            lblSpecMinute.Font = hy.axr().bzm;
-            lblExpireHour.Font = hy.axr().bzm;
-            lblExpireMinute.Font = hy.axr().bzm;
-            userCtrlTitle.Label.Font = hy.axr().bzm;
-            cbbExeCondition.Font = hy.axr().bzm;
-            nudRate.Font = hy.axr().bzm;
-            nudEstProfitLoss.Font = hy.axr().bzm;
-            nudTrailWidth.Font = hy.axr().bzm;
-            dtpSpecTime.Font = hy.axr().bzm;
-            txtHour.Font = hy.axr().bzm;
-            txtMinute.Font = hy.axr().bzm;
-            cbbExpiration.Font = hy.axr().bzm;
-            dtpExpiration.Font = hy.axr().bzm;
+            lblTrailTitle.Font = ThemeStore.GetInstance().BaseFont;
+            rdRate.Font = ThemeStore.GetInstance().BaseFont;
+            rdEstProfitLoss.Font = ThemeStore.GetInstance().BaseFont;
+            lblDispRate.Font = ThemeStore.GetInstance().BaseFont;
+            lblDispSellBuy.Font = ThemeStore.GetInstance().BaseFont;
+            lblExeConditionTitle.Font = ThemeStore.GetInstance().BaseFont;
+            lblSellBuyTitle.Font = ThemeStore.GetInstance().BaseFont;
+            lblExpirationTitle.Font = ThemeStore.GetInstance().BaseFont;
+            lblDispEstProfitLoss.Font = ThemeStore.GetInstance().BaseFont;
+            lblUnit.Font = ThemeStore.GetInstance().BaseFont;
+            lblSpecTimeTitle.Font = ThemeStore.GetInstance().BaseFont;
+            lblSpecHour.Font = ThemeStore.GetInstance().BaseFont;
+            lblSpecMinute.Font = ThemeStore.GetInstance().BaseFont;
+            lblExpireHour.Font = ThemeStore.GetInstance().BaseFont;
+            lblExpireMinute.Font = ThemeStore.GetInstance().BaseFont;
+            userCtrlTitle.Label.Font = ThemeStore.GetInstance().BaseFont;
+            cbbExeCondition.Font = ThemeStore.GetInstance().BaseFont;
+            nudRate.Font = ThemeStore.GetInstance().BaseFont;
+            nudEstProfitLoss.Font = ThemeStore.GetInstance().BaseFont;
+            nudTrailWidth.Font = ThemeStore.GetInstance().BaseFont;
+            dtpSpecTime.Font = ThemeStore.GetInstance().BaseFont;
+            txtHour.Font = ThemeStore.GetInstance().BaseFont;
+            txtMinute.Font = ThemeStore.GetInstance().BaseFont;
+            cbbExpiration.Font = ThemeStore.GetInstance().BaseFont;
+            dtpExpiration.Font = ThemeStore.GetInstance().BaseFont;
             //vector 052
-            lblTriggerPriceTitle.Font = hy.axr().bzm;
+            lblTriggerPriceTitle.Font = ThemeStore.GetInstance().BaseFont;
             #endregion front
             //vector 052
-            lblTriggerPriceTitle.ForeColor = hy.axr().cak;
+            lblTriggerPriceTitle.ForeColor = ThemeStore.GetInstance().TextColor;
         }
         #endregion
 

@@ -394,7 +394,7 @@ namespace Penguin.Controls.HRSFX064000
             {
                 // Any failure here logs, shows a message and leaves Init before anything else is
                 // set, so m_IsLoadComplete stays false.
-                CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
+                CommonUtility.WriteLog(ex.StackTrace, ThemeStore.GetInstance().LogFilePath);
                 CommonUtility.ShowErrorCodeMessage(null, this.Name, SystemMessages.MessageText(MessageID.MessageCommon_11), _parentForm);
                 return;
             }

@@ -78,8 +78,8 @@ namespace Penguin.Controls.HRSFX067000
 			enableBorder = true;
 			if (enableBorder)
 			{
-				_ = Penguin.AppCode.hy.axr().cca;
-				Color ccb = Penguin.AppCode.hy.axr().ccb;
+				_ = Penguin.AppCode.ThemeStore.GetInstance().HighlightLineColor;
+				Color ccb = Penguin.AppCode.ThemeStore.GetInstance().ShadowLineColor;
 				graphics.DrawLine(new Pen(ccb, 1f), 0, 0, 0, displayRectangle.Height - 1);
 				graphics.DrawLine(new Pen(ccb, 2f), 0, displayRectangle.Height, displayRectangle.Width - 2, displayRectangle.Height);
 				graphics.DrawLine(new Pen(ccb, 1f), 1, 0, displayRectangle.Width - 2, 0);

@@ -134,12 +134,12 @@ namespace Penguin.Controls.HRSFX070000
 		/// </summary>
 		private void InitRowPanel()
 		{
-			Color control = hy.axr().cap;
-			Color controlDark = hy.axr().caq;
+			Color control = ThemeStore.GetInstance().RowBackColor;
+			Color controlDark = ThemeStore.GetInstance().AlternatingRowBackColor;
 			for (int i = 0; i < this.rows; i = i + 1)
 			{
 				RowPanel rowPanel = new RowPanel();
-				rowPanel.BackColor = hy.axr().cap;
+				rowPanel.BackColor = ThemeStore.GetInstance().RowBackColor;
 				rowPanel.Text1 = this.getTitleRow(i);
 				rowPanel.BackColor = ((i % 2 == 0) ? control : controlDark);
 				rowPanel.BorderRight = ((i % 2 == 0) ? controlDark : control);
@@ -186,12 +186,12 @@ namespace Penguin.Controls.HRSFX070000
 		private void SetThemes()
 		{
 			this.Anchor = (AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right);
-			this.customGroupBoxOutline.BorderColor = hy.axr().cbf;
-			this.customGroupBoxOutline.TextColor = hy.axr().cak;
-			this.panelHeader.BackColor = hy.axr().can;
-			this.panelVScrollbar.BackColor = hy.axr().can;
-			this.panelContainer.BackColor = hy.axr().cam;
-			this.BackColor = hy.axr().caj;
+			this.customGroupBoxOutline.BorderColor = ThemeStore.GetInstance().BorderColor;
+			this.customGroupBoxOutline.TextColor = ThemeStore.GetInstance().TextColor;
+			this.panelHeader.BackColor = ThemeStore.GetInstance().HeaderBackColor;
+			this.panelVScrollbar.BackColor = ThemeStore.GetInstance().HeaderBackColor;
+			this.panelContainer.BackColor = ThemeStore.GetInstance().GridBackColor;
+			this.BackColor = ThemeStore.GetInstance().WindowBackColor;
 			this.btnDefaultValue.EnableFocus = true;
 		}
 
@@ -324,7 +324,7 @@ namespace Penguin.Controls.HRSFX070000
 
 		private void PanelContainer_Paint(object sender, PaintEventArgs e)
 		{
-			using (Pen pen = new Pen(hy.axr().cbf))
+			using (Pen pen = new Pen(ThemeStore.GetInstance().BorderColor))
 			{
 				Rectangle displayRectangle = this.panelContainer.DisplayRectangle;
 				e.Graphics.DrawRectangle(pen, displayRectangle.Top, displayRectangle.Left, displayRectangle.Width, displayRectangle.Height - 1);
@@ -463,7 +463,7 @@ namespace Penguin.Controls.HRSFX070000
 
 		private void panelHeader_Paint(object sender, PaintEventArgs e)
 		{
-			using (Pen pen = new Pen(hy.axr().cbf))
+			using (Pen pen = new Pen(ThemeStore.GetInstance().BorderColor))
 			{
 				Rectangle displayRectangle = this.panelHeader.DisplayRectangle;
 				e.Graphics.DrawRectangle(pen, displayRectangle.Top, displayRectangle.Left, displayRectangle.Width, displayRectangle.Height - 1);
@@ -472,7 +472,7 @@ namespace Penguin.Controls.HRSFX070000
 
 		private void panel1_Paint(object sender, PaintEventArgs e)
 		{
-			using (Pen pen = new Pen(hy.axr().cbf))
+			using (Pen pen = new Pen(ThemeStore.GetInstance().BorderColor))
 			{
 				Rectangle displayRectangle = this.panelVScrollbar.DisplayRectangle;
 				e.Graphics.DrawRectangle(pen, displayRectangle.Top, displayRectangle.Left, displayRectangle.Width - 1, displayRectangle.Height - 1);

@@ -57,8 +57,8 @@ namespace Penguin.Controls.HRSFX070000
     private void InitDatagridview(int _iRows)
     {
       this.dgvMain.Rows.Clear();
-      Color cap = hy.axr().cap;
-      Color caq = hy.axr().caq;
+      Color cap = ThemeStore.GetInstance().RowBackColor;
+      Color caq = ThemeStore.GetInstance().AlternatingRowBackColor;
       for (int rowIndex = 0; rowIndex < _iRows; ++rowIndex)
       {
         DataGridViewRow row = new DataGridViewRow();
@@ -91,9 +91,9 @@ namespace Penguin.Controls.HRSFX070000
     private void SetThemes()
     {
       this.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-      this.customGroupBoxOutline.BorderColor = hy.axr().cbf;
-      this.customGroupBoxOutline.TextColor = hy.axr().cak;
-      this.BackColor = hy.axr().caj;
+      this.customGroupBoxOutline.BorderColor = ThemeStore.GetInstance().BorderColor;
+      this.customGroupBoxOutline.TextColor = ThemeStore.GetInstance().TextColor;
+      this.BackColor = ThemeStore.GetInstance().WindowBackColor;
       this.btnDefaultValue.EnableFocus = true;
     }
 
@@ -146,7 +146,7 @@ namespace Penguin.Controls.HRSFX070000
       this.dgvMain.AllowUserToDeleteRows = false;
       this.dgvMain.AllowUserToResizeRows = false;
       this.dgvMain.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-      this.dgvMain.BackgroundColor = hy.axr().cam;
+      this.dgvMain.BackgroundColor = ThemeStore.GetInstance().GridBackColor;
       this.dgvMain.BgGridView = Color.Empty;
       this.dgvMain.BorderStyle = BorderStyle.None;
       this.dgvMain.CellBorderStyle = DataGridViewCellBorderStyle.None;
@@ -170,8 +170,8 @@ namespace Penguin.Controls.HRSFX070000
       this.dgvMain.Size = new Size(279, 365);
       this.dgvMain.TabIndex = 4;
       this.dgvMain.UserKeyDown = false;
-      this.dgvMain.RowsDefaultCellStyle = CommonUtility.CreateCellStyle(DataGridViewContentAlignment.NotSet, hy.axr().cap, new Font(hy.axr().bzm.FontFamily, hy.axr().bzm.Size, FontStyle.Regular, GraphicsUnit.Point, (byte) 128), hy.axr().cak);
-      this.dgvMain.ColumnHeadersDefaultCellStyle = CommonUtility.CreateCellStyle(DataGridViewContentAlignment.MiddleCenter, hy.axr().can, new Font(hy.axr().bzm.FontFamily, hy.axr().bzm.Size, FontStyle.Regular, GraphicsUnit.Point, (byte) 128), hy.axr().cak);
+      this.dgvMain.RowsDefaultCellStyle = CommonUtility.CreateCellStyle(DataGridViewContentAlignment.NotSet, ThemeStore.GetInstance().RowBackColor, new Font(ThemeStore.GetInstance().BaseFont.FontFamily, ThemeStore.GetInstance().BaseFont.Size, FontStyle.Regular, GraphicsUnit.Point, (byte) 128), ThemeStore.GetInstance().TextColor);
+      this.dgvMain.ColumnHeadersDefaultCellStyle = CommonUtility.CreateCellStyle(DataGridViewContentAlignment.MiddleCenter, ThemeStore.GetInstance().HeaderBackColor, new Font(ThemeStore.GetInstance().BaseFont.FontFamily, ThemeStore.GetInstance().BaseFont.Size, FontStyle.Regular, GraphicsUnit.Point, (byte) 128), ThemeStore.GetInstance().TextColor);
       this.dgvMain.SelectionChanged += new EventHandler(this.dgvMain_SelectionChanged);
       this.dgvMain.Paint += new PaintEventHandler(this.dgvMain_Paint);
       this.dgvMain.Columns.Add((DataGridViewColumn) this.ColumnName);
@@ -228,11 +228,11 @@ namespace Penguin.Controls.HRSFX070000
       // Frame height is the visible row count times the first row's height plus the header, e.g.
       // 10 rows of 23 plus 26 gives 256; this reads Rows[0], so it needs at least one row.
       rect.Size = new Size(this.dgvMain.Columns[0].Width + this.dgvMain.Columns[1].Width - 1, this.dgvMain.DisplayedRowCount(true) * this.dgvMain.Rows[0].Height + this.dgvMain.ColumnHeadersHeight);
-      graphics.DrawRectangle(new Pen(hy.axr().cbf), rect);
+      graphics.DrawRectangle(new Pen(ThemeStore.GetInstance().BorderColor), rect);
       Point point1 = new Point(1, this.dgvMain.ColumnHeadersHeight);
       Point point2 = new Point(1, 1);
       Point point3 = new Point(this.dgvMain.Columns[0].Width + this.dgvMain.Columns[1].Width - 1, 1);
-      graphics.DrawLines(new Pen(hy.axr().cca), new Point[3]
+      graphics.DrawLines(new Pen(ThemeStore.GetInstance().HighlightLineColor), new Point[3]
       {
         point1,
         point2,
@@ -243,7 +243,7 @@ namespace Penguin.Controls.HRSFX070000
     private void customGroupBoxOutline_Paint(object sender, PaintEventArgs e)
     {
       e.Graphics.SmoothingMode = SmoothingMode.HighSpeed;
-      e.Graphics.DrawRectangle(new Pen(hy.axr().cbf), this.dgvMain.Bounds);
+      e.Graphics.DrawRectangle(new Pen(ThemeStore.GetInstance().BorderColor), this.dgvMain.Bounds);
     }
 
     private void dgvMain_SelectionChanged(object sender, EventArgs e)

@@ -17,7 +17,7 @@ namespace Penguin.Controls.HRSFX070000
 		public RowPanel()
 		{
 			InitializeComponent();
-			colorPanel1.BorderColor = hy.axr().cfd;
+			colorPanel1.BorderColor = ThemeStore.GetInstance().DisabledTextColor;
 			SetThemes();
 		}
 
@@ -119,8 +119,8 @@ namespace Penguin.Controls.HRSFX070000
 
 		private void SetThemes()
 		{
-			label1.Font = hy.axr().bzm;
-			label1.ForeColor = hy.axr().cak;
+			label1.Font = ThemeStore.GetInstance().BaseFont;
+			label1.ForeColor = ThemeStore.GetInstance().TextColor;
 			colorPanel1.Location = new Point(myPanelBar2.Width / 2 - colorPanel1.Width / 2, myPanelBar2.Height / 2 - colorPanel1.Height / 2);
 		}
 

@@ -239,7 +239,7 @@ namespace Penguin.Controls.SYLENEX061000 {
                     dtpOCO1Expiration.MaxDate = fn.afj(serverTime).Date.AddDays(100);
                 }
             } catch (Exception ex) {
-                CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
+                CommonUtility.WriteLog(ex.StackTrace, ThemeStore.GetInstance().LogFilePath);
                 CommonUtility.ShowErrorDialog(_parentForm.Culture, ex.Message, _parentForm);
                 return;
             }

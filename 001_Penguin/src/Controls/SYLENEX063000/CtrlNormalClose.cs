@@ -457,7 +457,7 @@ namespace Penguin.Controls.SYLENEX063000
             {
                 // On a date-conversion failure the error is logged and shown, and initialization
                 // stops.
-                CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
+                CommonUtility.WriteLog(ex.StackTrace, ThemeStore.GetInstance().LogFilePath);
                 CommonUtility.ShowErrorCodeMessage(null, this.Name, Languages.OrderResource.FailedToCloseTitle, _parentForm);
                 return;
             }

@@ -391,15 +391,15 @@ namespace Penguin.Controls.ZALNETIX
     {
       // Theme colours are applied after Init. The group box border and text colours override the
       // black set by the designer.
-      this.BackColor = hy.axr().cbe;
-      this.gbLotNumber.BorderColor = hy.axr().cbf;
-      this.gbLotNumber.TextColor = hy.axr().cak;
-      this.gbRateInput.BorderColor = hy.axr().cbf;
-      this.gbRateInput.TextColor = hy.axr().cak;
-      this.gbRateDiffTrailInput.BorderColor = hy.axr().cbf;
-      this.gbRateDiffTrailInput.TextColor = hy.axr().cak;
-      this.gbAmountInput.BorderColor = hy.axr().cbf;
-      this.gbAmountInput.TextColor = hy.axr().cak;
+      this.BackColor = ThemeStore.GetInstance().BackColor;
+      this.gbLotNumber.BorderColor = ThemeStore.GetInstance().BorderColor;
+      this.gbLotNumber.TextColor = ThemeStore.GetInstance().TextColor;
+      this.gbRateInput.BorderColor = ThemeStore.GetInstance().BorderColor;
+      this.gbRateInput.TextColor = ThemeStore.GetInstance().TextColor;
+      this.gbRateDiffTrailInput.BorderColor = ThemeStore.GetInstance().BorderColor;
+      this.gbRateDiffTrailInput.TextColor = ThemeStore.GetInstance().TextColor;
+      this.gbAmountInput.BorderColor = ThemeStore.GetInstance().BorderColor;
+      this.gbAmountInput.TextColor = ThemeStore.GetInstance().TextColor;
     }
 
     /// <summary>
@@ -619,9 +619,9 @@ namespace Penguin.Controls.ZALNETIX
       // 現在描こうとしているアイテムが選択されていたらテーマの色で塗りつぶす
       if ((e.State & DrawItemState.Selected) == DrawItemState.Selected)
       {
-        // Selected rows are filled with a colour from hy.axr(); other rows are filled white. Text
+        // Selected rows are filled with a colour from ThemeStore.GetInstance(); other rows are filled white. Text
         // is always drawn in black on top.
-        e.Graphics.FillRectangle((Brush) new SolidBrush(hy.axr().cab), e.Bounds);
+        e.Graphics.FillRectangle((Brush) new SolidBrush(ThemeStore.GetInstance().SelectedItemBackColor), e.Bounds);
       }
       else
       {
@@ -629,7 +629,7 @@ namespace Penguin.Controls.ZALNETIX
         e.Graphics.FillRectangle(Brushes.White, e.Bounds);
       }
       // 項目の描画を行う
-      e.Graphics.DrawString(((ListBox) sender).Items[e.Index].ToString(), hy.axr().bzm,
+      e.Graphics.DrawString(((ListBox) sender).Items[e.Index].ToString(), ThemeStore.GetInstance().BaseFont,
         (Brush) new SolidBrush(Color.Black), new PointF(e.Bounds.X, (float) (e.Bounds.Y + 5)));
     }
 

@@ -83,27 +83,27 @@ namespace Penguin.Controls.ZALNETIX
 
         private void SetThemes()
         {
-            this.BackColor = Penguin.AppCode.hy.axr().cbe;
-            this.gbOrderMethodRatePanel.BorderColor = Penguin.AppCode.hy.axr().cbf;
-            this.gbOrderMethodRatePanel.TextColor = Penguin.AppCode.hy.axr().cak;
+            this.BackColor = Penguin.AppCode.ThemeStore.GetInstance().BackColor;
+            this.gbOrderMethodRatePanel.BorderColor = Penguin.AppCode.ThemeStore.GetInstance().BorderColor;
+            this.gbOrderMethodRatePanel.TextColor = Penguin.AppCode.ThemeStore.GetInstance().TextColor;
 
-            this.rdQuickOrder.ForeColor = Penguin.AppCode.hy.axr().cak;
-            this.rdNormalOrder.ForeColor = Penguin.AppCode.hy.axr().cak;
-            this.rdStreammingOrder.ForeColor = Penguin.AppCode.hy.axr().cak;
-            this.rdOneClickOrder.ForeColor = Penguin.AppCode.hy.axr().cak;
+            this.rdQuickOrder.ForeColor = Penguin.AppCode.ThemeStore.GetInstance().TextColor;
+            this.rdNormalOrder.ForeColor = Penguin.AppCode.ThemeStore.GetInstance().TextColor;
+            this.rdStreammingOrder.ForeColor = Penguin.AppCode.ThemeStore.GetInstance().TextColor;
+            this.rdOneClickOrder.ForeColor = Penguin.AppCode.ThemeStore.GetInstance().TextColor;
 
-            this.rdOneClickOrder.Font = Penguin.AppCode.hy.axr().bzm;
-            this.rdQuickOrder.Font = Penguin.AppCode.hy.axr().bzm;
-            this.rdNormalOrder.Font = Penguin.AppCode.hy.axr().bzm;
-            this.rdStreammingOrder.Font = Penguin.AppCode.hy.axr().bzm;
+            this.rdOneClickOrder.Font = Penguin.AppCode.ThemeStore.GetInstance().BaseFont;
+            this.rdQuickOrder.Font = Penguin.AppCode.ThemeStore.GetInstance().BaseFont;
+            this.rdNormalOrder.Font = Penguin.AppCode.ThemeStore.GetInstance().BaseFont;
+            this.rdStreammingOrder.Font = Penguin.AppCode.ThemeStore.GetInstance().BaseFont;
 
-            this.chkLimitPip.ForeColor = Penguin.AppCode.hy.axr().cak;
-            this.chkStopLossPip.ForeColor = Penguin.AppCode.hy.axr().cak;
-            this.chkTrailPip.ForeColor = Penguin.AppCode.hy.axr().cak;
+            this.chkLimitPip.ForeColor = Penguin.AppCode.ThemeStore.GetInstance().TextColor;
+            this.chkStopLossPip.ForeColor = Penguin.AppCode.ThemeStore.GetInstance().TextColor;
+            this.chkTrailPip.ForeColor = Penguin.AppCode.ThemeStore.GetInstance().TextColor;
 
-            this.chkLimitPip.Font = Penguin.AppCode.hy.axr().bzm;
-            this.chkStopLossPip.Font = Penguin.AppCode.hy.axr().bzm;
-            this.chkTrailPip.Font = Penguin.AppCode.hy.axr().bzm;
+            this.chkLimitPip.Font = Penguin.AppCode.ThemeStore.GetInstance().BaseFont;
+            this.chkStopLossPip.Font = Penguin.AppCode.ThemeStore.GetInstance().BaseFont;
+            this.chkTrailPip.Font = Penguin.AppCode.ThemeStore.GetInstance().BaseFont;
         }
 
         private void SetToolTips()

@@ -205,13 +205,13 @@ namespace Penguin.Controls.ZALNETIX
             e.DrawFocusRectangle();
             if ((e.State & DrawItemState.Selected) == DrawItemState.Selected)
             {
-                e.Graphics.FillRectangle(new SolidBrush(hy.axr().cab), e.Bounds);
+                e.Graphics.FillRectangle(new SolidBrush(ThemeStore.GetInstance().SelectedItemBackColor), e.Bounds);
             }
             else
             {
                 e.Graphics.FillRectangle(Brushes.White, e.Bounds);
             }
-            e.Graphics.DrawString(((ListBox)sender).Items[e.Index].ToString(), hy.axr().bzm, new SolidBrush(Color.Black), new PointF((float)e.Bounds.X, (float)(e.Bounds.Y + 5)));
+            e.Graphics.DrawString(((ListBox)sender).Items[e.Index].ToString(), ThemeStore.GetInstance().BaseFont, new SolidBrush(Color.Black), new PointF((float)e.Bounds.X, (float)(e.Bounds.Y + 5)));
 
         }
         #endregion
@@ -310,19 +310,19 @@ namespace Penguin.Controls.ZALNETIX
             {
                 colorDefault[1] = color.LSMinusValueTextColor;
             }
-            this.BackColor = hy.axr().cbe;
-            this.gbContent.BorderColor = hy.axr().cbf;
-            this.gbContent.TextColor = hy.axr().cak;
-            this.lblHide.ForeColor = hy.axr().cak;
-            this.lblDisplay.ForeColor = hy.axr().cak;
-            this.btnHideAll.Font = hy.axr().bzm;
-            this.btnMoveUp.Font = hy.axr().bzm;
-            this.btnMoveDown.Font = hy.axr().bzm;
-            this.btnMoveTop.Font = hy.axr().bzm;
-            this.btnMoveBottom.Font = hy.axr().bzm;
-            this.btnMoveToDisplay.Font = hy.axr().bzm;
-            this.btnMoveToHide.Font = hy.axr().bzm;
-            this.btnDefaultItem.Font = hy.axr().bzm;
+            this.BackColor = ThemeStore.GetInstance().BackColor;
+            this.gbContent.BorderColor = ThemeStore.GetInstance().BorderColor;
+            this.gbContent.TextColor = ThemeStore.GetInstance().TextColor;
+            this.lblHide.ForeColor = ThemeStore.GetInstance().TextColor;
+            this.lblDisplay.ForeColor = ThemeStore.GetInstance().TextColor;
+            this.btnHideAll.Font = ThemeStore.GetInstance().BaseFont;
+            this.btnMoveUp.Font = ThemeStore.GetInstance().BaseFont;
+            this.btnMoveDown.Font = ThemeStore.GetInstance().BaseFont;
+            this.btnMoveTop.Font = ThemeStore.GetInstance().BaseFont;
+            this.btnMoveBottom.Font = ThemeStore.GetInstance().BaseFont;
+            this.btnMoveToDisplay.Font = ThemeStore.GetInstance().BaseFont;
+            this.btnMoveToHide.Font = ThemeStore.GetInstance().BaseFont;
+            this.btnDefaultItem.Font = ThemeStore.GetInstance().BaseFont;
         }
         /// <summary>
         /// Load data to grid

@@ -319,7 +319,7 @@ namespace Penguin.AppCode.Chart.Trenline
             }
             catch (Exception ex)
             {
-                CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
+                CommonUtility.WriteLog(ex.StackTrace, ThemeStore.GetInstance().LogFilePath);
             }
 
             return end_Y;

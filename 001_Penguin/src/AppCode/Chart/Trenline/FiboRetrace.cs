@@ -299,7 +299,7 @@ namespace Penguin.AppCode.Chart.Trenline
             catch (Exception ex)
             {
                 // - show log
-                CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
+                CommonUtility.WriteLog(ex.StackTrace, ThemeStore.GetInstance().LogFilePath);
             }
         }
 

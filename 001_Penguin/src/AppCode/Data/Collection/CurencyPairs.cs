@@ -266,7 +266,7 @@ namespace Penguin.AppCode.Data.Collection
             }
 
             //read lines
-            CommonUtility.WriteLog("==Read Path==" + PATH, hy.axr().cbc);
+            CommonUtility.WriteLog("==Read Path==" + PATH, ThemeStore.GetInstance().LogFilePath);
             TextReader tr = null;
             try
             {
@@ -274,7 +274,7 @@ namespace Penguin.AppCode.Data.Collection
             }
             catch (Exception e)
             {
-                CommonUtility.WriteLog(e.StackTrace, hy.axr().cbc);
+                CommonUtility.WriteLog(e.StackTrace, ThemeStore.GetInstance().LogFilePath);
                 CurencyPairs.Instance().Current = new List<CURRENCYPAIR>(Master); ;
                 return;
             }
@@ -413,7 +413,7 @@ namespace Penguin.AppCode.Data.Collection
                 
                 }                
             }
-            CommonUtility.WriteLog("Path : " + PATH, hy.axr().cbc);
+            CommonUtility.WriteLog("Path : " + PATH, ThemeStore.GetInstance().LogFilePath);
             
             // Ensures the folder exists before writing, in case it was removed after startup.
             CreateSettingDirectory("" );
@@ -561,7 +561,7 @@ namespace Penguin.AppCode.Data.Collection
             }
             catch (Exception ex)
             {
-                CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
+                CommonUtility.WriteLog(ex.StackTrace, ThemeStore.GetInstance().LogFilePath);
             }
         }
 

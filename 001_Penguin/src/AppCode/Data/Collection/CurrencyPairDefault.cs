@@ -88,7 +88,7 @@ namespace Penguin.AppCode.Data.Collection
             TextReader tr = null;
             try
             {
-                CommonUtility.WriteLog("Read data file srt: " + PATH_CURRENTCY_PAIR_DEFAULT, hy.axr().cbc);
+                CommonUtility.WriteLog("Read data file srt: " + PATH_CURRENTCY_PAIR_DEFAULT, ThemeStore.GetInstance().LogFilePath);
                 tr = new StreamReader(PATH_CURRENTCY_PAIR_DEFAULT);
             }
             catch (Exception) { return; }
@@ -229,7 +229,7 @@ namespace Penguin.AppCode.Data.Collection
 
             try
             {
-                CommonUtility.WriteLog("Create file PATH_CURRENTCY_PAIR_DEFAULT" + PATH_CURRENTCY_PAIR_DEFAULT, hy.axr().cbc);
+                CommonUtility.WriteLog("Create file PATH_CURRENTCY_PAIR_DEFAULT" + PATH_CURRENTCY_PAIR_DEFAULT, ThemeStore.GetInstance().LogFilePath);
                 using (TextWriter tw = new StreamWriter(PATH_CURRENTCY_PAIR_DEFAULT))
                 {
                     tw.WriteLine(appCurrencyPairText);

@@ -62,7 +62,7 @@ namespace Penguin.Controls.Chart.HRSFX072000
 			this.dgvMain.AllowUserToAddRows = false;
 			this.dgvMain.AllowUserToDeleteRows = false;
 			this.dgvMain.AllowUserToResizeRows = false;
-			this.dgvMain.BackgroundColor = hy.axr().cam;
+			this.dgvMain.BackgroundColor = ThemeStore.GetInstance().GridBackColor;
 			this.dgvMain.BgGridView = Color.Empty;
 			this.dgvMain.BorderStyle = BorderStyle.None;
 			this.dgvMain.CellBorderStyle = DataGridViewCellBorderStyle.None;
@@ -86,8 +86,8 @@ namespace Penguin.Controls.Chart.HRSFX072000
 			this.dgvMain.Size = new Size(255, 195);
 			this.dgvMain.TabIndex = 4;
 			this.dgvMain.UserKeyDown = false;
-			this.dgvMain.RowsDefaultCellStyle = CommonUtility.CreateCellStyle(DataGridViewContentAlignment.NotSet, hy.axr().cap, new Font(hy.axr().bzm.FontFamily, hy.axr().bzm.Size, FontStyle.Regular, GraphicsUnit.Point, 128), hy.axr().cak);
-			this.dgvMain.ColumnHeadersDefaultCellStyle = CommonUtility.CreateCellStyle(DataGridViewContentAlignment.MiddleCenter, hy.axr().can, new Font(hy.axr().bzm.FontFamily, hy.axr().bzm.Size, FontStyle.Regular, GraphicsUnit.Point, 128), hy.axr().cak);
+			this.dgvMain.RowsDefaultCellStyle = CommonUtility.CreateCellStyle(DataGridViewContentAlignment.NotSet, ThemeStore.GetInstance().RowBackColor, new Font(ThemeStore.GetInstance().BaseFont.FontFamily, ThemeStore.GetInstance().BaseFont.Size, FontStyle.Regular, GraphicsUnit.Point, 128), ThemeStore.GetInstance().TextColor);
+			this.dgvMain.ColumnHeadersDefaultCellStyle = CommonUtility.CreateCellStyle(DataGridViewContentAlignment.MiddleCenter, ThemeStore.GetInstance().HeaderBackColor, new Font(ThemeStore.GetInstance().BaseFont.FontFamily, ThemeStore.GetInstance().BaseFont.Size, FontStyle.Regular, GraphicsUnit.Point, 128), ThemeStore.GetInstance().TextColor);
 			this.dgvMain.SelectionChanged += new EventHandler(this.dgvMain_SelectionChanged);
 			this.ColumnName.Name = js.bta(294333);
 			this.ColumnName.SortMode = DataGridViewColumnSortMode.NotSortable;
@@ -119,7 +119,7 @@ namespace Penguin.Controls.Chart.HRSFX072000
 			// grid the 256x196 rectangle puts its edges at x=0 and x=256, just outside the grid.
 			Size size = new Size(this.dgvMain.Size.Width + 1, this.dgvMain.Size.Height + 1);
 			Rectangle rectangle = new Rectangle(default(Point), size);
-			e.Graphics.DrawRectangle(new Pen(hy.axr().cbf), rectangle);
+			e.Graphics.DrawRectangle(new Pen(ThemeStore.GetInstance().BorderColor), rectangle);
 		}
 
 		public override void ApplyLanguage(CultureInfo info)
@@ -129,8 +129,8 @@ namespace Penguin.Controls.Chart.HRSFX072000
 
 		public void AddRows(string rowTitle)
 		{
-			Color cap = hy.axr().cap;
-			Color caq = hy.axr().caq;
+			Color cap = ThemeStore.GetInstance().RowBackColor;
+			Color caq = ThemeStore.GetInstance().AlternatingRowBackColor;
 			DataGridViewRow dataGridViewRow = new DataGridViewRow();
 			// Same value as HEIGHT_ROW.
 			dataGridViewRow.Height = 23;
@@ -144,8 +144,8 @@ namespace Penguin.Controls.Chart.HRSFX072000
 
 		public void AddRows(string rowTitle, Color foreColor)
 		{
-			Color cap = hy.axr().cap;
-			Color caq = hy.axr().caq;
+			Color cap = ThemeStore.GetInstance().RowBackColor;
+			Color caq = ThemeStore.GetInstance().AlternatingRowBackColor;
 			DataGridViewRow dataGridViewRow = new DataGridViewRow();
 			dataGridViewRow.Height = 23;
 			dataGridViewRow.DefaultCellStyle.BackColor = ((this.dgvMain.Rows.Count % 2 == 0) ? cap : caq);

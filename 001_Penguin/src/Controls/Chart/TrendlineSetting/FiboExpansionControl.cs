@@ -182,7 +182,7 @@ namespace Penguin.Controls.Chart.TrendlineSetting
 			lblExpanStartSec.Text = resourceManager.GetString("STR_TLS_SECOND", _culInfo);
 			lblExpanEndSec.Text = resourceManager.GetString("STR_TLS_SECOND", _culInfo);
 			lblExpanVertexSec.Text = resourceManager.GetString("STR_TLS_SECOND", _culInfo);
-			Color foreColor = hy.axr().cak;
+			Color foreColor = ThemeStore.GetInstance().TextColor;
 			lblExpanStartMin.ForeColor = foreColor;
 			lblExpanStartHour.ForeColor = foreColor;
 			lblExpanStartRate.ForeColor = foreColor;
@@ -214,7 +214,7 @@ namespace Penguin.Controls.Chart.TrendlineSetting
 			lblExpanEndSec.ForeColor = foreColor;
 			lblExpanStartSec.ForeColor = foreColor;
 			radExpan_Opposite.ForeColor = foreColor;
-			Font font = hy.axr().bzm;
+			Font font = ThemeStore.GetInstance().BaseFont;
 			lblExpanStartMin.Font = font;
 			lblExpanStartHour.Font = font;
 			lblExpanStartRate.Font = font;
