@@ -233,15 +233,15 @@ namespace Penguin.AppCode.Chart
         {
             // Colour index 0 of the first setting overrides the theme colour for the plot area,
             // when it exists.
-            Color cdu = ThemeStore.GetInstance().ChartBackColor;
+            Color plotBackColor = ThemeStore.GetInstance().ChartBackColor;
             int index = 0;
             if ((this.m_arrSetting != null) && (this.m_arrSetting[0] != null))
             {
                 index = 0;
-                cdu = (Color) this.m_arrSetting[0].m_arrColors[index++];
+                plotBackColor = (Color) this.m_arrSetting[0].m_arrColors[index++];
             }
             Brush brush = new SolidBrush(((cChartDetailSetting) this.m_arrSetting[30]).PriceAxisAndTimeAxisBackgroundColor);
-            Brush brush2 = new SolidBrush(cdu);
+            Brush brush2 = new SolidBrush(plotBackColor);
             // The four fills paint the margins around the plot (top, left, bottom and right) in
             // the axis colour. The plot fill follows and is 1 px taller to cover its bottom edge.
             _Gd.FillRectangle(brush, (float) 0f, (float) 0f, (float) _AllWidth, (float) _Y);

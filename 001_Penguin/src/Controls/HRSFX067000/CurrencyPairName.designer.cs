@@ -79,11 +79,11 @@ namespace Penguin.Controls.HRSFX067000
 			if (enableBorder)
 			{
 				_ = Penguin.AppCode.ThemeStore.GetInstance().HighlightLineColor;
-				Color ccb = Penguin.AppCode.ThemeStore.GetInstance().ShadowLineColor;
-				graphics.DrawLine(new Pen(ccb, 1f), 0, 0, 0, displayRectangle.Height - 1);
-				graphics.DrawLine(new Pen(ccb, 2f), 0, displayRectangle.Height, displayRectangle.Width - 2, displayRectangle.Height);
-				graphics.DrawLine(new Pen(ccb, 1f), 1, 0, displayRectangle.Width - 2, 0);
-				graphics.DrawLine(new Pen(ccb, 1f), displayRectangle.Width - 2, displayRectangle.Height, displayRectangle.Width - 2, 0);
+				Color shadowLineColor = Penguin.AppCode.ThemeStore.GetInstance().ShadowLineColor;
+				graphics.DrawLine(new Pen(shadowLineColor, 1f), 0, 0, 0, displayRectangle.Height - 1);
+				graphics.DrawLine(new Pen(shadowLineColor, 2f), 0, displayRectangle.Height, displayRectangle.Width - 2, displayRectangle.Height);
+				graphics.DrawLine(new Pen(shadowLineColor, 1f), 1, 0, displayRectangle.Width - 2, 0);
+				graphics.DrawLine(new Pen(shadowLineColor, 1f), displayRectangle.Width - 2, displayRectangle.Height, displayRectangle.Width - 2, 0);
 			}
 		}
 

@@ -57,14 +57,14 @@ namespace Penguin.Controls.HRSFX070000
     private void InitDatagridview(int _iRows)
     {
       this.dgvMain.Rows.Clear();
-      Color cap = ThemeStore.GetInstance().RowBackColor;
-      Color caq = ThemeStore.GetInstance().AlternatingRowBackColor;
+      Color rowBackColor = ThemeStore.GetInstance().RowBackColor;
+      Color alternatingRowBackColor = ThemeStore.GetInstance().AlternatingRowBackColor;
       for (int rowIndex = 0; rowIndex < _iRows; ++rowIndex)
       {
         DataGridViewRow row = new DataGridViewRow();
         row.Height = HEIGHT_ROW;
-        // Alternate row backgrounds: even rows use cap, odd rows use caq.
-        row.DefaultCellStyle.BackColor = rowIndex % 2 == 0 ? cap : caq;
+        // Alternate row backgrounds: even rows use rowBackColor, odd rows use alternatingRowBackColor.
+        row.DefaultCellStyle.BackColor = rowIndex % 2 == 0 ? rowBackColor : alternatingRowBackColor;
         this.dgvMain.Rows.Add(row);
         this.dgvMain.Rows[rowIndex].Cells[0].Value = (object) this.getTitleRow(rowIndex);
         ((DataGridviewColoPickerCell) (object) this.dgvMain.Rows[rowIndex].Cells[1]).ForeColor = this.colorSettingList[this.kind].getColor(rowIndex);

@@ -129,14 +129,14 @@ namespace Penguin.Controls.Chart.HRSFX072000
 
 		public void AddRows(string rowTitle)
 		{
-			Color cap = ThemeStore.GetInstance().RowBackColor;
-			Color caq = ThemeStore.GetInstance().AlternatingRowBackColor;
+			Color rowBackColor = ThemeStore.GetInstance().RowBackColor;
+			Color alternatingRowBackColor = ThemeStore.GetInstance().AlternatingRowBackColor;
 			DataGridViewRow dataGridViewRow = new DataGridViewRow();
 			// Same value as HEIGHT_ROW.
 			dataGridViewRow.Height = 23;
-			// Rows.Count before the add is the new row's index, so rows 0, 2, 4 get cap and rows
-			// 1, 3, 5 get caq.
-			dataGridViewRow.DefaultCellStyle.BackColor = ((this.dgvMain.Rows.Count % 2 == 0) ? cap : caq);
+			// Rows.Count before the add is the new row's index, so rows 0, 2, 4 get
+			// rowBackColor and rows 1, 3, 5 get alternatingRowBackColor.
+			dataGridViewRow.DefaultCellStyle.BackColor = ((this.dgvMain.Rows.Count % 2 == 0) ? rowBackColor : alternatingRowBackColor);
 			this.dgvMain.Rows.Add(dataGridViewRow);
 			this.dgvMain.Rows[this.dgvMain.Rows.Count - 1].Cells[0].Value = rowTitle;
 			this.numberOfColumn++;
@@ -144,11 +144,11 @@ namespace Penguin.Controls.Chart.HRSFX072000
 
 		public void AddRows(string rowTitle, Color foreColor)
 		{
-			Color cap = ThemeStore.GetInstance().RowBackColor;
-			Color caq = ThemeStore.GetInstance().AlternatingRowBackColor;
+			Color rowBackColor = ThemeStore.GetInstance().RowBackColor;
+			Color alternatingRowBackColor = ThemeStore.GetInstance().AlternatingRowBackColor;
 			DataGridViewRow dataGridViewRow = new DataGridViewRow();
 			dataGridViewRow.Height = 23;
-			dataGridViewRow.DefaultCellStyle.BackColor = ((this.dgvMain.Rows.Count % 2 == 0) ? cap : caq);
+			dataGridViewRow.DefaultCellStyle.BackColor = ((this.dgvMain.Rows.Count % 2 == 0) ? rowBackColor : alternatingRowBackColor);
 			this.dgvMain.Rows.Add(dataGridViewRow);
 			this.dgvMain.Rows[this.dgvMain.Rows.Count - 1].Cells[0].Value = rowTitle;
 			((Penguin.Controls.HRSFX070000.DataGridviewColoPickerCell)this.dgvMain.Rows[this.dgvMain.Rows.Count - 1].Cells[1]).ForeColor = foreColor;
