@@ -15,7 +15,6 @@ using System.Web;
 using System.Security.Principal;
 using Penguin.Languages;
 using System.Threading;
-using MainProgram = Penguin.AppCode.ThemeStore;
 using StreamRate = Penguin.AppCode.PositionSummaryCalculator;
 using StreamRatePair = Penguin.AppCode.hc;
 
@@ -436,7 +435,7 @@ namespace Penguin.AppCode
             DateTime now = DateTime.Now;
             if (Penguin.AppCode.Data.Setting.MarginStatusSetting.Instance().IsStartFromSummerTime)
             {
-                if (MainProgram.GetInstance().IsSummerTime)
+                if (ThemeStore.GetInstance().IsSummerTime)
                 {
                     timeSuffix = "06:00:00";
                 }
@@ -447,7 +446,7 @@ namespace Penguin.AppCode
             }
             // Before the day-start hour (6 or 7 by local clock), the current trading day is
             // treated as having begun on the previous calendar date.
-            if (MainProgram.GetInstance().IsSummerTime)
+            if (ThemeStore.GetInstance().IsSummerTime)
             {
                 DateTime currentTime = DateTime.Now;
                 if (currentTime.Hour < 6)

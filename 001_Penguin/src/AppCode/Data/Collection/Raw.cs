@@ -13,7 +13,6 @@ using Penguin.Core.HTTP;
 using Penguin.Data;
 using Penguin.Forms;
 using RateHub = Penguin.AppCode.hc;
-using AppState = Penguin.AppCode.ThemeStore;
 using Tools = Penguin.AppCode.fn;
 using SYLENEX032000 = Penguin.Forms.HRSFX032000;
 using OnCloseDelegateDelegate = Penguin.Dialogs.HRSFX031002.OnCloseDelegateDelegate;
@@ -172,7 +171,7 @@ namespace Penguin.AppCode.Data.Collection
           }
           catch (Exception ex)
           {
-            CommonUtility.WriteLog(ex.StackTrace, AppState.GetInstance().LogFilePath);
+            CommonUtility.WriteLog(ex.StackTrace, ThemeStore.GetInstance().LogFilePath);
           }
         }
         if (CurencyPairs.Instance().MarginCalculatingSystem == 2.ToString())
@@ -445,7 +444,7 @@ namespace Penguin.AppCode.Data.Collection
 
       if (Penguin.AppCode.Data.Setting.MarginStatusSetting.Instance().IsStartFromSummerTime)
       {
-        if (AppState.GetInstance().IsSummerTime)
+        if (ThemeStore.GetInstance().IsSummerTime)
           str = js.bta(300231);
         else
           str = js.bta(300209);
@@ -453,7 +452,7 @@ namespace Penguin.AppCode.Data.Collection
       // When summer time is active, any hour after 0 sets flag1. Otherwise flag1 needs an hour
       // after 7. If summer time is active at hour 0, the else-if still runs and fails, so flag1
       // stays false.
-      if (AppState.GetInstance().IsSummerTime && DateTime.Now.Hour > 0)
+      if (ThemeStore.GetInstance().IsSummerTime && DateTime.Now.Hour > 0)
         flag1 = true;
       else if (DateTime.Now.Hour > 7)
         flag1 = true;
