@@ -5,9 +5,9 @@ namespace Penguin.AppCode
 {
     /// <summary>
     /// The current theme under the names the screens read it by. Nothing is stored here: every
-    /// colour, font, image and path comes from ThemeStore, which ThemeStore.ApplyTheme fills for the theme index when
-    /// the user logs in, and the streaming-order colours come from the design setting of the
-    /// current theme (ColorSetting.CurrentThemeSetting). Many screens reach the same values
+    /// colour, font, image and path comes from ThemeStore, which ThemeStore.ApplyTheme fills for
+    /// the theme index when the user logs in, and the streaming-order colours come from the
+    /// design setting of the current theme (ColorSetting.CurrentThemeSetting). Many screens reach the same values
     /// under their own names (ThemeSetting, AppTheme, DesignTheme, FontParams ...); those names
     /// are aliases of this class in the files that use them.
     /// </summary>

@@ -17,8 +17,8 @@ namespace Penguin.AppCode
 	public class ThemeStore
 	{
 		/// <summary>
-		/// The single shared instance. It is created lazily by GetInstance() and filled in by ApplyTheme(), so
-		/// every member stays at its default value until ApplyTheme() has run.
+		/// The single shared instance. It is created lazily by GetInstance() and filled in by
+		/// ApplyTheme(), so every member stays at its default value until ApplyTheme() has run.
 		/// </summary>
 		private static ThemeStore _instance;
 		private int _animationInterval;
@@ -125,9 +125,9 @@ namespace Penguin.AppCode
 		private string avm = Strings.bta(280369);
 		private Font _baseFont;
 		/// <summary>
-		/// The constants below mirror the pixel sizes passed to the FontXSmall..bzu font properties. Those
-		/// properties use literal numbers, so changing a constant here does not change the font it
-		/// sits beside.
+		/// The constants below mirror the pixel sizes passed to the font properties FontXSmall to
+		/// FontXLarge, bzs, bzt and bzu. Those properties use literal numbers, so changing a
+		/// constant here does not change the font it sits beside.
 		/// </summary>
 		private const float FontXSmallSize = 10f;
 		private const float FontSmallSize = 12f;
@@ -210,8 +210,8 @@ namespace Penguin.AppCode
 		}
 
 		/// <summary>
-		/// Private, so that GetInstance() alone creates instances. The base font is built here, so BaseFont is
-		/// set even if ApplyTheme() is never called.
+		/// Private, so that GetInstance() alone creates instances. The base font is built here, so
+		/// BaseFont is set even if ApplyTheme() is never called.
 		/// </summary>
 		private ThemeStore()
 		{
@@ -224,8 +224,8 @@ namespace Penguin.AppCode
 		/// <summary>
 		/// Returns the shared instance and creates it on first use. On creation it also makes sure
 		/// the user's data folder exists and records the three settings file paths. It does not set
-		/// any colours, so call ApplyTheme() before reading theme members. There is no locking, so first
-		/// use from two threads at once could build two instances.
+		/// any colours, so call ApplyTheme() before reading theme members. There is no locking, so
+		/// first use from two threads at once could build two instances.
 		/// </summary>
 		public static ThemeStore GetInstance()
 		{
@@ -248,7 +248,8 @@ namespace Penguin.AppCode
 				// concatenation, so the prefix from Strings.bta must begin with a path separator.
 				dataFolder = ((Environment.OSVersion.Version.Major < 6) ? (appDataParent + folderName) : (profileRoot + folderName));
 				// CreateDirectory would succeed on an existing folder anyway, so this check only
-				// saves a call. A failure such as access denied propagates to the caller of GetInstance().
+				// saves a call. A failure such as access denied propagates to the caller of
+				// GetInstance().
 				if (!Directory.Exists(dataFolder))
 				{
 					Directory.CreateDirectory(dataFolder);
@@ -292,8 +293,8 @@ namespace Penguin.AppCode
 			_instance._logFilePath = dataFolder + Strings.bta(280075);
 			_instance._pinFilePath = dataFolder + Strings.bta(280287);
 			// The status flag is worked out once from the current date and time when the theme is
-			// applied. It is not re-checked later unless ApplyTheme() runs again or the IsSummerTime setter is
-			// used.
+			// applied. It is not re-checked later unless ApplyTheme() runs again or the IsSummerTime
+			// setter is used.
 			_instance._isSummerTime = CommonUtility.IsSummerTime(DateTime.Now);
 			_instance.avn = new Size(140, 25);
 			_instance._windowMinimumSize = new Size(180, 25);
@@ -365,8 +366,8 @@ namespace Penguin.AppCode
 				_instance._splitterLineColor = _instance._borderColor;
 				_instance._splitterShadowColor = Color.FromArgb(122, 122, 122);
 				_instance.ast = Color.FromArgb(159, 165, 217);
-				// _selectedTextColor is assigned from _textColor twice in this branch, here and again below. _textColor is
-				// already set at both points, so both give the same result.
+				// _selectedTextColor is assigned from _textColor twice in this branch, here and again
+				// below. _textColor is already set at both points, so both give the same result.
 				_instance._selectedTextColor = _instance._textColor;
 				// A new brush is created on every call to ApplyTheme(). The brush from any earlier call
 				// is replaced without being disposed.
@@ -640,7 +641,8 @@ namespace Penguin.AppCode
 				_instance.axg = Color.FromArgb(199, 220, 255);
 				_instance.axh = Color.FromArgb(199, 220, 255);
 				_instance.axi = Color.FromArgb(255, 255, 255);
-				// _selectedTextColor copies _textColor, and _textColor is set earlier in this branch to black.
+				// _selectedTextColor copies _textColor, and _textColor is set earlier in this branch to
+				// black.
 				_instance._selectedTextColor = _instance._textColor;
 				_instance.axj = Color.FromArgb(0, 0, 0);
 				_instance.axk = Color.FromArgb(172, 168, 153);
@@ -655,8 +657,8 @@ namespace Penguin.AppCode
 		}
 
 		/// <summary>
-		/// Set by ApplyTheme() from CommonUtility.IsSummerTime for the current date. The setter lets callers override that
-		/// result until the next ApplyTheme() call.
+		/// Set by ApplyTheme() from CommonUtility.IsSummerTime for the current date. The setter lets
+		/// callers override that result until the next ApplyTheme() call.
 		/// </summary>
 		public bool IsSummerTime
 		{
@@ -687,9 +689,9 @@ namespace Penguin.AppCode
 		public Font BaseFont => _baseFont;
 
 		/// <summary>
-		/// Each read of FontXSmall..FontXLarge builds a new Font object in the base family at a fixed pixel size.
-		/// Callers own the instance and should dispose it, or store it rather than reading the
-		/// property over and over.
+		/// Each read of FontXSmall to FontXLarge builds a new Font object in the base family at a
+		/// fixed pixel size. Callers own the instance and should dispose it, or store it rather than
+		/// reading the property over and over.
 		/// </summary>
 		public Font FontXSmall => new Font(_baseFont.FontFamily, 10f, FontStyle.Regular, GraphicsUnit.Pixel, (byte)128);
 
@@ -702,9 +704,9 @@ namespace Penguin.AppCode
 		public Font FontXLarge => new Font(_baseFont.FontFamily, 22f, FontStyle.Regular, GraphicsUnit.Pixel, (byte)128);
 
 		/// <summary>
-		/// Unlike FontXSmall..FontXLarge, these three copy the base font's style and leave out the character set
-		/// argument. In Font's constructor that falls back to the default character set instead of
-		/// the base font's one.
+		/// Unlike FontXSmall to FontXLarge, these three copy the base font's style and leave out the
+		/// character set argument. In Font's constructor that falls back to the default character
+		/// set instead of the base font's one.
 		/// </summary>
 		public Font bzs => new Font(_baseFont.FontFamily, 11.333f, _baseFont.Style, GraphicsUnit.Pixel);
 
@@ -1015,8 +1017,9 @@ namespace Penguin.AppCode
 		public Color DisabledTextColor => _instance._disabledTextColor;
 
 		/// <summary>
-		/// The setters on AllSettleButtonGradientTop..BuySettleButtonGradientBottom let callers change these shared colours at run time. The next
-		/// call to ApplyTheme() resets them to their fixed values.
+		/// The setters on the six gradient colours of the settle buttons (all, sell and buy, top and
+		/// bottom) let callers change these shared colours at run time. The next call to
+		/// ApplyTheme() resets them to their fixed values.
 		/// </summary>
 		public Color AllSettleButtonGradientTop
 		{

@@ -355,8 +355,8 @@ namespace Penguin.Forms
           else
           {
             e.CellStyle.ForeColor = currencyPairsTextColor;
-            // When AppCode.fi.acr is 2, the selection colour comes from ThemeStore.GetInstance().SelectedCurrencyPairTextColor instead of
-            // the pair colour.
+            // When AppCode.fi.acr is 2, the selection colour comes from
+            // ThemeStore.GetInstance().SelectedCurrencyPairTextColor instead of the pair colour.
             e.CellStyle.SelectionForeColor = AppCode.fi.acr != 2 ? currencyPairsTextColor : Penguin.AppCode.ThemeStore.GetInstance().SelectedCurrencyPairTextColor;
 
 

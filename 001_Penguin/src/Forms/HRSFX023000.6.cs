@@ -50,8 +50,8 @@ namespace Penguin.Forms
 					else
 					{
 						e.CellStyle.ForeColor = this.currencyPairsTextColor;
-						// When fi.acr is 2, the selected text takes ThemeStore.GetInstance().SelectedCurrencyPairTextColor rather than the
-						// default pair colour.
+						// When fi.acr is 2, the selected text takes
+						// ThemeStore.GetInstance().SelectedCurrencyPairTextColor rather than the default pair colour.
 						e.CellStyle.SelectionForeColor = ((fi.acr != 2) ? this.currencyPairsTextColor : ThemeStore.GetInstance().SelectedCurrencyPairTextColor);
 					}
 					if (currencyPair.IsChangeBackgroundColor)

@@ -221,11 +221,11 @@ namespace Penguin.Forms
 			isMagnet = setting.IsMagnet;
 			if (isMagnet)
 			{
-				btnMagnet.BackgroundImage = ThemeStore.GetInstance().MagnetOnImage;					//off
+				btnMagnet.BackgroundImage = ThemeStore.GetInstance().MagnetOnImage;
 			}
             else
             {
-				btnMagnet.BackgroundImage = ThemeStore.GetInstance().MagnetOffImage;					//on
+				btnMagnet.BackgroundImage = ThemeStore.GetInstance().MagnetOffImage;
 			}
 
 			if(setting.TrendLineToolIndex > 0)
