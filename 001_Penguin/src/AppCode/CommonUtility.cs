@@ -3593,7 +3593,7 @@ namespace Penguin.AppCode
             CMMSGForm.Show();
         }
 
-        public static string ShowOrderResult(fm result, CultureInfo culture, MasterForm masterForm)
+        public static string ShowOrderResult(OrderOutcome result, CultureInfo culture, MasterForm masterForm)
         {
             string message = string.Empty;
             ResourceManager rm = new ResourceManager(typeof(Penguin.Languages.OrderMessages));
@@ -3601,15 +3601,15 @@ namespace Penguin.AppCode
             // The wording depends on whether the result is flagged, on the count fields and on
             // whether they match. A count of exactly 1 uses the single-item texts. Larger counts
             // use summary texts that include the counts.
-            if (result.bwv)
+            if (result.Reported)
             {
-                if (result.bwu == 1)
+                if (result.OrderCount == 1)
                 {
-                    if (!string.IsNullOrEmpty(result.bwq))
+                    if (!string.IsNullOrEmpty(result.ExecutionPrice))
                     {
-                        message = string.Format(rm.GetString(js.bta(297521), culture), result.bwq);
+                        message = string.Format(rm.GetString(js.bta(297521), culture), result.ExecutionPrice);
                     }
-                    else if (result.bwo == 0)
+                    else if (result.LiveCount == 0)
                     {
                         message = string.Format(rm.GetString(js.bta(297483), culture), Environment.NewLine);
                     }
@@ -3618,11 +3618,11 @@ namespace Penguin.AppCode
                         message = rm.GetString(js.bta(297707), culture);
                     }
                 }
-                else if (result.bwu > 1)
+                else if (result.OrderCount > 1)
                 {
-                    if (result.bwr == 0)
+                    if (result.ExecutedCount == 0)
                     {
-                        if (result.bwo == 0)
+                        if (result.LiveCount == 0)
                         {
                             message = string.Format(rm.GetString(js.bta(297483), culture), Environment.NewLine);
                         }
@@ -3631,24 +3631,24 @@ namespace Penguin.AppCode
                             message = rm.GetString(js.bta(297707), culture);
                         }
                     }
-                    else if (result.bwu == result.bwr)
+                    else if (result.OrderCount == result.ExecutedCount)
                     {
-                        if (!result.bww)
+                        if (!result.PricesDiffer)
                         {
-                            message = string.Format(rm.GetString(js.bta(297695), culture), result.bwr, result.bwq);
+                            message = string.Format(rm.GetString(js.bta(297695), culture), result.ExecutedCount, result.ExecutionPrice);
                         }
                         else
                         {
-                            message = string.Format(rm.GetString(js.bta(297635), culture), result.bwr, result.bwp, result.bwq);
+                            message = string.Format(rm.GetString(js.bta(297635), culture), result.ExecutedCount, result.LowestPrice, result.ExecutionPrice);
                         }
                     }
-                    else if (!result.bww)
+                    else if (!result.PricesDiffer)
                     {
-                        message = string.Format(rm.GetString(js.bta(297624), culture), result.bwu, result.bwr, result.bwq);
+                        message = string.Format(rm.GetString(js.bta(297624), culture), result.OrderCount, result.ExecutedCount, result.ExecutionPrice);
                     }
                     else
                     {
-                        message = string.Format(rm.GetString(js.bta(297335), culture), result.bwu, result.bwr, result.bwp, result.bwq);
+                        message = string.Format(rm.GetString(js.bta(297335), culture), result.OrderCount, result.ExecutedCount, result.LowestPrice, result.ExecutionPrice);
                     }
                 }
             }

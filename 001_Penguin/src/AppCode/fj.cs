@@ -9,13 +9,13 @@ namespace Penguin.AppCode
     /// <summary>
     /// Watches the orders an order window has sent until the ORD push reports them finished
     /// (OrderUpdateProcessor.FinishedOrdersReceived), then hands the window the result on its UI
-    /// thread: fk with the report (fm) when any order was executed or finished, fl (the order was
+    /// thread: fk with the report (OrderOutcome) when any order was executed or finished, fl (the order was
     /// accepted) when the time ran out with every order still live. adn marks the window busy, ado
     /// names the orders and the time to wait, ads stops watching.
     /// </summary>
     public class fj
     {
-        public delegate void fk(fm report);
+        public delegate void fk(OrderOutcome report);
         public delegate void fl();
 
         private readonly Control owner;
@@ -117,10 +117,10 @@ namespace Penguin.AppCode
 
         private void Report()
         {
-            fm report = new fm();
-            report.bwv = finished.Count > 0;
-            report.bwu = orderIds.Count;
-            report.bwo = orderIds.Count - finished.Count;
+            OrderOutcome report = new OrderOutcome();
+            report.Reported = finished.Count > 0;
+            report.OrderCount = orderIds.Count;
+            report.LiveCount = orderIds.Count - finished.Count;
             decimal high = 0, low = 0;
             foreach (OrderSearch order in finished.Values)
             {
@@ -132,22 +132,22 @@ namespace Penguin.AppCode
                 {
                     continue;
                 }
-                report.bwr++;
+                report.ExecutedCount++;
                 if (decimal.TryParse(order.ExecPrice, NumberStyles.Number, CultureInfo.InvariantCulture, out price))
                 {
-                    if (report.bwr == 1 || price > high)
+                    if (report.ExecutedCount == 1 || price > high)
                     {
                         high = price;
-                        report.bwq = order.ExecPrice;
+                        report.ExecutionPrice = order.ExecPrice;
                     }
-                    if (report.bwr == 1 || price < low)
+                    if (report.ExecutedCount == 1 || price < low)
                     {
                         low = price;
-                        report.bwp = order.ExecPrice;
+                        report.LowestPrice = order.ExecPrice;
                     }
                 }
             }
-            report.bww = report.bwr > 1 && high != low;
+            report.PricesDiffer = report.ExecutedCount > 1 && high != low;
             bool accepted = finished.Count == 0;
             ads();
             if (owner == null || owner.IsDisposed)

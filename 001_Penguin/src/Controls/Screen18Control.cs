@@ -483,7 +483,7 @@ namespace Penguin.Controls
         /// <summary>
         /// The execution of a one-click order, shown when the acceptance message is on.
         /// </summary>
-        private void ShowOrder(fm report)
+        private void ShowOrder(OrderOutcome report)
         {
             MasterForm owner = FindForm() as MasterForm;
             if (owner != null && OperationSetting.Instance().ShowDealAcceptanceMsg == 1)

@@ -627,7 +627,7 @@ namespace Penguin.Forms
 			}
 		}
 
-		public void ShowOrder(fm report)
+		public void ShowOrder(OrderOutcome report)
 		{
 			// The report is shown only when ShowDealAcceptanceMsg is 1.
 			if (OperationSetting.Instance().ShowDealAcceptanceMsg == 1)

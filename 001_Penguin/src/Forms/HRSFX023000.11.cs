@@ -492,7 +492,7 @@ namespace Penguin.Forms
             bgw.RunWorkerAsync(orderParam);
         }
 
-        public void ShowOrder(fm report)
+        public void ShowOrder(OrderOutcome report)
         {
             try
             {

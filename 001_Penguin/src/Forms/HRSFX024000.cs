@@ -265,7 +265,7 @@ namespace Penguin.Forms
 		/// Both messages appear only when the deal acceptance setting is 1. They are passed as
 		/// callbacks to fj.
 		/// </summary>
-		public void ShowOrder(fm report)
+		public void ShowOrder(OrderOutcome report)
 		{
 			if (OperationSetting.Instance().ShowDealAcceptanceMsg != 1) return;
 			

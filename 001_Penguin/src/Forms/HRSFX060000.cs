@@ -1892,7 +1892,7 @@ namespace Penguin.Forms
             this.chkTriggerPrice.Font = HardCoded.Instance().plainFont;
         }
 
-        public void ShowOrder(fm report)
+        public void ShowOrder(OrderOutcome report)
         {
             if (OperationSetting.Instance().ShowDealAcceptanceMsg == Common.ShowDealAcceptanceMsg_OK)
             {

@@ -71,7 +71,7 @@ namespace Penguin.Forms
         /// 電文を送信します。
         /// ※チャートで使用
         /// </summary>
-        public void ShowOrder(fm report)
+        public void ShowOrder(OrderOutcome report)
         {
             // Only an order request still held in inputData is handled here; otherwise the report
             // is shown as-is and the running flag is cleared.
@@ -92,11 +92,11 @@ namespace Penguin.Forms
                 bool execflg = true;
                 // 注文、訂正のときはリジェクトエラーをチェックする
                 // 送信する売り買いの何れか一方がリジェクトになった場合
-                if (report.bwv)
+                if (report.Reported)
                 {
                     // The ORD push reported on the watched orders in time: the request counts as
                     // rejected when none of them was executed.
-                    execflg = report.bwr > 0;
+                    execflg = report.ExecutedCount > 0;
                 }
                 
                 //リジェクトエラーチェック

@@ -731,7 +731,7 @@ namespace Penguin.Forms
 		/// 0 goes on to send the reverse order. Otherwise the pending state is cleared and the
 		/// acceptance message is shown if enabled.
 		/// </summary>
-		public void ShowOrder(fm report)
+		public void ShowOrder(OrderOutcome report)
 		{
 			if ((this.inputData != null) && (this.inputData.cfr != null))
 			{
@@ -744,15 +744,15 @@ namespace Penguin.Forms
 				// close cannot send it again.
 				this.inputData.cfr = null;
 				bool flag = true;
-				// For a reported result, a single item counts as successful only if bwq is not
-				// empty. With several items, a bwr of 0 counts as a failure.
-				if (report.bwv)
+				// For a reported result, a single item counts as successful only if ExecutionPrice is not
+				// empty. With several items, a ExecutedCount of 0 counts as a failure.
+				if (report.Reported)
 				{
-					if (report.bwu == 1)
+					if (report.OrderCount == 1)
 					{
-						flag = !string.IsNullOrEmpty(report.bwq);
+						flag = !string.IsNullOrEmpty(report.ExecutionPrice);
 					}
-					else if ((report.bwu > 1) && (report.bwr == 0))
+					else if ((report.OrderCount > 1) && (report.ExecutedCount == 0))
 					{
 						flag = false;
 					}

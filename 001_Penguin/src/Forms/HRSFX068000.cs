@@ -94,7 +94,7 @@ namespace Penguin.Forms
         /// </summary>
         private sealed class OrderWatcher
         {
-            public delegate void ShowOrderHandler(fm report);
+            public delegate void ShowOrderHandler(OrderOutcome report);
             public delegate void ShowSuccessHandler();
 
             private readonly fj watcher;
@@ -588,7 +588,7 @@ namespace Penguin.Forms
             }
         }
 
-        public void ShowOrder(fm report)
+        public void ShowOrder(OrderOutcome report)
         {
             if (OperationSetting.Instance().ShowDealAcceptanceMsgListOrder == 1)
             {

@@ -31,7 +31,7 @@ namespace Penguin.Forms
         /// </summary>
         private sealed class ProgressDialog
         {
-            public delegate void ProgressReport(fm report);
+            public delegate void ProgressReport(OrderOutcome report);
             public delegate void ProgressData();
 
             private readonly fj watcher;

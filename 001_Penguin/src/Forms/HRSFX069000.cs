@@ -1818,7 +1818,7 @@ namespace Penguin.Forms
 
 
 
-        public void ShowOrder(fm report)
+        public void ShowOrder(OrderOutcome report)
         {
             // Acceptance messages are shown only when ShowDealAcceptanceMsg is 1.
             if (OperationSetting.Instance().ShowDealAcceptanceMsg == 1)

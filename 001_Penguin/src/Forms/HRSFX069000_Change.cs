@@ -1715,7 +1715,7 @@ namespace Penguin.Forms
         /// <summary>
         /// 注文成功を表示
         /// </summary>
-        public void ShowOrder(fm report)
+        public void ShowOrder(OrderOutcome report)
         {
             if (OperationSetting.Instance().ShowDealAcceptanceMsg == 1)
             {

@@ -689,7 +689,7 @@ namespace Penguin.Forms
         /// that earlier step. In that case the entry is cleared first, so a repeated report cannot
         /// trigger the follow-up twice.
         /// </summary>
-        public void ShowOrder(fm report)
+        public void ShowOrder(OrderOutcome report)
         {
 
             if (inputData != null && inputData.cfr != null)
@@ -701,14 +701,14 @@ namespace Penguin.Forms
                 // order number. The second is more than one report where the count checked here is
                 // zero. For example, a count of 3 with 0 here fails, while a count of 3 with 1
                 // here passes.
-                if (report.bwv)
+                if (report.Reported)
                 {
-                    if (report.bwu == 1)
+                    if (report.OrderCount == 1)
                     {
-                        if (!string.IsNullOrEmpty(report.bwq)) result = true;
+                        if (!string.IsNullOrEmpty(report.ExecutionPrice)) result = true;
                         else result = false;
                     }
-                    else if (report.bwu > 1 && report.bwr == 0)
+                    else if (report.OrderCount > 1 && report.ExecutedCount == 0)
                         result = false;
                 }
                 if (result)
