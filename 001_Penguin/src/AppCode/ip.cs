@@ -12,7 +12,7 @@ namespace Penguin.AppCode
     public class ip<T>
     {
         public List<T> cfp = new List<T>();
-        public fj cfq;
+        public OrderResultWatcher cfq;
         public int cfl;
         public string cfm = string.Empty;
         public string cfn = string.Empty;
@@ -23,10 +23,10 @@ namespace Penguin.AppCode
         public List<T> recentOrders { get { return cfp; } set { cfp = value; } }
         public List<T> listInputOrderDto { get { return cfp; } set { cfp = value; } }
         public List<T> inputList { get { return cfp; } set { cfp = value; } }
-        public fj Progress { get { return cfq; } set { cfq = value; } }
-        public fj resultNotifier { get { return cfq; } set { cfq = value; } }
-        public fj form { get { return cfq; } set { cfq = value; } }
-        public fj OrderForm { get { return cfq; } set { cfq = value; } }
+        public OrderResultWatcher Progress { get { return cfq; } set { cfq = value; } }
+        public OrderResultWatcher resultNotifier { get { return cfq; } set { cfq = value; } }
+        public OrderResultWatcher form { get { return cfq; } set { cfq = value; } }
+        public OrderResultWatcher OrderForm { get { return cfq; } set { cfq = value; } }
         public int dsc { get { return cfl; } set { cfl = value; } }
         public int HaveError { get { return cfl; } set { cfl = value; } }
         public int OrderType { get { return cfl; } set { cfl = value; } }

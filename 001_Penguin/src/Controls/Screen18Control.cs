@@ -332,8 +332,8 @@ namespace Penguin.Controls
             }
             ip<InputOrder> order = new ip<InputOrder>();
             order.recentOrders = orders;
-            order.resultNotifier = new fj(owner, ShowOrder, ShowSuccessMessage);
-            order.resultNotifier.adn();
+            order.resultNotifier = new OrderResultWatcher(owner, ShowOrder, ShowSuccessMessage);
+            order.resultNotifier.MarkBusy();
 
             BackgroundWorker worker = new BackgroundWorker();
             worker.DoWork += bgwOrder_DoWork;
@@ -460,10 +460,10 @@ namespace Penguin.Controls
             ip<InputOrder> order = (ip<InputOrder>)e.Result;
             if (order._errorCode == ApplicationErrorCode.API_ERROR_CODE_SUCCESS)
             {
-                order.resultNotifier.ado(order._paramErrors, 3000);
+                order.resultNotifier.Watch(order._paramErrors, 3000);
                 return;
             }
-            order.resultNotifier.ads();
+            order.resultNotifier.Stop();
             if (IsDisposed || owner == null)
             {
                 return;

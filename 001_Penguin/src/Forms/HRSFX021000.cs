@@ -3535,8 +3535,8 @@ namespace Penguin.Forms
 				{
 					order.recentOrders = JsonData.MakeInputOrderDtoForIFD(order.recentOrders);
 				}
-				order.resultNotifier = new fj(this, ShowOrder, ShowSuccessMessage);
-				order.resultNotifier.adn();
+				order.resultNotifier = new OrderResultWatcher(this, ShowOrder, ShowSuccessMessage);
+				order.resultNotifier.MarkBusy();
 				// Sending runs on a BackgroundWorker so the UI thread is not blocked. The
 				// completed handler runs back on the UI thread.
 				BackgroundWorker backgroundWorker = new BackgroundWorker();
@@ -3580,7 +3580,7 @@ namespace Penguin.Forms
 			// shows the execution when the ORD push reports it, and returns at once.
 			if (order._errorCode == ApplicationErrorCode.API_ERROR_CODE_SUCCESS)
 			{
-				order.resultNotifier.ado(order._paramErrors, 3000);
+				order.resultNotifier.Watch(order._paramErrors, 3000);
 				return;
 			}
 			// A refused order ("ERR") shows the server's message in the error dialog. Any other
@@ -3595,7 +3595,7 @@ namespace Penguin.Forms
 				ResourceManager resourceManager2 = new ResourceManager(typeof(Languages.CMTXT));
 				CommonUtility.ShowMessage(resourceManager.GetString(order._errorCode, _culInfo), resourceManager2.GetString(order._errorCode, _culInfo), order._errMsg, this);
 			}
-			order.resultNotifier.ads();
+			order.resultNotifier.Stop();
 		}
 
 		private void _dgv_CellMouseEnter(object sender, DataGridViewCellEventArgs e)

@@ -454,7 +454,7 @@ namespace Penguin.Forms
             if (res.cfm.Equals(((int)CommRecvCodeEOrderUC.Success).ToString()))
             {
                 //Pop up
-                res.cfq.ado(res.cfo, 3000);
+                res.cfq.Watch(res.cfo, 3000);
             }
             else if (res.cfm.Equals(((int)CommRecvCodeEOrderUC.commErrorOrder).ToString()))
             {   //応答値異常
@@ -480,11 +480,11 @@ namespace Penguin.Forms
             orderParam.cfp = new List<InputOrder>();
             orderParam.cfp.Add(JsonData.CheckNewOrderTypeAndSetClientRate(this._newInputOrder));
 
-            orderParam.cfq = new fj(this, ShowOrder, ShowSuccessMessage);
+            orderParam.cfq = new OrderResultWatcher(this, ShowOrder, ShowSuccessMessage);
 
-            // adn is called on the UI thread before the worker starts. ShowOrder and
-            // ShowSuccessMessage are the callbacks handed to fj.
-            orderParam.cfq.adn();
+            // MarkBusy is called on the UI thread before the worker starts. ShowOrder and
+            // ShowSuccessMessage are the callbacks handed to OrderResultWatcher.
+            orderParam.cfq.MarkBusy();
 
             BackgroundWorker bgw = new BackgroundWorker();
             bgw.DoWork += bgwOrder_DoWork;
@@ -541,12 +541,12 @@ namespace Penguin.Forms
         {
             ip<InputOrder> res = e.Result as ip<InputOrder>;
 
-            // Success returns early, so ads is reached only for non-success codes, including an
+            // Success returns early, so Stop is reached only for non-success codes, including an
             // empty one.
             if (res.cfm == ((int)CommRecvCode.Success).ToString())
             {
                 //Pop up
-                res.cfq.ado(res.cfo, 3000);
+                res.cfq.Watch(res.cfo, 3000);
                 return;
             }
             else if (res.cfm.Equals(((int)CommRecvCode.commErrorOrder).ToString()))
@@ -559,7 +559,7 @@ namespace Penguin.Forms
                 //CM0017 A communication or a system error in a system has occurred.
                 CommonUtility.ShowMessage(new System.Resources.ResourceManager(typeof(OrderMessages)).GetString("MC0017", _culInfo), null, res.cfn, this);
             }
-            res.cfq.ads();
+            res.cfq.Stop();
         }
 
         /// <summary>

@@ -263,7 +263,7 @@ namespace Penguin.Forms
 
 		/// <summary>
 		/// Both messages appear only when the deal acceptance setting is 1. They are passed as
-		/// callbacks to fj.
+		/// callbacks to OrderResultWatcher.
 		/// </summary>
 		public void ShowOrder(OrderOutcome report)
 		{
@@ -881,14 +881,14 @@ namespace Penguin.Forms
 		/// <summary>
 		/// Runs on the UI thread. The success code "6" hands the order ids to ShowOrder for 3000. "0"
 		/// shows the package error, and any other non-empty code shows the data failure message;
-		/// those paths then call ads. m_iRunningWS is reset on every path.
+		/// those paths then call Stop. m_iRunningWS is reset on every path.
 		/// </summary>
 		void bgwAllCloseOrder_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
 			ip<ExitOrder> _retVal = e.Result as ip<ExitOrder>;
 			if (_retVal.cfm == ApplicationErrorCode.API_ERROR_CODE_SUCCESS)
 			{
-				_retVal.cfq.ado(_retVal.cfo, 3000);
+				_retVal.cfq.Watch(_retVal.cfo, 3000);
 			}
 			else
 			{
@@ -902,7 +902,7 @@ namespace Penguin.Forms
 					CommonUtility.ShowMessage(orderMsg.GetString("get_package_data_fail", _culInfo), null,
 						_retVal.cfn, this);
 				}
-				_retVal.cfq.ads();
+				_retVal.cfq.Stop();
 			}
 			m_iRunningWS = false;
 		}
@@ -1693,8 +1693,8 @@ namespace Penguin.Forms
                     }
                     ip<ExitOrder> loopHandler = new ip<ExitOrder>();
                     loopHandler.cfp = new List<ExitOrder>(m_LstExitOrder);
-                    loopHandler.cfq = new fj(this, ShowOrder, ShowSuccessMessage);
-                    loopHandler.cfq.adn();
+                    loopHandler.cfq = new OrderResultWatcher(this, ShowOrder, ShowSuccessMessage);
+                    loopHandler.cfq.MarkBusy();
                     BackgroundWorker bgwAllCloseOrder = new BackgroundWorker();
                     bgwAllCloseOrder.DoWork += new DoWorkEventHandler(bgwAllCloseOrder_DoWork);
                     

@@ -8,7 +8,7 @@ namespace Penguin.Forms
     /// <summary>
     /// The new order window's sending step under the names the window calls it by. The requests
     /// themselves are JsonData's (NormalOrderService for one leg, CompositOrderService for the
-    /// IFD / IFO / OCO legs); the watcher of the result is fj.
+    /// IFD / IFO / OCO legs); the watcher of the result is OrderResultWatcher.
     /// </summary>
     public partial class HRSFX060000
     {

@@ -1158,8 +1158,8 @@ namespace Penguin.Forms
 
             // The progress and success callbacks are set up before the worker starts, so the reply
             // can be shown once the worker finishes.
-            mwParas.cfq = new fj(this, new fj.fk(ShowOrder), new fj.fl(ShowSuccessMessage));
-            mwParas.cfq.adn();
+            mwParas.cfq = new OrderResultWatcher(this, new OrderResultWatcher.ReportHandler(ShowOrder), new OrderResultWatcher.AcceptedHandler(ShowSuccessMessage));
+            mwParas.cfq.MarkBusy();
 
             BackgroundWorker worker = new BackgroundWorker();
             worker.DoWork += bgwOrder_DoWork;
@@ -1213,7 +1213,7 @@ namespace Penguin.Forms
             if (mwParas.cfm == A000000.A000000_STRING)
             {
                 // Process will be done here
-                mwParas.cfq.ado(mwParas.cfo, 3000);
+                mwParas.cfq.Watch(mwParas.cfo, 3000);
             }
             else
             {
@@ -1254,7 +1254,7 @@ namespace Penguin.Forms
                         base.Show();
                     }
                 }
-                mwParas.cfq.ads();
+                mwParas.cfq.Stop();
             }
 
             // This undoes the switch GetListOrderData made for specified-time orders. It runs on

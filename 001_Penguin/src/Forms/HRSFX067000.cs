@@ -767,8 +767,8 @@ namespace Penguin.Forms
 			// the worker without it.
 			if (buttonType == 0)
 			{
-				inputData.win = new fj(this, new fj.fk(ShowOrder), new fj.fl(ShowSuccessMessage));
-				inputData.win.adn();
+				inputData.win = new OrderResultWatcher(this, new OrderResultWatcher.ReportHandler(ShowOrder), new OrderResultWatcher.AcceptedHandler(ShowSuccessMessage));
+				inputData.win.MarkBusy();
 			}
 
 			// The request runs on a BackgroundWorker so the UI thread is not blocked. Its

@@ -37,7 +37,7 @@ namespace Penguin.Forms
                 _isRunDeleteOrder = false;
                 if (orderResult.OrderWatcher != null)
                 {
-                    orderResult.OrderWatcher.ads();
+                    orderResult.OrderWatcher.Stop();
                 }
                 inputData = null;
             }
@@ -65,7 +65,7 @@ namespace Penguin.Forms
                     }
                     // A valid order number starts the watcher on the order id with a 30000 ms
                     // limit, and _isRunDeleteOrder stays set until the watcher's outcome arrives.
-                    orderResult.OrderWatcher.ado(new System.Collections.Generic.List<string> { orderResult.OrderId }, 30000);
+                    orderResult.OrderWatcher.Watch(new System.Collections.Generic.List<string> { orderResult.OrderId }, 30000);
                 }
                 else
                 {
@@ -119,7 +119,7 @@ namespace Penguin.Forms
                 // Every other non-empty command ends here, so the watcher is stopped and the
                 // pending state reset; an empty Command leaves the state as it is.
                 if (orderResult.OrderWatcher != null)
-                    orderResult.OrderWatcher.ads();
+                    orderResult.OrderWatcher.Stop();
                 inputData = null;
                 _isRunDeleteOrder = false;
             }

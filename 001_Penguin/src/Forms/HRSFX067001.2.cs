@@ -336,8 +336,8 @@ namespace Penguin.Forms
 					// execution reported by the monitor can be missed.
 					if (buttonType == 0)
 					{
-						this.inputData.ExecutionMonitor = new fj(this, new fj.fk(this.ShowOrder), new fj.fl(this.ShowSuccessMessage));
-						this.inputData.ExecutionMonitor.adn();
+						this.inputData.ExecutionMonitor = new OrderResultWatcher(this, new OrderResultWatcher.ReportHandler(this.ShowOrder), new OrderResultWatcher.AcceptedHandler(this.ShowSuccessMessage));
+						this.inputData.ExecutionMonitor.MarkBusy();
 					}
 					BackgroundWorker backgroundWorker = new BackgroundWorker();
 					backgroundWorker.DoWork += new DoWorkEventHandler(this.bgwDotenOrder_DoWork);
@@ -370,7 +370,7 @@ namespace Penguin.Forms
 				this._isRunDeleteOrder = false;
 				if (argument.ExecutionMonitor != null)
 				{
-					argument.ExecutionMonitor.ads();
+					argument.ExecutionMonitor.Stop();
 				}
 				this.inputData = null;
 			}
@@ -395,7 +395,7 @@ namespace Penguin.Forms
 					// execution through the monitor. The guard is not cleared on this path here.
 					if (orderCount >= 1)
 					{
-						argument.ExecutionMonitor.ado(new System.Collections.Generic.List<string> { argument.OrderNumber }, 30000);
+						argument.ExecutionMonitor.Watch(new System.Collections.Generic.List<string> { argument.OrderNumber }, 30000);
 					}
 					else
 					{
@@ -438,7 +438,7 @@ namespace Penguin.Forms
 				// buttons.
 				if (argument.ExecutionMonitor != null)
 				{
-					argument.ExecutionMonitor.ads();
+					argument.ExecutionMonitor.Stop();
 				}
 				this.inputData = null;
 				this._isRunDeleteOrder = false;

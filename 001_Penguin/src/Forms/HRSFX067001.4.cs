@@ -232,8 +232,8 @@ namespace Penguin.Forms
 
             // The progress display starts on the UI thread before the worker starts. Its callbacks
             // are how results get back to the form.
-            inputOrder.Progress = new fj(this, new fj.fk(this.ShowOrder), new fj.fl(this.ShowSuccessMessage));
-            inputOrder.Progress.adn();
+            inputOrder.Progress = new OrderResultWatcher(this, new OrderResultWatcher.ReportHandler(this.ShowOrder), new OrderResultWatcher.AcceptedHandler(this.ShowSuccessMessage));
+            inputOrder.Progress.MarkBusy();
 
             BackgroundWorker bgwOrder = new BackgroundWorker();
             bgwOrder.DoWork += new DoWorkEventHandler(bgwOrder_DoWork);
@@ -266,8 +266,8 @@ namespace Penguin.Forms
                 inputOrder.Orders = JsonData.MakeInputOrderDtoForIFD(inputOrder.Orders);
             }
 
-            inputOrder.Progress = new fj(this, new fj.fk(this.ShowOrder), new fj.fl(this.ShowSuccessMessage));
-            inputOrder.Progress.adn();
+            inputOrder.Progress = new OrderResultWatcher(this, new OrderResultWatcher.ReportHandler(this.ShowOrder), new OrderResultWatcher.AcceptedHandler(this.ShowSuccessMessage));
+            inputOrder.Progress.MarkBusy();
 
             BackgroundWorker bgwOrder = new BackgroundWorker();
             bgwOrder.DoWork += new DoWorkEventHandler(bgwOrder_DoWork);

@@ -120,11 +120,11 @@ namespace Penguin.Forms
                 if (input_order.dsc == DoneProcess.None)
                 {
                     //SetInputOrder
-                    input_order.form.ado(input_order.lstTrdSessId, 30000);
+                    input_order.form.Watch(input_order.lstTrdSessId, 30000);
                 }
                 else
                 {
-                    input_order.form.ado(input_order.lstTrdSessId, 3000);
+                    input_order.form.Watch(input_order.lstTrdSessId, 3000);
                 }
                 return;
             }
@@ -167,7 +167,7 @@ namespace Penguin.Forms
             }
             // These two lines run for every non-success outcome, so the form can accept the next
             // order.
-            input_order.form.ads();
+            input_order.form.Stop();
             _isRunDeleteOrder = false;
         }
 

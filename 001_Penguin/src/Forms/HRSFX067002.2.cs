@@ -54,7 +54,7 @@ namespace Penguin.Forms
                 // margin updates.
                 if (result.quickOrderMarginRefresher != null)
                 {
-                    result.quickOrderMarginRefresher.ads();
+                    result.quickOrderMarginRefresher.Stop();
                 }
                 // Dropping inputData discards the failed order's input so it is not reused.
                 this.inputData = null;
@@ -90,7 +90,7 @@ namespace Penguin.Forms
                             // order id with a value of 30000 instead of being stopped;
                             // _isRunDeleteOrder stays set on this path. The refresher is not
                             // null-checked here, unlike the other branches.
-                            result.quickOrderMarginRefresher.ado(new System.Collections.Generic.List<string> { result.orderId }, 30000);
+                            result.quickOrderMarginRefresher.Watch(new System.Collections.Generic.List<string> { result.orderId }, 30000);
                         }
                     }
                     else
@@ -137,7 +137,7 @@ namespace Penguin.Forms
                     }
                     // Every non-empty, non-comlus_error result ends the order: margin updates stop
                     // and the running flag is cleared, whichever dialog was or was not shown.
-                    if (result.quickOrderMarginRefresher != null) result.quickOrderMarginRefresher.ads();
+                    if (result.quickOrderMarginRefresher != null) result.quickOrderMarginRefresher.Stop();
                     this.inputData = null;
                     this._isRunDeleteOrder = false;
                 }

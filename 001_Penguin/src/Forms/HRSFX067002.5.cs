@@ -682,8 +682,8 @@ namespace Penguin.Forms
 				}
 				// The callback object is created and started before the worker runs, so that
 				// ShowOrder or ShowSuccessMessage can receive the result.
-				eventData.cfq = new fj(this, new fj.fk(this.ShowOrder), new fj.fl(this.ShowSuccessMessage));
-				eventData.cfq.adn();
+				eventData.cfq = new OrderResultWatcher(this, new OrderResultWatcher.ReportHandler(this.ShowOrder), new OrderResultWatcher.AcceptedHandler(this.ShowSuccessMessage));
+				eventData.cfq.MarkBusy();
 				BackgroundWorker worker = new BackgroundWorker();
 				worker.DoWork += new DoWorkEventHandler(this.bgwOrder_DoWork);
 				worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.bgwOrder_RunWorkerCompleted);
@@ -713,8 +713,8 @@ namespace Penguin.Forms
 					{
 						eventData.cfp = JsonData.MakeInputOrderDtoForIFD(eventData.cfp);
 					}
-					eventData.cfq = new fj(this, new fj.fk(this.ShowOrder), new fj.fl(this.ShowSuccessMessage));
-					eventData.cfq.adn();
+					eventData.cfq = new OrderResultWatcher(this, new OrderResultWatcher.ReportHandler(this.ShowOrder), new OrderResultWatcher.AcceptedHandler(this.ShowSuccessMessage));
+					eventData.cfq.MarkBusy();
 					BackgroundWorker worker = new BackgroundWorker();
 					worker.DoWork += new DoWorkEventHandler(this.bgwOrder_DoWork);
 					worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.bgwOrder_RunWorkerCompleted);
@@ -738,7 +738,7 @@ namespace Penguin.Forms
 				int orderKind = this.inputData.cfv;
 				if (this.inputData.cgg != null)
 				{
-					this.inputData.cgg.ads();
+					this.inputData.cgg.Stop();
 				}
 				// cfr is cleared before the reverse order is sent, so a second report for the same
 				// close cannot send it again.

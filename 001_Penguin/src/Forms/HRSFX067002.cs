@@ -747,8 +747,8 @@ namespace Penguin.Forms
 			// message, and starts it before the worker runs.
 			if (buttonType == 0)
 			{
-				inputData.cgg = new fj(this, new fj.fk(ShowOrder), new fj.fl(ShowSuccessMessage));
-				inputData.cgg.adn();
+				inputData.cgg = new OrderResultWatcher(this, new OrderResultWatcher.ReportHandler(ShowOrder), new OrderResultWatcher.AcceptedHandler(ShowSuccessMessage));
+				inputData.cgg.MarkBusy();
 			}
 
 			BackgroundWorker bgwDotenOrder = new BackgroundWorker();

@@ -89,7 +89,7 @@ namespace Penguin.Forms
         }
 
         /// <summary>
-        /// The order-result watcher of one row (fj): it reports the execution (ShowOrder) or the
+        /// The order-result watcher of one row (OrderResultWatcher): it reports the execution (ShowOrder) or the
         /// acceptance (ShowSuccess) and then counts as finished, as it does once stopped.
         /// </summary>
         private sealed class OrderWatcher
@@ -97,11 +97,11 @@ namespace Penguin.Forms
             public delegate void ShowOrderHandler(OrderOutcome report);
             public delegate void ShowSuccessHandler();
 
-            private readonly fj watcher;
+            private readonly OrderResultWatcher watcher;
 
             public OrderWatcher(Control owner, ShowOrderHandler showOrder, ShowSuccessHandler showSuccess)
             {
-                watcher = new fj(owner,
+                watcher = new OrderResultWatcher(owner,
                     report => { IsFinished = true; showOrder(report); },
                     () => { IsFinished = true; showSuccess(); });
             }
@@ -110,18 +110,18 @@ namespace Penguin.Forms
 
             public void Start()
             {
-                watcher.adn();
+                watcher.MarkBusy();
             }
 
             /// <summary>Waits at most timeout ms for the orders to be executed.</summary>
             public void Wait(List<string> orderIds, int timeout)
             {
-                watcher.ado(orderIds, timeout);
+                watcher.Watch(orderIds, timeout);
             }
 
             public void Stop()
             {
-                watcher.ads();
+                watcher.Stop();
                 IsFinished = true;
             }
         }

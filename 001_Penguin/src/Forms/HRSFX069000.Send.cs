@@ -10,7 +10,7 @@ namespace Penguin.Forms
     /// <summary>
     /// The repeat order window's sending step and the names it reads its settings and look by.
     /// The requests are JsonData's (NormalOrderService / CompositOrderService), the watcher of
-    /// the result is fj.
+    /// the result is OrderResultWatcher.
     /// </summary>
     public partial class HRSFX069000
     {
@@ -25,7 +25,7 @@ namespace Penguin.Forms
         }
 
         /// <summary>
-        /// The order-result watcher (fj) under the window's names: OpenProgress while sending,
+        /// The order-result watcher (OrderResultWatcher) under the window's names: OpenProgress while sending,
         /// CloseSuccessProgress waits for the accepted orders' execution, RespondToOriginWindow
         /// stops watching.
         /// </summary>
@@ -34,26 +34,26 @@ namespace Penguin.Forms
             public delegate void ProgressReport(OrderOutcome report);
             public delegate void ProgressData();
 
-            private readonly fj watcher;
+            private readonly OrderResultWatcher watcher;
 
             public ProgressDialog(Control owner, ProgressReport showOrder, ProgressData showSuccess)
             {
-                watcher = new fj(owner, new fj.fk(showOrder), new fj.fl(showSuccess));
+                watcher = new OrderResultWatcher(owner, new OrderResultWatcher.ReportHandler(showOrder), new OrderResultWatcher.AcceptedHandler(showSuccess));
             }
 
             public void OpenProgress()
             {
-                watcher.adn();
+                watcher.MarkBusy();
             }
 
             public void CloseSuccessProgress(List<string> orderIds, int timeout)
             {
-                watcher.ado(orderIds, timeout);
+                watcher.Watch(orderIds, timeout);
             }
 
             public void RespondToOriginWindow()
             {
-                watcher.ads();
+                watcher.Stop();
             }
         }
 

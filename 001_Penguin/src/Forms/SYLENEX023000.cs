@@ -863,8 +863,8 @@ namespace Penguin.Forms
                 parameters.Orders = JsonData.ReChangeExitOrderType(lstExitOrders);
                 // ShowOrder and ShowSuccessMessage are the callbacks for the order result; the
                 // instance id is set so the result can be matched to this request.
-                parameters.cfq = new fj(this, ShowOrder, ShowSuccessMessage);
-                parameters.cfq.adn();
+                parameters.cfq = new OrderResultWatcher(this, ShowOrder, ShowSuccessMessage);
+                parameters.cfq.MarkBusy();
 
                 BackgroundWorker worker = new BackgroundWorker();
                 worker.DoWork += new DoWorkEventHandler(bgwCloseOrder_DoWork);

@@ -495,8 +495,8 @@ namespace Penguin.Forms
 
             // The callbacks are created before the worker starts, so they exist by the time
             // RunWorkerCompleted reads them.
-            input.cfq = new fj(this, new fj.fk(ShowOrder), new fj.fl(ShowSuccessMessage));
-            input.cfq.adn();
+            input.cfq = new OrderResultWatcher(this, new OrderResultWatcher.ReportHandler(ShowOrder), new OrderResultWatcher.AcceptedHandler(ShowSuccessMessage));
+            input.cfq.MarkBusy();
 
             BackgroundWorker worker = new BackgroundWorker();
             worker.DoWork += new DoWorkEventHandler(bgwOrder_DoWork);
@@ -528,8 +528,8 @@ namespace Penguin.Forms
             {
                 input.cfp = JsonData.MakeInputOrderDtoForIFD(input.cfp);
             }
-            input.cfq = new fj(this, new fj.fk(ShowOrder), new fj.fl(ShowSuccessMessage));
-            input.cfq.adn();
+            input.cfq = new OrderResultWatcher(this, new OrderResultWatcher.ReportHandler(ShowOrder), new OrderResultWatcher.AcceptedHandler(ShowSuccessMessage));
+            input.cfq.MarkBusy();
 
             BackgroundWorker worker = new BackgroundWorker();
             worker.DoWork += new DoWorkEventHandler(bgwOrder_DoWork);
@@ -635,11 +635,11 @@ namespace Penguin.Forms
                 if (input.cfl == 0)
                 {
                     // Show Retry Screen
-                    input.cfq.ado(input.cfo, 30000);
+                    input.cfq.Watch(input.cfo, 30000);
                 }
                 else
                 {
-                    input.cfq.ado(input.cfo, 3000);
+                    input.cfq.Watch(input.cfo, 3000);
                 }
                 return;
             }
@@ -663,7 +663,7 @@ namespace Penguin.Forms
                 if (ctr_Streaming != null) ctr_Streaming.IsDraw = false;
             }
             _isRunDeleteOrder = false;
-            input.cfq.ads(); //close order_processing window, if any
+            input.cfq.Stop(); //close order_processing window, if any
         }
 
         /// <summary>
@@ -694,7 +694,7 @@ namespace Penguin.Forms
 
             if (inputData != null && inputData.cfr != null)
             {
-                if (inputData.cgg != null) inputData.cgg.ads();
+                if (inputData.cgg != null) inputData.cgg.Stop();
                 inputData.cfr = null;
                 bool result = true;
                 // Marks a failed result in two cases. The first is a single report with an empty

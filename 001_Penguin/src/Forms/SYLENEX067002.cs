@@ -669,12 +669,12 @@ namespace Penguin.Forms
                 {
                     // A clean result shows the message for 30000 ms; a success with errors shows
                     // it for 3000 ms.
-                    orderParam.OrderForm.ado(orderParam.TransactionID, 30000);
+                    orderParam.OrderForm.Watch(orderParam.TransactionID, 30000);
                     return;
                 }
                 else
                 {
-                    orderParam.OrderForm.ado(orderParam.TransactionID, 3000);
+                    orderParam.OrderForm.Watch(orderParam.TransactionID, 3000);
                     return;
                 }
             }
@@ -704,7 +704,7 @@ namespace Penguin.Forms
             }
 
             // Reset state lock control
-            orderParam.OrderForm.ads();
+            orderParam.OrderForm.Stop();
             _isRunDeleteOrder = false;
         }
 

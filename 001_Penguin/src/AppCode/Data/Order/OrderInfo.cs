@@ -38,7 +38,7 @@ namespace Penguin.AppCode.Data.Order
 		/// so later changes made by the caller show through here.
 		/// </summary>
 		private List<string> items;
-		private fj detail;
+		private OrderResultWatcher detail;
 
 		public List<string> Items
 		{
@@ -232,7 +232,7 @@ namespace Penguin.AppCode.Data.Order
 			}
 		}
 
-		public fj Detail
+		public OrderResultWatcher Detail
 		{
 			get
 			{

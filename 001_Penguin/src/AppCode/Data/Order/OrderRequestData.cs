@@ -49,7 +49,7 @@ namespace Penguin.AppCode.Data.Order
         /// <summary>
         /// Watches the order until it is executed and then shows the result.
         /// </summary>
-        public fj ExecutionMonitor;
+        public OrderResultWatcher ExecutionMonitor;
         public object RequestData;
         public int ProcessType;
         public List<string> ErrorInfo;
@@ -100,10 +100,10 @@ namespace Penguin.AppCode.Data.Order
         public string cgc { get { return AllowedSlip; } set { AllowedSlip = value; } }
         public string Sprd { get { return AcceptSpread; } set { AcceptSpread = value; } }
         public string cgd { get { return AcceptSpread; } set { AcceptSpread = value; } }
-        public fj win { get { return ExecutionMonitor; } set { ExecutionMonitor = value; } }
-        public fj cgg { get { return ExecutionMonitor; } set { ExecutionMonitor = value; } }
-        public fj OrderWatcher { get { return ExecutionMonitor; } set { ExecutionMonitor = value; } }
-        public fj quickOrderMarginRefresher { get { return ExecutionMonitor; } set { ExecutionMonitor = value; } }
+        public OrderResultWatcher win { get { return ExecutionMonitor; } set { ExecutionMonitor = value; } }
+        public OrderResultWatcher cgg { get { return ExecutionMonitor; } set { ExecutionMonitor = value; } }
+        public OrderResultWatcher OrderWatcher { get { return ExecutionMonitor; } set { ExecutionMonitor = value; } }
+        public OrderResultWatcher quickOrderMarginRefresher { get { return ExecutionMonitor; } set { ExecutionMonitor = value; } }
         public object cfr { get { return RequestData; } set { RequestData = value; } }
         public string Command { get { return ResultCode; } set { ResultCode = value; } }
         public string ERROR { get { return ResultCode; } set { ResultCode = value; } }

@@ -9,24 +9,24 @@ namespace Penguin.AppCode
     /// <summary>
     /// Watches the orders an order window has sent until the ORD push reports them finished
     /// (OrderUpdateProcessor.FinishedOrdersReceived), then hands the window the result on its UI
-    /// thread: fk with the report (OrderOutcome) when any order was executed or finished, fl (the order was
-    /// accepted) when the time ran out with every order still live. adn marks the window busy, ado
-    /// names the orders and the time to wait, ads stops watching.
+    /// thread: ReportHandler with the report (OrderOutcome) when any order was executed or finished, AcceptedHandler (the order was
+    /// accepted) when the time ran out with every order still live. MarkBusy marks the window busy, Watch
+    /// names the orders and the time to wait, Stop stops watching.
     /// </summary>
-    public class fj
+    public class OrderResultWatcher
     {
-        public delegate void fk(OrderOutcome report);
-        public delegate void fl();
+        public delegate void ReportHandler(OrderOutcome report);
+        public delegate void AcceptedHandler();
 
         private readonly Control owner;
-        private readonly fk showOrder;
-        private readonly fl showSuccess;
+        private readonly ReportHandler showOrder;
+        private readonly AcceptedHandler showSuccess;
         private readonly List<string> orderIds = new List<string>();
         private readonly Dictionary<string, OrderSearch> finished = new Dictionary<string, OrderSearch>();
         private Timer timer;
         private bool watching;
 
-        public fj(Control owner, fk showOrder, fl showSuccessMessage)
+        public OrderResultWatcher(Control owner, ReportHandler showOrder, AcceptedHandler showSuccessMessage)
         {
             this.owner = owner;
             this.showOrder = showOrder;
@@ -34,9 +34,9 @@ namespace Penguin.AppCode
         }
 
         /// <summary>
-        /// The orders are being sent: the window shows the wait cursor until ads.
+        /// The orders are being sent: the window shows the wait cursor until Stop.
         /// </summary>
-        public void adn()
+        public void MarkBusy()
         {
             if (owner != null && !owner.IsDisposed)
             {
@@ -48,9 +48,9 @@ namespace Penguin.AppCode
         /// Waits at most timeout ms for the order id (a string) or ids (a list of strings) to be
         /// reported finished; an order that already finished before this call is not seen.
         /// </summary>
-        public void ado(object orders, int timeout)
+        public void Watch(object orders, int timeout)
         {
-            ads();
+            Stop();
             orderIds.Clear();
             finished.Clear();
             IEnumerable<string> ids = orders as IEnumerable<string> ?? new[] { orders as string };
@@ -76,7 +76,7 @@ namespace Penguin.AppCode
         /// <summary>
         /// Stops watching and gives the window its normal cursor back.
         /// </summary>
-        public void ads()
+        public void Stop()
         {
             watching = false;
             OrderUpdateProcessor.FinishedOrdersReceived -= OnFinishedOrders;
@@ -149,7 +149,7 @@ namespace Penguin.AppCode
             }
             report.PricesDiffer = report.ExecutedCount > 1 && high != low;
             bool accepted = finished.Count == 0;
-            ads();
+            Stop();
             if (owner == null || owner.IsDisposed)
             {
                 return;
