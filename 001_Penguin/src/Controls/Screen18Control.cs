@@ -330,7 +330,7 @@ namespace Penguin.Controls
             {
                 orders = JsonData.MakeInputOrderDtoForIFD(orders);
             }
-            ip<InputOrder> order = new ip<InputOrder>();
+            OrderInFlight<InputOrder> order = new OrderInFlight<InputOrder>();
             order.recentOrders = orders;
             order.resultNotifier = new OrderResultWatcher(owner, ShowOrder, ShowSuccessMessage);
             order.resultNotifier.MarkBusy();
@@ -422,7 +422,7 @@ namespace Penguin.Controls
 
         private void bgwOrder_DoWork(object sender, DoWorkEventArgs e)
         {
-            ip<InputOrder> order = (ip<InputOrder>)e.Argument;
+            OrderInFlight<InputOrder> order = (OrderInFlight<InputOrder>)e.Argument;
             string code;
             string msg;
             decimal healthMsec;
@@ -457,7 +457,7 @@ namespace Penguin.Controls
                 }
                 return;
             }
-            ip<InputOrder> order = (ip<InputOrder>)e.Result;
+            OrderInFlight<InputOrder> order = (OrderInFlight<InputOrder>)e.Result;
             if (order._errorCode == ApplicationErrorCode.API_ERROR_CODE_SUCCESS)
             {
                 order.resultNotifier.Watch(order._paramErrors, 3000);

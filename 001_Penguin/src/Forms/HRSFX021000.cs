@@ -3510,7 +3510,7 @@ namespace Penguin.Forms
 					}
 					return;
 				}
-				ip<InputOrder> order = new ip<InputOrder>();
+				OrderInFlight<InputOrder> order = new OrderInFlight<InputOrder>();
 				if (_dgv.Columns[e.ColumnIndex].Name.Equals("Ratelist_1"))
 				{
 					// A click on the bid sends side "2"; a click on the ask sends side "1".
@@ -3550,7 +3550,7 @@ namespace Penguin.Forms
 		{
 			// Runs off the UI thread; the outcome travels back in the Order object through
 			// e.Result.
-			ip<InputOrder> order = e.Argument as ip<InputOrder>;
+			OrderInFlight<InputOrder> order = e.Argument as OrderInFlight<InputOrder>;
 			string code = string.Empty;
 			string msg = string.Empty;
 			string exemessage = string.Empty;
@@ -3575,7 +3575,7 @@ namespace Penguin.Forms
 			{
 				return;
 			}
-			ip<InputOrder> order = e.Result as ip<InputOrder>;
+			OrderInFlight<InputOrder> order = e.Result as OrderInFlight<InputOrder>;
 			// An accepted order ("6") hands the order id collected in DoWork to the watcher, which
 			// shows the execution when the ORD push reports it, and returns at once.
 			if (order._errorCode == ApplicationErrorCode.API_ERROR_CODE_SUCCESS)

@@ -425,22 +425,22 @@ namespace Penguin.Forms
 
         private void bgwCloseOrder_DoWork(object sender, DoWorkEventArgs e)
         {
-            // Runs on the worker thread. The argument must be an ip<ExitOrder>.
-            ip<ExitOrder> param = e.Argument as ip<ExitOrder>;
+            // Runs on the worker thread. The argument must be an OrderInFlight<ExitOrder>.
+            OrderInFlight<ExitOrder> param = e.Argument as OrderInFlight<ExitOrder>;
             string resultCode = string.Empty;
             string resultMess = string.Empty;
             string sMsg = string.Empty;
             string returnSenderID = string.Empty;
             System.Collections.Generic.List<string> lstMsg = new System.Collections.Generic.List<string>();
-            JsonData.PCAPINormalOrder(param.cfp, CLOSE_CANCELOTHERORDER, out resultCode, out resultMess, out sMsg, out lstMsg);
-            param.cfm = resultCode;
-            param.cfn = resultMess;
+            JsonData.PCAPINormalOrder(param.Orders, CLOSE_CANCELOTHERORDER, out resultCode, out resultMess, out sMsg, out lstMsg);
+            param.ServerErrorCode = resultCode;
+            param.ServerMessage = resultMess;
             if (lstMsg != null)
             {
                 if (lstMsg.Count > 0)
                 {
                     // Only the first returned message is passed on to the popup.
-                    param.cfo.Add(lstMsg[0]);
+                    param.TransactionID.Add(lstMsg[0]);
                 }
             }
             e.Result = param;
@@ -448,26 +448,26 @@ namespace Penguin.Forms
 
         private void bgwCloseOrder_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            ip<ExitOrder> res = e.Result as ip<ExitOrder>;
+            OrderInFlight<ExitOrder> res = e.Result as OrderInFlight<ExitOrder>;
             // Only the error paths below reset m_strOneClickPosition and iRunningWS. A success
             // code, or an empty code, leaves both as they are here.
-            if (res.cfm.Equals(((int)CommRecvCodeEOrderUC.Success).ToString()))
+            if (res.ServerErrorCode.Equals(((int)CommRecvCodeEOrderUC.Success).ToString()))
             {
                 //Pop up
-                res.cfq.Watch(res.cfo, 3000);
+                res.resultNotifier.Watch(res.TransactionID, 3000);
             }
-            else if (res.cfm.Equals(((int)CommRecvCodeEOrderUC.commErrorOrder).ToString()))
+            else if (res.ServerErrorCode.Equals(((int)CommRecvCodeEOrderUC.commErrorOrder).ToString()))
             {   //応答値異常
-                CommonUtility.ShowErrorDialog(_culInfo, res.cfn, this);
+                CommonUtility.ShowErrorDialog(_culInfo, res.ServerMessage, this);
                 m_strOneClickPosition = string.Empty;
                 iRunningWS = false;
             }
             else
             {
-                if (!res.cfm.Equals(string.Empty))
+                if (!res.ServerErrorCode.Equals(string.Empty))
                 {
                     //CM0017 A communication or a system error in a system has occurred.
-                    CommonUtility.ShowMessage(new ResourceManager(typeof(CMMSG)).GetString("MC0017", _culInfo), null, res.cfn, this);
+                    CommonUtility.ShowMessage(new ResourceManager(typeof(CMMSG)).GetString("MC0017", _culInfo), null, res.ServerMessage, this);
                     m_strOneClickPosition = string.Empty;
                     iRunningWS = false;
                 }
@@ -476,15 +476,15 @@ namespace Penguin.Forms
 
         private void SendNewOrder()
         {
-            ip<InputOrder> orderParam = new ip<InputOrder>();
-            orderParam.cfp = new List<InputOrder>();
-            orderParam.cfp.Add(JsonData.CheckNewOrderTypeAndSetClientRate(this._newInputOrder));
+            OrderInFlight<InputOrder> orderParam = new OrderInFlight<InputOrder>();
+            orderParam.Orders = new List<InputOrder>();
+            orderParam.Orders.Add(JsonData.CheckNewOrderTypeAndSetClientRate(this._newInputOrder));
 
-            orderParam.cfq = new OrderResultWatcher(this, ShowOrder, ShowSuccessMessage);
+            orderParam.resultNotifier = new OrderResultWatcher(this, ShowOrder, ShowSuccessMessage);
 
             // MarkBusy is called on the UI thread before the worker starts. ShowOrder and
             // ShowSuccessMessage are the callbacks handed to OrderResultWatcher.
-            orderParam.cfq.MarkBusy();
+            orderParam.resultNotifier.MarkBusy();
 
             BackgroundWorker bgw = new BackgroundWorker();
             bgw.DoWork += bgwOrder_DoWork;
@@ -525,41 +525,41 @@ namespace Penguin.Forms
         {
             // Set on the worker thread. ShowOrder clears it again in its finally block.
             iRunningWS = true;
-            ip<InputOrder> param = e.Argument as ip<InputOrder>;
+            OrderInFlight<InputOrder> param = e.Argument as OrderInFlight<InputOrder>;
             string resultCode = string.Empty;
             string resultMess = string.Empty;
             string returnSenderID = string.Empty;
             // _dotenDealRate is written from the worker thread.
-            JsonData.SendOrder(param.cfp[0], out resultCode, out resultMess, out this._dotenDealRate, out returnSenderID);
-            param.cfm = resultCode;
-            param.cfn = resultMess;
-            param.cfo.Add(returnSenderID);
+            JsonData.SendOrder(param.Orders[0], out resultCode, out resultMess, out this._dotenDealRate, out returnSenderID);
+            param.ServerErrorCode = resultCode;
+            param.ServerMessage = resultMess;
+            param.TransactionID.Add(returnSenderID);
             e.Result = param;
         }
 
         private void bgwOrder_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            ip<InputOrder> res = e.Result as ip<InputOrder>;
+            OrderInFlight<InputOrder> res = e.Result as OrderInFlight<InputOrder>;
 
             // Success returns early, so Stop is reached only for non-success codes, including an
             // empty one.
-            if (res.cfm == ((int)CommRecvCode.Success).ToString())
+            if (res.ServerErrorCode == ((int)CommRecvCode.Success).ToString())
             {
                 //Pop up
-                res.cfq.Watch(res.cfo, 3000);
+                res.resultNotifier.Watch(res.TransactionID, 3000);
                 return;
             }
-            else if (res.cfm.Equals(((int)CommRecvCode.commErrorOrder).ToString()))
+            else if (res.ServerErrorCode.Equals(((int)CommRecvCode.commErrorOrder).ToString()))
             {
                 //応答値異常
-                CommonUtility.ShowErrorDialog(_culInfo, res.cfn, this);
+                CommonUtility.ShowErrorDialog(_culInfo, res.ServerMessage, this);
             }
-            else if (!string.IsNullOrEmpty(res.cfm))
+            else if (!string.IsNullOrEmpty(res.ServerErrorCode))
             {
                 //CM0017 A communication or a system error in a system has occurred.
-                CommonUtility.ShowMessage(new System.Resources.ResourceManager(typeof(OrderMessages)).GetString("MC0017", _culInfo), null, res.cfn, this);
+                CommonUtility.ShowMessage(new System.Resources.ResourceManager(typeof(OrderMessages)).GetString("MC0017", _culInfo), null, res.ServerMessage, this);
             }
-            res.cfq.Stop();
+            res.resultNotifier.Stop();
         }
 
         /// <summary>

@@ -862,19 +862,19 @@ namespace Penguin.Forms
 		
 		/// <summary>
 		/// Runs off the UI thread and reads only the first exit order's symbol code and side.
-		/// Results travel back in the ip argument, not through form fields.
+		/// Results travel back in the OrderInFlight argument, not through form fields.
 		/// </summary>
 		private void bgwAllCloseOrder_DoWork(object sender, DoWorkEventArgs e)
 		{
-			ip<ExitOrder> _retVal = e.Argument as ip<ExitOrder>;
+			OrderInFlight<ExitOrder> _retVal = e.Argument as OrderInFlight<ExitOrder>;
 			string _strErrorCode = string.Empty;
 			string _strErrorMessage = string.Empty;
 			string _pkNo = string.Empty;
 			List<string> counters = new List<string>();
 			JsonData.PCAPIAllExit(m_LstExitOrder[0].InputOrderDtoOfFirst.SymbolCode, m_LstExitOrder[0].InputOrderDtoOfFirst.Side, out _strErrorCode, out _strErrorMessage, out counters);
-			_retVal.cfm = _strErrorCode;
-			_retVal.cfn = _strErrorMessage;
-			_retVal.cfo = counters;
+			_retVal.ServerErrorCode = _strErrorCode;
+			_retVal.ServerMessage = _strErrorMessage;
+			_retVal.TransactionID = counters;
 			e.Result = _retVal;
 		}
 
@@ -885,24 +885,24 @@ namespace Penguin.Forms
 		/// </summary>
 		void bgwAllCloseOrder_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
-			ip<ExitOrder> _retVal = e.Result as ip<ExitOrder>;
-			if (_retVal.cfm == ApplicationErrorCode.API_ERROR_CODE_SUCCESS)
+			OrderInFlight<ExitOrder> _retVal = e.Result as OrderInFlight<ExitOrder>;
+			if (_retVal.ServerErrorCode == ApplicationErrorCode.API_ERROR_CODE_SUCCESS)
 			{
-				_retVal.cfq.Watch(_retVal.cfo, 3000);
+				_retVal.resultNotifier.Watch(_retVal.TransactionID, 3000);
 			}
 			else
 			{
-				if (_retVal.cfm.Equals("0"))
+				if (_retVal.ServerErrorCode.Equals("0"))
 				{
-					CommonUtility.ShowErrorDialog(_culInfo, _retVal.cfn, this);
+					CommonUtility.ShowErrorDialog(_culInfo, _retVal.ServerMessage, this);
 				}
-				else if (!string.IsNullOrEmpty(_retVal.cfm))
+				else if (!string.IsNullOrEmpty(_retVal.ServerErrorCode))
 				{
 					var orderMsg = new ResourceManager(typeof(Penguin.Languages.OrderMessages));
 					CommonUtility.ShowMessage(orderMsg.GetString("get_package_data_fail", _culInfo), null,
-						_retVal.cfn, this);
+						_retVal.ServerMessage, this);
 				}
-				_retVal.cfq.Stop();
+				_retVal.resultNotifier.Stop();
 			}
 			m_iRunningWS = false;
 		}
@@ -1691,10 +1691,10 @@ namespace Penguin.Forms
                             break;
                         }
                     }
-                    ip<ExitOrder> loopHandler = new ip<ExitOrder>();
-                    loopHandler.cfp = new List<ExitOrder>(m_LstExitOrder);
-                    loopHandler.cfq = new OrderResultWatcher(this, ShowOrder, ShowSuccessMessage);
-                    loopHandler.cfq.MarkBusy();
+                    OrderInFlight<ExitOrder> loopHandler = new OrderInFlight<ExitOrder>();
+                    loopHandler.Orders = new List<ExitOrder>(m_LstExitOrder);
+                    loopHandler.resultNotifier = new OrderResultWatcher(this, ShowOrder, ShowSuccessMessage);
+                    loopHandler.resultNotifier.MarkBusy();
                     BackgroundWorker bgwAllCloseOrder = new BackgroundWorker();
                     bgwAllCloseOrder.DoWork += new DoWorkEventHandler(bgwAllCloseOrder_DoWork);
                     

@@ -1137,29 +1137,29 @@ namespace Penguin.Forms
             {
                 this.Owner.Activate();
             }
-            ip<InputOrder> mwParas = new ip<InputOrder>();
+            OrderInFlight<InputOrder> mwParas = new OrderInFlight<InputOrder>();
             List<OrderData> lstOrderData = GetListOrderData();
-            mwParas.cfp = new List<InputOrder>();
+            mwParas.Orders = new List<InputOrder>();
             for (int i = 0; i < lstOrderData.Count; i++)
             {
-                mwParas.cfp.Add(GetInuputOrderData(lstOrderData[i]));
+                mwParas.Orders.Add(GetInuputOrderData(lstOrderData[i]));
             }
 
             // Combine specified time send data into one order.
             if (OrderMethod == Common.HRSFX060000_NORMAL || OrderMethod == Common.HRSFX060000_NORMALSPECIFIEDTIME
-                || (OrderMethod == Common.HRSFX060000_STREAMMING && mwParas.cfp.Count == 1))
+                || (OrderMethod == Common.HRSFX060000_STREAMMING && mwParas.Orders.Count == 1))
             {
-                mwParas.cfp[0] = OrderHelper.ConvertSpecifiedTimeSendDataToNormal(mwParas.cfp[0]);
+                mwParas.Orders[0] = OrderHelper.ConvertSpecifiedTimeSendDataToNormal(mwParas.Orders[0]);
             }
             else
             {
-                mwParas.cfp = OrderHelper.ConvertSpecifiedTimeSendDataToIF(mwParas.cfp);
+                mwParas.Orders = OrderHelper.ConvertSpecifiedTimeSendDataToIF(mwParas.Orders);
             }
 
             // The progress and success callbacks are set up before the worker starts, so the reply
             // can be shown once the worker finishes.
-            mwParas.cfq = new OrderResultWatcher(this, new OrderResultWatcher.ReportHandler(ShowOrder), new OrderResultWatcher.AcceptedHandler(ShowSuccessMessage));
-            mwParas.cfq.MarkBusy();
+            mwParas.resultNotifier = new OrderResultWatcher(this, new OrderResultWatcher.ReportHandler(ShowOrder), new OrderResultWatcher.AcceptedHandler(ShowSuccessMessage));
+            mwParas.resultNotifier.MarkBusy();
 
             BackgroundWorker worker = new BackgroundWorker();
             worker.DoWork += bgwOrder_DoWork;
@@ -1175,7 +1175,7 @@ namespace Penguin.Forms
         /// <param name="e"></param>
         private void bgwOrder_DoWork(object sender, DoWorkEventArgs e)
         {
-            ip<InputOrder> mwParas = e.Argument as ip<InputOrder>;
+            OrderInFlight<InputOrder> mwParas = e.Argument as OrderInFlight<InputOrder>;
             string Err = string.Empty;
             string errMsg = string.Empty;
             string executionQty = string.Empty;
@@ -1185,20 +1185,20 @@ namespace Penguin.Forms
             // the worker thread and writes dRateAtOrder through the out parameter.
             if (OrderMethod == Common.HRSFX060000_NORMAL
                     || OrderMethod == Common.HRSFX060000_NORMALSPECIFIEDTIME
-                    || (OrderMethod == Common.HRSFX060000_STREAMMING && mwParas.cfp.Count == 1))
+                    || (OrderMethod == Common.HRSFX060000_STREAMMING && mwParas.Orders.Count == 1))
             {
                 // A single-request order only: the normal, specified-time or one-leg streaming
                 // case already combined by SendOrder.
-                OrderHelper.GetErrConditionFromInputOrder(mwParas.cfp[0], out Err, out errMsg, out dRateAtOrder, out executionQty);
+                OrderHelper.GetErrConditionFromInputOrder(mwParas.Orders[0], out Err, out errMsg, out dRateAtOrder, out executionQty);
             }
             else
             {
-                OrderHelper.GetErrConditionFromInputOrderIFDone_OCO(mwParas.cfp, out Err, out errMsg, out dRateAtOrder, out executionQty);
+                OrderHelper.GetErrConditionFromInputOrderIFDone_OCO(mwParas.Orders, out Err, out errMsg, out dRateAtOrder, out executionQty);
             }
 
-            mwParas.cfm = Err;
-            mwParas.cfn = errMsg;
-            mwParas.cfo.Add(executionQty);
+            mwParas.ServerErrorCode = Err;
+            mwParas.ServerMessage = errMsg;
+            mwParas.TransactionID.Add(executionQty);
 
             e.Result = mwParas;
         }
@@ -1206,20 +1206,20 @@ namespace Penguin.Forms
         private void bgwOrder_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // Check for errors
-            ip<InputOrder> mwParas = e.Result as ip<InputOrder>;
+            OrderInFlight<InputOrder> mwParas = e.Result as OrderInFlight<InputOrder>;
 
             // On success the order display keeps running and shows the result, waiting 3000. On
             // every error path it is ended.
-            if (mwParas.cfm == A000000.A000000_STRING)
+            if (mwParas.ServerErrorCode == A000000.A000000_STRING)
             {
                 // Process will be done here
-                mwParas.cfq.Watch(mwParas.cfo, 3000);
+                mwParas.resultNotifier.Watch(mwParas.TransactionID, 3000);
             }
             else
             {
-                if (mwParas.cfm.Equals(A000020.A000020_STRING))
+                if (mwParas.ServerErrorCode.Equals(A000020.A000020_STRING))
                 {
-                    CommonUtility.ShowErrorDialog(_culInfo, mwParas.cfn, this);
+                    CommonUtility.ShowErrorDialog(_culInfo, mwParas.ServerMessage, this);
                     if (streammingUserCtrl != null)
                         streammingUserCtrl.IsDraw = false;
                     if (!chbRemainOrder.Checked)
@@ -1227,7 +1227,7 @@ namespace Penguin.Forms
                         base.Show();
                     }
                 }
-                else if (mwParas.cfm.Equals(AP9333.AP9333_STRING))
+                else if (mwParas.ServerErrorCode.Equals(AP9333.AP9333_STRING))
                 {
                     // The spread error dialog is skipped once the user has asked not to see it
                     // again. The window still comes back either way.
@@ -1244,9 +1244,9 @@ namespace Penguin.Forms
                         base.Show();
                     }
                 }
-                else if (!string.IsNullOrEmpty(mwParas.cfm))
+                else if (!string.IsNullOrEmpty(mwParas.ServerErrorCode))
                 {
-                    CommonUtility.ShowMessage(new System.Resources.ResourceManager(typeof(Penguin.Languages.OrderMessages)).GetString("HRSFX060000_ID_4", _culInfo), null, mwParas.cfn, this);
+                    CommonUtility.ShowMessage(new System.Resources.ResourceManager(typeof(Penguin.Languages.OrderMessages)).GetString("HRSFX060000_ID_4", _culInfo), null, mwParas.ServerMessage, this);
                     if (streammingUserCtrl != null)
                         streammingUserCtrl.IsDraw = false;
                     if (!chbRemainOrder.Checked)
@@ -1254,7 +1254,7 @@ namespace Penguin.Forms
                         base.Show();
                     }
                 }
-                mwParas.cfq.Stop();
+                mwParas.resultNotifier.Stop();
             }
 
             // This undoes the switch GetListOrderData made for specified-time orders. It runs on

@@ -213,7 +213,7 @@ namespace Penguin.Forms
             {
                 return;
             }
-            ip<Penguin.Data.InputOrder> inputOrder = new ip<Penguin.Data.InputOrder>();
+            OrderInFlight<Penguin.Data.InputOrder> inputOrder = new OrderInFlight<Penguin.Data.InputOrder>();
             List<OrderData> orderData = GetOrderData();
             inputOrder.Orders = new List<Penguin.Data.InputOrder>();
             for (var i = 0; i < orderData.Count; i++)
@@ -249,7 +249,7 @@ namespace Penguin.Forms
         /// </summary>
         public void SendOrder(List<OrderData> lstOrderData)
         {
-            ip<Penguin.Data.InputOrder> inputOrder = new ip<Penguin.Data.InputOrder>();
+            OrderInFlight<Penguin.Data.InputOrder> inputOrder = new OrderInFlight<Penguin.Data.InputOrder>();
             inputOrder.Orders = new List<Penguin.Data.InputOrder>();
             inputOrder.OrderType = 0;
             for (var i = 0; i < lstOrderData.Count; i++)

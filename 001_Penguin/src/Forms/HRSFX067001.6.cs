@@ -81,7 +81,7 @@ namespace Penguin.Forms
 
         private void bgwOrder_DoWork(object sender, DoWorkEventArgs e)
         {
-            ip<InputOrder> input_order = e.Argument as ip<InputOrder>;
+            OrderInFlight<InputOrder> input_order = e.Argument as OrderInFlight<InputOrder>;
             string result = string.Empty;
             string message = string.Empty;
             string trade_session_id = string.Empty;
@@ -110,7 +110,7 @@ namespace Penguin.Forms
 
         private void bgwOrder_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            ip<InputOrder> input_order = e.Result as ip<InputOrder>;
+            OrderInFlight<InputOrder> input_order = e.Result as OrderInFlight<InputOrder>;
 
             // On success the handler returns early. The form then stays busy, and the cursor and
             // _isRunDeleteOrder are not reset here. The wait time passed to SetInputOrder depends

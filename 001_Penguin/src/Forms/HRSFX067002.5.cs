@@ -665,25 +665,25 @@ namespace Penguin.Forms
 		{
 			if (!this._isRunDeleteOrder)
 			{
-				ip<InputOrder> eventData = new ip<InputOrder>();
+				OrderInFlight<InputOrder> eventData = new OrderInFlight<InputOrder>();
 				List<OrderData> orderData = this.GetOrderData();
-				eventData.cfp = new List<InputOrder>();
+				eventData.Orders = new List<InputOrder>();
 				for (int i = 0; i < orderData.Count; i++)
 				{
-					eventData.cfp.Add(this.GetInuputOrderData(orderData[i]));
+					eventData.Orders.Add(this.GetInuputOrderData(orderData[i]));
 				}
-				if (eventData.cfp.Count == 1)
+				if (eventData.Orders.Count == 1)
 				{
-					eventData.cfp[0] = JsonData.CheckNewOrderTypeAndSetClientRate(eventData.cfp[0]);
+					eventData.Orders[0] = JsonData.CheckNewOrderTypeAndSetClientRate(eventData.Orders[0]);
 				}
 				else
 				{
-					eventData.cfp = JsonData.MakeInputOrderDtoForIFD(eventData.cfp);
+					eventData.Orders = JsonData.MakeInputOrderDtoForIFD(eventData.Orders);
 				}
 				// The callback object is created and started before the worker runs, so that
 				// ShowOrder or ShowSuccessMessage can receive the result.
-				eventData.cfq = new OrderResultWatcher(this, new OrderResultWatcher.ReportHandler(this.ShowOrder), new OrderResultWatcher.AcceptedHandler(this.ShowSuccessMessage));
-				eventData.cfq.MarkBusy();
+				eventData.resultNotifier = new OrderResultWatcher(this, new OrderResultWatcher.ReportHandler(this.ShowOrder), new OrderResultWatcher.AcceptedHandler(this.ShowSuccessMessage));
+				eventData.resultNotifier.MarkBusy();
 				BackgroundWorker worker = new BackgroundWorker();
 				worker.DoWork += new DoWorkEventHandler(this.bgwOrder_DoWork);
 				worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.bgwOrder_RunWorkerCompleted);
@@ -697,31 +697,31 @@ namespace Penguin.Forms
 		/// </summary>
 		public void SendOrder(List<OrderData> lstOrderData)
 		{
-			ip<InputOrder> eventData = new ip<InputOrder>();
-			eventData.cfp = new List<InputOrder>();
-			eventData.cfl = 0;
+			OrderInFlight<InputOrder> eventData = new OrderInFlight<InputOrder>();
+			eventData.Orders = new List<InputOrder>();
+			eventData.HaveError = 0;
 			int num = 0;
 			while (true)
 			{
 				if (num >= lstOrderData.Count)
 				{
-					if (eventData.cfp.Count == 1)
+					if (eventData.Orders.Count == 1)
 					{
-						eventData.cfp[0] = JsonData.CheckNewOrderTypeAndSetClientRate(eventData.cfp[0]);
+						eventData.Orders[0] = JsonData.CheckNewOrderTypeAndSetClientRate(eventData.Orders[0]);
 					}
 					else
 					{
-						eventData.cfp = JsonData.MakeInputOrderDtoForIFD(eventData.cfp);
+						eventData.Orders = JsonData.MakeInputOrderDtoForIFD(eventData.Orders);
 					}
-					eventData.cfq = new OrderResultWatcher(this, new OrderResultWatcher.ReportHandler(this.ShowOrder), new OrderResultWatcher.AcceptedHandler(this.ShowSuccessMessage));
-					eventData.cfq.MarkBusy();
+					eventData.resultNotifier = new OrderResultWatcher(this, new OrderResultWatcher.ReportHandler(this.ShowOrder), new OrderResultWatcher.AcceptedHandler(this.ShowSuccessMessage));
+					eventData.resultNotifier.MarkBusy();
 					BackgroundWorker worker = new BackgroundWorker();
 					worker.DoWork += new DoWorkEventHandler(this.bgwOrder_DoWork);
 					worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.bgwOrder_RunWorkerCompleted);
 					worker.RunWorkerAsync(eventData);
 					break;
 				}
-				eventData.cfp.Add(this.GetInuputOrderData(lstOrderData[num]));
+				eventData.Orders.Add(this.GetInuputOrderData(lstOrderData[num]));
 				num++;
 			}
 		}

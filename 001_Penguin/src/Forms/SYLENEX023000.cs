@@ -859,12 +859,12 @@ namespace Penguin.Forms
                 // cached position data, so the data is read while the position is still listed.
                 _newInputOrder = CreateInputOrder(strPositionID);
 
-                ip<ExitOrder> parameters = new ip<ExitOrder>();
+                OrderInFlight<ExitOrder> parameters = new OrderInFlight<ExitOrder>();
                 parameters.Orders = JsonData.ReChangeExitOrderType(lstExitOrders);
                 // ShowOrder and ShowSuccessMessage are the callbacks for the order result; the
                 // instance id is set so the result can be matched to this request.
-                parameters.cfq = new OrderResultWatcher(this, ShowOrder, ShowSuccessMessage);
-                parameters.cfq.MarkBusy();
+                parameters.resultNotifier = new OrderResultWatcher(this, ShowOrder, ShowSuccessMessage);
+                parameters.resultNotifier.MarkBusy();
 
                 BackgroundWorker worker = new BackgroundWorker();
                 worker.DoWork += new DoWorkEventHandler(bgwCloseOrder_DoWork);

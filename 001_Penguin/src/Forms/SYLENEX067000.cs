@@ -470,33 +470,33 @@ namespace Penguin.Forms
             // completion path in this file clears the flag again.
             if (_isRunDeleteOrder) return;
 
-            ip<InputOrder> input = new ip<InputOrder>();
+            OrderInFlight<InputOrder> input = new OrderInFlight<InputOrder>();
 
             List<OrderData> list = GetOrderData();
 
-            input.cfp = new List<InputOrder>();
+            input.Orders = new List<InputOrder>();
 
             for (int i = 0; i < list.Count; i++)
             {
-                input.cfp.Add(GetInuputOrderData(list[i]));
+                input.Orders.Add(GetInuputOrderData(list[i]));
             }
 
             // A one-element list is sent as a normal order and a longer list as a composite set.
             // Both branches replace the inputs with the values returned by the call, so the
             // returned objects are what gets sent.
-            if (input.cfp.Count == 1)
+            if (input.Orders.Count == 1)
             {
-                input.cfp[0] = JsonData.CheckNewOrderTypeAndSetClientRate(input.cfp[0]);
+                input.Orders[0] = JsonData.CheckNewOrderTypeAndSetClientRate(input.Orders[0]);
             }
             else
             {
-                input.cfp = JsonData.MakeInputOrderDtoForIFD(input.cfp);
+                input.Orders = JsonData.MakeInputOrderDtoForIFD(input.Orders);
             }
 
             // The callbacks are created before the worker starts, so they exist by the time
             // RunWorkerCompleted reads them.
-            input.cfq = new OrderResultWatcher(this, new OrderResultWatcher.ReportHandler(ShowOrder), new OrderResultWatcher.AcceptedHandler(ShowSuccessMessage));
-            input.cfq.MarkBusy();
+            input.resultNotifier = new OrderResultWatcher(this, new OrderResultWatcher.ReportHandler(ShowOrder), new OrderResultWatcher.AcceptedHandler(ShowSuccessMessage));
+            input.resultNotifier.MarkBusy();
 
             BackgroundWorker worker = new BackgroundWorker();
             worker.DoWork += new DoWorkEventHandler(bgwOrder_DoWork);
@@ -511,25 +511,25 @@ namespace Penguin.Forms
         /// </summary>
         public void SendOrder(List<OrderData> lstOrderData)
         {
-            ip<InputOrder> input = new ip<InputOrder>();
-            input.cfp = new List<InputOrder>();
+            OrderInFlight<InputOrder> input = new OrderInFlight<InputOrder>();
+            input.Orders = new List<InputOrder>();
             // Sets the value explicitly to 0, which makes a connection failure use the 30-second
             // retry path.
-            input.cfl = 0;
+            input.HaveError = 0;
             for (int i = 0; i < lstOrderData.Count; i++)
             {
-                input.cfp.Add(GetInuputOrderData(lstOrderData[i]));
+                input.Orders.Add(GetInuputOrderData(lstOrderData[i]));
             }
-            if (input.cfp.Count == 1)
+            if (input.Orders.Count == 1)
             {
-                input.cfp[0] = JsonData.CheckNewOrderTypeAndSetClientRate(input.cfp[0]);
+                input.Orders[0] = JsonData.CheckNewOrderTypeAndSetClientRate(input.Orders[0]);
             }
             else
             {
-                input.cfp = JsonData.MakeInputOrderDtoForIFD(input.cfp);
+                input.Orders = JsonData.MakeInputOrderDtoForIFD(input.Orders);
             }
-            input.cfq = new OrderResultWatcher(this, new OrderResultWatcher.ReportHandler(ShowOrder), new OrderResultWatcher.AcceptedHandler(ShowSuccessMessage));
-            input.cfq.MarkBusy();
+            input.resultNotifier = new OrderResultWatcher(this, new OrderResultWatcher.ReportHandler(ShowOrder), new OrderResultWatcher.AcceptedHandler(ShowSuccessMessage));
+            input.resultNotifier.MarkBusy();
 
             BackgroundWorker worker = new BackgroundWorker();
             worker.DoWork += new DoWorkEventHandler(bgwOrder_DoWork);
@@ -539,7 +539,7 @@ namespace Penguin.Forms
 
         private void bgwOrder_DoWork(object sender, DoWorkEventArgs e)
         {
-            ip<InputOrder> input = e.Argument as ip<InputOrder>;
+            OrderInFlight<InputOrder> input = e.Argument as OrderInFlight<InputOrder>;
             string exceptionName = string.Empty;
 
             string exceptionMessage = string.Empty;
@@ -548,23 +548,23 @@ namespace Penguin.Forms
             // A single leg goes through the single-order call and is logged as a normal order. Two
             // or three legs go through the composite call and are logged as a composite order.
             // This mirrors the split in SendOrder, so the two checks must stay in step.
-            if (input.cfp.Count == 1)
+            if (input.Orders.Count == 1)
             {
-                JsonData.SendOrder(input.cfp[0], out exceptionName, out exceptionMessage, out dRateAtOrder, out orderNumber);
+                JsonData.SendOrder(input.Orders[0], out exceptionName, out exceptionMessage, out dRateAtOrder, out orderNumber);
                 //Log parameter
-                ExportLogParameter(input.cfp, true);
+                ExportLogParameter(input.Orders, true);
             }
             else
             {
-                JsonData.SendOrder(input.cfp, out exceptionName, out exceptionMessage, out dRateAtOrder, out orderNumber);
-                ExportLogParameter(input.cfp, false);
+                JsonData.SendOrder(input.Orders, out exceptionName, out exceptionMessage, out dRateAtOrder, out orderNumber);
+                ExportLogParameter(input.Orders, false);
             }
 
-            input.cfm = exceptionName;
-            input.cfn = exceptionMessage;
+            input.ServerErrorCode = exceptionName;
+            input.ServerMessage = exceptionMessage;
             // Only one order number comes back, even for a two- or three-leg set. It is appended
             // to a list that RunWorkerCompleted passes on for a retry.
-            input.cfo.Add(orderNumber);
+            input.TransactionID.Add(orderNumber);
             e.Result = input;
         }
         private void ExportLogParameter(List<InputOrder> lstExport, bool isNormal)
@@ -626,29 +626,29 @@ namespace Penguin.Forms
         /// </summary>
         private void bgwOrder_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            ip<InputOrder> input = e.Result as ip<InputOrder>;
-            if (input.cfm == ConAPP.s_ConExceptionName)
+            OrderInFlight<InputOrder> input = e.Result as OrderInFlight<InputOrder>;
+            if (input.ServerErrorCode == ConAPP.s_ConExceptionName)
             {
                 // A value of 0 here marks a send from either SendOrder overload, because both
                 // leave it at 0. That path resets the retry state and waits 30000 ms. Any other
                 // value waits only 3000 ms.
-                if (input.cfl == 0)
+                if (input.HaveError == 0)
                 {
                     // Show Retry Screen
-                    input.cfq.Watch(input.cfo, 30000);
+                    input.resultNotifier.Watch(input.TransactionID, 30000);
                 }
                 else
                 {
-                    input.cfq.Watch(input.cfo, 3000);
+                    input.resultNotifier.Watch(input.TransactionID, 3000);
                 }
                 return;
             }
-            else if (input.cfm.Equals(ConAPP.s_ConRateBoardSpreadText))
+            else if (input.ServerErrorCode.Equals(ConAPP.s_ConRateBoardSpreadText))
             {
-                CommonUtility.ShowErrorDialog(_culInfo, input.cfn, this);
+                CommonUtility.ShowErrorDialog(_culInfo, input.ServerMessage, this);
                 if (ctr_Streaming != null) ctr_Streaming.IsDraw = false;
             }
-            else if (input.cfm.Equals(ConAPP.s_SpreadError))
+            else if (input.ServerErrorCode.Equals(ConAPP.s_SpreadError))
             {
                 if (PenguinApplicationSetting.Instance().AppSetting.ShowSpreadErrorSetting != true)
                 {
@@ -657,13 +657,13 @@ namespace Penguin.Forms
                 }
                 if (ctr_Streaming != null) ctr_Streaming.IsDraw = false;
             }
-            else if (!string.IsNullOrEmpty(input.cfm))
+            else if (!string.IsNullOrEmpty(input.ServerErrorCode))
             {
-                CommonUtility.ShowMessage(new ResourceManager(typeof(OrderMessages)).GetString("W_ORD_0349", _culInfo), null, input.cfn, this);
+                CommonUtility.ShowMessage(new ResourceManager(typeof(OrderMessages)).GetString("W_ORD_0349", _culInfo), null, input.ServerMessage, this);
                 if (ctr_Streaming != null) ctr_Streaming.IsDraw = false;
             }
             _isRunDeleteOrder = false;
-            input.cfq.Stop(); //close order_processing window, if any
+            input.resultNotifier.Stop(); //close order_processing window, if any
         }
 
         /// <summary>

@@ -577,7 +577,7 @@ namespace Penguin.Forms
         {
             // Runs on a worker thread; it must not touch controls, and hands all results back
             // through e.Result.
-            ip<InputOrder> orderParam = e.Argument as ip<InputOrder>;
+            OrderInFlight<InputOrder> orderParam = e.Argument as OrderInFlight<InputOrder>;
 
             string strErorCode = string.Empty;
             string strMessage = string.Empty;
@@ -660,7 +660,7 @@ namespace Penguin.Forms
         private void bgwOrder_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // Show message order result
-            ip<InputOrder> orderParam = e.Result as ip<InputOrder>;
+            OrderInFlight<InputOrder> orderParam = e.Result as OrderInFlight<InputOrder>;
             // On success the method returns before UnlockControl, so controls stay locked on that
             // path.
             if (orderParam.ServerErrorCode == ApplicationErrorCode.API_ERROR_CODE_SUCCESS)
