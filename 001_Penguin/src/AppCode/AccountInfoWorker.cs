@@ -427,7 +427,7 @@ namespace Penguin.AppCode
             profitLossSummarySearchConditionDto.symbolCode = "";
             profitLossSummarySearchConditionDto.cashFlowType = "";
             profitLossSummarySearchConditionDto.cashFlowDivision = "";
-            DateTime serverDate = fn.afh(Penguin.Data.Login.LoginInstance().ServerDatetime, 1);
+            DateTime serverDate = DateTexts.Parse(Penguin.Data.Login.LoginInstance().ServerDatetime, 1);
             // Stays empty unless IsStartFromSummerTime is set. Otherwise it is a 6:00 or 7:00 day
             // start, chosen by the same flag as the day-start hour below.
             string timeSuffix = "";
@@ -466,7 +466,7 @@ namespace Penguin.AppCode
             // not null.
             if (Penguin.Data.Login.LoginInstance().BusinessDays != null && !string.IsNullOrEmpty(Penguin.Data.Login.LoginInstance().BusinessDays[0]) && !string.IsNullOrEmpty(Penguin.Data.Login.LoginInstance().BusinessDays[1]))
             {
-                DateTime businessDay = fn.afh(Penguin.Data.Login.LoginInstance().BusinessDays[0], 2);
+                DateTime businessDay = DateTexts.Parse(Penguin.Data.Login.LoginInstance().BusinessDays[0], 2);
                 // When the server date is before the first business day, the start is taken from
                 // the server date. Otherwise it is the business day itself.
                 if (DateTime.Compare(serverDate, businessDay) < 0)

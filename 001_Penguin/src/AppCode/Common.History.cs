@@ -81,7 +81,7 @@ namespace Penguin.AppCode
             {
                 return string.Empty;
             }
-            return fn.afq(serverDateTime, "yyyy/MM/dd HH:mm:ss");
+            return DateTexts.FormatDateTime(serverDateTime, "yyyy/MM/dd HH:mm:ss");
         }
 
         /// <summary>
@@ -94,7 +94,7 @@ namespace Penguin.AppCode
             {
                 return string.Empty;
             }
-            return fn.afj(serverDateTime).AddHours(int.Parse(offsetHours, CultureInfo.InvariantCulture)).ToString("yyyy/MM/dd HH:mm", fn.afg);
+            return DateTexts.ParseDateTime(serverDateTime).AddHours(int.Parse(offsetHours, CultureInfo.InvariantCulture)).ToString("yyyy/MM/dd HH:mm", DateTexts.Culture);
         }
 
         /// <summary>
@@ -104,7 +104,7 @@ namespace Penguin.AppCode
         public static string CutOff21hours(DateTime time)
         {
             DateTime day = time.Hour >= 21 ? time.Date : time.Date.AddDays(-1);
-            return day.ToString("yyyy-MM-dd", fn.afg);
+            return day.ToString("yyyy-MM-dd", DateTexts.Culture);
         }
 
         /// <summary>

@@ -26,7 +26,7 @@ namespace Penguin.AppCode
             {
                 return string.Empty;
             }
-            return serverDate.Trim().Length > 10 ? fn.afq(serverDate, "yyyy/MM/dd HH:mm:ss") : fn.afm(serverDate, 2, "yyyy/MM/dd");
+            return serverDate.Trim().Length > 10 ? DateTexts.FormatDateTime(serverDate, "yyyy/MM/dd HH:mm:ss") : DateTexts.Format(serverDate, 2, "yyyy/MM/dd");
         }
 
         /// <summary>

@@ -22,7 +22,7 @@ namespace Penguin.AppCode
             string format = (timeOnly ? "HH:mm" : "yyyy/MM/dd HH:mm") + (withSecond == "true" ? ":ss" : string.Empty);
             try
             {
-                return fn.afq(time, format);
+                return DateTexts.FormatDateTime(time, format);
             }
             catch (FormatException)
             {

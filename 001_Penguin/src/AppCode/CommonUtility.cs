@@ -1229,7 +1229,7 @@ namespace Penguin.AppCode
             try
             {
                 // Any decryption failure comes back as an empty string, the same as empty input.
-                result = fn.afq(value, js.bta(289262));
+                result = DateTexts.FormatDateTime(value, js.bta(289262));
             }
             catch (Exception)
             {
@@ -1393,7 +1393,7 @@ namespace Penguin.AppCode
 
             try
             {
-                result = fn.afq(value, hexKey);
+                result = DateTexts.FormatDateTime(value, hexKey);
             }
             catch (Exception)
             {
@@ -2516,8 +2516,8 @@ namespace Penguin.AppCode
                     to = DateTime.Now.Year + js.bta(301771) + DateTime.Now.ToString(js.bta(302688)) + js.bta(301771) + DateTime.DaysInMonth(DateTime.Now.Year, DateTime.Now.Month) + js.bta(302673);
                     break;
                 case 2:
-                    from = fn.afp(DateTime.Now) + js.bta(302685);
-                    to = fn.afp(DateTime.Now) + js.bta(302673);
+                    from = DateTexts.FormatDay(DateTime.Now) + js.bta(302685);
+                    to = DateTexts.FormatDay(DateTime.Now) + js.bta(302673);
                     break;
                 case 3:
                     // Each boundary gets the offset that applies on its own date. A range that

@@ -8,11 +8,11 @@ namespace Penguin.AppCode
     public static class StringExtensions
     {
         /// <summary>
-        /// A server date text shown in the given format; kind 2 reads the date alone (see fn.afh).
+        /// A server date text shown in the given format; kind 2 reads the date alone (see DateTexts.Parse).
         /// </summary>
         public static string ToDateTime(this string text, int kind, string format)
         {
-            return fn.afm(text, kind, format);
+            return DateTexts.Format(text, kind, format);
         }
 
         /// <summary>
@@ -20,7 +20,7 @@ namespace Penguin.AppCode
         /// </summary>
         public static string ToDateTime(this string text, string format)
         {
-            return fn.afm(text, 0, format);
+            return DateTexts.Format(text, 0, format);
         }
 
         /// <summary>
@@ -75,7 +75,7 @@ namespace Penguin.AppCode
         /// </summary>
         public static System.DateTime GetServerDateTime(this string text)
         {
-            return fn.afj(text);
+            return DateTexts.ParseDateTime(text);
         }
 
         /// <summary>
@@ -92,7 +92,7 @@ namespace Penguin.AppCode
         /// </summary>
         public static string ToConvertDateTimeFullString(this string text, string timePart)
         {
-            return fn.afq(text, timePart == "Hm" ? "yyyy/MM/dd HH:mm" : "yyyy/MM/dd HH:mm:ss");
+            return DateTexts.FormatDateTime(text, timePart == "Hm" ? "yyyy/MM/dd HH:mm" : "yyyy/MM/dd HH:mm:ss");
         }
     }
 }

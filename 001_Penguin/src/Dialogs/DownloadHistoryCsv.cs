@@ -379,7 +379,7 @@ namespace Penguin.Dialogs
                 dateTimeToTime.CustomFormat = "HH:mm:ss";
                 // If the reference date is earlier than the lower bound, both pickers are pinned
                 // to that single date so that MinDate never exceeds MaxDate.
-                if (dtServerDate < DateTime.Parse("1/1/2008", fn.afg))
+                if (dtServerDate < DateTime.Parse("1/1/2008", DateTexts.Culture))
                 {
                     dateTimeFromDate.MinDate = dtServerDate;
                     dateTimeFromDate.MaxDate = dtServerDate;
@@ -389,18 +389,18 @@ namespace Penguin.Dialogs
                 }
                 else
                 {
-                    dateTimeFromDate.MinDate = DateTime.Parse("1/1/2008", fn.afg);
+                    dateTimeFromDate.MinDate = DateTime.Parse("1/1/2008", DateTexts.Culture);
                     dateTimeFromDate.MaxDate = dtServerDate;
                     dateTimeFromDate.SelectedDayValue = dtServerDate;
 
-                    dateTimeToDate.MinDate = DateTime.Parse("1/1/2008", fn.afg);
+                    dateTimeToDate.MinDate = DateTime.Parse("1/1/2008", DateTexts.Culture);
                     dateTimeToDate.MaxDate = dtServerDate;
                     dateTimeToDate.SelectedDayValue = dtServerDate;
                 }
 
 
-                dateTimeFromTime.Value = DateTime.Parse("00:00:00", fn.afg);
-                dateTimeToTime.Value = DateTime.Parse("23:59:59", fn.afg);
+                dateTimeFromTime.Value = DateTime.Parse("00:00:00", DateTexts.Culture);
+                dateTimeToTime.Value = DateTime.Parse("23:59:59", DateTexts.Culture);
 
 
                 dateTimeFromDate.setEnableWeekend(true);
@@ -413,15 +413,15 @@ namespace Penguin.Dialogs
                 // Seed format is "0,0,0,<from>,<to>" (the three combos on "all"), with each date-time
                 // written as date, a space, then HH:mm:ss.
                 strChosenConditionDealingHistory = "0,0,0,"                                                                           +
-                    fn.afp(dateTimeFromDate.SelectedDayValue)          + " "                                   + 
+                    DateTexts.FormatDay(dateTimeFromDate.SelectedDayValue)          + " "                                   + 
                     dateTimeFromTime.Value.ToString("HH:mm:ss").Split(new char[] { ' ' })[0] + ","                                    + 
-                    fn.afp(dateTimeToDate.SelectedDayValue)            + " "                                   + 
+                    DateTexts.FormatDay(dateTimeToDate.SelectedDayValue)            + " "                                   + 
                     dateTimeToTime.Value.ToString("HH:mm:ss").Split(new char[] { ' ' })[0];
 
                 strChosenConditionOrderHistory = "0,0,0,"                                                                         +
-                    fn.afp(dateTimeFromDate.SelectedDayValue)        + " "                                     +
+                    DateTexts.FormatDay(dateTimeFromDate.SelectedDayValue)        + " "                                     +
                     dateTimeFromTime.Value.ToString("HH:mm:ss").Split(new char[] { ' ' })[0] + ","                                    +
-                    fn.afp(dateTimeToDate.SelectedDayValue)          + " "                                     +
+                    DateTexts.FormatDay(dateTimeToDate.SelectedDayValue)          + " "                                     +
                     dateTimeToTime.Value.ToString("HH:mm:ss").Split(new char[] { ' ' })[0];
             }
                 #region Catch
@@ -535,9 +535,9 @@ namespace Penguin.Dialogs
                     strChosenConditionDealingHistory = cboCurrencyPair.SelectedIndex.ToString() + "," +
                                                    cboDealType.SelectedIndex.ToString() + "," +
                                                    cboSellBuyType.SelectedIndex.ToString() + "," +
-                                                   fn.afp(dateTimeFromDate.SelectedDayValue) + " " +
+                                                   DateTexts.FormatDay(dateTimeFromDate.SelectedDayValue) + " " +
                                                    dateTimeFromTime.Value.ToString("HH:mm:ss").Split(new char[] { ' ' })[0] + "," +
-                                                   fn.afp(dateTimeToDate.SelectedDayValue) + " " +
+                                                   DateTexts.FormatDay(dateTimeToDate.SelectedDayValue) + " " +
                                                    dateTimeToTime.Value.ToString("HH:mm:ss").Split(new char[] { ' ' })[0];
                 }
                 else if (iSearchHistoryType == FORM_ORDER_HISTORY_VALUE)
@@ -545,9 +545,9 @@ namespace Penguin.Dialogs
                     strChosenConditionOrderHistory = cboCurrencyPair.SelectedIndex.ToString() + "," +
                                                    cboDealType.SelectedIndex.ToString() + "," +
                                                    cboSellBuyType.SelectedIndex.ToString() + "," +
-                                                   fn.afp(dateTimeFromDate.SelectedDayValue) + " " +
+                                                   DateTexts.FormatDay(dateTimeFromDate.SelectedDayValue) + " " +
                                                    dateTimeFromTime.Value.ToString("HH:mm:ss").Split(new char[] { ' ' })[0] + "," +
-                                                   fn.afp(dateTimeToDate.SelectedDayValue) + " " +
+                                                   DateTexts.FormatDay(dateTimeToDate.SelectedDayValue) + " " +
                                                    dateTimeToTime.Value.ToString("HH:mm:ss").Split(new char[] { ' ' })[0];
 
                 }
@@ -591,10 +591,10 @@ namespace Penguin.Dialogs
                         // time picker.
                         if (dealingHistoryCondition.Length > 4)
                         {
-                            dateTimeFromDate.SelectedDayValue = fn.afj(dealingHistoryCondition[3]);
-                            dateTimeFromTime.Value = fn.afj(dealingHistoryCondition[3]);
-                            dateTimeToDate.SelectedDayValue = fn.afj(dealingHistoryCondition[4]);
-                            dateTimeToTime.Value = fn.afj(dealingHistoryCondition[4]);
+                            dateTimeFromDate.SelectedDayValue = DateTexts.ParseDateTime(dealingHistoryCondition[3]);
+                            dateTimeFromTime.Value = DateTexts.ParseDateTime(dealingHistoryCondition[3]);
+                            dateTimeToDate.SelectedDayValue = DateTexts.ParseDateTime(dealingHistoryCondition[4]);
+                            dateTimeToTime.Value = DateTexts.ParseDateTime(dealingHistoryCondition[4]);
                         }
 
                     }
@@ -611,10 +611,10 @@ namespace Penguin.Dialogs
                         cboSellBuyType.SelectedIndex = int.Parse(dealingHistoryCondition[2]);
                         if (dealingHistoryCondition.Length > 4)
                         {
-                            dateTimeFromDate.SelectedDayValue = fn.afj(dealingHistoryCondition[3]);
-                            dateTimeFromTime.Value = fn.afj(dealingHistoryCondition[3]);
-                            dateTimeToDate.SelectedDayValue = fn.afj(dealingHistoryCondition[4]);
-                            dateTimeToTime.Value = fn.afj(dealingHistoryCondition[4]);
+                            dateTimeFromDate.SelectedDayValue = DateTexts.ParseDateTime(dealingHistoryCondition[3]);
+                            dateTimeFromTime.Value = DateTexts.ParseDateTime(dealingHistoryCondition[3]);
+                            dateTimeToDate.SelectedDayValue = DateTexts.ParseDateTime(dealingHistoryCondition[4]);
+                            dateTimeToTime.Value = DateTexts.ParseDateTime(dealingHistoryCondition[4]);
                         }
 
                     }
@@ -641,10 +641,10 @@ namespace Penguin.Dialogs
                         cboSellBuyType.SelectedIndex = int.Parse(orderHistoryCondition[2]);
                         if (orderHistoryCondition.Length > 4)
                         {
-                            dateTimeFromDate.SelectedDayValue = fn.afj(orderHistoryCondition[3]);
-                            dateTimeFromTime.Value = fn.afj(orderHistoryCondition[3]);
-                            dateTimeToDate.SelectedDayValue = fn.afj(orderHistoryCondition[4]);
-                            dateTimeToTime.Value = fn.afj(orderHistoryCondition[4]);
+                            dateTimeFromDate.SelectedDayValue = DateTexts.ParseDateTime(orderHistoryCondition[3]);
+                            dateTimeFromTime.Value = DateTexts.ParseDateTime(orderHistoryCondition[3]);
+                            dateTimeToDate.SelectedDayValue = DateTexts.ParseDateTime(orderHistoryCondition[4]);
+                            dateTimeToTime.Value = DateTexts.ParseDateTime(orderHistoryCondition[4]);
                         }
 
                     }
@@ -762,11 +762,11 @@ namespace Penguin.Dialogs
             SearchHistoryParas service_param = new SearchHistoryParas();
             service_param.Duration = cboDuration.SelectedText;
             service_param.Duration_Code = cboDuration.SelectedValue.ToString();
-            // Format: the day from fn.afp, a space, then HH:mm:ss. Split('
+            // Format: the day from DateTexts.FormatDay, a space, then HH:mm:ss. Split('
             // ')[0] keeps only the first space-separated token of the time text.
-            service_param.DateTimeFrom = fn.afp(dateTimeFromDate.SelectedDayValue) + " " +
+            service_param.DateTimeFrom = DateTexts.FormatDay(dateTimeFromDate.SelectedDayValue) + " " +
                 dateTimeFromTime.Value.ToString("HH:mm:ss").Split(new char[] { ' ' })[0];
-            service_param.DateTimeTo = fn.afp(dateTimeToDate.SelectedDayValue) + " " +
+            service_param.DateTimeTo = DateTexts.FormatDay(dateTimeToDate.SelectedDayValue) + " " +
                 dateTimeToTime.Value.ToString("HH:mm:ss").Split(new char[] { ' ' })[0];
             //FORM_DEALING_HISTORY_VALUE
             if (int.Parse(cboSearchHistory.SelectedValue.ToString()) == FORM_DEALING_HISTORY_VALUE)
@@ -803,13 +803,13 @@ namespace Penguin.Dialogs
             // done here.
             if (dateTimeFromDate.Enabled == true)
             {
-                string dtstrFrom = dateTimeFromDate.SelectedDayValue.ToString("yyyy/MM/dd", fn.afg) + " " +
+                string dtstrFrom = dateTimeFromDate.SelectedDayValue.ToString("yyyy/MM/dd", DateTexts.Culture) + " " +
                     dateTimeFromTime.Value.ToString("HH:mm:ss").Split(new char[] { ' ' })[0];
-                string dtstrTo = dateTimeToDate.SelectedDayValue.ToString("yyyy/MM/dd", fn.afg) + " " +
+                string dtstrTo = dateTimeToDate.SelectedDayValue.ToString("yyyy/MM/dd", DateTexts.Culture) + " " +
                     dateTimeToTime.Value.ToString("HH:mm:ss").Split(new char[] { ' ' })[0];
                 // The strings are re-parsed with the trade-server culture so that the comparison
                 // is of date-times rather than text. A from value equal to to is accepted.
-                if (DateTime.Parse(dtstrFrom, fn.afg).CompareTo(DateTime.Parse(dtstrTo, fn.afg)) > 0)
+                if (DateTime.Parse(dtstrFrom, DateTexts.Culture).CompareTo(DateTime.Parse(dtstrTo, DateTexts.Culture)) > 0)
                 {
                     CommonUtility.ShowMessage(rm.GetString("SYLENEX050201_InvalidDate_Text1", _culInfo), "Error", rm.GetString("SYLENEX050201_InvalidDate_Text2", _culInfo), this);
                     return null;

@@ -391,7 +391,7 @@ namespace Penguin.Dialogs
                     {
                         DataRow dr = dt.NewRow();
                         dr[js.bta(167246)] = srss.SpecifiedRateSettingDtos[i].mailAddress;
-                        dr[js.bta(164387)] = fn.afq(srss.SpecifiedRateSettingDtos[i].registDateTime, js.bta(164361));
+                        dr[js.bta(164387)] = DateTexts.FormatDateTime(srss.SpecifiedRateSettingDtos[i].registDateTime, js.bta(164361));
                         dr[js.bta(164591)] = srss.SpecifiedRateSettingDtos[i].settingPrice;
                         dr[js.bta(164565)] = CurencyPairs.GetMasterCurrencyPair(srss.SpecifiedRateSettingDtos[i].symbolCode).SymbolText;
 

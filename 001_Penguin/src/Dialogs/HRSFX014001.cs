@@ -466,7 +466,7 @@ namespace Penguin.Dialogs
                 SpecifiedRateSettingDto _specifiedRateSetting = default(SpecifiedRateSettingDto);
                 {
                     _specifiedRateSetting.mailAddress = cbbMailAdd.SelectedValue.ToString();
-                    _specifiedRateSetting.expireDate = fn.afp(dateTimePicker1.SelectedDayValue); ;
+                    _specifiedRateSetting.expireDate = DateTexts.FormatDay(dateTimePicker1.SelectedDayValue); ;
                     _specifiedRateSetting.triggerCondition = triggerCondition.ToString();
                     // Only codes 1 and 2 send the typed price. For the high and low triggers, the
                     // current bid of the selected pair is sent instead.

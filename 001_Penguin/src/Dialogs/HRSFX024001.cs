@@ -106,11 +106,11 @@ namespace Penguin.Dialogs
             string serverDatetime = Penguin.Data.Login.LoginInstance().ServerDatetime;
             if (!string.IsNullOrEmpty(serverDatetime))
             {
-                pkDateSpecified.MinDate = fn.afj(serverDatetime).Date;
+                pkDateSpecified.MinDate = DateTexts.ParseDateTime(serverDatetime).Date;
                 pkDateSpecified.MaxDate = pkDateSpecified.MinDate.AddDays(100);
                 pkDateSpecified.setEnableWeekend(true);
 
-                dtpRepeatEndDate.MinDate = fn.afj(serverDatetime).Date;
+                dtpRepeatEndDate.MinDate = DateTexts.ParseDateTime(serverDatetime).Date;
                 // The end-date picker's MaxDate is based on pkDateSpecified.MinDate; both MinDates
                 // come from the same server date.
                 dtpRepeatEndDate.MaxDate = pkDateSpecified.MinDate.AddDays(100);

@@ -309,7 +309,7 @@ namespace Penguin.Dialogs
             {
                 if (cashFlowHistorySearchService != null)
                 {
-                    label1.Text = fn.afr() + Const.HRSFX051020_current_separator + _current_info;
+                    label1.Text = DateTexts.Now() + Const.HRSFX051020_current_separator + _current_info;
                     this.comboBox1.Show();
                     this.comboBox1.Items.Clear();
 
@@ -365,7 +365,7 @@ namespace Penguin.Dialogs
                             // shows the N/A text instead.
                             if (cashFlowHistoryDtos[k].cashFlowAcceptDateTime != string.Empty)
                             {
-                                dr[_request_dateTime] = fn.afq(cashFlowHistoryDtos[k].cashFlowAcceptDateTime, Const.HRSFX051020_dateFormatD);
+                                dr[_request_dateTime] = DateTexts.FormatDateTime(cashFlowHistoryDtos[k].cashFlowAcceptDateTime, Const.HRSFX051020_dateFormatD);
                             }
 
                             if (cashFlowHistoryDtos[k].bookDepositAmount != string.Empty)
@@ -426,7 +426,7 @@ namespace Penguin.Dialogs
                 {
                     // Search failed: the selector shows a single disabled "N/A" item, and the
                     // existing table (already cleared) stays empty.
-                    label1.Text = fn.afr() + Const.HRSFX051020_current_separator + _current_info;
+                    label1.Text = DateTexts.Now() + Const.HRSFX051020_current_separator + _current_info;
                     this.comboBox1.Show();
                     this.comboBox1.Items.Clear();
                     string option = Const.HRSFX051020_N_A + _item;
@@ -1276,7 +1276,7 @@ namespace Penguin.Dialogs
         {
             // Changing page only updates the label and clears the selection. Rows are reloaded
             // only by a new search, which reads the chosen page index.
-            label1.Text = fn.afr() + Const.HRSFX051020_selection_separator + _current_info;
+            label1.Text = DateTexts.Now() + Const.HRSFX051020_selection_separator + _current_info;
 
             // clear datarow select
             this.ursDtViewCustom1.dataGridview.ClearSelection();

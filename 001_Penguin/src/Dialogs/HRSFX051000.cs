@@ -285,7 +285,7 @@ namespace Penguin.Dialogs
 				oneTimeUrlTradeReport.SessionId = PDBase.Instance().SessionId;
 				// The trade report date comes from SelectedDayObj, which is the day the user
 				// clicked on the calendar.
-				oneTimeUrlTradeReport.Date = fn.afp(this.pimMonthCalendar1.SelectedDayObj.Day);
+				oneTimeUrlTradeReport.Date = DateTexts.FormatDay(this.pimMonthCalendar1.SelectedDayObj.Day);
 				string data = oneTimeUrlTradeReport.ToJson(false);
 				HTTPResultObject hTTPResultObject = penguinHttpRequest.WebMethod(data, url);
 				this.strResultOneTime = hTTPResultObject.sCode;
@@ -404,7 +404,7 @@ namespace Penguin.Dialogs
 			for (int i = 0; i < this.ReportDays.Count; i++)
 			{
 				// Report days come in yyyyMMdd form, for example 20120831.
-				list.Add(fn.afi(this.ReportDays[i], "yyyyMMdd"));
+				list.Add(DateTexts.ParseExact(this.ReportDays[i], "yyyyMMdd"));
 			}
 			this.pimMonthCalendar1.ListDateShowPdfFile = list;
 		}

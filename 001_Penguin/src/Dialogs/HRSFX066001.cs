@@ -358,7 +358,7 @@ namespace Penguin.Dialogs
                     m_listCloseOrder[i].closedLOT,
                     CommonUtility.FormatPrice(CommonUtility.FormatTextBySymbol(m_listCloseOrder[i].dealtPrice, m_listCloseOrder[i].currencyPairText)),
                     m_listCloseOrder[i].tradeUnit,
-                    dealingDateTime.ToString(DEFINE.DEFAULT_DATETIME_INPUT_FORMAT_TO_SERVER, fn.afg));
+                    dealingDateTime.ToString(DEFINE.DEFAULT_DATETIME_INPUT_FORMAT_TO_SERVER, DateTexts.Culture));
 
             }
         }

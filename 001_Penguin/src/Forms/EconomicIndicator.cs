@@ -65,7 +65,7 @@ namespace Penguin.Forms
             dtDate.ApplyLanguage(_culInfo);
             dtDate.ApplyTheme(_theme);
             string serverDate = Login.LoginInstance().ServerDatetime;
-            dtDate.SelectedDayValue = string.IsNullOrEmpty(serverDate) ? DateTime.Today : fn.afj(serverDate).Date;
+            dtDate.SelectedDayValue = string.IsNullOrEmpty(serverDate) ? DateTime.Today : DateTexts.ParseDateTime(serverDate).Date;
             dtDate.setEnableWeekend(true);
         }
 
@@ -205,7 +205,7 @@ namespace Penguin.Forms
             service.EconomicCalendarType = economicSource.ToString();
             service.EconomicCalendarConditionDto = new EconomicCalendarConditionDto
             {
-                announceDate = fn.afp(dtDate.SelectedDayValue),
+                announceDate = DateTexts.FormatDay(dtDate.SelectedDayValue),
                 giCurrencyCode = "",
                 importance = "",
                 resultAnnounce = ""

@@ -618,11 +618,11 @@ namespace Penguin.Forms
         private void getDeltaTime()
         {
             // ServerDatetime holds year, month, day, hour, minute and second as numbers; the code
-            // split it on '.' only, while the server (and the other screens, through fn.afh) write
-            // "yyyy/MM/dd HH:mm:ss": fn.afh reads the numbers whatever separates them.
+            // split it on '.' only, while the server (and the other screens, through DateTexts.Parse) write
+            // "yyyy/MM/dd HH:mm:ss": DateTexts.Parse reads the numbers whatever separates them.
             if (!string.IsNullOrEmpty(Penguin.Data.Login.LoginInstance().ServerDatetime))
             {
-                DateTime date1 = Penguin.AppCode.fn.afh(Penguin.Data.Login.LoginInstance().ServerDatetime, 1);
+                DateTime date1 = Penguin.AppCode.DateTexts.Parse(Penguin.Data.Login.LoginInstance().ServerDatetime, 1);
                 // Local time is cut down to whole seconds so it has the same precision as the
                 // server value.
                 DateTime date2 = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day,

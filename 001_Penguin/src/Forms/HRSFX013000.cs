@@ -29,7 +29,7 @@ namespace Penguin.Forms
             setupControlsEN();
             this.lblProduct.Text = hz.ben;
             this.lblVersion.Text = hz.beq;
-            this.lblBuildDate.Text = rm.GetString("HRSFX013000_Build", _culInfo) + CommonUtility.GetBuildDateTime().ToString("yyyy/MM/dd HH:mm:ss", fn.afg);
+            this.lblBuildDate.Text = rm.GetString("HRSFX013000_Build", _culInfo) + CommonUtility.GetBuildDateTime().ToString("yyyy/MM/dd HH:mm:ss", DateTexts.Culture);
         }
 
         protected override void setupControlsEN()

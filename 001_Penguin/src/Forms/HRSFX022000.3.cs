@@ -212,9 +212,9 @@ namespace Penguin.Forms
                         // picks the formatter. Five pieces go to the TZ_1 formatter and six go to
                         // the received-date formatter. Any other count leaves TIME unset.
                         if (Param.Split('.').Length == 5)
-                            tempRow[OrderList_DataGridView_Meta.EXPIRATION_INPUT] = fn.afm(Param, 0, "yyyy/MM/dd HH:mm");
+                            tempRow[OrderList_DataGridView_Meta.EXPIRATION_INPUT] = DateTexts.Format(Param, 0, "yyyy/MM/dd HH:mm");
                         else if (Param.Split('.').Length == 6)
-                            tempRow[OrderList_DataGridView_Meta.EXPIRATION_INPUT] = fn.afq(Param, "yyyy/MM/dd HH:mm:ss");
+                            tempRow[OrderList_DataGridView_Meta.EXPIRATION_INPUT] = DateTexts.FormatDateTime(Param, "yyyy/MM/dd HH:mm:ss");
 
                         // For time-bound conditions the expiry appears in TIME, so COL11 is
                         // cleared to keep the expiry type text out of the row.
@@ -243,13 +243,13 @@ namespace Penguin.Forms
 
                             // The combined "date|time" string is formatted here with mode 0 and a
                             // " : " separator.
-                            tempRow[OrderList_DataGridView_Meta.EXPIRATION_TEXT] = fn.afm(Param, 0, "yyyy/MM/dd HH:mm");
+                            tempRow[OrderList_DataGridView_Meta.EXPIRATION_TEXT] = DateTexts.Format(Param, 0, "yyyy/MM/dd HH:mm");
                         }
                     }
                     else if (lstInsert[i].OrderExpireType == EXPIRATION_4_VALUE)
                     {
                         if (lstInsert[i].OrderExpireDate != null & lstInsert[i].OrderExpireDate != String.Empty)
-                            tempRow[OrderList_DataGridView_Meta.EXPIRATION_TEXT] = fn.afm(lstInsert[i].OrderExpireDate, 2, "yyyy/MM/dd");
+                            tempRow[OrderList_DataGridView_Meta.EXPIRATION_TEXT] = DateTexts.Format(lstInsert[i].OrderExpireDate, 2, "yyyy/MM/dd");
                     }
                 }
 
@@ -361,7 +361,7 @@ namespace Penguin.Forms
                 {
                     // The received date is kept as formatted text. An empty value shows as an
                     // empty cell.
-                    tempRow[OrderList_DataGridView_Meta.ORDER_RECIEVED_DATE] = fn.afq(lstInsert[i].OrderReceivedDate, "yyyy/MM/dd HH:mm:ss");
+                    tempRow[OrderList_DataGridView_Meta.ORDER_RECIEVED_DATE] = DateTexts.FormatDateTime(lstInsert[i].OrderReceivedDate, "yyyy/MM/dd HH:mm:ss");
                 }
                 else
                     tempRow[OrderList_DataGridView_Meta.ORDER_RECIEVED_DATE] = string.Empty;
@@ -452,7 +452,7 @@ namespace Penguin.Forms
                 if (!string.IsNullOrEmpty(lstInsert[i].ActivateDateTime))
                 {
                     // Activation time uses the same formatter as the received date.
-                    tempRow[OrderList_DataGridView_Meta.ENFORCE_CONDITION] = fn.afq(lstInsert[i].ActivateDateTime, "yyyy/MM/dd HH:mm:ss");
+                    tempRow[OrderList_DataGridView_Meta.ENFORCE_CONDITION] = DateTexts.FormatDateTime(lstInsert[i].ActivateDateTime, "yyyy/MM/dd HH:mm:ss");
                 }
                 else
                     tempRow[OrderList_DataGridView_Meta.ENFORCE_CONDITION] = string.Empty;
@@ -481,7 +481,7 @@ namespace Penguin.Forms
                     tempRow[OrderList_DataGridView_Meta.REPEAT_CONDITION] = rm.GetString("String_REP_TYPE_1", _culInfo);
 
                     //활성화 해제 일시
-                    tempRow[OrderList_DataGridView_Meta.HDN_REPEAT_CONDITION_DATE] = fn.afm(lstInsert[i].RepeatEndDate, 2, "yyyy/MM/dd");
+                    tempRow[OrderList_DataGridView_Meta.HDN_REPEAT_CONDITION_DATE] = DateTexts.Format(lstInsert[i].RepeatEndDate, 2, "yyyy/MM/dd");
                 }
                 else//Empty
                 {

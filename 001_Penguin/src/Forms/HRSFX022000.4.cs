@@ -240,11 +240,11 @@ namespace Penguin.Forms
 									// value, while the expiry text column is still cleared below.
 									if (strTemp.Split(new char[] { '.' }).Length == 5)
 									{
-										_dtTemp.Rows[si][Const_Penguin.dtTemp_Penguin_148_Index] = fn.afm(strTemp, 0, Const_Penguin.I_FOM_30_1);
+										_dtTemp.Rows[si][Const_Penguin.dtTemp_Penguin_148_Index] = DateTexts.Format(strTemp, 0, Const_Penguin.I_FOM_30_1);
 									}
 									else if (strTemp.Split(new char[] { '.' }).Length == 6)
 									{
-										_dtTemp.Rows[si][Const_Penguin.dtTemp_Penguin_148_Index] = fn.afq(strTemp, Const_Penguin.I_FOM_30_1);
+										_dtTemp.Rows[si][Const_Penguin.dtTemp_Penguin_148_Index] = DateTexts.FormatDateTime(strTemp, Const_Penguin.I_FOM_30_1);
 									}
 									_dtTemp.Rows[si][Const_Penguin.dtTemp_Penguin_147_Index] = string.Empty;
 								}
@@ -268,7 +268,7 @@ namespace Penguin.Forms
 									{
 										string strTemp;
 										strTemp = lstUpdate[cnt].OrderExpireDate + "." + lstUpdate[cnt].OrderExpireTime;
-										_dtTemp.Rows[si][Const_Penguin.dtTemp_Penguin_147_Index] = fn.afm(strTemp, 0, Const_Penguin.I_FOM_30_1);
+										_dtTemp.Rows[si][Const_Penguin.dtTemp_Penguin_147_Index] = DateTexts.Format(strTemp, 0, Const_Penguin.I_FOM_30_1);
 									}
 								}
 								else if (lstUpdate[cnt].OrderExpireType == EXPIRATION_4_VALUE)
@@ -277,7 +277,7 @@ namespace Penguin.Forms
 									// digits.
 									if (lstUpdate[cnt].OrderExpireDate != null & lstUpdate[cnt].OrderExpireDate != string.Empty)
 									{
-										_dtTemp.Rows[si][Const_Penguin.dtTemp_Penguin_147_Index] = fn.afm(lstUpdate[cnt].OrderExpireDate, 2, Const_Penguin.str8桁表示);
+										_dtTemp.Rows[si][Const_Penguin.dtTemp_Penguin_147_Index] = DateTexts.Format(lstUpdate[cnt].OrderExpireDate, 2, Const_Penguin.str8桁表示);
 									}
 								}
 							}
@@ -404,7 +404,7 @@ namespace Penguin.Forms
 							// stale value.
 							if (lstUpdate[cnt].OrderReceivedDate != null && lstUpdate[cnt].OrderReceivedDate != string.Empty)
 							{
-								_dtTemp.Rows[si][Const_Penguin.dtTemp_Penguin_132_Index] = fn.afq(lstUpdate[cnt].OrderReceivedDate, Const_Penguin.I_FOM_24_2);
+								_dtTemp.Rows[si][Const_Penguin.dtTemp_Penguin_132_Index] = DateTexts.FormatDateTime(lstUpdate[cnt].OrderReceivedDate, Const_Penguin.I_FOM_24_2);
 							}
 							else
 							{
@@ -493,7 +493,7 @@ namespace Penguin.Forms
 								// swallowed and the cell keeps its previous value.
 								try
 								{
-									_dtTemp.Rows[si][Const_Penguin.dtTemp_Penguin_143_Index] = fn.afq(lstUpdate[cnt].ActivateDateTime, Const_Penguin.I_FOM_24_2);
+									_dtTemp.Rows[si][Const_Penguin.dtTemp_Penguin_143_Index] = DateTexts.FormatDateTime(lstUpdate[cnt].ActivateDateTime, Const_Penguin.I_FOM_24_2);
 								}
 								catch
 								{
@@ -508,7 +508,7 @@ namespace Penguin.Forms
 							if (lstUpdate[cnt].RepeatInteval == "-")
 							{
 								_dtTemp.Rows[si][Const_Penguin.dtTemp_Penguin_150_Index] = rm.GetString(CommonMultiLanguageConst.STR_CONDITIONAL_ACCEPT_REPITE_CONDITION_2, _culInfo);
-								_dtTemp.Rows[si][Const_Penguin.dtTemp_Penguin_149_Index] = fn.afm(lstUpdate[cnt].RepeatEndDate, 2, Const_Penguin.str8桁表示);
+								_dtTemp.Rows[si][Const_Penguin.dtTemp_Penguin_149_Index] = DateTexts.Format(lstUpdate[cnt].RepeatEndDate, 2, Const_Penguin.str8桁表示);
 								// Leaves the row loop after the first matching row, so any
 								// duplicate rows with the same key stay untouched. The blanking of
 								// the two repeat columns below is skipped for this case.

@@ -263,11 +263,11 @@ namespace Penguin.Forms
                             string strExpDate = this.obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].OrderExpireDate + '.' + this.obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].OrderExpireTime;
                             if (strExpDate.Split('.').Length == 5)
                             {
-                                newRow[OrderList_DataGridView_Meta.EXPIRATION_INPUT] = fn.afm(strExpDate, 0, "yyyy/MM/dd HH:mm");
+                                newRow[OrderList_DataGridView_Meta.EXPIRATION_INPUT] = DateTexts.Format(strExpDate, 0, "yyyy/MM/dd HH:mm");
                             }
                             else if (strExpDate.Split('.').Length == 6)
                             {
-                                newRow[OrderList_DataGridView_Meta.EXPIRATION_INPUT] = fn.afq(strExpDate, "yyyy/MM/dd HH:mm:ss");
+                                newRow[OrderList_DataGridView_Meta.EXPIRATION_INPUT] = DateTexts.FormatDateTime(strExpDate, "yyyy/MM/dd HH:mm:ss");
                             }
                             newRow[OrderList_DataGridView_Meta.EXPIRATION_TEXT] = string.Empty;
                         }
@@ -299,7 +299,7 @@ namespace Penguin.Forms
                                 & this.obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].OrderExpireDate != string.Empty)
                             {
                                 string strTime = this.obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].OrderExpireDate + '.' + this.obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].OrderExpireTime;
-                                newRow[OrderList_DataGridView_Meta.EXPIRATION_TEXT] = fn.afm(strTime, 0, "yyyy/MM/dd HH:mm");
+                                newRow[OrderList_DataGridView_Meta.EXPIRATION_TEXT] = DateTexts.Format(strTime, 0, "yyyy/MM/dd HH:mm");
                             }
                         }
                         //無期限
@@ -310,7 +310,7 @@ namespace Penguin.Forms
                             if (this.obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].OrderExpireDate != null
                                 & this.obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].OrderExpireDate != string.Empty)
                             {
-                                newRow[OrderList_DataGridView_Meta.EXPIRATION_TEXT] = fn.afm(this.obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].OrderExpireDate, 2, "yyyy/MM/dd");
+                                newRow[OrderList_DataGridView_Meta.EXPIRATION_TEXT] = DateTexts.Format(this.obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].OrderExpireDate, 2, "yyyy/MM/dd");
                             }
                         }
                     }
@@ -453,7 +453,7 @@ namespace Penguin.Forms
                         && this.obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].OrderReceivedDate != string.Empty)
                     {
                         string[] splitRecDate = this.obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].OrderReceivedDate.Split('.');
-                        newRow[OrderList_DataGridView_Meta.ORDER_RECIEVED_DATE] = fn.afq(this.obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].OrderReceivedDate, "yyyy/MM/dd HH:mm:ss");
+                        newRow[OrderList_DataGridView_Meta.ORDER_RECIEVED_DATE] = DateTexts.FormatDateTime(this.obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].OrderReceivedDate, "yyyy/MM/dd HH:mm:ss");
                     }
                     else
                     {
@@ -562,7 +562,7 @@ namespace Penguin.Forms
                         // stop the whole list.
                         try
                         {
-                            newRow[OrderList_DataGridView_Meta.ENFORCE_CONDITION] = fn.afq(this.obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].ActivateDateTime, "yyyy/MM/dd HH:mm:ss");
+                            newRow[OrderList_DataGridView_Meta.ENFORCE_CONDITION] = DateTexts.FormatDateTime(this.obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].ActivateDateTime, "yyyy/MM/dd HH:mm:ss");
                         }
                         catch { }
                     }
@@ -590,7 +590,7 @@ namespace Penguin.Forms
                     if (this.obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].RepeatInteval == "2")
                     {
                         newRow[OrderList_DataGridView_Meta.REPEAT_CONDITION] = rm.GetString(CommonMultiLanguageConst.STR_CONDITIONAL_ACCEPT_REPITE_CONDITION_2, _culInfo);
-                        newRow[OrderList_DataGridView_Meta.HDN_REPEAT_CONDITION_DATE] = fn.afm(this.obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].RepeatEndDate, 2, "yyyy/MM/dd");
+                        newRow[OrderList_DataGridView_Meta.HDN_REPEAT_CONDITION_DATE] = DateTexts.Format(this.obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].RepeatEndDate, 2, "yyyy/MM/dd");
                     }
                     else
                     {

@@ -198,13 +198,13 @@ namespace Penguin.Forms
 							        lstUpdate[index1].OrderExpireDate != string.Empty)
 							    {
 							        // The date, a fixed separator and the time are joined into one
-							        // string, and fn.afm formats that string with a screen format
+							        // string, and DateTexts.Format formats that string with a screen format
 							        // key.
 							        string temp = lstUpdate[index1].OrderExpireDate +
 							                      " " +
 							                      lstUpdate[index1].OrderExpireTime;
 							        m_tableDGV2.Rows[index2][CN.ORDER_EXPIRE_DATETIME] =
-							            fn.afm(temp, 0, "SCRID1_FORMAT07");
+							            DateTexts.Format(temp, 0, "SCRID1_FORMAT07");
 							        m_tableDGV2.Rows[index2][CN.ORDER_EXPIRE_DATETIME_DISPLAY] = string.Empty;
 							    }
 							    else
@@ -237,7 +237,7 @@ namespace Penguin.Forms
 							                             " " +
 							                             lstUpdate[index1].OrderExpireTime;
 							            m_tableDGV2.Rows[index2][CN.ORDER_EXPIRE_DATETIME_DISPLAY] =
-							                fn.afm(strTime, 0, "SCRID1_FORMAT07");
+							                DateTexts.Format(strTime, 0, "SCRID1_FORMAT07");
 							        }
 							        else
 							            m_tableDGV2.Rows[index2][CN.ORDER_EXPIRE_DATETIME_DISPLAY] = string.Empty;
@@ -247,7 +247,7 @@ namespace Penguin.Forms
 							        if (lstUpdate[index1].OrderExpireDate != null &
 							            lstUpdate[index1].OrderExpireDate != string.Empty)
 							            m_tableDGV2.Rows[index2][CN.ORDER_EXPIRE_DATETIME_DISPLAY] =
-							                fn.afm(lstUpdate[index1].OrderExpireDate, 2,
+							                DateTexts.Format(lstUpdate[index1].OrderExpireDate, 2,
 							                    "SCRID1_FORMAT09");
 							        else
 							            m_tableDGV2.Rows[index2][CN.ORDER_EXPIRE_DATETIME_DISPLAY] = string.Empty;
@@ -390,9 +390,9 @@ namespace Penguin.Forms
 						// set OrderReceivedDate
 						if (lstUpdate[index1].OrderReceivedDate != null && lstUpdate[index1].OrderReceivedDate != string.Empty)
 						{
-							// fn.afq formats the received timestamp with the same screen format
+							// DateTexts.FormatDateTime formats the received timestamp with the same screen format
 							// key used for expiry times.
-							m_tableDGV2.Rows[index2][CN.ORDER_RECEIVED_DATE] = fn.afq(lstUpdate[index1].OrderReceivedDate, "SCRID1_FORMAT07");
+							m_tableDGV2.Rows[index2][CN.ORDER_RECEIVED_DATE] = DateTexts.FormatDateTime(lstUpdate[index1].OrderReceivedDate, "SCRID1_FORMAT07");
 						}
 						else
 						{
@@ -410,7 +410,7 @@ namespace Penguin.Forms
 							// its previous value.
 							try
 							{
-								m_tableDGV2.Rows[index2][CN.ACTIVATE_DATE_TIME] = fn.afq(lstUpdate[index1].ActivateDateTime, "SCRID1_FORMAT07");
+								m_tableDGV2.Rows[index2][CN.ACTIVATE_DATE_TIME] = DateTexts.FormatDateTime(lstUpdate[index1].ActivateDateTime, "SCRID1_FORMAT07");
 							}
 							catch 
 							{
@@ -595,7 +595,7 @@ namespace Penguin.Forms
 				    {
 				        // An execution time that fails to format leaves that cell empty instead of
 				        // aborting the rebuild.
-				        rows[13] = fn.afq(cachePosition.InitPositionSearchService.PositiontSearchDtos[index4].ExecDateTime,
+				        rows[13] = DateTexts.FormatDateTime(cachePosition.InitPositionSearchService.PositiontSearchDtos[index4].ExecDateTime,
 				                            "SCRID1_FORMAT07");
 				    }
 				    catch

@@ -76,7 +76,7 @@ namespace Penguin.Forms
 
                 // If the date cannot be parsed, the cell is set to null instead of aborting the
                 // whole row.
-                try { dataRow["ContractDateTime"] = fn.afq(lstInsert[i].ExecDateTime, Properties.Settings.Default.RecieveFormDateFormat); } catch { dataRow["ContractDateTime"] = null; }
+                try { dataRow["ContractDateTime"] = DateTexts.FormatDateTime(lstInsert[i].ExecDateTime, Properties.Settings.Default.RecieveFormDateFormat); } catch { dataRow["ContractDateTime"] = null; }
 
                 dataRow["EntryOrderNumber"] = lstInsert[i].EntryCiOrderId;
                 dataRow["SettleLimit"] = GetSettleLimit(lstInsert[i].PositionId, decimalDigit);
@@ -164,7 +164,7 @@ namespace Penguin.Forms
                         m_tbData.Rows[indexItem]["UnRealizedGourijyunsonYen"] = lstUpdate[i].UnfixedYenProfitLoss;
                         m_tbData.Rows[indexItem]["ManagementCharge"] = lstUpdate[i].OpenSwapProfitLoss;
                         m_tbData.Rows[indexItem]["EvaluationGourijyunsonYen"] = lstUpdate[i].TotalProfitLoss;
-                        try { m_tbData.Rows[indexItem]["ContractDateTime"] = fn.afq(lstUpdate[i].ExecDateTime, Properties.Settings.Default.RecieveFormDateFormat); } catch { m_tbData.Rows[indexItem]["ContractDateTime"] = null; }
+                        try { m_tbData.Rows[indexItem]["ContractDateTime"] = DateTexts.FormatDateTime(lstUpdate[i].ExecDateTime, Properties.Settings.Default.RecieveFormDateFormat); } catch { m_tbData.Rows[indexItem]["ContractDateTime"] = null; }
                         m_tbData.Rows[indexItem]["SettleLimit"] = GetSettleLimit(strPositionId, decimalDigit);
                         m_tbData.Rows[indexItem]["SettleStopLoss"] = GetSettleStopLoss(strPositionId, decimalDigit);
                         m_tbData.Rows[indexItem]["SettleTrail"] = GetSettleTrail(strPositionId, decimalDigit);

@@ -272,11 +272,11 @@ namespace Penguin.Forms
                         {
                             if (array[i].OrderExpireDate != null && array[i].OrderExpireDate != string.Empty)
                             {
-                                // Date and time are joined with a separator before fn.afm formats
+                                // Date and time are joined with a separator before DateTexts.Format formats
                                 // them. When OrderExpireTime is null, string concatenation treats
                                 // it as empty, so only the date plus the separator is passed.
                                 string dateTime = array[i].OrderExpireDate + js.bta(178553) + array[i].OrderExpireTime;
-                                dataRow[js.bta(178516)] = fn.afm(dateTime, 0, js.bta(178505));
+                                dataRow[js.bta(178516)] = DateTexts.Format(dateTime, 0, js.bta(178505));
                                 dataRow[js.bta(178466)] = string.Empty;
                             }
                             else
@@ -304,7 +304,7 @@ namespace Penguin.Forms
                                 if (array[i].OrderExpireDate != null & array[i].OrderExpireDate != string.Empty)
                                 {
                                     string dateTime = array[i].OrderExpireDate + js.bta(178553) + array[i].OrderExpireTime;
-                                    dataRow[js.bta(178466)] = fn.afm(dateTime, 0, js.bta(178505));
+                                    dataRow[js.bta(178466)] = DateTexts.Format(dateTime, 0, js.bta(178505));
                                 }
                                 else
                                 {
@@ -317,7 +317,7 @@ namespace Penguin.Forms
                                 {
                                     // Expiration type 4 formats only the date, using mode 2 and a
                                     // separate format string, and no time part is added.
-                                    dataRow[js.bta(178466)] = fn.afm(array[i].OrderExpireDate, 2, js.bta(179499));
+                                    dataRow[js.bta(178466)] = DateTexts.Format(array[i].OrderExpireDate, 2, js.bta(179499));
                                 }
                                 else
                                 {
@@ -430,7 +430,7 @@ namespace Penguin.Forms
                     {
                         // The result of Split is discarded, so this call has no effect on the row.
                         array[i].OrderReceivedDate.Split('.');
-                        dataRow[js.bta(174614)] = fn.afq(array[i].OrderReceivedDate, js.bta(174835));
+                        dataRow[js.bta(174614)] = DateTexts.FormatDateTime(array[i].OrderReceivedDate, js.bta(174835));
                     }
                     else
                     {
@@ -492,7 +492,7 @@ namespace Penguin.Forms
                     if (!string.IsNullOrEmpty(array[i].ActivateDateTime))
                     {
                         array[i].ActivateDateTime.Split('.');
-                        dataRow[js.bta(174121)] = fn.afq(array[i].ActivateDateTime, js.bta(174835));
+                        dataRow[js.bta(174121)] = DateTexts.FormatDateTime(array[i].ActivateDateTime, js.bta(174835));
                     }
                     else
                     {

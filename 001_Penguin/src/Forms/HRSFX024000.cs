@@ -241,7 +241,7 @@ namespace Penguin.Forms
 			DateTime value;
 			try
 			{
-				value = fn.afh(date, kind);
+				value = DateTexts.Parse(date, kind);
 			}
 			catch (FormatException)
 			{
@@ -251,10 +251,10 @@ namespace Penguin.Forms
 			{
 				return date;
 			}
-			string text = value.ToString("yyyy", fn.afg) + separator + value.ToString("MM", fn.afg) + separator + value.ToString("dd", fn.afg);
+			string text = value.ToString("yyyy", DateTexts.Culture) + separator + value.ToString("MM", DateTexts.Culture) + separator + value.ToString("dd", DateTexts.Culture);
 			if (kind != 2)
 			{
-				text += " " + value.ToString("HH:mm:ss", fn.afg);
+				text += " " + value.ToString("HH:mm:ss", DateTexts.Culture);
 			}
 			return text;
 		}

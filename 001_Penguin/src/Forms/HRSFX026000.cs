@@ -361,11 +361,11 @@ namespace Penguin.Forms {
             // The server date is used when available, otherwise the initial value stays.
             string serverDateStr = Login.LoginInstance().ServerDatetime;
             if (serverDateStr != null && !serverDateStr.Equals("")) {
-                m_ServerDate = fn.afj(serverDateStr);
+                m_ServerDate = DateTexts.ParseDateTime(serverDateStr);
             }
             cbDate.MinDate = new DateTime(1998, 1, 1);
             cbDate.MaxDate = DateTime.Now;
-            cbDate.Text = m_ServerDate.ToString("yyyy/MM/dd", fn.afg);
+            cbDate.Text = m_ServerDate.ToString("yyyy/MM/dd", DateTexts.Culture);
             cbDate.SelectedDayValue = m_ServerDate;
             cbDate.setEnableWeekend(true);
             txtInfo.ReadOnly = true;
@@ -715,8 +715,8 @@ namespace Penguin.Forms {
             newsList = new NewsSearchRequireVendorIdService();
             HeadLineSearchConditionDto headLineSearchCondition = new HeadLineSearchConditionDto();
             // The bounds cover the whole selected day.
-            headLineSearchCondition.deliveryDateFrom = fn.afp(cbDate.SelectedDayValue) + " 00:00:00.000";
-            headLineSearchCondition.deliveryDateTo = fn.afp(cbDate.SelectedDayValue) + " 23:59:59.992";
+            headLineSearchCondition.deliveryDateFrom = DateTexts.FormatDay(cbDate.SelectedDayValue) + " 00:00:00.000";
+            headLineSearchCondition.deliveryDateTo = DateTexts.FormatDay(cbDate.SelectedDayValue) + " 23:59:59.992";
 
             // This may run off the UI thread, so checkbox and combo state are read through Invoke
             // when required. In auto-reload mode both date bounds are sent empty instead of the
@@ -805,7 +805,7 @@ namespace Penguin.Forms {
                             foreach (HeadLineDto headLineDto in newsList.HeadLineDtos) {
                                 DataRow item_m_dt = m_dtData.NewRow();
                                 if (!string.IsNullOrEmpty(headLineDto.annouceDate)) {
-                                    item_m_dt["date"] = fn.afq(headLineDto.annouceDate, "yyyy/MM/dd HH:mm");
+                                    item_m_dt["date"] = DateTexts.FormatDateTime(headLineDto.annouceDate, "yyyy/MM/dd HH:mm");
                                 }
                                 else {
                                     item_m_dt["date"] = "";
@@ -882,7 +882,7 @@ namespace Penguin.Forms {
                 lbSearching.Visible = false;
                 lbDateInfo.Visible = true;
                 DateTime nowDate = DateTime.Now;
-                lbDateInfo.Text = fn.afr(); ;
+                lbDateInfo.Text = DateTexts.Now(); ;
                 lbCurrentInformation.Visible = true;
                 btnSearch.Enabled = true;
                 cbDate.Enabled = true;

@@ -228,13 +228,13 @@ namespace Penguin.Forms
             string tmpServerDate = Login.LoginInstance().ServerDatetime;
             if (tmpServerDate != null && (!tmpServerDate.Equals("")))
             {
-                m_ServerDate = Penguin.AppCode.fn.afj(tmpServerDate);
+                m_ServerDate = Penguin.AppCode.DateTexts.ParseDateTime(tmpServerDate);
             }
 
             dtServerDate.MinDate = new DateTime(1998, 1, 1);
             // The latest selectable date is the server date, so no later date can be requested.
             dtServerDate.MaxDate = m_ServerDate;
-            dtServerDate.Text = m_ServerDate.ToString("yyyy/MM/dd", Penguin.AppCode.fn.afg);
+            dtServerDate.Text = m_ServerDate.ToString("yyyy/MM/dd", Penguin.AppCode.DateTexts.Culture);
             dtServerDate.SelectedDayValue = m_ServerDate;
             //サーバー日付で土日も含むように
             dtServerDate.setEnableWeekend(true);
@@ -427,7 +427,7 @@ namespace Penguin.Forms
             //入力電文作成
             String InputParametersJson = new SecuritiesLiquidationLogService
             {
-                TradeDate = Penguin.AppCode.fn.afp(dtServerDate.SelectedDayValue),
+                TradeDate = Penguin.AppCode.DateTexts.FormatDay(dtServerDate.SelectedDayValue),
                 //ログイン時に設定したセッションID               
                 SessionId = PDBase.Instance().SessionId
 

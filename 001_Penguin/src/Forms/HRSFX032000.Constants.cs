@@ -155,7 +155,7 @@ namespace Penguin.Forms
         private static DateTime ParseStartDate(string text)
         {
             return DateTime.ParseExact(text.Trim(), new[] { "yyyy/MM/dd HH:mm:ss.fff", "yyyy/MM/dd HH:mm:ss", "yyyy/MM/dd", "M/d/yyyy HH:mm:ss" },
-                fn.afg, System.Globalization.DateTimeStyles.None);
+                DateTexts.Culture, System.Globalization.DateTimeStyles.None);
         }
 
         /// <summary>

@@ -203,7 +203,7 @@ public partial class HRSFX032000:MDIForm,Penguin.Controls.Components.IPDateTimeP
             int socketKey = (int)ESocketKEY.ESK_BASIC_CHART;
             // The selected day becomes the provider key in yyyyMMdd form, for example 20240131 for
             // 31 January 2024.
-            string strRDate = dtpdatesel.SelectedDayValue.ToString("yyyyMMdd", fn.afg);
+            string strRDate = dtpdatesel.SelectedDayValue.ToString("yyyyMMdd", DateTexts.Culture);
             //수정 : 차트가 갱신되서 새로운 데이터가 오기 전까지 선택일을 담는다.
             if (dtpdatesel.Tag == null || string.IsNullOrEmpty(dtpdatesel.Tag.ToString()))
             {

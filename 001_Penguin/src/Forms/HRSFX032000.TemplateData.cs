@@ -187,7 +187,7 @@ namespace Penguin.Forms
             if (dtpdatesel.Enabled)
             {
                 chartOtherSetting.StartDate =
-                    dtpdatesel.SelectedDayValue.ToString("yyyy/MM/dd HH:mm:ss.fff", fn.afg);
+                    dtpdatesel.SelectedDayValue.ToString("yyyy/MM/dd HH:mm:ss.fff", DateTexts.Culture);
                 // The clicked key is kept only when data has actually loaded and a key exists.
                 // Otherwise null is stored, so a reload does not jump to a point that is not
                 // there.

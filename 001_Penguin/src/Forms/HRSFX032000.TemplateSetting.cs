@@ -394,7 +394,7 @@ namespace Penguin.Forms
             // An empty start date disables the date picker and the up-to-date button.
             if (!chartOtherSetting.StartDate.Equals(""))
             {
-                dtpdatesel.SelectedDayValue = fn.afi(chartOtherSetting.StartDate, "yyyyMMdd");
+                dtpdatesel.SelectedDayValue = DateTexts.ParseExact(chartOtherSetting.StartDate, "yyyyMMdd");
                 dtpdatesel.Tag = chartOtherSetting.StartDateClicked;
                 dtpdatesel.Enabled = true;
                 dtpdatesel.Enable = true;

@@ -575,7 +575,7 @@ namespace Penguin.Forms
                 cbbtimeunit.SelectedIndex = dictionaryIntervalType[10];
 
                 DateTime toDate = DateTime.Now;
-                System.DateTime tooltipDateTime = fn.afi(date, "yyyy/MM/dd");
+                System.DateTime tooltipDateTime = DateTexts.ParseExact(date, "yyyy/MM/dd");
                 // The start date is three months before the comment date. The day is clamped to
                 // the month length, so 2020/05/31 gives 2020/02/29.
                 if (tooltipDateTime.Month > 3)

@@ -229,9 +229,9 @@ namespace Penguin.Forms
                         strChosenConditionDealingHistory = cboCurrencyPair.SelectedIndex.ToString() + ","
                                                          + cboDealType.SelectedIndex.ToString() + ","
                                                          + cboSellBuyType.SelectedIndex.ToString() + ","
-                                                         + AppCode.fn.afp(dateTimeFromDate.SelectedDayValue) + " "
+                                                         + AppCode.DateTexts.FormatDay(dateTimeFromDate.SelectedDayValue) + " "
                                                          + this.dateTimeFromTime.Value.ToString(FORMAT_TIME_COLON).Split(' ')[0] + ","
-                                                         + AppCode.fn.afp(dateTimeToDate.SelectedDayValue) + " "
+                                                         + AppCode.DateTexts.FormatDay(dateTimeToDate.SelectedDayValue) + " "
                                                          + this.dateTimeToTime.Value.ToString(FORMAT_TIME_COLON).Split(' ')[0];
                     }
                     else if (iSearchHistoryType == (int)SearchHistoryType.OrderHistory)
@@ -239,9 +239,9 @@ namespace Penguin.Forms
                         strChosenConditionOrderHistory = cboCurrencyPair.SelectedIndex.ToString() + ","
                                                         + cboDealType.SelectedIndex.ToString() + ","
                                                         + cboSellBuyType.SelectedIndex.ToString() + ","
-                                                        + AppCode.fn.afp(dateTimeFromDate.SelectedDayValue) + " "
+                                                        + AppCode.DateTexts.FormatDay(dateTimeFromDate.SelectedDayValue) + " "
                                                         + this.dateTimeFromTime.Value.ToString(FORMAT_TIME_COLON).Split(' ')[0] + ","
-                                                        + AppCode.fn.afp(dateTimeToDate.SelectedDayValue) + " "
+                                                        + AppCode.DateTexts.FormatDay(dateTimeToDate.SelectedDayValue) + " "
                                                         + this.dateTimeToTime.Value.ToString(FORMAT_TIME_COLON).Split(' ')[0];
                     }
                     else if (iSearchHistoryType == (int)SearchHistoryType.ReceiptTransferHistory)
@@ -249,9 +249,9 @@ namespace Penguin.Forms
                         strChosenConditionReceiptTransferHistory = cboCurrencyPair.SelectedIndex.ToString() + ","
                                                          + cboDealType.SelectedIndex.ToString() + ","
                                                          + cboSellBuyType.SelectedIndex.ToString() + ","
-                                                         + AppCode.fn.afp(dateTimeFromDate.SelectedDayValue) + " "
+                                                         + AppCode.DateTexts.FormatDay(dateTimeFromDate.SelectedDayValue) + " "
                                                          + this.dateTimeFromTime.Value.ToString(FORMAT_TIME_COLON).Split(' ')[0] + ","
-                                                         + AppCode.fn.afp(dateTimeToDate.SelectedDayValue) + " "
+                                                         + AppCode.DateTexts.FormatDay(dateTimeToDate.SelectedDayValue) + " "
                                                          + this.dateTimeToTime.Value.ToString(FORMAT_TIME_COLON).Split(' ')[0];
 
                     }
@@ -296,10 +296,10 @@ namespace Penguin.Forms
                             // set dates alone.
                             if (arrConditions.Length > 4)
                             {
-                                dateTimeFromDate.SelectedDayValue = AppCode.fn.afj(arrConditions[3]);
-                                dateTimeFromTime.Value = AppCode.fn.afj(arrConditions[3]);
-                                dateTimeToDate.SelectedDayValue = AppCode.fn.afj(arrConditions[4]);
-                                dateTimeToTime.Value = AppCode.fn.afj(arrConditions[4]);
+                                dateTimeFromDate.SelectedDayValue = AppCode.DateTexts.ParseDateTime(arrConditions[3]);
+                                dateTimeFromTime.Value = AppCode.DateTexts.ParseDateTime(arrConditions[3]);
+                                dateTimeToDate.SelectedDayValue = AppCode.DateTexts.ParseDateTime(arrConditions[4]);
+                                dateTimeToTime.Value = AppCode.DateTexts.ParseDateTime(arrConditions[4]);
                             }
                         }
                         this.HRSFX050000_ToolTip.SetToolTip(cboCurrencyPair, rm.GetString(CURRENCY_PAIR_TOOLTIP, _culInfo));
@@ -325,10 +325,10 @@ namespace Penguin.Forms
                             cboSellBuyType.SelectedIndex = int.Parse(arrConditions[2]);
                             if (arrConditions.Length > 4)
                             {
-                                dateTimeFromDate.SelectedDayValue = AppCode.fn.afj(arrConditions[3]);
-                                dateTimeFromTime.Value = AppCode.fn.afj(arrConditions[3]);
-                                dateTimeToDate.SelectedDayValue = AppCode.fn.afj(arrConditions[4]);
-                                dateTimeToTime.Value = AppCode.fn.afj(arrConditions[4]);
+                                dateTimeFromDate.SelectedDayValue = AppCode.DateTexts.ParseDateTime(arrConditions[3]);
+                                dateTimeFromTime.Value = AppCode.DateTexts.ParseDateTime(arrConditions[3]);
+                                dateTimeToDate.SelectedDayValue = AppCode.DateTexts.ParseDateTime(arrConditions[4]);
+                                dateTimeToTime.Value = AppCode.DateTexts.ParseDateTime(arrConditions[4]);
                             }
 
                         }
@@ -355,10 +355,10 @@ namespace Penguin.Forms
                             cboSellBuyType.SelectedIndex = int.Parse(arrConditions[2]);
                             if (arrConditions.Length > 4)
                             {
-                                dateTimeFromDate.SelectedDayValue = AppCode.fn.afj(arrConditions[3]);
-                                dateTimeFromTime.Value = AppCode.fn.afj(arrConditions[3]);
-                                dateTimeToDate.SelectedDayValue = AppCode.fn.afj(arrConditions[4]);
-                                dateTimeToTime.Value = AppCode.fn.afj(arrConditions[4]);
+                                dateTimeFromDate.SelectedDayValue = AppCode.DateTexts.ParseDateTime(arrConditions[3]);
+                                dateTimeFromTime.Value = AppCode.DateTexts.ParseDateTime(arrConditions[3]);
+                                dateTimeToDate.SelectedDayValue = AppCode.DateTexts.ParseDateTime(arrConditions[4]);
+                                dateTimeToTime.Value = AppCode.DateTexts.ParseDateTime(arrConditions[4]);
                             }
                         }
                         this.HRSFX050000_ToolTip.SetToolTip(cboCurrencyPair, rm.GetString(RECEIPT_TRANSFER_TOOLTIP, _culInfo));
@@ -394,10 +394,10 @@ namespace Penguin.Forms
 
             // The date and time pickers are combined into one string. The date part comes from the
             // date picker and the time-of-day part from the time picker.
-            obj_SearchHistory.DateTimeFrom = AppCode.fn.afp(dateTimeFromDate.SelectedDayValue) + " " +
+            obj_SearchHistory.DateTimeFrom = AppCode.DateTexts.FormatDay(dateTimeFromDate.SelectedDayValue) + " " +
                                               this.dateTimeFromTime.Value.ToString(FORMAT_TIME_COLON).Split(' ')[0];
                                               
-            obj_SearchHistory.DateTimeTo = AppCode.fn.afp(dateTimeToDate.SelectedDayValue) + " " +
+            obj_SearchHistory.DateTimeTo = AppCode.DateTexts.FormatDay(dateTimeToDate.SelectedDayValue) + " " +
                                             this.dateTimeToTime.Value.ToString(FORMAT_TIME_COLON).Split(' ')[0];
 
             if (int.Parse(cboSearchHistory.SelectedValue.ToString()) == (int)SearchHistoryType.DealingHistory)
@@ -442,10 +442,10 @@ namespace Penguin.Forms
                 // Both sides are formatted with the same culture and pattern and parsed back, so
                 // the comparison covers date and time together. Example: from 2015/03/02 10:00:00
                 // to 2015/03/02 09:59:59 is rejected, while equal values are accepted.
-                string fromDateCompare = this.dateTimeFromDate.SelectedDayValue.ToString("yyyy/MM/dd", AppCode.fn.afg) + " " + this.dateTimeFromTime.Value.ToString("HH:mm:ss").Split(' ')[0];
-                string toDateCompare = this.dateTimeToDate.SelectedDayValue.ToString("yyyy/MM/dd", AppCode.fn.afg) + " " + this.dateTimeToTime.Value.ToString("HH:mm:ss").Split(' ')[0];
+                string fromDateCompare = this.dateTimeFromDate.SelectedDayValue.ToString("yyyy/MM/dd", AppCode.DateTexts.Culture) + " " + this.dateTimeFromTime.Value.ToString("HH:mm:ss").Split(' ')[0];
+                string toDateCompare = this.dateTimeToDate.SelectedDayValue.ToString("yyyy/MM/dd", AppCode.DateTexts.Culture) + " " + this.dateTimeToTime.Value.ToString("HH:mm:ss").Split(' ')[0];
 
-                if (System.DateTime.Parse(fromDateCompare, AppCode.fn.afg).CompareTo(System.DateTime.Parse(toDateCompare, AppCode.fn.afg)) <= 0)
+                if (System.DateTime.Parse(fromDateCompare, AppCode.DateTexts.Culture).CompareTo(System.DateTime.Parse(toDateCompare, AppCode.DateTexts.Culture)) <= 0)
                 {
                     this.DialogResult = DialogResult.OK;
                 }
@@ -635,7 +635,7 @@ namespace Penguin.Forms
 
                 // If the clock reads earlier than 1/1/2008, both pickers are pinned to that single
                 // day. Otherwise the range runs from 1/1/2008 to today.
-                if (dtServerDate < System.DateTime.Parse("1/1/2008", AppCode.fn.afg))
+                if (dtServerDate < System.DateTime.Parse("1/1/2008", AppCode.DateTexts.Culture))
                 {
                     //if out of range must set from cur date
                     dateTimeFromDate.MinDate = dtServerDate;
@@ -645,10 +645,10 @@ namespace Penguin.Forms
                 }
                 else
                 {
-                    dateTimeFromDate.MinDate = System.DateTime.Parse(BEGIN_DATETIME, AppCode.fn.afg);
+                    dateTimeFromDate.MinDate = System.DateTime.Parse(BEGIN_DATETIME, AppCode.DateTexts.Culture);
                     dateTimeFromDate.MaxDate = dtServerDate;
                     dateTimeFromDate.SelectedDayValue = dtServerDate;
-                    dateTimeToDate.MinDate = System.DateTime.Parse(BEGIN_DATETIME, AppCode.fn.afg);
+                    dateTimeToDate.MinDate = System.DateTime.Parse(BEGIN_DATETIME, AppCode.DateTexts.Culture);
                     dateTimeToDate.MaxDate = dtServerDate;
                     dateTimeToDate.SelectedDayValue = dtServerDate;    
                 }
@@ -657,10 +657,10 @@ namespace Penguin.Forms
                 // Otherwise the default range covers the whole day, 00:00:00 to 23:59:59.
                 if (this.SearchPara != null)
                 {
-                    dateTimeFromDate.SelectedDayValue = AppCode.fn.afj(SearchPara.DateTimeFrom);
-                    dateTimeFromTime.Value = AppCode.fn.afj(SearchPara.DateTimeFrom);
-                    dateTimeToDate.SelectedDayValue = AppCode.fn.afj(SearchPara.DateTimeTo);
-                    dateTimeToTime.Value = AppCode.fn.afj(SearchPara.DateTimeTo);
+                    dateTimeFromDate.SelectedDayValue = AppCode.DateTexts.ParseDateTime(SearchPara.DateTimeFrom);
+                    dateTimeFromTime.Value = AppCode.DateTexts.ParseDateTime(SearchPara.DateTimeFrom);
+                    dateTimeToDate.SelectedDayValue = AppCode.DateTexts.ParseDateTime(SearchPara.DateTimeTo);
+                    dateTimeToTime.Value = AppCode.DateTexts.ParseDateTime(SearchPara.DateTimeTo);
                     // The one-day allowance for dealing and order history must be reapplied here
                     // because the limits above were just reset to today.
                     if (iSearchHistoryType == (int)SearchHistoryType.DealingHistory || iSearchHistoryType == (int)SearchHistoryType.OrderHistory)
@@ -670,8 +670,8 @@ namespace Penguin.Forms
                 }
                 else 
                 {
-                    dateTimeFromTime.Value = DateTime.Parse(BEGIN_TIME_COLON, AppCode.fn.afg);
-                    dateTimeToTime.Value = DateTime.Parse(END_TIME_COLON, AppCode.fn.afg);
+                    dateTimeFromTime.Value = DateTime.Parse(BEGIN_TIME_COLON, AppCode.DateTexts.Culture);
+                    dateTimeToTime.Value = DateTime.Parse(END_TIME_COLON, AppCode.DateTexts.Culture);
                 }
 
                 HRSFX050000_ToolTip.SetToolTip(dateTimeFromDate, rm.GetString(DATE_FROM_TOOLTIP, _culInfo));
@@ -685,9 +685,9 @@ namespace Penguin.Forms
                 // order strings are built after, so they start with tomorrow. Moving this block
                 // would change those defaults.
                 this.strChosenConditionReceiptTransferHistory = "0," + "0," + "0," 
-                    + AppCode.fn.afp(this.dateTimeFromDate.SelectedDayValue) + " "
+                    + AppCode.DateTexts.FormatDay(this.dateTimeFromDate.SelectedDayValue) + " "
                     + this.dateTimeFromTime.Value.ToString(FORMAT_TIME_COLON).Split(' ')[0] + ","
-                    + AppCode.fn.afp(this.dateTimeToDate.SelectedDayValue) + " "
+                    + AppCode.DateTexts.FormatDay(this.dateTimeToDate.SelectedDayValue) + " "
                     + this.dateTimeToTime.Value.ToString(FORMAT_TIME_COLON).Split(' ')[0];
 
                 if (SearchPara == null)
@@ -706,15 +706,15 @@ namespace Penguin.Forms
                 // Seeds all indexes to 0, the first item of each combo, so switching type before
                 // any save still restores a full five-field string.
                 this.strChosenConditionDealingHistory = "0," + "0," + "0," 
-                    + AppCode.fn.afp(this.dateTimeFromDate.SelectedDayValue) + " "
+                    + AppCode.DateTexts.FormatDay(this.dateTimeFromDate.SelectedDayValue) + " "
                     + this.dateTimeFromTime.Value.ToString(FORMAT_TIME_COLON).Split(' ')[0] + ","
-                    + AppCode.fn.afp(this.dateTimeToDate.SelectedDayValue) + " "
+                    + AppCode.DateTexts.FormatDay(this.dateTimeToDate.SelectedDayValue) + " "
                     + this.dateTimeToTime.Value.ToString(FORMAT_TIME_COLON).Split(' ')[0];
 
                 this.strChosenConditionOrderHistory = "0," + "0," + "0," 
-                    + AppCode.fn.afp(this.dateTimeFromDate.SelectedDayValue) + " "
+                    + AppCode.DateTexts.FormatDay(this.dateTimeFromDate.SelectedDayValue) + " "
                     + this.dateTimeFromTime.Value.ToString(FORMAT_TIME_COLON).Split(' ')[0] + ","
-                    + AppCode.fn.afp(this.dateTimeToDate.SelectedDayValue) + " "
+                    + AppCode.DateTexts.FormatDay(this.dateTimeToDate.SelectedDayValue) + " "
                     + this.dateTimeToTime.Value.ToString(FORMAT_TIME_COLON).Split(' ')[0];
             }
             catch

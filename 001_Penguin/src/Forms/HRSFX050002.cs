@@ -514,7 +514,7 @@ namespace Penguin.Forms
 		private void InitDefaultModeWhenLoadSettingFailed()
 		{
 			ResourceManager rm = new ResourceManager(typeof(Penguin.Languages.HRSFX050000));
-			string strDateTime = fn.afq(Login.LoginInstance().ServerDatetime, "yyyy/MM/dd-HH:mm:ss");
+			string strDateTime = DateTexts.FormatDateTime(Login.LoginInstance().ServerDatetime, "yyyy/MM/dd-HH:mm:ss");
 			SearchPara = new SearchHistoryParas();
 			SearchHistoryParas obj = new SearchHistoryParas();
 			obj.Duration = rm.GetString("Duration_Variable0", _culInfo);
@@ -1127,7 +1127,7 @@ namespace Penguin.Forms
 			}
 			else
 			{
-				lblTimeNow.Text = fn.afr();
+				lblTimeNow.Text = DateTexts.Now();
 				lblCurrentInfo.Text = rm.GetString("loading", _culInfo);
 				lblCurrentInfo.Visible = true;
 			}
@@ -1542,12 +1542,12 @@ namespace Penguin.Forms
 				// Only Duration_Code "*" shows the from and to times.
 				if (SearchPara.Duration_Code == "*")
 				{
-					string strFrom = fn.afq(SearchPara.DateTimeFrom, "yyyy/MM/dd HH:mm:ss");
-					string strTo = fn.afq(SearchPara.DateTimeTo, "yyyy/MM/dd HH:mm:ss");
+					string strFrom = DateTexts.FormatDateTime(SearchPara.DateTimeFrom, "yyyy/MM/dd HH:mm:ss");
+					string strTo = DateTexts.FormatDateTime(SearchPara.DateTimeTo, "yyyy/MM/dd HH:mm:ss");
 					lblSearchInfo.Text = lblSearchInfo.Text + "  " + strFrom + rm.GetString("Tilde", _culInfo) + strTo;
 				}
 				lblSearchInfo.Text = lblSearchInfo.Text + "  " + rm.GetString(CURRENCY_LABEL, _culInfo) + rm.GetString("Colon", _culInfo) + SearchPara.Currency + "  " + rm.GetString(SELLBUYTYPE_LABEL, _culInfo) + rm.GetString("Colon", _culInfo) + SearchPara.SellBuyType;
-				lblTimeNow.Text = fn.afr();
+				lblTimeNow.Text = DateTexts.Now();
 				lblCurrentInfo.Text = rm.GetString(CURRENT_INFO_LABEL, _culInfo);
 			}
 		}
@@ -1722,7 +1722,7 @@ namespace Penguin.Forms
 
 						if (m_OrderSearchData[ord].OrderReceivedDate != string.Empty)
 						{
-							row[OrderGridConstants.STR_COLUMN_ACCEPTANCE_DATETIME] = fn.afq(m_OrderSearchData[ord].OrderReceivedDate, "yyyy/MM/dd-HH:mm:ss");
+							row[OrderGridConstants.STR_COLUMN_ACCEPTANCE_DATETIME] = DateTexts.FormatDateTime(m_OrderSearchData[ord].OrderReceivedDate, "yyyy/MM/dd-HH:mm:ss");
 						}
 						if (m_OrderSearchData[ord].OrderStatus == ORDER_STATUS_1_VALUE)
 						{
@@ -1992,7 +1992,7 @@ namespace Penguin.Forms
 							if (m_OrderSearchData[ord].OrderExpireDate != null && m_OrderSearchData[ord].OrderExpireDate != string.Empty)
 							{
 								string strDate = m_OrderSearchData[ord].OrderExpireDate + " " + m_OrderSearchData[ord].OrderExpireTime;
-								row[OrderGridConstants.STR_COLUMN_START_TIME] = fn.afm(strDate, 0, "yyyy/MM/dd-HH:mm");
+								row[OrderGridConstants.STR_COLUMN_START_TIME] = DateTexts.Format(strDate, 0, "yyyy/MM/dd-HH:mm");
 								row[OrderGridConstants.STR_COLUMN_TIME_IN_FORCE] = string.Empty;
 							}
 						}
@@ -2015,25 +2015,25 @@ namespace Penguin.Forms
 								if (m_OrderSearchData[ord].OrderExpireDate != null && m_OrderSearchData[ord].OrderExpireDate != string.Empty && m_OrderSearchData[ord].OrderExpireTime != null && m_OrderSearchData[ord].OrderExpireTime != string.Empty)
 								{
 									string strDate = m_OrderSearchData[ord].OrderExpireDate + " " + m_OrderSearchData[ord].OrderExpireTime;
-									row[OrderGridConstants.STR_COLUMN_TIME_IN_FORCE] = fn.afm(strDate, 0, "yyyy/MM/dd-HH:mm");
+									row[OrderGridConstants.STR_COLUMN_TIME_IN_FORCE] = DateTexts.Format(strDate, 0, "yyyy/MM/dd-HH:mm");
 								}
 							}
 							else if (m_OrderSearchData[ord].OrderExpireType == EXPIRATION_4_VALUE)
 							{
 								if ((m_OrderSearchData[ord].OrderExpireDate != null) && m_OrderSearchData[ord].OrderExpireDate != string.Empty)
 								{
-									row[OrderGridConstants.STR_COLUMN_TIME_IN_FORCE] = fn.afm(m_OrderSearchData[ord].OrderExpireDate, 2, "yyyy/MM/dd");
+									row[OrderGridConstants.STR_COLUMN_TIME_IN_FORCE] = DateTexts.Format(m_OrderSearchData[ord].OrderExpireDate, 2, "yyyy/MM/dd");
 								}
 							}
 						}
 						// Cancel time takes priority over execution time when both are present.
 						if (m_OrderSearchData[ord].OrderCancelDateTime != string.Empty)
 						{
-							row[OrderGridConstants.STR_COLUMN_EXEC_CANCEL_DATETIME] = fn.afq(m_OrderSearchData[ord].OrderCancelDateTime, "yyyy/MM/dd-HH:mm:ss");
+							row[OrderGridConstants.STR_COLUMN_EXEC_CANCEL_DATETIME] = DateTexts.FormatDateTime(m_OrderSearchData[ord].OrderCancelDateTime, "yyyy/MM/dd-HH:mm:ss");
 						}
 						else if (m_OrderSearchData[ord].ExecuteDate != string.Empty)
 						{
-							row[OrderGridConstants.STR_COLUMN_EXEC_CANCEL_DATETIME] = fn.afq(m_OrderSearchData[ord].ExecuteDate, "yyyy/MM/dd-HH:mm:ss");
+							row[OrderGridConstants.STR_COLUMN_EXEC_CANCEL_DATETIME] = DateTexts.FormatDateTime(m_OrderSearchData[ord].ExecuteDate, "yyyy/MM/dd-HH:mm:ss");
 						}
 						row[OrderGridConstants.STR_COLUMN_ADJ_PRICE] = CommonUtility.FormatPrice(CommonUtility.FormatTextBySymbol(m_OrderSearchData[ord].AdjPrice, row[OrderGridConstants.STR_COLUMN_SYMBOL_TEXT].ToString()));
 						row[OrderGridConstants.STR_COLUMN_SLIPPAGE] = m_OrderSearchData[ord].Slippage;
@@ -2082,7 +2082,7 @@ namespace Penguin.Forms
 
 						if (!string.IsNullOrEmpty(m_OrderSearchData[ord].ActivateDateTime))
 						{
-							row[OrderGridConstants.STR_COLUMN_ACTIVATE_DATETIME] = fn.afq(m_OrderSearchData[ord].ActivateDateTime, "yyyy/MM/dd-HH:mm:ss");
+							row[OrderGridConstants.STR_COLUMN_ACTIVATE_DATETIME] = DateTexts.FormatDateTime(m_OrderSearchData[ord].ActivateDateTime, "yyyy/MM/dd-HH:mm:ss");
 						}
 						else
 						{
@@ -2093,7 +2093,7 @@ namespace Penguin.Forms
 						if (m_OrderSearchData[ord].RepeatInteval == CommonConstants.ODQ00025_REPEATINTEVAL_YES)
 						{
 							row[OrderGridConstants.STR_COLUMN_REPEAT_INTEVAL] = rm.GetString("REPEATINTEVAL", _culInfo);
-							row[OrderGridConstants.STR_COLUMN_REPEAT_ENDDATE] = fn.afm(m_OrderSearchData[ord].RepeatEndDate, 2, "yyyy/MM/dd");
+							row[OrderGridConstants.STR_COLUMN_REPEAT_ENDDATE] = DateTexts.Format(m_OrderSearchData[ord].RepeatEndDate, 2, "yyyy/MM/dd");
 						}
 						else
 						{
@@ -3122,7 +3122,7 @@ namespace Penguin.Forms
 				// with "hh", a 12-hour clock, so 15:00 is written as 03:00.
 				if (SearchPara.Duration_Code.Equals("*"))
 				{
-					strLine = SearchPara.Duration + "," + fn.afq(SearchPara.DateTimeFrom, "yyyy/MM/dd hh:mm:ss") + "," + fn.afq(SearchPara.DateTimeTo, "yyyy/MM/dd hh:mm:ss") + "," + SearchPara.Currency + "," + SearchPara.SellBuyType;
+					strLine = SearchPara.Duration + "," + DateTexts.FormatDateTime(SearchPara.DateTimeFrom, "yyyy/MM/dd hh:mm:ss") + "," + DateTexts.FormatDateTime(SearchPara.DateTimeTo, "yyyy/MM/dd hh:mm:ss") + "," + SearchPara.Currency + "," + SearchPara.SellBuyType;
 				}
 				else
 				{

@@ -574,7 +574,7 @@ namespace Penguin.Forms
             }
             else
             {
-                currentInfoLb.Text = fn.afr() + _currentInfoText;
+                currentInfoLb.Text = DateTexts.Now() + _currentInfoText;
             }
             // for update(伝票照会)
             cbItemNumber.Visible = true;
@@ -1089,7 +1089,7 @@ namespace Penguin.Forms
 
             strTemp.Append("," + _hrsfx050003RM.GetString("HRSFX050003_023", _culInfo));
             ResourceManager resourceCommon = new ResourceManager(typeof(Languages.HRSFX050000));
-            string dateTime = fn.afq(Login.LoginInstance().ServerDatetime, "yyyyMMdd");
+            string dateTime = DateTexts.FormatDateTime(Login.LoginInstance().ServerDatetime, "yyyyMMdd");
             strTemp.Append("," + resourceCommon.GetString("HRSFX050000_012", _culInfo)); // DURATIONTYPE_0
             strTemp.Append("," + resourceCommon.GetString("HRSFX050000_035", _culInfo)); // 期間 
             strTemp.Append("," + resourceCommon.GetString("HRSFX050000_051", _culInfo)); // 入出金種別

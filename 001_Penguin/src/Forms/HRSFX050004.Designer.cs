@@ -238,7 +238,7 @@ namespace Penguin.Forms
 			InitializeComponent();
 			rm = new ResourceManager(typeof(Penguin.Languages.HRSFX050004));
 			lblValueOfCurrencyPair.Text = currencyPair;
-			lblDate.Text = fn.afr();
+			lblDate.Text = DateTexts.Now();
 			lblID.Text = orderId;
 			this._orderId=orderId;
 			SetFontType(this, ThemeStore.GetInstance().BaseFont);
@@ -937,7 +937,7 @@ namespace Penguin.Forms
 							try
 							{
 								string[] iDateTemp = orderservice.OrderSearchDtos[i].CorrectionCompleteDateTime.Split('.');
-								row[js.bta(38130)] = fn.afq(orderservice.OrderSearchDtos[i].CorrectionCompleteDateTime, js.bta(47160));
+								row[js.bta(38130)] = DateTexts.FormatDateTime(orderservice.OrderSearchDtos[i].CorrectionCompleteDateTime, js.bta(47160));
 							}
 							catch { }
 							row[js.bta(38102)] = orderservice.OrderSearchDtos[i].OrderSubId;
@@ -1087,7 +1087,7 @@ namespace Penguin.Forms
 									&& orderservice.OrderSearchDtos[i].OrderExpireTime != null && orderservice.OrderSearchDtos[i].OrderExpireTime != string.Empty)
 								{
 									var expDate = orderservice.OrderSearchDtos[i].OrderExpireDate + js.bta(42699) + orderservice.OrderSearchDtos[i].OrderExpireTime;
-									row[js.bta(47416)] = fn.afm(expDate, 0, js.bta(42662));
+									row[js.bta(47416)] = DateTexts.Format(expDate, 0, js.bta(42662));
 
 								}
 							}
@@ -1095,7 +1095,7 @@ namespace Penguin.Forms
 							{
 								if (orderservice.OrderSearchDtos[i].OrderExpireDate != null & orderservice.OrderSearchDtos[i].OrderExpireDate != string.Empty)
 								{
-									row[js.bta(47416)] = fn.afm(orderservice.OrderSearchDtos[i].OrderExpireDate, 2, js.bta(42356));
+									row[js.bta(47416)] = DateTexts.Format(orderservice.OrderSearchDtos[i].OrderExpireDate, 2, js.bta(42356));
 								}
 							}
 
@@ -1110,7 +1110,7 @@ namespace Penguin.Forms
 									if (!string.IsNullOrEmpty(orderservice.OrderSearchDtos[i].OrderExpireDate) && !string.IsNullOrEmpty(orderservice.OrderSearchDtos[i].OrderExpireTime))
 									{
 										var expDate = orderservice.OrderSearchDtos[i].OrderExpireDate + js.bta(42699) + orderservice.OrderSearchDtos[i].OrderExpireTime;
-										row[js.bta(47568)] = fn.afm(expDate, 0, js.bta(42662));
+										row[js.bta(47568)] = DateTexts.Format(expDate, 0, js.bta(42662));
 									}
 								}
 								catch (Exception e)
@@ -1151,7 +1151,7 @@ namespace Penguin.Forms
 							if (!String.IsNullOrEmpty(orderservice.OrderSearchDtos[i].ActivateDateTime))
 							{
 								string[] iDateTemp = orderservice.OrderSearchDtos[i].ActivateDateTime.Split('.');
-								row[js.bta(47454)] = fn.afq(orderservice.OrderSearchDtos[i].ActivateDateTime, js.bta(47160));
+								row[js.bta(47454)] = DateTexts.FormatDateTime(orderservice.OrderSearchDtos[i].ActivateDateTime, js.bta(47160));
 							}
 							else
 							{
@@ -1164,7 +1164,7 @@ namespace Penguin.Forms
 								if (orderservice.OrderSearchDtos[i].RepeatInteval == js.bta(42266))
 								{
 									row[js.bta(47513)] = rm.GetString(js.bta(42111), _culInfo);
-									row[js.bta(47191)] = fn.afq(orderservice.OrderSearchDtos[i].RepeatEndDate, js.bta(42356));
+									row[js.bta(47191)] = DateTexts.FormatDateTime(orderservice.OrderSearchDtos[i].RepeatEndDate, js.bta(42356));
 								}
 								else
 								{

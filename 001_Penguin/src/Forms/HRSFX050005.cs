@@ -2094,7 +2094,7 @@ namespace Penguin.Forms
             con.cashFlowType = "";
             con.cashFlowDivision = "";
 
-            DateTime serverTime = fn.afh(Login.LoginInstance().ServerDatetime, 1);
+            DateTime serverTime = DateTexts.Parse(Login.LoginInstance().ServerDatetime, 1);
 
             int year = serverTime.Year;
             int month = serverTime.Month;
@@ -2169,7 +2169,7 @@ namespace Penguin.Forms
                 else
                 {
                     DateTime businessDate =
-                        fn.afh(
+                        DateTexts.Parse(
                             Login.LoginInstance().BusinessDays[0],
                             2
                         );
@@ -2486,7 +2486,7 @@ namespace Penguin.Forms
             }
             // The range start comes from the server clock. The early-morning test below uses the
             // local clock.
-            DateTime currentServerTime = fn.afh(Login.LoginInstance().ServerDatetime, 1);
+            DateTime currentServerTime = DateTexts.Parse(Login.LoginInstance().ServerDatetime, 1);
             if (PenguinAppConfig.Instance().IsUsedInJapan)
             {
                 if (DateTime.Now.Hour < 6)
@@ -2536,7 +2536,7 @@ namespace Penguin.Forms
                 else
                 {
                     DateTime businessDate =
-                        fn.afh(
+                        DateTexts.Parse(
                             Login.LoginInstance().BusinessDays[0],
                             2
                         );

@@ -53,7 +53,7 @@ namespace Penguin.Forms
             /// <summary>orderExpireDate of a request.</summary>
             public static string FormatDateToDB(DateTime date)
             {
-                return date.ToString("yyyyMMdd", fn.afg);
+                return date.ToString("yyyyMMdd", DateTexts.Culture);
             }
 
             /// <summary>

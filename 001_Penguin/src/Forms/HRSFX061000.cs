@@ -1997,7 +1997,7 @@ namespace Penguin.Forms
 
                         if (expDate.HasValue)
                         {
-                            searchData.OrderExpireDate = expDate.Value.ToString("yyyyMMdd", fn.afg);
+                            searchData.OrderExpireDate = expDate.Value.ToString("yyyyMMdd", DateTexts.Culture);
                         }
                     }
                     else if (orderData.expirationType == (int)Common.ORDER_TIME_TYPE.DATE_TIME)
@@ -2024,7 +2024,7 @@ namespace Penguin.Forms
 
                         if (expDate.HasValue)
                         {
-                            searchData.OrderExpireDate = expDate.Value.ToString("yyyyMMdd", fn.afg);
+                            searchData.OrderExpireDate = expDate.Value.ToString("yyyyMMdd", DateTexts.Culture);
                             searchData.OrderExpireTime = stringonlyTime.Split(':')[0] + "" + stringonlyTime.Split(':')[1];
                         }
                     }
@@ -2053,7 +2053,7 @@ namespace Penguin.Forms
                 }
                 if (expDate.HasValue)
                 {
-                    searchData.OrderExpireDate = expDate.Value.ToString("yyyyMMdd", fn.afg);
+                    searchData.OrderExpireDate = expDate.Value.ToString("yyyyMMdd", DateTexts.Culture);
                     searchData.OrderExpireTime = expDate.Value.ToString("HHmm");
                 }
             }

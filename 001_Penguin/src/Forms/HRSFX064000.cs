@@ -391,8 +391,8 @@ namespace Penguin.Forms
             DateTime? expire = orderData.SpecTime ?? orderData.ExpirationDate;
             if (expire.HasValue)
             {
-                input.OrderExpireDate = expire.Value.ToString("yyyyMMdd", fn.afg);
-                input.OrderExpireTime = expire.Value.ToString("HHmm", fn.afg);
+                input.OrderExpireDate = expire.Value.ToString("yyyyMMdd", DateTexts.Culture);
+                input.OrderExpireTime = expire.Value.ToString("HHmm", DateTexts.Culture);
             }
             return input;
         }

@@ -508,7 +508,7 @@ namespace Penguin.Forms
                 // 決済注文一覧行の展開
                 DateTime dealingDateTime = DateTime.Now;
                 // The DateTime.Now value above is always replaced by the parsed dealing time.
-                dealingDateTime = Penguin.AppCode.fn.afj(m_listCloseOrder[i].dealingDateTime);
+                dealingDateTime = Penguin.AppCode.DateTexts.ParseDateTime(m_listCloseOrder[i].dealingDateTime);
 
                 // The remaining lot and the close quantity both start from closedLOT. The value
                 // order must match the column order set in InitDataGridViewColumns.
@@ -522,7 +522,7 @@ namespace Penguin.Forms
                             Penguin.AppCode.CommonUtility.FormatPrice(m_listCloseOrder[i].appraisalProfitLoss),
                             Penguin.AppCode.CommonUtility.FormatPrice(m_listCloseOrder[i].expectedProfitLoss),
                             m_listCloseOrder[i].tradeUnit,
-                            dealingDateTime.ToString(CloseOrderFormat.TIME_FORMAT, Penguin.AppCode.fn.afg)
+                            dealingDateTime.ToString(CloseOrderFormat.TIME_FORMAT, Penguin.AppCode.DateTexts.Culture)
                     );
 
 

@@ -502,12 +502,12 @@ namespace Penguin.Forms
 				// same applies to SpecTime in the next branch.
 				if (orderData.ExpirationType == 8)
 				{
-					inputOrder.OrderExpireDate = orderData.ExpirationDate.Value.ToString("yyyyMMdd", fn.afg); // Logic OrderSubID
+					inputOrder.OrderExpireDate = orderData.ExpirationDate.Value.ToString("yyyyMMdd", DateTexts.Culture); // Logic OrderSubID
 				}
 			}
 			else if (orderData.ExeCondition == 10 || orderData.ExeCondition == 11 || orderData.ExeCondition == 12)
 			{
-				inputOrder.OrderExpireDate = orderData.SpecTime.Value.ToString("yyyyMMdd", fn.afg); // Logic OrderSubID
+				inputOrder.OrderExpireDate = orderData.SpecTime.Value.ToString("yyyyMMdd", DateTexts.Culture); // Logic OrderSubID
 				inputOrder.OrderExpireTime = orderData.SpecTime.Value.ToString(js.bta(159890));
 			}
 

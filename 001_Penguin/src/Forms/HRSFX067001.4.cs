@@ -785,12 +785,12 @@ namespace Penguin.Forms
                 //specifying time
                 if (orderData.ExpirationType == 8)
                 {
-                    inputOrder.OrderExpireDate = orderData.ExpirationDate.Value.ToString("yyyyMMdd", fn.afg);
+                    inputOrder.OrderExpireDate = orderData.ExpirationDate.Value.ToString("yyyyMMdd", DateTexts.Culture);
                 }
             }
             else if (orderData.ExeCondition == 10 || orderData.ExeCondition == WM_SETREDRAW || orderData.ExeCondition == 12)
             {
-                inputOrder.OrderExpireDate = orderData.SpecTime.Value.ToString("yyyyMMdd", fn.afg);
+                inputOrder.OrderExpireDate = orderData.SpecTime.Value.ToString("yyyyMMdd", DateTexts.Culture);
                 inputOrder.OrderExpireTime = orderData.SpecTime.Value.ToString("HH:mm");
             }
 

@@ -624,14 +624,14 @@ namespace Penguin.Forms
                 // server time is empty, the bounds set in the designer stay in effect.
                 if (!String.IsNullOrEmpty(serverTime)) 
                 {
-                    dpRepeatStartTime.MinDate = fn.afj(serverTime).Date;
+                    dpRepeatStartTime.MinDate = DateTexts.ParseDateTime(serverTime).Date;
                     dpRepeatStartTime.MaxDate = dpRepeatStartTime.MinDate.AddDays(100);
                 }
                 dpRepeatStartTime.setEnableWeekend(true);
 
                 if (!String.IsNullOrEmpty(serverTime))
                 {
-                    dpRepeatEndTime.MinDate = fn.afj(serverTime).Date;
+                    dpRepeatEndTime.MinDate = DateTexts.ParseDateTime(serverTime).Date;
                     dpRepeatEndTime.MaxDate = dpRepeatEndTime.MinDate.AddDays(100);
                 }
                 dpRepeatEndTime.setEnableWeekend(true);
@@ -1982,26 +1982,26 @@ namespace Penguin.Forms
                 if (orderData.ExpirationType == 6)
                 {
 
-                    inputObject.OrderExpireDate = orderData.ExpirationDate.Value.ToString("yyyyMMdd", fn.afg);
+                    inputObject.OrderExpireDate = orderData.ExpirationDate.Value.ToString("yyyyMMdd", DateTexts.Culture);
                     inputObject.OrderExpireTime = orderData.ExpirationDate.Value.ToString("HH:mm:ss");
                 }
                 else if (orderData.ExpirationType == 8)
                 {
-                    inputObject.OrderExpireDate = orderData.ExpirationDate.Value.ToString("yyyyMMdd", fn.afg);
+                    inputObject.OrderExpireDate = orderData.ExpirationDate.Value.ToString("yyyyMMdd", DateTexts.Culture);
                 }
             }
             else if (orderData.ExeCondition == 10 ||
                     orderData.ExeCondition == 11 ||
                     orderData.ExeCondition == 12)
             {
-                inputObject.OrderExpireDate = orderData.SpecTime.Value.ToString("yyyyMMdd", fn.afg);
+                inputObject.OrderExpireDate = orderData.SpecTime.Value.ToString("yyyyMMdd", DateTexts.Culture);
                 inputObject.OrderExpireTime = orderData.SpecTime.Value.ToString("HH:mm:ss");
             }
             inputObject.repeatInterval = orderData.repeatInteval.ToString();
             // The repeat end date is sent only for interval 1, which GetOrderData always sets.
             if (orderData.repeatInteval == 1)
             {
-                inputObject.repeatEndDate = orderData.RepeatEndTime.Value.ToString("yyyyMMdd", fn.afg);
+                inputObject.repeatEndDate = orderData.RepeatEndTime.Value.ToString("yyyyMMdd", DateTexts.Culture);
             }
 
             inputObject.activatePrice = orderData.activatePrice;

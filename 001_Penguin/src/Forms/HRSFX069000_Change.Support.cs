@@ -142,7 +142,7 @@ namespace Penguin.Forms
         /// <summary>orderExpireDate / repeatEndDate of the request.</summary>
         private static string FormatForApi(DateTime date)
         {
-            return date.ToString("yyyyMMdd", fn.afg);
+            return date.ToString("yyyyMMdd", DateTexts.Culture);
         }
 
         /// <summary>First leg code of the order method (see HRSFX069000.GetOrderSubID).</summary>

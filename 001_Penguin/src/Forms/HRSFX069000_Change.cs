@@ -686,14 +686,14 @@ namespace Penguin.Forms
                 {
                     // Both pickers allow from the server's date up to 100 days later. If the
                     // server time is empty, the designer's wide range stays.
-                    dpRepeatStartTime.MinDate = fn.afj(serverDateTime).Date;
+                    dpRepeatStartTime.MinDate = DateTexts.ParseDateTime(serverDateTime).Date;
                     dpRepeatStartTime.MaxDate = dpRepeatStartTime.MinDate.AddDays(100);
                 }
                 dpRepeatStartTime.setEnableWeekend(true);
 
                 if (!string.IsNullOrEmpty(serverDateTime))
                 {
-                    dpRepeatEndTime.MinDate = fn.afj(serverDateTime).Date;
+                    dpRepeatEndTime.MinDate = DateTexts.ParseDateTime(serverDateTime).Date;
                     dpRepeatEndTime.MaxDate = dpRepeatEndTime.MinDate.AddDays(100);
                 }
                 dpRepeatEndTime.setEnableWeekend(true);
@@ -704,7 +704,7 @@ namespace Penguin.Forms
                 // 指定時刻
                 if (!string.IsNullOrEmpty(m_ChangeOrderParas.ListOrderParas[0].specifyingTime))
                 {
-                    DateTime specifyingTime = fn.afi(m_ChangeOrderParas.ListOrderParas[0].specifyingTime, Common.DateTimeFormat);
+                    DateTime specifyingTime = DateTexts.ParseExact(m_ChangeOrderParas.ListOrderParas[0].specifyingTime, Common.DateTimeFormat);
                     dpRepeatStartTime.SelectedDayValue = specifyingTime.Date;
                     txtHour.Text = specifyingTime.Hour.ToString();
                     txtMin.Text = specifyingTime.Minute.ToString();
@@ -712,7 +712,7 @@ namespace Penguin.Forms
                 // リピート終了日
                 if (!string.IsNullOrEmpty(m_ChangeOrderParas.ListOrderParas[0].repeatEndDate))
                 {
-                    DateTime repeatEndDate = fn.afi(m_ChangeOrderParas.ListOrderParas[0].repeatEndDate, Common.DateTimeFormat);
+                    DateTime repeatEndDate = DateTexts.ParseExact(m_ChangeOrderParas.ListOrderParas[0].repeatEndDate, Common.DateTimeFormat);
                     dpRepeatEndTime.SelectedDayValue = repeatEndDate.Date;
                 }
             }
@@ -1280,8 +1280,8 @@ namespace Penguin.Forms
             // The stored time is parsed with C_FORMAT_DATS here. Init parses it with
             // C_FORMAT_DATE_TIME. Both formats must match the text the server sends, or the
             // comparison below sees a change on every press.
-            DateTime specifyingTime = fn.afi(m_ChangeOrderParas.ListOrderParas[0].specifyingTime, Common.DateTimeFormat);
-            DateTime repeatEndDate = fn.afi(m_ChangeOrderParas.ListOrderParas[0].repeatEndDate, Common.DateTimeFormat);
+            DateTime specifyingTime = DateTexts.ParseExact(m_ChangeOrderParas.ListOrderParas[0].specifyingTime, Common.DateTimeFormat);
+            DateTime repeatEndDate = DateTexts.ParseExact(m_ChangeOrderParas.ListOrderParas[0].repeatEndDate, Common.DateTimeFormat);
 
             //比較
             if (orderParas.ListOrderParas[0].lotNumber != this.nudLotNumber.Value.ToString())
@@ -1308,7 +1308,7 @@ namespace Penguin.Forms
                     this.dpRepeatStartTime.SelectedDayValue.Year,
                     this.dpRepeatStartTime.SelectedDayValue.Month,
                     this.dpRepeatStartTime.SelectedDayValue.Day,
-                    int.Parse(txtHour.Text), int.Parse(txtMin.Text), 0).ToString(Common.DateTimeFormat, fn.afg);
+                    int.Parse(txtHour.Text), int.Parse(txtMin.Text), 0).ToString(Common.DateTimeFormat, DateTexts.Culture);
             }
             if (repeatEndDate.Date != this.dpRepeatEndTime.SelectedDayValue.Date)
             {
@@ -1318,7 +1318,7 @@ namespace Penguin.Forms
                 orderParas.ListOrderParas[0].repeatEndDate = new DateTime(
                     this.dpRepeatEndTime.SelectedDayValue.Year,
                     this.dpRepeatEndTime.SelectedDayValue.Month,
-                    this.dpRepeatEndTime.SelectedDayValue.Day, 0, 0, 0).ToString(Common.DateTimeFormat, fn.afg);
+                    this.dpRepeatEndTime.SelectedDayValue.Day, 0, 0, 0).ToString(Common.DateTimeFormat, DateTexts.Culture);
             }
 
             // With two legs, index 1 is the single settlement leg. Which width is compared depends

@@ -1820,7 +1820,7 @@ namespace Penguin.Forms
                                 // Date and time are joined with one space before formatting. For
                                 // example, "2020/01/02" and "10:00:00" become "2020/01/02
                                 // 10:00:00" before FormatDateTime runs.
-                                dtRowHeart[COLUMN_TABLE_TIMESPECIFYING] = AppCode.fn.afq(string.Format("{0} {1}", ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderExpireDate, ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderExpireTime), "yyyy/MM/dd  HH:mm:ss");
+                                dtRowHeart[COLUMN_TABLE_TIMESPECIFYING] = AppCode.DateTexts.FormatDateTime(string.Format("{0} {1}", ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderExpireDate, ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderExpireTime), "yyyy/MM/dd  HH:mm:ss");
                                 dtRowHeart[COLUMN_TABLE_EXPIRATION] = string.Empty;
                             }
                         }
@@ -1843,14 +1843,14 @@ namespace Penguin.Forms
                                     // missing the cell stays empty.
                                     if (!string.IsNullOrEmpty(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderExpireDate) && !string.IsNullOrEmpty(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderExpireTime))
                                     {
-                                        dtRowHeart[COLUMN_TABLE_EXPIRATION] = AppCode.fn.afq(string.Format("{0} {1}", ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderExpireDate, ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderExpireTime), "yyyy/MM/dd  HH:mm:ss");
+                                        dtRowHeart[COLUMN_TABLE_EXPIRATION] = AppCode.DateTexts.FormatDateTime(string.Format("{0} {1}", ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderExpireDate, ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderExpireTime), "yyyy/MM/dd  HH:mm:ss");
                                     }
 
                                     break;
                                 case "8":
                                     if (!string.IsNullOrEmpty(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderExpireDate))
                                     {
-                                        dtRowHeart[COLUMN_TABLE_EXPIRATION] = AppCode.fn.afq(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderExpireDate, "yyyy/MM/dd");
+                                        dtRowHeart[COLUMN_TABLE_EXPIRATION] = AppCode.DateTexts.FormatDateTime(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderExpireDate, "yyyy/MM/dd");
                                     }
 
                                     break;
@@ -1965,7 +1965,7 @@ namespace Penguin.Forms
 
                         if (ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderReceivedDate != null && ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderReceivedDate != string.Empty)
                         {
-                            dtRowHeart[COLUMN_TABLE_ORDERACCEPTANCEDATETIME] = AppCode.fn.afq(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderReceivedDate, "yyyy/MM/dd  HH:mm:ss");
+                            dtRowHeart[COLUMN_TABLE_ORDERACCEPTANCEDATETIME] = AppCode.DateTexts.FormatDateTime(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].OrderReceivedDate, "yyyy/MM/dd  HH:mm:ss");
                         }
 
                         // Slippage, PositionId and PipSpread are copied without formatting.
@@ -2008,7 +2008,7 @@ namespace Penguin.Forms
 
                         if (!string.IsNullOrEmpty(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].ActivateDateTime))
                         {
-                            dtRowHeart[COLUMN_ACTIVATE_DATETIME] = AppCode.fn.afq(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].ActivateDateTime, "yyyy/MM/dd  HH:mm:ss");
+                            dtRowHeart[COLUMN_ACTIVATE_DATETIME] = AppCode.DateTexts.FormatDateTime(ordlis.InitOrderSearchService.OrderSearchDtos[iCount].ActivateDateTime, "yyyy/MM/dd  HH:mm:ss");
                         }
                         else
                         {

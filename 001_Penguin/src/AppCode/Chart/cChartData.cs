@@ -38,7 +38,7 @@ namespace Penguin.AppCode.Chart
 
         public void SetDate(string _strDate, string _strFormat)
         {
-            m_Date = DateTime.ParseExact(_strDate, _strFormat, fn.afg);
+            m_Date = DateTime.ParseExact(_strDate, _strFormat, DateTexts.Culture);
         }
 
         /// <summary>

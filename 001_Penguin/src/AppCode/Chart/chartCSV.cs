@@ -2635,7 +2635,7 @@ namespace Penguin.AppCode.Chart
                             {
                                 chartWord =
                                     ((cCandleChartData)comChartArr[i]).m_Date.ToString(strFormat,
-                                       fn.afg);
+                                       DateTexts.Culture);
                                 chartWord = chartWord + "," + String.Format(strFormatParser, ((cCandleChartData)
                                                                                                     comChartArr[
                                                                                                         i])

@@ -107,7 +107,7 @@ namespace Penguin.Controls.Components
             get
             {
                 // With no picked value, this returns whatever text was last assigned.
-                return hasValue ? fn.afp(SelectedDayValue) : m_SelectedDayText;
+                return hasValue ? DateTexts.FormatDay(SelectedDayValue) : m_SelectedDayText;
             }
             set
             {
@@ -126,7 +126,7 @@ namespace Penguin.Controls.Components
                 // and hasValue are left as they were.
                 if (m_SelectedDayValue != DateTime.MinValue && m_SelectedDayValue != DateTime.MaxValue)
                 {
-                    maskedTextBox1.Text = fn.afp(value.Date);
+                    maskedTextBox1.Text = DateTexts.FormatDay(value.Date);
                     hasValue = true;
                 }
             }
@@ -263,9 +263,9 @@ namespace Penguin.Controls.Components
 
                 if (hasValue)
                 {
-                    // The text was written with fn.afp and must parse back with
-                    // fn.afg, or this throws.
-                    mainForm.control.SelectedDay = DateTime.Parse(maskedTextBox1.Text, Penguin.AppCode.fn.afg);
+                    // The text was written with DateTexts.FormatDay and must parse back with
+                    // DateTexts.Culture, or this throws.
+                    mainForm.control.SelectedDay = DateTime.Parse(maskedTextBox1.Text, Penguin.AppCode.DateTexts.Culture);
                 }
 
                 mainForm.control.refreshCalendar();
@@ -337,8 +337,8 @@ namespace Penguin.Controls.Components
         {
             // The calendar passes the picked DateTime as sender, not itself.
             DateTime dateSelected = (DateTime)sender;
-            maskedTextBox1.Text = fn.afp(dateSelected);
-            m_SelectedDayText = fn.afp(dateSelected);
+            maskedTextBox1.Text = DateTexts.FormatDay(dateSelected);
+            m_SelectedDayText = DateTexts.FormatDay(dateSelected);
             SelectedDayValue = dateSelected;
             hasValue = true;
 

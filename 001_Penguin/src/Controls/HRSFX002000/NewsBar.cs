@@ -2,7 +2,7 @@ using static Penguin.AppCode.CommonUtility;
 using static Penguin.AppCode.hz;
 using static Penguin.AppCode.fi;
 using static Penguin.AppCode.Data.Workspace;
-using static Penguin.AppCode.fn;
+using static Penguin.AppCode.DateTexts;
 using static Penguin.AppCode.ThemeStore;
 
 using System;
@@ -428,8 +428,8 @@ namespace Penguin.Controls.HRSFX002000
                                     // defaults.
                                     if (!String.IsNullOrEmpty(news.annouceDate))
                                 {
-                                        annouceDateTime = fn.afh(news.annouceDate, 1);
-                                        newsItem.FullTime = annouceDateTime.ToString("dd MMM yyyy HH:mm", fn.afg);
+                                        annouceDateTime = DateTexts.Parse(news.annouceDate, 1);
+                                        newsItem.FullTime = annouceDateTime.ToString("dd MMM yyyy HH:mm", DateTexts.Culture);
                                         newsItem.Time = annouceDateTime.ToString("HH:mm");
                                 }
 

@@ -133,7 +133,7 @@ namespace Penguin.Controls.HRSFX002000 {
             // A null or empty login time leaves date empty, while the label and colon are still
             // shown.
             if (Login.LoginInstance().UserInfoDto.LoginDateTime != null && Login.LoginInstance().UserInfoDto.LoginDateTime != "") {
-                date = AppCode.fn.afm(Login.LoginInstance().UserInfoDto.LoginDateTime, 1, "M/d HH:mm");
+                date = AppCode.DateTexts.Format(Login.LoginInstance().UserInfoDto.LoginDateTime, 1, "M/d HH:mm");
             } else {
                 date = "";
             }

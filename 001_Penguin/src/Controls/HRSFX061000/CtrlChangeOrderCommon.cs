@@ -500,16 +500,16 @@ namespace Penguin.Controls.HRSFX061000
                 {
                     // Both pickers are limited to the server's date up to 100 days later. An empty
                     // server time leaves the designer range in place.
-                    this.dtpSpecTime.MinDate = fn.afj(serverDateTime).Date;
-                    this.dtpSpecTime.MaxDate = fn.afj(serverDateTime).Date.AddDays(100);
+                    this.dtpSpecTime.MinDate = DateTexts.ParseDateTime(serverDateTime).Date;
+                    this.dtpSpecTime.MaxDate = DateTexts.ParseDateTime(serverDateTime).Date.AddDays(100);
                 }
 
                 this.dtpSpecTime.setEnableWeekend(true);
 
                 if (!string.IsNullOrEmpty(serverDateTime))
                 {
-                    this.dtpExpiration.MinDate = fn.afj(serverDateTime).Date;
-                    this.dtpExpiration.MaxDate = fn.afj(serverDateTime).Date.AddDays(100);
+                    this.dtpExpiration.MinDate = DateTexts.ParseDateTime(serverDateTime).Date;
+                    this.dtpExpiration.MaxDate = DateTexts.ParseDateTime(serverDateTime).Date.AddDays(100);
                 }
             }
             catch (System.Exception ex)
@@ -821,11 +821,11 @@ namespace Penguin.Controls.HRSFX061000
                             DateTime specifyingTime;
                             if (m_OrderParams.specifyingTime.Contains("/"))
                             {
-                                specifyingTime = fn.afi(m_OrderParams.specifyingTime, "yyyy/MM/dd");
+                                specifyingTime = DateTexts.ParseExact(m_OrderParams.specifyingTime, "yyyy/MM/dd");
                             }
                             else
                             {
-                                specifyingTime = fn.afh(m_OrderParams.specifyingTime, 0);
+                                specifyingTime = DateTexts.Parse(m_OrderParams.specifyingTime, 0);
                             }
 
                             // Times already past are not loaded, so the picker and the hour and
@@ -887,11 +887,11 @@ namespace Penguin.Controls.HRSFX061000
                             DateTime specifyingTime;
                             if (m_OrderParams.specifyingTime.Contains("/"))
                             {
-                                specifyingTime = fn.afi(m_OrderParams.specifyingTime, "yyyy/MM/dd");
+                                specifyingTime = DateTexts.ParseExact(m_OrderParams.specifyingTime, "yyyy/MM/dd");
                             }
                             else
                             {
-                                specifyingTime = fn.afh(m_OrderParams.specifyingTime, 0);
+                                specifyingTime = DateTexts.Parse(m_OrderParams.specifyingTime, 0);
                             }
 
                             if (DateTime.Compare(specifyingTime, DateTime.Now) >= 0)
@@ -951,11 +951,11 @@ namespace Penguin.Controls.HRSFX061000
                     {
                         if (m_OrderParams.expirationText.Contains("/"))
                         {
-                            expireDateTime = fn.afi(m_OrderParams.expirationText, "yyyy/MM/dd");
+                            expireDateTime = DateTexts.ParseExact(m_OrderParams.expirationText, "yyyy/MM/dd");
                         }
                         else
                         {
-                            expireDateTime = fn.afh(m_OrderParams.expirationText, 0);
+                            expireDateTime = DateTexts.Parse(m_OrderParams.expirationText, 0);
                         }
 
                         // This compares against Today, which is date-only, so an expiry on the
@@ -980,7 +980,7 @@ namespace Penguin.Controls.HRSFX061000
                     {
                         // The text must read as date, space, hour, colon, minute. Text missing
                         // those parts throws, and the catch leaves the fields partly loaded.
-                        expireDateTime = fn.afi(m_OrderParams.expirationText.Split(' ')[0], "yyyy/MM/dd");
+                        expireDateTime = DateTexts.ParseExact(m_OrderParams.expirationText.Split(' ')[0], "yyyy/MM/dd");
                         this.dtpExpiration.SelectedDayValue = expireDateTime.Date;
 
                         string strTime = m_OrderParams.expirationText.Split(' ')[1];
@@ -1250,13 +1250,13 @@ namespace Penguin.Controls.HRSFX061000
                             if (orderParas.expirationType == (int)OrderParams.ExpirationType.Specify_Time)
                             {
                                 // Specify_Time is stored as the date with a midnight time.
-                                orderParas.expirationText = dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd 00:00:00", fn.afg);
+                                orderParas.expirationText = dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd 00:00:00", DateTexts.Culture);
                             }
                             else if (orderParas.expirationType == (int)OrderParams.ExpirationType.Release_Time)
                             {
                                 // Release_Time is stored as the date followed by hour and minute
                                 // exactly as typed, without zero padding.
-                                orderParas.expirationText = dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd ", fn.afg)
+                                orderParas.expirationText = dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd ", DateTexts.Culture)
                                                                                                   + " " + this.txtExpireHour.Text + ":" + this.txtExpireMinute.Text;
 
                             }
@@ -1267,32 +1267,32 @@ namespace Penguin.Controls.HRSFX061000
                             {
                                 if (orderParas.expirationText.Split('/')[0].Length == 2)
                                 {
-                                    if (orderParas.expirationText != dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd ", fn.afg))
+                                    if (orderParas.expirationText != dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd ", DateTexts.Culture))
                                     {
                                         isChanged = true;
                                     }
                                 }
                                 else if (orderParas.expirationText.Split('/')[0].Length == 4)
                                 {
-                                    if (orderParas.expirationText != dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd 00:00:00", fn.afg))
+                                    if (orderParas.expirationText != dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd 00:00:00", DateTexts.Culture))
                                     {
                                         isChanged = true;
                                     }
                                 }
                                 // The stored text is rewritten in the four-digit-year form with
                                 // midnight, whatever the comparison found.
-                                orderParas.expirationText = dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd 00:00:00", fn.afg);
+                                orderParas.expirationText = dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd 00:00:00", DateTexts.Culture);
                             }
                             else if (orderParas.expirationType == (int)OrderParams.ExpirationType.Release_Time)
                             {
                                 // This is built the same way as the written value, so an unchanged
                                 // entry compares equal.
-                                string formattedDate = dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd ", fn.afg)
+                                string formattedDate = dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd ", DateTexts.Culture)
                                                          + " " + this.txtExpireHour.Text + ":" + this.txtExpireMinute.Text;
                                 if (!orderParas.expirationText.Equals(formattedDate))
                                 {
                                     isChanged = true;
-                                    orderParas.expirationText = dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd ", fn.afg)
+                                    orderParas.expirationText = dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd ", DateTexts.Culture)
                                                              + " " + this.txtExpireHour.Text + ":" + this.txtExpireMinute.Text;
 
                                 }
@@ -1330,7 +1330,7 @@ namespace Penguin.Controls.HRSFX061000
                         }
                         // This assumes ValidateInputtedInfor passed: int.Parse below throws on the
                         // empty hour or minute text that validation rejects.
-                        date = fn.afi(m_OrderParams.specifyingTime, "yyyy/MM/dd HH:mm:ss");
+                        date = DateTexts.ParseExact(m_OrderParams.specifyingTime, "yyyy/MM/dd HH:mm:ss");
                         // Seconds are ignored in the comparison and written as 0.
                         if (date.Date != this.dtpSpecTime.SelectedDayValue.Date || date.Hour != int.Parse(this.txtHour.Text) || date.Minute != int.Parse(this.txtMinute.Text))
                         {
@@ -1342,7 +1342,7 @@ namespace Penguin.Controls.HRSFX061000
                                                                      this.dtpSpecTime.SelectedDayValue.Day,
                                                                      int.Parse(this.txtHour.Text),
                                                                      int.Parse(this.txtMinute.Text), 0))
-                                                                     .ToString("yyyy/MM/dd HH:mm:ss", fn.afg);
+                                                                     .ToString("yyyy/MM/dd HH:mm:ss", DateTexts.Culture);
                         }
 
                         // Only the specified-time conditions reach this linked-order update. The

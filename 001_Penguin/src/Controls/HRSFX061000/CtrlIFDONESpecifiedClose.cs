@@ -310,8 +310,8 @@ namespace Penguin.Controls.HRSFX061000
 			{
 				if (!string.IsNullOrEmpty(serverDatetime))
 				{
-					this.dtpExpiration.MinDate = fn.afj(serverDatetime).Date;
-					this.dtpExpiration.MaxDate = fn.afj(serverDatetime).Date.AddDays(100);
+					this.dtpExpiration.MinDate = DateTexts.ParseDateTime(serverDatetime).Date;
+					this.dtpExpiration.MaxDate = DateTexts.ParseDateTime(serverDatetime).Date.AddDays(100);
 				}
 			}
 			catch (Exception ex)
@@ -507,7 +507,7 @@ namespace Penguin.Controls.HRSFX061000
 				if (this.Expiration == 8)
 				{
 					DateTime expirationDate = DateTime.Now;
-					expirationDate = fn.afi(m_DoneParas.expirationText, "yyyy/MM/dd");
+					expirationDate = DateTexts.ParseExact(m_DoneParas.expirationText, "yyyy/MM/dd");
 					this.dtpExpiration.SelectedDayValue = expirationDate;
 					this.ExpireDate = new DateTime?(expirationDate.Date);
 				}
@@ -521,7 +521,7 @@ namespace Penguin.Controls.HRSFX061000
 							// The stored text for code 6 is the date, a space, then hour:minute.
 							// For example, "09:30" fills the hour box with "09" and the minute box
 							// with "30".
-							expirationDate = fn.afi(m_DoneParas.expirationText.Split(' ')[0], "yyyy/MM/dd");
+							expirationDate = DateTexts.ParseExact(m_DoneParas.expirationText.Split(' ')[0], "yyyy/MM/dd");
 							string time = m_DoneParas.expirationText.Split(' ')[1];
 							this.txtExpireHour.Text = time.Split(':')[0];
 							this.txtExpireMinute.Text = time.Split(':')[1];
@@ -800,7 +800,7 @@ namespace Penguin.Controls.HRSFX061000
 						{
 							// '/' in a custom date format is the provider's date separator, so
 							// FormatProvider decides the stored separator.
-							doneParas.expirationText = this.dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", fn.afg);
+							doneParas.expirationText = this.dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", DateTexts.Culture);
 						}
 						else
 						{
@@ -808,7 +808,7 @@ namespace Penguin.Controls.HRSFX061000
 							{
 								// Hour and minute are copied exactly as typed, with no padding.
 								// Typing "9" and "5" ends the text with " 9:5".
-								doneParas.expirationText = this.dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", fn.afg) + " " + this.txtExpireHour.Text + ":" + this.txtExpireMinute.Text;
+								doneParas.expirationText = this.dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", DateTexts.Culture) + " " + this.txtExpireHour.Text + ":" + this.txtExpireMinute.Text;
 							}
 						}
 					}
@@ -818,31 +818,31 @@ namespace Penguin.Controls.HRSFX061000
 						{
 							if (doneParas.expirationText.Split('/')[0].Length == 2)
 							{
-								if ((doneParas.expirationText != this.dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", fn.afg)))
+								if ((doneParas.expirationText != this.dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", DateTexts.Culture)))
 								{
 									isChanged = true;
 								}
 							}
 							else if (doneParas.expirationText.Split('/')[0].Length == 4)
 							{
-								if ((doneParas.expirationText != this.dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", fn.afg)))
+								if ((doneParas.expirationText != this.dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", DateTexts.Culture)))
 								{
 									isChanged = true;
 								}
 							}
 							// For code 8 the stored date is always rewritten in yyyy/MM/dd,
 							// whatever its previous form.
-							doneParas.expirationText = this.dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", fn.afg);
+							doneParas.expirationText = this.dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", DateTexts.Culture);
 						}
 						else
 						{
 							if (doneParas.expirationType == 6)
 							{
-								string strExpireDatetime = this.dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", fn.afg) + " " + this.txtExpireHour.Text + ":" + this.txtExpireMinute.Text;
+								string strExpireDatetime = this.dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", DateTexts.Culture) + " " + this.txtExpireHour.Text + ":" + this.txtExpireMinute.Text;
 								if (!doneParas.expirationText.Equals(strExpireDatetime))
 								{
 									isChanged = true;
-									doneParas.expirationText = this.dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", fn.afg) + " " + this.txtExpireHour.Text + ":" + this.txtExpireMinute.Text;
+									doneParas.expirationText = this.dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", DateTexts.Culture) + " " + this.txtExpireHour.Text + ":" + this.txtExpireMinute.Text;
 								}
 							}
 						}

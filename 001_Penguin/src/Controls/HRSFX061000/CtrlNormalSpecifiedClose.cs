@@ -166,10 +166,10 @@ namespace Penguin.Controls.HRSFX061000 {
             if (!string.IsNullOrEmpty(ServerDatetime)) {
                // Both pickers accept the server's current date through 100 days later. Time of day
                // is dropped, so today stays selectable.
-               this.dtpExpiration.MinDate = fn.afj(ServerDatetime).Date;
-               this.dtpExpiration.MaxDate = fn.afj(ServerDatetime).Date.AddDays(100);
-               this.dtpSpecTime.MinDate = fn.afj(ServerDatetime).Date;
-               this.dtpSpecTime.MaxDate = fn.afj(ServerDatetime).Date.AddDays(100);
+               this.dtpExpiration.MinDate = DateTexts.ParseDateTime(ServerDatetime).Date;
+               this.dtpExpiration.MaxDate = DateTexts.ParseDateTime(ServerDatetime).Date.AddDays(100);
+               this.dtpSpecTime.MinDate = DateTexts.ParseDateTime(ServerDatetime).Date;
+               this.dtpSpecTime.MaxDate = DateTexts.ParseDateTime(ServerDatetime).Date.AddDays(100);
             }
             // The specified-time picker always allows weekends. The expiry picker toggles weekends
             // per expiry type in ShowHideControlByExpiration.
@@ -327,9 +327,9 @@ namespace Penguin.Controls.HRSFX061000 {
                   // Stored text containing "/" is parsed as a display date. Anything else is
                   // treated as a server date-time.
                   if (m_DoneParas.expirationText.Contains("/"))
-                     expireDay = fn.afi(m_DoneParas.expirationText, Common.DateFormat);
+                     expireDay = DateTexts.ParseExact(m_DoneParas.expirationText, Common.DateFormat);
                   else
-                     expireDay = fn.afj(m_DoneParas.expirationText);
+                     expireDay = DateTexts.ParseDateTime(m_DoneParas.expirationText);
                   if (DateTime.Compare(expireDay.Date, DateTime.Today) >= 0) {
                      dtpExpiration.SelectedDayValue = expireDay.Date;
                      ExpireDate = expireDay.Date;
@@ -340,7 +340,7 @@ namespace Penguin.Controls.HRSFX061000 {
                if (!string.IsNullOrEmpty(m_DoneParas.expirationText)) {
                   // Expects "date hh:mm" with one space. A text without both parts throws. Past
                   // dates are not filtered here.
-                  expireDay = fn.afi(m_DoneParas.expirationText.Split(' ')[0], Common.DateFormat);
+                  expireDay = DateTexts.ParseExact(m_DoneParas.expirationText.Split(' ')[0], Common.DateFormat);
                   string time = m_DoneParas.expirationText.Split(' ')[1];
                   txtExpireHour.Text = time.Split(':')[0];
                   txtExpireMinute.Text = time.Split(':')[1];
@@ -473,9 +473,9 @@ namespace Penguin.Controls.HRSFX061000 {
                if (!string.IsNullOrEmpty(m_DoneParas.specifyingTime)) {
                   DateTime specifiedTime;
                   if (m_DoneParas.specifyingTime.Contains("/"))
-                     specifiedTime = fn.afi(m_DoneParas.specifyingTime, Common.DateTimeFormat);
+                     specifiedTime = DateTexts.ParseExact(m_DoneParas.specifyingTime, Common.DateTimeFormat);
                   else
-                     specifiedTime = fn.afj(m_DoneParas.specifyingTime);
+                     specifiedTime = DateTexts.ParseDateTime(m_DoneParas.specifyingTime);
                   // A specified time already past is not loaded. The fields stay empty, and
                   // ValidateInputtedInfor then rejects the input.
                   if (DateTime.Compare(specifiedTime, DateTime.Now) >= 0) {
@@ -503,9 +503,9 @@ namespace Penguin.Controls.HRSFX061000 {
                if (!string.IsNullOrEmpty(m_DoneParas.specifyingTime)) {
                   DateTime specifiedTime;
                   if (m_DoneParas.specifyingTime.Contains("/"))
-                     specifiedTime = fn.afi(m_DoneParas.specifyingTime, Common.DateTimeFormat);
+                     specifiedTime = DateTexts.ParseExact(m_DoneParas.specifyingTime, Common.DateTimeFormat);
                   else
-                     specifiedTime = fn.afj(m_DoneParas.specifyingTime);
+                     specifiedTime = DateTexts.ParseDateTime(m_DoneParas.specifyingTime);
                   if (DateTime.Compare(specifiedTime, DateTime.Now) >= 0) {
                      dtpSpecTime.SelectedDayValue = specifiedTime.Date;
                      txtHour.Text = specifiedTime.Hour.ToString();
@@ -689,14 +689,14 @@ namespace Penguin.Controls.HRSFX061000 {
                // default is kept unless the day, hour or minute differ.
                if (orderParas.specifyingTime == "")
                   orderParas.specifyingTime = Common.DefaultUnsetToDateTimePickerTime;
-               tempValue = fn.afi(orderParas.specifyingTime, Common.DateTimeFormat);
+               tempValue = DateTexts.ParseExact(orderParas.specifyingTime, Common.DateTimeFormat);
                if (tempValue.Date != dtpSpecTime.SelectedDayValue.Date
                      || tempValue.Hour != Int32.Parse(txtHour.Text)
                      || tempValue.Minute != Int32.Parse(txtMinute.Text)) {
                   retVal = true;
                   // Seconds are always written as 0.
                   orderParas.specifyingTime = (new DateTime(dtpSpecTime.SelectedDayValue.Year, dtpSpecTime.SelectedDayValue.Month,
-                                                                      dtpSpecTime.SelectedDayValue.Day, Int32.Parse(txtHour.Text), Int32.Parse(txtMinute.Text), 0)).ToString(Common.SendServerDateTimeFormat, fn.afg);
+                                                                      dtpSpecTime.SelectedDayValue.Day, Int32.Parse(txtHour.Text), Int32.Parse(txtMinute.Text), 0)).ToString(Common.SendServerDateTimeFormat, DateTexts.Culture);
                }
             } else if (orderParas.executionCondition == Common.TimeAndLimitExeCondition || orderParas.executionCondition == Common.TimeAndStopExeCondition) {
                if (orderParas.specifiedRate != RateValue.ToString())
@@ -705,13 +705,13 @@ namespace Penguin.Controls.HRSFX061000 {
 
                if (orderParas.specifyingTime == "")
                   orderParas.specifyingTime = Common.DefaultUnsetToDateTimePickerTime;
-               tempValue = fn.afi(orderParas.specifyingTime, Common.DateTimeFormat);
+               tempValue = DateTexts.ParseExact(orderParas.specifyingTime, Common.DateTimeFormat);
                if (tempValue.Date != dtpSpecTime.SelectedDayValue.Date
                      || tempValue.Hour != Int32.Parse(txtHour.Text)
                      || tempValue.Minute != Int32.Parse(txtMinute.Text)) {
                   retVal = true;
                   orderParas.specifyingTime = (new DateTime(dtpSpecTime.SelectedDayValue.Year, dtpSpecTime.SelectedDayValue.Month,
-                                                                      dtpSpecTime.SelectedDayValue.Day, Int32.Parse(txtHour.Text), Int32.Parse(txtMinute.Text), 0)).ToString(Common.SendServerDateTimeFormat, fn.afg);
+                                                                      dtpSpecTime.SelectedDayValue.Day, Int32.Parse(txtHour.Text), Int32.Parse(txtMinute.Text), 0)).ToString(Common.SendServerDateTimeFormat, DateTexts.Culture);
                }
             }
 
@@ -721,9 +721,9 @@ namespace Penguin.Controls.HRSFX061000 {
                   orderParas.expirationType = Expiration;
                   retVal = true;
                   if (orderParas.expirationType == Common.expireGTD) {
-                     orderParas.expirationText = dtpExpiration.SelectedDayValue.Date.ToString(Common.ExpirationDateTimeFormat, fn.afg);
+                     orderParas.expirationText = dtpExpiration.SelectedDayValue.Date.ToString(Common.ExpirationDateTimeFormat, DateTexts.Culture);
                   } else if (orderParas.expirationType == Common.expireGTT) {
-                     orderParas.expirationText = dtpExpiration.SelectedDayValue.Date.ToString(Common.ExpireDateTimeFormat, fn.afg)
+                     orderParas.expirationText = dtpExpiration.SelectedDayValue.Date.ToString(Common.ExpireDateTimeFormat, DateTexts.Culture)
                            + " " + txtExpireHour.Text + ":" + txtExpireMinute.Text;
                   }
                } else if (orderParas.expirationType == Common.expireGTD) {
@@ -731,21 +731,21 @@ namespace Penguin.Controls.HRSFX061000 {
                   // the picker day is compared in the matching format. It is then always rewritten
                   // in ExpirationDateTimeFormat.
                   if (orderParas.expirationText.Split('/')[0].Length == 2) {
-                     if (orderParas.expirationText != dtpExpiration.SelectedDayValue.Date.ToString(Common.ExpireDateTimeFormat, fn.afg))
+                     if (orderParas.expirationText != dtpExpiration.SelectedDayValue.Date.ToString(Common.ExpireDateTimeFormat, DateTexts.Culture))
                         retVal = true;
                   } else if (orderParas.expirationText.Split('/')[0].Length == 4) {
-                     if (orderParas.expirationText != dtpExpiration.SelectedDayValue.Date.ToString(Common.ExpirationDateTimeFormat, fn.afg))
+                     if (orderParas.expirationText != dtpExpiration.SelectedDayValue.Date.ToString(Common.ExpirationDateTimeFormat, DateTexts.Culture))
                         retVal = true;
                   }
-                  orderParas.expirationText = dtpExpiration.SelectedDayValue.Date.ToString(Common.ExpirationDateTimeFormat, fn.afg);
+                  orderParas.expirationText = dtpExpiration.SelectedDayValue.Date.ToString(Common.ExpirationDateTimeFormat, DateTexts.Culture);
                } else if (orderParas.expirationType == Common.expireGTT) {
                   // GTT text is the date plus hour and minute as typed. For example, "9" and "5"
                   // give "… 9:5", with no zero padding.
-                  string txt = dtpExpiration.SelectedDayValue.Date.ToString(Common.ExpireDateTimeFormat, fn.afg)
+                  string txt = dtpExpiration.SelectedDayValue.Date.ToString(Common.ExpireDateTimeFormat, DateTexts.Culture)
                               + " " + txtExpireHour.Text + ":" + txtExpireMinute.Text;
                   if (!orderParas.expirationText.Equals(txt)) {
                      retVal = true;
-                     orderParas.expirationText = dtpExpiration.SelectedDayValue.Date.ToString(Common.ExpireDateTimeFormat, fn.afg)
+                     orderParas.expirationText = dtpExpiration.SelectedDayValue.Date.ToString(Common.ExpireDateTimeFormat, DateTexts.Culture)
                            + " " + txtExpireHour.Text + ":" + txtExpireMinute.Text;
                   }
                }

@@ -74,7 +74,7 @@ namespace Penguin.Controls.HRSFX061001
 				pnlExpireTime.Visible = false;
 				if (!string.IsNullOrEmpty(m_OrderParas.specifyingTime))
 				{
-					now = fn.afi(m_OrderParas.specifyingTime, js.bta(209121));
+					now = DateTexts.ParseExact(m_OrderParas.specifyingTime, js.bta(209121));
 					lblDispDate.Text = string.Format(Common.DATE_FORMAT, now.Year, now.Month, now.Day);
 					lblDispHourMinute.Text = string.Format(Common.HOUR_MINUTE_FORMAT, now.Hour, now.Minute);
 				}
@@ -85,10 +85,10 @@ namespace Penguin.Controls.HRSFX061001
 				{
 					panel_SpecTime.Visible = false;
 					pnRepeatTime.Visible = true;
-					now = fn.afi(m_OrderParas.specifyingTime, js.bta(209121));
+					now = DateTexts.ParseExact(m_OrderParas.specifyingTime, js.bta(209121));
 					lblRepeatStart.Text = string.Format(Common.DATE_FORMAT, now.Year, now.Month, now.Day);
 					lblRepeatTime.Text = string.Format(Common.HOUR_MINUTE_FORMAT, now.Hour, now.Minute);
-					now = fn.afi(m_OrderParas.repeatEndDate, js.bta(209111));
+					now = DateTexts.ParseExact(m_OrderParas.repeatEndDate, js.bta(209111));
 					lblRepeatEnd.Text = string.Format(Common.DATE_FORMAT, now.Year, now.Month, now.Day);
 					break;
 				}
@@ -96,7 +96,7 @@ namespace Penguin.Controls.HRSFX061001
 				// date and time instead of a schedule.
 				panel_SpecTime.Visible = true;
 				pnRepeatTime.Visible = false;
-				now = fn.afi(m_OrderParas.specifyingTime, js.bta(209121));
+				now = DateTexts.ParseExact(m_OrderParas.specifyingTime, js.bta(209121));
 				lblDispDate.Text = string.Format(Common.DATE_FORMAT, now.Year, now.Month, now.Day);
 				lblDispHourMinute.Text = string.Format(Common.HOUR_MINUTE_FORMAT, now.Hour, now.Minute);
 				break;
@@ -144,11 +144,11 @@ namespace Penguin.Controls.HRSFX061001
 								// four-character part uses the other.
 								if (m_OrderParas.expirationText.Split(new char[1] { '/' })[0].Length == 2)
 								{
-									now = fn.afi(m_OrderParas.expirationText, js.bta(209111));
+									now = DateTexts.ParseExact(m_OrderParas.expirationText, js.bta(209111));
 								}
 								else if (m_OrderParas.expirationText.Split(new char[1] { '/' })[0].Length == 4)
 								{
-									now = fn.afi(m_OrderParas.expirationText, js.bta(209092));
+									now = DateTexts.ParseExact(m_OrderParas.expirationText, js.bta(209092));
 								}
 								empty = string.Format(Common.DATE_FORMAT, now.Year, now.Month, now.Day);
 							}
@@ -168,7 +168,7 @@ namespace Penguin.Controls.HRSFX061001
 								text = array[0];
 								string text2 = array[1];
 								array2 = text2.Split(new char[1] { ':' });
-								now = fn.afi(text, js.bta(209111));
+								now = DateTexts.ParseExact(text, js.bta(209111));
 								empty = string.Format(Common.DATE_FORMAT, now.Year, now.Month, now.Day);
 								lblExpireTime.Text = string.Format(Common.HOUR_MINUTE_FORMAT, int.Parse(array2[0]), int.Parse(array2[1]));
 							}
@@ -187,7 +187,7 @@ namespace Penguin.Controls.HRSFX061001
 				lblDispSpecRate.Text = m_OrderParas.specifiedRate;
 				if (!string.IsNullOrEmpty(m_OrderParas.specifyingTime))
 				{
-					now = fn.afi(m_OrderParas.specifyingTime, js.bta(209121));
+					now = DateTexts.ParseExact(m_OrderParas.specifyingTime, js.bta(209121));
 					lblDispDate.Text = string.Format(Common.DATE_FORMAT, now.Year, now.Month, now.Day);
 					lblDispHourMinute.Text = string.Format(Common.HOUR_MINUTE_FORMAT, now.Hour, now.Minute);
 				}

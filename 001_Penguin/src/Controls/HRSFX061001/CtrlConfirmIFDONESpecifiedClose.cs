@@ -157,11 +157,11 @@ namespace Penguin.Controls.HRSFX061001
                     // date.
                     if (m_DoneParas.expirationText.Split('/')[0].Length == 2)
                     {
-                        lastSessionDateTimeGTD = fn.afi(m_DoneParas.expirationText, Common.FORMAT_DISPLAY_DATE_GTD_YY);
+                        lastSessionDateTimeGTD = DateTexts.ParseExact(m_DoneParas.expirationText, Common.FORMAT_DISPLAY_DATE_GTD_YY);
                     }
                     else if (m_DoneParas.expirationText.Split('/')[0].Length == 4)
                     {
-                        lastSessionDateTimeGTD = fn.afi(m_DoneParas.expirationText, Common.FORMAT_DISPLAY_DATE_GTD_YYYY);
+                        lastSessionDateTimeGTD = DateTexts.ParseExact(m_DoneParas.expirationText, Common.FORMAT_DISPLAY_DATE_GTD_YYYY);
                     }
                     expiration = string.Format(Common.DATE_FORMAT, lastSessionDateTimeGTD.Year, lastSessionDateTimeGTD.Month, lastSessionDateTimeGTD.Day);
                 }
@@ -177,7 +177,7 @@ namespace Penguin.Controls.HRSFX061001
                         // parsed with the _YY format.
                         String expireDate = m_DoneParas.expirationText.Split(' ')[0];
                         String expireTime = m_DoneParas.expirationText.Split(' ')[1];
-                        lastSessionDateTime = fn.afi(expireDate, Common.FORMAT_DISPLAY_DATE_GTD_YY);
+                        lastSessionDateTime = DateTexts.ParseExact(expireDate, Common.FORMAT_DISPLAY_DATE_GTD_YY);
                         expiration = string.Format(Common.DATE_FORMAT, lastSessionDateTime.Year, lastSessionDateTime.Month, lastSessionDateTime.Day);
                         // The time must be "hours:minutes" with integer parts. A non-numeric part
                         // throws FormatException.

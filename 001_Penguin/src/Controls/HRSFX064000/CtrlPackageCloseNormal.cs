@@ -217,10 +217,10 @@ namespace Penguin.Controls.HRSFX064000
                 {
                     // Both pickers are limited to the converted server date through 100 days
                     // later. The local clock is not used.
-                    dtpExpiration.MinDate = fn.afh(sysDate, 1).Date;
-                    dtpExpiration.MaxDate = fn.afh(sysDate, 1).Date.AddDays(100);
-                    dtpSpecTime.MinDate = fn.afh(sysDate, 1).Date;
-                    dtpSpecTime.MaxDate = fn.afh(sysDate, 1).Date.AddDays(100);
+                    dtpExpiration.MinDate = DateTexts.Parse(sysDate, 1).Date;
+                    dtpExpiration.MaxDate = DateTexts.Parse(sysDate, 1).Date.AddDays(100);
+                    dtpSpecTime.MinDate = DateTexts.Parse(sysDate, 1).Date;
+                    dtpSpecTime.MaxDate = DateTexts.Parse(sysDate, 1).Date.AddDays(100);
                 }
                 dtpSpecTime.setEnableWeekend(true);
             }

@@ -521,7 +521,7 @@ namespace Penguin.Controls.SYLENEX060000
                 // 0-2 as year, month and day and parts 3-4 as hour and minute. FormatSettingDate
                 // must therefore emit a dot-separated year.month.day.
                 if (dtpSpecTime.SelectedDayText != null)
-                    strSetting += "," + fn.afp(dtpSpecTime.SelectedDayValue) + "." + txtHour.Text + "." + txtMinute.Text;
+                    strSetting += "," + DateTexts.FormatDay(dtpSpecTime.SelectedDayValue) + "." + txtHour.Text + "." + txtMinute.Text;
                 else
                     strSetting += "," + "" + "." + txtHour.Text + "." + txtMinute.Text;
             }
@@ -572,14 +572,14 @@ namespace Penguin.Controls.SYLENEX060000
                 if (_ExpirationTypeValue.Equals((int)Common.Expiration._6TimesPeriod))
                 {
                     if (dtpExpiration.SelectedDayText != null)
-                        strSetting += "," + fn.afp(dtpExpiration.SelectedDayValue) + "." + txtExpireHour.Text + "." + txtExpireMinute.Text;
+                        strSetting += "," + DateTexts.FormatDay(dtpExpiration.SelectedDayValue) + "." + txtExpireHour.Text + "." + txtExpireMinute.Text;
                     else
                         strSetting += "," + "" + "." + txtExpireHour.Text + "." + txtExpireMinute.Text;
                 }
                 else if (_ExpirationTypeValue.Equals((int)Common.Expiration._8Day))
                 {
                     if (dtpExpiration.SelectedDayText != null)
-                        strSetting += "," + fn.afp(dtpExpiration.SelectedDayValue);
+                        strSetting += "," + DateTexts.FormatDay(dtpExpiration.SelectedDayValue);
                     else
                         strSetting += "," + "";
                 }
@@ -1537,14 +1537,14 @@ namespace Penguin.Controls.SYLENEX060000
             string _ServerDatetime = Data.Login.LoginInstance().ServerDatetime;
             if (!string.IsNullOrEmpty(_ServerDatetime))
             {
-                dtpSpecTime.MinDate = fn.afj(_ServerDatetime).Date;
+                dtpSpecTime.MinDate = DateTexts.ParseDateTime(_ServerDatetime).Date;
                 dtpSpecTime.MaxDate = dtpSpecTime.MinDate.AddDays(100);
             }
             dtpSpecTime.setEnableWeekend(true);
             if (!string.IsNullOrEmpty(_ServerDatetime))
             {
-                dtpExpiration.MinDate = fn.afj(_ServerDatetime).Date;
-                dtpExpiration.MaxDate = fn.afj(_ServerDatetime).Date.AddDays(100);
+                dtpExpiration.MinDate = DateTexts.ParseDateTime(_ServerDatetime).Date;
+                dtpExpiration.MaxDate = DateTexts.ParseDateTime(_ServerDatetime).Date.AddDays(100);
             }
             // Radio tags must exist before InitDefaultValueFromOrderSetting selects a condition
             // and an expiration by tag.

@@ -235,8 +235,8 @@ namespace Penguin.Controls.SYLENEX061000 {
                 if (!string.IsNullOrEmpty(serverTime)) {
                     // The expiry date can be picked from the server's current date up to 100 days
                     // after it.
-                    dtpOCO1Expiration.MinDate = fn.afj(serverTime).Date;
-                    dtpOCO1Expiration.MaxDate = fn.afj(serverTime).Date.AddDays(100);
+                    dtpOCO1Expiration.MinDate = DateTexts.ParseDateTime(serverTime).Date;
+                    dtpOCO1Expiration.MaxDate = DateTexts.ParseDateTime(serverTime).Date.AddDays(100);
                 }
             } catch (Exception ex) {
                 CommonUtility.WriteLog(ex.StackTrace, ThemeStore.GetInstance().LogFilePath);
@@ -410,7 +410,7 @@ namespace Penguin.Controls.SYLENEX061000 {
                     DateTime tempDate = System.DateTime.Now;
 
                     if (!string.IsNullOrEmpty(m_OCO1Paras.expirationText)) {
-                        tempDate = fn.afi(m_OCO1Paras.expirationText, "yyyy/MM/dd");
+                        tempDate = DateTexts.ParseExact(m_OCO1Paras.expirationText, "yyyy/MM/dd");
                         // A past date is not put into the picker, which starts at the server date.
                         // It is still kept in ExpireDate.
                         if (DateTime.Compare(tempDate.Date, System.DateTime.Today) >= 0) {
@@ -425,7 +425,7 @@ namespace Penguin.Controls.SYLENEX061000 {
                         // The text is expected as "yyyy/MM/dd" followed by a space and
                         // "hour:minute", the same shape SaveChangeData writes.
                         string[] temps = m_OCO1Paras.expirationText.Split(' ');
-                        tempDate = fn.afi(temps[0], "yyyy/MM/dd").Date;
+                        tempDate = DateTexts.ParseExact(temps[0], "yyyy/MM/dd").Date;
                         string dateHourTemps = temps[1];
                         txtExpireHour.Text = dateHourTemps.Split(':')[0];
                         txtExpireMinute.Text = dateHourTemps.Split(':')[1];
@@ -673,12 +673,12 @@ namespace Penguin.Controls.SYLENEX061000 {
                         orderParasOCO1.expirationType = ExpirationOCO1;
                         if (orderParasOCO1.expirationType == Common.Specified_Date) {
                             // The '/' in a custom date pattern is replaced by the culture's date
-                            // separator, so the stored text depends on fn.afg.
-                            orderParasOCO1.expirationText = dtpOCO1Expiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", fn.afg);
+                            // separator, so the stored text depends on DateTexts.Culture.
+                            orderParasOCO1.expirationText = dtpOCO1Expiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", DateTexts.Culture);
                         } else if (orderParasOCO1.expirationType == Common.OMonth) {
                             // The hour and minute are not padded: hour 9 and minute 05 give "9:05"
                             // after the date and a space.
-                            orderParasOCO1.expirationText = dtpOCO1Expiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", fn.afg)
+                            orderParasOCO1.expirationText = dtpOCO1Expiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", DateTexts.Culture)
                                                                 + " "
                                                                 + txtExpireHour.Text + ":" + txtExpireMinute.Text;
                             expireText = orderParasOCO1.expirationText;
@@ -686,29 +686,29 @@ namespace Penguin.Controls.SYLENEX061000 {
                         result = true;
                     } else {
                         if (orderParasOCO1.expirationType == Common.Specified_Date) {
-                            if (orderParasOCO1.expirationText != dtpOCO1Expiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", fn.afg)) {
-                                orderParasOCO1.expirationText = dtpOCO1Expiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", fn.afg);
+                            if (orderParasOCO1.expirationText != dtpOCO1Expiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", DateTexts.Culture)) {
+                                orderParasOCO1.expirationText = dtpOCO1Expiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", DateTexts.Culture);
                                 expireText = orderParasOCO1.expirationText;
                                 result = true;
                             }
                             if (orderParasOCO1.expirationText.Split('/')[0].Length == 2) {
-                                if (orderParasOCO1.expirationText != dtpOCO1Expiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", fn.afg)) {
+                                if (orderParasOCO1.expirationText != dtpOCO1Expiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", DateTexts.Culture)) {
                                     result = true;
                                 }
                             } else if (orderParasOCO1.expirationText.Split('/')[0].Length == 4) {
-                                if (orderParasOCO1.expirationText != dtpOCO1Expiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", fn.afg)) {
+                                if (orderParasOCO1.expirationText != dtpOCO1Expiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", DateTexts.Culture)) {
                                     result = true;
                                 }
                             }
-                            orderParasOCO1.expirationText = dtpOCO1Expiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", fn.afg);
+                            orderParasOCO1.expirationText = dtpOCO1Expiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", DateTexts.Culture);
                             expireText = orderParasOCO1.expirationText;
                         } else if (orderParasOCO1.expirationType == Common.OMonth) {
-                            string tempExpireText = dtpOCO1Expiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", fn.afg) + " " +
+                            string tempExpireText = dtpOCO1Expiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", DateTexts.Culture) + " " +
                                                     txtExpireHour.Text + ":" +
                                                     txtExpireMinute.Text;
                             if (!orderParasOCO1.expirationText.Equals(tempExpireText)) {
                                 result = true;
-                                orderParasOCO1.expirationText = dtpOCO1Expiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", fn.afg) + " " +
+                                orderParasOCO1.expirationText = dtpOCO1Expiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", DateTexts.Culture) + " " +
                                                     txtExpireHour.Text + ":" +
                                                     txtExpireMinute.Text;
                             }

@@ -171,11 +171,11 @@ namespace Penguin.Controls.SYLENEX061001
                         // DateTime.Now, so today's date is shown.
                         if (m_DoneParas.expirationText.Split('/')[0].Length == 2)
                         {
-                            executionTime = fn.afi(m_DoneParas.expirationText, Const.strExpirateDateFormat1);
+                            executionTime = DateTexts.ParseExact(m_DoneParas.expirationText, Const.strExpirateDateFormat1);
                         }
                         else if (m_DoneParas.expirationText.Split('/')[0].Length == 4)
                         {
-                            executionTime = fn.afi(m_DoneParas.expirationText, Const.strExpirateDateFormat2);
+                            executionTime = DateTexts.ParseExact(m_DoneParas.expirationText, Const.strExpirateDateFormat2);
                         }
 
                         // Only year, month and day are shown; any time part of the text is
@@ -200,7 +200,7 @@ namespace Penguin.Controls.SYLENEX061001
                             string strDate = strSplitSpecifyDatetime[0];
                             string strTime = strSplitSpecifyDatetime[1];
 
-                            specifyingTime = fn.afi(strDate, Const.strExpirateDateFormat1);
+                            specifyingTime = DateTexts.ParseExact(strDate, Const.strExpirateDateFormat1);
                             strExpirateText = string.Format(Common.DATE_FORMAT, specifyingTime.Year, specifyingTime.Month, specifyingTime.Day);
                             // The time must be "H:M". int.Parse drops leading zeros before the
                             // format re-pads them, e.g. "09:05" gives 9 and 5.
@@ -232,7 +232,7 @@ namespace Penguin.Controls.SYLENEX061001
                         DateTime executionTime = DateTime.Now;
                         // Unlike the rate branch, the trail branch always parses with format 2,
                         // whatever the length of the leading segment.
-                        executionTime = fn.afi(m_DoneParas.expirationText, Const.strExpirateDateFormat2);
+                        executionTime = DateTexts.ParseExact(m_DoneParas.expirationText, Const.strExpirateDateFormat2);
                         strExpirateText = string.Format(Common.DATE_FORMAT, executionTime.Year, executionTime.Month, executionTime.Day);
                     }
                     else if (m_DoneParas.expirationType == EnumOrder.ExpirationType.SPECIFY_DATE)
@@ -245,7 +245,7 @@ namespace Penguin.Controls.SYLENEX061001
                             string strDate = strSplitSpecifyDatetime[0];
                             string strTime = strSplitSpecifyDatetime[1];
 
-                            specifyingTime = fn.afi(strDate, Const.strExpirateDateFormat1);
+                            specifyingTime = DateTexts.ParseExact(strDate, Const.strExpirateDateFormat1);
                             strExpirateText = string.Format(Common.DATE_FORMAT, specifyingTime.Year, specifyingTime.Month, specifyingTime.Day);
                             lblExpireTime.Text = string.Format(Common.HOUR_MINUTE_FORMAT, int.Parse(strTime.Split(':')[0]), int.Parse(strTime.Split(':')[1]));
                         }
@@ -267,7 +267,7 @@ namespace Penguin.Controls.SYLENEX061001
 
                 if (!string.IsNullOrEmpty(m_DoneParas.specifyingTime))
                 {
-                    specifyingTime = fn.afi(m_DoneParas.specifyingTime, Const.strSpecifyDateFormat);
+                    specifyingTime = DateTexts.ParseExact(m_DoneParas.specifyingTime, Const.strSpecifyDateFormat);
                     lblDispDate.Text = string.Format(Common.DATE_FORMAT, specifyingTime.Year, specifyingTime.Month, specifyingTime.Day);
                     lblDispHourMinute.Text = string.Format(Common.HOUR_MINUTE_FORMAT, specifyingTime.Hour, specifyingTime.Minute);
                 }
@@ -291,7 +291,7 @@ namespace Penguin.Controls.SYLENEX061001
 
                 if (!string.IsNullOrEmpty(m_DoneParas.specifyingTime))
                 {
-                    specifyingTime = fn.afi(m_DoneParas.specifyingTime, Const.strSpecifyDateFormat);
+                    specifyingTime = DateTexts.ParseExact(m_DoneParas.specifyingTime, Const.strSpecifyDateFormat);
                     lblDispDate.Text = string.Format(Common.DATE_FORMAT, specifyingTime.Year, specifyingTime.Month, specifyingTime.Day);
                     lblDispHourMinute.Text = string.Format(Common.HOUR_MINUTE_FORMAT, specifyingTime.Hour, specifyingTime.Minute);
                 }

@@ -443,14 +443,14 @@ namespace Penguin.Controls.SYLENEX063000
                 {
                     // Both pickers allow dates from the server's current date up to 100 days
                     // later.
-                    this.dtpSpecTime.MinDate = fn.afh(serverDateTime, 1).Date;
-                    this.dtpSpecTime.MaxDate = fn.afh(serverDateTime, 1).Date.AddDays(100);
+                    this.dtpSpecTime.MinDate = DateTexts.Parse(serverDateTime, 1).Date;
+                    this.dtpSpecTime.MaxDate = DateTexts.Parse(serverDateTime, 1).Date.AddDays(100);
                 }
                 this.dtpSpecTime.setEnableWeekend(true);
                 if (!string.IsNullOrEmpty(serverDateTime))
                 {
-                    this.dtpExpiration.MinDate = fn.afh(serverDateTime, 1).Date;
-                    this.dtpExpiration.MaxDate = fn.afh(serverDateTime, 1).Date.AddDays(100);
+                    this.dtpExpiration.MinDate = DateTexts.Parse(serverDateTime, 1).Date;
+                    this.dtpExpiration.MaxDate = DateTexts.Parse(serverDateTime, 1).Date.AddDays(100);
                 }
             }
             catch (Exception ex)

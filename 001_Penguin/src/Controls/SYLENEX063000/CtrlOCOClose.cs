@@ -266,10 +266,10 @@ namespace Penguin.Controls.SYLENEX063000
                 string serverDatetime = Login.LoginInstance().ServerDatetime;
                 if (!string.IsNullOrEmpty(serverDatetime))
                 {
-                    dtpOCO1Expiration.MinDate = fn.afj(serverDatetime).Date;
+                    dtpOCO1Expiration.MinDate = DateTexts.ParseDateTime(serverDatetime).Date;
                     // Dates run from the server's current day to 100 days later, with the time
                     // part dropped.
-                    dtpOCO1Expiration.MaxDate = fn.afj(serverDatetime).Date.AddDays(100);
+                    dtpOCO1Expiration.MaxDate = DateTexts.ParseDateTime(serverDatetime).Date.AddDays(100);
                 }
             }
             catch (Exception ex)

@@ -225,12 +225,12 @@ namespace Penguin.AppCode.Data.Collection
                         if (_orderSearchService.OrderSearchDtos[i].OrderExpireType.Equals(Expried_BY_THE_END_OF_THE_TOKYO_MARKET.ToString()))
                         {
                             var temp = _orderSearchService.OrderSearchDtos[i].OrderExpireDate;
-                            obj.expirationText = fn.afm(temp, 2, "yyyy/MM/dd");
+                            obj.expirationText = DateTexts.Format(temp, 2, "yyyy/MM/dd");
                         }
                         else if (_orderSearchService.OrderSearchDtos[i].OrderExpireType.Equals(Expried_BY_SPECIFIYING.ToString()))
                         {
                             var temp = _orderSearchService.OrderSearchDtos[i].OrderExpireDate + "." + _orderSearchService.OrderSearchDtos[i].OrderExpireTime;
-                            obj.expirationText = fn.afm(temp, 0, "yyyy/MM/dd HH:mm");
+                            obj.expirationText = DateTexts.Format(temp, 0, "yyyy/MM/dd HH:mm");
                         }
                     }
 
@@ -244,11 +244,11 @@ namespace Penguin.AppCode.Data.Collection
                             // count leaves specifyingTime unset.
                             if (time.Split('.').Length == 5)
                             {
-                                obj.specifyingTime = fn.afm(time, 0, "yyyy/MM/dd HH:mm");
+                                obj.specifyingTime = DateTexts.Format(time, 0, "yyyy/MM/dd HH:mm");
                             }
                             else if (time.Split('.').Length == 6)
                             {
-                                obj.specifyingTime = fn.afm(time, 0, "yyyy/MM/dd HH:mm:ss");
+                                obj.specifyingTime = DateTexts.Format(time, 0, "yyyy/MM/dd HH:mm:ss");
                             }
                         }
                     }

@@ -7,15 +7,15 @@ namespace Penguin.AppCode
 	/// <summary>
 	/// Reads and writes date texts. The server sends a date as its numbers in year, month, day,
 	/// hour, minute, second order, either separated ("2024.01.31.09.05.00", "2024/01/31 09:05")
-	/// or packed ("20240131", "202401310905"); afh reads every such form.
+	/// or packed ("20240131", "202401310905"); Parse reads every such form.
 	/// </summary>
-	internal static class fn
+	internal static class DateTexts
 	{
 		/// <summary>
 		/// The culture that every date text is read and written with, so that a text does not
 		/// depend on the user's regional settings.
 		/// </summary>
-		public static CultureInfo afg
+		public static CultureInfo Culture
 		{
 			get { return CultureInfo.InvariantCulture; }
 		}
@@ -25,7 +25,7 @@ namespace Penguin.AppCode
 		/// reads the time, a missing hour, minute or second counting as 0. Throws
 		/// FormatException when the text holds no date.
 		/// </summary>
-		public static DateTime afh(string text, int kind)
+		public static DateTime Parse(string text, int kind)
 		{
 			List<int> parts = SplitNumbers(text);
 			if (parts.Count < 3)
@@ -46,49 +46,49 @@ namespace Penguin.AppCode
 		/// <summary>
 		/// A date text in the given format as a DateTime.
 		/// </summary>
-		public static DateTime afi(string text, string format)
+		public static DateTime ParseExact(string text, string format)
 		{
-			return DateTime.ParseExact(text, format, afg);
+			return DateTime.ParseExact(text, format, Culture);
 		}
 
 		/// <summary>
 		/// A server date-time text as a DateTime.
 		/// </summary>
-		public static DateTime afj(string text)
+		public static DateTime ParseDateTime(string text)
 		{
-			return afh(text, 1);
+			return Parse(text, 1);
 		}
 
 		/// <summary>
-		/// A server date text shown in the given format; kind is that of afh.
+		/// A server date text shown in the given format; kind is that of Parse.
 		/// </summary>
-		public static string afm(string text, int kind, string format)
+		public static string Format(string text, int kind, string format)
 		{
-			return afh(text, kind).ToString(format, afg);
+			return Parse(text, kind).ToString(format, Culture);
 		}
 
 		/// <summary>
 		/// The day of a date as yyyy/MM/dd.
 		/// </summary>
-		public static string afp(DateTime date)
+		public static string FormatDay(DateTime date)
 		{
-			return date.ToString("yyyy/MM/dd", afg);
+			return date.ToString("yyyy/MM/dd", Culture);
 		}
 
 		/// <summary>
 		/// A server date-time text shown in the given format.
 		/// </summary>
-		public static string afq(string text, string format)
+		public static string FormatDateTime(string text, string format)
 		{
-			return afm(text, 0, format);
+			return Format(text, 0, format);
 		}
 
 		/// <summary>
 		/// The current date and time as yyyy/MM/dd HH:mm.
 		/// </summary>
-		public static string afr()
+		public static string Now()
 		{
-			return DateTime.Now.ToString("yyyy/MM/dd HH:mm", afg);
+			return DateTime.Now.ToString("yyyy/MM/dd HH:mm", Culture);
 		}
 
 		/// <summary>
