@@ -36,10 +36,10 @@ namespace Penguin.AppCode
 
         #region Application
         /// <summary>
-        /// The running variant (1 to 3), the same number as fi.acr.
+        /// The running variant (1 to 3), the same number as ProgramVariant.Current.
         /// </summary>
-        public static readonly int SITE = fi.acr;
-        public static readonly int APPLICATION_TYPE = fi.acr;
+        public static readonly int SITE = ProgramVariant.Current;
+        public static readonly int APPLICATION_TYPE = ProgramVariant.Current;
 
         /// <summary>
         /// MasterForm.FormState of a form that is not shown (the closed state).

@@ -6,12 +6,12 @@ namespace Penguin.AppCode
     public static class General
     {
         /// <summary>
-        /// True when the program runs as its first, standard variant (fi.acr 1); the other
+        /// True when the program runs as its first, standard variant (ProgramVariant.Current 1); the other
         /// variants give the toolbar room for the shadow image below it.
         /// </summary>
         public static bool IdentifyStandardMode()
         {
-            return fi.acr == 1;
+            return ProgramVariant.Current == 1;
         }
     }
 }

@@ -376,7 +376,7 @@ namespace Penguin.AppCode
         public Color SellBuyType_1_Color => H.SelectedTextColor;
 
         /// <summary>
-        /// Selected text in the lists of the second program variant (fi.acr 2).
+        /// Selected text in the lists of the second program variant (ProgramVariant.Current 2).
         /// </summary>
         public Color BlkBgColor => H.SelectedCurrencyPairTextColor;
         public Color DownForeColorMatrix => H.SelectedCurrencyPairTextColor;

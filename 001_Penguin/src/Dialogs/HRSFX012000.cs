@@ -445,7 +445,7 @@ namespace Penguin.Dialogs
 
         /// <summary>
         /// Sets the localised text and focus behaviour. It also chooses which built-in sound
-        /// options are visible by comparing fi.acr with fi.k.release.
+        /// options are visible by comparing ProgramVariant.Current with ProgramVariant.Numbers.Second.
         /// </summary>
         protected override void setupControlsEN()
         {
@@ -467,13 +467,13 @@ namespace Penguin.Dialogs
             this.lblAlertDown_title.Text = this.rm.GetString("lblAlertDown.Text", this._culInfo);
             this.lblWin8Warning.Text = this.lblWin8Warning_AlertDown.Text = this.rm.GetString("Win8AlertInfo.Text", this._culInfo);
 
-            // Sound 4 is shown only when the version equals fi.k.release. Sounds 1 to 3 are shown
-            // when it is less than or equal to fi.k.release. Dealt sound 3 follows the sound 2
+            // Sound 4 is shown only when the version equals ProgramVariant.Numbers.Second. Sounds 1 to 3 are shown
+            // when it is less than or equal to ProgramVariant.Numbers.Second. Dealt sound 3 follows the sound 2
             // rule.
-            this.radioButtonAlertSound4.Visible = this.radioButtonAlertDownSound4.Visible = this.radioButtonAlertUpSound4.Visible = this.radioButtonDealtSound4.Visible = fi.acr == fi.k.release;
-            this.radioButtonAlertSound3.Visible = this.radioButtonAlertDownSound3.Visible = this.radioButtonAlertUpSound3.Visible = fi.acr <= fi.k.release;
-            this.radioButtonAlertSound2.Visible = this.radioButtonAlertDownSound2.Visible = this.radioButtonAlertUpSound2.Visible = this.radioButtonDealtSound2.Visible = this.radioButtonDealtSound3.Visible = fi.acr <= fi.k.release;
-            this.radioButtonAlertSound1.Visible = this.radioButtonAlertDownSound1.Visible = this.radioButtonAlertUpSound1.Visible = this.radioButtonDealtSound1.Visible = fi.acr <= fi.k.release;
+            this.radioButtonAlertSound4.Visible = this.radioButtonAlertDownSound4.Visible = this.radioButtonAlertUpSound4.Visible = this.radioButtonDealtSound4.Visible = ProgramVariant.Current == ProgramVariant.Numbers.Second;
+            this.radioButtonAlertSound3.Visible = this.radioButtonAlertDownSound3.Visible = this.radioButtonAlertUpSound3.Visible = ProgramVariant.Current <= ProgramVariant.Numbers.Second;
+            this.radioButtonAlertSound2.Visible = this.radioButtonAlertDownSound2.Visible = this.radioButtonAlertUpSound2.Visible = this.radioButtonDealtSound2.Visible = this.radioButtonDealtSound3.Visible = ProgramVariant.Current <= ProgramVariant.Numbers.Second;
+            this.radioButtonAlertSound1.Visible = this.radioButtonAlertDownSound1.Visible = this.radioButtonAlertUpSound1.Visible = this.radioButtonDealtSound1.Visible = ProgramVariant.Current <= ProgramVariant.Numbers.Second;
         }
 
         protected override void OnResize(EventArgs e)

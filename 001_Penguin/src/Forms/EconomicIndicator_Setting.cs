@@ -59,7 +59,7 @@ namespace Penguin.Forms
 			this.lstImportance.Add(this.chkImportanceSuperHot);
 			// Under this condition the HUF box joins the nation list; otherwise it and its flag
 			// are hidden and never counted.
-			if (fi.acr != fi.k.am)
+			if (ProgramVariant.Current != ProgramVariant.Numbers.Third)
 			{
 				this.lstNation.Add(this.chkHUF);
 			}
@@ -70,7 +70,7 @@ namespace Penguin.Forms
 			}
 			// In the hidden case, CZK, THB and ILS are also dropped, and the dialog shrinks by one
 			// checkbox row.
-			if (fi.acr != fi.k.am)
+			if (ProgramVariant.Current != ProgramVariant.Numbers.Third)
 			{
 				this.lstNation.Add(this.chkCZK);
 				this.lstNation.Add(this.chkTHB);
@@ -137,7 +137,7 @@ namespace Penguin.Forms
 					customCheckbox.Checked = false;
 				}
 			}
-			if (fi.acr != fi.k.am)
+			if (ProgramVariant.Current != ProgramVariant.Numbers.Third)
 			{
 				// A source of 1 selects the Sylenex24 radio and anything else selects
 				// ThompsonReuters. This matches the 0/1 encoding written back in BtnOK_Click and
@@ -219,7 +219,7 @@ namespace Penguin.Forms
 				}
 				this.lstImportance[j].CheckedChanged += this.Importance_CheckedChanged;
 			}
-			if (fi.acr != fi.k.am)
+			if (ProgramVariant.Current != ProgramVariant.Numbers.Third)
 			{
 				this.rdEcoSource_ThompsonReuters.CheckedChanged += this.EcoSource_CheckedChanged;
 				this.rdEcoSource_Sylenex24.CheckedChanged += this.EcoSource_CheckedChanged;
@@ -491,7 +491,7 @@ namespace Penguin.Forms
 			// Under this condition the importance labels are fixed English text and the source
 			// group is hidden. The constructor likewise skips choosing a source, and OnShown skips
 			// wiring its handlers.
-			if (fi.acr == fi.k.am)
+			if (ProgramVariant.Current == ProgramVariant.Numbers.Third)
 			{
 				this.chkImportanceHeat.Text = "Heat";
 				this.chkImportanceHot.Text = "Hot";

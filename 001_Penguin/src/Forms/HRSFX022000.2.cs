@@ -80,15 +80,15 @@ namespace Penguin.Forms
                 else if (intColNum == 12)
                 {
                     gridviewCustom1.dataGridview.Columns[intColNum].CellTemplate.Style.ForeColor = this.plusValueTextColor;
-                    // SelectionForeColor is set only when fi.acr is not 2; when it is 2, selected
+                    // SelectionForeColor is set only when ProgramVariant.Current is not 2; when it is 2, selected
                     // cells keep their existing selection color.
-                    if (fi.acr != 2)
+                    if (ProgramVariant.Current != 2)
                         gridviewCustom1.dataGridview.Columns[intColNum].CellTemplate.Style.SelectionForeColor = this.plusValueTextColor;
                 }
                 else
                 {
                     gridviewCustom1.dataGridview.Columns[intColNum].CellTemplate.Style.ForeColor = this.commonTextColor;
-                    if (fi.acr != 2)
+                    if (ProgramVariant.Current != 2)
                         gridviewCustom1.dataGridview.Columns[intColNum].CellTemplate.Style.SelectionForeColor = this.commonTextColor;
                 }
             }

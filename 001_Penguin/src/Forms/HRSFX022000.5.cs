@@ -355,9 +355,9 @@ namespace Penguin.Forms
           else
           {
             e.CellStyle.ForeColor = currencyPairsTextColor;
-            // When AppCode.fi.acr is 2, the selection colour comes from
+            // When AppCode.ProgramVariant.Current is 2, the selection colour comes from
             // ThemeStore.GetInstance().SelectedCurrencyPairTextColor instead of the pair colour.
-            e.CellStyle.SelectionForeColor = AppCode.fi.acr != 2 ? currencyPairsTextColor : Penguin.AppCode.ThemeStore.GetInstance().SelectedCurrencyPairTextColor;
+            e.CellStyle.SelectionForeColor = AppCode.ProgramVariant.Current != 2 ? currencyPairsTextColor : Penguin.AppCode.ThemeStore.GetInstance().SelectedCurrencyPairTextColor;
 
 
           }
@@ -393,7 +393,7 @@ namespace Penguin.Forms
         else
         {
           e.CellStyle.ForeColor = currencyPairsTextColor;
-          e.CellStyle.SelectionForeColor = AppCode.fi.acr != 2 ? currencyPairsTextColor : Penguin.AppCode.ThemeStore.GetInstance().SelectedCurrencyPairTextColor;
+          e.CellStyle.SelectionForeColor = AppCode.ProgramVariant.Current != 2 ? currencyPairsTextColor : Penguin.AppCode.ThemeStore.GetInstance().SelectedCurrencyPairTextColor;
 
         }
       }
@@ -401,9 +401,9 @@ namespace Penguin.Forms
       {
 
         e.CellStyle.ForeColor = commonTextColor;
-        // When AppCode.fi.acr is 2, the selection fore colour is left as the grid sets it rather
+        // When AppCode.ProgramVariant.Current is 2, the selection fore colour is left as the grid sets it rather
         // than matched to the text colour.
-        if (Penguin.AppCode.fi.acr != 2)
+        if (Penguin.AppCode.ProgramVariant.Current != 2)
         {
           e.CellStyle.SelectionForeColor = e.CellStyle.ForeColor;
         }

@@ -50,9 +50,9 @@ namespace Penguin.Forms
 					else
 					{
 						e.CellStyle.ForeColor = this.currencyPairsTextColor;
-						// When fi.acr is 2, the selected text takes
+						// When ProgramVariant.Current is 2, the selected text takes
 						// ThemeStore.GetInstance().SelectedCurrencyPairTextColor rather than the default pair colour.
-						e.CellStyle.SelectionForeColor = ((fi.acr != 2) ? this.currencyPairsTextColor : ThemeStore.GetInstance().SelectedCurrencyPairTextColor);
+						e.CellStyle.SelectionForeColor = ((ProgramVariant.Current != 2) ? this.currencyPairsTextColor : ThemeStore.GetInstance().SelectedCurrencyPairTextColor);
 					}
 					if (currencyPair.IsChangeBackgroundColor)
 					{
@@ -74,7 +74,7 @@ namespace Penguin.Forms
 					return;
 				}
 				e.CellStyle.ForeColor = this.currencyPairsTextColor;
-				e.CellStyle.SelectionForeColor = ((fi.acr != 2) ? this.currencyPairsTextColor : ThemeStore.GetInstance().SelectedCurrencyPairTextColor);
+				e.CellStyle.SelectionForeColor = ((ProgramVariant.Current != 2) ? this.currencyPairsTextColor : ThemeStore.GetInstance().SelectedCurrencyPairTextColor);
 				return;
 			}
 			if (name == js.bta(141697) || name == js.bta(141416))
@@ -89,9 +89,9 @@ namespace Penguin.Forms
 					e.CellStyle.Format = js.bta(142358) + new string('0', decimalPlaces);
 				}
 				e.CellStyle.ForeColor = this.commonTextColor;
-				// When fi.acr is 2, SelectionForeColor is not set here, so the grid's own
+				// When ProgramVariant.Current is 2, SelectionForeColor is not set here, so the grid's own
 				// selection colour stays in effect.
-				if (fi.acr != 2)
+				if (ProgramVariant.Current != 2)
 				{
 					e.CellStyle.SelectionForeColor = this.commonTextColor;
 				}
@@ -122,14 +122,14 @@ namespace Penguin.Forms
 					e.CellStyle.ForeColor = this.commonTextColor;
 				}
 				// Outside mode 2, the selected text keeps the sign colour chosen above.
-				if (fi.acr != 2)
+				if (ProgramVariant.Current != 2)
 				{
 					e.CellStyle.SelectionForeColor = e.CellStyle.ForeColor;
 				}
 				return;
 			}
 			e.CellStyle.ForeColor = this.commonTextColor;
-			if (fi.acr != 2)
+			if (ProgramVariant.Current != 2)
 			{
 				e.CellStyle.SelectionForeColor = e.CellStyle.ForeColor;
 			}
@@ -413,7 +413,7 @@ namespace Penguin.Forms
 					else
 					{
 						e.CellStyle.ForeColor = this.currencyPairsTextColor;
-						e.CellStyle.SelectionForeColor = ((fi.acr != 2) ? this.currencyPairsTextColor : ThemeStore.GetInstance().SelectedCurrencyPairTextColor);
+						e.CellStyle.SelectionForeColor = ((ProgramVariant.Current != 2) ? this.currencyPairsTextColor : ThemeStore.GetInstance().SelectedCurrencyPairTextColor);
 					}
 					if (currencyPair.IsChangeBackgroundColor)
 					{
@@ -431,7 +431,7 @@ namespace Penguin.Forms
 					return;
 				}
 				e.CellStyle.ForeColor = this.currencyPairsTextColor;
-				e.CellStyle.SelectionForeColor = ((fi.acr != 2) ? this.currencyPairsTextColor : ThemeStore.GetInstance().SelectedCurrencyPairTextColor);
+				e.CellStyle.SelectionForeColor = ((ProgramVariant.Current != 2) ? this.currencyPairsTextColor : ThemeStore.GetInstance().SelectedCurrencyPairTextColor);
 				return;
 			}
 			else
@@ -448,7 +448,7 @@ namespace Penguin.Forms
 				{
 					this.gridviewCustom2.dataGridview.Rows[e.RowIndex].Cells[e.ColumnIndex].Style.ForeColor = this.commonTextColor;
 				}
-				if (fi.acr != 2)
+				if (ProgramVariant.Current != 2)
 				{
 					// Outside mode 2, the selected text takes the colour just stored on the cell.
 					this.gridviewCustom2.dataGridview.Rows[e.RowIndex].Cells[e.ColumnIndex].Style.SelectionForeColor = this.gridviewCustom2.dataGridview.Rows[e.RowIndex].Cells[e.ColumnIndex].Style.ForeColor;

@@ -591,7 +591,7 @@ namespace Penguin.Forms
         }
 
         /// <summary>
-        /// Shared by all MFA paths. On success the notice that is shown depends on fi.acr, then
+        /// Shared by all MFA paths. On success the notice that is shown depends on ProgramVariant.Current, then
         /// HRSFX040001 opens with password and MFA both set to true. Cancel returns here; any other
         /// result disposes this form.
         /// </summary>
@@ -604,15 +604,15 @@ namespace Penguin.Forms
             HTTPResult result = e.Result as HTTPResult;
             if (result.sCode == js.bta(56214))
             {
-                if (fi.acr == 1)
+                if (ProgramVariant.Current == 1)
                 {
                     CommonUtility.ShowMessage(this.m_ResourceManager.GetString(js.bta(55909), this._culInfo), null, string.Format(this.m_ResourceManager.GetString(js.bta(55891), this._culInfo), Environment.NewLine, this.m_ResourceManager.GetString(js.bta(55879), this._culInfo)), this);
                 }
-                else if (fi.acr == 2)
+                else if (ProgramVariant.Current == 2)
                 {
                     CommonUtility.ShowMessage(this.m_ResourceManager.GetString(js.bta(55909), this._culInfo), null, string.Format(this.m_ResourceManager.GetString(js.bta(55861), this._culInfo), Environment.NewLine, this.m_ResourceManager.GetString(js.bta(55853), this._culInfo)), this);
                 }
-                else if (fi.acr == 3)
+                else if (ProgramVariant.Current == 3)
                 {
                     CommonUtility.ShowMessage(this.m_ResourceManager.GetString(js.bta(55909), this._culInfo), null, string.Format(this.m_ResourceManager.GetString(js.bta(55891), this._culInfo), Environment.NewLine, this.m_ResourceManager.GetString(js.bta(55838), this._culInfo)), this);
                 }

@@ -300,7 +300,7 @@ namespace Penguin.Forms
         private void SettingsSavingEventHandler(object _sender, EventArgs _event)
         {
             InitColorSetting();
-            if (fi.acr != (int)Common.VERSION.MATRIX)
+            if (ProgramVariant.Current != (int)Common.VERSION.MATRIX)
             {
                 _dgv.RowsDefaultCellStyle.SelectionForeColor = this.commonTextColor;
             }
@@ -313,7 +313,7 @@ namespace Penguin.Forms
 
                 //Currency Pair
                 _dgv.Rows[i].Cells[DGV_COL3_NAME].Style.ForeColor = this.currencyPairsTextColor;
-                _dgv.Rows[i].Cells[DGV_COL3_NAME].Style.SelectionForeColor = fi.acr != (int)Common.VERSION.MATRIX ? this.currencyPairsTextColor : ThemeManager.GetInstance().TableSelectionTextColor;
+                _dgv.Rows[i].Cells[DGV_COL3_NAME].Style.SelectionForeColor = ProgramVariant.Current != (int)Common.VERSION.MATRIX ? this.currencyPairsTextColor : ThemeManager.GetInstance().TableSelectionTextColor;
 
                 //Sell/Buy
                 if (arrSellBuyCode != null && arrSellBuyCode.Count > i)
@@ -414,7 +414,7 @@ namespace Penguin.Forms
 
             _dgv.RowsDefaultCellStyle.ForeColor = this.commonTextColor;
 
-            if (fi.acr != (int)Common.VERSION.MATRIX)
+            if (ProgramVariant.Current != (int)Common.VERSION.MATRIX)
             {
                 _dgv.RowsDefaultCellStyle.SelectionForeColor = this.commonTextColor;
             }
@@ -2634,7 +2634,7 @@ namespace Penguin.Forms
             {
                 //Set color Currency Pair                
                 row.Cells[DGV_COL3_NAME].Style.ForeColor = this.currencyPairsTextColor;
-                row.Cells[DGV_COL3_NAME].Style.SelectionForeColor = fi.acr != (int)Common.VERSION.MATRIX ? this.currencyPairsTextColor : ThemeManager.GetInstance().TableSelectionTextColor;
+                row.Cells[DGV_COL3_NAME].Style.SelectionForeColor = ProgramVariant.Current != (int)Common.VERSION.MATRIX ? this.currencyPairsTextColor : ThemeManager.GetInstance().TableSelectionTextColor;
 
                 //Set color Profit Loss, Swap Profit Loss, Settles Profit Loss, Pip Profit Loss
                 if (!string.IsNullOrEmpty(row.Cells[DGV_COL16_NAME].Value.ToString()))
@@ -2650,7 +2650,7 @@ namespace Penguin.Forms
 
                     // In dark mode the selection color is left to the theme. In other themes,
                     // selected cells keep the sign color.
-                    if (fi.acr != (int)Common.VERSION.MATRIX)
+                    if (ProgramVariant.Current != (int)Common.VERSION.MATRIX)
                     {
                         row.Cells[DGV_COL16_NAME].Style.SelectionForeColor = row.Cells[DGV_COL16_NAME].Style.ForeColor;
                     }
@@ -2665,7 +2665,7 @@ namespace Penguin.Forms
                     else
                         row.Cells[DGV_COL19_NAME].Style.ForeColor = this.plusValueTextColor;
 
-                    if (fi.acr != (int)Common.VERSION.MATRIX)
+                    if (ProgramVariant.Current != (int)Common.VERSION.MATRIX)
                     {
                         row.Cells[DGV_COL19_NAME].Style.SelectionForeColor = row.Cells[DGV_COL19_NAME].Style.ForeColor;
                     }
@@ -2679,7 +2679,7 @@ namespace Penguin.Forms
                         row.Cells[DGV_COL18_NAME].Style.ForeColor = this.zeroValueTextColor;
                     else
                         row.Cells[DGV_COL18_NAME].Style.ForeColor = this.plusValueTextColor;
-                    if (fi.acr != (int)Common.VERSION.MATRIX)
+                    if (ProgramVariant.Current != (int)Common.VERSION.MATRIX)
                     {
                         row.Cells[DGV_COL18_NAME].Style.SelectionForeColor = row.Cells[DGV_COL18_NAME].Style.ForeColor;
                     }
@@ -2695,7 +2695,7 @@ namespace Penguin.Forms
                         row.Cells[DGV_COL14_NAME].Style.ForeColor = this.plusValueTextColor;
 
 
-                    if (fi.acr != (int)Common.VERSION.MATRIX)
+                    if (ProgramVariant.Current != (int)Common.VERSION.MATRIX)
                     {
                         row.Cells[DGV_COL14_NAME].Style.SelectionForeColor = row.Cells[DGV_COL14_NAME].Style.ForeColor;
                     }

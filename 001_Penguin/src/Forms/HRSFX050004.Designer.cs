@@ -532,7 +532,7 @@ namespace Penguin.Forms
 		{
 			gvOrderChangingList.ApplyTheme(_theme);
 			gvOrderChangingList.dataGridview.RowsDefaultCellStyle.ForeColor = commonTextColor;
-            if (fi.acr != 2)
+            if (ProgramVariant.Current != 2)
             {
                 gvOrderChangingList.dataGridview.RowsDefaultCellStyle.SelectionForeColor = commonTextColor;
             }

@@ -263,7 +263,7 @@ namespace Penguin.Forms
                     else
                     {
                         e.CellStyle.ForeColor = _currencyPairsTextColor;
-                        e.CellStyle.SelectionForeColor = fi.acr != (int)Common.VERSION.MATRIX
+                        e.CellStyle.SelectionForeColor = ProgramVariant.Current != (int)Common.VERSION.MATRIX
                             ? _currencyPairsTextColor
                             : ThemeManager.GetInstance().TableSelectionTextColor;
                     }
@@ -288,7 +288,7 @@ namespace Penguin.Forms
                 else
                 {
                     e.CellStyle.ForeColor = _currencyPairsTextColor;
-                    e.CellStyle.SelectionForeColor = fi.acr != (int)Common.VERSION.MATRIX
+                    e.CellStyle.SelectionForeColor = ProgramVariant.Current != (int)Common.VERSION.MATRIX
                         ? _currencyPairsTextColor
                         : ThemeManager.GetInstance().TableSelectionTextColor;
                 }
@@ -320,7 +320,7 @@ namespace Penguin.Forms
                 }
 
                 // Under the Gia theme the selection colour is left to the theme.
-                if (fi.acr != (int)Common.VERSION.MATRIX)
+                if (ProgramVariant.Current != (int)Common.VERSION.MATRIX)
                 {
                     e.CellStyle.SelectionForeColor = e.CellStyle.ForeColor;
                 }
@@ -428,7 +428,7 @@ namespace Penguin.Forms
             InitColorSetting();
 
             // Update grid foreground
-            if (fi.acr != (int)Common.VERSION.MATRIX)
+            if (ProgramVariant.Current != (int)Common.VERSION.MATRIX)
             {
                 // Under the Gia theme the selection foreground comes from the theme and is not
                 // overwritten.
@@ -440,7 +440,7 @@ namespace Penguin.Forms
             {
                 UpdatePipProfitValueColor(_dgv.Rows[i]);
                 _dgv.Rows[i].Cells[DgvCol0Name].Style.ForeColor = _currencyPairsTextColor;
-                _dgv.Rows[i].Cells[DgvCol0Name].Style.SelectionForeColor = fi.acr != (int)Common.VERSION.MATRIX
+                _dgv.Rows[i].Cells[DgvCol0Name].Style.SelectionForeColor = ProgramVariant.Current != (int)Common.VERSION.MATRIX
                     ? _currencyPairsTextColor
                     : ThemeManager.GetInstance().TableSelectionTextColor;
                 // Icons are rebuilt only for rows that have a stored side code. Row i is paired
@@ -624,7 +624,7 @@ namespace Penguin.Forms
             ChangeSummaryForeColor();
             _dgv.RowsDefaultCellStyle.ForeColor = _commonTextColor;
 
-            if (fi.acr != (int)Common.VERSION.MATRIX)
+            if (ProgramVariant.Current != (int)Common.VERSION.MATRIX)
             {
                 _dgv.RowsDefaultCellStyle.SelectionForeColor = _commonTextColor;
             }
@@ -1890,7 +1890,7 @@ namespace Penguin.Forms
             try
             {
                 row.Cells["Dealing_history_16"].Style.ForeColor = _currencyPairsTextColor;
-                row.Cells["Dealing_history_16"].Style.SelectionForeColor = fi.acr != (int)Common.VERSION.MATRIX
+                row.Cells["Dealing_history_16"].Style.SelectionForeColor = ProgramVariant.Current != (int)Common.VERSION.MATRIX
                                             ? _currencyPairsTextColor
                                             : ThemeManager.GetInstance().TableSelectionTextColor;
             }

@@ -7,11 +7,11 @@ namespace Penguin.AppCode.Data
     public static class AppManager
     {
         /// <summary>
-        /// The running variant (1 to 3), the same number as fi.acr.
+        /// The running variant (1 to 3), the same number as ProgramVariant.Current.
         /// </summary>
         public static int ACR
         {
-            get { return fi.acr; }
+            get { return ProgramVariant.Current; }
         }
 
         /// <summary>

@@ -170,10 +170,10 @@ namespace Penguin.AppCode.SettingTemplate
                 PenguinApplicationSetting.Instance().Chart.ChartTemplateSettings.Add(templateIDT2);
 
                 cChartGeneralSetting settings = new cChartGeneralSetting();
-                // Variant 3 (fi.acr) gets a light grey background and explicit grid and cycle-line colours.
+                // Variant 3 (ProgramVariant.Current) gets a light grey background and explicit grid and cycle-line colours.
                 // Every other variant gets a white background with the minor and subsidiary lines
                 // switched off.
-                if (fi.acr == 3)
+                if (ProgramVariant.Current == 3)
                 {
                     settings.ColorBackground = System.Drawing.Color.FromArgb(242, 242, 245);
                     settings.ColorVerticalMin = System.Drawing.Color.FromArgb(220, 220, 220);

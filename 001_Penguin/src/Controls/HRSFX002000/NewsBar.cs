@@ -1,6 +1,6 @@
 using static Penguin.AppCode.CommonUtility;
 using static Penguin.AppCode.hz;
-using static Penguin.AppCode.fi;
+using static Penguin.AppCode.ProgramVariant;
 using static Penguin.AppCode.Data.Workspace;
 using static Penguin.AppCode.DateTexts;
 using static Penguin.AppCode.ThemeStore;
@@ -369,7 +369,7 @@ namespace Penguin.Controls.HRSFX002000
             // Asks the service for five headlines per page.
             tableResultCondition.pageRowSize = NUMBER_OF_NEWS.ToString();
              headLineSearchConditionDto.tableResultConditionDto = tableResultCondition;
-            if (Penguin.AppCode.fi.acr != 3)
+            if (Penguin.AppCode.ProgramVariant.Current != 3)
             {
                 headLineSearchConditionDto.vendorIds.Add("00006LEB");
                 headLineSearchConditionDto.vendorIds.Add("01529PST");

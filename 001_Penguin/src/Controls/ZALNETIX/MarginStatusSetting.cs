@@ -414,10 +414,10 @@ namespace Penguin.Controls.ZALNETIX
         private void SetTheme()
         {
             // Only the negative, zero and positive defaults follow the colour scheme. With
-            // fi.acr 1, zero and positive change only when Theme is 1. Any other
-            // fi.acr keeps the built-in defaults.
+            // ProgramVariant.Current 1, zero and positive change only when Theme is 1. Any other
+            // ProgramVariant.Current keeps the built-in defaults.
             ColorModel colorModel = ia.bii(Workspace.Parent.Theme);
-            if (fi.acr == 1)
+            if (ProgramVariant.Current == 1)
             {
                 colorDefault[1] = colorModel.LSMinusValueTextColor;
                 if (Workspace.Parent.Theme == 1)
@@ -426,13 +426,13 @@ namespace Penguin.Controls.ZALNETIX
                     colorDefault[3] = colorModel.LSPlusValueTextColor;
                 }
             }
-            else if (fi.acr == 2)
+            else if (ProgramVariant.Current == 2)
             {
                 colorDefault[1] = colorModel.LSMinusValueTextColor;
                 colorDefault[2] = colorModel.LSZeroValueTextColor;
                 colorDefault[3] = colorModel.LSPlusValueTextColor;
             }
-            else if (fi.acr == 3)
+            else if (ProgramVariant.Current == 3)
             {
                 colorDefault[1] = colorModel.LSMinusValueTextColor;
             }

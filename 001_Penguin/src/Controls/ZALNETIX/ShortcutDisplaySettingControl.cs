@@ -287,10 +287,10 @@ namespace Penguin.Controls.ZALNETIX
         /// </summary>
         private void SetTheme()
         {
-            // Only colorDefault slots 1 to 3 are overwritten here, depending on fi.acr and the
+            // Only colorDefault slots 1 to 3 are overwritten here, depending on ProgramVariant.Current and the
             // theme; the other slots keep their declared values.
             AppCode.Data.Setting.ColorModel color = ia.bii(AppCode.Data.Workspace.Parent.Theme);
-            if (fi.acr == 1)
+            if (ProgramVariant.Current == 1)
             {
                 colorDefault[1] = color.LSMinusValueTextColor;
                 if (AppCode.Data.Workspace.Parent.Theme == 1)
@@ -300,13 +300,13 @@ namespace Penguin.Controls.ZALNETIX
                 }
 
             }
-            else if (fi.acr == 2)
+            else if (ProgramVariant.Current == 2)
             {
                 colorDefault[1] = color.LSMinusValueTextColor;
                 colorDefault[2] = color.LSZeroValueTextColor;
                 colorDefault[3] = color.LSPlusValueTextColor;
             }
-            else if (fi.acr == 3)
+            else if (ProgramVariant.Current == 3)
             {
                 colorDefault[1] = color.LSMinusValueTextColor;
             }

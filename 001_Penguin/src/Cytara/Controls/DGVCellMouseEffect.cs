@@ -106,9 +106,9 @@ namespace Cytara.Controls
 				if (_IsMouseDown)
 				{
 					graphics.FillRectangle(new SolidBrush(_DownBackgroundColor), cellBounds);
-					if (Penguin.AppCode.fi.acr == 2)
+					if (Penguin.AppCode.ProgramVariant.Current == 2)
 					{
-						// In the second program variant (fi.acr 2) the pressed text colour is
+						// In the second program variant (ProgramVariant.Current 2) the pressed text colour is
 						// written into cellStyle, which then reaches base.Paint.
 						cellStyle.ForeColor = _DownForeColor4MATRIX;
 					}
