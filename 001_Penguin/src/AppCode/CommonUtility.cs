@@ -2444,9 +2444,9 @@ namespace Penguin.AppCode
 
         public static List<string> GetBusinessDays(string startDate, int businessDaysCount)
         {
-            // hx is constructed only for the side effects of its constructor; the instance is
+            // StringTriple is constructed only for the side effects of its constructor; the instance is
             // discarded.
-            new hx();
+            new StringTriple();
             string ApiName = hz.bek + hz.bez;
 
             Penguin.Core.HTTP.PIXAPI communicator = new Penguin.Core.HTTP.PIXAPI();

@@ -5,9 +5,9 @@ namespace Penguin.AppCode
     /// <summary>
     /// Holds three strings, each starting empty rather than null.
     /// </summary>
-    public class hx
+    public class StringTriple
     {
-        public string bzc
+        public string FirstValue
         {
             get
             {
@@ -19,7 +19,7 @@ namespace Penguin.AppCode
             }
         }
 
-        public string bzd
+        public string SecondValue
         {
             get
             {
@@ -31,7 +31,7 @@ namespace Penguin.AppCode
             }
         }
 
-        public string bze
+        public string ThirdValue
         {
             get
             {
@@ -49,7 +49,7 @@ namespace Penguin.AppCode
 
         private string thirdValue;
 
-        public hx()
+        public StringTriple()
         {
             firstValue = String.Empty;
             secondValue = String.Empty;
