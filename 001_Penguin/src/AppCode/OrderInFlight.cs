@@ -5,9 +5,10 @@ namespace Penguin.AppCode
     /// <summary>
     /// An order on its way from a window to the server and back: the legs to send (Orders), the
     /// watcher that shows the result when the order is executed (resultNotifier), and what the send
-    /// returned: the result code (ServerErrorCode), its message (ServerMessage) and the order ids (TransactionID). HaveError is 0 for
-    /// a first send, which a connection failure answers with the long wait. The windows that
-    /// send orders name the same members as listed under each; those names are aliases.
+    /// returned: the result code (ServerErrorCode), its message (ServerMessage) and the order ids
+    /// (TransactionID). HaveError is 0 for a first send, which a connection failure answers with
+    /// the long wait. The windows that send orders name the same members as listed under each;
+    /// those names are aliases.
     /// </summary>
     public class OrderInFlight<T>
     {

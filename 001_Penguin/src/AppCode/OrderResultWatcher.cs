@@ -9,9 +9,10 @@ namespace Penguin.AppCode
     /// <summary>
     /// Watches the orders an order window has sent until the ORD push reports them finished
     /// (OrderUpdateProcessor.FinishedOrdersReceived), then hands the window the result on its UI
-    /// thread: ReportHandler with the report (OrderOutcome) when any order was executed or finished, AcceptedHandler (the order was
-    /// accepted) when the time ran out with every order still live. MarkBusy marks the window busy, Watch
-    /// names the orders and the time to wait, Stop stops watching.
+    /// thread: ReportHandler with the report (OrderOutcome) when any order was executed or
+    /// finished, AcceptedHandler (the order was accepted) when the time ran out with every order
+    /// still live. MarkBusy marks the window busy, Watch names the orders and the time to wait,
+    /// Stop stops watching.
     /// </summary>
     public class OrderResultWatcher
     {
