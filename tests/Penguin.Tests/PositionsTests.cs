@@ -395,7 +395,7 @@ namespace Penguin.Tests
         {
             string id = Open("1");
             HRSFX023000 list = PositionList();
-            // The list's lock button and menu (HRSFX023000.4) read the selected rows' ids under a
+            // The list's lock button and menu (HRSFX023000.ContextMenus) read the selected rows' ids under a
             // hidden cell name; the request worker they start takes the list they build.
             foreach (string status in new[] { "1", "2" })
             {
