@@ -69,8 +69,8 @@ sealed class Server
     readonly Dictionary<string, Func<Req, JsonObject>> handlers;
     readonly Dictionary<string, string> paths, hidden, hiddenErrors;
 
-    // The path of an hz member of the client (001 AppCode/hz.cs: the member is js.bta(id)).
-    static string hz(string member, int id) => js.bta(id);
+    // The path of a ProgramConstants member of the client (001 AppCode/ProgramConstants.cs: the member is js.bta(id)).
+    static string ProgramConstants(string member, int id) => js.bta(id);
 
     string Result(string route, string path) => set.Result(route, path, hidden.GetValueOrDefault(path) ?? (route == null ? null : hidden.GetValueOrDefault(route)));
 
@@ -83,27 +83,27 @@ sealed class Server
         set = settings;
         password = set["password"];
         System.Text.Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
-        // Paths the client's code shows: hz members and js.bta(n) appended to the base (the stand-in of
+        // Paths the client's code shows: ProgramConstants members and js.bta(n) appended to the base (the stand-in of
         // js.bta gives the id as text), and literal paths.
         paths = new Dictionary<string, string>
         {
             [js.bta(121511)] = "Logout", [js.bta(108114)] = "PasswordService.GetSetting", [js.bta(55018)] = "PinChangeService",
-            [js.bta(55988)] = "MFAPinCodeMailRequest", [hz("bez", 284136)] = "BusinessDayService", [hz("bfz", 281033)] = "NewsSearchRequireVendorIdService",
-            [hz("bgb", 280694)] = "SecuritiesLiquidationLogService", [hz("bgk", 282381)] = "OrderSearchDetailService", [hz("bhr", 280464)] = "PositionLockService",
-            [hz("bfk", 281420)] = "GetBondTransfer", [hz("bfm", 281596)] = "ConfirmBondTransfer", [hz("bgu", 282216)] = "PushLogout",
+            [js.bta(55988)] = "MFAPinCodeMailRequest", [ProgramConstants("BusinessDayServicePath", 284136)] = "BusinessDayService", [ProgramConstants("NewsSearchRequireVendorIdServicePath", 281033)] = "NewsSearchRequireVendorIdService",
+            [ProgramConstants("SecuritiesLiquidationLogServicePath", 280694)] = "SecuritiesLiquidationLogService", [ProgramConstants("OrderSearchDetailServicePath", 282381)] = "OrderSearchDetailService", [ProgramConstants("PositionLockServicePath", 280464)] = "PositionLockService",
+            [ProgramConstants("GetBondTransferPath", 281420)] = "GetBondTransfer", [ProgramConstants("ConfirmBondTransferPath", 281596)] = "ConfirmBondTransfer", [ProgramConstants("PushLogoutPath", 282216)] = "PushLogout",
             ["api/FAuthenticationSetting/Get"] = "PasswordService.GetSetting", ["api/MultiFactorAuthentication/VerifyAuthenticationCode"] = "MFAVerifyAuthenticationCode",
         };
         // Result codes the callers compare with hidden strings (success, then the one shown as a session error).
         hidden = new Dictionary<string, string>
         {
             [js.bta(121511)] = js.bta(121173), [js.bta(108114)] = js.bta(107781), [js.bta(55018)] = js.bta(51950), [js.bta(55988)] = js.bta(56214),
-            [hz("bez", 284136)] = js.bta(301621), [hz("bgk", 282381)] = js.bta(32665), [hz("bhr", 280464)] = js.bta(135234), [hz("bfm", 281596)] = js.bta(41194),
+            [ProgramConstants("BusinessDayServicePath", 284136)] = js.bta(301621), [ProgramConstants("OrderSearchDetailServicePath", 282381)] = js.bta(32665), [ProgramConstants("PositionLockServicePath", 280464)] = js.bta(135234), [ProgramConstants("ConfirmBondTransferPath", 281596)] = js.bta(41194),
             ["SpecifiedRateSettingService"] = js.bta(167552), ["CancelSetting"] = js.bta(178618),
         };
         hiddenErrors = new Dictionary<string, string>
         {
-            [js.bta(108114)] = js.bta(108064), [js.bta(55018)] = js.bta(51858), [js.bta(55988)] = js.bta(55815), [hz("bgk", 282381)] = js.bta(32377),
-            [hz("bhr", 280464)] = js.bta(136476), ["SpecifiedRateSettingService"] = js.bta(167275), ["CancelSetting"] = js.bta(179624),
+            [js.bta(108114)] = js.bta(108064), [js.bta(55018)] = js.bta(51858), [js.bta(55988)] = js.bta(55815), [ProgramConstants("OrderSearchDetailServicePath", 282381)] = js.bta(32377),
+            [ProgramConstants("PositionLockServicePath", 280464)] = js.bta(136476), ["SpecifiedRateSettingService"] = js.bta(167275), ["CancelSetting"] = js.bta(179624),
         };
         handlers = new Dictionary<string, Func<Req, JsonObject>>(StringComparer.OrdinalIgnoreCase)
         {
@@ -139,7 +139,7 @@ sealed class Server
         if (ctx.WebSockets.IsWebSocketRequest) { await PushChannel(ctx); return; }
         var path = (ctx.Request.Path.Value ?? "").Trim('/');
         var last = path.Contains('/') ? path[(path.LastIndexOf('/') + 1)..] : path;
-        if (last == hz("bhe", 278839)) { await Maintenance(ctx); return; }
+        if (last == ProgramConstants("MaintenanceCheckPath", 278839)) { await Maintenance(ctx); return; }
         if (HttpMethods.IsGet(ctx.Request.Method)) { await Get(ctx, path); return; }
         var text = await new StreamReader(ctx.Request.Body, Encoding.UTF8).ReadToEndAsync();
         var r = new Req { Path = path, Auth = ctx.Request.Headers.Authorization, Base = $"{ctx.Request.Scheme}://{ctx.Request.Host}/" };
@@ -1227,6 +1227,6 @@ sealed class Server
         var value = set.Root["maintenance"]?.GetValue<bool>() == true ? js.bta(272288) : "0";
         ctx.Response.ContentType = "text/plain; charset=utf-8";
         await ctx.Response.WriteAsync(js.bta(272313) + ":" + value);
-        Console.WriteLine($"{DateTime.Now:HH:mm:ss} {ctx.Request.Method} /{hz("bhe", 278839)} maintenance check -> {value}");
+        Console.WriteLine($"{DateTime.Now:HH:mm:ss} {ctx.Request.Method} /{ProgramConstants("MaintenanceCheckPath", 278839)} maintenance check -> {value}");
     }
 }

@@ -566,7 +566,7 @@ namespace Penguin.Tests
             try
             {
                 string url = PositionsUi.Run(() => browser.Url);
-                Assert.StartsWith(hz.bek, url);
+                Assert.StartsWith(ProgramConstants.TradingServerUrl, url);
                 using (System.Net.WebClient page = new System.Net.WebClient())
                 {
                     Assert.Contains(StandInServerFixture.UserId, page.DownloadString(url));

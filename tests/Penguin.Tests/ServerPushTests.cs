@@ -83,7 +83,7 @@ namespace Penguin.Tests
                 OnOrders = notification => orders.Enqueue(notification),
                 OnError = error => errors.Enqueue(error),
             };
-            Assert.True(socket.StartWebSocket(hz.bek, hz.bel));
+            Assert.True(socket.StartWebSocket(ProgramConstants.TradingServerUrl, ProgramConstants.PushWebSocketUrl));
             return socket;
         }
 

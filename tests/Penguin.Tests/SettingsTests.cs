@@ -305,7 +305,7 @@ namespace Penguin.Tests
             PIXAPIResponse reply = new PIXAPI().WebMethod(request.ToJson(true), string.Concat(Penguin.CrossLib.Config.BaseUrl, Penguin.CrossLib.Config.GetServerSetting));
             Assert.Equal(Penguin.CrossLib.APIServices.APIConstants.Response.Success, reply.sCode);
             request.ParseJson(reply.sRespJson);
-            Assert.StartsWith(hz.bek, request.OneTimeURL);
+            Assert.StartsWith(ProgramConstants.TradingServerUrl, request.OneTimeURL);
             using (System.Net.WebClient page = new System.Net.WebClient())
             {
                 Assert.Contains(StandInServerFixture.UserId, page.DownloadString(request.OneTimeURL));

@@ -44,7 +44,7 @@ namespace Penguin.Tests
             EnsureEntryAssembly();
             // PIXAPI's debug log names its folder after the entry assembly, which a test host lacks.
             PIXAPI.RELEASE_BUILD = true;
-            Uri server = new Uri(hz.bek);
+            Uri server = new Uri(ProgramConstants.TradingServerUrl);
             try
             {
                 using (TcpClient client = new TcpClient())
@@ -58,13 +58,13 @@ namespace Penguin.Tests
             catch (Exception e)
             {
                 throw new InvalidOperationException(
-                    "The stand-in trading server is not reachable at " + hz.bek + " (App.config TradingServer). Start it first: " +
+                    "The stand-in trading server is not reachable at " + ProgramConstants.TradingServerUrl + " (App.config TradingServer). Start it first: " +
                     "dotnet build stubs/server -o /tmp/srv && dotnet /tmp/srv/PenguinServer.dll " + server.Port, e);
             }
             Login = SignIn(UserId, Password);
             if (Login == null)
             {
-                throw new InvalidOperationException("The stand-in trading server at " + hz.bek + " refused the login of " + UserId + ": " + LastReply.sCode + " " + LastReply.sMessage);
+                throw new InvalidOperationException("The stand-in trading server at " + ProgramConstants.TradingServerUrl + " refused the login of " + UserId + ": " + LastReply.sCode + " " + LastReply.sMessage);
             }
         }
 

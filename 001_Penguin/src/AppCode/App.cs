@@ -13,6 +13,6 @@ namespace Penguin
         /// <summary>
         /// Base of the server requests: the trading server of App.config.
         /// </summary>
-        public static string HOST_NAME => Penguin.AppCode.hz.bek;
+        public static string HOST_NAME => Penguin.AppCode.ProgramConstants.TradingServerUrl;
     }
 }

@@ -2447,7 +2447,7 @@ namespace Penguin.AppCode
             // StringTriple is constructed only for the side effects of its constructor; the instance is
             // discarded.
             new StringTriple();
-            string ApiName = hz.bek + hz.bez;
+            string ApiName = ProgramConstants.TradingServerUrl + ProgramConstants.BusinessDayServicePath;
 
             Penguin.Core.HTTP.PIXAPI communicator = new Penguin.Core.HTTP.PIXAPI();
             Penguin.Data.BusinessDayService service = new Penguin.Data.BusinessDayService();

@@ -13,7 +13,7 @@ namespace Penguin.AppCode
         /// <summary>
         /// Base of the transfer requests: the trading server of App.config.
         /// </summary>
-        public static string hrsApiURL => hz.bek;
+        public static string hrsApiURL => ProgramConstants.TradingServerUrl;
 
         /// <summary>Cash-flow history search (CashFlowHistorySearchService).</summary>
         public const string HRSFX051020_URI = "HRSFX051020/CashFlowHistorySearchService";

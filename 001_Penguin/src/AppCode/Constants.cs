@@ -52,7 +52,7 @@ namespace Penguin.AppCode
         /// </summary>
         public static class Constant
         {
-            public static readonly string WebApiFxEsURL = hz.bek;
+            public static readonly string WebApiFxEsURL = ProgramConstants.TradingServerUrl;
             public const string ROUTING_LINE_PER_WEB = "OneTimeUrlPredictiveChart";
             public const string ROUTING_IV_PER_WEB = "OneTimeUrlSLChart";
             public const string ROUTING_DEPOSIT_OR_WITHDRAW = "OneTimeUrlDeposit";

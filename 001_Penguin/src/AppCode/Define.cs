@@ -35,7 +35,7 @@ namespace Penguin.AppCode
         {
             public static string BASEURL
             {
-                get { return hz.bek; }
+                get { return ProgramConstants.TradingServerUrl; }
             }
         }
 

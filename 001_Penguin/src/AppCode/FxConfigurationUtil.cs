@@ -10,7 +10,7 @@ namespace Penguin.AppCode
         /// </summary>
         public static string rootURL0
         {
-            get { return hz.bek; }
+            get { return ProgramConstants.TradingServerUrl; }
         }
     }
 }

@@ -109,7 +109,7 @@ namespace Penguin.AppCode
 
 		private void ServerCheckTask(ref MaintenanceCheck.CheckStatus check)
 		{
-			string requestUriString = hz.bek + hz.bhe;
+			string requestUriString = ProgramConstants.TradingServerUrl + ProgramConstants.MaintenanceCheckPath;
 			string jsonString = GetJsonString();
 			HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(requestUriString);
 			httpWebRequest.Method = js.bta(272378);

@@ -57,7 +57,7 @@ namespace Penguin.AppCode
         }
 
         /// <summary>Base of the requests: the trading server of App.config.</summary>
-        public string HTTP_SERVICE_ADDRESS => hz.bek;
+        public string HTTP_SERVICE_ADDRESS => ProgramConstants.TradingServerUrl;
 
         /// <summary>Profit and loss of the period (GetProfitLossPeriodSummary).</summary>
         public string LEVERAGENEPO_HTTP_SERVICE_PATH => "HRSFX050005/GetProfitLossPeriodSummary";

@@ -4,8 +4,8 @@ namespace Penguin.AppCode
     /// Builds the resource ids of the news screen from a message type, a form id, a resource type
     /// and a sequence number, joined with ':'. The parts are not in the source tree, so each
     /// constant's value is its own name. Without a sequence it gives the screen's lists instead:
-    /// the delivery-source combos (hz.bhc, one group a server kind, separated by ':') and the
-    /// vendors as "id,name" lines (hz.bhd).
+    /// the delivery-source combos (ProgramConstants.NewsSourceCombos, one group a server kind, separated by ':') and the
+    /// vendors as "id,name" lines (ProgramConstants.NewsVendors).
     /// </summary>
     public class ResourceManagement
     {
@@ -21,11 +21,11 @@ namespace Penguin.AppCode
             {
                 if (resourceType == RESOURCE_TYPE_COMBO)
                 {
-                    return hz.bhc.Replace(';', ':');
+                    return ProgramConstants.NewsSourceCombos.Replace(';', ':');
                 }
                 if (resourceType == RESOURCE_TYPE_TOOLTIP)
                 {
-                    return hz.bhd.Replace(';', '\n');
+                    return ProgramConstants.NewsVendors.Replace(';', '\n');
                 }
             }
             return string.Join(":", messageType, formId, resourceType, sequence);

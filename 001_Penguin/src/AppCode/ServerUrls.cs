@@ -1,7 +1,7 @@
 namespace Penguin.AppCode
 {
-    // The URL tables that the screens name. Every address is the trading server's base (hz.bek, from the
-    // setting TradingServer) or its push base (hz.bej) followed by the path of the request; the path is the
+    // The URL tables that the screens name. Every address is the trading server's base (ProgramConstants.TradingServerUrl, from the
+    // setting TradingServer) or its push base (ProgramConstants.PushServerUrl) followed by the path of the request; the path is the
     // name of the request class the caller posts, so the server knows the request by its path. A table that
     // posts a request whose result code the caller compares differently from the other callers of that
     // request has a folder of its own in front of the name.
@@ -12,8 +12,8 @@ namespace Penguin.AppCode
     /// </summary>
     public static class WebAPI
     {
-        public static readonly string HTTP_REQUEST = hz.bek;
-        public static readonly string HTTP_API_REQUEST = hz.bej;
+        public static readonly string HTTP_REQUEST = ProgramConstants.TradingServerUrl;
+        public static readonly string HTTP_API_REQUEST = ProgramConstants.PushServerUrl;
         public const string ApiKey = "penguin";
         public const string LoginUser = "Login";
         public const string Log2FA = "LoginByMFA";
@@ -40,7 +40,7 @@ namespace Penguin.AppCode
     /// </summary>
     public static class ApiUrl
     {
-        public static readonly string BaseUrl = hz.bek + "api/";
+        public static readonly string BaseUrl = ProgramConstants.TradingServerUrl + "api/";
         public const string NormalOrder = "NormalOrderService";
         public const string CompositOrder = "CompositOrderService";
         public const string CorrectOrder = "OrderCorrectService";
@@ -57,7 +57,7 @@ namespace Penguin.AppCode
     /// </summary>
     public static class ServiceUrls
     {
-        public static readonly string BaseUrl = hz.bek;
+        public static readonly string BaseUrl = ProgramConstants.TradingServerUrl;
         public const string NewsDetail = "NewsDetailService";
         public const string BusinessReportPath = "BusinessReportService";
         public const string TradeReportUrlPath = "OneTimeUrlTradeReport";
@@ -71,7 +71,7 @@ namespace Penguin.AppCode
     /// </summary>
     public static class C2Global
     {
-        public static readonly string HttpsUrl = hz.bek;
+        public static readonly string HttpsUrl = ProgramConstants.TradingServerUrl;
     }
 
     /// <summary>
@@ -80,7 +80,7 @@ namespace Penguin.AppCode
     /// </summary>
     public static class CommConst
     {
-        public static readonly string BASEURL = hz.bek;
+        public static readonly string BASEURL = ProgramConstants.TradingServerUrl;
         public const string AUTOSETTLEMENTSETTING = "AutoSettlementSetting.GetSetting";
         public const string GETBONDTRANSFER = "bond/GetBondTransfer";
         public const string CONFIRMBONDTRANSFER = "bond/ConfirmBondTransfer";
@@ -99,7 +99,7 @@ namespace Penguin.AppCode
     /// </summary>
     public static class ReadConfig
     {
-        public static readonly string ApiBaseAddress = hz.bek;
+        public static readonly string ApiBaseAddress = ProgramConstants.TradingServerUrl;
         public const string CurrencyOrderHistoryConditionsPullApiURL_Csv = "GetOrderInfomationByCondition";
         public const string CurrencyContractSearchPullApiURL_Csv = "ContractSearchService";
         public const string CurrencyContractHistoryOneTimeUrl_Csv = "OneTimeUrlContractListCsv";
@@ -111,11 +111,11 @@ namespace Penguin.AppCode
     /// </summary>
     public static partial class ConstClass
     {
-        public static readonly string URL_Push_Server = hz.bej;
+        public static readonly string URL_Push_Server = ProgramConstants.PushServerUrl;
         public const string URL_PUSH_CONNECT = "Connect";
         public const string URL_PUSH_LOGIN = "PushLogin";
         public const string URL_PUSH_FILTERING = "Filtering";
-        public static readonly string URL_Export_Server = hz.bek;
+        public static readonly string URL_Export_Server = ProgramConstants.TradingServerUrl;
         public const string URL_RESPONSE_DATA = "ChartLog";
         public const string push_API_Key = WebAPI.ApiKey;
     }
@@ -125,7 +125,7 @@ namespace Penguin.AppCode
     /// </summary>
     public static class PHPConfig
     {
-        public static readonly string HostURL = hz.bek;
+        public static readonly string HostURL = ProgramConstants.TradingServerUrl;
         public const string GetOrderInfomationByConditionApi = "GetOrderInfomationByCondition";
     }
 
@@ -134,7 +134,7 @@ namespace Penguin.AppCode
     /// </summary>
     public static class ResourcePath
     {
-        public static readonly string LSLINKHOME = hz.bek;
+        public static readonly string LSLINKHOME = ProgramConstants.TradingServerUrl;
         public const string LSLINKNEWSSEARCH = "NewsSearchRequireVendorIdService";
         public const string LSLINKNEWSDETAIL = "NewsDetailService";
     }
@@ -148,7 +148,7 @@ namespace Penguin.AppCode
 
         public string AppServerURL
         {
-            get { return hz.bek; }
+            get { return ProgramConstants.TradingServerUrl; }
         }
 
         public string TranHistDealCer
@@ -173,7 +173,7 @@ namespace Penguin.AppCode
     /// </summary>
     public static class ApiEndpoint
     {
-        public static readonly string ApiEntryUrl = hz.bek;
+        public static readonly string ApiEntryUrl = ProgramConstants.TradingServerUrl;
         public const string ApiSetting = "AutoSettlementSetting.UpdateSetting";
     }
 
@@ -183,7 +183,7 @@ namespace Penguin.AppCode
     /// </summary>
     public static class ActiveFxApi
     {
-        public static readonly string API_BASE_URL = hz.bek;
+        public static readonly string API_BASE_URL = ProgramConstants.TradingServerUrl;
         public const string SPECIFIED_RATE_CONFIRM_UPDATE = "ConfirmAndUpdate";
         public const string SUCCESS_CONNECTION = "200";
         public const string FORCE_LOGOUT = "401";
@@ -194,7 +194,7 @@ namespace Penguin.AppCode
     /// </summary>
     public static class UrlDefine
     {
-        public static readonly string AP_URI = hz.bek;
+        public static readonly string AP_URI = ProgramConstants.TradingServerUrl;
         public const string SWAPPOINT_TRANSFER_URL = "ExecuteSwapTransfer";
     }
 
@@ -203,7 +203,7 @@ namespace Penguin.AppCode
     /// </summary>
     public static class ServerUrl
     {
-        public static readonly string BaseUrl = hz.bek;
+        public static readonly string BaseUrl = ProgramConstants.TradingServerUrl;
         public const string CashFlowHistorySearch = "CashFlowHistorySearchService";
     }
 
@@ -212,6 +212,6 @@ namespace Penguin.AppCode
     /// </summary>
     public static class Apiinfo
     {
-        public static readonly string ApiURL = hz.bek;
+        public static readonly string ApiURL = ProgramConstants.TradingServerUrl;
     }
 }

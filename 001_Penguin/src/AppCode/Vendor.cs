@@ -3,7 +3,7 @@ using System.Globalization;
 namespace Penguin.AppCode
 {
     /// <summary>
-    /// The news vendors and their names (hz.bhd: "id,name;id,name;...").
+    /// The news vendors and their names (ProgramConstants.NewsVendors: "id,name;id,name;...").
     /// </summary>
     public static class Vendor
     {
@@ -12,7 +12,7 @@ namespace Penguin.AppCode
         /// </summary>
         public static string GetName(int vendorId)
         {
-            foreach (string entry in hz.bhd.Split(';'))
+            foreach (string entry in ProgramConstants.NewsVendors.Split(';'))
             {
                 string[] pair = entry.Split(',');
                 if (pair.Length == 2 && pair[0] == vendorId.ToString(CultureInfo.InvariantCulture))

@@ -369,7 +369,7 @@ namespace Penguin.AppCode
         /// </summary>
         private void Connect()
         {
-            string url = hz.bej + hz.bgw;
+            string url = ProgramConstants.PushServerUrl + ProgramConstants.PushConnectPath;
             pushClient = new HttpClient();
             url = url + "?SID=" + PushLogin.PushLoginInstance().PushSessionID;
             pushClient.Auth_Key = PushLogin.PushLoginInstance().PushMD5Hash;
@@ -379,7 +379,7 @@ namespace Penguin.AppCode
             pushClient.OnError = new HttpClient.OnWebSocketError(OnError);
             HttpClient.OnAuth = new HttpClient.OnAuthenticate(OnConnectionError);
             HttpClient.OnWSClosed = new HttpClient.OnWebSocketClosed(OnDisconnected);
-            pushClient.StartWebSocket(hz.bek, hz.bel);
+            pushClient.StartWebSocket(ProgramConstants.TradingServerUrl, ProgramConstants.PushWebSocketUrl);
         }
         private void OnConnectionError(int code, string message)
         {
@@ -480,7 +480,7 @@ namespace Penguin.AppCode
         {
             try
             {
-                string url = hz.bej + hz.bgu;
+                string url = ProgramConstants.PushServerUrl + ProgramConstants.PushLogoutPath;
                 string content = new PushLogin
                 {
                     SessionId = PushLogin.PushLoginInstance().PushSessionID

@@ -4,20 +4,20 @@ namespace Penguin.CrossLib
 {
     /// <summary>
     /// Addresses of the one-time URL requests of the main window and of the portal pages it opens,
-    /// all on the trading server (hz.bek, from the setting TradingServer).
+    /// all on the trading server (ProgramConstants.TradingServerUrl, from the setting TradingServer).
     /// </summary>
     public static class Config
     {
-        public static readonly string BaseUrl = hz.bek;
+        public static readonly string BaseUrl = ProgramConstants.TradingServerUrl;
         public const string GetServerSetting = "OneTimeUrlServerSavedSetting";
         public const string GetOneTimeUrlBOLogin = "OneTimeUrlBOLogin";
         public const string GetOneTimeUrlBOTransfer = "OneTimeUrlBOTransfer";
-        public static readonly string DashboardUrl = hz.bek + "portal/dashboard";
-        public static readonly string DailyReportUrl = hz.bek + "portal/dailyreport";
-        public static readonly string ServiceRuleUrl = hz.bek + "portal/rule";
-        public static readonly string SaidDashboardUrl = hz.bek + "portal/said/dashboard";
-        public static readonly string SaidPortalUrl = hz.bek + "portal/said";
-        public static readonly string SaidWithdrawalUrl = hz.bek + "portal/said/withdrawal";
+        public static readonly string DashboardUrl = ProgramConstants.TradingServerUrl + "portal/dashboard";
+        public static readonly string DailyReportUrl = ProgramConstants.TradingServerUrl + "portal/dailyreport";
+        public static readonly string ServiceRuleUrl = ProgramConstants.TradingServerUrl + "portal/rule";
+        public static readonly string SaidDashboardUrl = ProgramConstants.TradingServerUrl + "portal/said/dashboard";
+        public static readonly string SaidPortalUrl = ProgramConstants.TradingServerUrl + "portal/said";
+        public static readonly string SaidWithdrawalUrl = ProgramConstants.TradingServerUrl + "portal/said/withdrawal";
     }
 
     /// <summary>

@@ -175,7 +175,7 @@ namespace Penguin.Forms
     /// </summary>
     private void RunLD(object sender, DoWorkEventArgs e)
     {
-      string url = hz.bek + js.bta(55018);
+      string url = ProgramConstants.TradingServerUrl + js.bta(55018);
       PIXAPI httpClient = new PIXAPI();
       PINChangeDto pinChangeDto = default (PINChangeDto);
       PinChangeService service = new PinChangeService();

@@ -219,7 +219,7 @@ namespace Penguin.Forms
         private void RunEconomicCalendarWS(object sender, DoWorkEventArgs e)
         {
             EconomicCalendarService service = (EconomicCalendarService)e.Argument;
-            PIXAPIResponse response = new PIXAPI().WebMethod(service.ToJson(true), hz.bek + ECONOMICCALENDARSERVICE);
+            PIXAPIResponse response = new PIXAPI().WebMethod(service.ToJson(true), ProgramConstants.TradingServerUrl + ECONOMICCALENDARSERVICE);
             if (response.sCode == HTTPRESULT.SUCCESS_CODE)
             {
                 service.ParseJson(response.sRespJson);

@@ -28,7 +28,7 @@ namespace Penguin.Forms
 		/// </summary>
 		private void BgwGetPasswordSetting_DoWork(object sender, DoWorkEventArgs e)
 		{
-			string _url = hz.bek + js.bta(108114);
+			string _url = ProgramConstants.TradingServerUrl + js.bta(108114);
 
 			Penguin.Core.HTTP.PIXAPI client = new Penguin.Core.HTTP.PIXAPI();
 			Penguin.Data.PasswordService.GetSetting request = new Penguin.Data.PasswordService.GetSetting();
@@ -191,7 +191,7 @@ namespace Penguin.Forms
 		/// </summary>
 		private bool LogoutService()
 		{
-			string _url = hz.bek + js.bta(121511);
+			string _url = ProgramConstants.TradingServerUrl + js.bta(121511);
 
 			Penguin.Data.Logout request = new Penguin.Data.Logout();
 			request.SessionId = Penguin.Data.PDBase.Instance().SessionId;

@@ -27,8 +27,8 @@ namespace Penguin.Forms
         {
             InitializeComponent();
             setupControlsEN();
-            this.lblProduct.Text = hz.ben;
-            this.lblVersion.Text = hz.beq;
+            this.lblProduct.Text = ProgramConstants.ProductNameWin;
+            this.lblVersion.Text = ProgramConstants.beq;
             this.lblBuildDate.Text = rm.GetString("HRSFX013000_Build", _culInfo) + CommonUtility.GetBuildDateTime().ToString("yyyy/MM/dd HH:mm:ss", DateTexts.Culture);
         }
 

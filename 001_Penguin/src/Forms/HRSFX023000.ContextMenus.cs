@@ -563,7 +563,7 @@ namespace Penguin.Forms
         /// </summary>
         private void bgwPositionLock_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            string strurl = hz.bek + hz.bhr;
+            string strurl = ProgramConstants.TradingServerUrl + ProgramConstants.PositionLockServicePath;
             HTTP check_service = new HTTP();
             PositionLockService posLockSevice = new PositionLockService();
             posLockSevice.SessionId = PDBase.Instance().SessionId;

@@ -422,7 +422,7 @@ namespace Penguin.Forms
         {
             // This runs on the worker thread. The date picker is disabled before the worker
             // starts, so the selected date stays fixed during the request.
-            String PageURL = Penguin.AppCode.hz.bek + Penguin.AppCode.hz.bgb;
+            String PageURL = Penguin.AppCode.ProgramConstants.TradingServerUrl + Penguin.AppCode.ProgramConstants.SecuritiesLiquidationLogServicePath;
 
             //入力電文作成
             String InputParametersJson = new SecuritiesLiquidationLogService

@@ -105,7 +105,7 @@ namespace Penguin.Forms
         {
             GetBondTransfer request = new GetBondTransfer();
 
-            string apiUrl = hz.bek + hz.bfk;
+            string apiUrl = ProgramConstants.TradingServerUrl + ProgramConstants.GetBondTransferPath;
             HTTPHelper helper = new HTTPHelper();
 
             request.SessionId = PDBase.Instance().SessionId;
@@ -473,7 +473,7 @@ namespace Penguin.Forms
         private void bgwConfirmTransferService_DoWork(object sender, DoWorkEventArgs e)
         {
             ConfirmBondTransfer request = e.Argument as ConfirmBondTransfer;
-            string apiUrl = hz.bek + hz.bfm;
+            string apiUrl = ProgramConstants.TradingServerUrl + ProgramConstants.ConfirmBondTransferPath;
             HTTPHelper helper = new HTTPHelper();
             string requestJson = request.ToJson(true);
             e.Result = helper.WebMethod(requestJson, apiUrl);
@@ -645,7 +645,7 @@ namespace Penguin.Forms
         /// </summary>
         private void BgwMFAPinCodeMailRequest_DoWork(object sender, DoWorkEventArgs e)
         {
-            string apiUrl = hz.bek + js.bta(55988);
+            string apiUrl = ProgramConstants.TradingServerUrl + js.bta(55988);
             HTTPHelper helper = new HTTPHelper();
             MFAPinCodeMailRequest request = new MFAPinCodeMailRequest();
             request.SessionId = PDBase.Instance().SessionId;

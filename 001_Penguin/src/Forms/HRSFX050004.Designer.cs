@@ -284,7 +284,7 @@ namespace Penguin.Forms
 
         private void bgwPullApi_DoWork(object sender, DoWorkEventArgs e)
         {
-            String pathApi = hz.bek + hz.bgk;
+            String pathApi = ProgramConstants.TradingServerUrl + ProgramConstants.OrderSearchDetailServicePath;
             Penguin.Core.HTTP.PIXAPI sendDataCtl = new Penguin.Core.HTTP.PIXAPI();
             OrderSearchDetailService sendService = new OrderSearchDetailService();
             sendService.SessionId = PDBase.Instance().SessionId;

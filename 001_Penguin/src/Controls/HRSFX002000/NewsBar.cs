@@ -1,5 +1,5 @@
 using static Penguin.AppCode.CommonUtility;
-using static Penguin.AppCode.hz;
+using static Penguin.AppCode.ProgramConstants;
 using static Penguin.AppCode.ProgramVariant;
 using static Penguin.AppCode.Data.Workspace;
 using static Penguin.AppCode.DateTexts;
@@ -360,7 +360,7 @@ namespace Penguin.Controls.HRSFX002000
             // one finishes.
             _getNewsTimer.Stop();
 
-            this.urlNewsSearchService = hz.bek+hz.bfz;
+            this.urlNewsSearchService = ProgramConstants.TradingServerUrl+ProgramConstants.NewsSearchRequireVendorIdServicePath;
             this._newsService = new NewsSearchRequireVendorIdService();
 
             HeadLineSearchConditionDto headLineSearchConditionDto = new HeadLineSearchConditionDto();

@@ -391,7 +391,7 @@ namespace Penguin.AppCode.Data.Collection
     public PIXAPIResponse UpdateAccount()
     {
       PIXAPIResponse resultObject = new PIXAPIResponse();
-      string url = hz.bek + "AccountReferenceService";
+      string url = ProgramConstants.TradingServerUrl + "AccountReferenceService";
 
       AccountReferenceService rqobj = new AccountReferenceService();
       rqobj.SessionId = PDBase.Instance().SessionId;
@@ -427,7 +427,7 @@ namespace Penguin.AppCode.Data.Collection
     {
       PIXAPIResponse resultObject = new PIXAPIResponse();
 
-      string url = hz.bek + "GetProfitLossPeriodSummary";
+      string url = ProgramConstants.TradingServerUrl + "GetProfitLossPeriodSummary";
 
       ProfitLossSummarySearchConditionDto searchConditionDto = new ProfitLossSummarySearchConditionDto();
       searchConditionDto.sumRange = js.bta(300039);
@@ -513,7 +513,7 @@ namespace Penguin.AppCode.Data.Collection
     public PIXAPIResponse UpdateInitPriceListSetting()
     {
       PIXAPIResponse resultObject = new PIXAPIResponse();
-      string url = hz.bek + "GetInitPriceListAndSettings";
+      string url = ProgramConstants.TradingServerUrl + "GetInitPriceListAndSettings";
       List<string> stringList = new List<string>();
       for (int index = 0; index < CurencyPairs.Instance().Master.Count; ++index)
         stringList.Add(CurencyPairs.Instance().Master[index].SymbolCode);

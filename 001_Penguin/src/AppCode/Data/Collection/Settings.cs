@@ -7,7 +7,7 @@ namespace Penguin.AppCode.Data.Collection
     {
         public static string ActiveServicePath
         {
-            get { return hz.bek; }
+            get { return ProgramConstants.TradingServerUrl; }
         }
 
         public const string ServerSavedSettingServicePath = "ServerSavedSettingService";
