@@ -703,7 +703,7 @@ namespace Penguin.Forms
 			// colour before it is read below.
 			if (ColorSetting.CurrentThemeSetting.LSTickColor.Name == "0")
 			{
-				ColorModel colorModel = ia.bii(AppCode.Data.Workspace.Parent.Theme);
+				ColorModel colorModel = DefaultColorModels.ForTheme(AppCode.Data.Workspace.Parent.Theme);
 				ColorSetting.CurrentThemeSetting.LSTickColor = colorModel.LSTickColor;
 			}
 			TextColor = ColorSetting.CurrentThemeSetting.LSCommonTextColor;

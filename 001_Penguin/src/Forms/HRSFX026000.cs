@@ -192,7 +192,7 @@ namespace Penguin.Forms {
             // A transparent news background falls back to the colours of the parent workspace
             // theme.
             if (ColorSetting.CurrentThemeSetting.LSNewsBackgroundColor.Name == "Transparent") {
-                ColorModel temp = ia.bii(Workspace.Parent.Theme);
+                ColorModel temp = DefaultColorModels.ForTheme(Workspace.Parent.Theme);
                 m_BackNewsDetail = temp.LSNewsBackgroundColor;
                 m_TextNewsDetail = temp.LSNewsTextColor;
             }

@@ -476,7 +476,7 @@ namespace Penguin.Forms
             _plusValueTextColor = ColorSetting.CurrentThemeSetting.LSPlusValueTextColor;
             if (ColorSetting.CurrentThemeSetting.LSAutoDealingSummaryTextColor.Name == "Color [A=255, R=77, G=76, B=78]")
             {
-                ColorModel model = ia.bii(Workspace.Parent.Theme);
+                ColorModel model = DefaultColorModels.ForTheme(Workspace.Parent.Theme);
                 _summaryTextColor = model.LSAutoDealingSummaryTextColor;
                 _summaryMinusValueTextColor = model.LSAutoDealingSummaryNegativePriceTextColor;
                 _summaryZeroValueTextColor = model.LSAutoDealingSummaryZeroPriceTextColor;

@@ -98,7 +98,7 @@ namespace Penguin.Forms
             // workspace's theme model instead.
             if (ColorSetting.CurrentThemeSetting.LSNewsBackgroundColor.Name == Constants.Theme_System)
             {
-                ColorModel colorModelCache = ia.bii(Workspace.Parent.Theme);
+                ColorModel colorModelCache = DefaultColorModels.ForTheme(Workspace.Parent.Theme);
                 this.rtxtDetails.ForeColor = colorModelCache.LSNewsTelopTextColor;
                 this.rtxtDetails.BackColor = colorModelCache.LSNewsTelopBackgroundColor;
             }

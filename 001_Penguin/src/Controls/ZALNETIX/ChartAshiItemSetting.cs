@@ -383,7 +383,7 @@ namespace Penguin.Controls.ZALNETIX
         /// </summary>
         private void SetTheme()
         {
-            ColorModel oColor = ia.bii(Workspace.Parent.Theme);
+            ColorModel oColor = DefaultColorModels.ForTheme(Workspace.Parent.Theme);
 
             if (SystemSetting.ColorPattern == 1)
             {

@@ -380,7 +380,7 @@ namespace Penguin.Controls.ZALNETIX
         {
             AppCode.Data.Setting.ColorModel cm;
 
-            cm = AppCode.ia.bii(AppCode.Data.Workspace.Parent.Theme);
+            cm = AppCode.DefaultColorModels.ForTheme(AppCode.Data.Workspace.Parent.Theme);
 
             // Entries 1 to 3 of colorDefault take the colour model's minus, zero and plus text
             // colours, depending on the theme. Theme 1 changes the zero and plus colours only when

@@ -416,7 +416,7 @@ namespace Penguin.Controls.ZALNETIX
             // Only the negative, zero and positive defaults follow the colour scheme. With
             // ProgramVariant.Current 1, zero and positive change only when Theme is 1. Any other
             // ProgramVariant.Current keeps the built-in defaults.
-            ColorModel colorModel = ia.bii(Workspace.Parent.Theme);
+            ColorModel colorModel = DefaultColorModels.ForTheme(Workspace.Parent.Theme);
             if (ProgramVariant.Current == 1)
             {
                 colorDefault[1] = colorModel.LSMinusValueTextColor;

@@ -289,7 +289,7 @@ namespace Penguin.Controls.ZALNETIX
         {
             // Only colorDefault slots 1 to 3 are overwritten here, depending on ProgramVariant.Current and the
             // theme; the other slots keep their declared values.
-            AppCode.Data.Setting.ColorModel color = ia.bii(AppCode.Data.Workspace.Parent.Theme);
+            AppCode.Data.Setting.ColorModel color = DefaultColorModels.ForTheme(AppCode.Data.Workspace.Parent.Theme);
             if (ProgramVariant.Current == 1)
             {
                 colorDefault[1] = color.LSMinusValueTextColor;

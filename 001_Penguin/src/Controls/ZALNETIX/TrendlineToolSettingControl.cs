@@ -497,7 +497,7 @@ namespace Penguin.Controls.ZALNETIX
 			// Overrides entries 1–3 of colorDefault according to ColorDisplayMode. Mode 1 sets
 			// zero and plus only under theme 1, mode 3 sets only minus, and any other mode keeps
 			// the initial colours.
-			ColorModel colorModel = ia.bii(Workspace.Parent.Theme);
+			ColorModel colorModel = DefaultColorModels.ForTheme(Workspace.Parent.Theme);
 			if (AppConfig.ColorDisplayMode == 1)
 			{
 				colorDefault[1] = colorModel.LSMinusValueTextColor;

@@ -59,7 +59,7 @@ namespace Penguin.AppCode.Data.Setting
         {
             //リソースファイルから取得した内容を使用し、デフォルトのカラー情報を作成する。
 
-            ColorModel tempModel = ia.bii(ID); // IDを元にリソースファイルからデフォルトカラーを読み込んでくる。
+            ColorModel tempModel = DefaultColorModels.ForTheme(ID); // IDを元にリソースファイルからデフォルトカラーを読み込んでくる。
 
             // Every public field is copied, so a new Color field is reset automatically as long as
             // the resource model provides it.

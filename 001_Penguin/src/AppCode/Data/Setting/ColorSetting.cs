@@ -209,7 +209,7 @@ namespace Penguin.AppCode.Data.Setting
                 // filled from the fixed resource colors, so a settings file written before these
                 // keys existed still yields usable colors. Only the first key of the group is
                 // tested.
-                ColorModel tempTheme = ia.bii(Workspace.Parent.Theme);
+                ColorModel tempTheme = DefaultColorModels.ForTheme(Workspace.Parent.Theme);
                 theme.LSNewsBackgroundColor = tempTheme.LSNewsBackgroundColor;
                 theme.LSNewsTextColor = tempTheme.LSNewsTextColor;
                 theme.LSNewsTelopTextColor = tempTheme.LSNewsTelopTextColor;
@@ -220,7 +220,7 @@ namespace Penguin.AppCode.Data.Setting
             {
                 // The same fallback is used for the trading summary group, keyed on its text
                 // color.
-                ColorModel tempTheme = ia.bii(Workspace.Parent.Theme);
+                ColorModel tempTheme = DefaultColorModels.ForTheme(Workspace.Parent.Theme);
                 theme.LSAutoDealingSummaryTextColor = tempTheme.LSAutoDealingSummaryTextColor;
                 theme.LSAutoDealingSummaryNegativePriceTextColor = tempTheme.LSAutoDealingSummaryNegativePriceTextColor;
                 theme.LSAutoDealingSummaryZeroPriceTextColor = tempTheme.LSAutoDealingSummaryZeroPriceTextColor;
@@ -232,7 +232,7 @@ namespace Penguin.AppCode.Data.Setting
             if (theme.OSSellBuyFrameColor.Name == "0")
             {
                 // The same fallback is used for the single frame color.
-                ColorModel tempTheme = ia.bii(Workspace.Parent.Theme);
+                ColorModel tempTheme = DefaultColorModels.ForTheme(Workspace.Parent.Theme);
                 theme.OSSellBuyFrameColor = tempTheme.OSSellBuyFrameColor;
             }
 
@@ -240,7 +240,7 @@ namespace Penguin.AppCode.Data.Setting
             if (theme.LSTickColor.Name == "0")
             {
                 // The same fallback is used for the single tick color.
-                ColorModel tempTheme = ia.bii(Workspace.Parent.Theme);
+                ColorModel tempTheme = DefaultColorModels.ForTheme(Workspace.Parent.Theme);
                 theme.LSTickColor = tempTheme.LSTickColor;
             }
 
@@ -282,7 +282,7 @@ namespace Penguin.AppCode.Data.Setting
             defaultColorSettingList.Clear();
             // Fixed resource colors are used instead of the saved theme, so a reset always returns
             // to the built-in color.
-            ColorModel theme = ia.bii(Workspace.Parent.Theme);
+            ColorModel theme = DefaultColorModels.ForTheme(Workspace.Parent.Theme);
             for (int i = 0; i < colorKeys[(int)kind].Length; ++i)
             {
                 defaultColorSettingList.Insert(i, theme[colorKeys[(int)kind][i]]);
