@@ -285,19 +285,19 @@ namespace Penguin.Tests
             {
                 PenguinApplicationSetting.Instance().Chart = new Penguin.AppCode.Chart.Data.ChartSettings(true);
             }
-            ib comments = new ib();
-            comments.bir();
+            CommentAlertSettingManager comments = new CommentAlertSettingManager();
+            comments.EnsureLists();
             List<CommentSetting> saved = PenguinApplicationSetting.Instance().Chart.CommentSettings;
             saved.Clear();
             CommentSetting first = new CommentSetting(), second = new CommentSetting();
-            comments.bik(first);
-            comments.bik(second);
+            comments.AddComment(first);
+            comments.AddComment(second);
             Assert.Equal(1, first.IDComment);
             Assert.Equal(2, second.IDComment);
 
-            comments.bim(null, new List<CommentSetting> { first });
+            comments.DeleteComments(null, new List<CommentSetting> { first });
             Assert.Equal(new[] { 2 }, saved.ConvertAll(c => c.IDComment).ToArray());
-            comments.bik(new CommentSetting());
+            comments.AddComment(new CommentSetting());
             Assert.Equal(3, saved[saved.Count - 1].IDComment);
             saved.Clear();
         }

@@ -664,7 +664,7 @@ namespace Penguin.Forms
         /// </summary>
         private void tsAddBidAlert_Click(object sender, EventArgs e)
         {
-            ib chartPoint = new ib();
+            CommentAlertSettingManager chartPoint = new CommentAlertSettingManager();
             AlertSetting setting = new AlertSetting();
             setting.RateValue = _chartValue.ToString();
             setting.RateType = currentCp.SymbolText;
@@ -672,7 +672,7 @@ namespace Penguin.Forms
             // The alert ID is the current time formatted as text. Two alerts created within the
             // resolution of that format would get the same ID.
             setting.IDAlert = DateTime.Now.ToString(js.bta(315413));
-            chartPoint.bin(setting);
+            chartPoint.AddAlert(setting);
 
             OtherChartSetting.IsAlertDisplay = true;
             // The MouseEventArgs with a click count of -2 is not real mouse input; it is what
@@ -685,13 +685,13 @@ namespace Penguin.Forms
         /// </summary>
         private void tsAddAskAlert_Click(object sender, EventArgs e)
         {
-            ib chartPoint = new ib();
+            CommentAlertSettingManager chartPoint = new CommentAlertSettingManager();
             AlertSetting setting = new AlertSetting();
             setting.RateValue = _chartValue.ToString();
             setting.RateType = currentCp.SymbolText;
             setting.BidAsk = js.bta(315396);
             setting.IDAlert = DateTime.Now.ToString(js.bta(315398));
-            chartPoint.bin(setting);
+            chartPoint.AddAlert(setting);
 
             OtherChartSetting.IsAlertDisplay = true;
             EventCentral.GetInstance().FireEvent(setting, new MouseEventArgs(MouseButtons.Left, -2, 0, 0, 0));

@@ -75,7 +75,7 @@ namespace Penguin.Forms
         private void HRSFX032004_Load(object sender, EventArgs e)
         {
             this.setupControlsEN();
-            new ib().bir();
+            new CommentAlertSettingManager().EnsureLists();
             this.LoadLists();
             if (this.SelectedComment != null)
             {
@@ -177,14 +177,14 @@ namespace Penguin.Forms
             {
                 List<CommentSetting> comments = this.GetSelected<CommentSetting>(this.lvComment);
                 if (comments.Count == 0) return;
-                new ib().bim(null, comments);
+                new CommentAlertSettingManager().DeleteComments(null, comments);
                 EventCentral.GetInstance().FireEvent(this, new MouseEventArgs(MouseButtons.Left, -3, 0, 0, 0));
             }
             else
             {
                 List<AlertSetting> alerts = this.GetSelected<AlertSetting>(this.lvAlert);
                 if (alerts.Count == 0) return;
-                new ib().biq(alerts);
+                new CommentAlertSettingManager().DeleteAlerts(alerts);
                 EventCentral.GetInstance().FireEvent(alerts, new MouseEventArgs(MouseButtons.Left, -4, 0, 0, 0));
             }
             this.LoadLists();

@@ -103,21 +103,21 @@ namespace Penguin.Forms
             this.AlertSetObj.RateValue = this.txtRate.Text.Trim();
             this.AlertSetObj.BidAsk = this.radAsk.Checked ? "Ask" : "Bid";
             this.AlertSetObj.Enable = this.chkEnable.Checked;
-            ib alerts = new ib();
-            alerts.bir();
+            CommentAlertSettingManager alerts = new CommentAlertSettingManager();
+            alerts.EnsureLists();
             if (this.Mode == MODES.Insert)
             {
                 if (string.IsNullOrEmpty(this.AlertSetObj.IDAlert))
                 {
                     this.AlertSetObj.IDAlert = DateTime.Now.ToString("yyyyMMddHHmmssfff", CultureInfo.InvariantCulture);
                 }
-                alerts.bin(this.AlertSetObj);
+                alerts.AddAlert(this.AlertSetObj);
                 this.DialogResult = DialogResult.OK;
                 EventCentral.GetInstance().FireEvent(this.AlertSetObj, new MouseEventArgs(MouseButtons.Left, -2, 0, 0, 0));
             }
             else
             {
-                alerts.bip(this.AlertSetObj);
+                alerts.UpdateAlert(this.AlertSetObj);
                 this.DialogResult = DialogResult.OK;
                 EventCentral.GetInstance().FireEvent(this.AlertSetObj, new MouseEventArgs(MouseButtons.Left, -5, 0, 0, 0));
             }

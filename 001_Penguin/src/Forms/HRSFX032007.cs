@@ -313,7 +313,7 @@ namespace Penguin.Forms
         {
             try
             {
-                var csSetBL = new ib();
+                var csSetBL = new CommentAlertSettingManager();
 
                 CommentSetting csSet = new CommentSetting();
                 csSet.IDComment = 1;
@@ -345,7 +345,7 @@ namespace Penguin.Forms
 
                         if (this.MODE.Equals("NEW"))
                         {
-                            csSetBL.bik(csSet);
+                            csSetBL.AddComment(csSet);
                         }
                         else if (this.MODE.Equals("EDIT"))
                         {
@@ -356,12 +356,12 @@ namespace Penguin.Forms
                             this.ComSetObj.FontColor = this.palColor.BackColor;
                             this.ComSetObj.FontSize = float.Parse(this.cboFontSize.SelectedItem.ToString().Replace("pt", string.Empty));
 
-                            csSetBL.bil(this.ComSetObj);
+                            csSetBL.UpdateComment(this.ComSetObj);
                         }
                     }
                     else
                     {
-                        csSetBL.bik(csSet);
+                        csSetBL.AddComment(csSet);
                     }
                 }
 

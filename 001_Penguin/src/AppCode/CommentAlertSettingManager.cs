@@ -8,14 +8,14 @@ using Penguin.AppCode.SettingTemplate;
 
 namespace Penguin.AppCode
 {
-    public class ib
+    public class CommentAlertSettingManager
     {
         public static readonly string bij = ThemeStore.GetInstance().cbb + js.bta(293930);
 
-        public ib()
+        public CommentAlertSettingManager()
         {
         }
-        public void bik(CommentSetting _newData)
+        public void AddComment(CommentSetting _newData)
         {
             if (PenguinApplicationSetting.Instance().Chart.CommentSettings != null)
             {
@@ -34,7 +34,7 @@ namespace Penguin.AppCode
             }
         }
 
-        public void bil(CommentSetting _commentSetting)
+        public void UpdateComment(CommentSetting _commentSetting)
         {
             if (PenguinApplicationSetting.Instance().Chart.CommentSettings != null)
             {
@@ -59,7 +59,7 @@ namespace Penguin.AppCode
                 }
             }
         }
-        public void bim(string _selectedCode, List<CommentSetting> _sltEdit)
+        public void DeleteComments(string _selectedCode, List<CommentSetting> _sltEdit)
         {
             if (PenguinApplicationSetting.Instance().Chart.CommentSettings != null)
             {
@@ -83,7 +83,7 @@ namespace Penguin.AppCode
             }
         }
 
-        public void bin(AlertSetting _newData)
+        public void AddAlert(AlertSetting _newData)
         {
             if (PenguinApplicationSetting.Instance().Chart.AlertSettings != null)
             {
@@ -93,15 +93,15 @@ namespace Penguin.AppCode
             }
         }
 
-        public void bio(List<AlertSetting> _listAlertSetting)
+        public void UpdateAlerts(List<AlertSetting> _listAlertSetting)
         {
             foreach (AlertSetting alertSetting in _listAlertSetting)
             {
-                bip(alertSetting);
+                UpdateAlert(alertSetting);
             }
         }
 
-        public void bip(AlertSetting _updatedData)
+        public void UpdateAlert(AlertSetting _updatedData)
         {
             if (PenguinApplicationSetting.Instance().Chart.AlertSettings != null)
             {
@@ -127,7 +127,7 @@ namespace Penguin.AppCode
             }
         }
 
-        public void biq(List<AlertSetting> _listAlert)
+        public void DeleteAlerts(List<AlertSetting> _listAlert)
         {
             if (PenguinApplicationSetting.Instance().Chart.AlertSettings != null)
             {
@@ -151,7 +151,7 @@ namespace Penguin.AppCode
             }
         }
 
-        public void bir()
+        public void EnsureLists()
         {
             if (PenguinApplicationSetting.Instance().Chart.CommentSettings == null)
             {
