@@ -536,7 +536,7 @@ namespace Penguin.Tests
 
     /// <summary>
     /// One UI thread for the positions tests: the main window (Workspace.Parent) lives there and
-    /// its message loop runs the push dispatch (hc), the windows and their modal dialogs. A timer on
+    /// its message loop runs the push dispatch (PushHandler), the windows and their modal dialogs. A timer on
     /// it answers every modal dialog with OK and keeps its type and texts in Dialogs. When another
     /// part's tests already made the main window, that one is used.
     /// </summary>
@@ -606,8 +606,8 @@ namespace Penguin.Tests
         {
             if (invoker != null)
             {
-                // No push is handed on any more (hc buffers them), the ones under way end, then the loop.
-                Run(() => hc.anr().byf = false);
+                // No push is handed on any more (PushHandler buffers them), the ones under way end, then the loop.
+                Run(() => PushHandler.Instance().IsActive = false);
                 Thread.Sleep(1000);
                 Run(() => Application.ExitThread());
             }
@@ -698,13 +698,13 @@ namespace Penguin.Tests
         /// <summary>
         /// The loading steps of HRSFX001001 after the login (pairs, prices, account, orders,
         /// positions, summary), the main window, and the push session (HRSFX001001.PushServer, then
-        /// hc and the three push workers) made active as the main window does once it is shown.
+        /// PushHandler and the three push workers) made active as the main window does once it is shown.
         /// </summary>
         private static void SignInAndLoad()
         {
             Penguin.AppCode.Data.Setting.OrderSetting.LoadSetting();
             Raw.CreateRawInstance();
-            hc.anr();
+            PushHandler.Instance();
             ThemeStore.ApplyTheme(Penguin.AppCode.Data.Setting.AppConfig.Instance.Theme);
             Check(AutoSettlementSetting.Instance().GetAutoSettlementSetting());
             OrderRuleService rules = new OrderRuleService { SessionId = PDBase.Instance().SessionId };
@@ -762,11 +762,11 @@ namespace Penguin.Tests
             Check(new PIXAPI { Auth_Key = hash }.WebMethod(new PushLogin { SessionId = connect.SessionId, UserId = Login.LoginInstance().UserInfoDto.LoginId }.ToJson(true), WebAPI.HTTP_API_REQUEST + WebAPI.PushLogin));
             Filtering filtering = new Filtering { SessionId = connect.SessionId, SequenceNumber = "1", SymbolCodes = CurencyPairs.Instance().Master.Select(p => p.SymbolCode).ToList() };
             Check(new PIXAPI { Auth_Key = hash }.WebMethod(filtering.ToJson(true), WebAPI.HTTP_API_REQUEST + WebAPI.PushFilteringRequest));
-            hc.anr().anu();
+            PushHandler.Instance().Start();
             PositionUpdateManager.Instance().Start();
             OrderUpdateProcessor.Instance().Start();
             AccountInfoWorker.Instance().Start();
-            hc.anr().byf = true;
+            PushHandler.Instance().IsActive = true;
         }
 
         private static void Check(PIXAPIResponse reply)

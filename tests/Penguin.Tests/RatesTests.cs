@@ -26,7 +26,7 @@ namespace Penguin.Tests
     /// The part "rates" (issue 8): rate panel HRSFX020000, rate list HRSFX021000, my currency pairs
     /// HRSFX011000, quick orders HRSFX067000/067001/067002, one-click orders. The windows run on one
     /// UI thread of their own (RatesUi) under the main window, signed in and loaded as HRSFX001001
-    /// does, with the push of the stand-in server feeding hc.
+    /// does, with the push of the stand-in server feeding PushHandler.
     /// </summary>
     [Collection(StandInServer.Name)]
     public class RatesTests

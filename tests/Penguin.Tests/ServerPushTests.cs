@@ -13,7 +13,7 @@ using Xunit;
 namespace Penguin.Tests
 {
     /// <summary>
-    /// The push session as the program opens it (HRSFX001001.PushServer, then hc.Connect): push connect,
+    /// The push session as the program opens it (HRSFX001001.PushServer, then PushHandler.Connect): push connect,
     /// push login with the MD5 of company, key, seed and session, filtering of the pairs, and the
     /// WebSocket of PIXAPI, whose first frame is the ARQ; then the RTF rates and ORD notifications.
     /// </summary>
@@ -21,7 +21,7 @@ namespace Penguin.Tests
     public class ServerPushTests : IDisposable
     {
         // The sockets' close and sign-in error callbacks are static: while these tests' own
-        // sockets run, the main window's push session (hc) must not take their ends as its own.
+        // sockets run, the main window's push session (PushHandler) must not take their ends as its own.
         private static readonly System.Reflection.FieldInfo[] pushCallbacks = new[] { "OnWSClosed_", "OnAuth_" }
             .Select(n => typeof(PIXAPI).GetField(n, System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic)).ToArray();
         private readonly object[] callbacks = pushCallbacks.Select(f => f.GetValue(null)).ToArray();

@@ -76,11 +76,11 @@ namespace Penguin.AppCode
         /// </summary>
         static HeartRateThread()
         {
-            hc.byk += (sender, e) => Raise(UpdateErrorEvent, null, new ShowErrorPush { errorDt = e.bzb });
-            hc.byl += (sender, e) => Raise(UpdateTextEvent, null, new ShowErrorText { CodeErr = ERROR_OTHER, ERROR_MESSAGE_OTHER = e.bza });
-            hc.byn += (sender, e) => Raise(DisconnectEvent, null, EventArgs.Empty);
-            hc.byq += (sender, e) => Raise(ReConnectEvent, sender, EventArgs.Empty);
-            hc.byp += (sender, e) => Raise(ServerSettingSavedChangedEvent, null, EventArgs.Empty);
+            PushHandler.ServerErrorReceived += (sender, e) => Raise(UpdateErrorEvent, null, new ShowErrorPush { errorDt = e.Error });
+            PushHandler.ConnectionFailed += (sender, e) => Raise(UpdateTextEvent, null, new ShowErrorText { CodeErr = ERROR_OTHER, ERROR_MESSAGE_OTHER = e.Message });
+            PushHandler.ConnectionClosed += (sender, e) => Raise(DisconnectEvent, null, EventArgs.Empty);
+            PushHandler.ReconnectRequested += (sender, e) => Raise(ReConnectEvent, sender, EventArgs.Empty);
+            PushHandler.LoginInfoReceived += (sender, e) => Raise(ServerSettingSavedChangedEvent, null, EventArgs.Empty);
         }
 
         private HeartRateThread()

@@ -18,7 +18,7 @@ using System.Web;
 using System.Security.Principal;
 using Penguin.Languages;
 using StreamRate = Penguin.AppCode.PositionSummaryCalculator;
-using StreamRatePair = Penguin.AppCode.hc;
+using StreamRatePair = Penguin.AppCode.PushHandler;
 
 namespace Penguin.AppCode
 {
@@ -352,7 +352,7 @@ namespace Penguin.AppCode
             this.RaiseFinishedOrders();
             StreamRate.UpdateRates(new List<Rate>
 			{
-				StreamRatePair.amy
+				StreamRatePair.LastRate
 			});
             #endregion
         }

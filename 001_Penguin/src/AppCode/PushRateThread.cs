@@ -3,8 +3,8 @@ using System;
 namespace Penguin.AppCode
 {
     /// <summary>
-    /// The push channel's notice that the auto-settlement (loss-cut amount) setting changed: hc
-    /// raises hc.byo after an "autoSetting" event has updated AutoSettlementSetting.
+    /// The push channel's notice that the auto-settlement (loss-cut amount) setting changed: PushHandler
+    /// raises PushHandler.AutoSettlementSettingChanged after an "autoSetting" event has updated AutoSettlementSetting.
     /// </summary>
     public static class PushRateThread
     {
@@ -12,8 +12,8 @@ namespace Penguin.AppCode
 
         public static event PushRateChangedHandler ChangeAmountSpecified
         {
-            add { hc.byo += (hc.hq)Delegate.CreateDelegate(typeof(hc.hq), value.Target, value.Method); }
-            remove { hc.byo -= (hc.hq)Delegate.CreateDelegate(typeof(hc.hq), value.Target, value.Method); }
+            add { PushHandler.AutoSettlementSettingChanged += (PushHandler.AutoSettlementSettingChangedHandler)Delegate.CreateDelegate(typeof(PushHandler.AutoSettlementSettingChangedHandler), value.Target, value.Method); }
+            remove { PushHandler.AutoSettlementSettingChanged -= (PushHandler.AutoSettlementSettingChangedHandler)Delegate.CreateDelegate(typeof(PushHandler.AutoSettlementSettingChangedHandler), value.Target, value.Method); }
         }
     }
 }

@@ -71,7 +71,7 @@ namespace Penguin.Forms
         private BackgroundWorker worker = null;
 
         // Login Server to MyAPP
-        private hc pushThread;
+        private PushHandler pushThread;
 
         private bool m_IsGetFromTempFile;
         private Penguin.Data.Login tmpLogin;
@@ -116,7 +116,7 @@ namespace Penguin.Forms
             Penguin.AppCode.Data.Setting.OrderSetting.LoadSetting();
             Raw.CreateRawInstance();
 
-            pushThread = hc.anr();
+            pushThread = PushHandler.Instance();
 
             string appname = HRSFX001001_Resource.HRSFX_STRING + Assembly.GetEntryAssembly().GetName().Name;
 
@@ -202,7 +202,7 @@ namespace Penguin.Forms
             Penguin.AppCode.Data.Setting.OrderSetting.LoadSetting();
             Raw.CreateRawInstance();
 
-            pushThread = hc.anr();
+            pushThread = PushHandler.Instance();
 
             string appname = HRSFX001001_Resource.HRSFX_STRING + Assembly.GetEntryAssembly().GetName().Name;
 
@@ -326,7 +326,7 @@ namespace Penguin.Forms
 
             Raw.CreateRawInstance();
 
-            pushThread = hc.anr();
+            pushThread = PushHandler.Instance();
 
             string appname = HRSFX001001_Resource.HRSFX_STRING + Assembly.GetEntryAssembly().GetName().Name;
 
@@ -1333,7 +1333,7 @@ namespace Penguin.Forms
 
             convertData.sCode = HTTPRESULT.SUCCESS_CODE;
 
-            pushThread.anu();
+            pushThread.Start();
             HeartRateThread.Instance().StartHeartBeat();
 
             return convertData;

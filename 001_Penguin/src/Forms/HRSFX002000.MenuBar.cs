@@ -525,7 +525,7 @@ namespace Penguin.Forms
            
             // The push client and the shared push workers are stopped and the chart cache is
             // cleared only after every workspace's windows have been closed.
-            Penguin.AppCode.hc.anr().any();
+            Penguin.AppCode.PushHandler.Instance().Disconnect();
 			Penguin.AppCode.OrderUpdateProcessor.Instance().Stop();
 			Penguin.AppCode.AccountInfoWorker.Instance().Stop();
 			Penguin.AppCode.PositionUpdateManager.Instance().Stop();

@@ -503,7 +503,7 @@ namespace Penguin.Forms
             AppCode.OrderUpdateProcessor.Instance().Start();
             AppCode.PositionUpdateManager.Instance().Start();
             AppCode.AccountInfoWorker.Instance().Start();
-            AppCode.hc.anr().byf = true;
+            AppCode.PushHandler.Instance().IsActive = true;
 
             // Show Order form.
             ShowOrderForms();

@@ -12,7 +12,7 @@ using Penguin.Core.Data;
 using Penguin.Core.HTTP;
 using Penguin.Data;
 using Penguin.Forms;
-using RateHub = Penguin.AppCode.hc;
+using RateHub = Penguin.AppCode.PushHandler;
 using Tools = Penguin.AppCode.DateTexts;
 using SYLENEX032000 = Penguin.Forms.HRSFX032000;
 using OnCloseDelegateDelegate = Penguin.Dialogs.HRSFX031002.OnCloseDelegateDelegate;
@@ -51,13 +51,13 @@ namespace Penguin.AppCode.Data.Collection
       // Removing any existing subscription first means a second construction never
       // double-registers this handler. The re-add below then leaves exactly one subscription for
       // this instance.
-      RateHub.byg -= new RateHub.hi(this.updateRate);
+      RateHub.RateReceived -= new RateHub.RateReceivedHandler(this.updateRate);
       this._nowprice = new GetInitPriceListAndSettings();
       this._nowprice.PriceAndQuotationDtos = new List<PriceAndQuotation>();
       this.initializedPrice = false;
       this._accountReferenceService = new AccountReferenceService();
       this._getProfitLossPeriodSummary = new GetProfitLossPeriodSummary();
-      RateHub.byg += new RateHub.hi(this.updateRate);
+      RateHub.RateReceived += new RateHub.RateReceivedHandler(this.updateRate);
     }
 
     /// <summary>
@@ -66,17 +66,17 @@ namespace Penguin.AppCode.Data.Collection
     /// notify and check alerts. Before the initial price list has loaded, the rate only patches
     /// that list.
     /// </summary>
-    private void updateRate(object sender, RateHub.hd newRate)
+    private void updateRate(object sender, RateHub.RateEventArgs newRate)
     {
-      if (!RateHub.anr().byf)
+      if (!RateHub.Instance().IsActive)
         return;
       PushRate pushRate1 = new PushRate();
       List<PushRate> pushRateList = new List<PushRate>();
       List<PositionSearch> positionSearchList = new List<PositionSearch>();
       List<string> stringList = new List<string>();
       List<OtcPositionSummaryDto> list1 = new List<OtcPositionSummaryDto>();
-      Rate newRate1 = newRate.byr;
-      CURRENCYPAIR pairWithMasterIndexSortedList = CurencyPairs.Instance().GetCurrencyPairWithMasterIndexSortedList(newRate.byr.symbolCode);
+      Rate newRate1 = newRate.Rate;
+      CURRENCYPAIR pairWithMasterIndexSortedList = CurencyPairs.Instance().GetCurrencyPairWithMasterIndexSortedList(newRate.Rate.symbolCode);
       if (pairWithMasterIndexSortedList != null)
       {
         newRate1.MarketCondition = pairWithMasterIndexSortedList.MarketCondition;
@@ -84,7 +84,7 @@ namespace Penguin.AppCode.Data.Collection
       }
       // The quote is saved before the initializedPrice check, so rates that arrive during start-up
       // are still recorded.
-      Transfer.SavePriceAndQuotationBasedOnForexPair(newRate.byr);
+      Transfer.SavePriceAndQuotationBasedOnForexPair(newRate.Rate);
       if (this.initializedPrice)
       {
         List<Rate> rateCollection = new List<Rate>();
@@ -92,7 +92,7 @@ namespace Penguin.AppCode.Data.Collection
         Transfer.TransferChartRateData(rateCollection);
         ChartDataManager.UpdateTickChartData(rateCollection);
         ChartDataManager.UpdateRateForCandleChartData();
-        pushRate1.PriceQuotation = this.GetPriceAndQuotation(newRate.byr.symbolCode);
+        pushRate1.PriceQuotation = this.GetPriceAndQuotation(newRate.Rate.symbolCode);
         // Pairs whose symbol text contains this marker are handled in the other direction. Every
         // master pair whose quote side (text after '/') equals this pair's base side becomes
         // related. Only these related codes go into stringList, so only they take part in the
@@ -209,7 +209,7 @@ namespace Penguin.AppCode.Data.Collection
         RawPosition.Instance().LstPositionSummary_Copy = RawPosition.Instance().InitPositionSummary.PositiontSummaryDto.otcPoisitionSummaryDtos.GetRange(0, RawPosition.Instance().InitPositionSummary.PositiontSummaryDto.otcPoisitionSummaryDtos.Count);
         // Nothing is raised until the workspace is ready, but all data above has already been
         // updated by then.
-        if (RateHub.amu)
+        if (RateHub.BacklogReplayed)
         {
           TranferEvent tranferEvent = new TranferEvent();
           tranferEvent.Current = pushRate1;
@@ -231,7 +231,7 @@ namespace Penguin.AppCode.Data.Collection
         }
       }
       else
-        Transfer.UpdateInitPriceListSettingFromRate(newRate.byr);
+        Transfer.UpdateInitPriceListSettingFromRate(newRate.Rate);
     }
 
     /// <summary>
@@ -536,13 +536,13 @@ namespace Penguin.AppCode.Data.Collection
             {
               // FIRST_RATE is seeded from the first matched quote, and only while its symbolCode
               // is empty.
-              if (string.IsNullOrEmpty(RateHub.amy.symbolCode))
+              if (string.IsNullOrEmpty(RateHub.LastRate.symbolCode))
               {
-                RateHub.amy.symbolCode = priceAndQuotation1.SymbolCode;
-                RateHub.amy.seq = priceAndQuotation1.Seq;
-                RateHub.amy.bidRate = priceAndQuotation1.BidRate;
-                RateHub.amy.askRate = priceAndQuotation1.AskRate;
-                RateHub.amy.calcTime = priceAndQuotation1.CalcTime;
+                RateHub.LastRate.symbolCode = priceAndQuotation1.SymbolCode;
+                RateHub.LastRate.seq = priceAndQuotation1.Seq;
+                RateHub.LastRate.bidRate = priceAndQuotation1.BidRate;
+                RateHub.LastRate.askRate = priceAndQuotation1.AskRate;
+                RateHub.LastRate.calcTime = priceAndQuotation1.CalcTime;
               }
               PriceAndQuotation priceAndQuotation2 = priceAndQuotation1;
               double high = 0.0;

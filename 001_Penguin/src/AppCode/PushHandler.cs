@@ -22,19 +22,19 @@ namespace Penguin.AppCode
     /// <summary>
     /// Summary description for PushHandler.
     /// </summary>
-    public class hc
+    public class PushHandler
     {
         /// <summary>
-        /// Event arguments carrying a single pushed rate to subscribers of byg.
+        /// Event arguments carrying a single pushed rate to subscribers of RateReceived.
         /// </summary>
-        public class hd : EventArgs
+        public class RateEventArgs : EventArgs
         {
             private Rate rate;
-            public hd(Rate rate)
+            public RateEventArgs(Rate rate)
             {
                 this.rate = rate;
             }
-            public Rate byr
+            public Rate Rate
             {
                 get
                 {
@@ -50,14 +50,14 @@ namespace Penguin.AppCode
         /// Event arguments carrying the order list from one order notification; the list is the
         /// notification's own, not a copy.
         /// </summary>
-        public class he : EventArgs
+        public class OrdersEventArgs : EventArgs
         {
             private List<OrderSearch> orders;
-            public he(List<OrderSearch> orders)
+            public OrdersEventArgs(List<OrderSearch> orders)
             {
                 this.orders = orders;
             }
-            public List<OrderSearch> bys
+            public List<OrderSearch> Orders
             {
                 get
                 {
@@ -73,14 +73,14 @@ namespace Penguin.AppCode
         /// Event arguments carrying the position list from one order notification; the list is the
         /// notification's own, not a copy.
         /// </summary>
-        public class hf : EventArgs
+        public class PositionsEventArgs : EventArgs
         {
             private List<PositionSearch> positions;
-            public hf(List<PositionSearch> positions)
+            public PositionsEventArgs(List<PositionSearch> positions)
             {
                 this.positions = positions;
             }
-            public List<PositionSearch> byt
+            public List<PositionSearch> Positions
             {
                 get
                 {
@@ -96,15 +96,15 @@ namespace Penguin.AppCode
         /// Holds one push rate and a list of push rates; the list starts empty, never null, unless
         /// the setter replaces it.
         /// </summary>
-        public class hg : EventArgs
+        public class PushRatesEventArgs : EventArgs
         {
             private Penguin.AppCode.Data.PushRate pushRate;
             private List<Penguin.AppCode.Data.PushRate> pushRates;
-            public hg()
+            public PushRatesEventArgs()
             {
                 pushRates = new List<Penguin.AppCode.Data.PushRate>();
             }
-            public Penguin.AppCode.Data.PushRate byu
+            public Penguin.AppCode.Data.PushRate PushRate
             {
                 get
                 {
@@ -115,7 +115,7 @@ namespace Penguin.AppCode
                     pushRate = value;
                 }
             }
-            public List<Penguin.AppCode.Data.PushRate> byv
+            public List<Penguin.AppCode.Data.PushRate> PushRates
             {
                 get
                 {
@@ -131,17 +131,17 @@ namespace Penguin.AppCode
         /// Holds position data together with push rates; the rate list starts empty while the
         /// positions array is whatever the caller passed, possibly null.
         /// </summary>
-        public class hh : EventArgs
+        public class PositionPushRatesEventArgs : EventArgs
         {
             private Penguin.AppCode.Data.PushRate pushRate;
             private List<Penguin.AppCode.Data.PushRate> pushRates;
             private PositionSearch[] positions;
-            public hh(PositionSearch[] positions)
+            public PositionPushRatesEventArgs(PositionSearch[] positions)
             {
                 pushRates = new List<Penguin.AppCode.Data.PushRate>();
                 this.positions = positions;
             }
-            public Penguin.AppCode.Data.PushRate byw
+            public Penguin.AppCode.Data.PushRate PushRate
             {
                 get
                 {
@@ -152,7 +152,7 @@ namespace Penguin.AppCode
                     pushRate = value;
                 }
             }
-            public List<Penguin.AppCode.Data.PushRate> byx
+            public List<Penguin.AppCode.Data.PushRate> PushRates
             {
                 get
                 {
@@ -163,7 +163,7 @@ namespace Penguin.AppCode
                     pushRates = value;
                 }
             }
-            public PositionSearch[] byy
+            public PositionSearch[] Positions
             {
                 get
                 {
@@ -179,16 +179,16 @@ namespace Penguin.AppCode
         /// Carries a connection failure code and the message captured when the failure was first
         /// seen.
         /// </summary>
-        public class hu : EventArgs
+        public class ConnectionFailedEventArgs : EventArgs
         {
             private int code;
             private string message;
-            public hu(int code, string message)
+            public ConnectionFailedEventArgs(int code, string message)
             {
                 this.code = code;
                 this.message = message;
             }
-            public int byz
+            public int Code
             {
                 get
                 {
@@ -199,7 +199,7 @@ namespace Penguin.AppCode
                     code = value;
                 }
             }
-            public string bza
+            public string Message
             {
                 get
                 {
@@ -212,16 +212,16 @@ namespace Penguin.AppCode
             }
         }
         /// <summary>
-        /// Carries a server error notification to subscribers of byk.
+        /// Carries a server error notification to subscribers of ServerErrorReceived.
         /// </summary>
-        public class hv : EventArgs
+        public class ServerErrorEventArgs : EventArgs
         {
             private ErrorNotification error;
-            public hv(ErrorNotification error)
+            public ServerErrorEventArgs(ErrorNotification error)
             {
                 this.error = error;
             }
-            public ErrorNotification bzb
+            public ErrorNotification Error
             {
                 get
                 {
@@ -233,23 +233,23 @@ namespace Penguin.AppCode
                 }
             }
         }
-        private static hc instance;
+        private static PushHandler instance;
         private List<Rate> pendingRates;
         private List<OrderNotification> pendingOrders;
         private bool isActive;
-        public static bool amu;
+        public static bool BacklogReplayed;
         private bool connectionLost;
         private System.Windows.Forms.Timer settlementTimer;
-        public static Rate amy;
-        public static bool amz;
+        public static Rate LastRate;
+        public static bool HasReceivedOrders;
         private string errorMessage = string.Empty;
-        protected BackgroundWorker ana;
+        protected BackgroundWorker worker;
         private bool isBusy;
         /// <summary>
         /// Setting this to true replays everything buffered while inactive, so set it only once the
         /// UI can handle the events.
         /// </summary>
-        public bool byf
+        public bool IsActive
         {
             get
             {
@@ -269,11 +269,11 @@ namespace Penguin.AppCode
         /// because the constructor creates a Windows Forms timer that ticks on the creating
         /// thread's message loop.
         /// </summary>
-        public static hc anr()
+        public static PushHandler Instance()
         {
             if (instance == null)
             {
-                instance = new hc();
+                instance = new PushHandler();
             }
             return instance;
         }
@@ -281,10 +281,10 @@ namespace Penguin.AppCode
         /// Buffers are created before the timer starts so a notification arriving early always has
         /// a list to land in.
         /// </summary>
-        private hc()
+        private PushHandler()
         {
             isBusy = false;
-            ana = new BackgroundWorker();
+            worker = new BackgroundWorker();
             pendingRates = new List<Rate>();
             pendingOrders = new List<OrderNotification>();
             StartTimer();
@@ -303,9 +303,9 @@ namespace Penguin.AppCode
         }
         private void OnTimerTick(object sender, EventArgs e)
         {
-            // The tick does nothing until the session is active, and after aok has cleared the
+            // The tick does nothing until the session is active, and after Stop has cleared the
             // singleton.
-            if (instance == null || !instance.byf)
+            if (instance == null || !instance.IsActive)
             {
                 return;
             }
@@ -323,7 +323,7 @@ namespace Penguin.AppCode
         /// The error handler is attached after Connect returns, so account errors raised during
         /// connecting are not seen here.
         /// </summary>
-        public void anu()
+        public void Start()
         {
             Connect();
             fs.NetworkError += OnAccountError;
@@ -354,7 +354,7 @@ namespace Penguin.AppCode
             Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("en-US");
             Connect();
         }
-        public void any()
+        public void Disconnect()
         {
             if (pushClient != null)
             {
@@ -443,7 +443,7 @@ namespace Penguin.AppCode
         }
 
         /// <summary>
-        /// Orders are replayed before rates. amu is set just before the last buffered rate is
+        /// Orders are replayed before rates. BacklogReplayed is set just before the last buffered rate is
         /// dispatched, or at once when none were buffered, so subscribers can tell the backlog has
         /// drained. The buffers are not cleared, so a second activation replays them again.
         /// </summary>
@@ -462,14 +462,14 @@ namespace Penguin.AppCode
                 {
                     if (i == pendingRates.Count - 1)
                     {
-                        amu = true;
+                        BacklogReplayed = true;
                     }
                     Dispatch(0, pendingRates[i]);
                 }
             }
             else if (pendingRates.Count == 0)
             {
-                amu = true;
+                BacklogReplayed = true;
             }
         }
         /// <summary>
@@ -542,13 +542,13 @@ namespace Penguin.AppCode
         }
         /// <summary>
         /// Tears down the session: deactivates first so ticks and dispatches stop, disconnects,
-        /// clears dependent data, then releases the timer and singleton so the next anr call builds
+        /// clears dependent data, then releases the timer and singleton so the next Instance call builds
         /// a new instance.
         /// </summary>
-        public void aok()
+        public void Stop()
         {
-            instance.byf = false;
-            any();
+            instance.IsActive = false;
+            Disconnect();
             ga.Instance().Stop();
             fs.Instance().Stop();
             gm.Instance().Stop();
@@ -557,28 +557,28 @@ namespace Penguin.AppCode
             settlementTimer = null;
             instance = null;
         }
-        public delegate void hi(object sender, hd e);
-        public delegate void hj(object sender, he e);
-        public delegate void hk(object sender, hf e);
-        public delegate void hl(object sender, EventArgs e);
-        public delegate void hm(object sender, hv e);
-        public delegate void hn(object sender, hu e);
-        public delegate void ho(object sender, hu e);
-        public delegate void hp(object sender, EventArgs e);
-        public delegate void hq(object sender, EventArgs e);
-        public delegate void hr(object sender, EventArgs e);
-        public delegate void hs(object sender, EventArgs e);
-        public static event hi byg;
-        public static event hj byh;
-        public static event hk byi;
-        public static event hl byj;
-        public static event hm byk;
-        public static event hn byl;
+        public delegate void RateReceivedHandler(object sender, RateEventArgs e);
+        public delegate void OrdersReceivedHandler(object sender, OrdersEventArgs e);
+        public delegate void PositionsReceivedHandler(object sender, PositionsEventArgs e);
+        public delegate void VisiblePositionSystemIdReceivedHandler(object sender, EventArgs e);
+        public delegate void ServerErrorReceivedHandler(object sender, ServerErrorEventArgs e);
+        public delegate void ConnectionFailedHandler(object sender, ConnectionFailedEventArgs e);
+        public delegate void ho(object sender, ConnectionFailedEventArgs e);
+        public delegate void ConnectionClosedHandler(object sender, EventArgs e);
+        public delegate void AutoSettlementSettingChangedHandler(object sender, EventArgs e);
+        public delegate void LoginInfoReceivedHandler(object sender, EventArgs e);
+        public delegate void ReconnectRequestedHandler(object sender, EventArgs e);
+        public static event RateReceivedHandler RateReceived;
+        public static event OrdersReceivedHandler OrdersReceived;
+        public static event PositionsReceivedHandler PositionsReceived;
+        public static event VisiblePositionSystemIdReceivedHandler VisiblePositionSystemIdReceived;
+        public static event ServerErrorReceivedHandler ServerErrorReceived;
+        public static event ConnectionFailedHandler ConnectionFailed;
         public static event ho bym;
-        public static event hp byn;
-        public static event hq byo;
-        public static event hr byp;
-        public static event hs byq;
+        public static event ConnectionClosedHandler ConnectionClosed;
+        public static event AutoSettlementSettingChangedHandler AutoSettlementSettingChanged;
+        public static event LoginInfoReceivedHandler LoginInfoReceived;
+        public static event ReconnectRequestedHandler ReconnectRequested;
         /// <summary>
         /// Captures one notification so it can run on the UI thread. Kind codes: 0 rate, 1 order, 2
         /// event, 3 connection error, 4 server error, 5 disconnect, 6 error, 7 clear data, 8
@@ -588,7 +588,7 @@ namespace Penguin.AppCode
         {
             public int kind;
             public object data;
-            public hc owner;
+            public PushHandler owner;
             public Dispatcher()
             {
             }
@@ -601,18 +601,18 @@ namespace Penguin.AppCode
                         return;
                     }
                     Rate rate = (Rate)data;
-                    // Rates with symbol code "OTHER" are dropped before amy is updated.
+                    // Rates with symbol code "OTHER" are dropped before LastRate is updated.
                     if (rate.symbolCode == "OTHER")
                     {
                         return;
                     }
-                    amy = rate;
-                    if (!string.IsNullOrEmpty(rate.symbolCode) && byg != null && owner.byf)
+                    LastRate = rate;
+                    if (!string.IsNullOrEmpty(rate.symbolCode) && RateReceived != null && owner.IsActive)
                     {
-                        hd rateArgs = new hd(rate);
-                        rateArgs.byr = rate;
-                        byg(null, rateArgs);
-                        amy = rate;
+                        RateEventArgs rateArgs = new RateEventArgs(rate);
+                        rateArgs.Rate = rate;
+                        RateReceived(null, rateArgs);
+                        LastRate = rate;
                         return;
                     }
                 }
@@ -623,7 +623,7 @@ namespace Penguin.AppCode
                         return;
                     }
                     OrderNotification notification = (OrderNotification)data;
-                    // Order notifications reaching the UI after deactivation are ignored. amz is
+                    // Order notifications reaching the UI after deactivation are ignored. HasReceivedOrders is
                     // set before positions are handled, so position subscribers already see that
                     // orders arrived.
                     if (owner.isActive && notification.HasValue)
@@ -634,7 +634,7 @@ namespace Penguin.AppCode
                         }
                         if (notification.ord.Count > 0)
                         {
-                            amz = true;
+                            HasReceivedOrders = true;
                         }
                         if (notification.pos.Count > 0)
                         {
@@ -655,19 +655,19 @@ namespace Penguin.AppCode
                             {
                                 fs.Instance().RequestProfitLoss();
                             }
-                            if (byi != null)
+                            if (PositionsReceived != null)
                             {
-                                hf positionArgs = new hf(notification.pos);
-                                byi(null, positionArgs);
+                                PositionsEventArgs positionArgs = new PositionsEventArgs(notification.pos);
+                                PositionsReceived(null, positionArgs);
                             }
                         }
                         if (notification.ord.Count > 0)
                         {
                             ga.Instance().Enqueue(notification.ord.ToArray());
-                            if (byh != null)
+                            if (OrdersReceived != null)
                             {
-                                he orderArgs = new he(notification.ord);
-                                byh(null, orderArgs);
+                                OrdersEventArgs orderArgs = new OrdersEventArgs(notification.ord);
+                                OrdersReceived(null, orderArgs);
                                 return;
                             }
                         }
@@ -687,9 +687,9 @@ namespace Penguin.AppCode
                     }
                     if (notification.type.Equals("systemId"))
                     {
-                        if (notification.status != null && notification.status.Equals("visiblePosition") && byj != null)
+                        if (notification.status != null && notification.status.Equals("visiblePosition") && VisiblePositionSystemIdReceived != null)
                         {
-                            byj(null, new EventArgs());
+                            VisiblePositionSystemIdReceived(null, new EventArgs());
                             return;
                         }
                     }
@@ -758,15 +758,15 @@ namespace Penguin.AppCode
                         }
                         status = notification.status;
                         Penguin.AppCode.Data.Collection.AutoSettlementSetting.Instance().SetUpperAmount(status, target, targetSub, targetSub2, targetSub3, targetSub4, date, time, targetSub6, targetSub7, targetSub8, targetSub9);
-                        if (byo != null)
+                        if (AutoSettlementSettingChanged != null)
                         {
-                            byo(null, new EventArgs());
+                            AutoSettlementSettingChanged(null, new EventArgs());
                             return;
                         }
                     }
-                    else if (notification.type.Equals("loginInfo") && notification.status != null && byp != null)
+                    else if (notification.type.Equals("loginInfo") && notification.status != null && LoginInfoReceived != null)
                     {
-                        byp(null, new EventArgs());
+                        LoginInfoReceived(null, new EventArgs());
                         return;
                     }
                 }
@@ -779,10 +779,10 @@ namespace Penguin.AppCode
                     // The message is read from owner at dispatch time, so it is the one stored
                     // when the failure latched.
                     int code = (int)data;
-                    if (byl != null)
+                    if (ConnectionFailed != null)
                     {
-                        hu connectionArgs = new hu(code, owner.errorMessage);
-                        byl(null, connectionArgs);
+                        ConnectionFailedEventArgs connectionArgs = new ConnectionFailedEventArgs(code, owner.errorMessage);
+                        ConnectionFailed(null, connectionArgs);
                         return;
                     }
                 }
@@ -793,29 +793,29 @@ namespace Penguin.AppCode
                         return;
                     }
                     ErrorNotification error = (ErrorNotification)data;
-                    if (byk != null)
+                    if (ServerErrorReceived != null)
                     {
-                        hv errorArgs = new hv(error);
-                        byk(null, errorArgs);
+                        ServerErrorEventArgs errorArgs = new ServerErrorEventArgs(error);
+                        ServerErrorReceived(null, errorArgs);
                         return;
                     }
                 }
                 else if (kind == 5)
                 {
-                    if (byn != null)
+                    if (ConnectionClosed != null)
                     {
-                        byn(null, new EventArgs());
+                        ConnectionClosed(null, new EventArgs());
                         return;
                     }
                 }
                 else if (kind == 6)
                 {
-                    if (byq != null)
+                    if (ReconnectRequested != null)
                     {
                         // The error notification is passed as the sender, not inside the event
                         // arguments.
                         ErrorNotification error = (ErrorNotification)data;
-                        byq(error, new EventArgs());
+                        ReconnectRequested(error, new EventArgs());
                         return;
                     }
                 }
@@ -833,7 +833,7 @@ namespace Penguin.AppCode
                         // Restarts the timer before activating, so the replay of buffered
                         // notifications happens with the refresh timer already running.
                         owner.StartTimer();
-                        hc.instance.byf = true;
+                        PushHandler.instance.IsActive = true;
                     }
                 }
             }
