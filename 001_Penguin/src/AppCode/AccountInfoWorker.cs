@@ -16,7 +16,6 @@ using System.Security.Principal;
 using Penguin.Languages;
 using System.Threading;
 using StreamRate = Penguin.AppCode.PositionSummaryCalculator;
-using StreamRatePair = Penguin.AppCode.PushHandler;
 
 namespace Penguin.AppCode
 {
@@ -245,7 +244,7 @@ namespace Penguin.AppCode
                     // Refreshes the rate stream after the margin values have changed.
                     StreamRate.UpdateRates(new List<Rate>
 					{
-						StreamRatePair.LastRate
+						PushHandler.LastRate
 					});
                     this.RaiseAccountMarginUpdated(Raw.Instance().AccountReferenceInfo.AccountMarginInfoDto);
                     return;

@@ -18,7 +18,6 @@ using System.Web;
 using System.Security.Principal;
 using Penguin.Languages;
 using StreamRate = Penguin.AppCode.PositionSummaryCalculator;
-using StreamRatePair = Penguin.AppCode.PushHandler;
 
 namespace Penguin.AppCode
 {
@@ -352,7 +351,7 @@ namespace Penguin.AppCode
             this.RaiseFinishedOrders();
             StreamRate.UpdateRates(new List<Rate>
 			{
-				StreamRatePair.LastRate
+				PushHandler.LastRate
 			});
             #endregion
         }

@@ -8,7 +8,6 @@ using Penguin.Data;
 using System.Windows.Forms;
 using System.Globalization;
 using Penguin.AppCode.Data;
-using LastRate = Penguin.AppCode.PushHandler;
 using AppConfig = Penguin.AppCode.ThemeManager;
 
 namespace Penguin.AppCode
@@ -388,9 +387,9 @@ namespace Penguin.AppCode
                     Thread t1 = new Thread(new ParameterizedThreadStart(RaisePositionSummaryChanged));
                     t1.Start(summaryArgs);
 
-                    if (!LastRate.BacklogReplayed)
+                    if (!PushHandler.BacklogReplayed)
                     {
-                        PositionSummaryCalculator.UpdateRates(new List<Rate>() { LastRate.LastRate });
+                        PositionSummaryCalculator.UpdateRates(new List<Rate>() { PushHandler.LastRate });
                     }
 
                 }

@@ -12,7 +12,6 @@ using Penguin.Core.Data;
 using Penguin.Core.HTTP;
 using Penguin.Data;
 using Penguin.Forms;
-using RateHub = Penguin.AppCode.PushHandler;
 using Tools = Penguin.AppCode.DateTexts;
 using SYLENEX032000 = Penguin.Forms.HRSFX032000;
 using OnCloseDelegateDelegate = Penguin.Dialogs.HRSFX031002.OnCloseDelegateDelegate;
@@ -51,13 +50,13 @@ namespace Penguin.AppCode.Data.Collection
       // Removing any existing subscription first means a second construction never
       // double-registers this handler. The re-add below then leaves exactly one subscription for
       // this instance.
-      RateHub.RateReceived -= new RateHub.RateReceivedHandler(this.updateRate);
+      PushHandler.RateReceived -= new PushHandler.RateReceivedHandler(this.updateRate);
       this._nowprice = new GetInitPriceListAndSettings();
       this._nowprice.PriceAndQuotationDtos = new List<PriceAndQuotation>();
       this.initializedPrice = false;
       this._accountReferenceService = new AccountReferenceService();
       this._getProfitLossPeriodSummary = new GetProfitLossPeriodSummary();
-      RateHub.RateReceived += new RateHub.RateReceivedHandler(this.updateRate);
+      PushHandler.RateReceived += new PushHandler.RateReceivedHandler(this.updateRate);
     }
 
     /// <summary>
@@ -66,9 +65,9 @@ namespace Penguin.AppCode.Data.Collection
     /// notify and check alerts. Before the initial price list has loaded, the rate only patches
     /// that list.
     /// </summary>
-    private void updateRate(object sender, RateHub.RateEventArgs newRate)
+    private void updateRate(object sender, PushHandler.RateEventArgs newRate)
     {
-      if (!RateHub.Instance().IsActive)
+      if (!PushHandler.Instance().IsActive)
         return;
       PushRate pushRate1 = new PushRate();
       List<PushRate> pushRateList = new List<PushRate>();
@@ -209,7 +208,7 @@ namespace Penguin.AppCode.Data.Collection
         RawPosition.Instance().LstPositionSummary_Copy = RawPosition.Instance().InitPositionSummary.PositiontSummaryDto.otcPoisitionSummaryDtos.GetRange(0, RawPosition.Instance().InitPositionSummary.PositiontSummaryDto.otcPoisitionSummaryDtos.Count);
         // Nothing is raised until the workspace is ready, but all data above has already been
         // updated by then.
-        if (RateHub.BacklogReplayed)
+        if (PushHandler.BacklogReplayed)
         {
           TranferEvent tranferEvent = new TranferEvent();
           tranferEvent.Current = pushRate1;
@@ -332,7 +331,7 @@ namespace Penguin.AppCode.Data.Collection
 
     /// <summary>
     /// Not locked. Two threads calling this together can each build an instance, and both would
-    /// subscribe to RateHub.
+    /// subscribe to PushHandler.
     /// </summary>
     public static void CreateRawInstance()
     {
@@ -342,7 +341,7 @@ namespace Penguin.AppCode.Data.Collection
     }
 
     /// <summary>
-    /// The old instance stays subscribed to RateHub.RateReceived. The new constructor removes only
+    /// The old instance stays subscribed to PushHandler.RateReceived. The new constructor removes only
     /// its own handler, so the old instance keeps receiving rates.
     /// </summary>
     public static void ReCreateRawInstance()
@@ -536,13 +535,13 @@ namespace Penguin.AppCode.Data.Collection
             {
               // FIRST_RATE is seeded from the first matched quote, and only while its symbolCode
               // is empty.
-              if (string.IsNullOrEmpty(RateHub.LastRate.symbolCode))
+              if (string.IsNullOrEmpty(PushHandler.LastRate.symbolCode))
               {
-                RateHub.LastRate.symbolCode = priceAndQuotation1.SymbolCode;
-                RateHub.LastRate.seq = priceAndQuotation1.Seq;
-                RateHub.LastRate.bidRate = priceAndQuotation1.BidRate;
-                RateHub.LastRate.askRate = priceAndQuotation1.AskRate;
-                RateHub.LastRate.calcTime = priceAndQuotation1.CalcTime;
+                PushHandler.LastRate.symbolCode = priceAndQuotation1.SymbolCode;
+                PushHandler.LastRate.seq = priceAndQuotation1.Seq;
+                PushHandler.LastRate.bidRate = priceAndQuotation1.BidRate;
+                PushHandler.LastRate.askRate = priceAndQuotation1.AskRate;
+                PushHandler.LastRate.calcTime = priceAndQuotation1.CalcTime;
               }
               PriceAndQuotation priceAndQuotation2 = priceAndQuotation1;
               double high = 0.0;
