@@ -20,9 +20,9 @@ using Xunit;
 namespace Penguin.Tests
 {
     /// <summary>
-    /// Part "account": notices, news, calendars, margin status, password/PIN/MFA settings,
-    /// transfers, history, reports and version (jobs 9, 19-23, 58-71), through the main window's
-    /// menu entries and the windows' own handlers against the stand-in server (PositionsUi's thread).
+    /// The account windows: notices, news, calendars, margin status, password/PIN/MFA settings,
+    /// transfers, history, reports and version, through the main window's menu entries and the
+    /// windows' own handlers against the stand-in server (PositionsUi's thread).
     /// </summary>
     [Collection(StandInServer.Name)]
     public class AccountTests

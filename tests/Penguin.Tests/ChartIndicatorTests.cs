@@ -10,7 +10,7 @@ using Xunit;
 namespace Penguin.Tests
 {
     /// <summary>
-    /// Part "chart", job 44: each technical indicator computed by its AppCode/Chart class on one
+    /// Each technical indicator of the chart computed by its AppCode/Chart class on one
     /// small hand-made series of 12 bars, checked against values worked out by hand from the
     /// indicator's rule. The bars, oldest to newest, close at 100 102 101 104 103 106 108 107
     /// 110 109 112 111; each opens at the previous close (the first at 99), its high is 1 above

@@ -23,10 +23,10 @@ using Xunit;
 namespace Penguin.Tests
 {
     /// <summary>
-    /// Part "chart": the chart feed built from the stand-in's chart log and moved by pushed rates
-    /// (job 43), the scale and option dialogs (45), trend lines drawn with the tool palette (46),
-    /// the chart templates (47), the comment list of the chart (48), the CSV export (49) and the
-    /// SL chart page (50). The indicators (job 44) are in ChartIndicatorTests.
+    /// The chart: its feed built from the stand-in's chart log and moved by pushed rates, the
+    /// scale and option dialogs, trend lines drawn with the tool palette, the chart templates, the
+    /// comment list of the chart, the CSV export and the SL chart page. The indicators are in
+    /// ChartIndicatorTests.
     /// </summary>
     [Collection(StandInServer.Name)]
     public class ChartTests

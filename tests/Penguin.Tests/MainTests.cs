@@ -16,9 +16,9 @@ using Xunit;
 namespace Penguin.Tests
 {
     /// <summary>
-    /// Part "main": the main window (HRSFX002000) with its toolbar, tab bar, display bar and news
-    /// bar, the workspace tabs (job 12), the layout options (13), the window sub-menu (14) and the
-    /// toolbar customisation (15). The main window is the one of the shared UI thread
+    /// The main window (HRSFX002000) with its toolbar, tab bar, display bar and news bar, the
+    /// workspace tabs, the layout options, the window sub-menu and the toolbar customisation.
+    /// The main window is the one of the shared UI thread
     /// (PositionsUi: signed in at the stand-in server, data loaded); it is shown here as
     /// HRSFX001001 shows it, and every test leaves its tabs and options as it found them.
     /// </summary>
@@ -210,7 +210,7 @@ namespace Penguin.Tests
         }
         #endregion
 
-        #region 12. workspace tabs
+        #region workspace tabs
         [Fact]
         public void WorkspaceTabsAreAddedRenamedMovedSwitchedAndDeletedAndTheSavedSettingBringsThemBack()
         {
@@ -374,7 +374,7 @@ namespace Penguin.Tests
         }
         #endregion
 
-        #region 13. layout options
+        #region layout options
         [Fact]
         public void LayoutOptionsOfTheDisplayMenuAreAppliedAndSaved()
         {
@@ -434,7 +434,7 @@ namespace Penguin.Tests
         }
         #endregion
 
-        #region 14. window sub-menu
+        #region window sub-menu
         [Fact]
         public void TileVerticallyOfAWindowSubMenuLaysTheWindowsSideBySide()
         {
@@ -462,7 +462,7 @@ namespace Penguin.Tests
         }
         #endregion
 
-        #region 15. toolbar customisation
+        #region toolbar customisation
         [Fact]
         public void ADroppedToolbarButtonTakesThePlaceItIsDroppedOnAndTheSettingKeepsTheOrder()
         {

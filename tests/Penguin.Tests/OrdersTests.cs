@@ -17,10 +17,9 @@ using Xunit;
 namespace Penguin.Tests
 {
     /// <summary>
-    /// Part "orders": new orders of each kind (job 24), the smart order list (27), the repeat order
-    /// (28), the order list (29), the change of an order (30) and of a repeat order (31) and the
-    /// cancel (32), through the windows' own sending steps against the stand-in server of
-    /// App.config, then the rules those jobs rest on.
+    /// The orders: new orders of each kind, the smart order list, the repeat order, the order
+    /// list, the change of an order and of a repeat order and the cancel, through the windows' own
+    /// sending steps against the stand-in server of App.config, then the rules these rest on.
     /// </summary>
     [Collection(StandInServer.Name)]
     public class OrdersTests
@@ -154,7 +153,7 @@ namespace Penguin.Tests
         }
         #endregion
 
-        #region jobs
+        #region the order windows
         [Fact]
         public void NewOrdersOfEachKindAreSentAndSeenInTheOrderList()
         {

@@ -23,11 +23,11 @@ using Xunit;
 namespace Penguin.Tests
 {
     /// <summary>
-    /// Part "positions": the screens that the position list (job 33) and the summary (40) hand on
-    /// to, opened as their callers open them, with the parameter objects built from the positions
-    /// that the stand-in server of App.config holds: close one, close selected, bulk close, close
-    /// all and swap transfer (34-37, 42); the list's one-click doten (38), its lock request (39), the
-    /// summary's push handler (40) and the auto-settlement setting (41). Under the js stand-in the
+    /// The screens that the position list and the position summary hand on to, opened as their
+    /// callers open them, with the parameter objects built from the positions that the stand-in
+    /// server of App.config holds: close one, close selected, bulk close, close all and swap
+    /// transfer; the list's one-click doten, its lock request, the summary's push handler and the
+    /// auto-settlement setting. Under the js stand-in the
     /// position worker (PositionUpdateManager.Worker_DoWork, its culture) and the list's reads of
     /// its row cells stop at hidden names, so pushed positions reach no window: the tests assert
     /// at the stand-in, and the list shows the positions it loads when it opens.
@@ -207,7 +207,7 @@ namespace Penguin.Tests
         #endregion
 
 
-        #region job 33: position list
+        #region position list
         [Fact]
         public void ListShowsTheHeldPositionsAndWritesThemToCsv()
         {
@@ -223,7 +223,7 @@ namespace Penguin.Tests
         }
         #endregion
 
-        #region jobs 34-38: closing
+        #region closing
         [Fact]
         public void CloseOneClosesThePositionAtTheServer()
         {
@@ -389,7 +389,7 @@ namespace Penguin.Tests
         }
         #endregion
 
-        #region job 39: lock
+        #region lock
         [Fact]
         public void LockRequestLocksAndUnlocksThePositionAtTheServer()
         {
@@ -407,7 +407,7 @@ namespace Penguin.Tests
         }
         #endregion
 
-        #region job 42: swap-point transfer
+        #region swap-point transfer
         [Fact]
         public void SwapTransferSendsTheTickedPositionAndShowsTheServersRefusal()
         {
@@ -452,7 +452,7 @@ namespace Penguin.Tests
         }
         #endregion
 
-        #region job 40: position summary
+        #region position summary
         [Fact]
         public void SummaryTakesAndDropsThePairOfThePush()
         {
@@ -502,7 +502,7 @@ namespace Penguin.Tests
         }
         #endregion
 
-        #region job 41: auto-settlement
+        #region auto-settlement
         [Fact]
         public void AutoSettlementSettingIsSavedAndReadBack()
         {
@@ -538,7 +538,7 @@ namespace Penguin.Tests
     /// One UI thread for the positions tests: the main window (Workspace.Parent) lives there and
     /// its message loop runs the push dispatch (PushHandler), the windows and their modal dialogs. A timer on
     /// it answers every modal dialog with OK and keeps its type and texts in Dialogs. When another
-    /// part's tests already made the main window, that one is used.
+    /// test class already made the main window, that one is used.
     /// </summary>
     internal static class PositionsUi
     {

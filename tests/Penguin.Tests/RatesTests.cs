@@ -23,7 +23,7 @@ using Xunit;
 namespace Penguin.Tests
 {
     /// <summary>
-    /// The part "rates" (issue 8): rate panel HRSFX020000, rate list HRSFX021000, my currency pairs
+    /// The rate windows: rate panel HRSFX020000, rate list HRSFX021000, my currency pairs
     /// HRSFX011000, quick orders HRSFX067000/067001/067002, one-click orders. The windows run on one
     /// UI thread of their own (RatesUi) under the main window, signed in and loaded as HRSFX001001
     /// does, with the push of the stand-in server feeding PushHandler.
@@ -39,7 +39,7 @@ namespace Penguin.Tests
             PositionsUi.Start();
         }
 
-        // ---------------------------------------------------------------- job 16: rate panel
+        // ---------------------------------------------------------------- rate panel
 
         [Fact]
         public void RatePanelShowsThePushedRatesAndFollowsThem()
@@ -58,7 +58,7 @@ namespace Penguin.Tests
             }))), "a tile does not show its pair's last rate");
         }
 
-        // ---------------------------------------------------------------- job 17: rate list
+        // ---------------------------------------------------------------- rate list
 
         [Fact]
         public void RateListShowsThePushedRatesAndFollowsThem()
@@ -130,7 +130,7 @@ namespace Penguin.Tests
             });
         }
 
-        // ---------------------------------------------------------------- job 18: my currency pairs
+        // ---------------------------------------------------------------- my currency pairs
 
         [Fact]
         public void MyCurrencyPairsHidesAPairAndTheQuickOrderNoLongerOffersIt()
@@ -172,7 +172,7 @@ namespace Penguin.Tests
             }
         }
 
-        // ---------------------------------------------------------------- job 25: quick order
+        // ---------------------------------------------------------------- quick order
 
         [Theory]
         [InlineData("standard")]
@@ -283,7 +283,7 @@ namespace Penguin.Tests
             }
         }
 
-        // ---------------------------------------------------------------- job 26: one-click order
+        // ---------------------------------------------------------------- one-click order
 
         [Fact]
         public void OneClickOnTheRatePanelSellsTheTileLotAtOnce()

@@ -22,10 +22,10 @@ using MailSetting = Penguin.AppCode.Data.Collection.MailSetting;
 namespace Penguin.Tests
 {
     /// <summary>
-    /// Part "settings": the setting dialog's pages saved and read back after a restart (job 51),
-    /// the design setting (52), the sound setting (53), the rate alerts (54) and the mail setting
-    /// (55) on the stand-in server of App.config, saving and the factory reset (56) and the
-    /// server-saved settings page (57); then the rules those jobs rest on.
+    /// The settings: the setting dialog's pages saved and read back after a restart, the design
+    /// setting, the sound setting, the rate alerts and the mail setting on the stand-in server of
+    /// App.config, saving and the factory reset and the server-saved settings page; then the rules
+    /// these rest on.
     /// </summary>
     [Collection(StandInServer.Name)]
     public class SettingsTests
@@ -121,7 +121,7 @@ namespace Penguin.Tests
         }
         #endregion
 
-        #region jobs
+        #region the setting windows
         [Fact]
         public void SettingPagesAreSavedToTheFileAndReadBackAfterARestart()
         {

@@ -22,8 +22,8 @@ using Xunit;
 namespace Penguin.Tests
 {
     /// <summary>
-    /// Part "start": the server checks, the log-in and its screens, the session's end (jobs 1-11),
-    /// against the stand-in server of App.config.
+    /// The start: the server checks, the log-in and its screens, the session's end, against the
+    /// stand-in server of App.config.
     /// </summary>
     [Collection(StandInServer.Name)]
     public class StartTests : IDisposable
@@ -167,7 +167,7 @@ namespace Penguin.Tests
         }
         #endregion
 
-        #region 1. server-alive check and update check
+        #region server-alive check and update check
         [Fact]
         public void ServerCheckAndUpdateCheckLetTheLogInGoAhead() => PositionsUi.Run(() =>
         {
@@ -206,7 +206,7 @@ namespace Penguin.Tests
         });
         #endregion
 
-        #region 2. log-in screen
+        #region log-in screen
         [Fact]
         public void LogInScreenHandsTheUserToTheProgressScreen() => PositionsUi.Run(() =>
         {
@@ -245,7 +245,7 @@ namespace Penguin.Tests
         });
         #endregion
 
-        #region 3. log-in progress and master data
+        #region log-in progress and master data
         [Fact]
         public void ProgressScreenLogsInLoadsTheDataAndOpensTheTradingScreen() => PositionsUi.Run(() =>
         {
@@ -290,7 +290,7 @@ namespace Penguin.Tests
         });
         #endregion
 
-        #region 4. two-factor code
+        #region two-factor code
         [Fact]
         public void TwoFactorCodeBoxKeepsDigitsAndIsTakenOnDecide() => PositionsUi.Run(() =>
         {
@@ -313,7 +313,7 @@ namespace Penguin.Tests
         });
         #endregion
 
-        #region 5. operator log-in
+        #region operator log-in
         [Fact]
         public void OperatorLogInFromTheLinkOpensTheAgencyTradingScreen() => PositionsUi.Run(() =>
         {
@@ -333,7 +333,7 @@ namespace Penguin.Tests
         });
         #endregion
 
-        #region 6. automatic re-login
+        #region automatic re-login
         [Fact]
         public void QueLineWrittenAtLogOutLogsInAgain() => PositionsUi.Run(() =>
         {
@@ -398,7 +398,7 @@ namespace Penguin.Tests
         }
         #endregion
 
-        #region 7. terms agreement
+        #region terms agreement
         [Fact]
         public void AgreeingToTheTermsGoesOnToTheTradingScreen() => PositionsUi.Run(() =>
         {
@@ -423,7 +423,7 @@ namespace Penguin.Tests
         });
         #endregion
 
-        #region 8. first PIN registration
+        #region first PIN registration
         [Fact]
         public void FirstPinRegistrationGoesOnToTheTradingScreen() => PositionsUi.Run(() =>
         {
@@ -452,7 +452,7 @@ namespace Penguin.Tests
         });
         #endregion
 
-        #region 9. notices
+        #region notices
         [Fact]
         public void NoticesAreReadAtLogInWithTheirText() => PositionsUi.Run(() =>
         {
@@ -472,7 +472,7 @@ namespace Penguin.Tests
         });
         #endregion
 
-        #region 10. log out and exit
+        #region log out and exit
         [Fact]
         public void LogOutDialogKeepsTheChoiceNotToSave() => PositionsUi.Run(() =>
         {
@@ -489,7 +489,7 @@ namespace Penguin.Tests
         });
         #endregion
 
-        #region 11. forced disconnect
+        #region forced disconnect
         [Fact]
         public void RefusedHeartBeatEndsTheSessionAsDisconnected() => PositionsUi.Run(() =>
         {
