@@ -8,7 +8,7 @@ namespace Penguin.AppCode
         /// <summary>The search succeeded.</summary>
         public const string FX_HTTP_SUCCESSFUL = "200";
 
-        /// <summary>The operator's company does not match the customer's (#120).</summary>
+        /// <summary>The operator's company does not match the customer's (120).</summary>
         public const string FX_HTTP_SESSIONCHECK = "120";
 
         /// <summary>The session is no longer valid (ERR800).</summary>

@@ -771,7 +771,6 @@ namespace Penguin.Forms
             }
             if (isStop && OperationSetting.Instance().BidAskStop == 2)
             {
-                //Code Fix Bug 2102 [#GEN423]-  [SYLENEX023000 注文一覧画面] 注文のキャンセル限月訂正ができない不具合修正 START
                 ResourceManager res = new ResourceManager(typeof(Penguin.Languages.OrderMessages));
                 CommonUtility.ShowMessage(res.GetString("N800003", Culture), "N800004", string.Format(res.GetString("N800005", Culture), Environment.NewLine), this);
             }
@@ -864,7 +863,6 @@ namespace Penguin.Forms
                 return;
             }
 
-            //Bug 3012- Start update
             Grid1_w = gridviewCustom2.dataGridview.Width;
             Grid1_h = gridviewCustom2.dataGridview.Height;
             Common.CalculatePrintSize(gridviewCustom2.dataGridview, ref w, ref h, true);
@@ -893,7 +891,6 @@ namespace Penguin.Forms
             }
             Common.PrintImage(buff);
 
-            //Bug 3012- End update
         }
 
         #endregion

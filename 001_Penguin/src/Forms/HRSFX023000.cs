@@ -31,7 +31,6 @@ namespace Penguin.Forms
             processOneClick();
             SetPositionLockSetting();
 
-            // [TASK_227_Slip_Read]
             SetSwapPointTransferSetting();
 
             limitSizeBtn();
@@ -70,12 +69,10 @@ namespace Penguin.Forms
 
             this.btnSwapPointTransfer.Click += new EventHandler(BtnSwapPointTransfer_Click);
 
-            //Begin Mod #1550 UPDATE FX Online LS_There is a wrong column name when changing locations_FX Online
             this.gridviewCustom1.dataGridview.EnableDragDrop();
             this.gridviewCustom1.dataGridview.AfterChangedColumnByDragDrop += new CustomDataGridview.AfterChangedColumnByDragDropEventHandler(DataGridviewPosition_AfterChangedColumnByDragDrop);
             this.gridviewCustom2.dataGridview.EnableDragDrop();
             this.gridviewCustom2.dataGridview.AfterChangedColumnByDragDrop += new CustomDataGridview.AfterChangedColumnByDragDropEventHandler(DataGridviewOrder_AfterChangedColumnByDragDrop);
-            //End Mod #1550
 
             if (displayCloseButtonMode == 0)
             {
@@ -96,7 +93,6 @@ namespace Penguin.Forms
             }
         }
 
-        //Begin Mod #1550 UPDATE FX Online LS_There is a wrong column name when changing locations_FX Online
         private void DataGridviewOrder_AfterChangedColumnByDragDrop(int srcIndex, int srcDisplayIndex, int toIndex, int toDisplayIndex)
         {
             string srcColName = this.gridviewCustom2.dataGridview.Columns[srcIndex].Name;
@@ -183,9 +179,7 @@ namespace Penguin.Forms
                 this.m_ColListFromTbSettingUp.Insert(toDisplayIndex - 1, srcColName);
             }
         }
-        //End Mod #1550
 
-		// [TASK_227_Slip_Read]
 		/// <summary>
 		/// Handles button swap point transfer click
 		/// </summary>
@@ -348,7 +342,6 @@ namespace Penguin.Forms
         }
         //------>
 
-        //2011.05.27  [SCR-RED-022]
         protected override void UpdateLayoutAfterCopyMinimize()
         {
             base.UpdateLayoutAfterCopyMinimize();
@@ -685,10 +678,8 @@ namespace Penguin.Forms
                     }
                 }
             }
-            //--- [SCR-RED-044]
             UpdateIndexOfPositionList();
             this.buttonStatus();
-            //[TASK_1222_FX_Online_Judgment]
             this.buttonStatusDGV2();
         }
         /// <summary>
@@ -716,7 +707,6 @@ namespace Penguin.Forms
 
             if (m_splitDistance >= 0)
             {
-                //2011.05.27  [SCR-RED-022]
                 if (this.splitContainer1.Height <= 1)
                 {
                     this.splitContainer1.MinimumSize = new Size(150, SystemInformation.VirtualScreen.Height);
@@ -760,8 +750,7 @@ namespace Penguin.Forms
             this.m_tableDGV2 = new DataTable();
 
             m_dtTemp = new DataView();
-            //---- [SCR-RED-043]
-            m_dtTemp1 = new DataTable();//2011.01.25--[DB2010-03]//
+            m_dtTemp1 = new DataTable();
             InitSellBuyTypeComboBox();
 
             this.InitContextMenuOfDataGrid();

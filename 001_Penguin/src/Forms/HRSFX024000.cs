@@ -559,7 +559,7 @@ namespace Penguin.Forms
 			chkDisplaySummary.ForeColor = FxCrDefaultValue.Instance().FontsColor;
 			chkDisplaySummary.Font = FxCrDefaultValue.Instance().MessageFont;
 			
-			// #9347 : Fix Font of Column Name Opposite
+			// The column headers take the grid's own font and colours, not the visual style.
 			m_positionSumUp.EnableHeadersVisualStyles = false;
 			// Summary
 			gvDisplaySummary.dataGridview.EnableHeadersVisualStyles = false;

@@ -45,7 +45,6 @@ namespace Penguin.Forms {
             // eight blocks sized by the technical chart count, and three single slots placed after
             // them.
             _chartSetting = new Penguin.AppCode.Chart.cChartSetting[2 + CommonValue.TOTAL_STANDARD_CHART_NUMBER + CommonValue.TOTAL_TECHNICAL_CHART_NUMBER + CommonValue.TOTAL_TECHNICAL_CHART_NUMBER + 1 + CommonValue.TOTAL_TECHNICAL_CHART_NUMBER + CommonValue.TOTAL_TECHNICAL_CHART_NUMBER + CommonValue.TOTAL_TECHNICAL_CHART_NUMBER + CommonValue.TOTAL_TECHNICAL_CHART_NUMBER + CommonValue.TOTAL_TECHNICAL_CHART_NUMBER + CommonValue.TOTAL_TECHNICAL_CHART_NUMBER + 1 + 1];
-            //---ADD ENd [#463]----------
             _stdChartCalc = new Penguin.AppCode.Chart.cChartCalc[CommonValue.TOTAL_STANDARD_CHART_NUMBER];
             _showStd = new bool[CommonValue.TOTAL_STANDARD_CHART_NUMBER];
             // No standard chart is shown or calculated until settings load, and each null calc
@@ -55,9 +54,7 @@ namespace Penguin.Forms {
                 _stdChartCalc[i] = null;
             }
 
-            //---ADD START [#463]----------
             this.InitialaizeTechnicalCharts();
-            //---ADD END [#463]---------
 
             this.InitializeSplitters();
 
@@ -601,7 +598,6 @@ namespace Penguin.Forms {
 
         //--表示中の通貨ペアリスト 
         private ArrayList _displayCurList = new ArrayList();
-        //---ADD START [#463]----------
         //---マウスポインタ
         private PointF _mousePointChartStd = Point.Empty;
         /// <summary>
@@ -616,13 +612,11 @@ namespace Penguin.Forms {
         private Point _mousePointTechChart7 = Point.Empty;
         private Point _mousePointTechChart8 = Point.Empty;
 
-        //---ADD START [#509]----------
         //---ディスプレイ・スタイル・ボタン
         private Button btnVertical = new Button();
         private Button btnHorizontal = new Button();
         private Button btnMagnet = new Button();
         private Button btnCopy = new Button();
-        //---ADD START [#509]----------
         //---ディスプレイ・ツールボタン
         private Button btnStraigh = new Button();
         private Button btnFibo = new Button();
@@ -647,7 +641,6 @@ namespace Penguin.Forms {
         private double m_newestTurningPointLow = double.MaxValue;
         private string m_strCurrencyPairForDeleteAll = "";
 
-        //---ADD END [#463]----------
         private int oldTrendLineIndex = -1;
         private int trendLineIndex = 1;
         /// <summary>

@@ -239,7 +239,8 @@ namespace Penguin.Forms
         }
 
         /// <summary>
-        /// Style: issue - 1014
+        /// Cell style: the currency pair in its own colours and font, the amounts in the colour of
+        /// their sign.
         /// </summary>
         /// <param name="sender">CustomDataGridView - GridView can customize</param>
         /// <param name="e">Cell Formatting Event</param>
@@ -711,7 +712,7 @@ namespace Penguin.Forms
             _dgv.ColumnHeadersHeight =
                 PenguinAppConfig.Instance().CurrentFontSize() + 10;
             _dgv.ColumnHeadersBorderStyle = DataGridViewHeaderBorderStyle.Single;
-            #region Style: issue - 1014
+            #region Columns
 
             // Each tag names the server field a column stands for.
             _col0 = CreateTextBoxColumn("Dealing_history_0", 150, 15, "ContractSearchDtos_symbolText");
@@ -767,7 +768,7 @@ namespace Penguin.Forms
 
             _col17.DefaultCellStyle.Alignment =
                 DataGridViewContentAlignment.MiddleRight;
-            #endregion Style: issue - 1014
+            #endregion Columns
             // The index order of _dgv.Columns is this AddRange order and never changes. FontSize
             // and _columnWidthOrigin pair widths by that index, which reordering through
             // DisplayIndex does not affect.

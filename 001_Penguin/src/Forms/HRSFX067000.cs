@@ -351,7 +351,6 @@ namespace Penguin.Forms
 			//
 			AllowDrop = true;
 
-			// #2260 Explain Form
 			flStopTrail.SetFlowBreak(trailRadButton, true);
 			
 			btnBuySettleOrder.GradientTop =    ThemeStore.GetInstance().BuySettleButtonGradientTop;

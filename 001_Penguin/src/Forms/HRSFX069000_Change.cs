@@ -1479,7 +1479,6 @@ namespace Penguin.Forms
             {
                 oReq.Add(GetInuputOrderData(m_OrderDataAfterEdit.ListOrderParas[i]));
             }
-            //Updated on 2021/11/10 for #7473 手動受付に変更
 
             RequestParam<OrderSearch> param = new RequestParam<OrderSearch>();
             param.OrderList = oReq;
