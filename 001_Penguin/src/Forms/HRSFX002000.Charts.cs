@@ -558,7 +558,7 @@ namespace Penguin.Forms
 			Data.Workspace.Current.Form032000Collection.Add(new Data.Workspace.FormInfo());
 
 			chart.VisibleState = 1;
-			chart.FormState = 1;
+			chart.FormState = Penguin.Forms.FormState.Open;
 
 			// Set font size
 			chart.FontSize(Data.Workspace.FontSize);
@@ -711,7 +711,7 @@ namespace Penguin.Forms
 			Data.Workspace.Current.Form032000Collection.Add(new Data.Workspace.FormInfo());
 
 			chart.VisibleState = 1;
-			chart.FormState = 1;
+			chart.FormState = Penguin.Forms.FormState.Open;
 
 			// Set font size
 			chart.FontSize(Data.Workspace.FontSize);
@@ -858,7 +858,7 @@ namespace Penguin.Forms
 					while (_chartCountCurr < ws.HRSFX032000Collection.Count)
 					{
 						HRSFX032000 retChart = ws.HRSFX032000Collection[_chartCountCurr];
-						if (retChart.FormState == 2)
+						if (retChart.FormState == Penguin.Forms.FormState.Close)
 						{
 							ws.HRSFX032000Collection.Remove(retChart);
 							ws.Form032000Collection.RemoveAt(_chartCountCurr);
@@ -879,7 +879,7 @@ namespace Penguin.Forms
 					for (int formIndex = ws.HRSFX032000Collection.Count - 1; formIndex >= 0; formIndex--)
 					{
 						HRSFX032000 retChart = ws.HRSFX032000Collection[formIndex];
-						if (retChart.FormState == 2)
+						if (retChart.FormState == Penguin.Forms.FormState.Close)
 						{
 							ws.HRSFX032000Collection.Remove(retChart);
 							ws.Form032000Collection.RemoveAt(formIndex);

@@ -176,7 +176,7 @@ namespace Penguin.Forms
                 while (i < Workspace.Current.HistorySearching.Count)
                 {
                     MDIForm mDIForm = Workspace.Current.HistorySearching[i];
-                    if (mDIForm.FormState == 2)
+                    if (mDIForm.FormState == Penguin.Forms.FormState.Close)
                     {
                         Workspace.Current.HistorySearching.Remove(mDIForm);
                         Workspace.Current.FormHistorySearchingCollection.RemoveAt(i);
@@ -232,7 +232,7 @@ namespace Penguin.Forms
                     formInfo._attachedState = DealingHistoryUserTemplateSetting.Instance().DealingHistoryFormInfo._attachedState;
                     formInfo._attached = DealingHistoryUserTemplateSetting.Instance().DealingHistoryFormInfo._attached;
                     Workspace.Current.FormHistorySearchingCollection.Add(formInfo);
-                    mDIForm2.FormState = 1;
+                    mDIForm2.FormState = Penguin.Forms.FormState.Open;
                     mDIForm2.VisibleState = 1;
                     mDIForm2.Attached = true;
                     mDIForm2.Tooltip(Workspace.TooltipVisible);
@@ -357,7 +357,7 @@ namespace Penguin.Forms
             while (num < Workspace.Current.AutoDealing.Count)
             {
                 MDIForm mDIForm = Workspace.Current.AutoDealing[num];
-                if (mDIForm.FormState == 2)
+                if (mDIForm.FormState == Penguin.Forms.FormState.Close)
                 {
                     Workspace.Current.AutoDealing.Remove(mDIForm);
                     Workspace.Current.FormAutoDealingCollection.RemoveAt(num);
@@ -377,7 +377,7 @@ namespace Penguin.Forms
                 hRSFX050005.Workspace = Workspace.Current;
                 Workspace.Current.AutoDealing.Add(hRSFX050005);
                 Workspace.Current.FormAutoDealingCollection.Add(new Workspace.FormInfo());
-                hRSFX050005.FormState = 1;
+                hRSFX050005.FormState = Penguin.Forms.FormState.Open;
                 hRSFX050005.VisibleState = 1;
                 hRSFX050005.Attached = true;
                 hRSFX050005.Tooltip(Workspace.TooltipVisible);

@@ -33,7 +33,7 @@ namespace Penguin.Forms
                 HRSFX023000 hrsfx023000= new HRSFX023000();
                 Workspace.Current.HRSFX02300 = hrsfx023000;
                 hrsfx023000.VisibleState = 1;
-                hrsfx023000.FormState = 1;
+                hrsfx023000.FormState = Penguin.Forms.FormState.Open;
                 hrsfx023000.FontSize(Workspace.FontSize);
                 hrsfx023000.Tooltip(Workspace.TooltipVisible);
                 // Size and DetachedInfo._size are kept equal, so the detached size matches the
@@ -89,7 +89,7 @@ namespace Penguin.Forms
                 // For a reused window, font and tooltip are applied again, so settings changed
                 // since it opened take effect.
                 Workspace.Current.HRSFX02300.VisibleState = 1;
-                Workspace.Current.HRSFX02300.FormState = 1;
+                Workspace.Current.HRSFX02300.FormState = Penguin.Forms.FormState.Open;
                 Workspace.Current.HRSFX02300.FontSize(Workspace.FontSize);
                 Workspace.Current.HRSFX02300.Tooltip(Workspace.TooltipVisible);
                 Workspace.Current.HRSFX02300.Visible = true;
@@ -127,7 +127,7 @@ namespace Penguin.Forms
                 Workspace.Current.HRSFX02400 = hrsfx024000;
                 hrsfx024000.StartPosition = FormStartPosition.CenterParent;
                 hrsfx024000.VisibleState = 1;
-                hrsfx024000.FormState = 1;
+                hrsfx024000.FormState = Penguin.Forms.FormState.Open;
                 hrsfx024000.FontSize(Workspace.FontSize);
                 hrsfx024000.Attached = true;
 
@@ -161,7 +161,7 @@ namespace Penguin.Forms
             else
             {
                 Workspace.Current.HRSFX02400.VisibleState = 1;
-                Workspace.Current.HRSFX02400.FormState = 1;
+                Workspace.Current.HRSFX02400.FormState = Penguin.Forms.FormState.Open;
                 Workspace.Current.HRSFX02400.FontSize(Workspace.FontSize);
                 Workspace.Current.HRSFX02400.Visible = true;
             }
@@ -195,7 +195,7 @@ namespace Penguin.Forms
                 hrsfx025000.VisibleState = 1;
                 hrsfx025000.Tooltip(Workspace.TooltipVisible);
                 hrsfx025000.FontSize(Workspace.FontSize);
-                hrsfx025000.FormState = 1;
+                hrsfx025000.FormState = Penguin.Forms.FormState.Open;
                 // The margin window never loads a user template, so it is made visible at once
                 // with a fixed 700 by 380 size.
                 hrsfx025000.Visible = true;
@@ -219,7 +219,7 @@ namespace Penguin.Forms
             else
             {
                 Workspace.Current.HRSFX02500.VisibleState = 1;
-                Workspace.Current.HRSFX02500.FormState = 1;
+                Workspace.Current.HRSFX02500.FormState = Penguin.Forms.FormState.Open;
                 Workspace.Current.HRSFX02500.Tooltip(Workspace.TooltipVisible);
                 Workspace.Current.HRSFX02500.FontSize(Workspace.FontSize);
                 Workspace.Current.HRSFX02500.Visible = true;
@@ -251,7 +251,7 @@ namespace Penguin.Forms
                 // below then override the size and location set here.
                 Workspace.Current.HRSFX02600.Visible = true;
                 Workspace.Current.HRSFX02600.VisibleState = 1;
-                Workspace.Current.HRSFX02600.FormState = 1;
+                Workspace.Current.HRSFX02600.FormState = Penguin.Forms.FormState.Open;
                 Workspace.Current.HRSFX02600.Attached = true;
                 _hRSFX026000.MinimumSize = FormDefaults.Instance().BasicFormDomination;
                 Workspace.Current.HRSFX02600.Size = new Size(584, 436);
@@ -278,7 +278,7 @@ namespace Penguin.Forms
             Workspace.Current.HRSFX02600.VisibleState = 1;
             Workspace.Current.HRSFX02600.Tooltip(Workspace.TooltipVisible);
             Workspace.Current.HRSFX02600.FontSize(Workspace.FontSize);
-            Workspace.Current.HRSFX02600.FormState = 1;
+            Workspace.Current.HRSFX02600.FormState = Penguin.Forms.FormState.Open;
             Workspace.Current.HRSFX02600.Activate();
             Workspace.Current.HRSFX02600.BringToFront();
             AddSubMenuInfor(8);
@@ -306,7 +306,7 @@ namespace Penguin.Forms
                 _hRSFX028000.StartPosition = FormStartPosition.CenterParent;
                 Workspace.Current.HRSFX02800.Visible = true;
                 Workspace.Current.HRSFX02800.VisibleState = 1;
-                Workspace.Current.HRSFX02800.FormState = 1;
+                Workspace.Current.HRSFX02800.FormState = Penguin.Forms.FormState.Open;
                 Workspace.Current.HRSFX02800.Attached = true;
                 _hRSFX028000.Location = Workspace.Current.LocationPoint;
                 _hRSFX028000.MinimumSize = FormDefaults.Instance().BasicFormDomination;
@@ -333,7 +333,7 @@ namespace Penguin.Forms
             Workspace.Current.HRSFX02800.FontSize(Workspace.FontSize);
             Workspace.Current.HRSFX02800.Visible = true;
             Workspace.Current.HRSFX02800.VisibleState = 1;
-            Workspace.Current.HRSFX02800.FormState = 1;
+            Workspace.Current.HRSFX02800.FormState = Penguin.Forms.FormState.Open;
             Workspace.Current.HRSFX02800.Activate();
             Workspace.Current.HRSFX02800.BringToFront();
             AddSubMenuInfor(11);
@@ -361,7 +361,7 @@ namespace Penguin.Forms
                 _hRSFX029000.StartPosition = FormStartPosition.CenterParent;
                 Workspace.Current.HRSFX02900.Visible = true;
                 Workspace.Current.HRSFX02900.VisibleState = 1;
-                Workspace.Current.HRSFX02900.FormState = 1;
+                Workspace.Current.HRSFX02900.FormState = Penguin.Forms.FormState.Open;
                 Workspace.Current.HRSFX02900.Attached = true;
                 _hRSFX029000.MinimumSize = FormDefaults.Instance().BasicFormDomination;
                 Workspace.Current.HRSFX02900.Size = new Size(752, 496);
@@ -385,7 +385,7 @@ namespace Penguin.Forms
             Workspace.Current.HRSFX02900.VisibleState = 1;
             Workspace.Current.HRSFX02900.Tooltip(Workspace.TooltipVisible);
             Workspace.Current.HRSFX02900.FontSize(Workspace.FontSize);
-            Workspace.Current.HRSFX02900.FormState = 1;
+            Workspace.Current.HRSFX02900.FormState = Penguin.Forms.FormState.Open;
             Workspace.Current.HRSFX02900.Activate();
             Workspace.Current.HRSFX02900.BringToFront();
             AddSubMenuInfor(12);

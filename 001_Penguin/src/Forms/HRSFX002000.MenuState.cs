@@ -45,39 +45,39 @@ namespace Penguin.Forms
 			((ToolStripMenuItem)toolStripMenuItem.DropDownItems[12]).Checked = false;
 			// A window's entry is ticked only when it exists and both FormState and VisibleState
 			// are 1. Any other state leaves it unticked from the reset above.
-			if (Penguin.AppCode.Data.Workspace.Current.HRSFX02000 != null && Penguin.AppCode.Data.Workspace.Current.HRSFX02000.FormState == 1 && Penguin.AppCode.Data.Workspace.Current.HRSFX02000.VisibleState == 1)
+			if (Penguin.AppCode.Data.Workspace.Current.HRSFX02000 != null && Penguin.AppCode.Data.Workspace.Current.HRSFX02000.FormState == Penguin.Forms.FormState.Open && Penguin.AppCode.Data.Workspace.Current.HRSFX02000.VisibleState == 1)
 			{
 				((ToolStripMenuItem)toolStripMenuItem.DropDownItems[0]).Checked = true;
 			}
-			if (Penguin.AppCode.Data.Workspace.Current.HRSFX02100 != null && Penguin.AppCode.Data.Workspace.Current.HRSFX02100.FormState == 1 && Penguin.AppCode.Data.Workspace.Current.HRSFX02100.VisibleState == 1)
+			if (Penguin.AppCode.Data.Workspace.Current.HRSFX02100 != null && Penguin.AppCode.Data.Workspace.Current.HRSFX02100.FormState == Penguin.Forms.FormState.Open && Penguin.AppCode.Data.Workspace.Current.HRSFX02100.VisibleState == 1)
 			{
 				((ToolStripMenuItem)toolStripMenuItem.DropDownItems[1]).Checked = true;
 			}
-			if (Penguin.AppCode.Data.Workspace.Current.HRSFX02200 != null && Penguin.AppCode.Data.Workspace.Current.HRSFX02200.FormState == 1 && Penguin.AppCode.Data.Workspace.Current.HRSFX02200.VisibleState == 1)
+			if (Penguin.AppCode.Data.Workspace.Current.HRSFX02200 != null && Penguin.AppCode.Data.Workspace.Current.HRSFX02200.FormState == Penguin.Forms.FormState.Open && Penguin.AppCode.Data.Workspace.Current.HRSFX02200.VisibleState == 1)
 			{
 				((ToolStripMenuItem)toolStripMenuItem.DropDownItems[3]).Checked = true;
 			}
-			if (Penguin.AppCode.Data.Workspace.Current.HRSFX02300 != null && Penguin.AppCode.Data.Workspace.Current.HRSFX02300.FormState == 1 && Penguin.AppCode.Data.Workspace.Current.HRSFX02300.VisibleState == 1)
+			if (Penguin.AppCode.Data.Workspace.Current.HRSFX02300 != null && Penguin.AppCode.Data.Workspace.Current.HRSFX02300.FormState == Penguin.Forms.FormState.Open && Penguin.AppCode.Data.Workspace.Current.HRSFX02300.VisibleState == 1)
 			{
 				((ToolStripMenuItem)toolStripMenuItem.DropDownItems[4]).Checked = true;
 			}
-			if (Penguin.AppCode.Data.Workspace.Current.HRSFX02400 != null && Penguin.AppCode.Data.Workspace.Current.HRSFX02400.FormState == 1 && Penguin.AppCode.Data.Workspace.Current.HRSFX02400.VisibleState == 1)
+			if (Penguin.AppCode.Data.Workspace.Current.HRSFX02400 != null && Penguin.AppCode.Data.Workspace.Current.HRSFX02400.FormState == Penguin.Forms.FormState.Open && Penguin.AppCode.Data.Workspace.Current.HRSFX02400.VisibleState == 1)
 			{
 				((ToolStripMenuItem)toolStripMenuItem.DropDownItems[5]).Checked = true;
 			}
-			if (Penguin.AppCode.Data.Workspace.Current.HRSFX02500 != null && Penguin.AppCode.Data.Workspace.Current.HRSFX02500.FormState == 1 && Penguin.AppCode.Data.Workspace.Current.HRSFX02500.VisibleState == 1)
+			if (Penguin.AppCode.Data.Workspace.Current.HRSFX02500 != null && Penguin.AppCode.Data.Workspace.Current.HRSFX02500.FormState == Penguin.Forms.FormState.Open && Penguin.AppCode.Data.Workspace.Current.HRSFX02500.VisibleState == 1)
 			{
 				((ToolStripMenuItem)toolStripMenuItem.DropDownItems[6]).Checked = true;
 			}
-			if (Penguin.AppCode.Data.Workspace.Current.HRSFX02600 != null && Penguin.AppCode.Data.Workspace.Current.HRSFX02600.FormState == 1 && Penguin.AppCode.Data.Workspace.Current.HRSFX02600.VisibleState == 1)
+			if (Penguin.AppCode.Data.Workspace.Current.HRSFX02600 != null && Penguin.AppCode.Data.Workspace.Current.HRSFX02600.FormState == Penguin.Forms.FormState.Open && Penguin.AppCode.Data.Workspace.Current.HRSFX02600.VisibleState == 1)
 			{
 				((ToolStripMenuItem)toolStripMenuItem.DropDownItems[8]).Checked = true;
 			}
-			if (Penguin.AppCode.Data.Workspace.Current.HRSFX02800 != null && Penguin.AppCode.Data.Workspace.Current.HRSFX02800.FormState == 1 && Penguin.AppCode.Data.Workspace.Current.HRSFX02800.VisibleState == 1)
+			if (Penguin.AppCode.Data.Workspace.Current.HRSFX02800 != null && Penguin.AppCode.Data.Workspace.Current.HRSFX02800.FormState == Penguin.Forms.FormState.Open && Penguin.AppCode.Data.Workspace.Current.HRSFX02800.VisibleState == 1)
 			{
 				((ToolStripMenuItem)toolStripMenuItem.DropDownItems[11]).Checked = true;
 			}
-			if (Penguin.AppCode.Data.Workspace.Current.HRSFX02900 != null && Penguin.AppCode.Data.Workspace.Current.HRSFX02900.FormState == 1 && Penguin.AppCode.Data.Workspace.Current.HRSFX02900.VisibleState == 1)
+			if (Penguin.AppCode.Data.Workspace.Current.HRSFX02900 != null && Penguin.AppCode.Data.Workspace.Current.HRSFX02900.FormState == Penguin.Forms.FormState.Open && Penguin.AppCode.Data.Workspace.Current.HRSFX02900.VisibleState == 1)
 			{
 				((ToolStripMenuItem)toolStripMenuItem.DropDownItems[12]).Checked = true;
 			}
@@ -258,7 +258,7 @@ namespace Penguin.Forms
 					{
 						// Entries with FormState 2 lose their chart menu item and their
 						// window-management item. The entry itself stays in the collection.
-						if (Penguin.AppCode.Data.Workspace.Current.HRSFX032000Collection[l].FormState == 2 && Penguin.AppCode.Data.Workspace.Current.HRSFX032000Collection[l].MenuItem != null)
+						if (Penguin.AppCode.Data.Workspace.Current.HRSFX032000Collection[l].FormState == Penguin.Forms.FormState.Close && Penguin.AppCode.Data.Workspace.Current.HRSFX032000Collection[l].MenuItem != null)
 						{
 							toolStripMenuItem.DropDownItems.Remove(Penguin.AppCode.Data.Workspace.Current.HRSFX032000Collection[l].MenuItem);
 							RemoveMenuItemOutWindowManagementMenu(Penguin.AppCode.Data.Workspace.Current.HRSFX032000Collection[l].MenuItemWindowManagement);
@@ -322,7 +322,7 @@ namespace Penguin.Forms
 				{
 					for (int l = 0; l < Penguin.AppCode.Data.Workspace.Current.HistorySearching.Count; l++)
 					{
-						if (Penguin.AppCode.Data.Workspace.Current.HistorySearching[l].FormState == 2 && Penguin.AppCode.Data.Workspace.Current.HistorySearching[l].MenuItem != null)
+						if (Penguin.AppCode.Data.Workspace.Current.HistorySearching[l].FormState == Penguin.Forms.FormState.Close && Penguin.AppCode.Data.Workspace.Current.HistorySearching[l].MenuItem != null)
 						{
 							toolStripMenuItem.DropDownItems.Remove(Penguin.AppCode.Data.Workspace.Current.HistorySearching[l].MenuItem);
 							RemoveMenuItemOutWindowManagementMenu(Penguin.AppCode.Data.Workspace.Current.HistorySearching[l].MenuItemWindowManagement);
@@ -332,7 +332,7 @@ namespace Penguin.Forms
 				// Only the first AutoDealing entry decides this. If it exists and its FormState is
 				// not 2, sub-menu 13 is added; otherwise position 2 of the history menu is emptied
 				// if it has children.
-				if (Penguin.AppCode.Data.Workspace.Current.AutoDealing != null && Penguin.AppCode.Data.Workspace.Current.AutoDealing.Count != 0 && Penguin.AppCode.Data.Workspace.Current.AutoDealing[0].FormState != 2)
+				if (Penguin.AppCode.Data.Workspace.Current.AutoDealing != null && Penguin.AppCode.Data.Workspace.Current.AutoDealing.Count != 0 && Penguin.AppCode.Data.Workspace.Current.AutoDealing[0].FormState != Penguin.Forms.FormState.Close)
 				{
 					AddSubMenuInfor(13);
 				}
@@ -385,45 +385,45 @@ namespace Penguin.Forms
 		public void ValidFontSize()
 		{
 			Penguin.AppCode.Data.Workspace current = Penguin.AppCode.Data.Workspace.Current;
-			if (current.HRSFX02000 != null && current.HRSFX02000.FormState != 2)
+			if (current.HRSFX02000 != null && current.HRSFX02000.FormState != Penguin.Forms.FormState.Close)
 			{
 				current.HRSFX02000.FontSize(Penguin.AppCode.Data.Workspace.FontSize);
 			}
-			if (current.HRSFX02100 != null && current.HRSFX02100.FormState != 2)
+			if (current.HRSFX02100 != null && current.HRSFX02100.FormState != Penguin.Forms.FormState.Close)
 			{
 				current.HRSFX02100.FontSize(Penguin.AppCode.Data.Workspace.FontSize);
 			}
-			if (current.HRSFX02200 != null && current.HRSFX02200.FormState != 2)
+			if (current.HRSFX02200 != null && current.HRSFX02200.FormState != Penguin.Forms.FormState.Close)
 			{
 				current.HRSFX02200.FontSize(Penguin.AppCode.Data.Workspace.FontSize);
 			}
-			if (current.HRSFX02300 != null && current.HRSFX02300.FormState != 2)
+			if (current.HRSFX02300 != null && current.HRSFX02300.FormState != Penguin.Forms.FormState.Close)
 			{
 				current.HRSFX02300.FontSize(Penguin.AppCode.Data.Workspace.FontSize);
 			}
-			if (current.HRSFX02400 != null && current.HRSFX02400.FormState != 2)
+			if (current.HRSFX02400 != null && current.HRSFX02400.FormState != Penguin.Forms.FormState.Close)
 			{
 				current.HRSFX02400.FontSize(Penguin.AppCode.Data.Workspace.FontSize);
 			}
-			if (current.HRSFX02500 != null && current.HRSFX02500.FormState != 2)
+			if (current.HRSFX02500 != null && current.HRSFX02500.FormState != Penguin.Forms.FormState.Close)
 			{
 				current.HRSFX02500.FontSize(Penguin.AppCode.Data.Workspace.FontSize);
 			}
-			if (current.HRSFX02600 != null && current.HRSFX02600.FormState != 2)
+			if (current.HRSFX02600 != null && current.HRSFX02600.FormState != Penguin.Forms.FormState.Close)
 			{
 				current.HRSFX02600.FontSize(Penguin.AppCode.Data.Workspace.FontSize);
 			}
 			// EconomicIndicator gets the font size even though ValidInformationMenu has no tick
 			// entry for it.
-			if (current.EconomicIndicator != null && current.EconomicIndicator.FormState != 2)
+			if (current.EconomicIndicator != null && current.EconomicIndicator.FormState != Penguin.Forms.FormState.Close)
 			{
 				current.EconomicIndicator.FontSize(Penguin.AppCode.Data.Workspace.FontSize);
 			}
-			if (current.HRSFX02800 != null && current.HRSFX02800.FormState != 2)
+			if (current.HRSFX02800 != null && current.HRSFX02800.FormState != Penguin.Forms.FormState.Close)
 			{
 				current.HRSFX02800.FontSize(Penguin.AppCode.Data.Workspace.FontSize);
 			}
-			if (current.HRSFX02900 != null && current.HRSFX02900.FormState != 2)
+			if (current.HRSFX02900 != null && current.HRSFX02900.FormState != Penguin.Forms.FormState.Close)
 			{
 				current.HRSFX02900.FontSize(Penguin.AppCode.Data.Workspace.FontSize);
 			}
@@ -431,7 +431,7 @@ namespace Penguin.Forms
 			{
 				for (int i = 0; i < current.AutoDealing.Count; i++)
 				{
-					if (current.AutoDealing[i] != null && current.AutoDealing[i].FormState != 2)
+					if (current.AutoDealing[i] != null && current.AutoDealing[i].FormState != Penguin.Forms.FormState.Close)
 					{
 						current.AutoDealing[i].FontSize(Penguin.AppCode.Data.Workspace.FontSize);
 					}
@@ -441,7 +441,7 @@ namespace Penguin.Forms
 			{
 				for (int j = 0; j < current.HRSFX032000Collection.Count; j++)
 				{
-					if (current.HRSFX032000Collection[j] != null && current.HRSFX032000Collection[j].FormState != 2)
+					if (current.HRSFX032000Collection[j] != null && current.HRSFX032000Collection[j].FormState != Penguin.Forms.FormState.Close)
 					{
 						current.HRSFX032000Collection[j].FontSize(Penguin.AppCode.Data.Workspace.FontSize);
 					}
@@ -451,7 +451,7 @@ namespace Penguin.Forms
 			{
 				for (int k = 0; k < current.HistorySearching.Count; k++)
 				{
-					if (current.HistorySearching[k] != null && current.HistorySearching[k].FormState != 2)
+					if (current.HistorySearching[k] != null && current.HistorySearching[k].FormState != Penguin.Forms.FormState.Close)
 					{
 						current.HistorySearching[k].FontSize(Penguin.AppCode.Data.Workspace.FontSize);
 					}
@@ -488,7 +488,7 @@ namespace Penguin.Forms
 			{
 				for (int i = 0; i < Penguin.AppCode.Data.Workspace.HRSFX06000Collection.Count; i++)
 				{
-					if (Penguin.AppCode.Data.Workspace.HRSFX06000Collection[i].FormState == 2)
+					if (Penguin.AppCode.Data.Workspace.HRSFX06000Collection[i].FormState == Penguin.Forms.FormState.Close)
 					{
 						// Removing while indexing forward, so i is stepped back to recheck the
 						// entry that moved into this slot.
@@ -523,7 +523,7 @@ namespace Penguin.Forms
 			{
 				for (int i = 0; i < Penguin.AppCode.Data.Workspace.HRSFX06900Collection.Count; i++)
 				{
-					if (Penguin.AppCode.Data.Workspace.HRSFX06900Collection[i].FormState == 2)
+					if (Penguin.AppCode.Data.Workspace.HRSFX06900Collection[i].FormState == Penguin.Forms.FormState.Close)
 					{
 						// Same backward step as above, because Remove shifts later entries down by
 						// one.
@@ -536,7 +536,7 @@ namespace Penguin.Forms
 			int j;
 			// Counts leading entries up to the cap. A null entry stops the count early, which
 			// makes the method return true.
-			for (j = 0; j < num && Penguin.AppCode.Data.Workspace.HRSFX06900Collection[j] != null && Penguin.AppCode.Data.Workspace.HRSFX06900Collection[j].FormState != 2; j++)
+			for (j = 0; j < num && Penguin.AppCode.Data.Workspace.HRSFX06900Collection[j] != null && Penguin.AppCode.Data.Workspace.HRSFX06900Collection[j].FormState != Penguin.Forms.FormState.Close; j++)
 			{
 			}
 			if (j == 5)

@@ -122,7 +122,7 @@ namespace Penguin.Forms
             // AllCloseOrder only when the form exists and its state is not 2.
             if (Workspace.HRSFX06500 != null)
             {
-                if (Workspace.HRSFX06500.FormState != 2)
+                if (Workspace.HRSFX06500.FormState != Penguin.Forms.FormState.Close)
                 {
                     // Geometry and attachment state come from Form065000, the workspace info
                     // record, not from the live form. The form's own NewSaveSetting runs after
@@ -155,7 +155,7 @@ namespace Penguin.Forms
             {
                 for (int i = 0; i < Workspace.HRSFX06000Collection.Count; i++)
                 {
-                    if (Workspace.HRSFX06000Collection[i].FormState != 2)
+                    if (Workspace.HRSFX06000Collection[i].FormState != Penguin.Forms.FormState.Close)
                     {
                         var open_order = new OrderScreenInfoSetting();
                         open_order.AttachedLocation = Workspace.FormHRSFX060000Collection[i]._attachedLocation;
@@ -186,7 +186,7 @@ namespace Penguin.Forms
             {
                 for (int i = 0; i < Workspace.HRSFX06900Collection.Count; i++)
                 {
-                    if (Workspace.HRSFX06900Collection[i].FormState != 2)
+                    if (Workspace.HRSFX06900Collection[i].FormState != Penguin.Forms.FormState.Close)
                     {
                         var repeat_order = new OrderScreenInfoSetting();
                         repeat_order.AttachedLocation = Workspace.FormHRSFX069000Collection[i]._attachedLocation;
@@ -213,7 +213,7 @@ namespace Penguin.Forms
             {
                 for (int i = 0; i < Workspace.HRSFX06700Collection.Count; i++)
                 {
-                    if (Workspace.HRSFX06700Collection[i].FormState != 2)
+                    if (Workspace.HRSFX06700Collection[i].FormState != Penguin.Forms.FormState.Close)
                     {
                         var quick_order = new OrderScreenInfoSetting();
                         quick_order.AttachedLocation = Workspace.FormHRSFX067000Collection[i]._attachedLocation;
@@ -241,7 +241,7 @@ namespace Penguin.Forms
             {
                 for (int i = 0; i < Workspace.HRSFX067001Collection.Count; i++)
                 {
-                    if (Workspace.HRSFX067001Collection[i].FormState != 2)
+                    if (Workspace.HRSFX067001Collection[i].FormState != Penguin.Forms.FormState.Close)
                     {
                         var quick_order_horizontal = new OrderScreenInfoSetting();
                         quick_order_horizontal.AttachedLocation = Workspace.FormHRSFX067001Collection[i]._attachedLocation;
@@ -268,7 +268,7 @@ namespace Penguin.Forms
             {
                 for (int i = 0; i < Workspace.HRSFX067002Collection.Count; i++)
                 {
-                    if (Workspace.HRSFX067002Collection[i].FormState != 2)
+                    if (Workspace.HRSFX067002Collection[i].FormState != Penguin.Forms.FormState.Close)
                     {
                         var quick_order_large = new OrderScreenInfoSetting();
                         quick_order_large.AttachedLocation = Workspace.FormHRSFX067002Collection[i]._attachedLocation;

@@ -3734,7 +3734,7 @@ namespace Penguin.Forms
 			{
 				_attached = Attached,
 				_visibleState = VisibleState,
-				_isOpen = (FormState != 2),
+				_isOpen = (FormState != Penguin.Forms.FormState.Close),
 				_topmost = TopMost,
 				_formType = ToString()
 			};

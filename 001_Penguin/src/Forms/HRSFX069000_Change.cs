@@ -410,7 +410,7 @@ namespace Penguin.Forms
                     blNew = false;
                 }
 
-                if (formInstance.FormState == 2)
+                if (formInstance.FormState == Penguin.Forms.FormState.Close)
                 {
                     formInstance = form;
                     blFirst = true;

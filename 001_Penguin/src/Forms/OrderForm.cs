@@ -294,7 +294,7 @@ namespace Penguin.Forms
                 mdiOrder.UpdateTopMost(fInfo._topmost);
                 this.m_pLocation = this.Location;
                 mdiOrder.UpdateAttached(fInfo._attached);
-                this.FormState = 1;
+                this.FormState = Penguin.Forms.FormState.Open;
             }
         }
 

@@ -1223,7 +1223,7 @@ namespace Penguin.Forms
 			{
 				for (int i = 0; i < Workspace.HRSFX06700Collection.Count; ++i)
 				{
-					if (Workspace.HRSFX06700Collection[i].FormState!=2)
+					if (Workspace.HRSFX06700Collection[i].FormState!=Penguin.Forms.FormState.Close)
 						Workspace.HRSFX06700Collection[i].InitLayoutBySetting();
 				}
 			}
@@ -1232,7 +1232,7 @@ namespace Penguin.Forms
 			{
 				for (int i = 0; i < Workspace.HRSFX067001Collection.Count; ++i)
 				{
-					if (Workspace.HRSFX067001Collection[i].FormState!=2)
+					if (Workspace.HRSFX067001Collection[i].FormState!=Penguin.Forms.FormState.Close)
 						Workspace.HRSFX067001Collection[i].InitLayoutBySetting();
 				}
 			}
@@ -1241,7 +1241,7 @@ namespace Penguin.Forms
 			{
 				for (int i = 0; i < Workspace.HRSFX067002Collection.Count; ++i)
 				{
-					if (Workspace.HRSFX067002Collection[i].FormState!=2)
+					if (Workspace.HRSFX067002Collection[i].FormState!=Penguin.Forms.FormState.Close)
 						Workspace.HRSFX067002Collection[i].InitLayoutBySetting();
 				}
 			}

@@ -132,7 +132,7 @@ namespace Penguin.AppCode.Data.Setting
         screenInfoSetting.SizeDetach = Workspace.HRSFX068000Info._sizeDetach;
         PenguinApplicationSetting.Instance().LstOrderScreenInfo.ListOrderSetting = screenInfoSetting;
       }
-      if (Workspace.HRSFX68000 == null || Workspace.HRSFX68000.FormState == 2)
+      if (Workspace.HRSFX68000 == null || Workspace.HRSFX68000.FormState == Penguin.Forms.FormState.Close)
         return;
       Workspace.HRSFX68000.SaveSetting();
     }

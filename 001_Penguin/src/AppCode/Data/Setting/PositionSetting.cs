@@ -14,14 +14,14 @@ namespace Penguin.AppCode.Data.Setting
                 Workspace workspace = Workspace.Workspaces[i];
                 if (workspace.HRSFX02300 != null)
                 {
-                    if (workspace.HRSFX02300.FormState != 2)
+                    if (workspace.HRSFX02300.FormState != Penguin.Forms.FormState.Close)
                     {
                         workspace.HRSFX02300.processOneClick();
                     }
                 }
                 if (workspace.HRSFX02400 != null)
                 {
-                    if (workspace.HRSFX02400.FormState != 2)
+                    if (workspace.HRSFX02400.FormState != Penguin.Forms.FormState.Close)
                     {
                         workspace.HRSFX02400.processOneClick();
                     }
