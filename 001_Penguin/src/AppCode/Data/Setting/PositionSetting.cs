@@ -5,7 +5,7 @@ namespace Penguin.AppCode.Data.Setting
     {
         /// <summary>
         /// Refreshes one-click mode on both position screens in every workspace. Screens with
-        /// FormState 2 are skipped.
+        /// FormState.Close are skipped.
         /// </summary>
         public static void UpdateOneClick()
         {
