@@ -227,7 +227,7 @@ namespace Penguin.Forms
             // that the title block below reads.
             setupControlsEN();
 
-            AttachedState = 0;
+            AttachedState = (int)Penguin.Controls.TabMDI.TAB_STATE.NORMAL;
 
             // This value stands only if no order item is checked. A checked item below overwrites
             // it with the tile code, which is numbered differently from the stored code.
@@ -386,7 +386,7 @@ namespace Penguin.Forms
             // size change. BeginInvoke defers this until the current size change has been handled.
             // It is skipped during an interactive resize, and it runs only when AttachedState is 2
             // and the form is visible.
-            if (!isOnResizeBegin && AttachedState == 2 && Visible)
+            if (!isOnResizeBegin && AttachedState == (int)Penguin.Controls.TabMDI.TAB_STATE.MAXIMIZE && Visible)
             {
                 BeginInvoke(new MethodInvoker(() =>
                 {

@@ -88,7 +88,7 @@ namespace Penguin.Forms {
             this.mdiControlPanel1.Refresh();
 
             MDIControlPanel.AfterSeparate += new MDIControlPanel.AfterSeparateHandler(this.MDIControlPanel_AfterSeparate);
-            this.AttachedState = 0;
+            this.AttachedState = (int)Penguin.Controls.TabMDI.TAB_STATE.NORMAL;
 
             Penguin.AppCode.Chart.Trenline.ObjectBase.Font = this.Font;
             Penguin.AppCode.Chart.Trenline.ObjectBase.SelectRegion = 4;

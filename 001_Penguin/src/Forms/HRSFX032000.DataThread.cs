@@ -365,7 +365,7 @@ public partial class HRSFX032000:MDIForm,Penguin.Controls.Components.IPDateTimeP
             {
                 if (Workspace != Penguin.AppCode.Data.Workspace.Current)
                     return;
-                if (AttachedState == 1)
+                if (AttachedState == (int)Penguin.Controls.TabMDI.TAB_STATE.MINIMIZE)
                     return; // Minimized
             }
             else

@@ -830,7 +830,7 @@ namespace Penguin.Forms
 
                                     // Position is updated even when docked state 1 or minimized,
                                     // but drawing is skipped then.
-                                    if (this.AttachedState == 1 || this.WindowState == FormWindowState.Minimized)
+                                    if (this.AttachedState == (int)Penguin.Controls.TabMDI.TAB_STATE.MINIMIZE || this.WindowState == FormWindowState.Minimized)
                                         return;
                                     if (_mousePointChartStd.X > chartStd.Width) return;
 

@@ -650,7 +650,7 @@ namespace Penguin.Forms
 			this.chartTech6.MouseWheel += new MouseEventHandler(this.chartStd_MouseWheel);
 			this.chartTech7.MouseWheel += new MouseEventHandler(this.chartStd_MouseWheel);
 			this.chartTech8.MouseWheel += new MouseEventHandler(this.chartStd_MouseWheel);
-			if (this.AttachedState == 1)
+			if (this.AttachedState == (int)Penguin.Controls.TabMDI.TAB_STATE.MINIMIZE)
 			{
 				this.isMinimizeWhenShow = true;
 			}

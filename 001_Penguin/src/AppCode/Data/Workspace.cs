@@ -1838,7 +1838,7 @@ namespace Penguin.AppCode.Data
             {
                 // Only open, docked windows in the normal attached state (0) are listed.
                 // Minimised, maximised and closed windows are left out.
-                if (_form.FormState == FormState.Open && _form.AttachedState == 0 && _form.IsAttached)
+                if (_form.FormState == FormState.Open && _form.AttachedState == (int)Penguin.Controls.TabMDI.TAB_STATE.NORMAL && _form.IsAttached)
                 {
                     list.Add(_form);
                 }
@@ -2560,7 +2560,7 @@ namespace Penguin.AppCode.Data
                                 }
                                 // For a minimised docked window (AttachedState 1), the minimise
                                 // point is taken from the location CorrectForm has just set.
-                                if (tmp0.AttachedState == 1)
+                                if (tmp0.AttachedState == (int)Penguin.Controls.TabMDI.TAB_STATE.MINIMIZE)
                                 {
                                     tmp0.MinimizeLocation = tmp0.Location;
                                 }
@@ -2700,7 +2700,7 @@ namespace Penguin.AppCode.Data
                                 {
                                     ((HRSFX050001)tmp0).ShowTopMost();
                                 }
-                                if (tmp0.AttachedState == 1)
+                                if (tmp0.AttachedState == (int)Penguin.Controls.TabMDI.TAB_STATE.MINIMIZE)
                                 {
                                     tmp0.MinimizeLocation = tmp0.Location;
                                 }
@@ -2772,7 +2772,7 @@ namespace Penguin.AppCode.Data
                                 {
                                     ((HRSFX050001)tmp0).ShowTopMost();
                                 }
-                                if (tmp0.AttachedState == 1)
+                                if (tmp0.AttachedState == (int)Penguin.Controls.TabMDI.TAB_STATE.MINIMIZE)
                                 {
                                     tmp0.MinimizeLocation = tmp0.Location;
                                 }
@@ -2844,7 +2844,7 @@ namespace Penguin.AppCode.Data
                                 {
                                     ((HRSFX050001)tmp0).ShowTopMost();
                                 }
-                                if (tmp0.AttachedState == 1)
+                                if (tmp0.AttachedState == (int)Penguin.Controls.TabMDI.TAB_STATE.MINIMIZE)
                                 {
                                     tmp0.MinimizeLocation = tmp0.Location;
                                 }
@@ -2984,7 +2984,7 @@ namespace Penguin.AppCode.Data
                                 {
                                     ((HRSFX050005)tmp0).ShowTopMost();
                                 }
-                                if (tmp0.AttachedState == 1)
+                                if (tmp0.AttachedState == (int)Penguin.Controls.TabMDI.TAB_STATE.MINIMIZE)
                                 {
                                     tmp0.MinimizeLocation = tmp0.Location;
                                 }
@@ -3302,7 +3302,7 @@ namespace Penguin.AppCode.Data
                 {
                     tmpfrm.ShowTopMost();
                 }
-                if (tmpfrm.AttachedState == 1)
+                if (tmpfrm.AttachedState == (int)Penguin.Controls.TabMDI.TAB_STATE.MINIMIZE)
                 {
                     tmpfrm.MinimizeLocation = tmpfrm.Location;
                 }
@@ -3370,7 +3370,7 @@ namespace Penguin.AppCode.Data
                 {
                     tmpfrm.ShowTopMost();
                 }
-                if (tmpfrm.AttachedState == 1)
+                if (tmpfrm.AttachedState == (int)Penguin.Controls.TabMDI.TAB_STATE.MINIMIZE)
                 {
                     tmpfrm.MinimizeLocation = tmpfrm.Location;
                 }
@@ -3443,7 +3443,7 @@ namespace Penguin.AppCode.Data
                         {
                             tmpfrm.ShowTopMost();
                         }
-                        if (tmpfrm.AttachedState == 1)
+                        if (tmpfrm.AttachedState == (int)Penguin.Controls.TabMDI.TAB_STATE.MINIMIZE)
                         {
                             tmpfrm.MinimizeLocation = tmpfrm.Location;
                         }
@@ -3523,7 +3523,7 @@ namespace Penguin.AppCode.Data
                         {
                             tmpfrm.ShowTopMost();
                         }
-                        if (tmpfrm.AttachedState == 1)
+                        if (tmpfrm.AttachedState == (int)Penguin.Controls.TabMDI.TAB_STATE.MINIMIZE)
                         {
                             tmpfrm.MinimizeLocation = tmpfrm.Location;
                         }
@@ -3603,7 +3603,7 @@ namespace Penguin.AppCode.Data
                         {
                             tmpfrm.ShowTopMost();
                         }
-                        if (tmpfrm.AttachedState == 1)
+                        if (tmpfrm.AttachedState == (int)Penguin.Controls.TabMDI.TAB_STATE.MINIMIZE)
                         {
                             tmpfrm.MinimizeLocation = tmpfrm.Location;
                         }
@@ -3682,7 +3682,7 @@ namespace Penguin.AppCode.Data
                         {
                             tmpfrm.ShowTopMost();
                         }
-                        if (tmpfrm.AttachedState == 1)
+                        if (tmpfrm.AttachedState == (int)Penguin.Controls.TabMDI.TAB_STATE.MINIMIZE)
                         {
                             tmpfrm.MinimizeLocation = tmpfrm.Location;
                         }
@@ -3762,7 +3762,7 @@ namespace Penguin.AppCode.Data
                         {
                             tmpfrm.ShowTopMost();
                         }
-                        if (tmpfrm.AttachedState == 1)
+                        if (tmpfrm.AttachedState == (int)Penguin.Controls.TabMDI.TAB_STATE.MINIMIZE)
                         {
                             tmpfrm.MinimizeLocation = tmpfrm.Location;
                         }
@@ -3842,7 +3842,7 @@ namespace Penguin.AppCode.Data
                         {
                             tmpfrm.ShowTopMost();
                         }
-                        if (tmpfrm.AttachedState == 1)
+                        if (tmpfrm.AttachedState == (int)Penguin.Controls.TabMDI.TAB_STATE.MINIMIZE)
                         {
                             tmpfrm.MinimizeLocation = tmpfrm.Location;
                         }
@@ -3922,7 +3922,7 @@ namespace Penguin.AppCode.Data
                         {
                             tmpfrm.ShowTopMost();
                         }
-                        if (tmpfrm.AttachedState == 1)
+                        if (tmpfrm.AttachedState == (int)Penguin.Controls.TabMDI.TAB_STATE.MINIMIZE)
                         {
                             tmpfrm.MinimizeLocation = tmpfrm.Location;
                         }
@@ -4002,7 +4002,7 @@ namespace Penguin.AppCode.Data
                         {
                             tmpfrm.ShowTopMost();
                         }
-                        if (tmpfrm.AttachedState == 1)
+                        if (tmpfrm.AttachedState == (int)Penguin.Controls.TabMDI.TAB_STATE.MINIMIZE)
                         {
                             tmpfrm.MinimizeLocation = tmpfrm.Location;
                         }
