@@ -3741,13 +3741,13 @@ namespace Penguin.Forms
 			if (Attached)
 			{
 				formInfo._attachedState = AttachedState;
-				formInfo.DetachedState = 0;
+				formInfo.DetachedState = (int)WindowsState.NORMAL;
 				formInfo._detachedLocation = DetachedInfo._detachedLocation;
 				// When no detached size has been recorded, shown as (0,0), the attached size
 				// stands in.
 				formInfo._sizeDetach = (DetachedInfo._size.Equals(new Size(0, 0)) ? AttachedInfo._size : DetachedInfo._size);
 				int attachedState = AttachedState;
-				if (attachedState == 1 || attachedState == 2)
+				if (attachedState == (int)Penguin.Controls.TabMDI.TAB_STATE.MINIMIZE || attachedState == (int)Penguin.Controls.TabMDI.TAB_STATE.MAXIMIZE)
 				{
 					formInfo._attachedLocation = AttachedInfo._attachedLocation;
 					formInfo._size = AttachedInfo._size;
@@ -3764,24 +3764,24 @@ namespace Penguin.Forms
 				formInfo._attachedLocation = AttachedInfo._attachedLocation;
 				formInfo._size = AttachedInfo._size;
 				// For a minimized or maximized window the restore bounds are stored. DetachedState
-				// is 2 for maximized, 1 for minimized and 0 for normal.
+				// is MAXIMIZE, MINIMIZE or NORMAL.
 				if (WindowState == FormWindowState.Minimized || WindowState == FormWindowState.Maximized)
 				{
 					formInfo._detachedLocation = RestoreBounds.Location;
 					if (WindowState == FormWindowState.Maximized)
 					{
-						formInfo.DetachedState = 2;
+						formInfo.DetachedState = (int)WindowsState.MAXIMIZE;
 					}
 					else
 					{
-						formInfo.DetachedState = 1;
+						formInfo.DetachedState = (int)WindowsState.MINIMIZE;
 					}
 					formInfo._sizeDetach = RestoreBounds.Size;
 				}
 				else
 				{
 					formInfo._detachedLocation = Location;
-					formInfo.DetachedState = 0;
+					formInfo.DetachedState = (int)WindowsState.NORMAL;
 					formInfo._sizeDetach = Size;
 				}
 			}
@@ -3815,7 +3815,7 @@ namespace Penguin.Forms
 			Location = fInfo._detachedLocation;
 			Size = fInfo._sizeDetach;
 			// The maximized state is carried in DetachedInfo._attachedState as 2.
-			if (fInfo.DetachedState == 2)
+			if (fInfo.DetachedState == (int)WindowsState.MAXIMIZE)
 			{
 				DetachedInfo._attachedState = 2;
 			}

@@ -359,7 +359,7 @@ public partial class HRSFX032000:MDIForm,Penguin.Controls.Components.IPDateTimeP
             if (_isClosed) return;
 
             // Only the active workspace is drawn, and a minimized window is not drawn. An attached
-            // window reports minimized through AttachedState 1, and a free window uses
+            // window reports minimized through AttachedState MINIMIZE, and a free window uses
             // WindowState.
             if (Attached)
             {

@@ -1836,7 +1836,7 @@ namespace Penguin.AppCode.Data
         {
             if (_form != null && list != null)
             {
-                // Only open, docked windows in the normal attached state (0) are listed.
+                // Only open, docked windows in the normal attached state (NORMAL) are listed.
                 // Minimised, maximised and closed windows are left out.
                 if (_form.FormState == FormState.Open && _form.AttachedState == (int)Penguin.Controls.TabMDI.TAB_STATE.NORMAL && _form.IsAttached)
                 {
@@ -2558,7 +2558,7 @@ namespace Penguin.AppCode.Data
                                 {
                                     tmp0.ShowTopMost();
                                 }
-                                // For a minimised docked window (AttachedState 1), the minimise
+                                // For a minimised docked window (AttachedState MINIMIZE), the minimise
                                 // point is taken from the location CorrectForm has just set.
                                 if (tmp0.AttachedState == (int)Penguin.Controls.TabMDI.TAB_STATE.MINIMIZE)
                                 {
