@@ -987,17 +987,17 @@ namespace Penguin.Forms
                     if (mdidlg.BtnTriggerState && chkTriggerPrice.Checked)
                     {
                         result.LstOrderData[0].activatePrice = txtTempTriggerPrice.Text;
-                        if (result.LstOrderData[0].ExeCondition == 2)
+                        if (result.LstOrderData[0].ExeCondition == Common.ORDER_TYPE_LIMIT)
                         {
-                            result.LstOrderData[0].ExeCondition = 14;
+                            result.LstOrderData[0].ExeCondition = Common.ORDER_TYPE_TRIGGER_VALUE_LIMIT;
                         }
-                        else if (result.LstOrderData[0].ExeCondition == 3)
+                        else if (result.LstOrderData[0].ExeCondition == Common.ORDER_TYPE_STOP)
                         {
-                            result.LstOrderData[0].ExeCondition = 15;
+                            result.LstOrderData[0].ExeCondition = Common.ORDER_TYPE_TRIGGER_VALUE_STOP;
                         }
-                        else if (result.LstOrderData[0].ExeCondition == 9)
+                        else if (result.LstOrderData[0].ExeCondition == Common.ORDER_TYPE_TRAIL)
                         {
-                            result.LstOrderData[0].ExeCondition = 16;
+                            result.LstOrderData[0].ExeCondition = Common.ORDER_TYPE_LIMITAIL_TRAIL;
                         }
                     }
                     break;
@@ -1023,17 +1023,17 @@ namespace Penguin.Forms
                     if (mdidlg.BtnTriggerState && chkTriggerPrice.Checked)
                     {
                         result.LstOrderData[0].activatePrice = txtTempTriggerPrice.Text;
-                        if (result.LstOrderData[0].ExeCondition == 2)
+                        if (result.LstOrderData[0].ExeCondition == Common.ORDER_TYPE_LIMIT)
                         {
-                            result.LstOrderData[0].ExeCondition = 14;
+                            result.LstOrderData[0].ExeCondition = Common.ORDER_TYPE_TRIGGER_VALUE_LIMIT;
                         }
-                        else if (result.LstOrderData[0].ExeCondition == 3)
+                        else if (result.LstOrderData[0].ExeCondition == Common.ORDER_TYPE_STOP)
                         {
-                            result.LstOrderData[0].ExeCondition = 15;
+                            result.LstOrderData[0].ExeCondition = Common.ORDER_TYPE_TRIGGER_VALUE_STOP;
                         }
-                        else if (result.LstOrderData[0].ExeCondition == 9)
+                        else if (result.LstOrderData[0].ExeCondition == Common.ORDER_TYPE_TRAIL)
                         {
-                            result.LstOrderData[0].ExeCondition = 16;
+                            result.LstOrderData[0].ExeCondition = Common.ORDER_TYPE_LIMITAIL_TRAIL;
                         }
                     }
                     break;
@@ -1042,17 +1042,17 @@ namespace Penguin.Forms
                     if (mdidlg.BtnTriggerState && chkTriggerPrice.Checked)
                     {
                         result.LstOrderData[0].activatePrice = txtTempTriggerPrice.Text;
-                        if (result.LstOrderData[0].ExeCondition == 2)
+                        if (result.LstOrderData[0].ExeCondition == Common.ORDER_TYPE_LIMIT)
                         {
-                            result.LstOrderData[0].ExeCondition = 14;
+                            result.LstOrderData[0].ExeCondition = Common.ORDER_TYPE_TRIGGER_VALUE_LIMIT;
                         }
-                        else if (result.LstOrderData[0].ExeCondition == 3)
+                        else if (result.LstOrderData[0].ExeCondition == Common.ORDER_TYPE_STOP)
                         {
-                            result.LstOrderData[0].ExeCondition = 15;
+                            result.LstOrderData[0].ExeCondition = Common.ORDER_TYPE_TRIGGER_VALUE_STOP;
                         }
-                        else if (result.LstOrderData[0].ExeCondition == 9)
+                        else if (result.LstOrderData[0].ExeCondition == Common.ORDER_TYPE_TRAIL)
                         {
-                            result.LstOrderData[0].ExeCondition = 16;
+                            result.LstOrderData[0].ExeCondition = Common.ORDER_TYPE_LIMITAIL_TRAIL;
                         }
                     }
                     break;
@@ -2096,17 +2096,17 @@ namespace Penguin.Forms
                     if (mdidlg.BtnTriggerState && chkTriggerPrice.Checked)
                     {
                         lstOrderData[0].activatePrice = txtTempTriggerPrice.Text;
-                        if (lstOrderData[0].ExeCondition == 2)
+                        if (lstOrderData[0].ExeCondition == Common.ORDER_TYPE_LIMIT)
                         {
-                            lstOrderData[0].ExeCondition = 14;
+                            lstOrderData[0].ExeCondition = Common.ORDER_TYPE_TRIGGER_VALUE_LIMIT;
                         }
-                        else if (lstOrderData[0].ExeCondition == 3)
+                        else if (lstOrderData[0].ExeCondition == Common.ORDER_TYPE_STOP)
                         {
-                            lstOrderData[0].ExeCondition = 15;
+                            lstOrderData[0].ExeCondition = Common.ORDER_TYPE_TRIGGER_VALUE_STOP;
                         }
-                        else if (lstOrderData[0].ExeCondition == 9)
+                        else if (lstOrderData[0].ExeCondition == Common.ORDER_TYPE_TRAIL)
                         {
-                            lstOrderData[0].ExeCondition = 16;
+                            lstOrderData[0].ExeCondition = Common.ORDER_TYPE_LIMITAIL_TRAIL;
                         }
                     }
                     break;
@@ -2140,17 +2140,17 @@ namespace Penguin.Forms
                     if (mdidlg.BtnTriggerState && chkTriggerPrice.Checked)
                     {
                         lstOrderData[0].activatePrice = txtTempTriggerPrice.Text;
-                        if (lstOrderData[0].ExeCondition == 2)
+                        if (lstOrderData[0].ExeCondition == Common.ORDER_TYPE_LIMIT)
                         {
-                            lstOrderData[0].ExeCondition = 14;
+                            lstOrderData[0].ExeCondition = Common.ORDER_TYPE_TRIGGER_VALUE_LIMIT;
                         }
-                        else if (lstOrderData[0].ExeCondition == 3)
+                        else if (lstOrderData[0].ExeCondition == Common.ORDER_TYPE_STOP)
                         {
-                            lstOrderData[0].ExeCondition = 15;
+                            lstOrderData[0].ExeCondition = Common.ORDER_TYPE_TRIGGER_VALUE_STOP;
                         }
-                        else if (lstOrderData[0].ExeCondition == 9)
+                        else if (lstOrderData[0].ExeCondition == Common.ORDER_TYPE_TRAIL)
                         {
-                            lstOrderData[0].ExeCondition = 16;
+                            lstOrderData[0].ExeCondition = Common.ORDER_TYPE_LIMITAIL_TRAIL;
                         }
                     }
                     break;
@@ -2159,17 +2159,17 @@ namespace Penguin.Forms
                     if (mdidlg.BtnTriggerState && chkTriggerPrice.Checked)
                     {
                         lstOrderData[0].activatePrice = txtTempTriggerPrice.Text;
-                        if (lstOrderData[0].ExeCondition == 2)
+                        if (lstOrderData[0].ExeCondition == Common.ORDER_TYPE_LIMIT)
                         {
-                            lstOrderData[0].ExeCondition = 14;
+                            lstOrderData[0].ExeCondition = Common.ORDER_TYPE_TRIGGER_VALUE_LIMIT;
                         }
-                        else if (lstOrderData[0].ExeCondition == 3)
+                        else if (lstOrderData[0].ExeCondition == Common.ORDER_TYPE_STOP)
                         {
-                            lstOrderData[0].ExeCondition = 15;
+                            lstOrderData[0].ExeCondition = Common.ORDER_TYPE_TRIGGER_VALUE_STOP;
                         }
-                        else if (lstOrderData[0].ExeCondition == 9)
+                        else if (lstOrderData[0].ExeCondition == Common.ORDER_TYPE_TRAIL)
                         {
-                            lstOrderData[0].ExeCondition = 16;
+                            lstOrderData[0].ExeCondition = Common.ORDER_TYPE_LIMITAIL_TRAIL;
                         }
                     }
                     break;
