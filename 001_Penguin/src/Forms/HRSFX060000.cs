@@ -981,9 +981,9 @@ namespace Penguin.Forms
                 case Common.HRSFX060000_NORMAL:
                     result.LstOrderData = normalUserCtrl.GetOrderData();
                     // When the title-bar trigger button is on and the trigger box is checked, the
-                    // trigger price goes on the first leg. Its ExeCondition 2, 3 or 9 becomes 14,
-                    // 15 or 16. This must stay the same as the remapping in GetListOrderData, so
-                    // the dialog shows what will actually be sent.
+                    // trigger price goes on the first leg. Its limit, stop or trail condition
+                    // becomes the trigger one. This must stay the same as the remapping in
+                    // GetListOrderData, so the dialog shows what will actually be sent.
                     if (mdidlg.BtnTriggerState && chkTriggerPrice.Checked)
                     {
                         result.LstOrderData[0].activatePrice = txtTempTriggerPrice.Text;
@@ -2090,8 +2090,8 @@ namespace Penguin.Forms
             {
                 case Penguin.AppCode.Common.HRSFX060000_NORMAL:
                     lstOrderData = normalUserCtrl.GetOrderData();
-                    // The same trigger remapping as in GetOrderDataForConfirm: 2 becomes 14, 3
-                    // becomes 15 and 9 becomes 16, and only on the first leg. Any other
+                    // The same trigger remapping as in GetOrderDataForConfirm: limit, stop and
+                    // trail become their trigger conditions, and only on the first leg. Any other
                     // ExeCondition keeps its value but still carries activatePrice.
                     if (mdidlg.BtnTriggerState && chkTriggerPrice.Checked)
                     {
@@ -4099,7 +4099,7 @@ namespace Penguin.Forms
                     }
                     if (ctrlCommon != null
                         && (ctrlCommon.ExeConditionValue == Common.HRSFX060000_EXE_CONDITION_IMMEDIATELY
-                        || ctrlCommon.ExeConditionValue == 17))
+                        || ctrlCommon.ExeConditionValue == Common.HRSFX060000_EXE_CONDITION_PRICE_DELIVERED))
                     {
                         this.pnlTriggerPrice.Visible = false;
                     }
