@@ -328,24 +328,24 @@ namespace Penguin.Forms {
             gbInfo.Text = _rm.GetString(ResourceManagement.fetchResourceId(ResourceManagement.MESSAGE_TYPE_ST, ResourceManagement.FORM_ID_26000, ResourceManagement.RESOURCE_TYPE_TEXT, "0030"), _culInfo);
             // The table column names must match the DataPropertyName values bound below.
             m_dtData = InitTable();
-            gridViewDetail.dataGridview.Columns[0].HeaderText = _rm.GetString(ResourceManagement.fetchResourceId(ResourceManagement.MESSAGE_TYPE_ST, ResourceManagement.FORM_ID_26000, ResourceManagement.RESOURCE_TYPE_TEXT, "0017"), _culInfo);
-            gridViewDetail.dataGridview.Columns[0].DataPropertyName = "date";
-            gridViewDetail.dataGridview.Columns[0].Width = 130;
-            gridViewDetail.dataGridview.Columns[0].CellTemplate.Style.ForeColor = commonTextColor;
-            gridViewDetail.dataGridview.Columns[1].HeaderText = _rm.GetString(ResourceManagement.fetchResourceId(ResourceManagement.MESSAGE_TYPE_ST, ResourceManagement.FORM_ID_26000, ResourceManagement.RESOURCE_TYPE_TEXT, "0018"), _culInfo);
-            gridViewDetail.dataGridview.Columns[1].DataPropertyName = "vendor";
-            gridViewDetail.dataGridview.Columns[1].CellTemplate.Style.ForeColor = commonTextColor;
-            gridViewDetail.dataGridview.Columns[2].HeaderText = _rm.GetString(ResourceManagement.fetchResourceId(ResourceManagement.MESSAGE_TYPE_ST, ResourceManagement.FORM_ID_26000, ResourceManagement.RESOURCE_TYPE_TEXT, "0019"), _culInfo);
-            gridViewDetail.dataGridview.Columns[2].DataPropertyName = "subject";
+            gridViewDetail.dataGridview.Columns[(int)ColumnIndex.Date].HeaderText = _rm.GetString(ResourceManagement.fetchResourceId(ResourceManagement.MESSAGE_TYPE_ST, ResourceManagement.FORM_ID_26000, ResourceManagement.RESOURCE_TYPE_TEXT, "0017"), _culInfo);
+            gridViewDetail.dataGridview.Columns[(int)ColumnIndex.Date].DataPropertyName = "date";
+            gridViewDetail.dataGridview.Columns[(int)ColumnIndex.Date].Width = 130;
+            gridViewDetail.dataGridview.Columns[(int)ColumnIndex.Date].CellTemplate.Style.ForeColor = commonTextColor;
+            gridViewDetail.dataGridview.Columns[(int)ColumnIndex.Vendor].HeaderText = _rm.GetString(ResourceManagement.fetchResourceId(ResourceManagement.MESSAGE_TYPE_ST, ResourceManagement.FORM_ID_26000, ResourceManagement.RESOURCE_TYPE_TEXT, "0018"), _culInfo);
+            gridViewDetail.dataGridview.Columns[(int)ColumnIndex.Vendor].DataPropertyName = "vendor";
+            gridViewDetail.dataGridview.Columns[(int)ColumnIndex.Vendor].CellTemplate.Style.ForeColor = commonTextColor;
+            gridViewDetail.dataGridview.Columns[(int)ColumnIndex.Subject].HeaderText = _rm.GetString(ResourceManagement.fetchResourceId(ResourceManagement.MESSAGE_TYPE_ST, ResourceManagement.FORM_ID_26000, ResourceManagement.RESOURCE_TYPE_TEXT, "0019"), _culInfo);
+            gridViewDetail.dataGridview.Columns[(int)ColumnIndex.Subject].DataPropertyName = "subject";
             // The subject column takes the remaining width, for example 570 - 130 - column 1
             // width.
-            gridViewDetail.dataGridview.Columns[2].Width = gridViewDetail.dataGridview.Width - gridViewDetail.dataGridview.Columns[0].Width - gridViewDetail.dataGridview.Columns[1].Width;
-            gridViewDetail.dataGridview.Columns[2].CellTemplate.Style.ForeColor = commonTextColor;
+            gridViewDetail.dataGridview.Columns[(int)ColumnIndex.Subject].Width = gridViewDetail.dataGridview.Width - gridViewDetail.dataGridview.Columns[(int)ColumnIndex.Date].Width - gridViewDetail.dataGridview.Columns[(int)ColumnIndex.Vendor].Width;
+            gridViewDetail.dataGridview.Columns[(int)ColumnIndex.Subject].CellTemplate.Style.ForeColor = commonTextColor;
             if (ProgramVariant.Current == 2) {
-                gridViewDetail.dataGridview.Columns[0].CellTemplate.Style.SelectionForeColor = gridViewDetail.dataGridview.Columns[1].CellTemplate.Style.SelectionForeColor = gridViewDetail.dataGridview.Columns[2].CellTemplate.Style.SelectionForeColor = ThemeStore.GetInstance().SelectedTextColor;
+                gridViewDetail.dataGridview.Columns[(int)ColumnIndex.Date].CellTemplate.Style.SelectionForeColor = gridViewDetail.dataGridview.Columns[(int)ColumnIndex.Vendor].CellTemplate.Style.SelectionForeColor = gridViewDetail.dataGridview.Columns[(int)ColumnIndex.Subject].CellTemplate.Style.SelectionForeColor = ThemeStore.GetInstance().SelectedTextColor;
             }
             else {
-                gridViewDetail.dataGridview.Columns[0].CellTemplate.Style.SelectionForeColor = gridViewDetail.dataGridview.Columns[1].CellTemplate.Style.SelectionForeColor = gridViewDetail.dataGridview.Columns[2].CellTemplate.Style.SelectionForeColor = commonTextColor;
+                gridViewDetail.dataGridview.Columns[(int)ColumnIndex.Date].CellTemplate.Style.SelectionForeColor = gridViewDetail.dataGridview.Columns[(int)ColumnIndex.Vendor].CellTemplate.Style.SelectionForeColor = gridViewDetail.dataGridview.Columns[(int)ColumnIndex.Subject].CellTemplate.Style.SelectionForeColor = commonTextColor;
             }
             // This hidden column carries newsId for KeepSelectedRow.
             gridViewDetail.dataGridview.Columns[3].DataPropertyName = "newsId";
@@ -354,9 +354,9 @@ namespace Penguin.Forms {
             // Sorting is disabled because the grid row index is used directly as an index into
             // newsList.HeadLineDtos by the click and arrow-key handlers. Reordering rows would
             // show the wrong article.
-            gridViewDetail.dataGridview.Columns[0].SortMode = DataGridViewColumnSortMode.NotSortable;
-            gridViewDetail.dataGridview.Columns[1].SortMode = DataGridViewColumnSortMode.NotSortable;
-            gridViewDetail.dataGridview.Columns[2].SortMode = DataGridViewColumnSortMode.NotSortable;
+            gridViewDetail.dataGridview.Columns[(int)ColumnIndex.Date].SortMode = DataGridViewColumnSortMode.NotSortable;
+            gridViewDetail.dataGridview.Columns[(int)ColumnIndex.Vendor].SortMode = DataGridViewColumnSortMode.NotSortable;
+            gridViewDetail.dataGridview.Columns[(int)ColumnIndex.Subject].SortMode = DataGridViewColumnSortMode.NotSortable;
 
             // The server date is used when available, otherwise the initial value stays.
             string serverDateStr = Login.LoginInstance().ServerDatetime;
@@ -1051,9 +1051,9 @@ namespace Penguin.Forms {
         /// </summary>
         public void LoadXMLSetting(NewsListSetting settingData) {
 
-            gridViewDetail.dataGridview.Columns[0].Width = settingData.DateColumnWidth;
-            gridViewDetail.dataGridview.Columns[1].Width = settingData.DeliveryColumnWidth;
-            gridViewDetail.dataGridview.Columns[2].Width = settingData.SubjectColumnWidth;
+            gridViewDetail.dataGridview.Columns[(int)ColumnIndex.Date].Width = settingData.DateColumnWidth;
+            gridViewDetail.dataGridview.Columns[(int)ColumnIndex.Vendor].Width = settingData.DeliveryColumnWidth;
+            gridViewDetail.dataGridview.Columns[(int)ColumnIndex.Subject].Width = settingData.SubjectColumnWidth;
             mSplitterDistance = settingData.SplitterDistance;
 
             if (settingData.SelectedDate != null) {
@@ -1113,9 +1113,9 @@ namespace Penguin.Forms {
                 PenguinApplicationSetting.Instance().NewsListSettings.Add(settingData);
                 settingData.WorkSpaceIndex = Workspace.Workspaces.IndexOf(Workspace);
             }
-            settingData.DateColumnWidth = gridViewDetail.dataGridview.Columns[0].Width;
-            settingData.DeliveryColumnWidth = gridViewDetail.dataGridview.Columns[1].Width;
-            settingData.SubjectColumnWidth = gridViewDetail.dataGridview.Columns[2].Width;
+            settingData.DateColumnWidth = gridViewDetail.dataGridview.Columns[(int)ColumnIndex.Date].Width;
+            settingData.DeliveryColumnWidth = gridViewDetail.dataGridview.Columns[(int)ColumnIndex.Vendor].Width;
+            settingData.SubjectColumnWidth = gridViewDetail.dataGridview.Columns[(int)ColumnIndex.Subject].Width;
 
             // This uses the same MinimumSize adjustment as the load handler. A stored distance of
             // -1 means the live SplitterDistance is saved instead.
@@ -1146,9 +1146,9 @@ namespace Penguin.Forms {
                 PenguinApplicationSetting.Instance().NewsListSettings.Add(settingData);
                 settingData.WorkSpaceIndex = Workspace.Workspaces.IndexOf(Workspace);
             }
-            settingData.DateColumnWidth = gridViewDetail.dataGridview.Columns[0].Width;
-            settingData.DeliveryColumnWidth = gridViewDetail.dataGridview.Columns[1].Width;
-            settingData.SubjectColumnWidth = gridViewDetail.dataGridview.Columns[2].Width;
+            settingData.DateColumnWidth = gridViewDetail.dataGridview.Columns[(int)ColumnIndex.Date].Width;
+            settingData.DeliveryColumnWidth = gridViewDetail.dataGridview.Columns[(int)ColumnIndex.Vendor].Width;
+            settingData.SubjectColumnWidth = gridViewDetail.dataGridview.Columns[(int)ColumnIndex.Subject].Width;
 
             if (this.splitContainer1.Size.Height <= 58) {
                 this.splitContainer1.MinimumSize = new Size(150, SystemInformation.VirtualScreen.Height);

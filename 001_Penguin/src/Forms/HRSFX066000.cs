@@ -346,9 +346,9 @@ namespace Penguin.Forms
 			});
 
 			// 決済数量 - イベント追加
-            ((CusDataGridViewNumericUpDownColumn)gvPosition.DataGridView.Columns[4]).TextChangeProcessMethod = new EventHandler(OnTextCloseLotChanged);
+            ((CusDataGridViewNumericUpDownColumn)gvPosition.DataGridView.Columns[(int)selectedColumn.column_id_CloseLot]).TextChangeProcessMethod = new EventHandler(OnTextCloseLotChanged);
 
-            gvPosition.DataGridView.Columns[1].DefaultCellStyle.ForeColor = this.currencyPairsTextColor;
+            gvPosition.DataGridView.Columns[(int)selectedColumn.column_id_CurrencyPairs].DefaultCellStyle.ForeColor = this.currencyPairsTextColor;
 
             // 決済注文一覧列幅 
             gvPosition.DataGridView.Columns[(int)selectedColumn.column_id_PositionID].Width = (int)ColumnWidth.cw_PositionID;

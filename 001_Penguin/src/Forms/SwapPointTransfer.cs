@@ -476,7 +476,7 @@ namespace Penguin.Forms
                 for (int j = 0; j < gvPosition.DataGridView.Rows.Count; j++)
                 {
                     // Column 1 holds the position ID. Rows are matched by its string form.
-                    if (lstDelete[i].PositionId.Equals(gvPosition.DataGridView.Rows[j].Cells[1].Value.ToString()))
+                    if (lstDelete[i].PositionId.Equals(gvPosition.DataGridView.Rows[j].Cells[(int)ColumnIndex.PositionID].Value.ToString()))
                     {
                         // Removing the grid row also removes the bound table row. The break stops
                         // the search after the first match, so each pushed ID removes at most one
@@ -527,7 +527,7 @@ namespace Penguin.Forms
                             // Index 6 is the transfer-amount column. The grid row is found by the
                             // position ID in column 1, since the view may be sorted.
                             int k = 0;
-                            while (!gvPosition.DataGridView.Rows[k].Cells[1].Value.ToString().Equals(lstUpdate[i].PositionId))
+                            while (!gvPosition.DataGridView.Rows[k].Cells[(int)ColumnIndex.PositionID].Value.ToString().Equals(lstUpdate[i].PositionId))
                             {
                                 k++;
                             }
@@ -677,23 +677,23 @@ namespace Penguin.Forms
             gvPosition.DataGridView.Columns.Insert(0, column);
 
             //POSITION ID
-            gvPosition.DataGridView.Columns[1].HeaderText = rm.GetString(MessageIds.ID_POSITIONID, _culInfo);
-            gvPosition.DataGridView.Columns[1].SortMode = DataGridViewColumnSortMode.Programmatic;
-            gvPosition.DataGridView.Columns[1].ReadOnly = true;
-            gvPosition.DataGridView.Columns[1].Width = ColumnWidth[(int)ColumnIndex.PositionID];
-            gvPosition.DataGridView.Columns[1].DefaultCellStyle = style;
-            gvPosition.DataGridView.Columns[1].Name = COL_POSID;
-            gvPosition.DataGridView.Columns[1].DataPropertyName = COL_POSID;
+            gvPosition.DataGridView.Columns[(int)ColumnIndex.PositionID].HeaderText = rm.GetString(MessageIds.ID_POSITIONID, _culInfo);
+            gvPosition.DataGridView.Columns[(int)ColumnIndex.PositionID].SortMode = DataGridViewColumnSortMode.Programmatic;
+            gvPosition.DataGridView.Columns[(int)ColumnIndex.PositionID].ReadOnly = true;
+            gvPosition.DataGridView.Columns[(int)ColumnIndex.PositionID].Width = ColumnWidth[(int)ColumnIndex.PositionID];
+            gvPosition.DataGridView.Columns[(int)ColumnIndex.PositionID].DefaultCellStyle = style;
+            gvPosition.DataGridView.Columns[(int)ColumnIndex.PositionID].Name = COL_POSID;
+            gvPosition.DataGridView.Columns[(int)ColumnIndex.PositionID].DataPropertyName = COL_POSID;
 
 
             //column Name => Symbol Code
-            gvPosition.DataGridView.Columns[2].HeaderText = rm.GetString(MessageIds.ID_CURRENCYPAIR, _culInfo);
-			gvPosition.DataGridView.Columns[2].SortMode = DataGridViewColumnSortMode.Programmatic;
-			gvPosition.DataGridView.Columns[2].ReadOnly = true;
-            gvPosition.DataGridView.Columns[2].Width = ColumnWidth[(int)ColumnIndex.CurrencyPair];
-            gvPosition.DataGridView.Columns[2].DataPropertyName = COL_CUR_TEXT;
-            gvPosition.DataGridView.Columns[2].Name = COL_CUR_TEXT;
-            gvPosition.DataGridView.Columns[2].CellTemplate.Style = currencyCodeStyle;
+            gvPosition.DataGridView.Columns[(int)ColumnIndex.CurrencyPair].HeaderText = rm.GetString(MessageIds.ID_CURRENCYPAIR, _culInfo);
+			gvPosition.DataGridView.Columns[(int)ColumnIndex.CurrencyPair].SortMode = DataGridViewColumnSortMode.Programmatic;
+			gvPosition.DataGridView.Columns[(int)ColumnIndex.CurrencyPair].ReadOnly = true;
+            gvPosition.DataGridView.Columns[(int)ColumnIndex.CurrencyPair].Width = ColumnWidth[(int)ColumnIndex.CurrencyPair];
+            gvPosition.DataGridView.Columns[(int)ColumnIndex.CurrencyPair].DataPropertyName = COL_CUR_TEXT;
+            gvPosition.DataGridView.Columns[(int)ColumnIndex.CurrencyPair].Name = COL_CUR_TEXT;
+            gvPosition.DataGridView.Columns[(int)ColumnIndex.CurrencyPair].CellTemplate.Style = currencyCodeStyle;
 
             /*Image sell buy*/
             DataGridViewImageColumn imageColumn = new DataGridViewImageColumn();
@@ -707,22 +707,22 @@ namespace Penguin.Forms
             gvPosition.DataGridView.Columns.Insert(3, imageColumn);
 
             // initialize remain lot of position
-            gvPosition.DataGridView.Columns[4].HeaderText = rm.GetString(MessageIds.ID_NEWORDER_LOT, _culInfo);
-            gvPosition.DataGridView.Columns[4].SortMode = DataGridViewColumnSortMode.Programmatic;
-            gvPosition.DataGridView.Columns[4].Width = ColumnWidth[(int)ColumnIndex.RemainLot];
-            gvPosition.DataGridView.Columns[4].ReadOnly = true;
-            gvPosition.DataGridView.Columns[4].Name = COL_REMAIN_LOT;
-            gvPosition.DataGridView.Columns[4].DataPropertyName = COL_REMAIN_LOT;
-            gvPosition.DataGridView.Columns[4].DefaultCellStyle = numericCellStyle;
+            gvPosition.DataGridView.Columns[(int)ColumnIndex.RemainLot].HeaderText = rm.GetString(MessageIds.ID_NEWORDER_LOT, _culInfo);
+            gvPosition.DataGridView.Columns[(int)ColumnIndex.RemainLot].SortMode = DataGridViewColumnSortMode.Programmatic;
+            gvPosition.DataGridView.Columns[(int)ColumnIndex.RemainLot].Width = ColumnWidth[(int)ColumnIndex.RemainLot];
+            gvPosition.DataGridView.Columns[(int)ColumnIndex.RemainLot].ReadOnly = true;
+            gvPosition.DataGridView.Columns[(int)ColumnIndex.RemainLot].Name = COL_REMAIN_LOT;
+            gvPosition.DataGridView.Columns[(int)ColumnIndex.RemainLot].DataPropertyName = COL_REMAIN_LOT;
+            gvPosition.DataGridView.Columns[(int)ColumnIndex.RemainLot].DefaultCellStyle = numericCellStyle;
 
 
-            gvPosition.DataGridView.Columns[5].HeaderText = rm.GetString(MessageIds.ID_POSITION_CLOSEPROFITLOSS, _culInfo);
-            gvPosition.DataGridView.Columns[5].Width = ColumnWidth[(int)ColumnIndex.OpenSwapProfitLoss];
-            gvPosition.DataGridView.Columns[5].SortMode = DataGridViewColumnSortMode.Programmatic;
-            gvPosition.DataGridView.Columns[5].ReadOnly = true;
-            gvPosition.DataGridView.Columns[5].DataPropertyName = COL_UNREALIZEDSWAP_FORMAT;
-            gvPosition.DataGridView.Columns[5].Name = COL_UNREALIZEDSWAP_FORMAT;
-            gvPosition.DataGridView.Columns[5].DefaultCellStyle = numericCellStyle;
+            gvPosition.DataGridView.Columns[(int)ColumnIndex.OpenSwapProfitLoss].HeaderText = rm.GetString(MessageIds.ID_POSITION_CLOSEPROFITLOSS, _culInfo);
+            gvPosition.DataGridView.Columns[(int)ColumnIndex.OpenSwapProfitLoss].Width = ColumnWidth[(int)ColumnIndex.OpenSwapProfitLoss];
+            gvPosition.DataGridView.Columns[(int)ColumnIndex.OpenSwapProfitLoss].SortMode = DataGridViewColumnSortMode.Programmatic;
+            gvPosition.DataGridView.Columns[(int)ColumnIndex.OpenSwapProfitLoss].ReadOnly = true;
+            gvPosition.DataGridView.Columns[(int)ColumnIndex.OpenSwapProfitLoss].DataPropertyName = COL_UNREALIZEDSWAP_FORMAT;
+            gvPosition.DataGridView.Columns[(int)ColumnIndex.OpenSwapProfitLoss].Name = COL_UNREALIZEDSWAP_FORMAT;
+            gvPosition.DataGridView.Columns[(int)ColumnIndex.OpenSwapProfitLoss].DefaultCellStyle = numericCellStyle;
 
 
 
@@ -749,13 +749,13 @@ namespace Penguin.Forms
             gvPosition.DataGridView.Columns.Insert(6, updColumn);
 
             // dealing date time
-            gvPosition.DataGridView.Columns[7].HeaderText = rm.GetString(MessageIds.ID_POSITION_SENDDATE, _culInfo);
-            gvPosition.DataGridView.Columns[7].SortMode = DataGridViewColumnSortMode.Programmatic;
-            gvPosition.DataGridView.Columns[7].Name = COL_DEALTDATE;
-            gvPosition.DataGridView.Columns[7].Width = ColumnWidth[(int)ColumnIndex.DealtDateTime];
-            gvPosition.DataGridView.Columns[7].ReadOnly = true;
-            gvPosition.DataGridView.Columns[7].DataPropertyName = COL_DEALTDATE;
-            gvPosition.DataGridView.Columns[7].DefaultCellStyle = style;
+            gvPosition.DataGridView.Columns[(int)ColumnIndex.DealtDateTime].HeaderText = rm.GetString(MessageIds.ID_POSITION_SENDDATE, _culInfo);
+            gvPosition.DataGridView.Columns[(int)ColumnIndex.DealtDateTime].SortMode = DataGridViewColumnSortMode.Programmatic;
+            gvPosition.DataGridView.Columns[(int)ColumnIndex.DealtDateTime].Name = COL_DEALTDATE;
+            gvPosition.DataGridView.Columns[(int)ColumnIndex.DealtDateTime].Width = ColumnWidth[(int)ColumnIndex.DealtDateTime];
+            gvPosition.DataGridView.Columns[(int)ColumnIndex.DealtDateTime].ReadOnly = true;
+            gvPosition.DataGridView.Columns[(int)ColumnIndex.DealtDateTime].DataPropertyName = COL_DEALTDATE;
+            gvPosition.DataGridView.Columns[(int)ColumnIndex.DealtDateTime].DefaultCellStyle = style;
 
             // hidden currency pair code
             gvPosition.DataGridView.Columns[8].HeaderText = "";
@@ -921,7 +921,7 @@ namespace Penguin.Forms
                 CusDataGridViewNumericUpDownCell updCell = (CusDataGridViewNumericUpDownCell)gvPosition.DataGridView.Rows[i].Cells[COL_UNREALIZEDSWAP_VALUE];
                 // A position ID that is not in inputValue throws KeyNotFoundException here. Every
                 // displayed row must have been added in InitData.
-                decimal newValue = inputValue[gvPosition.DataGridView.Rows[i].Cells[1].Value.ToString()];
+                decimal newValue = inputValue[gvPosition.DataGridView.Rows[i].Cells[(int)ColumnIndex.PositionID].Value.ToString()];
                 if (newValue > Decimal.Zero)
                 {
                     updCell.SetMinimum(i, 0);
@@ -1703,7 +1703,7 @@ namespace Penguin.Forms
                 UpdateCurrentTransferAmount();
             }
 
-            if (e.RowIndex >= 0 && e.ColumnIndex == 6)
+            if (e.RowIndex >= 0 && e.ColumnIndex == (int)ColumnIndex.TransferAmount)
             {
                 dgv.BeginEdit(false);
             }
@@ -1732,7 +1732,7 @@ namespace Penguin.Forms
             }
 
             // A single click on the amount column opens the editor straight away.
-            if (e.RowIndex >= 0 && e.ColumnIndex == 6)
+            if (e.RowIndex >= 0 && e.ColumnIndex == (int)ColumnIndex.TransferAmount)
             {
                 dgv.BeginEdit(false);
             }

@@ -220,10 +220,10 @@ namespace Penguin.Controls.ZALNETIX {
           CurencyPairs.Instance().Master[i].MarketCondition.DecimalEffectDigitBasisPips, out intDecInputDecPipNum);
 
         if (!String.IsNullOrEmpty(_limitPip))
-          tempGV.Rows[i].Cells[1].Value = _limitPip;
+          tempGV.Rows[i].Cells[(int)ColumnIndex.LimitPip].Value = _limitPip;
 
         if (!String.IsNullOrEmpty(_stopPip))
-          tempGV.Rows[i].Cells[2].Value = _stopPip;
+          tempGV.Rows[i].Cells[(int)ColumnIndex.StopPip].Value = _stopPip;
       }
     }
 
@@ -285,7 +285,7 @@ namespace Penguin.Controls.ZALNETIX {
     }
 
     private void GvCusCurrencyPair_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e) {
-      if (e.ColumnIndex == 0) {
+      if (e.ColumnIndex == (int)ColumnIndex.CurrencyPair) {
         // The style is found by matching the displayed symbol text. With no match, the cell falls
         // back to the pair text color from the constructor.
         var currencyPair = CurencyPairs.Instance().Master.Find(cur => cur.SymbolText == e.Value.ToString());
@@ -360,10 +360,10 @@ namespace Penguin.Controls.ZALNETIX {
         CURRENCYPAIR currencyPip = new CURRENCYPAIR();
         currencyPip.SymbolCode = sym[i].SymbolCode;
         currencyPip.SymbolText = sym[i].SymbolText;
-        currencyPip.LimitPip = temp.Rows[i].Cells[1].Value.ToString();
-        currencyPip.StopPip = temp.Rows[i].Cells[2].Value.ToString();
-        if(temp.Rows[i].Cells[3].Value != null) {
-          currencyPip.TrailPip = temp.Rows[i].Cells[3].Value.ToString();
+        currencyPip.LimitPip = temp.Rows[i].Cells[(int)ColumnIndex.LimitPip].Value.ToString();
+        currencyPip.StopPip = temp.Rows[i].Cells[(int)ColumnIndex.StopPip].Value.ToString();
+        if(temp.Rows[i].Cells[(int)ColumnIndex.TrailPip].Value != null) {
+          currencyPip.TrailPip = temp.Rows[i].Cells[(int)ColumnIndex.TrailPip].Value.ToString();
 
         } else {
           currencyPip.TrailPip = string.Empty;
@@ -507,7 +507,7 @@ namespace Penguin.Controls.ZALNETIX {
 
       // Focus moves to the first row's limit cell whether the reset was confirmed or cancelled.
       if(this.gvCusCurrencyPair.Rows.Count > 0 && this.gvCusCurrencyPair.Columns.Count > 0) {
-        this.gvCusCurrencyPair.CurrentCell = this.gvCusCurrencyPair.Rows[0].Cells[1];
+        this.gvCusCurrencyPair.CurrentCell = this.gvCusCurrencyPair.Rows[0].Cells[(int)ColumnIndex.LimitPip];
       }
 
     }
@@ -523,13 +523,13 @@ namespace Penguin.Controls.ZALNETIX {
       // With a single row nothing is compared, so that row's values are offered.
       for (int i = 0; i < tmpGrdCurrencyPair.Rows.Count - 1; i++) {
         for (int j = i + 1; j < tmpGrdCurrencyPair.Rows.Count; j++) {
-          if (!tmpGrdCurrencyPair.Rows[i].Cells[1].Value.ToString().
-                Equals(tmpGrdCurrencyPair.Rows[j].Cells[1].Value.ToString())) {
+          if (!tmpGrdCurrencyPair.Rows[i].Cells[(int)ColumnIndex.LimitPip].Value.ToString().
+                Equals(tmpGrdCurrencyPair.Rows[j].Cells[(int)ColumnIndex.LimitPip].Value.ToString())) {
             isChangeLimitPip = true;
           }
 
-          if (!tmpGrdCurrencyPair.Rows[i].Cells[2].Value.ToString().
-                Equals(tmpGrdCurrencyPair.Rows[j].Cells[2].Value.ToString())) {
+          if (!tmpGrdCurrencyPair.Rows[i].Cells[(int)ColumnIndex.StopPip].Value.ToString().
+                Equals(tmpGrdCurrencyPair.Rows[j].Cells[(int)ColumnIndex.StopPip].Value.ToString())) {
             vIsChangeStopPip = true;
           }
         }
@@ -541,11 +541,11 @@ namespace Penguin.Controls.ZALNETIX {
       // A value is passed to the dialog only when every row holds the same text. Otherwise an
       // empty string is passed.
       if (!isChangeLimitPip) {
-        limitPip = tmpGrdCurrencyPair.Rows[0].Cells[1].Value.ToString();
+        limitPip = tmpGrdCurrencyPair.Rows[0].Cells[(int)ColumnIndex.LimitPip].Value.ToString();
       }
 
       if (!vIsChangeStopPip) {
-        stopPip = tmpGrdCurrencyPair.Rows[0].Cells[2].Value.ToString();
+        stopPip = tmpGrdCurrencyPair.Rows[0].Cells[(int)ColumnIndex.StopPip].Value.ToString();
       }
 
       PackageChange_OrderMethodRate objChangePackage = new PackageChange_OrderMethodRate(limitPip, stopPip);
