@@ -56,7 +56,7 @@ namespace Penguin.Forms
         #region Private Members
 
         private int numberOfService = -1;
-        private int kind = 0;
+        private int kind = (int)KindOfError.None;
         private string getMasterText;
         private string strcomplete;
         private const string FORMTITLE = "FormTitle";
@@ -151,7 +151,7 @@ namespace Penguin.Forms
             this.label2.Text = @"0%" + strcomplete;
 
             this.progressBar1.Visible = true;
-            kind = 0;
+            kind = (int)KindOfError.None;
             Program.runningForm = Program.MainForm.None;
 
             this.label3.Visible = false;
@@ -239,7 +239,7 @@ namespace Penguin.Forms
             this.label2.Text = @"0%" + strcomplete;
 
             this.progressBar1.Visible = true;
-            kind = 0;
+            kind = (int)KindOfError.None;
             Program.runningForm = Program.MainForm.None;
 
             this.label3.Visible = false;
@@ -361,7 +361,7 @@ namespace Penguin.Forms
             this.label2.Text = HRSFX001001_Resource.ZERO + strcomplete;
 
             this.progressBar1.Visible = true;
-            kind = 0;
+            kind = (int)KindOfError.None;
             Program.runningForm = Program.MainForm.None;
 
             this.label3.Visible = false;
@@ -504,7 +504,7 @@ namespace Penguin.Forms
             System.Threading.Thread.CurrentThread.CurrentUICulture = new CultureInfo(HRSFX001001_Resource.CurrentCulture);
 
             numberOfService = -1;
-            kind = 0;
+            kind = (int)KindOfError.None;
 
             masterData[0] = rm.GetString(LOADING, _culInfo);
 

@@ -527,7 +527,7 @@ namespace Penguin.Forms
             var resultRequest = httpUtil.WebMethod(json, strUrl);
 
             //Parse json
-            if (resultRequest.sCode == "200")
+            if (resultRequest.sCode == ServerCommunicationStatus.SERVER_NORMAL)
             {
                 chartlog.ParseJson(resultRequest.sRespJson);
                 #region Update data .ief order price coincides with high or low price
@@ -583,8 +583,8 @@ namespace Penguin.Forms
                 }
                 #endregion
             }
-            // The HTTP status is copied back even when it is not "200". Callers compare it against
-            // SERVER_NORMAL.
+            // The result code is copied back even when it is not SERVER_NORMAL, which callers
+            // compare it against.
             result.sCode = resultRequest.sCode;
             result.sMessage = resultRequest.sMessage;
             result.sStatus = resultRequest.sStatus;
@@ -614,7 +614,7 @@ namespace Penguin.Forms
             json = connectData.ToJson();
             //Connect to server
             var rs = httpUtil.WebMethod(json, strurlConnect);
-            if (rs.sCode == "200")
+            if (rs.sCode == ServerCommunicationStatus.SERVER_NORMAL)
             {
                 connectData.ParseJson(rs.sRespJson);
             }
@@ -645,7 +645,7 @@ namespace Penguin.Forms
 
             //Login server
             rs = httpUtil.WebMethod(json, strurlLogin);
-            if (rs.sCode != "200")
+            if (rs.sCode != ServerCommunicationStatus.SERVER_NORMAL)
             {
                 result.sCode = rs.sCode;
                 result.sMessage = rs.sMessage;
@@ -668,7 +668,7 @@ namespace Penguin.Forms
             json = filtering.ToJson();
             //send request
             rs = httpUtil.WebMethod(json, strurlFiltering);
-            if (rs.sCode != "200")
+            if (rs.sCode != ServerCommunicationStatus.SERVER_NORMAL)
             {
                 result.sCode = rs.sCode;
                 result.sMessage = rs.sMessage;
@@ -677,7 +677,7 @@ namespace Penguin.Forms
             }
             else
             {
-                result.sCode = "200";
+                result.sCode = ServerCommunicationStatus.SERVER_NORMAL;
                 return result;
             }
 

@@ -67,7 +67,7 @@ namespace Penguin.Forms
         /// <summary>
         /// 0 simple, 1 lot, 2 label, 3 label with lot (the DISPLAY_MODE_* constants).
         /// </summary>
-        private int _displayMode = 1; // Display mode other
+        private int _displayMode = DISPLAY_MODE_LOT; // Display mode other
         /// <summary>
         /// The mode before the last change, passed to the tiles so they can switch from it.
         /// </summary>
@@ -155,10 +155,10 @@ namespace Penguin.Forms
         private Color _colorBackground;
 
         /// <summary>
-        /// Start at the lot-mode minimums to match the initial _displayMode of 1.
+        /// Start at the lot-mode minimums to match the initial _displayMode, DISPLAY_MODE_LOT.
         /// </summary>
-        private int _minW = 197;
-        private int _minH = 91;
+        private int _minW = HAVE_LOT_MIN_WIDTH;
+        private int _minH = HAVE_LOT_MIN_HEIGHT;
         private string _haveCross;
         private string _noCross;
         private string _dealtMessage;
@@ -1608,8 +1608,8 @@ namespace Penguin.Forms
 
         private void UpdateMenuStatus()
         {
-            itemDisplayMenu_BackgroundColorAnimation.Checked = _dispalyMethod == 0;
-            itemDisplayMenu_IconDisplay.Checked = _dispalyMethod != 0;
+            itemDisplayMenu_BackgroundColorAnimation.Checked = _dispalyMethod == DISPLAY_METHOD_BG;
+            itemDisplayMenu_IconDisplay.Checked = _dispalyMethod != DISPLAY_METHOD_BG;
 
             // The order items follow the shared OrderMethodRateSetting, not _orderMethod, so a
             // loaded panel shows the same order method as every other panel. Items are only

@@ -64,10 +64,10 @@ namespace Penguin.Forms
                 lblTransferRequestValue.Text = Double.Parse(m_TransferAmount).ToString("#,##0", CultureInfo.InvariantCulture);
 
                 // 登録金融機関
-                if (CommonState.g_APCVersion != 3)
+                if (CommonState.g_APCVersion != App.SECURITIES_VERSION)
                 {
-                    // Version 3 keeps the resource text set in setupControlsEN, so registFinancial
-                    // is ignored there.
+                    // The securities version keeps the resource text set in setupControlsEN, so
+                    // registFinancial is ignored there.
                     lblRegisteredFinanceValue.Text = m_RegistFinancial;
                 }
             }
@@ -310,9 +310,8 @@ namespace Penguin.Forms
             lblTransferAmount.Text = m_ResourceManager.GetString("CMN_TRANSFER_AMOUNT", _culInfo);
             lblEffectiveRate.Text = m_ResourceManager.GetString("CMN_EFFECTIVE_RATE", _culInfo);
             lblTransferRequest.Text = m_ResourceManager.GetString("NF_400305", _culInfo);
-            // The literal 3 selects the variant whose registered-institution text comes from
-            // resources.
-            if (CommonState.g_APCVersion == 3)
+            // The securities version takes its registered-institution text from resources.
+            if (CommonState.g_APCVersion == App.SECURITIES_VERSION)
             {
              lblRegisteredFinance.Text   = m_ResourceManager.GetString("NF_500563", _culInfo);
              lblRegisteredFinanceValue.Text   = m_ResourceManager.GetString("REP_SEC_ALRELIN_SHOGRO_KIN_TAR", _culInfo);

@@ -754,7 +754,7 @@ namespace Penguin.Forms
                 DataRow rowDealingHistory = dtSearchHistory.NewRow();
 
                 rowDealingHistory["searchHistoryName"] = rm.GetString("DealingHistory_Text", _culInfo);
-                rowDealingHistory["searchHistoryCode"] = 0;
+                rowDealingHistory["searchHistoryCode"] = (int)SearchHistoryType.DealingHistory;
 
                 dtSearchHistory.Rows.Add(rowDealingHistory);
 
@@ -762,14 +762,14 @@ namespace Penguin.Forms
                 DataRow rowOrderHistory = dtSearchHistory.NewRow();
 
                 rowOrderHistory["searchHistoryName"] = rm.GetString("OrderHistory_Text", _culInfo);
-                rowOrderHistory["searchHistoryCode"] = 1;
+                rowOrderHistory["searchHistoryCode"] = (int)SearchHistoryType.OrderHistory;
 
                 dtSearchHistory.Rows.Add(rowOrderHistory);
 
                 DataRow rowReceiptTransferHistory = dtSearchHistory.NewRow();
 
                 rowReceiptTransferHistory["searchHistoryName"] = rm.GetString("TransferHistory_Text", _culInfo);
-                rowReceiptTransferHistory["searchHistoryCode"] = 2;
+                rowReceiptTransferHistory["searchHistoryCode"] = (int)SearchHistoryType.ReceiptTransferHistory;
 
                 dtSearchHistory.Rows.Add(rowReceiptTransferHistory);
 

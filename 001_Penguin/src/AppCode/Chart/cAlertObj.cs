@@ -515,7 +515,7 @@ namespace Penguin.AppCode.Chart
             // The drag copy is always discarded and the direction reset to None, whether or not
             // anything was saved.
             this.m_Sel = null;
-            draggingDirection = 0;
+            draggingDirection = (int)DirectionEnum.None;
         }
     }
 }

@@ -316,7 +316,7 @@ namespace Penguin.AppCode.Chart
             }
 
             // set phase
-            down_fract = 0;
+            down_fract = (int)TURNINGPOINT_FRACT.TURNINGPOINT_FRACT_NONE;
             // Here Max holds the current bottom and Min the current peak; the swapped names are
             // kept as they are, and MaxValue/MinValue mean "nothing found yet".
             Max = Double.MaxValue;
@@ -420,7 +420,7 @@ namespace Penguin.AppCode.Chart
             }
 
             // set phase
-            up_fract = 0;
+            up_fract = (int)TURNINGPOINT_FRACT.TURNINGPOINT_FRACT_NONE;
             // The Ask pass reuses dbLastBid as the current bottom and dbLastPeak as the current
             // peak, reset to their "nothing found" values before starting.
             dbLastBid = Double.MaxValue;

@@ -49,7 +49,7 @@ namespace Penguin.AppCode.Chart
         public PointF m_Pos = PointF.Empty;
         public bool IsSel;
 
-        private int draggingDirection = 0;
+        private int draggingDirection = (int)DirectionEnum.None;
 
         public cPositionObj m_Sel; // 임시 생성 위치 마커
         public int m_relX; // 드래그 시작시 마커의 마우스로부터 떨어진 x 거리
@@ -210,7 +210,7 @@ namespace Penguin.AppCode.Chart
             // The drag copy and the locked direction are reset on every mouse-up, so the next drag
             // starts fresh.
             m_Sel = null;
-            draggingDirection = 0;
+            draggingDirection = (int)DirectionEnum.None;
         }
 
         //! 마우스가 움직인 경우 
@@ -223,7 +223,7 @@ namespace Penguin.AppCode.Chart
                 // The first move that passes half the marker size on one axis locks the drag to
                 // that axis. Later moves then change only that coordinate. Example: a 30x30 image
                 // needs more than 15 pixels of travel before the lock is set.
-                if (draggingDirection == 0)
+                if (draggingDirection == (int)DirectionEnum.None)
                 {
                     // The axis with the larger offset from the copy's current image position wins.
                     // A tie goes to the vertical check.

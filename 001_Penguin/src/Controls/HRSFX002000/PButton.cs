@@ -19,7 +19,7 @@ namespace Penguin.Controls.HRSFX002000
 
         private const int ALPHA = 70;
 
-        private int buttonMode = 1;
+        private int buttonMode = (int)ButtonModeType.Horizontal_Bottom;
 
         private int BUTTONWIDTH = 120;
 
@@ -98,9 +98,9 @@ namespace Penguin.Controls.HRSFX002000
         public void ChangeDirection(int _buttonMode)
         {
             buttonMode = _buttonMode;
-            // Mode 1, Horizontal_Bottom, is also the initial value of buttonMode, so a new button
-            // paints with the bottom layout.
-            if (buttonMode == 1 || buttonMode == 0)
+            // Horizontal_Bottom is also the initial value of buttonMode, so a new button paints
+            // with the bottom layout.
+            if (buttonMode == (int)ButtonModeType.Horizontal_Bottom || buttonMode == (int)ButtonModeType.Horizontal_Top)
             {
                 Size = new Size(BUTTONWIDTH, BUTTONHEIGHT);
             }

@@ -1539,8 +1539,8 @@ namespace Penguin.Controls.HRSFX002000
             else if (selectedMenuItem.Name == NAMEKEY + 3.ToString())
             {
                 Penguin.Dialogs.HRSFX031004 form = new Penguin.Dialogs.HRSFX031004();
-                // Copying is offered only below eight tabs; this literal must agree with MAXTABS.
-                form.Copyable = Workspace.Workspaces.Count != 8;//copy conditon
+                // Copying is offered only below MAXTABS tabs.
+                form.Copyable = Workspace.Workspaces.Count != MAXTABS;//copy conditon
                 form.StartPosition = FormStartPosition.Manual;
                 form.Location = CommonUtility.GetCenterLocation(Workspace.Parent, form.Bounds);
 
