@@ -642,7 +642,7 @@ namespace Penguin.Forms {
         private string m_strCurrencyPairForDeleteAll = "";
 
         private int oldTrendLineIndex = -1;
-        private int trendLineIndex = 1;
+        private int trendLineIndex = (int)TrendLineToolType.Move;
         /// <summary>
         /// Key into IntervalLut. A null key makes the lookup throw ArgumentNullException, and an
         /// unknown key throws KeyNotFoundException.

@@ -197,9 +197,9 @@ namespace Penguin.Forms
                 // An index below 1 or equal to 11 is not a valid entry for buttons[], which is
                 // indexed from 1. The edit button is slot 10, zero-based. Falls back to the first
                 // tool.
-                if (oldTrendLineIndex < 1 || oldTrendLineIndex == 11)
+                if (oldTrendLineIndex < 1 || oldTrendLineIndex == (int)TrendLineToolType.Shutoff)
                 {
-                    oldTrendLineIndex = 1;
+                    oldTrendLineIndex = (int)TrendLineToolType.Move;
                 }
 
                 // Restores the tool that was active before the line editor opened, shown in the

@@ -233,9 +233,9 @@ namespace Penguin.Forms
 				trendLineIndex = setting.TrendLineToolIndex;
 
 				//dirty hack for older setting
-				if(trendLineIndex == 11 && !isTrendLineToolOpen)
+				if(trendLineIndex == (int)TrendLineToolType.Shutoff && !isTrendLineToolOpen)
                 {
-					trendLineIndex = 1;
+					trendLineIndex = (int)TrendLineToolType.Move;
                 }
             }
 

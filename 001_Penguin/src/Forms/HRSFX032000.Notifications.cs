@@ -626,7 +626,7 @@ namespace Penguin.Forms
                                 switch (trendLineIndex)
                                 {
                                     case < 0:
-                                        trendLineIndex = 1;
+                                        trendLineIndex = (int)TrendLineToolType.Move;
                                         break;
                                 }
                                 ChangeStatusOfTrendlineButtons();

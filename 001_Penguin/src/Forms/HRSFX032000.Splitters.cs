@@ -34,9 +34,9 @@ namespace Penguin.Forms
 		private void TrendLineSetting_FormClosing(object sender, FormClosingEventArgs e)
 		{
 			this.btnEditType.BackgroundImage = this.trendlineOn[10];
-			if (this.oldTrendLineIndex < 1 || this.oldTrendLineIndex == 11)
+			if (this.oldTrendLineIndex < 1 || this.oldTrendLineIndex == (int)TrendLineToolType.Shutoff)
 			{
-				this.oldTrendLineIndex = 1;
+				this.oldTrendLineIndex = (int)TrendLineToolType.Move;
 			}
 			// trendLineIndex is 1-based, but the button and image arrays are 0-based.
 			this.buttons[this.oldTrendLineIndex - 1].BackgroundImage = this.trendlineOff[this.oldTrendLineIndex - 1];

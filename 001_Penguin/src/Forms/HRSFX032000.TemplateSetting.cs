@@ -189,9 +189,9 @@ namespace Penguin.Forms
                 trendLineIndex = chartOtherSetting.TrendLineToolIndex;
                 // Tool index 11 is only kept while the trendline tool panel is open; otherwise the
                 // first tool is selected.
-                if (trendLineIndex == 11 && !isTrendLineToolOpen)
+                if (trendLineIndex == (int)Penguin.AppCode.Chart.Trenline.TrendLineToolType.Shutoff && !isTrendLineToolOpen)
                 {
-                    trendLineIndex = 1;
+                    trendLineIndex = (int)Penguin.AppCode.Chart.Trenline.TrendLineToolType.Move;
                 }
             }
 

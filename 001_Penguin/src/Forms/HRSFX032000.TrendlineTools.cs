@@ -557,9 +557,9 @@ namespace Penguin.Forms {
                             // If the remembered tool is unset (below 1) or is the editor itself,
                             // the trend tool (index 1) is restored instead, so closing never
                             // reselects the editor.
-                            if(oldTrendLineIndex < 1 || oldTrendLineIndex == 11)
+                            if(oldTrendLineIndex < 1 || oldTrendLineIndex == (int)Penguin.AppCode.Chart.Trenline.TrendLineToolType.Shutoff)
                             {
-                                oldTrendLineIndex = 1;
+                                oldTrendLineIndex = (int)Penguin.AppCode.Chart.Trenline.TrendLineToolType.Move;
                             }
                             buttons[oldTrendLineIndex - 1].BackgroundImage = trendlineOff[oldTrendLineIndex - 1];
                             trendLineIndex = oldTrendLineIndex;
@@ -620,7 +620,7 @@ namespace Penguin.Forms {
                         Penguin.Dialogs.HRSFX033000.Instance().Location = CommonUtility.GetDialogLocation(this, Penguin.Dialogs.HRSFX033000.Instance().Bounds, false);
                         // When the editor is active, the detached dialog is given the tool
                         // remembered before the editor, so it starts with a drawing tool.
-                        if (trendLineIndex == 11)
+                        if (trendLineIndex == (int)Penguin.AppCode.Chart.Trenline.TrendLineToolType.Shutoff)
                         {
                             Penguin.Dialogs.HRSFX033000.Instance().UpdatePreviousParentStatus(isMagnet, oldTrendLineIndex, colorPanel1.SelectedColor, thicknessNumbericUD.Value, lineTypeComboBox.SelectedIndex);
                         }                            
