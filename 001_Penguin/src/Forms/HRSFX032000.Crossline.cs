@@ -795,9 +795,9 @@ namespace Penguin.Forms
 			if (frmminmaxset.DialogResult == DialogResult.OK)
 			{
 				// Accepting a fixed range leaves move mode and untoggles its button.
-				if (moveMode != 0)
+				if (moveMode != OnOffMode.Off)
 				{
-					moveMode = 0;
+					moveMode = OnOffMode.Off;
 					this.btnactmove.IsClicked = !this.btnactmove.IsClicked;
 					this.btnactmove.Refresh();
 					this.btnactmove_SetToolTip();

@@ -182,7 +182,7 @@ namespace Penguin.Forms
 			IsSetPipMinMax = setting.IsSetPipMinMax;
 
 			moveMode = setting.MoveMode;
-			btnactmove.IsClicked = moveMode == 1;
+			btnactmove.IsClicked = moveMode == OnOffMode.On;
 
 			// A pip min/max takes priority over a price min/max. When neither is set, the saved
 			// range becomes the automatic range and any fixed ranges are zeroed.

@@ -161,7 +161,7 @@ namespace Penguin.Forms
             IsSetMinMax = _obj.IsSetMinMax;
             IsSetPipMinMax = _obj.IsSetPipMinMax;
             moveMode = _obj.MoveMode;
-            btnactmove.IsClicked = moveMode == 1;
+            btnactmove.IsClicked = moveMode == OnOffMode.On;
 
             // A pip range takes precedence over a price range. With neither set, the saved range
             // is kept only in _stdMinMax, and any fixed ranges are zeroed in place instead of

@@ -1293,7 +1293,7 @@ namespace Penguin.Forms
                             // timer drives the drag from the UI thread, and the cursor changes to
                             // the move icon. In any other mode, a negative lower price bound is
                             // raised to 0.
-                            if (moveMode == 0)
+                            if (moveMode == OnOffMode.Off)
                             {
                                 isMoveChart = true;
                                 // A new timer is created and hooked on every such press.

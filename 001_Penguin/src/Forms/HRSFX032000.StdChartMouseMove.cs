@@ -102,7 +102,7 @@ namespace Penguin.Forms
                         hsbchartmove.ValueChanged += hsbchartmove_ValueChanged;
 
                         // Vertical move
-                        if (moveMode == 1)
+                        if (moveMode == OnOffMode.On)
                         {
                             if (IsSetMinMax)
                             {
@@ -165,7 +165,7 @@ namespace Penguin.Forms
                     // (moveMode 1), horizontal only otherwise. Returning here means the first pan
                     // step happens on the next event.
                     isMoveChart = true;
-                    if (moveMode == 1)
+                    if (moveMode == OnOffMode.On)
                     {
                         this.Cursor = _moveFreeCursor ?? (_moveFreeCursor = new Cursor(Properties.Resources.icon_move_free.GetHicon()));
                     }

@@ -779,7 +779,7 @@ namespace Penguin.Forms
 		{
 			if (Penguin.AppCode.Data.Workspace.TooltipVisible)
 			{
-				if (this.moveMode == 0)
+				if (this.moveMode == OnOffMode.Off)
 				{
 					this.tipFormChart.SetToolTip(this.btnactmove, this._rm32000.GetString("FC_enable_move", this._culInfo));
 				}
@@ -822,11 +822,11 @@ namespace Penguin.Forms
 		/// </summary>
 		private void btnactmove_Click(object sender, EventArgs e)
 		{
-			if (this.moveMode == 0)
+			if (this.moveMode == OnOffMode.Off)
 			{
 				if (this.IsSetMinMax)
 				{
-					this.moveMode = 1;
+					this.moveMode = OnOffMode.On;
 				}
 				else if (this.IsSetPipMinMax)
 				{
@@ -836,7 +836,7 @@ namespace Penguin.Forms
 				}
 				else
 				{
-					this.moveMode = 1;
+					this.moveMode = OnOffMode.On;
 					this.IsSetPipMinMax = false;
 					this.IsSetMinMax = true;
 					// The reference to the current min/max array is kept, not a copy.
@@ -858,7 +858,7 @@ namespace Penguin.Forms
 		/// </summary>
 		private void ResetMoveMode()
 		{
-			this.moveMode = 0;
+			this.moveMode = OnOffMode.Off;
 			this.price_offset = 0.0;
 			this.IsSetMinMax = false;
 			this.IsSetPipMinMax = false;

@@ -174,7 +174,7 @@ namespace Penguin.Forms
 
             isMagnet = chartOtherSetting.IsMagnet;
             moveMode = chartOtherSetting.MoveMode;
-            btnactmove.IsClicked = moveMode == 1;
+            btnactmove.IsClicked = moveMode == OnOffMode.On;
             if (isMagnet)
             {
                 btnMagnet.BackgroundImage = ThemeManager.GetInstance().MagnetOnImage;

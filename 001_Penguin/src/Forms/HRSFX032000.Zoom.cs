@@ -508,7 +508,7 @@ namespace Penguin.Forms
 		{
 			// In move mode 1 a user pair change toggles the move button back before the mode is
 			// reset.
-			if (this.moveMode == 1 && !this.mIsLoadOnStartup)
+			if (this.moveMode == OnOffMode.On && !this.mIsLoadOnStartup)
 			{
 				this.btnactmove.IsClicked = !this.btnactmove.IsClicked;
 			}
