@@ -1289,7 +1289,7 @@ namespace Penguin.Forms
                         {
                             iMouseDownX = e.X;
                             iMouseDownY = e.Y;
-                            // In moveMode 0 the press starts a chart drag. A 10 ms Windows Forms
+                            // With moveMode Off the press starts a chart drag. A 10 ms Windows Forms
                             // timer drives the drag from the UI thread, and the cursor changes to
                             // the move icon. In any other mode, a negative lower price bound is
                             // raised to 0.

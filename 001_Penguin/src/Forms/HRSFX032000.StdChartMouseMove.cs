@@ -162,7 +162,7 @@ namespace Penguin.Forms
                 if (msx >= 3 || msy >= 3)
                 {
                     // The cursor icon shows the pan mode: free movement when vertical moving is on
-                    // (moveMode 1), horizontal only otherwise. Returning here means the first pan
+                    // (moveMode On), horizontal only otherwise. Returning here means the first pan
                     // step happens on the next event.
                     isMoveChart = true;
                     if (moveMode == OnOffMode.On)
