@@ -109,11 +109,11 @@ public partial class HRSFX032000:MDIForm,Penguin.Controls.Components.IPDateTimeP
                         IntervalString == ((int)ECHART_KEY.ECK_12_HOUR).ToString())
                     {
                         // For the 2, 4, 8 and 12 hour intervals both start-time variants are
-                        // requested. With start-time setting 1, the variant keyed by T2H16H,
+                        // requested. With the opening-time start, the variant keyed by T2H16H,
                         // T4H17H, T8H18H or T12H19H is bound to the chart, and the plain provider
                         // is only made to exist. The else branch does the reverse, so either
                         // setting finds the other provider already loaded.
-                        if (Penguin.AppCode.Data.Setting.Chart.ChartStartTimeSetting.Instance().ChartStartTime == 1)
+                        if (Penguin.AppCode.Data.Setting.Chart.ChartStartTimeSetting.Instance().ChartStartTime == (int)Common.ChartStartTimeSetting.OpeningStandard)
                         {
                             if (IntervalString == ((int)ECHART_KEY.ECK_2_HOUR).ToString())
                             {
