@@ -540,11 +540,11 @@ namespace Penguin.Controls.ZALNETIX
             this.cbLineEndLineType.SelectedIndex = chartTrendlineSetting.StraightLine.EndLineType;
             // Display codes are 0 = AllAshi, 1 = OnlyDrawn, 2 = AllUnderDrawn. For the straight
             // line only, any other code is shown as OnlyDrawn.
-            if (chartTrendlineSetting.StraightLine.DisplaySetting == 0)
+            if (chartTrendlineSetting.StraightLine.DisplaySetting == Penguin.AppCode.Chart.Trenline.cKeyCode.TRENDLINE_OPTIONS_ALL_CHART)
             {
                 this.rdLineAllAshi.Checked = true;
             }
-            else if (chartTrendlineSetting.StraightLine.DisplaySetting == 2)
+            else if (chartTrendlineSetting.StraightLine.DisplaySetting == Penguin.AppCode.Chart.Trenline.cKeyCode.TRENDLINE_OPTIONS_LOWER_CHART)
             {
                 this.rdLineAllUnderDrawn.Checked = true;
             }
@@ -572,15 +572,15 @@ namespace Penguin.Controls.ZALNETIX
             }
             // An unknown code checks nothing here, so the previously checked button stays (AllAshi
             // from the designer on the first call).
-            if (chartTrendlineSetting.HorizontalLine.DisplaySetting == 0)
+            if (chartTrendlineSetting.HorizontalLine.DisplaySetting == Penguin.AppCode.Chart.Trenline.cKeyCode.TRENDLINE_OPTIONS_ALL_CHART)
             {
                 this.rdHorAllAshi.Checked = true;
             }
-            else if (chartTrendlineSetting.HorizontalLine.DisplaySetting == 2)
+            else if (chartTrendlineSetting.HorizontalLine.DisplaySetting == Penguin.AppCode.Chart.Trenline.cKeyCode.TRENDLINE_OPTIONS_LOWER_CHART)
             {
                 this.rdHorAllUnderDrawn.Checked = true;
             }
-            else if (chartTrendlineSetting.HorizontalLine.DisplaySetting == 1)
+            else if (chartTrendlineSetting.HorizontalLine.DisplaySetting == Penguin.AppCode.Chart.Trenline.cKeyCode.TRENDLINE_OPTIONS_SPECIFIC_CHART)
             {
                 this.rdHorOnlyDrawn.Checked = true;
             }
@@ -598,15 +598,15 @@ namespace Penguin.Controls.ZALNETIX
             {
                 this.radVerBoundary.Checked = true;
             }
-            if (chartTrendlineSetting.VerticalLine.DisplaySetting == 0)
+            if (chartTrendlineSetting.VerticalLine.DisplaySetting == Penguin.AppCode.Chart.Trenline.cKeyCode.TRENDLINE_OPTIONS_ALL_CHART)
             {
                 this.rdVerAllAshi.Checked = true;
             }
-            else if (chartTrendlineSetting.VerticalLine.DisplaySetting == 2)
+            else if (chartTrendlineSetting.VerticalLine.DisplaySetting == Penguin.AppCode.Chart.Trenline.cKeyCode.TRENDLINE_OPTIONS_LOWER_CHART)
             {
                 this.rdVerAllUnderDrawn.Checked = true;
             }
-            else if (chartTrendlineSetting.VerticalLine.DisplaySetting == 1)
+            else if (chartTrendlineSetting.VerticalLine.DisplaySetting == Penguin.AppCode.Chart.Trenline.cKeyCode.TRENDLINE_OPTIONS_SPECIFIC_CHART)
             {
                 this.rdVerOnlyDrawn.Checked = true;
             }
@@ -642,15 +642,15 @@ namespace Penguin.Controls.ZALNETIX
             {
                 this.radRetrace_Left.Checked = true;
             }
-            if (chartTrendlineSetting.FiboRetraceLine.DisplaySetting == 0)
+            if (chartTrendlineSetting.FiboRetraceLine.DisplaySetting == Penguin.AppCode.Chart.Trenline.cKeyCode.TRENDLINE_OPTIONS_ALL_CHART)
             {
                 this.rdRetraceAllAshi.Checked = true;
             }
-            else if (chartTrendlineSetting.FiboRetraceLine.DisplaySetting == 2)
+            else if (chartTrendlineSetting.FiboRetraceLine.DisplaySetting == Penguin.AppCode.Chart.Trenline.cKeyCode.TRENDLINE_OPTIONS_LOWER_CHART)
             {
                 this.rdRetraceAllUnderDrawn.Checked = true;
             }
-            else if (chartTrendlineSetting.FiboRetraceLine.DisplaySetting == 1)
+            else if (chartTrendlineSetting.FiboRetraceLine.DisplaySetting == Penguin.AppCode.Chart.Trenline.cKeyCode.TRENDLINE_OPTIONS_SPECIFIC_CHART)
             {
                 this.rdRetraceOnlyDrawn.Checked = true;
             }
@@ -681,15 +681,15 @@ namespace Penguin.Controls.ZALNETIX
             {
                 this.radExpan_Left.Checked = true;
             }
-            if (chartTrendlineSetting.FiboExpanLine.DisplaySetting == 0)
+            if (chartTrendlineSetting.FiboExpanLine.DisplaySetting == Penguin.AppCode.Chart.Trenline.cKeyCode.TRENDLINE_OPTIONS_ALL_CHART)
             {
                 this.rdExpanAllAshi.Checked = true;
             }
-            else if (chartTrendlineSetting.FiboExpanLine.DisplaySetting == 2)
+            else if (chartTrendlineSetting.FiboExpanLine.DisplaySetting == Penguin.AppCode.Chart.Trenline.cKeyCode.TRENDLINE_OPTIONS_LOWER_CHART)
             {
                 this.rdExpanAllUnderDrawn.Checked = true;
             }
-            else if (chartTrendlineSetting.FiboExpanLine.DisplaySetting == 1)
+            else if (chartTrendlineSetting.FiboExpanLine.DisplaySetting == Penguin.AppCode.Chart.Trenline.cKeyCode.TRENDLINE_OPTIONS_SPECIFIC_CHART)
             {
                 this.rdExpanOnlyDrawn.Checked = true;
             }
@@ -703,15 +703,15 @@ namespace Penguin.Controls.ZALNETIX
             this.chkFan_786.Checked = chartTrendlineSetting.FiboFanLine.DrawnFiboLines[4];
             this.chkFan_100.Checked = chartTrendlineSetting.FiboFanLine.DrawnFiboLines[5];
             this.radFanDisplay_Yes.Checked = chartTrendlineSetting.FiboFanLine.IsDisplayValue;
-            if (chartTrendlineSetting.FiboFanLine.DisplaySetting == 0)
+            if (chartTrendlineSetting.FiboFanLine.DisplaySetting == Penguin.AppCode.Chart.Trenline.cKeyCode.TRENDLINE_OPTIONS_ALL_CHART)
             {
                 this.rdFiboFanAllAshi.Checked = true;
             }
-            else if (chartTrendlineSetting.FiboFanLine.DisplaySetting == 2)
+            else if (chartTrendlineSetting.FiboFanLine.DisplaySetting == Penguin.AppCode.Chart.Trenline.cKeyCode.TRENDLINE_OPTIONS_LOWER_CHART)
             {
                 this.rdFiboFanAllUnderDrawn.Checked = true;
             }
-            else if (chartTrendlineSetting.FiboFanLine.DisplaySetting == 1)
+            else if (chartTrendlineSetting.FiboFanLine.DisplaySetting == Penguin.AppCode.Chart.Trenline.cKeyCode.TRENDLINE_OPTIONS_SPECIFIC_CHART)
             {
                 this.rdFiboFanOnlyDrawn.Checked = true;
             }
@@ -737,15 +737,15 @@ namespace Penguin.Controls.ZALNETIX
             // previous value.
             if (this.rdLineAllAshi.Checked)
             {
-                chartTrendlineSetting.StraightLine.DisplaySetting = 0;
+                chartTrendlineSetting.StraightLine.DisplaySetting = Penguin.AppCode.Chart.Trenline.cKeyCode.TRENDLINE_OPTIONS_ALL_CHART;
             }
             else if (this.rdLineAllUnderDrawn.Checked)
             {
-                chartTrendlineSetting.StraightLine.DisplaySetting = 2;
+                chartTrendlineSetting.StraightLine.DisplaySetting = Penguin.AppCode.Chart.Trenline.cKeyCode.TRENDLINE_OPTIONS_LOWER_CHART;
             }
             else if (this.rdLineOnlyDrawn.Checked)
             {
-                chartTrendlineSetting.StraightLine.DisplaySetting = 1;
+                chartTrendlineSetting.StraightLine.DisplaySetting = Penguin.AppCode.Chart.Trenline.cKeyCode.TRENDLINE_OPTIONS_SPECIFIC_CHART;
             }
             // Every branch writes a code, so None is stored as 0, and Init reads 0 or any unknown
             // code back as None.
@@ -767,15 +767,15 @@ namespace Penguin.Controls.ZALNETIX
             }
             if (this.rdHorAllAshi.Checked)
             {
-                chartTrendlineSetting.HorizontalLine.DisplaySetting = 0;
+                chartTrendlineSetting.HorizontalLine.DisplaySetting = Penguin.AppCode.Chart.Trenline.cKeyCode.TRENDLINE_OPTIONS_ALL_CHART;
             }
             else if (this.rdHorAllUnderDrawn.Checked)
             {
-                chartTrendlineSetting.HorizontalLine.DisplaySetting = 2;
+                chartTrendlineSetting.HorizontalLine.DisplaySetting = Penguin.AppCode.Chart.Trenline.cKeyCode.TRENDLINE_OPTIONS_LOWER_CHART;
             }
             else if (this.rdHorOnlyDrawn.Checked)
             {
-                chartTrendlineSetting.HorizontalLine.DisplaySetting = 1;
+                chartTrendlineSetting.HorizontalLine.DisplaySetting = Penguin.AppCode.Chart.Trenline.cKeyCode.TRENDLINE_OPTIONS_SPECIFIC_CHART;
             }
             // Up, down and boundary map to 4, 5 and 3. Anything else, including None, is saved as
             // 0.
@@ -797,15 +797,15 @@ namespace Penguin.Controls.ZALNETIX
             }
             if (this.rdVerAllAshi.Checked)
             {
-                chartTrendlineSetting.VerticalLine.DisplaySetting = 0;
+                chartTrendlineSetting.VerticalLine.DisplaySetting = Penguin.AppCode.Chart.Trenline.cKeyCode.TRENDLINE_OPTIONS_ALL_CHART;
             }
             else if (this.rdVerAllUnderDrawn.Checked)
             {
-                chartTrendlineSetting.VerticalLine.DisplaySetting = 2;
+                chartTrendlineSetting.VerticalLine.DisplaySetting = Penguin.AppCode.Chart.Trenline.cKeyCode.TRENDLINE_OPTIONS_LOWER_CHART;
             }
             else if (this.rdVerOnlyDrawn.Checked)
             {
-                chartTrendlineSetting.VerticalLine.DisplaySetting = 1;
+                chartTrendlineSetting.VerticalLine.DisplaySetting = Penguin.AppCode.Chart.Trenline.cKeyCode.TRENDLINE_OPTIONS_SPECIFIC_CHART;
             }
             // The default flag and the level flags are saved independently. Init restores both, in
             // that order.
@@ -837,15 +837,15 @@ namespace Penguin.Controls.ZALNETIX
             }
             if (this.rdRetraceAllAshi.Checked)
             {
-                chartTrendlineSetting.FiboRetraceLine.DisplaySetting = 0;
+                chartTrendlineSetting.FiboRetraceLine.DisplaySetting = Penguin.AppCode.Chart.Trenline.cKeyCode.TRENDLINE_OPTIONS_ALL_CHART;
             }
             else if (this.rdRetraceAllUnderDrawn.Checked)
             {
-                chartTrendlineSetting.FiboRetraceLine.DisplaySetting = 2;
+                chartTrendlineSetting.FiboRetraceLine.DisplaySetting = Penguin.AppCode.Chart.Trenline.cKeyCode.TRENDLINE_OPTIONS_LOWER_CHART;
             }
             else if (this.rdRetraceOnlyDrawn.Checked)
             {
-                chartTrendlineSetting.FiboRetraceLine.DisplaySetting = 1;
+                chartTrendlineSetting.FiboRetraceLine.DisplaySetting = Penguin.AppCode.Chart.Trenline.cKeyCode.TRENDLINE_OPTIONS_SPECIFIC_CHART;
             }
             chartTrendlineSetting.FiboExpanLine.IsDefaultCheck = this.chkExpan_default.Checked;
             chartTrendlineSetting.FiboExpanLine.DrawnFiboLines[0] = this.chkExpan_618.Checked;
@@ -873,15 +873,15 @@ namespace Penguin.Controls.ZALNETIX
             }
             if (this.rdExpanAllAshi.Checked)
             {
-                chartTrendlineSetting.FiboExpanLine.DisplaySetting = 0;
+                chartTrendlineSetting.FiboExpanLine.DisplaySetting = Penguin.AppCode.Chart.Trenline.cKeyCode.TRENDLINE_OPTIONS_ALL_CHART;
             }
             else if (this.rdExpanAllUnderDrawn.Checked)
             {
-                chartTrendlineSetting.FiboExpanLine.DisplaySetting = 2;
+                chartTrendlineSetting.FiboExpanLine.DisplaySetting = Penguin.AppCode.Chart.Trenline.cKeyCode.TRENDLINE_OPTIONS_LOWER_CHART;
             }
             else if (this.rdExpanOnlyDrawn.Checked)
             {
-                chartTrendlineSetting.FiboExpanLine.DisplaySetting = 1;
+                chartTrendlineSetting.FiboExpanLine.DisplaySetting = Penguin.AppCode.Chart.Trenline.cKeyCode.TRENDLINE_OPTIONS_SPECIFIC_CHART;
             }
             chartTrendlineSetting.FiboFanLine.IsDefaultCheck = this.chkFan_default.Checked;
             chartTrendlineSetting.FiboFanLine.DrawnFiboLines[0] = this.chkFan_236.Checked;
@@ -894,15 +894,15 @@ namespace Penguin.Controls.ZALNETIX
             chartTrendlineSetting.FiboFanLine.IsDisplayValue = this.radFanDisplay_Yes.Checked;
             if (this.rdFiboFanAllAshi.Checked)
             {
-                chartTrendlineSetting.FiboFanLine.DisplaySetting = 0;
+                chartTrendlineSetting.FiboFanLine.DisplaySetting = Penguin.AppCode.Chart.Trenline.cKeyCode.TRENDLINE_OPTIONS_ALL_CHART;
             }
             else if (this.rdFiboFanAllUnderDrawn.Checked)
             {
-                chartTrendlineSetting.FiboFanLine.DisplaySetting = 2;
+                chartTrendlineSetting.FiboFanLine.DisplaySetting = Penguin.AppCode.Chart.Trenline.cKeyCode.TRENDLINE_OPTIONS_LOWER_CHART;
             }
             else if (this.rdFiboFanOnlyDrawn.Checked)
             {
-                chartTrendlineSetting.FiboFanLine.DisplaySetting = 1;
+                chartTrendlineSetting.FiboFanLine.DisplaySetting = Penguin.AppCode.Chart.Trenline.cKeyCode.TRENDLINE_OPTIONS_SPECIFIC_CHART;
             }
             // Being radio buttons in one group, at most one of these flags is true. All three are
             // false if none was selected.

@@ -81,7 +81,7 @@ namespace Penguin.AppCode.Chart.Trenline
             this.isDefaultDraw = ChartTrendlineSetting.Instance().FiboExpanLine.IsDefaultCheck;
             // DisplaySetting 0 shows the drawing on every interval; any other value leaves
             // visibility to ShownFootTypes, which InitIntervalChart fills.
-            if (ChartTrendlineSetting.Instance().FiboExpanLine.DisplaySetting == 0)
+            if (ChartTrendlineSetting.Instance().FiboExpanLine.DisplaySetting == cKeyCode.TRENDLINE_OPTIONS_ALL_CHART)
             {
                 this.IsShowAllFootType = true;
             }
@@ -111,7 +111,7 @@ namespace Penguin.AppCode.Chart.Trenline
 
             this.isDefaultDraw = ChartTrendlineSetting.Instance().FiboExpanLine.IsDefaultCheck;
             this.mDetailSetting = detailSetting;
-            if (ChartTrendlineSetting.Instance().FiboExpanLine.DisplaySetting == 0)
+            if (ChartTrendlineSetting.Instance().FiboExpanLine.DisplaySetting == cKeyCode.TRENDLINE_OPTIONS_ALL_CHART)
             {
                 this.IsShowAllFootType = true;
             }
@@ -128,7 +128,7 @@ namespace Penguin.AppCode.Chart.Trenline
         public void InitIntervalChart(string interval_key)
         {
             // Setting 1 shows the drawing only on the interval it was created on.
-            if (ChartTrendlineSetting.Instance().FiboExpanLine.DisplaySetting == 1)
+            if (ChartTrendlineSetting.Instance().FiboExpanLine.DisplaySetting == cKeyCode.TRENDLINE_OPTIONS_SPECIFIC_CHART)
             {
                 //Initialize hide all foot type
                 this.ShownFootTypes.Add(((int)eTrendTimeInterval.tti15m).ToString(), false);
@@ -150,7 +150,7 @@ namespace Penguin.AppCode.Chart.Trenline
                 this.ShownFootTypes[interval_key] = true;
 
             }
-            else if (ChartTrendlineSetting.Instance().FiboExpanLine.DisplaySetting == 2)
+            else if (ChartTrendlineSetting.Instance().FiboExpanLine.DisplaySetting == cKeyCode.TRENDLINE_OPTIONS_LOWER_CHART)
             {
                 //Initialize show from default interval type
                 string[] key_arr = new string[] { ((int)eTrendTimeInterval.tti15m).ToString(), ((int)eTrendTimeInterval.tti1d).ToString(), ((int)eTrendTimeInterval.tti2d).ToString(), ((int)eTrendTimeInterval.tti3d).ToString(), ((int)eTrendTimeInterval.tti4h).ToString(), ((int)eTrendTimeInterval.tti5h).ToString(), ((int)eTrendTimeInterval.tti6h).ToString(), ((int)eTrendTimeInterval.tti7h).ToString(), ((int)eTrendTimeInterval.tti8h).ToString(), ((int)eTrendTimeInterval.tti9h).ToString(), ((int)eTrendTimeInterval.tti30m).ToString(), ((int)eTrendTimeInterval.tti1m).ToString(), ((int)eTrendTimeInterval.tti1w).ToString(), ((int)eTrendTimeInterval.tti1Month).ToString() };

@@ -49,7 +49,7 @@ namespace Penguin.AppCode.Chart.Trenline
             mDetailSetting = detailSetting;
             // DisplaySetting 0 shows the line on every interval. Any other value relies on
             // ShownFootTypes, which InitIntervalChart fills.
-            if (ChartTrendlineSetting.Instance().HorizontalLine.DisplaySetting == 0)
+            if (ChartTrendlineSetting.Instance().HorizontalLine.DisplaySetting == cKeyCode.TRENDLINE_OPTIONS_ALL_CHART)
             {
                 IsShowAllFootType = true;
             }
@@ -73,7 +73,7 @@ namespace Penguin.AppCode.Chart.Trenline
             _isCheckStartExtendLine = false;
             _isCheckEndExtendLine = false;
             _displaySide = ChartTrendlineSetting.Instance().HorizontalLine.DisplaySide;
-            if (ChartTrendlineSetting.Instance().HorizontalLine.DisplaySetting == 0)
+            if (ChartTrendlineSetting.Instance().HorizontalLine.DisplaySetting == cKeyCode.TRENDLINE_OPTIONS_ALL_CHART)
             {
                 IsShowAllFootType = true;
             }
@@ -94,7 +94,7 @@ namespace Penguin.AppCode.Chart.Trenline
         public void InitIntervalChart(string interval_key)
         {
             // Mode 1 shows the line only on the interval it was drawn on.
-            if (ChartTrendlineSetting.Instance().HorizontalLine.DisplaySetting == 1)
+            if (ChartTrendlineSetting.Instance().HorizontalLine.DisplaySetting == cKeyCode.TRENDLINE_OPTIONS_SPECIFIC_CHART)
             {
                 ShownFootTypes.Add(((int)eTrendTimeInterval.tti15m).ToString(), false);
                 ShownFootTypes.Add(((int)eTrendTimeInterval.tti1d).ToString(), false);
@@ -114,7 +114,7 @@ namespace Penguin.AppCode.Chart.Trenline
                 // key instead of throwing.
                 ShownFootTypes[interval_key] = true;
             }
-            else if (ChartTrendlineSetting.Instance().HorizontalLine.DisplaySetting == 2)
+            else if (ChartTrendlineSetting.Instance().HorizontalLine.DisplaySetting == cKeyCode.TRENDLINE_OPTIONS_LOWER_CHART)
             {
                 // Key order matters here. Mode 2 turns on every key up to and including
                 // interval_key, in this array order. If interval_key is missing, all keys are

@@ -51,7 +51,7 @@ namespace Penguin.AppCode.Chart.Trenline
             _isCheckEndExtendLine = ChartTrendlineSetting.Instance().StraightLine.IsLineEndExtend;
             StartLineType = ChartTrendlineSetting.Instance().StraightLine.StartLineType;
             EndLineType = ChartTrendlineSetting.Instance().StraightLine.EndLineType;
-            if (ChartTrendlineSetting.Instance().StraightLine.DisplaySetting == 0)
+            if (ChartTrendlineSetting.Instance().StraightLine.DisplaySetting == cKeyCode.TRENDLINE_OPTIONS_ALL_CHART)
             {
                 IsShowAllFootType = true;
             }
@@ -69,7 +69,7 @@ namespace Penguin.AppCode.Chart.Trenline
         /// </summary>
         public void InitIntervalChart(string interval_key)
         {
-            if (ChartTrendlineSetting.Instance().StraightLine.DisplaySetting == 1)
+            if (ChartTrendlineSetting.Instance().StraightLine.DisplaySetting == cKeyCode.TRENDLINE_OPTIONS_SPECIFIC_CHART)
             {
                 ShownFootTypes.Add(((int)eTrendTimeInterval.tti15m).ToString(), false);
                 ShownFootTypes.Add(((int)eTrendTimeInterval.tti1d).ToString(), false);
@@ -87,7 +87,7 @@ namespace Penguin.AppCode.Chart.Trenline
                 ShownFootTypes.Add(((int)eTrendTimeInterval.tti1Month).ToString(), false);
                 ShownFootTypes[interval_key] = true;
             }
-            else if (ChartTrendlineSetting.Instance().StraightLine.DisplaySetting == 2)
+            else if (ChartTrendlineSetting.Instance().StraightLine.DisplaySetting == cKeyCode.TRENDLINE_OPTIONS_LOWER_CHART)
             {
                 // Mode 2 shows the keys from the first one through interval_key in this order, and
                 // hides the rest.
