@@ -504,7 +504,7 @@ namespace Penguin.Controls.HRSFX061000
 			this.InitDataForCbbExpiration();
 			if (this.Expiration != -1)
 			{
-				if (this.Expiration == 8)
+				if (this.Expiration == Common.expireGTD)
 				{
 					DateTime expirationDate = DateTime.Now;
 					expirationDate = DateTexts.ParseExact(m_DoneParas.expirationText, "yyyy/MM/dd");
@@ -513,12 +513,12 @@ namespace Penguin.Controls.HRSFX061000
 				}
 				else
 				{
-					if (this.Expiration == 6)
+					if (this.Expiration == Common.expireGTT)
 					{
 						DateTime expirationDate = DateTime.Now;
 						if (!string.IsNullOrEmpty(m_DoneParas.expirationText))
 						{
-							// The stored text for code 6 is the date, a space, then hour:minute.
+							// The stored text for expireGTT is the date, a space, then hour:minute.
 							// For example, "09:30" fills the hour box with "09" and the minute box
 							// with "30".
 							expirationDate = DateTexts.ParseExact(m_DoneParas.expirationText.Split(' ')[0], "yyyy/MM/dd");
@@ -620,7 +620,7 @@ namespace Penguin.Controls.HRSFX061000
 		}
 		
 		/// <summary>
-		/// Code 8 shows the date with the time boxes disabled and greyed. Code 6 shows the date
+		/// expireGTD shows the date with the time boxes disabled and greyed. expireGTT shows the date
 		/// with editable time. Every other combination hides the picker row.
 		/// </summary>
 		private void ShowHideControlByExpiration()
@@ -629,7 +629,7 @@ namespace Penguin.Controls.HRSFX061000
 			{
 				return;
 			}
-			if ((this.Expiration == 8))
+			if ((this.Expiration == Common.expireGTD))
 			{
 				if (((ExeCondition == 2) 
 							|| ((ExeCondition == 3) 
@@ -642,7 +642,7 @@ namespace Penguin.Controls.HRSFX061000
 					return;
 				}
 			}
-			if ((this.Expiration == 6))
+			if ((this.Expiration == Common.expireGTT))
 			{
 				if (((ExeCondition == 2) 
 							|| ((ExeCondition == 3) 
@@ -713,7 +713,7 @@ namespace Penguin.Controls.HRSFX061000
 					return false;
 				}
 			}
-			if (this.Expiration == 8)
+			if (this.Expiration == Common.expireGTD)
 			{
 				if (this.m_DoneParas.executionCondition == 3 || this.m_DoneParas.executionCondition == 17 || m_DoneParas.executionCondition == 2)
 				{
@@ -726,7 +726,7 @@ namespace Penguin.Controls.HRSFX061000
 					}
 				}
 			}
-			if ((this.Expiration == 6))
+			if ((this.Expiration == Common.expireGTT))
 			{
 				if (this.m_DoneParas.executionCondition == 3 || this.m_DoneParas.executionCondition == 17 || m_DoneParas.executionCondition == 2)
 				{
@@ -737,7 +737,7 @@ namespace Penguin.Controls.HRSFX061000
 
 						return false;
 					}
-					// Code 6 also needs both time boxes filled. Their ranges are enforced only by
+					// expireGTT also needs both time boxes filled. Their ranges are enforced only by
 					// the hour and minute handlers.
 					if (((string.IsNullOrEmpty(this.txtExpireHour.Text) 
 								|| string.IsNullOrEmpty(this.txtExpireMinute.Text))))
@@ -796,7 +796,7 @@ namespace Penguin.Controls.HRSFX061000
 					{
 						doneParas.expirationType = this.Expiration;
 						isChanged = true;
-						if ((doneParas.expirationType == 8))
+						if ((doneParas.expirationType == Common.expireGTD))
 						{
 							// '/' in a custom date format is the provider's date separator, so
 							// FormatProvider decides the stored separator.
@@ -804,7 +804,7 @@ namespace Penguin.Controls.HRSFX061000
 						}
 						else
 						{
-							if (doneParas.expirationType == 6)
+							if (doneParas.expirationType == Common.expireGTT)
 							{
 								// Hour and minute are copied exactly as typed, with no padding.
 								// Typing "9" and "5" ends the text with " 9:5".
@@ -814,7 +814,7 @@ namespace Penguin.Controls.HRSFX061000
 					}
 					else
 					{
-						if (doneParas.expirationType == 8)
+						if (doneParas.expirationType == Common.expireGTD)
 						{
 							if (doneParas.expirationText.Split('/')[0].Length == 2)
 							{
@@ -830,13 +830,13 @@ namespace Penguin.Controls.HRSFX061000
 									isChanged = true;
 								}
 							}
-							// For code 8 the stored date is always rewritten in yyyy/MM/dd,
+							// For expireGTD the stored date is always rewritten in yyyy/MM/dd,
 							// whatever its previous form.
 							doneParas.expirationText = this.dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", DateTexts.Culture);
 						}
 						else
 						{
-							if (doneParas.expirationType == 6)
+							if (doneParas.expirationType == Common.expireGTT)
 							{
 								string strExpireDatetime = this.dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", DateTexts.Culture) + " " + this.txtExpireHour.Text + ":" + this.txtExpireMinute.Text;
 								if (!doneParas.expirationText.Equals(strExpireDatetime))
