@@ -133,23 +133,23 @@ namespace Penguin.Controls.HRSFX002000
 
             if (tabbarMode == (int)TabbarModeType.Horizontal_Bottom)
             {
-                btn.ChangeDirection(1);
+                btn.ChangeDirection((int)PButton.ButtonModeType.Horizontal_Bottom);
             }
             else if (tabbarMode == (int)TabbarModeType.Horizontal_Top)
             {
-                btn.ChangeDirection(0);
+                btn.ChangeDirection((int)PButton.ButtonModeType.Horizontal_Top);
             }
             else if (tabbarMode == (int)TabbarModeType.Vertical_Left_VerText)
             {
-                btn.ChangeDirection(2);
+                btn.ChangeDirection((int)PButton.ButtonModeType.Vertical_Left);
             }
             else if (tabbarMode == (int)TabbarModeType.Vertical_Right_VerText)
             {
-                btn.ChangeDirection(3);
+                btn.ChangeDirection((int)PButton.ButtonModeType.Vertical_Right);
             }
             else if (tabbarMode == (int)TabbarModeType.Vertical_Left_HorText || tabbarMode == (int)TabbarModeType.Vertical_Right_HorText)
             {
-                btn.ChangeDirection(1);
+                btn.ChangeDirection((int)PButton.ButtonModeType.Horizontal_Bottom);
             }
 
             if (tabbarMode == (int)TabbarModeType.Horizontal_Top || tabbarMode == (int)TabbarModeType.Horizontal_Bottom)
@@ -309,7 +309,7 @@ namespace Penguin.Controls.HRSFX002000
         /// </summary>
         public void InitTabbarModeBySetting()
         {
-            if (Workspace.TabbarMode == 1)
+            if (Workspace.TabbarMode == (int)TabbarModeType.Horizontal_Top)
             {
                 tabbarMode = (int)TabbarModeType.Horizontal_Top;
                 this.Dock = DockStyle.Top;
@@ -324,12 +324,12 @@ namespace Penguin.Controls.HRSFX002000
 
                 for (int i = 0; i < tabButton.Count; i++)
                 {
-                    tabButton[i].ChangeDirection(0);
+                    tabButton[i].ChangeDirection((int)PButton.ButtonModeType.Horizontal_Top);
                     tabButton[i].Location = new System.Drawing.Point(GetLocationOfButton_Hor(i, false), 0);
                 }
 
             }
-            else if (Workspace.TabbarMode == 0)
+            else if (Workspace.TabbarMode == (int)TabbarModeType.Horizontal_Bottom)
             {
                 tabbarMode = (int)TabbarModeType.Horizontal_Bottom;
                 this.Dock = DockStyle.Bottom;
@@ -345,12 +345,12 @@ namespace Penguin.Controls.HRSFX002000
 
                 for (int i = 0; i < tabButton.Count; i++)
                 {
-                    tabButton[i].ChangeDirection(1);
+                    tabButton[i].ChangeDirection((int)PButton.ButtonModeType.Horizontal_Bottom);
                     tabButton[i].Location = new System.Drawing.Point(GetLocationOfButton_Hor(i, false), 0);
                 }
             }
             
-            else if (Workspace.TabbarMode == 2)
+            else if (Workspace.TabbarMode == (int)TabbarModeType.Vertical_Left_HorText)
             {
                 tabbarMode = (int)TabbarModeType.Vertical_Left_HorText;
                 this.Dock = DockStyle.Left;
@@ -360,11 +360,11 @@ namespace Penguin.Controls.HRSFX002000
                 this.Width = BUTTONWIDTH + MARGINSPACING;
                 for (int i = 0; i < tabButton.Count; i++)
                 {
-                    tabButton[i].ChangeDirection(1);
+                    tabButton[i].ChangeDirection((int)PButton.ButtonModeType.Horizontal_Bottom);
                     tabButton[i].Location = new System.Drawing.Point(MARGINSPACING_HOR, GetLocationOfButton_Ver(i, false));
                 }
             }
-            else if (Workspace.TabbarMode == 3)
+            else if (Workspace.TabbarMode == (int)TabbarModeType.Vertical_Left_VerText)
             {
                 tabbarMode = (int)TabbarModeType.Vertical_Left_VerText;
                 this.Dock = DockStyle.Left;
@@ -375,11 +375,11 @@ namespace Penguin.Controls.HRSFX002000
 
                 for (int i = 0; i < tabButton.Count; i++)
                 {
-                    tabButton[i].ChangeDirection(2);
+                    tabButton[i].ChangeDirection((int)PButton.ButtonModeType.Vertical_Left);
                     tabButton[i].Location = new System.Drawing.Point(0, GetLocationOfButton_Ver(i, false));
                 }
             }
-            else if (Workspace.TabbarMode == 4)
+            else if (Workspace.TabbarMode == (int)TabbarModeType.Vertical_Right_HorText)
             {
                 tabbarMode = (int)TabbarModeType.Vertical_Right_HorText;
                 this.Dock = DockStyle.Right;
@@ -389,11 +389,11 @@ namespace Penguin.Controls.HRSFX002000
                 
                 for (int i = 0; i < tabButton.Count; i++)
                 {
-                    tabButton[i].ChangeDirection(1);
+                    tabButton[i].ChangeDirection((int)PButton.ButtonModeType.Horizontal_Bottom);
                     tabButton[i].Location = new System.Drawing.Point(MARGINSPACING_HOR, GetLocationOfButton_Ver(i, false)); 
                 }
             }
-            else if(Workspace.TabbarMode == 5)
+            else if(Workspace.TabbarMode == (int)TabbarModeType.Vertical_Right_VerText)
             {
                 tabbarMode = (int)TabbarModeType.Vertical_Right_VerText;
                 this.Dock = DockStyle.Right;
@@ -404,7 +404,7 @@ namespace Penguin.Controls.HRSFX002000
 
                 for (int i = 0; i < tabButton.Count; i++)
                 {
-                    tabButton[i].ChangeDirection(3);
+                    tabButton[i].ChangeDirection((int)PButton.ButtonModeType.Vertical_Right);
                     tabButton[i].Location = new System.Drawing.Point(0, GetLocationOfButton_Ver(i, false));
                 }
             }
@@ -434,7 +434,7 @@ namespace Penguin.Controls.HRSFX002000
 
                 for (int i = 0; i < tabButton.Count; i++)
                 {
-                    tabButton[i].ChangeDirection(0);
+                    tabButton[i].ChangeDirection((int)PButton.ButtonModeType.Horizontal_Top);
                     tabButton[i].Location = new System.Drawing.Point(GetLocationOfButton_Hor(i, false), 0);
                 }
             }
@@ -454,7 +454,7 @@ namespace Penguin.Controls.HRSFX002000
 
                 for (int i = 0; i < tabButton.Count; i++)
                 {
-                    tabButton[i].ChangeDirection(1);
+                    tabButton[i].ChangeDirection((int)PButton.ButtonModeType.Horizontal_Bottom);
                     tabButton[i].Location = new System.Drawing.Point(GetLocationOfButton_Hor(i, false), 0);
                 }
             }
@@ -470,7 +470,7 @@ namespace Penguin.Controls.HRSFX002000
                 this.Width = BUTTONHEIGHT + MARGINSPACING;
                 for (int i = 0; i < tabButton.Count; i++)
                 {
-                    tabButton[i].ChangeDirection(2);
+                    tabButton[i].ChangeDirection((int)PButton.ButtonModeType.Vertical_Left);
                     tabButton[i].Location = new System.Drawing.Point(0, GetLocationOfButton_Ver(i, false));
                 }
             }
@@ -483,7 +483,7 @@ namespace Penguin.Controls.HRSFX002000
                 this.Width = BUTTONWIDTH + MARGINLEFT;
                 for (int i = 0; i < tabButton.Count; i++)
                 {
-                    tabButton[i].ChangeDirection(1);
+                    tabButton[i].ChangeDirection((int)PButton.ButtonModeType.Horizontal_Bottom);
                     tabButton[i].Location = new System.Drawing.Point(MARGINSPACING_HOR, GetLocationOfButton_Ver(i, false));
                 }
             }
@@ -496,7 +496,7 @@ namespace Penguin.Controls.HRSFX002000
                 this.Width = BUTTONHEIGHT + MARGINSPACING;
                 for (int i = 0; i < tabButton.Count; i++)
                 {
-                    tabButton[i].ChangeDirection(3);
+                    tabButton[i].ChangeDirection((int)PButton.ButtonModeType.Vertical_Right);
                     tabButton[i].Location = new System.Drawing.Point(0, GetLocationOfButton_Ver(i, false));
                 }
             }
@@ -509,7 +509,7 @@ namespace Penguin.Controls.HRSFX002000
                 this.Width = BUTTONWIDTH + MARGINLEFT;
                 for (int i = 0; i < tabButton.Count; i++)
                 {
-                    tabButton[i].ChangeDirection(1);
+                    tabButton[i].ChangeDirection((int)PButton.ButtonModeType.Horizontal_Bottom);
                     tabButton[i].Location = new System.Drawing.Point(MARGINSPACING_HOR, GetLocationOfButton_Ver(i, false));
                 }
             }
