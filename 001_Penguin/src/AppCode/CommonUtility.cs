@@ -167,7 +167,7 @@ namespace Penguin.AppCode
             switch (offerChanged)
             {
                 case RateChangeEnum.ChangedDown:
-                    if (ProgramVariant.Current == 2)
+                    if (ProgramVariant.Current == ProgramVariant.Numbers.Second)
                     {
                         arrpt = new PointF[] { rectRate.Location, new PointF(rectRate.Right, rectRate.Top), new PointF(rectRate.Left + rectRate.Width / 2, rectRate.Bottom) };
                     }
@@ -187,7 +187,7 @@ namespace Penguin.AppCode
                     break;
 
                 case RateChangeEnum.ChangedUp:
-                    if (ProgramVariant.Current == 2)
+                    if (ProgramVariant.Current == ProgramVariant.Numbers.Second)
                     {
                         arrpt = new PointF[]
                             {
@@ -523,11 +523,11 @@ namespace Penguin.AppCode
         {
             string version = "";
 
-            if (ProgramVariant.Current == 2)
+            if (ProgramVariant.Current == ProgramVariant.Numbers.Second)
             {
                 version = js.bta(291237);
             }
-            else if (ProgramVariant.Current == 3)
+            else if (ProgramVariant.Current == ProgramVariant.Numbers.Third)
             {
                 version = js.bta(291204);
             }

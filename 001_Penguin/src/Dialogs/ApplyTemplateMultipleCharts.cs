@@ -354,7 +354,7 @@ namespace Penguin.Dialogs
                         e.CellStyle.ForeColor = currencyPairsTextColor;
                         // Under theme 2 the selected symbol text uses BlkBgColor instead of the
                         // pair colour.
-                        e.CellStyle.SelectionForeColor = ProgramVariant.Current != 2 ? currencyPairsTextColor : CommonStyle.GetInstance().BlkBgColor;
+                        e.CellStyle.SelectionForeColor = ProgramVariant.Current != ProgramVariant.Numbers.Second ? currencyPairsTextColor : CommonStyle.GetInstance().BlkBgColor;
                     }
                     if (cur.IsChangeBackgroundColor)
                     {
@@ -374,13 +374,13 @@ namespace Penguin.Dialogs
                 else
                 {
                     e.CellStyle.ForeColor = currencyPairsTextColor;
-                    e.CellStyle.SelectionForeColor = ProgramVariant.Current != 2 ? currencyPairsTextColor : CommonStyle.GetInstance().BlkBgColor;
+                    e.CellStyle.SelectionForeColor = ProgramVariant.Current != ProgramVariant.Numbers.Second ? currencyPairsTextColor : CommonStyle.GetInstance().BlkBgColor;
                 }
             }
             else
             {
                 e.CellStyle.ForeColor = commonTextColor;
-                if (ProgramVariant.Current != 2)
+                if (ProgramVariant.Current != ProgramVariant.Numbers.Second)
                 {
                     e.CellStyle.SelectionForeColor = e.CellStyle.ForeColor;
                 }

@@ -280,7 +280,7 @@ namespace Penguin.Dialogs
 
 				// In this mode a selected row gets its own selection text colours; otherwise
 				// selected text keeps its normal colour.
-				if (ProgramVariant.Current == 2)
+				if (ProgramVariant.Current == ProgramVariant.Numbers.Second)
 				{
 					if (i == 3)
 					{
@@ -467,7 +467,7 @@ namespace Penguin.Dialogs
             {
                 gridviewCustom1.dataGridview.Rows[i].Cells[3].Style.ForeColor = currencyPairsTextColor;
 
-				if (ProgramVariant.Current == 2)
+				if (ProgramVariant.Current == ProgramVariant.Numbers.Second)
 				{
 					gridviewCustom1.dataGridview.Rows[i].Cells[3].Style.SelectionForeColor = Penguin.AppCode.ThemeStore.GetInstance().SelectedCurrencyPairTextColor;
 				}

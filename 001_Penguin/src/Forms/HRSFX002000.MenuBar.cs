@@ -49,7 +49,7 @@ namespace Penguin.Forms
             // withdrawal-password setting and by ProgramVariant.Current.
             if (Login.LoginInstance().PasswordInfoDto.requireWithdrawalPasswordSetting == "1")
             {
-                if (ProgramVariant.Current != 3)
+                if (ProgramVariant.Current != ProgramVariant.Numbers.Third)
                 { 
                     lst1Menu = new string[]{
                                                js.bta(66123), js.bta(66088), js.bta(67393), js.bta(67382), js.bta(67512),  js.bta(67190),  js.bta(67183),  js.bta(67163),  js.bta(67143),  js.bta(80445),  js.bta(80405),  js.bta(80384), js.bta(80252), js.bta(80231),  js.bta(80200), js.bta(80142),  js.bta(80346),  js.bta(80283),  js.bta(79938),  js.bta(79950),  js.bta(79930),  js.bta(79879),  js.bta(80109), js.bta(80089), js.bta(80069)
@@ -64,7 +64,7 @@ namespace Penguin.Forms
             }
             else
             {
-                if (ProgramVariant.Current != 3)
+                if (ProgramVariant.Current != ProgramVariant.Numbers.Third)
                 { 
                     lst1Menu = new string[]{
                                                js.bta(66123), js.bta(66088), js.bta(67393), js.bta(67382), js.bta(67512),  js.bta(67190),  js.bta(67183),  js.bta(67163),  js.bta(67143),  js.bta(80445),  js.bta(80405),  js.bta(80384), js.bta(80252), js.bta(80283),  js.bta(80346),  js.bta(79938),  js.bta(79950),  js.bta(79930),  js.bta(79879),  js.bta(80109), js.bta(80089), js.bta(80069)
@@ -182,7 +182,7 @@ namespace Penguin.Forms
 				{
 					ToolStripMenuItem item = new ToolStripMenuItem();
 					// When ProgramVariant.Current is 3, this entry is left out of the menu entirely.
-					if (subMenu[0] == js.bta(81369) && ProgramVariant.Current == 3)
+					if (subMenu[0] == js.bta(81369) && ProgramVariant.Current == ProgramVariant.Numbers.Third)
 					{
 						//do nothing
 					}

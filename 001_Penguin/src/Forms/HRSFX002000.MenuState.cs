@@ -139,7 +139,7 @@ namespace Penguin.Forms
 				AddSubMenuInfor(6);
 			}
 			// Positions 8, 11 and 12 are kept in step here on both paths, depending on ProgramVariant.Current.
-			if (ProgramVariant.Current == 3)
+			if (ProgramVariant.Current == ProgramVariant.Numbers.Third)
 			{
 				if (!((ToolStripMenuItem)toolStripMenuItem.DropDownItems[8]).Checked && ((ToolStripMenuItem)toolStripMenuItem.DropDownItems[8]).DropDownItems.Count > 0)
 				{

@@ -82,13 +82,13 @@ namespace Penguin.Forms
                     gridviewCustom1.dataGridview.Columns[intColNum].CellTemplate.Style.ForeColor = this.plusValueTextColor;
                     // SelectionForeColor is set only when ProgramVariant.Current is not 2; when it is 2, selected
                     // cells keep their existing selection color.
-                    if (ProgramVariant.Current != 2)
+                    if (ProgramVariant.Current != ProgramVariant.Numbers.Second)
                         gridviewCustom1.dataGridview.Columns[intColNum].CellTemplate.Style.SelectionForeColor = this.plusValueTextColor;
                 }
                 else
                 {
                     gridviewCustom1.dataGridview.Columns[intColNum].CellTemplate.Style.ForeColor = this.commonTextColor;
-                    if (ProgramVariant.Current != 2)
+                    if (ProgramVariant.Current != ProgramVariant.Numbers.Second)
                         gridviewCustom1.dataGridview.Columns[intColNum].CellTemplate.Style.SelectionForeColor = this.commonTextColor;
                 }
             }

@@ -357,7 +357,7 @@ namespace Penguin.Forms
             e.CellStyle.ForeColor = currencyPairsTextColor;
             // When AppCode.ProgramVariant.Current is 2, the selection colour comes from
             // ThemeStore.GetInstance().SelectedCurrencyPairTextColor instead of the pair colour.
-            e.CellStyle.SelectionForeColor = AppCode.ProgramVariant.Current != 2 ? currencyPairsTextColor : Penguin.AppCode.ThemeStore.GetInstance().SelectedCurrencyPairTextColor;
+            e.CellStyle.SelectionForeColor = AppCode.ProgramVariant.Current != ProgramVariant.Numbers.Second ? currencyPairsTextColor : Penguin.AppCode.ThemeStore.GetInstance().SelectedCurrencyPairTextColor;
 
 
           }
@@ -393,7 +393,7 @@ namespace Penguin.Forms
         else
         {
           e.CellStyle.ForeColor = currencyPairsTextColor;
-          e.CellStyle.SelectionForeColor = AppCode.ProgramVariant.Current != 2 ? currencyPairsTextColor : Penguin.AppCode.ThemeStore.GetInstance().SelectedCurrencyPairTextColor;
+          e.CellStyle.SelectionForeColor = AppCode.ProgramVariant.Current != ProgramVariant.Numbers.Second ? currencyPairsTextColor : Penguin.AppCode.ThemeStore.GetInstance().SelectedCurrencyPairTextColor;
 
         }
       }
@@ -403,7 +403,7 @@ namespace Penguin.Forms
         e.CellStyle.ForeColor = commonTextColor;
         // When AppCode.ProgramVariant.Current is 2, the selection fore colour is left as the grid sets it rather
         // than matched to the text colour.
-        if (Penguin.AppCode.ProgramVariant.Current != 2)
+        if (Penguin.AppCode.ProgramVariant.Current != ProgramVariant.Numbers.Second)
         {
           e.CellStyle.SelectionForeColor = e.CellStyle.ForeColor;
         }

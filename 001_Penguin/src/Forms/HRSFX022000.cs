@@ -847,14 +847,14 @@ namespace Penguin.Forms
 						gridviewCustom1.dataGridview.Rows[i].Cells[j].Style.ForeColor = plusValueTextColor;
 						// Selection colour is left alone in selection style 2. Otherwise it
 						// matches the fore colour, so selected text keeps the theme colour.
-						if (AppCode.ProgramVariant.Current != 2)
+						if (AppCode.ProgramVariant.Current != ProgramVariant.Numbers.Second)
 						{
 							gridviewCustom1.dataGridview.Rows[i].Cells[j].Style.SelectionForeColor = plusValueTextColor;
 						}
 						continue;
 					}
 					gridviewCustom1.dataGridview.Rows[i].Cells[j].Style.ForeColor = commonTextColor;
-					if (AppCode.ProgramVariant.Current != 2)
+					if (AppCode.ProgramVariant.Current != ProgramVariant.Numbers.Second)
 					{
 						gridviewCustom1.dataGridview.Rows[i].Cells[j].Style.SelectionForeColor = commonTextColor;
 					}

@@ -52,7 +52,7 @@ namespace Penguin.Forms
 						e.CellStyle.ForeColor = this.currencyPairsTextColor;
 						// When ProgramVariant.Current is 2, the selected text takes
 						// ThemeStore.GetInstance().SelectedCurrencyPairTextColor rather than the default pair colour.
-						e.CellStyle.SelectionForeColor = ((ProgramVariant.Current != 2) ? this.currencyPairsTextColor : ThemeStore.GetInstance().SelectedCurrencyPairTextColor);
+						e.CellStyle.SelectionForeColor = ((ProgramVariant.Current != ProgramVariant.Numbers.Second) ? this.currencyPairsTextColor : ThemeStore.GetInstance().SelectedCurrencyPairTextColor);
 					}
 					if (currencyPair.IsChangeBackgroundColor)
 					{
@@ -74,7 +74,7 @@ namespace Penguin.Forms
 					return;
 				}
 				e.CellStyle.ForeColor = this.currencyPairsTextColor;
-				e.CellStyle.SelectionForeColor = ((ProgramVariant.Current != 2) ? this.currencyPairsTextColor : ThemeStore.GetInstance().SelectedCurrencyPairTextColor);
+				e.CellStyle.SelectionForeColor = ((ProgramVariant.Current != ProgramVariant.Numbers.Second) ? this.currencyPairsTextColor : ThemeStore.GetInstance().SelectedCurrencyPairTextColor);
 				return;
 			}
 			if (name == js.bta(141697) || name == js.bta(141416))
@@ -91,7 +91,7 @@ namespace Penguin.Forms
 				e.CellStyle.ForeColor = this.commonTextColor;
 				// When ProgramVariant.Current is 2, SelectionForeColor is not set here, so the grid's own
 				// selection colour stays in effect.
-				if (ProgramVariant.Current != 2)
+				if (ProgramVariant.Current != ProgramVariant.Numbers.Second)
 				{
 					e.CellStyle.SelectionForeColor = this.commonTextColor;
 				}
@@ -122,14 +122,14 @@ namespace Penguin.Forms
 					e.CellStyle.ForeColor = this.commonTextColor;
 				}
 				// Outside mode 2, the selected text keeps the sign colour chosen above.
-				if (ProgramVariant.Current != 2)
+				if (ProgramVariant.Current != ProgramVariant.Numbers.Second)
 				{
 					e.CellStyle.SelectionForeColor = e.CellStyle.ForeColor;
 				}
 				return;
 			}
 			e.CellStyle.ForeColor = this.commonTextColor;
-			if (ProgramVariant.Current != 2)
+			if (ProgramVariant.Current != ProgramVariant.Numbers.Second)
 			{
 				e.CellStyle.SelectionForeColor = e.CellStyle.ForeColor;
 			}
@@ -413,7 +413,7 @@ namespace Penguin.Forms
 					else
 					{
 						e.CellStyle.ForeColor = this.currencyPairsTextColor;
-						e.CellStyle.SelectionForeColor = ((ProgramVariant.Current != 2) ? this.currencyPairsTextColor : ThemeStore.GetInstance().SelectedCurrencyPairTextColor);
+						e.CellStyle.SelectionForeColor = ((ProgramVariant.Current != ProgramVariant.Numbers.Second) ? this.currencyPairsTextColor : ThemeStore.GetInstance().SelectedCurrencyPairTextColor);
 					}
 					if (currencyPair.IsChangeBackgroundColor)
 					{
@@ -431,7 +431,7 @@ namespace Penguin.Forms
 					return;
 				}
 				e.CellStyle.ForeColor = this.currencyPairsTextColor;
-				e.CellStyle.SelectionForeColor = ((ProgramVariant.Current != 2) ? this.currencyPairsTextColor : ThemeStore.GetInstance().SelectedCurrencyPairTextColor);
+				e.CellStyle.SelectionForeColor = ((ProgramVariant.Current != ProgramVariant.Numbers.Second) ? this.currencyPairsTextColor : ThemeStore.GetInstance().SelectedCurrencyPairTextColor);
 				return;
 			}
 			else
@@ -448,7 +448,7 @@ namespace Penguin.Forms
 				{
 					this.gridviewCustom2.dataGridview.Rows[e.RowIndex].Cells[e.ColumnIndex].Style.ForeColor = this.commonTextColor;
 				}
-				if (ProgramVariant.Current != 2)
+				if (ProgramVariant.Current != ProgramVariant.Numbers.Second)
 				{
 					// Outside mode 2, the selected text takes the colour just stored on the cell.
 					this.gridviewCustom2.dataGridview.Rows[e.RowIndex].Cells[e.ColumnIndex].Style.SelectionForeColor = this.gridviewCustom2.dataGridview.Rows[e.RowIndex].Cells[e.ColumnIndex].Style.ForeColor;

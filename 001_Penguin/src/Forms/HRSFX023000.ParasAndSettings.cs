@@ -159,7 +159,7 @@ namespace Penguin.Forms
       // The pair column is named through the hidden string table; a name that names no column
       // (the js stand-in gives each id its own text) leaves the colours of InitGridviewComponent2.
       if (gridviewCustom2.dataGridview.Columns.Contains(js.bta(150190)))
-        gridviewCustom2.dataGridview.Columns[js.bta(150190)].CellTemplate.Style.ForeColor = ProgramVariant.Current == 2 ? ThemeStore.GetInstance().CurrencyPairTextColor : currencyPairsTextColor;
+        gridviewCustom2.dataGridview.Columns[js.bta(150190)].CellTemplate.Style.ForeColor = ProgramVariant.Current == ProgramVariant.Numbers.Second ? ThemeStore.GetInstance().CurrencyPairTextColor : currencyPairsTextColor;
       // Selection is cleared again after styling, because binding can select a row even when the
       // grid was empty at the earlier check.
       gridviewCustom2.dataGridview.ClearSelection();

@@ -175,7 +175,7 @@ namespace Penguin.Forms {
             for (int i = 0; i < gridViewDetail.dataGridview.ColumnCount; i++) {
                 for (int j = 0; j < gridViewDetail.dataGridview.RowCount; j++) {
                     gridViewDetail.dataGridview.Rows[j].Cells[i].Style.ForeColor = commonTextColor;
-                    if (ProgramVariant.Current == 2) {
+                    if (ProgramVariant.Current == ProgramVariant.Numbers.Second) {
                         gridViewDetail.dataGridview.Rows[j].Cells[i].Style.SelectionForeColor = ThemeStore.GetInstance().SelectedTextColor;
                     } else {
                         gridViewDetail.dataGridview.Rows[j].Cells[i].Style.SelectionForeColor = commonTextColor;
@@ -322,7 +322,7 @@ namespace Penguin.Forms {
             lbSearching.Text = _rm.GetString(ResourceManagement.fetchResourceId(ResourceManagement.MESSAGE_TYPE_ST, ResourceManagement.FORM_ID_26000, ResourceManagement.RESOURCE_TYPE_TEXT, "0010"), _culInfo);
             lbCurrentInformation.Text = _rm.GetString(ResourceManagement.fetchResourceId(ResourceManagement.MESSAGE_TYPE_ST, ResourceManagement.FORM_ID_26000, ResourceManagement.RESOURCE_TYPE_TEXT, "0014"), _culInfo);
             lbDeliverySource.Text = _rm.GetString(ResourceManagement.fetchResourceId(ResourceManagement.MESSAGE_TYPE_ST, ResourceManagement.FORM_ID_26000, ResourceManagement.RESOURCE_TYPE_TEXT, "0015"), _culInfo);
-            if (ProgramVariant.Current == 3) {
+            if (ProgramVariant.Current == ProgramVariant.Numbers.Third) {
                 lbDeliverySource.Text = _rm.GetString(ResourceManagement.fetchResourceId(ResourceManagement.MESSAGE_TYPE_ST, ResourceManagement.FORM_ID_26000, ResourceManagement.RESOURCE_TYPE_TEXT, "0029"), _culInfo);
             }
             gbInfo.Text = _rm.GetString(ResourceManagement.fetchResourceId(ResourceManagement.MESSAGE_TYPE_ST, ResourceManagement.FORM_ID_26000, ResourceManagement.RESOURCE_TYPE_TEXT, "0030"), _culInfo);
@@ -341,7 +341,7 @@ namespace Penguin.Forms {
             // width.
             gridViewDetail.dataGridview.Columns[(int)ColumnIndex.Subject].Width = gridViewDetail.dataGridview.Width - gridViewDetail.dataGridview.Columns[(int)ColumnIndex.Date].Width - gridViewDetail.dataGridview.Columns[(int)ColumnIndex.Vendor].Width;
             gridViewDetail.dataGridview.Columns[(int)ColumnIndex.Subject].CellTemplate.Style.ForeColor = commonTextColor;
-            if (ProgramVariant.Current == 2) {
+            if (ProgramVariant.Current == ProgramVariant.Numbers.Second) {
                 gridViewDetail.dataGridview.Columns[(int)ColumnIndex.Date].CellTemplate.Style.SelectionForeColor = gridViewDetail.dataGridview.Columns[(int)ColumnIndex.Vendor].CellTemplate.Style.SelectionForeColor = gridViewDetail.dataGridview.Columns[(int)ColumnIndex.Subject].CellTemplate.Style.SelectionForeColor = ThemeStore.GetInstance().SelectedTextColor;
             }
             else {
@@ -892,7 +892,7 @@ namespace Penguin.Forms {
                 for (int i = 0; i < gridViewDetail.dataGridview.ColumnCount; i++) {
                     for (int j = 0; j < gridViewDetail.dataGridview.RowCount; j++) {
                         gridViewDetail.dataGridview.Rows[j].Cells[i].Style.ForeColor = commonTextColor;
-                        if (ProgramVariant.Current == 2) {
+                        if (ProgramVariant.Current == ProgramVariant.Numbers.Second) {
                             gridViewDetail.dataGridview.Rows[j].Cells[i].Style.SelectionForeColor = ThemeStore.GetInstance().SelectedTextColor;
                         } else {
                             gridViewDetail.dataGridview.Rows[j].Cells[i].Style.SelectionForeColor = commonTextColor;
@@ -1064,7 +1064,7 @@ namespace Penguin.Forms {
                 chkAutoReload.Checked = true;
             }
 
-            if (ProgramVariant.Current == 3) {
+            if (ProgramVariant.Current == ProgramVariant.Numbers.Third) {
                 // The handler is detached so setting the index does not start a search. The search
                 // is then run directly on this thread, without the completion step.
                 cbbChooseSearchType.SelectedIndexChanged -= cbbChooseSearchType_SelectedIndexChanged;
@@ -1131,7 +1131,7 @@ namespace Penguin.Forms {
             settingData.ActiveFxSearchType = -1;
             settingData.VendorType = -1;
 
-            if (ProgramVariant.Current != 3) {
+            if (ProgramVariant.Current != ProgramVariant.Numbers.Third) {
                 // The index is appended to the list, and loading reads only its first entry.
                 settingData.VendorTypes.Add(cbDeliverySource.SelectedIndex);
             } else {
@@ -1163,7 +1163,7 @@ namespace Penguin.Forms {
             // A null SelectedDate is read back by LoadXMLSetting as auto-reload mode.
             settingData.SelectedDate = !chkAutoReload.Checked ? (DateTime?)cbDate.SelectedDayValue : new DateTime?();
 
-            if (ProgramVariant.Current != 3) {
+            if (ProgramVariant.Current != ProgramVariant.Numbers.Third) {
                 settingData.VendorTypes.Add(cbDeliverySource.SelectedIndex);
             } else {
                 settingData.VendorTypes.Add(cbbChooseSearchType.SelectedIndex);

@@ -608,11 +608,11 @@ namespace Penguin.Forms
                 {
                     CommonUtility.ShowMessage(this.m_ResourceManager.GetString(js.bta(55909), this._culInfo), null, string.Format(this.m_ResourceManager.GetString(js.bta(55891), this._culInfo), Environment.NewLine, this.m_ResourceManager.GetString(js.bta(55879), this._culInfo)), this);
                 }
-                else if (ProgramVariant.Current == 2)
+                else if (ProgramVariant.Current == ProgramVariant.Numbers.Second)
                 {
                     CommonUtility.ShowMessage(this.m_ResourceManager.GetString(js.bta(55909), this._culInfo), null, string.Format(this.m_ResourceManager.GetString(js.bta(55861), this._culInfo), Environment.NewLine, this.m_ResourceManager.GetString(js.bta(55853), this._culInfo)), this);
                 }
-                else if (ProgramVariant.Current == 3)
+                else if (ProgramVariant.Current == ProgramVariant.Numbers.Third)
                 {
                     CommonUtility.ShowMessage(this.m_ResourceManager.GetString(js.bta(55909), this._culInfo), null, string.Format(this.m_ResourceManager.GetString(js.bta(55891), this._culInfo), Environment.NewLine, this.m_ResourceManager.GetString(js.bta(55838), this._culInfo)), this);
                 }

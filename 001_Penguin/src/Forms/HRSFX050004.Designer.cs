@@ -532,7 +532,7 @@ namespace Penguin.Forms
 		{
 			gvOrderChangingList.ApplyTheme(_theme);
 			gvOrderChangingList.dataGridview.RowsDefaultCellStyle.ForeColor = commonTextColor;
-            if (ProgramVariant.Current != 2)
+            if (ProgramVariant.Current != ProgramVariant.Numbers.Second)
             {
                 gvOrderChangingList.dataGridview.RowsDefaultCellStyle.SelectionForeColor = commonTextColor;
             }

@@ -173,7 +173,7 @@ namespace Penguin.AppCode.SettingTemplate
                 // Variant 3 (ProgramVariant.Current) gets a light grey background and explicit grid and cycle-line colours.
                 // Every other variant gets a white background with the minor and subsidiary lines
                 // switched off.
-                if (ProgramVariant.Current == 3)
+                if (ProgramVariant.Current == ProgramVariant.Numbers.Third)
                 {
                     settings.ColorBackground = System.Drawing.Color.FromArgb(242, 242, 245);
                     settings.ColorVerticalMin = System.Drawing.Color.FromArgb(220, 220, 220);

@@ -369,7 +369,7 @@ namespace Penguin.Controls.HRSFX002000
             // Asks the service for five headlines per page.
             tableResultCondition.pageRowSize = NUMBER_OF_NEWS.ToString();
              headLineSearchConditionDto.tableResultConditionDto = tableResultCondition;
-            if (Penguin.AppCode.ProgramVariant.Current != 3)
+            if (Penguin.AppCode.ProgramVariant.Current != ProgramVariant.Numbers.Third)
             {
                 headLineSearchConditionDto.vendorIds.Add("00006LEB");
                 headLineSearchConditionDto.vendorIds.Add("01529PST");

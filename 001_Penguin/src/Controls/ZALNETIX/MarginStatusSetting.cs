@@ -426,13 +426,13 @@ namespace Penguin.Controls.ZALNETIX
                     colorDefault[3] = colorModel.LSPlusValueTextColor;
                 }
             }
-            else if (ProgramVariant.Current == 2)
+            else if (ProgramVariant.Current == ProgramVariant.Numbers.Second)
             {
                 colorDefault[1] = colorModel.LSMinusValueTextColor;
                 colorDefault[2] = colorModel.LSZeroValueTextColor;
                 colorDefault[3] = colorModel.LSPlusValueTextColor;
             }
-            else if (ProgramVariant.Current == 3)
+            else if (ProgramVariant.Current == ProgramVariant.Numbers.Third)
             {
                 colorDefault[1] = colorModel.LSMinusValueTextColor;
             }

@@ -300,13 +300,13 @@ namespace Penguin.Controls.ZALNETIX
                 }
 
             }
-            else if (ProgramVariant.Current == 2)
+            else if (ProgramVariant.Current == ProgramVariant.Numbers.Second)
             {
                 colorDefault[1] = color.LSMinusValueTextColor;
                 colorDefault[2] = color.LSZeroValueTextColor;
                 colorDefault[3] = color.LSPlusValueTextColor;
             }
-            else if (ProgramVariant.Current == 3)
+            else if (ProgramVariant.Current == ProgramVariant.Numbers.Third)
             {
                 colorDefault[1] = color.LSMinusValueTextColor;
             }

@@ -106,7 +106,7 @@ namespace Cytara.Controls
 				if (_IsMouseDown)
 				{
 					graphics.FillRectangle(new SolidBrush(_DownBackgroundColor), cellBounds);
-					if (Penguin.AppCode.ProgramVariant.Current == 2)
+					if (Penguin.AppCode.ProgramVariant.Current == Penguin.AppCode.ProgramVariant.Numbers.Second)
 					{
 						// In the second program variant (ProgramVariant.Current 2) the pressed text colour is
 						// written into cellStyle, which then reaches base.Paint.
