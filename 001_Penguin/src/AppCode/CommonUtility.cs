@@ -1843,7 +1843,7 @@ namespace Penguin.AppCode
         public static int GetFontHeight()
         {
             int charY = 0;
-            switch ((int)Workspace.FontSize)
+            switch (Workspace.FontSize)
             {
                 case 0:
                     charY = (int)ThemeStore.GetInstance().FontXSmall.GetHeight();

@@ -85,7 +85,7 @@ namespace Penguin.Controls
             // The base paint gets an empty string so it draws background and borders only, and the
             // pieces below are the only text shown.
             base.Paint(graphics, clipBounds, cellBounds, rowIndex, cellState, value, "", errorText, cellStyle, advancedBorderStyle, paintParts);
-            DataGridViewCellStyle dataGridViewCellStyle = (DataGridViewCellStyle)cellStyle.Clone();
+            DataGridViewCellStyle dataGridViewCellStyle = cellStyle.Clone();
             // The parity is the reverse of the row background, so this one-pixel strip on the
             // right edge takes the other colour.
             dataGridViewCellStyle.BackColor = ((rowIndex % 2) == 1) ? GlobalClass.ColorSettings.DataGridViewCellColor1 : GlobalClass.ColorSettings.DataGridViewCellColor2;

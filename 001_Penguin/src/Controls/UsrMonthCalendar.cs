@@ -773,9 +773,9 @@ namespace Penguin.Controls
             }
 
             #region Day
-            img = (Bitmap)Penguin.Properties.Resources.pdf_icon;
+            img = Penguin.Properties.Resources.pdf_icon;
             
-            Image img2 = (Bitmap)Penguin.Properties.Resources.icon_pdf_click;
+            Image img2 = Penguin.Properties.Resources.icon_pdf_click;
             int if1 = img.Width;
             int if2 = img.Height;
             for (int i = 0; i < this.m_ArrRectDayIn.Count; i++)
@@ -1148,9 +1148,9 @@ namespace Penguin.Controls
             //Tinh toan vi tri xy cho Day
             for (int i = 0; i < m_ArrRectDayIn.Count; i++)
             {
-                if (((DayObject)m_ArrRectDayIn[i]).Rect.Contains(e.X, e.Y))
+                if (m_ArrRectDayIn[i].Rect.Contains(e.X, e.Y))
                 {
-                    this.SelectedDayObj = (DayObject)m_ArrRectDayIn[i];
+                    this.SelectedDayObj = m_ArrRectDayIn[i];
                     // While the button is held, hovering shows the pressed look instead of the
                     // hover look.
                     if(bMouseDown)

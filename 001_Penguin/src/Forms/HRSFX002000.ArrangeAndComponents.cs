@@ -396,11 +396,11 @@ namespace Penguin.Forms
                 int totalHeight = hegiht;
                 // The grid never has more columns than fit at 300 px each, and never more columns
                 // than there are forms.
-                int maxColumn = (int)(totalWidth / minSize);
+                int maxColumn = totalWidth / minSize;
                 int column = 1;
                 int row = formCount;
                 int curWidth = width;
-                int curHeight = (int)(hegiht / row);
+                int curHeight = hegiht / row;
                 // A column is added while tiles are more than 2.5 times wider than tall. For
                 // example, with 1000 x 600 and 3 forms: 1 column gives 1000 x 200 (500 < 1000, so
                 // continue); 2 columns give 2 rows of 500 x 300 (750 >= 500, so stop).
@@ -410,7 +410,7 @@ namespace Penguin.Forms
                     column++;
                     // Integer ceiling of formCount / column. For example, 3 forms in 2 columns
                     // gives 2 rows.
-                    row = (int)(((formCount - 1) / column) + 1);
+                    row = ((formCount - 1) / column) + 1;
                     curWidth = totalWidth / column;
                     curHeight = totalHeight / row;
                 }
@@ -520,7 +520,7 @@ namespace Penguin.Forms
             {
                 // Integer division. For example, 1000 px across 3 forms gives 333 px each, leaving
                 // 1 px unused. There is no minimum width here.
-                int column = (int)(width / formCount);
+                int column = width / formCount;
                 MDIControlPanel panelControl = new MDIControlPanel();
                 for (int i = 0; (i < formCount); i++)
                 {

@@ -371,7 +371,7 @@ namespace Penguin.Forms
                                                 // times 5 to 2, 1 to 3 and 4 to 4 give the keys 2, 1
                                                 // and 4, sorted as 1, 2, 4. The stored list keeps
                                                 // its order.
-                                                List<ObjectBase> results = _trendLineList.ConvertAll(obj => (ObjectBase)obj);
+                                                List<ObjectBase> results = _trendLineList.ConvertAll(obj => obj);
                                                 var min = 0;
                                                 for (int i = 0; i < results.Count - 1; i++)
                                                 {
@@ -497,7 +497,7 @@ namespace Penguin.Forms
                                             {
                                                 var numberToDelete = 1;
 
-                                                List<ObjectBase> results = _trendLineList.ConvertAll(obj => (ObjectBase)obj);
+                                                List<ObjectBase> results = _trendLineList.ConvertAll(obj => obj);
                                                 var min = 0;
                                                 for (int i = 0; i < results.Count - 1; i++)
                                                 {
@@ -614,7 +614,7 @@ namespace Penguin.Forms
                                             {
                                                 var numberToDelete = 1;
 
-                                                List<ObjectBase> results = _trendLineList.ConvertAll(obj => (ObjectBase)obj);
+                                                List<ObjectBase> results = _trendLineList.ConvertAll(obj => obj);
                                                 var min = 0;
                                                 for (int i = 0; i < results.Count - 1; i++)
                                                 {
@@ -732,7 +732,7 @@ namespace Penguin.Forms
                                             {
                                                 var numberToDelete = 1;
 
-                                                List<ObjectBase> results = _trendLineList.ConvertAll(obj => (ObjectBase)obj);
+                                                List<ObjectBase> results = _trendLineList.ConvertAll(obj => obj);
                                                 var min = 0;
                                                 for (int i = 0; i < results.Count - 1; i++)
                                                 {

@@ -336,7 +336,7 @@ namespace Penguin.Forms
                     // drag to the right gives an offset of 3 and lowers the scrollbar value by 3.
                     // The anchor is reset on each move, so offsets are measured from the previous
                     // event.
-                    iOffSetX = (int)(e.X - iMouseDownX) / 4; //calculate the offset for moving the chart
+                    iOffSetX = (e.X - iMouseDownX) / 4; //calculate the offset for moving the chart
                     iOffSetY = e.Y - iMouseDownY;
                     iMouseDownX = e.X;
                     iMouseDownY = e.Y;

@@ -1083,13 +1083,13 @@ namespace Penguin.Forms
             btnCancel.Font = hrsComFx13000.UTIL.getValueColor().uti_cap_white_size;
 
             gvPosition.DataGridView.ColumnHeadersDefaultCellStyle.Font = hrsComFx13000.UTIL.getValueColor().uti_cap_white_size;
-            gvPosition.DataGridView.Columns[(int)(int)selectedColumn.column_id_PositionID].DefaultCellStyle.Font = hrsComFx13000.UTIL.getValueColor().uti_cap_white_size;
-            gvPosition.DataGridView.Columns[(int)(int)selectedColumn.column_id_CurrencyPairs].DefaultCellStyle.Font = hrsComFx13000.UTIL.getValueColor().uti_cap_white_size;
-            gvPosition.DataGridView.Columns[(int)(int)selectedColumn.column_id_RemainLots].DefaultCellStyle.Font = hrsComFx13000.UTIL.getValueColor().uti_cap_white_size;
-            gvPosition.DataGridView.Columns[(int)(int)selectedColumn.column_id_DealingPrice].DefaultCellStyle.Font = hrsComFx13000.UTIL.getValueColor().uti_cap_white_size;
-            gvPosition.DataGridView.Columns[(int)(int)selectedColumn.column_id_AppraisalProfitLoss].DefaultCellStyle.Font = hrsComFx13000.UTIL.getValueColor().uti_cap_white_size;
-            gvPosition.DataGridView.Columns[(int)(int)selectedColumn.column_id_ExpectedProfitLoss].DefaultCellStyle.Font = hrsComFx13000.UTIL.getValueColor().uti_cap_white_size;
-            gvPosition.DataGridView.Columns[(int)(int)selectedColumn.column_id_TradeUnit].DefaultCellStyle.Font = hrsComFx13000.UTIL.getValueColor().uti_cap_white_size;
+            gvPosition.DataGridView.Columns[(int)selectedColumn.column_id_PositionID].DefaultCellStyle.Font = hrsComFx13000.UTIL.getValueColor().uti_cap_white_size;
+            gvPosition.DataGridView.Columns[(int)selectedColumn.column_id_CurrencyPairs].DefaultCellStyle.Font = hrsComFx13000.UTIL.getValueColor().uti_cap_white_size;
+            gvPosition.DataGridView.Columns[(int)selectedColumn.column_id_RemainLots].DefaultCellStyle.Font = hrsComFx13000.UTIL.getValueColor().uti_cap_white_size;
+            gvPosition.DataGridView.Columns[(int)selectedColumn.column_id_DealingPrice].DefaultCellStyle.Font = hrsComFx13000.UTIL.getValueColor().uti_cap_white_size;
+            gvPosition.DataGridView.Columns[(int)selectedColumn.column_id_AppraisalProfitLoss].DefaultCellStyle.Font = hrsComFx13000.UTIL.getValueColor().uti_cap_white_size;
+            gvPosition.DataGridView.Columns[(int)selectedColumn.column_id_ExpectedProfitLoss].DefaultCellStyle.Font = hrsComFx13000.UTIL.getValueColor().uti_cap_white_size;
+            gvPosition.DataGridView.Columns[(int)selectedColumn.column_id_TradeUnit].DefaultCellStyle.Font = hrsComFx13000.UTIL.getValueColor().uti_cap_white_size;
         }
         #endregion
 

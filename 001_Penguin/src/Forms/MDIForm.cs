@@ -227,7 +227,7 @@ namespace Penguin.Forms
             int count = areaList.Count;
             for (int n = 0; n < count; ++n)
             {
-                Rectangle rect2 = (Rectangle)areaList[n];
+                Rectangle rect2 = areaList[n];
 
                 int[,] dim1 = new int[4, 2] { { 0, 0 }, { rect1.Size.Width, 0 }, { rect1.Size.Width, rect1.Size.Height }, { 0, rect1.Size.Height} };
                 int[,] dim2 = new int[4, 2] { { 0, 0 }, { rect2.Size.Width, 0 }, { rect2.Size.Width, rect2.Size.Height }, { 0, rect2.Size.Height} };

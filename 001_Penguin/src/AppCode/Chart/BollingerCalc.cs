@@ -94,18 +94,18 @@ namespace Penguin.AppCode.Chart
                 if (data != null)
                 {
                     item.m_Date = data.m_Date;
-                    item.m_arrValue[(int)BollingerData.BidOpenIndex] = ((cChartData)data).m_arrValue[(int)BollingerData.BidOpenIndex];
-                    item.m_arrValue[(int)BollingerData.BidHightIndex] = data.m_arrValue[(int)BollingerData.BidHightIndex];
-                    item.m_arrValue[(int)BollingerData.BidLowIndex] = data.m_arrValue[(int)BollingerData.BidLowIndex];
-                    item.m_arrValue[(int)BollingerData.BidCloseIndex] = data.m_arrValue[(int)BollingerData.BidCloseIndex];
-                    item.m_arrValue[(int)BollingerData.AskOpenIndex] = data.m_arrValue[(int)BollingerData.AskOpenIndex];
-                    item.m_arrValue[(int)BollingerData.AskHightIndex] = data.m_arrValue[(int)BollingerData.AskHightIndex];
-                    item.m_arrValue[(int)BollingerData.AskLowIndex] = data.m_arrValue[(int)BollingerData.AskLowIndex];
-                    item.m_arrValue[(int)BollingerData.AskCloseIndex] = data.m_arrValue[(int)BollingerData.AskCloseIndex];
-                    item.m_arrValue[(int)BollingerData.AverageOpenIndex] = data.m_arrValue[(int)BollingerData.AverageOpenIndex];
-                    item.m_arrValue[(int)BollingerData.AverageHightIndex] = data.m_arrValue[(int)BollingerData.AverageHightIndex];
-                    item.m_arrValue[(int)BollingerData.AverageLowIndex] = data.m_arrValue[(int)BollingerData.AverageLowIndex];
-                    item.m_arrValue[(int)BollingerData.AverageCloseIndex] = data.m_arrValue[(int)BollingerData.AverageCloseIndex];
+                    item.m_arrValue[BollingerData.BidOpenIndex] = data.m_arrValue[BollingerData.BidOpenIndex];
+                    item.m_arrValue[BollingerData.BidHightIndex] = data.m_arrValue[BollingerData.BidHightIndex];
+                    item.m_arrValue[BollingerData.BidLowIndex] = data.m_arrValue[BollingerData.BidLowIndex];
+                    item.m_arrValue[BollingerData.BidCloseIndex] = data.m_arrValue[BollingerData.BidCloseIndex];
+                    item.m_arrValue[BollingerData.AskOpenIndex] = data.m_arrValue[BollingerData.AskOpenIndex];
+                    item.m_arrValue[BollingerData.AskHightIndex] = data.m_arrValue[BollingerData.AskHightIndex];
+                    item.m_arrValue[BollingerData.AskLowIndex] = data.m_arrValue[BollingerData.AskLowIndex];
+                    item.m_arrValue[BollingerData.AskCloseIndex] = data.m_arrValue[BollingerData.AskCloseIndex];
+                    item.m_arrValue[BollingerData.AverageOpenIndex] = data.m_arrValue[BollingerData.AverageOpenIndex];
+                    item.m_arrValue[BollingerData.AverageHightIndex] = data.m_arrValue[BollingerData.AverageHightIndex];
+                    item.m_arrValue[BollingerData.AverageLowIndex] = data.m_arrValue[BollingerData.AverageLowIndex];
+                    item.m_arrValue[BollingerData.AverageCloseIndex] = data.m_arrValue[BollingerData.AverageCloseIndex];
                 }
                 else if (i < m_arrOrgData.Count)
                 {
@@ -117,13 +117,13 @@ namespace Penguin.AppCode.Chart
                 }
                 // Band values are written for every slot. A slot with no computed value holds NaN,
                 // which the drawing and the header treat as "no value".
-                item.m_arrValue[(int)BollingerData.StandardValueIndex] = ((double[])bollinger[0])[i];
-                item.m_arrValue[(int)BollingerData.PreA1ValueIndex] = ((double[])bollinger[1])[i];
-                item.m_arrValue[(int)BollingerData.PreA2ValueIndex] = ((double[])bollinger[2])[i];
-                item.m_arrValue[(int)BollingerData.PreB1ValueIndex] = ((double[])bollinger[3])[i];
-                item.m_arrValue[(int)BollingerData.PreB2ValueIndex] = ((double[])bollinger[4])[i];
-                item.m_arrValue[(int)BollingerData.PreC1ValueIndex] = ((double[])bollinger[5])[i];
-                item.m_arrValue[(int)BollingerData.PreC2ValueIndex] = ((double[])bollinger[6])[i];
+                item.m_arrValue[BollingerData.StandardValueIndex] = ((double[])bollinger[0])[i];
+                item.m_arrValue[BollingerData.PreA1ValueIndex] = ((double[])bollinger[1])[i];
+                item.m_arrValue[BollingerData.PreA2ValueIndex] = ((double[])bollinger[2])[i];
+                item.m_arrValue[BollingerData.PreB1ValueIndex] = ((double[])bollinger[3])[i];
+                item.m_arrValue[BollingerData.PreB2ValueIndex] = ((double[])bollinger[4])[i];
+                item.m_arrValue[BollingerData.PreC1ValueIndex] = ((double[])bollinger[5])[i];
+                item.m_arrValue[BollingerData.PreC2ValueIndex] = ((double[])bollinger[6])[i];
                 
                 m_arrChartCalcData.Add(item);
             }
@@ -139,11 +139,11 @@ namespace Penguin.AppCode.Chart
         {
             // 計算データが元データより多い場合は、表示開始位置を余白分ずらす
             if (
-                ((_iNum - (int)ChartConst.NUMBER_DISPLAY_CANDLE) < (m_arrChartCalcData.Count - m_arrOrgData.Count)) &&
+                ((_iNum - ChartConst.NUMBER_DISPLAY_CANDLE) < (m_arrChartCalcData.Count - m_arrOrgData.Count)) &&
                 m_arrOrgData.Count > _iNum
                )
             {
-                _iStart = _iStart + (m_arrChartCalcData.Count - m_arrOrgData.Count - (_iNum - (int)ChartConst.NUMBER_DISPLAY_CANDLE));
+                _iStart = _iStart + (m_arrChartCalcData.Count - m_arrOrgData.Count - (_iNum - ChartConst.NUMBER_DISPLAY_CANDLE));
             }
             int iStart = _iStart;  // ローソク足開始位置
             // 1ローソク足の長さ
@@ -173,13 +173,13 @@ namespace Penguin.AppCode.Chart
                 int index = iStart + ((_iNum) - nNo) + shiftNum;
                 if (index >= 0 && index < m_arrChartCalcData.Count && m_arrChartCalcData[index] != null)
                 {
-                    m_StdValue1 = ((BollingerData)m_arrChartCalcData[index]).m_arrValue[(int)BollingerData.StandardValueIndex];
-                    m_StdValue2 = ((BollingerData)m_arrChartCalcData[index]).m_arrValue[(int)BollingerData.PreA1ValueIndex];
-                    m_StdValue3 = ((BollingerData)m_arrChartCalcData[index]).m_arrValue[(int)BollingerData.PreA2ValueIndex];
-                    m_StdValue4 = ((BollingerData)m_arrChartCalcData[index]).m_arrValue[(int)BollingerData.PreB1ValueIndex];
-                    m_StdValue5 = ((BollingerData)m_arrChartCalcData[index]).m_arrValue[(int)BollingerData.PreB2ValueIndex];
-                    m_StdValue6 = ((BollingerData)m_arrChartCalcData[index]).m_arrValue[(int)BollingerData.PreC1ValueIndex];
-                    m_StdValue7 = ((BollingerData)m_arrChartCalcData[index]).m_arrValue[(int)BollingerData.PreC2ValueIndex];
+                    m_StdValue1 = ((BollingerData)m_arrChartCalcData[index]).m_arrValue[BollingerData.StandardValueIndex];
+                    m_StdValue2 = ((BollingerData)m_arrChartCalcData[index]).m_arrValue[BollingerData.PreA1ValueIndex];
+                    m_StdValue3 = ((BollingerData)m_arrChartCalcData[index]).m_arrValue[BollingerData.PreA2ValueIndex];
+                    m_StdValue4 = ((BollingerData)m_arrChartCalcData[index]).m_arrValue[BollingerData.PreB1ValueIndex];
+                    m_StdValue5 = ((BollingerData)m_arrChartCalcData[index]).m_arrValue[BollingerData.PreB2ValueIndex];
+                    m_StdValue6 = ((BollingerData)m_arrChartCalcData[index]).m_arrValue[BollingerData.PreC1ValueIndex];
+                    m_StdValue7 = ((BollingerData)m_arrChartCalcData[index]).m_arrValue[BollingerData.PreC2ValueIndex];
                     // When fewer items exist than columns, the column count is replaced by the
                     // item count, so the rightmost column still maps to iStart.
                     return;
@@ -190,13 +190,13 @@ namespace Penguin.AppCode.Chart
                 int index = iStart + ((m_arrChartCalcData.Count) - nNo) + shiftNum;
                 if (index >= 0 && index < m_arrChartCalcData.Count && m_arrChartCalcData[index] != null)
                 {
-                    m_StdValue1 = ((BollingerData)m_arrChartCalcData[index]).m_arrValue[(int)BollingerData.StandardValueIndex];
-                    m_StdValue2 = ((BollingerData)m_arrChartCalcData[index]).m_arrValue[(int)BollingerData.PreA1ValueIndex];
-                    m_StdValue3 = ((BollingerData)m_arrChartCalcData[index]).m_arrValue[(int)BollingerData.PreA2ValueIndex];
-                    m_StdValue4 = ((BollingerData)m_arrChartCalcData[index]).m_arrValue[(int)BollingerData.PreB1ValueIndex];
-                    m_StdValue5 = ((BollingerData)m_arrChartCalcData[index]).m_arrValue[(int)BollingerData.PreB2ValueIndex];
-                    m_StdValue6 = ((BollingerData)m_arrChartCalcData[index]).m_arrValue[(int)BollingerData.PreC1ValueIndex];
-                    m_StdValue7 = ((BollingerData)m_arrChartCalcData[index]).m_arrValue[(int)BollingerData.PreC2ValueIndex];
+                    m_StdValue1 = ((BollingerData)m_arrChartCalcData[index]).m_arrValue[BollingerData.StandardValueIndex];
+                    m_StdValue2 = ((BollingerData)m_arrChartCalcData[index]).m_arrValue[BollingerData.PreA1ValueIndex];
+                    m_StdValue3 = ((BollingerData)m_arrChartCalcData[index]).m_arrValue[BollingerData.PreA2ValueIndex];
+                    m_StdValue4 = ((BollingerData)m_arrChartCalcData[index]).m_arrValue[BollingerData.PreB1ValueIndex];
+                    m_StdValue5 = ((BollingerData)m_arrChartCalcData[index]).m_arrValue[BollingerData.PreB2ValueIndex];
+                    m_StdValue6 = ((BollingerData)m_arrChartCalcData[index]).m_arrValue[BollingerData.PreC1ValueIndex];
+                    m_StdValue7 = ((BollingerData)m_arrChartCalcData[index]).m_arrValue[BollingerData.PreC2ValueIndex];
                 }
             }
         }
@@ -232,7 +232,7 @@ namespace Penguin.AppCode.Chart
             if (showCover)
             {
                 noCalcLimit = noCalcLimit - stdPeriod;
-                double value = ((cCandleChartData)_bollingerOrgData[i]).m_arrValue[(int)BollingerData.AverageCloseIndex];
+                double value = ((cCandleChartData)_bollingerOrgData[i]).m_arrValue[BollingerData.AverageCloseIndex];
 
                 standardValue[noCalcLimit] = preA1Value[noCalcLimit] = preA2Value[noCalcLimit] = preB1Value[noCalcLimit] = preB2Value[noCalcLimit] = preC1Value[noCalcLimit] = preC2Value[noCalcLimit] = value;
 
@@ -254,12 +254,12 @@ namespace Penguin.AppCode.Chart
                 // the first candle's value, and summing resumes at the first real candle.
                 if (noCalcLimit < i)
                 {
-                    totalValue += ((cCandleChartData)_bollingerOrgData[i]).m_arrValue[(int)BollingerData.AverageCloseIndex] * (i - noCalcLimit);
+                    totalValue += ((cCandleChartData)_bollingerOrgData[i]).m_arrValue[BollingerData.AverageCloseIndex] * (i - noCalcLimit);
                     start = start + (i - noCalcLimit);
                 }
                 for (int j = start; j < end; j++)
                 {
-                    totalValue += ((cCandleChartData)_bollingerOrgData[j]).m_arrValue[(int)BollingerData.AverageCloseIndex];
+                    totalValue += ((cCandleChartData)_bollingerOrgData[j]).m_arrValue[BollingerData.AverageCloseIndex];
                 }
                 // Example: period 3 with closes 1, 2, 3 gives an average of 2.
                 standardValue[noCalcLimit] = totalValue / stdPeriod;
@@ -271,12 +271,12 @@ namespace Penguin.AppCode.Chart
                 // 空白期間は先頭データの値として扱う
                 if (noCalcLimit < i)
                 {
-                    deviation += Math.Pow((((cCandleChartData)_bollingerOrgData[i]).m_arrValue[(int)BollingerData.AverageCloseIndex] - standardValue[noCalcLimit]), 2) * (i - noCalcLimit);
+                    deviation += Math.Pow((((cCandleChartData)_bollingerOrgData[i]).m_arrValue[BollingerData.AverageCloseIndex] - standardValue[noCalcLimit]), 2) * (i - noCalcLimit);
                     start = start + (i - noCalcLimit);
                 }
                 for (int j = start; j < end; j++)
                 {
-                    deviation += Math.Pow((((cCandleChartData)_bollingerOrgData[j]).m_arrValue[(int)BollingerData.AverageCloseIndex] - standardValue[noCalcLimit]), 2);
+                    deviation += Math.Pow((((cCandleChartData)_bollingerOrgData[j]).m_arrValue[BollingerData.AverageCloseIndex] - standardValue[noCalcLimit]), 2);
                 }
                 // Sample standard deviation (divides by n - 1). Example: closes 1, 2, 3 give a
                 // squared sum of 2, 2 / 2 = 1, so sigma = 1. With a multiplier of 2 the A band is
@@ -327,13 +327,13 @@ namespace Penguin.AppCode.Chart
             {
                 // The last argument is passed as true for every line, so all seven lines use the
                 // same mapping as the price axis between minValue and maxValue.
-                yStandard = y + xutil.MapValueToY(minValue, maxValue, height, item.m_arrValue[(int)BollingerData.StandardValueIndex], true);
-                yPreA1 = y + xutil.MapValueToY(minValue, maxValue, height, item.m_arrValue[(int)BollingerData.PreA1ValueIndex], true);
-                yPreA2 = y + xutil.MapValueToY(minValue, maxValue, height, item.m_arrValue[(int)BollingerData.PreA2ValueIndex], true);
-                yPreB1 = y + xutil.MapValueToY(minValue, maxValue, height, item.m_arrValue[(int)BollingerData.PreB1ValueIndex], true);
-                yPreB2 = y + xutil.MapValueToY(minValue, maxValue, height, item.m_arrValue[(int)BollingerData.PreB2ValueIndex], true);
-                yPreC1 = y + xutil.MapValueToY(minValue, maxValue, height, item.m_arrValue[(int)BollingerData.PreC1ValueIndex], true);
-                yPreC2 = y + xutil.MapValueToY(minValue, maxValue, height, item.m_arrValue[(int)BollingerData.PreC2ValueIndex], true);
+                yStandard = y + xutil.MapValueToY(minValue, maxValue, height, item.m_arrValue[BollingerData.StandardValueIndex], true);
+                yPreA1 = y + xutil.MapValueToY(minValue, maxValue, height, item.m_arrValue[BollingerData.PreA1ValueIndex], true);
+                yPreA2 = y + xutil.MapValueToY(minValue, maxValue, height, item.m_arrValue[BollingerData.PreA2ValueIndex], true);
+                yPreB1 = y + xutil.MapValueToY(minValue, maxValue, height, item.m_arrValue[BollingerData.PreB1ValueIndex], true);
+                yPreB2 = y + xutil.MapValueToY(minValue, maxValue, height, item.m_arrValue[BollingerData.PreB2ValueIndex], true);
+                yPreC1 = y + xutil.MapValueToY(minValue, maxValue, height, item.m_arrValue[BollingerData.PreC1ValueIndex], true);
+                yPreC2 = y + xutil.MapValueToY(minValue, maxValue, height, item.m_arrValue[BollingerData.PreC2ValueIndex], true);
             }
 
             PointF drawPointStandard = new PointF((float)x, (float)yStandard);
@@ -374,12 +374,12 @@ namespace Penguin.AppCode.Chart
             // 計算データが元データより多い場合は、表示開始位置を余白分ずらす
             if (
                 (
-                 (_iNum - (int)ChartConst.NUMBER_DISPLAY_CANDLE) <
+                 (_iNum - ChartConst.NUMBER_DISPLAY_CANDLE) <
                  (m_arrChartCalcData.Count - (m_arrOrgData.Count))
                 ) && _iNum < m_arrOrgData.Count
                )
             {
-                _iStart = _iStart + (m_arrChartCalcData.Count - m_arrOrgData.Count - (_iNum - (int)ChartConst.NUMBER_DISPLAY_CANDLE));
+                _iStart = _iStart + (m_arrChartCalcData.Count - m_arrOrgData.Count - (_iNum - ChartConst.NUMBER_DISPLAY_CANDLE));
             }
 
             double[] arrValue = new double[] { _Min, _Max };
@@ -893,13 +893,13 @@ namespace Penguin.AppCode.Chart
                 int index = m_ValidID + shiftNum;
                 if (index >= 0 && index < m_arrChartCalcData.Count && m_arrChartCalcData[index] != null)
                 {
-                    m_StdValue1 = ((BollingerData)m_arrChartCalcData[index]).m_arrValue[(int)BollingerData.StandardValueIndex];
-                    m_StdValue2 = ((BollingerData)m_arrChartCalcData[index]).m_arrValue[(int)BollingerData.PreA1ValueIndex];
-                    m_StdValue3 = ((BollingerData)m_arrChartCalcData[index]).m_arrValue[(int)BollingerData.PreA2ValueIndex];
-                    m_StdValue4 = ((BollingerData)m_arrChartCalcData[index]).m_arrValue[(int)BollingerData.PreB1ValueIndex];
-                    m_StdValue5 = ((BollingerData)m_arrChartCalcData[index]).m_arrValue[(int)BollingerData.PreB2ValueIndex];
-                    m_StdValue6 = ((BollingerData)m_arrChartCalcData[index]).m_arrValue[(int)BollingerData.PreC1ValueIndex];
-                    m_StdValue7 = ((BollingerData)m_arrChartCalcData[index]).m_arrValue[(int)BollingerData.PreC2ValueIndex];
+                    m_StdValue1 = ((BollingerData)m_arrChartCalcData[index]).m_arrValue[BollingerData.StandardValueIndex];
+                    m_StdValue2 = ((BollingerData)m_arrChartCalcData[index]).m_arrValue[BollingerData.PreA1ValueIndex];
+                    m_StdValue3 = ((BollingerData)m_arrChartCalcData[index]).m_arrValue[BollingerData.PreA2ValueIndex];
+                    m_StdValue4 = ((BollingerData)m_arrChartCalcData[index]).m_arrValue[BollingerData.PreB1ValueIndex];
+                    m_StdValue5 = ((BollingerData)m_arrChartCalcData[index]).m_arrValue[BollingerData.PreB2ValueIndex];
+                    m_StdValue6 = ((BollingerData)m_arrChartCalcData[index]).m_arrValue[BollingerData.PreC1ValueIndex];
+                    m_StdValue7 = ((BollingerData)m_arrChartCalcData[index]).m_arrValue[BollingerData.PreC2ValueIndex];
                 }
             }
 
@@ -934,7 +934,7 @@ namespace Penguin.AppCode.Chart
                 };
             }
 
-            if ((cChartSetting)_setting != null)
+            if (_setting != null)
             {
                 _Gd.DrawString(label[0], font, new SolidBrush(((cChartDetailSetting)m_arrSetting[(int)ChartConst.TabType.CANDLE]).DisplayTechnicalTextColor), 0, m_HeaderTextPointF.Y + 1);
 
@@ -969,7 +969,7 @@ namespace Penguin.AppCode.Chart
                     {
                         string tmpStr;
 
-                        switch ((int)i)
+                        switch (i)
                         {
                             case (int)ChartConst.BollingerBandsColorIndex.STANDARD:
                                 if (string.IsNullOrEmpty(shiftVal) || shiftVal == "0")

@@ -327,7 +327,7 @@ namespace Penguin.AppCode.Chart
                             // that are switched on can be hovered.
                             if ((bool)TglArray[(int)ChartSetting.ChartSettingTech.HLBAND_HBAND] == true)
                             {
-                                isMouse = CommonUtility.IsOnLine((PointF)Points_H[m + 1], Point_H, this.pMousePoint);
+                                isMouse = CommonUtility.IsOnLine(Points_H[m + 1], Point_H, this.pMousePoint);
                                 if (isMouse)
                                 {
                                     isOnMouseMove = true;
@@ -336,7 +336,7 @@ namespace Penguin.AppCode.Chart
 
                             if ((bool)TglArray[(int)ChartSetting.ChartSettingTech.HLBAND_INTER] == true)
                             {
-                                isMouse = CommonUtility.IsOnLine((PointF)Points_M[m + 1], Point_M, this.pMousePoint);
+                                isMouse = CommonUtility.IsOnLine(Points_M[m + 1], Point_M, this.pMousePoint);
                                 // Once any line reports a hit, later lines cannot clear it.
                                 if (!(isOnMouseMove))
                                 {
@@ -349,7 +349,7 @@ namespace Penguin.AppCode.Chart
 
                             if ((bool)TglArray[(int)ChartSetting.ChartSettingTech.HLBAND_LBAND] == true)
                             {
-                                isMouse = CommonUtility.IsOnLine((PointF)Points_L[m + 1], Point_L, this.pMousePoint);
+                                isMouse = CommonUtility.IsOnLine(Points_L[m + 1], Point_L, this.pMousePoint);
                                 if (!(isOnMouseMove))
                                 {
                                     if (isMouse)
@@ -450,7 +450,7 @@ namespace Penguin.AppCode.Chart
 
                             if ((bool)TglArray[(int)ChartSetting.ChartSettingTech.HLBAND_HBAND] == true)
                             {
-                                isMouse = CommonUtility.IsOnLine((PointF)Points_H[m + 1], Point_H, this.pMousePoint);
+                                isMouse = CommonUtility.IsOnLine(Points_H[m + 1], Point_H, this.pMousePoint);
                                 if (isMouse)
                                 {
                                     isOnMouseMove = true;
@@ -459,7 +459,7 @@ namespace Penguin.AppCode.Chart
 
                             if ((bool)TglArray[(int)ChartSetting.ChartSettingTech.HLBAND_INTER] == true)
                             {
-                                isMouse = CommonUtility.IsOnLine((PointF)Points_M[m + 1], Point_M, this.pMousePoint);
+                                isMouse = CommonUtility.IsOnLine(Points_M[m + 1], Point_M, this.pMousePoint);
                                 if (!(isOnMouseMove))
                                 {
                                     if (isMouse)
@@ -471,7 +471,7 @@ namespace Penguin.AppCode.Chart
 
                             if ((bool)TglArray[(int)ChartSetting.ChartSettingTech.HLBAND_LBAND] == true)
                             {
-                                isMouse = CommonUtility.IsOnLine((PointF)Points_L[m + 1], Point_L, this.pMousePoint);
+                                isMouse = CommonUtility.IsOnLine(Points_L[m + 1], Point_L, this.pMousePoint);
                                 if (!(isOnMouseMove))
                                 {
                                     if (isMouse)

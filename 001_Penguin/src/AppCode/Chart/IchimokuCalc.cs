@@ -129,11 +129,11 @@ namespace Penguin.AppCode.Chart
 
                 // Order in `arrList` is standard, turning, span 1, span 2, delay. It must match
                 // the `Add` order at the end of `calcIchimoku`.
-                pData.m_arrValue[(int)IchimokuData.ICHIMOKUDATA_STANDARD_POINTS_INDEX] = ((double[])arrList[0])[i];
-                pData.m_arrValue[(int)IchimokuData.ICHIMOKUDATA_TURNING_POINTS_INDEX] = ((double[])arrList[1])[i];
-                pData.m_arrValue[(int)IchimokuData.ICHIMOKUDATA_1ST_PRECEDING_POINTS_INDEX] = ((double[])arrList[2])[i];
-                pData.m_arrValue[(int)IchimokuData.ICHIMOKUDATA_2ND_PRECEDING_POINTS_INDEX] = ((double[])arrList[3])[i];
-                pData.m_arrValue[(int)IchimokuData.ICHIMOKUDATA_DELAY_POINTS_INDEX] = ((double[])arrList[4])[i];
+                pData.m_arrValue[IchimokuData.ICHIMOKUDATA_STANDARD_POINTS_INDEX] = ((double[])arrList[0])[i];
+                pData.m_arrValue[IchimokuData.ICHIMOKUDATA_TURNING_POINTS_INDEX] = ((double[])arrList[1])[i];
+                pData.m_arrValue[IchimokuData.ICHIMOKUDATA_1ST_PRECEDING_POINTS_INDEX] = ((double[])arrList[2])[i];
+                pData.m_arrValue[IchimokuData.ICHIMOKUDATA_2ND_PRECEDING_POINTS_INDEX] = ((double[])arrList[3])[i];
+                pData.m_arrValue[IchimokuData.ICHIMOKUDATA_DELAY_POINTS_INDEX] = ((double[])arrList[4])[i];
 
                 m_arrChartCalcData.Add(pData);
             }
@@ -856,7 +856,7 @@ namespace Penguin.AppCode.Chart
 
             string[] arrHeaderText = new string[6]
                 {
-                    o_Res.GetString("HFXG032002001", m_CultureInfo) + String.Format("({0})", (double)standardRange),
+                    o_Res.GetString("HFXG032002001", m_CultureInfo) + String.Format("({0})", standardRange),
                     o_Res.GetString("HFXG032002002", m_CultureInfo) + "　：",
                     o_Res.GetString("HFXG032002003", m_CultureInfo) + "　：",
                     o_Res.GetString("HFXG032002004", m_CultureInfo) + "　：",
@@ -964,9 +964,9 @@ namespace Penguin.AppCode.Chart
                             case 0:
                                 // A NaN value is shown as "---", with the period still filled in.
                                 if (!double.IsNaN(m_StdValue1))
-                                    text = string.Format(arrHeaderText[1], (double)standardRange, string.Format(doubleFormat, m_StdValue1));
+                                    text = string.Format(arrHeaderText[1], standardRange, string.Format(doubleFormat, m_StdValue1));
                                 else
-                                    text = string.Format(arrHeaderText[1], (double)standardRange, "---");
+                                    text = string.Format(arrHeaderText[1], standardRange, "---");
                                 _Gd.DrawString(text, font, new SolidBrush(pen.Color), startPoint, m_HeaderTextPointF.Y + 1);
 
                                 size = _Gd.MeasureString(text, font);
@@ -977,9 +977,9 @@ namespace Penguin.AppCode.Chart
 
                             case 1:
                                 if (!double.IsNaN(m_StdValue2))
-                                    text = string.Format(arrHeaderText[2], (double)turningRange, string.Format(doubleFormat, m_StdValue2));
+                                    text = string.Format(arrHeaderText[2], turningRange, string.Format(doubleFormat, m_StdValue2));
                                 else
-                                    text = string.Format(arrHeaderText[2], (double)turningRange, "---");
+                                    text = string.Format(arrHeaderText[2], turningRange, "---");
                                 _Gd.DrawString(text, font, new SolidBrush(pen.Color), startPoint, m_HeaderTextPointF.Y + 1);
 
                                 size = _Gd.MeasureString(text, font);
@@ -988,9 +988,9 @@ namespace Penguin.AppCode.Chart
 
                             case 2:
                                 if (!double.IsNaN(m_StdValue3))
-                                    text = string.Format(arrHeaderText[3], (double)preceding1st, string.Format(doubleFormat, m_StdValue3));
+                                    text = string.Format(arrHeaderText[3], preceding1st, string.Format(doubleFormat, m_StdValue3));
                                 else
-                                    text = string.Format(arrHeaderText[3], (double)preceding1st, "---");
+                                    text = string.Format(arrHeaderText[3], preceding1st, "---");
                                 _Gd.DrawString(text, font, new SolidBrush(pen.Color), startPoint, m_HeaderTextPointF.Y + 1);
 
                                 size = _Gd.MeasureString(text, font);
@@ -999,9 +999,9 @@ namespace Penguin.AppCode.Chart
 
                             case 3:
                                 if (!double.IsNaN(m_StdValue4))
-                                    text = string.Format(arrHeaderText[4], (double)preceding2nd, string.Format(doubleFormat, m_StdValue4));
+                                    text = string.Format(arrHeaderText[4], preceding2nd, string.Format(doubleFormat, m_StdValue4));
                                 else
-                                    text = string.Format(arrHeaderText[4], (double)preceding2nd, "---");
+                                    text = string.Format(arrHeaderText[4], preceding2nd, "---");
                                 _Gd.DrawString(text, font, new SolidBrush(pen.Color), startPoint, m_HeaderTextPointF.Y + 1);
 
                                 size = _Gd.MeasureString(text, font);
@@ -1010,9 +1010,9 @@ namespace Penguin.AppCode.Chart
 
 							case 4:
 								if (!double.IsNaN(m_StdValue5))
-									text = string.Format(arrHeaderText[5], (double)delayRange, string.Format(doubleFormat, m_StdValue5));
+									text = string.Format(arrHeaderText[5], delayRange, string.Format(doubleFormat, m_StdValue5));
 									else
-									text = string.Format(arrHeaderText[5], (double)delayRange, "---");
+									text = string.Format(arrHeaderText[5], delayRange, "---");
 								_Gd.DrawString(text, font, new SolidBrush(pen.Color), startPoint, m_HeaderTextPointF.Y + 1);
 
 								size = _Gd.MeasureString(text, font);

@@ -473,7 +473,7 @@ namespace Penguin.AppCode.Chart
                 Color[] _colors = new Color[] { Color.Red, Color.Yellow, Color.Green };
                 for (int i = 0; i < _arrayPoints.Count; i++)
                 {
-                    _Gd.DrawLines(new Pen(new SolidBrush((Color)_colors[i])), (PointF[])_arrayPoints[i]);
+                    _Gd.DrawLines(new Pen(new SolidBrush(_colors[i])), (PointF[])_arrayPoints[i]);
                 }
             }
             else

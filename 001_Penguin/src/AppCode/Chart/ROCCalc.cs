@@ -140,9 +140,9 @@ namespace Penguin.AppCode.Chart
                     ROCData item = (ROCData)this.m_arrChartCalcData[num];
                     if (item != null)
                     {
-                        double xs = _Y + xutil.MapValueToY(valueMinMax[0], (double)valueMinMax[1], _Height, item.m_arrValue[ROCData.ShortPointsIndex], true);
-                        double xs2 = _Y + xutil.MapValueToY(valueMinMax[0], (double)valueMinMax[1], _Height, item.m_arrValue[ROCData.MidPointsIndex], true);
-                        double xs3 = _Y + xutil.MapValueToY(valueMinMax[0], (double)valueMinMax[1], _Height, item.m_arrValue[ROCData.LongPointsIndex], true);
+                        double xs = _Y + xutil.MapValueToY(valueMinMax[0], valueMinMax[1], _Height, item.m_arrValue[ROCData.ShortPointsIndex], true);
+                        double xs2 = _Y + xutil.MapValueToY(valueMinMax[0], valueMinMax[1], _Height, item.m_arrValue[ROCData.MidPointsIndex], true);
+                        double xs3 = _Y + xutil.MapValueToY(valueMinMax[0], valueMinMax[1], _Height, item.m_arrValue[ROCData.LongPointsIndex], true);
 
                         PointF pointS = new PointF((float)num1, (float)xs);
                         PointF pointS2 = new PointF((float)num1, (float)xs2);
@@ -193,9 +193,9 @@ namespace Penguin.AppCode.Chart
                 ROCData count2 = (ROCData)this.m_arrChartCalcData[count1];
                 if (count2 != null)
                 {
-                    double xs1 = _Y + xutil.MapValueToY(valueMinMax1[0], (double)valueMinMax1[1], _Height, count2.m_arrValue[ROCData.ShortPointsIndex], true);
-                    double xs21 = _Y + xutil.MapValueToY(valueMinMax1[0], (double)valueMinMax1[1], _Height, count2.m_arrValue[ROCData.MidPointsIndex], true);
-                    double xs31 = _Y + xutil.MapValueToY(valueMinMax1[0], (double)valueMinMax1[1], _Height, count2.m_arrValue[ROCData.LongPointsIndex], true);
+                    double xs1 = _Y + xutil.MapValueToY(valueMinMax1[0], valueMinMax1[1], _Height, count2.m_arrValue[ROCData.ShortPointsIndex], true);
+                    double xs21 = _Y + xutil.MapValueToY(valueMinMax1[0], valueMinMax1[1], _Height, count2.m_arrValue[ROCData.MidPointsIndex], true);
+                    double xs31 = _Y + xutil.MapValueToY(valueMinMax1[0], valueMinMax1[1], _Height, count2.m_arrValue[ROCData.LongPointsIndex], true);
 
                     PointF pointF = new PointF((float)num3, (float)xs1);
                     PointF pointF1 = new PointF((float)num3, (float)xs21);

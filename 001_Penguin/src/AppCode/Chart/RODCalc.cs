@@ -45,9 +45,9 @@ namespace Penguin.AppCode.Chart
 
             // Each period is truncated to int before averaging, so a stored 5.7 averages over 5
             // bars.
-            double[] arrAveragePrice = (double[])this.calcROD(0, this.m_arrOrgData.Count, (int)this._shortTerm);
-            double[] arrAveragePrice1 = (double[])this.calcROD(0, this.m_arrOrgData.Count, (int)this._midTerm);
-            double[] arrAveragePrice2 = (double[])this.calcROD(0, this.m_arrOrgData.Count, (int)this._longTerm);
+            double[] arrAveragePrice = this.calcROD(0, this.m_arrOrgData.Count, (int)this._shortTerm);
+            double[] arrAveragePrice1 = this.calcROD(0, this.m_arrOrgData.Count, (int)this._midTerm);
+            double[] arrAveragePrice2 = this.calcROD(0, this.m_arrOrgData.Count, (int)this._longTerm);
             
             //create ArrayList for new Data
             this.m_arrChartCalcData = new ArrayList();
@@ -65,22 +65,22 @@ namespace Penguin.AppCode.Chart
 
                 cd.m_Date = sd.m_Date;
 
-                cd.m_arrValue[(int)RODData.BidOpenIndex] = sd.m_arrValue[(int)RODData.BidOpenIndex];
-                cd.m_arrValue[(int)RODData.BidHightIndex] = sd.m_arrValue[(int)RODData.BidHightIndex];
-                cd.m_arrValue[(int)RODData.BidLowIndex] = sd.m_arrValue[(int)RODData.BidLowIndex];
-                cd.m_arrValue[(int)RODData.BidCloseIndex] = sd.m_arrValue[(int)RODData.BidCloseIndex];
-                cd.m_arrValue[(int)RODData.AskOpenIndex] = sd.m_arrValue[(int)RODData.AskOpenIndex];
-                cd.m_arrValue[(int)RODData.AskHightIndex] = sd.m_arrValue[(int)RODData.AskHightIndex];
-                cd.m_arrValue[(int)RODData.AskLowIndex] = sd.m_arrValue[(int)RODData.AskLowIndex];
-                cd.m_arrValue[(int)RODData.AskCloseIndex] = sd.m_arrValue[(int)RODData.AskCloseIndex];
-                cd.m_arrValue[(int)RODData.AverageOpenIndex] = sd.m_arrValue[(int)RODData.AverageOpenIndex];
-                cd.m_arrValue[(int)RODData.AverageHightIndex] = sd.m_arrValue[(int)RODData.AverageHightIndex];
-                cd.m_arrValue[(int)RODData.AverageLowIndex] = sd.m_arrValue[(int)RODData.AverageLowIndex];
-                cd.m_arrValue[(int)RODData.AverageCloseIndex] = sd.m_arrValue[(int)RODData.AverageCloseIndex];
+                cd.m_arrValue[RODData.BidOpenIndex] = sd.m_arrValue[RODData.BidOpenIndex];
+                cd.m_arrValue[RODData.BidHightIndex] = sd.m_arrValue[RODData.BidHightIndex];
+                cd.m_arrValue[RODData.BidLowIndex] = sd.m_arrValue[RODData.BidLowIndex];
+                cd.m_arrValue[RODData.BidCloseIndex] = sd.m_arrValue[RODData.BidCloseIndex];
+                cd.m_arrValue[RODData.AskOpenIndex] = sd.m_arrValue[RODData.AskOpenIndex];
+                cd.m_arrValue[RODData.AskHightIndex] = sd.m_arrValue[RODData.AskHightIndex];
+                cd.m_arrValue[RODData.AskLowIndex] = sd.m_arrValue[RODData.AskLowIndex];
+                cd.m_arrValue[RODData.AskCloseIndex] = sd.m_arrValue[RODData.AskCloseIndex];
+                cd.m_arrValue[RODData.AverageOpenIndex] = sd.m_arrValue[RODData.AverageOpenIndex];
+                cd.m_arrValue[RODData.AverageHightIndex] = sd.m_arrValue[RODData.AverageHightIndex];
+                cd.m_arrValue[RODData.AverageLowIndex] = sd.m_arrValue[RODData.AverageLowIndex];
+                cd.m_arrValue[RODData.AverageCloseIndex] = sd.m_arrValue[RODData.AverageCloseIndex];
 
-                cd.m_arrValue[(int)RODData.ShortValueIndex] = arrAveragePrice[i];
-                cd.m_arrValue[(int)RODData.MidValueIndex] = arrAveragePrice1[i];
-                cd.m_arrValue[(int)RODData.LongValueIndex] = arrAveragePrice2[i];
+                cd.m_arrValue[RODData.ShortValueIndex] = arrAveragePrice[i];
+                cd.m_arrValue[RODData.MidValueIndex] = arrAveragePrice1[i];
+                cd.m_arrValue[RODData.LongValueIndex] = arrAveragePrice2[i];
 
                 this.m_arrChartCalcData.Add(cd);
             }
@@ -126,14 +126,14 @@ namespace Penguin.AppCode.Chart
                     // The window runs from bar i forward through i+value-1, on the average close.
                     for (int j = 0; j < value; j++)
                     {
-                        sum += ((cChartData)this.m_arrOrgData[i + j]).m_arrValue[(int)RODData.AverageCloseIndex];
+                        sum += ((cChartData)this.m_arrOrgData[i + j]).m_arrValue[RODData.AverageCloseIndex];
                     }
                 }
                 res[i - start] = ((double)(sum / value));
 
                 // 1 + (close - avg) / avg equals close / avg. Example: close 110, average 100,
                 // result 1.1; a close below the average gives less than 1.
-                res[i - start] = 1 + (((cChartData)this.m_arrOrgData[i]).m_arrValue[(int)RODData.AverageCloseIndex] - res[i - start]) / res[i - start];
+                res[i - start] = 1 + (((cChartData)this.m_arrOrgData[i]).m_arrValue[RODData.AverageCloseIndex] - res[i - start]) / res[i - start];
                 // Four decimals are kept, which is also the precision the grid is drawn with.
                 res[i - start] = Math.Round(res[i - start], 4);
 
@@ -174,9 +174,9 @@ namespace Penguin.AppCode.Chart
                     // line there.
                     if (cd != null)
                     {
-                        double y = _Y + xutil.MapValueToY(values[0], values[1], _Height, cd.m_arrValue[(int)RODData.ShortValueIndex], true);
-                        double y1 = _Y + xutil.MapValueToY(values[0], values[1], _Height, cd.m_arrValue[(int)RODData.MidValueIndex], true);
-                        double y2 = _Y + xutil.MapValueToY(values[0], values[1], _Height, cd.m_arrValue[(int)RODData.LongValueIndex], true);
+                        double y = _Y + xutil.MapValueToY(values[0], values[1], _Height, cd.m_arrValue[RODData.ShortValueIndex], true);
+                        double y1 = _Y + xutil.MapValueToY(values[0], values[1], _Height, cd.m_arrValue[RODData.MidValueIndex], true);
+                        double y2 = _Y + xutil.MapValueToY(values[0], values[1], _Height, cd.m_arrValue[RODData.LongValueIndex], true);
 
                         PointF hPoint = new PointF((float)curDate, (float)y);
                         PointF hPoint1 = new PointF((float)curDate, (float)y1);
@@ -238,9 +238,9 @@ namespace Penguin.AppCode.Chart
 
                     if (cd != null)
                     {
-                        double y = _Y + xutil.MapValueToY(values[0], values[1], _Height, cd.m_arrValue[(int)RODData.ShortValueIndex], true);
-                        double y1 = _Y + xutil.MapValueToY(values[0], values[1], _Height, cd.m_arrValue[(int)RODData.MidValueIndex], true);
-                        double y2 = _Y + xutil.MapValueToY(values[0], values[1], _Height, cd.m_arrValue[(int)RODData.LongValueIndex], true);
+                        double y = _Y + xutil.MapValueToY(values[0], values[1], _Height, cd.m_arrValue[RODData.ShortValueIndex], true);
+                        double y1 = _Y + xutil.MapValueToY(values[0], values[1], _Height, cd.m_arrValue[RODData.MidValueIndex], true);
+                        double y2 = _Y + xutil.MapValueToY(values[0], values[1], _Height, cd.m_arrValue[RODData.LongValueIndex], true);
 
                         PointF hPoint = new PointF((float)curDate, (float)y);
                         PointF hPoint1 = new PointF((float)curDate, (float)y1);
@@ -392,9 +392,9 @@ namespace Penguin.AppCode.Chart
             {
                 //No Cross Line display my current value
 
-                m_TechValue1 = ((RODData)m_arrChartCalcData[m_ValidID]).m_arrValue[(int)RODData.ShortValueIndex];
-                m_TechValue2 = ((RODData)m_arrChartCalcData[m_ValidID]).m_arrValue[(int)RODData.MidValueIndex];
-                m_TechValue3 = ((RODData)m_arrChartCalcData[m_ValidID]).m_arrValue[(int)RODData.LongValueIndex];
+                m_TechValue1 = ((RODData)m_arrChartCalcData[m_ValidID]).m_arrValue[RODData.ShortValueIndex];
+                m_TechValue2 = ((RODData)m_arrChartCalcData[m_ValidID]).m_arrValue[RODData.MidValueIndex];
+                m_TechValue3 = ((RODData)m_arrChartCalcData[m_ValidID]).m_arrValue[RODData.LongValueIndex];
             }
 
             System.Resources.ResourceManager rm = new System.Resources.ResourceManager(typeof(Penguin.Languages.HRSFX032000CSV));

@@ -197,7 +197,7 @@ namespace Penguin.AppCode.Chart
                 cChartData data = (cChartData)m_arrOrgData[i + start];
                 // When every bar in the window has the same high and low, max - min is 0 and the
                 // division gives NaN or an infinity rather than throwing.
-                wpr[i] = (max - ((cChartData)data).m_arrValue[WilliamsRData.AverageCloseIndex]) * 100 / (max - min);
+                wpr[i] = (max - data.m_arrValue[WilliamsRData.AverageCloseIndex]) * 100 / (max - min);
             }
             return wpr;
         }

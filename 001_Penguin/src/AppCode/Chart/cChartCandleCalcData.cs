@@ -128,7 +128,7 @@ namespace Penguin.AppCode.Chart
                     dst.m_Date = cd.m_Date;
                     dst.m_DateEnd = cd.m_DateEnd;
                 }
-                dst.m_iIndex = (int)i;
+                dst.m_iIndex = i;
                 m_arrChartCalcData.Add(dst);
             }
 
@@ -159,7 +159,7 @@ namespace Penguin.AppCode.Chart
                 // the existing low stays unmarked.
                 if (lastMaxHigh == iMax2)
                 {
-                    iMax2 = (double)double.NaN;
+                    iMax2 = double.NaN;
                 }
                 else
                 {
@@ -172,7 +172,7 @@ namespace Penguin.AppCode.Chart
                 }
                 else
                 {
-                    m_arrBottom[i] = (double)double.NaN;
+                    m_arrBottom[i] = double.NaN;
                 }
 
                 // The same rule applies to the high, except that it is voided with 0.0 instead of
@@ -222,7 +222,7 @@ namespace Penguin.AppCode.Chart
                     }
                     if (iMax2 != m_arrBottom[i])
                     {
-                        m_arrBottom[i] = (double)double.NaN;
+                        m_arrBottom[i] = double.NaN;
                     }
                 }
                 else
@@ -245,7 +245,7 @@ namespace Penguin.AppCode.Chart
                     }
                     if (iMax2 != m_arrBottom[i])
                     {
-                        m_arrBottom[i] = (double)double.NaN;
+                        m_arrBottom[i] = double.NaN;
                     }
                 }
             }
@@ -263,7 +263,7 @@ namespace Penguin.AppCode.Chart
                 // bottom.
                 if (m_arrBottom[i] == (double)0.0)
                 {
-                    m_arrBottom[i] = (double)double.NaN;
+                    m_arrBottom[i] = double.NaN;
                 }
                 switch (last)
                 {
@@ -289,7 +289,7 @@ namespace Penguin.AppCode.Chart
                         if (m_arrPeaks[i] != (double)0.0 && !double.IsNaN(m_arrBottom[i]))
                         {
                             m_arrPeaks[i] = (double)0.0;
-                            m_arrBottom[i] = (double)double.NaN;
+                            m_arrBottom[i] = double.NaN;
                         }
 
                         break;
@@ -318,7 +318,7 @@ namespace Penguin.AppCode.Chart
                         if (m_arrPeaks[i] != (double)0.0 && !double.IsNaN(m_arrBottom[i]))
                         {
                             m_arrPeaks[i] = (double)0.0;
-                            m_arrBottom[i] = (double)double.NaN;
+                            m_arrBottom[i] = double.NaN;
                         }
 
                         break;
@@ -334,7 +334,7 @@ namespace Penguin.AppCode.Chart
                         }
                         else if (!double.IsNaN(m_arrBottom[i]) && m_arrBottom[i] >= minVal)
                         {
-                            m_arrBottom[i] = (double)double.NaN;
+                            m_arrBottom[i] = double.NaN;
                         }
 
                         if (double.IsNaN(m_arrBottom[i]) && m_arrPeaks[i] != (double)0.0)
@@ -346,7 +346,7 @@ namespace Penguin.AppCode.Chart
                         if (m_arrPeaks[i] != (double)0.0 && !double.IsNaN(m_arrBottom[i]))
                         {
                             m_arrPeaks[i] = (double)0.0;
-                            m_arrBottom[i] = (double)double.NaN;
+                            m_arrBottom[i] = double.NaN;
                         }
 
 
@@ -495,7 +495,7 @@ namespace Penguin.AppCode.Chart
                 for (int i = 0; i < y; i++)
                 {
                     m_arrPeaks.Insert(0, 0.0);
-                    m_arrBottom.Insert(0, (double)(double.NaN));
+                    m_arrBottom.Insert(0, double.NaN);
                 }
             }
             if (iend >= m_arrChartCalcData.Count)

@@ -76,7 +76,7 @@ namespace Penguin.AppCode.Chart
 
             for (i = 0; i < iChartOrgDataNum; i++)
             {
-                cChartData cOrgData = (cChartData)(((cChartData)(m_arrOrgData[i])));
+                cChartData cOrgData = (cChartData)(m_arrOrgData[i]);
 
                 cChartDLineCalcData cCalcData = new cChartDLineCalcData();
 
@@ -831,7 +831,7 @@ namespace Penguin.AppCode.Chart
 
             if (m_arrOtherChartSetting.IsCurrentRateDisplay && (m_arrOtherChartSetting.CurrentRateType == 3) && (priceTextSetting != null))
             {
-                var ccdata = ((cChartDLineCalcData)(m_arrChartCalcData[(int)m_ValidID]));
+                var ccdata = ((cChartDLineCalcData)(m_arrChartCalcData[m_ValidID]));
                 var dataLabelFont = new Font(FontProvider.Instance().ChartFont.FontFamily, priceTextSetting.CurrentRateTextSize, GraphicsUnit.Pixel);
                 var tmpColor = priceTextSetting.CurrentRateTextColor;
                 for (int i = 0; i < 2; i++)

@@ -439,10 +439,10 @@ namespace Penguin.AppCode.Chart
                         {
                             var strTemp = "";
                             _Gd.SetClip(new RectangleF((float)_X, (float)_Y, (float)_Width, (float)_Height));
-                            strTemp = string.Format(xutil.doCreateParserFormatDoubleToString((int)_DecimalEffectiveDigit), CCTData.m_arrValue[1]);
+                            strTemp = string.Format(xutil.doCreateParserFormatDoubleToString(_DecimalEffectiveDigit), CCTData.m_arrValue[1]);
                             if (end < m_arrPeaks.Count && m_arrPeaks[end] != 0)
                             {
-                                strTemp = string.Format(xutil.doCreateParserFormatDoubleToString((int)_DecimalEffectiveDigit), m_arrPeaks[end]);
+                                strTemp = string.Format(xutil.doCreateParserFormatDoubleToString(_DecimalEffectiveDigit), m_arrPeaks[end]);
                                 // A label is skipped when its price is outside the visible range,
                                 // because that would place it off the plot.
                                 if (m_arrPeaks[end] >= _Min && m_arrPeaks[end] <= _Max)
@@ -450,10 +450,10 @@ namespace Penguin.AppCode.Chart
                                         new SolidBrush(_clrPriceTextColor), (float)(arrPts[n].X - strTemp.Length * (_fontPriceText.Size / 4)),
                                         (float)(lResult - _fontPriceText.Size));
                             }
-                            strTemp = string.Format(xutil.doCreateParserFormatDoubleToString((int)_DecimalEffectiveDigit), CCTData.m_arrValue[2]);
+                            strTemp = string.Format(xutil.doCreateParserFormatDoubleToString(_DecimalEffectiveDigit), CCTData.m_arrValue[2]);
                             if (end < m_arrBottom.Count && !double.IsNaN(m_arrBottom[end]))
                             {
-                                strTemp = string.Format(xutil.doCreateParserFormatDoubleToString((int)_DecimalEffectiveDigit), m_arrBottom[end]);
+                                strTemp = string.Format(xutil.doCreateParserFormatDoubleToString(_DecimalEffectiveDigit), m_arrBottom[end]);
                                 if (m_arrBottom[end] >= _Min && m_arrBottom[end] <= _Max)
                                     _Gd.DrawString(strTemp, _fontTradeText,
                                         new SolidBrush(_clrTradeTextColor), (float)(arrPts[n].X - strTemp.Length * (_fontTradeText.Size / 4)),

@@ -80,7 +80,7 @@ namespace Penguin.AppCode.Chart
                 cChartTickCalcData newData = new cChartTickCalcData();
                 for (int j = 0; j < 12; j++)
                 {
-                    newData.m_arrValue[j] = (double)_Data.m_arrValue[j];
+                    newData.m_arrValue[j] = _Data.m_arrValue[j];
                 }
                 newData.m_Date = _Data.m_Date;
                 newData.m_DateEnd = _Data.m_DateEnd;

@@ -206,10 +206,10 @@ namespace Penguin.Controls.Chart
             objSimple.ParamMaxValue =       double.Parse(txtMaxValue.Text);
             objSimple.ParamAccelerationFactor = double.Parse(txtAccelerationFactor.Text);
 
-            objSimple.ColorBuy =        (Color)colorBuy.BackColor;
-            objSimple.ColorSell =       (Color)colorSell.BackColor;
-            objSimple.LineTypeBuy =     (int) cbBuy.SelectedIndex ;
-            objSimple.LineTypeSell =    (int) cbSell.SelectedIndex ;
+            objSimple.ColorBuy =        colorBuy.BackColor;
+            objSimple.ColorSell =       colorSell.BackColor;
+            objSimple.LineTypeBuy =     cbBuy.SelectedIndex ;
+            objSimple.LineTypeSell =    cbSell.SelectedIndex ;
             // The cast needs a width item to be selected. SelectedItem is null when nothing is
             // chosen, and the cast would then fail.
             objSimple.LineWidthBuy =    ((LineWidthCombobox.LineWidthComboBoxItem)this.cbbBuyLineWidth.SelectedItem ).LineWidth;

@@ -67,10 +67,10 @@ namespace Penguin.Controls.Chart
         public override void ApplyLanguage(CultureInfo info)
         {
             base.ApplyLanguage(info);
-            this.groupBox1.Text = (string)rm.GetString("groupBox1.Text", info);
-            this.chkHBand.Text = (string)rm.GetString("chkHBand.Text", info);
-            this.chkLBand.Text = (string)rm.GetString("chkLBand.Text", info);
-            this.chkInterBand.Text = (string)rm.GetString("chkInterBand.Text", info);
+            this.groupBox1.Text = rm.GetString("groupBox1.Text", info);
+            this.chkHBand.Text = rm.GetString("chkHBand.Text", info);
+            this.chkLBand.Text = rm.GetString("chkLBand.Text", info);
+            this.chkInterBand.Text = rm.GetString("chkInterBand.Text", info);
             // Items are added in the order 1, 0, 2, 3, 4, 5, and the stored line type is the
             // position in this list, not the resource number. Reordering these entries changes
             // what saved indexes mean. Items are replaced on each call, and the selected index is

@@ -223,7 +223,7 @@ namespace Penguin.Controls.Chart
                     if (c.GetType() == typeof(MyPanelBar))
                     {
                         // Tag must hold an integer; a value outside 1 to 3 is ignored.
-                        switch ((int)int.Parse(c.Tag.ToString()))
+                        switch (int.Parse(c.Tag.ToString()))
                         {
                             case (int)CONTROL_TAGS.CONTROL_LEFT:
                                 lstTemp1.Add(c);
@@ -364,7 +364,7 @@ namespace Penguin.Controls.Chart
                 // including 10.5, are exactly representable as float, so the exact equality checks
                 // below can match a stored value.
                 string[] lst = new string[]{"10.5", "11", "12", "13", "14", "15" };
-                RowPanelChartSetting rowValue = rows[(int)i];
+                RowPanelChartSetting rowValue = rows[i];
                 // This only matters if a slot was never filled; the constructor fills every one.
                 if (rowValue == null)
                 {
@@ -554,7 +554,7 @@ namespace Penguin.Controls.Chart
                         break;
 
                 }
-                rows[(int)i] = rowValue;
+                rows[i] = rowValue;
             }
             panelContainer.Refresh();
         }

@@ -338,11 +338,11 @@ namespace Penguin.Controls.HRSFX060000
           this.conditionTrailRadButton.Checked = true;
           if (!string.IsNullOrEmpty(strArray[2]))
           {
-            ((Control) this.nudTrailWidth.Controls[1]).Text = strArray[2];
+            this.nudTrailWidth.Controls[1].Text = strArray[2];
             this.nudTrailWidth.Value = decimal.Parse(strArray[2]);
           }
           else
-            ((Control) this.nudTrailWidth.Controls[1]).Text = string.Empty;
+            this.nudTrailWidth.Controls[1].Text = string.Empty;
         }
       }
     }

@@ -462,14 +462,14 @@ namespace Penguin.Controls.HRSFX061000
             {
                 string limitWidth = _parentForm.ChangeOrderParas.ListOrderParas[1].pipSpread;
                 string stopTrailWidth = _parentForm.ChangeOrderParas.ListOrderParas[2].pipSpread;
-                isShowBidAskStop = ((int)_parentForm.ChangeOrderParas.ListOrderParas[1].executionCondition == (int)OrderParams.OrderType.Normal_BidAskStop) || ((int)_parentForm.ChangeOrderParas.ListOrderParas[2].executionCondition == (int)OrderParams.OrderType.Normal_BidAskStop);
+                isShowBidAskStop = (_parentForm.ChangeOrderParas.ListOrderParas[1].executionCondition == (int)OrderParams.OrderType.Normal_BidAskStop) || (_parentForm.ChangeOrderParas.ListOrderParas[2].executionCondition == (int)OrderParams.OrderType.Normal_BidAskStop);
                 if (_parentForm.ChangeOrderParas.ListOrderParas[2].executionCondition == (int)OrderParams.OrderType.Normal_Trail)
                 {
                     // A trail keeps its width in trail, not in pipSpread.
                     stopTrailWidth = _parentForm.ChangeOrderParas.ListOrderParas[2].trail;
                 }
 
-                if (!string.IsNullOrEmpty(limitWidth)) this.limitNumbericUpDown.Value = (int)int.Parse(limitWidth);
+                if (!string.IsNullOrEmpty(limitWidth)) this.limitNumbericUpDown.Value = int.Parse(limitWidth);
                 if (!string.IsNullOrEmpty(stopTrailWidth))
                 {
                     if (_parentForm.ChangeOrderParas.ListOrderParas[2].executionCondition == (int)OrderParams.OrderType.Normal_StopLoss)
@@ -1366,7 +1366,7 @@ namespace Penguin.Controls.HRSFX061000
                             }
                             else if (stop_trailCheckBox.Checked)
                             {
-                                if ((int)this._parentForm.OrderDataAfterEdit.ListOrderParas[1].executionCondition == (int)OrderParams.OrderType.Normal_StopLoss || (int)this._parentForm.OrderDataAfterEdit.ListOrderParas[1].executionCondition == (int)OrderParams.OrderType.Normal_BidAskStop)
+                                if (this._parentForm.OrderDataAfterEdit.ListOrderParas[1].executionCondition == (int)OrderParams.OrderType.Normal_StopLoss || this._parentForm.OrderDataAfterEdit.ListOrderParas[1].executionCondition == (int)OrderParams.OrderType.Normal_BidAskStop)
                                 {
                                     if (this._parentForm.OrderDataAfterEdit.ListOrderParas[1].pipSpread != this.txtTempStopWidth.Text)
                                     {
@@ -1397,7 +1397,7 @@ namespace Penguin.Controls.HRSFX061000
 
                             if (stop_trailCheckBox.Checked)
                             {
-                                if ((int)this._parentForm.OrderDataAfterEdit.ListOrderParas[2].executionCondition == (int)OrderParams.OrderType.Normal_StopLoss || (int)this._parentForm.OrderDataAfterEdit.ListOrderParas[2].executionCondition == (int)OrderParams.OrderType.Normal_BidAskStop)
+                                if (this._parentForm.OrderDataAfterEdit.ListOrderParas[2].executionCondition == (int)OrderParams.OrderType.Normal_StopLoss || this._parentForm.OrderDataAfterEdit.ListOrderParas[2].executionCondition == (int)OrderParams.OrderType.Normal_BidAskStop)
                                 {
                                     if (this._parentForm.OrderDataAfterEdit.ListOrderParas[2].pipSpread != this.txtTempStopWidth.Text)
                                     {
@@ -1614,19 +1614,19 @@ namespace Penguin.Controls.HRSFX061000
                 {
                     if (_parentForm.ChangeOrderParas.ListOrderParas.Count == 2)
                     {
-                        if ((int)_parentForm.ChangeOrderParas.ListOrderParas[1].executionCondition == (int)OrderParams.OrderType.Normal_SpecifiedRate)
+                        if (_parentForm.ChangeOrderParas.ListOrderParas[1].executionCondition == (int)OrderParams.OrderType.Normal_SpecifiedRate)
                         {
                             isShowPipAreaCheckBox.Checked = true;
 
                             limitCheckBox.Checked = true;
                             stop_trailCheckBox.Checked = false;
                         }
-                        else if ((int)_parentForm.ChangeOrderParas.ListOrderParas[1].executionCondition == (int)OrderParams.OrderType.Normal_StopLoss || (int)_parentForm.ChangeOrderParas.ListOrderParas[1].executionCondition == (int)OrderParams.OrderType.Normal_BidAskStop)
+                        else if (_parentForm.ChangeOrderParas.ListOrderParas[1].executionCondition == (int)OrderParams.OrderType.Normal_StopLoss || _parentForm.ChangeOrderParas.ListOrderParas[1].executionCondition == (int)OrderParams.OrderType.Normal_BidAskStop)
                         {
                             isShowPipAreaCheckBox.Checked = true;
 
                             limitCheckBox.Checked = false;
-                            if ((int)_parentForm.ChangeOrderParas.ListOrderParas[1].executionCondition == (int)OrderParams.OrderType.Normal_StopLoss)
+                            if (_parentForm.ChangeOrderParas.ListOrderParas[1].executionCondition == (int)OrderParams.OrderType.Normal_StopLoss)
                             {
                                 stopLossRadButton.Checked = true;
                             }

@@ -824,7 +824,7 @@ namespace Penguin.Controls.HRSFX064000
                 return;
             }
 
-            decimal lot = (decimal)_parentForm.CloseLotNumber;
+            decimal lot = _parentForm.CloseLotNumber;
             // Rate mode works from AvgDealtPrice, while profit/loss mode works from
             // AvgDealtPriceFormat. The same pair is used in the two TextChanged handlers.
             decimal avgDealtPrice = _parentForm.AvgDealtPrice;
@@ -1178,7 +1178,7 @@ namespace Penguin.Controls.HRSFX064000
                 }
 
                 decimal avgDealPrice = _parentForm.AvgDealtPriceFormat;
-                decimal lot = (decimal)_parentForm.CloseLotNumber;
+                decimal lot = _parentForm.CloseLotNumber;
                 decimal expProfitLoss = (decimal)0.0;
                 decimal.TryParse(strTempEstProfitLoss, out expProfitLoss);
                 decimal rate = Common.CalculateRateByExpProfitLoss(expProfitLoss, avgDealPrice, lot, m_decimalPlaces, m_SellBuyType, ExeCondition, symbolText);
@@ -1218,7 +1218,7 @@ namespace Penguin.Controls.HRSFX064000
                 }
 
                 decimal avgDelalPrice = _parentForm.AvgDealtPrice;
-                decimal lot = (decimal)_parentForm.CloseLotNumber;
+                decimal lot = _parentForm.CloseLotNumber;
                 decimal rate = (decimal)0.0;
                 decimal.TryParse(lblDispRate.Text, out rate);
                 decimal expProfitLoss = Common.CalculateExpProfitLossByRate(rate, avgDelalPrice, lot, m_decimalPlaces, m_SellBuyType, symbolText);
@@ -1825,12 +1825,12 @@ namespace Penguin.Controls.HRSFX064000
                 // side is 2, otherwise ask.
                 if (m_SellBuyType == 2)
                 {
-                    nudTriggerPrice.Value = (decimal)_parentForm.CurrentBidRate;
+                    nudTriggerPrice.Value = _parentForm.CurrentBidRate;
                     txtTempTriggerPrice.Text = nudTriggerPrice.Value.ToString();
                 }
                 else
                 {
-                    nudTriggerPrice.Value = (decimal)_parentForm.CurrentAskRate;
+                    nudTriggerPrice.Value = _parentForm.CurrentAskRate;
                     txtTempTriggerPrice.Text = nudTriggerPrice.Value.ToString();
                 }
             }
@@ -1871,12 +1871,12 @@ namespace Penguin.Controls.HRSFX064000
                         if (m_SellBuyType == 2)
                         {
                             txtTempRate.Text = _parentForm.CurrentBidRate.ToString();
-                            nudRate.Value = (decimal)_parentForm.CurrentBidRate;
+                            nudRate.Value = _parentForm.CurrentBidRate;
                         }
                         else
                         {
                             txtTempRate.Text = _parentForm.CurrentAskRate.ToString();
-                            nudRate.Value = (decimal)_parentForm.CurrentAskRate;
+                            nudRate.Value = _parentForm.CurrentAskRate;
                         }
                     }
                     else
@@ -2005,12 +2005,12 @@ namespace Penguin.Controls.HRSFX064000
                 {
                     if (m_SellBuyType == 2)
                     {
-                        nudTriggerPrice.Value = (decimal)_parentForm.CurrentBidRate;
+                        nudTriggerPrice.Value = _parentForm.CurrentBidRate;
                         txtTempTriggerPrice.Text = _parentForm.CurrentBidRate.ToString();
                     }
                     else
                     {
-                        nudTriggerPrice.Value = (decimal)_parentForm.CurrentAskRate;
+                        nudTriggerPrice.Value = _parentForm.CurrentAskRate;
                         txtTempTriggerPrice.Text = _parentForm.CurrentAskRate.ToString();
                     }
                 }
@@ -2047,12 +2047,12 @@ namespace Penguin.Controls.HRSFX064000
                         if (m_SellBuyType == 2)
                         {
                             txtTempRate.Text = _parentForm.CurrentBidRate.ToString();
-                            nudRate.Value = (decimal)_parentForm.CurrentBidRate;
+                            nudRate.Value = _parentForm.CurrentBidRate;
                         }
                         else
                         {
                             txtTempRate.Text = _parentForm.CurrentAskRate.ToString();
-                            nudRate.Value = (decimal)_parentForm.CurrentAskRate;
+                            nudRate.Value = _parentForm.CurrentAskRate;
                         }
                     }
                     else //Average price of all payments

@@ -2424,7 +2424,7 @@ namespace Penguin.Controls.HRSFX064000
             // no-op.
             if (m_CurrentToolTipControl != null)
             {
-                toolTipOCOCloseCtrl.Hide((Control)m_CurrentToolTipControl);
+                toolTipOCOCloseCtrl.Hide(m_CurrentToolTipControl);
             }
             m_CurrentToolTipControl = null;
         }

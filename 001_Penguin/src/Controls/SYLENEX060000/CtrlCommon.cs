@@ -1443,7 +1443,7 @@ namespace Penguin.Controls.SYLENEX060000
             Control ControlHover = (Control)datePicker;
             string text = toolTipCtrlCommon.GetToolTip(ControlHover);
             int point_x = Cursor.Current.HotSpot.X;
-            int point_y = (int)datePicker.Height + 2;
+            int point_y = datePicker.Height + 2;
             toolTipCtrlCommon.Show(text, ControlHover, point_x, point_y, 5000);
             m_CurrentToolTipControl = ControlHover;
         }

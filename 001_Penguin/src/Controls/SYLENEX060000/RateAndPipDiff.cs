@@ -679,14 +679,14 @@ namespace Penguin.Controls.SYLENEX060000
                 // A menu item that parses as an integer moves the rate by that many last-place
                 // units. "50" at 3 places adds 0.050. Only the upper bound is clamped.
                 decimal step = (decimal)Math.Pow(10, -this.nudSpecRate.DecimalPlaceFormat);
-                if (this.nudSpecRate.Maximum < this.nudSpecRate.Value + (decimal)step * parsedTmp)
+                if (this.nudSpecRate.Maximum < this.nudSpecRate.Value + step * parsedTmp)
                 {
                     this.nudSpecRate.Value = this.nudSpecRate.Maximum;
                 }
                 else
                 {
                     this.nudSpecRate.Value
-                                    = this.nudSpecRate.Value + (decimal)step * parsedTmp;
+                                    = this.nudSpecRate.Value + step * parsedTmp;
                 }
                 this.ctmnsRateList.Close();
                 this.ctmnsRateList.Visible = false;
@@ -740,13 +740,13 @@ namespace Penguin.Controls.SYLENEX060000
             if (bIsDecimal)
             {
                 decimal step = (decimal)Math.Pow(10, -this.nudSpecRate.DecimalPlaceFormat);
-                if (this.nudSpecRate.Maximum < this.nudSpecRate.Value + (decimal)step * parsedTmp)
+                if (this.nudSpecRate.Maximum < this.nudSpecRate.Value + step * parsedTmp)
                 {
                     this.nudSpecRate.Value = this.nudSpecRate.Maximum;
                 }
                 else
                 {
-                    this.nudSpecRate.Value = this.nudSpecRate.Value + (decimal)step * parsedTmp;
+                    this.nudSpecRate.Value = this.nudSpecRate.Value + step * parsedTmp;
                 }
             }
             else

@@ -502,7 +502,7 @@ namespace Penguin.Controls.ZALNETIX
       if (Penguin.AppCode.Data.Setting.LotNumberSetting.Instance().LstLotSetting != null && Penguin.AppCode.Data.Setting.LotNumberSetting.Instance().LstLotSetting.Count > 0)
       {
         for (int index = 0; index < Penguin.AppCode.Data.Setting.LotNumberSetting.Instance().LstLotSetting.Count; ++index)
-          this.listLot.Items.Add((object) Penguin.AppCode.Data.Setting.LotNumberSetting.Instance().LstLotSetting[index]);
+          this.listLot.Items.Add(Penguin.AppCode.Data.Setting.LotNumberSetting.Instance().LstLotSetting[index]);
       }
       else
       {
@@ -539,7 +539,7 @@ namespace Penguin.Controls.ZALNETIX
           else if (str == 2.ToString())
             this.listRateInput.Items.Add((object) this.RateInput_AverageDealtPrice);
           else
-            this.listRateInput.Items.Add((object) Penguin.AppCode.Data.Setting.LotNumberSetting.Instance().LstRateInputSetting[index]);
+            this.listRateInput.Items.Add(Penguin.AppCode.Data.Setting.LotNumberSetting.Instance().LstRateInputSetting[index]);
         }
       }
       else
@@ -565,7 +565,7 @@ namespace Penguin.Controls.ZALNETIX
           if (Penguin.AppCode.Data.Setting.LotNumberSetting.Instance().LstRateDiffTrailInputSetting[index].ToString() == 3.ToString())
             this.listRateDiffTrailInput.Items.Add((object) this.RateInput_Clear);
           else
-            this.listRateDiffTrailInput.Items.Add((object) Penguin.AppCode.Data.Setting.LotNumberSetting.Instance().LstRateDiffTrailInputSetting[index]);
+            this.listRateDiffTrailInput.Items.Add(Penguin.AppCode.Data.Setting.LotNumberSetting.Instance().LstRateDiffTrailInputSetting[index]);
         }
       }
       else
@@ -587,7 +587,7 @@ namespace Penguin.Controls.ZALNETIX
           if (Penguin.AppCode.Data.Setting.LotNumberSetting.Instance().LstAmountInputSetting[index].ToString() == 3.ToString())
             this.listAmountInput.Items.Add((object) this.RateInput_Clear);
           else
-            this.listAmountInput.Items.Add((object) Penguin.AppCode.Data.Setting.LotNumberSetting.Instance().LstAmountInputSetting[index]);
+            this.listAmountInput.Items.Add(Penguin.AppCode.Data.Setting.LotNumberSetting.Instance().LstAmountInputSetting[index]);
         }
       }
       else

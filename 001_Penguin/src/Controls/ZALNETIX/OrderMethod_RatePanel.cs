@@ -165,7 +165,7 @@ namespace Penguin.Controls.ZALNETIX
             this.Width = width;
             this.Height = height;
             // For example, setSize(504, 233) makes the group box 502 wide.
-            this.gbOrderMethodRatePanel.Width = (int)(this.Width - 2); // panel의 offset을 감소하기 위해.
+            this.gbOrderMethodRatePanel.Width = this.Width - 2; // panel의 offset을 감소하기 위해.
         }
 
         public void GetValue(out int ratePanelOrderMethod, out bool isLimit, out bool isStop, out bool isTrail)

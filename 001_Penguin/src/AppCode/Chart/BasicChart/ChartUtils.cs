@@ -35,8 +35,8 @@ namespace Penguin.AppCode.Chart.BasicChart
             SizeF siz_scrl_bid = _Gd.MeasureString(scrl_bid, font);
             // Both bid and ask rows are mapped because the bid label is placed according to how
             // close the ask marker is.
-            double blypos = _Y + xutil.MapValueToY((double)arrMinMax[0], (double)arrMinMax[1], _Height, data_item.m_arrValue[cCandleChartData.CANDLE_CHARTVALUE_BIDCLOSE_INDEX], true);
-            double alypos = _Y + xutil.MapValueToY((double)arrMinMax[0], (double)arrMinMax[1], _Height, data_item.m_arrValue[cCandleChartData.CANDLE_CHARTVALUE_ASKCLOSE_INDEX], true);
+            double blypos = _Y + xutil.MapValueToY(arrMinMax[0], arrMinMax[1], _Height, data_item.m_arrValue[cCandleChartData.CANDLE_CHARTVALUE_BIDCLOSE_INDEX], true);
+            double alypos = _Y + xutil.MapValueToY(arrMinMax[0], arrMinMax[1], _Height, data_item.m_arrValue[cCandleChartData.CANDLE_CHARTVALUE_ASKCLOSE_INDEX], true);
             // sub is the vertical gap in pixels between bid and ask. When it exceeds one label
             // height either way, the labels cannot overlap.
             double sub = blypos - alypos;
@@ -144,8 +144,8 @@ namespace Penguin.AppCode.Chart.BasicChart
             string scrl_bid = string.Format(xutil.doCreateParserFormatDoubleToString(_DecimalEffectiveDigit), data_item.m_arrValue[cCandleChartData.CANDLE_CHARTVALUE_ASKCLOSE_INDEX]);
             SizeF siz_scrl_bid = _Gd.MeasureString(scrl_bid, font);
 
-            double blypos = _Y + xutil.MapValueToY((double)arrMinMax[0], (double)arrMinMax[1], _Height, data_item.m_arrValue[cCandleChartData.CANDLE_CHARTVALUE_BIDCLOSE_INDEX], true);
-            double alypos = _Y + xutil.MapValueToY((double)arrMinMax[0], (double)arrMinMax[1], _Height, data_item.m_arrValue[cCandleChartData.CANDLE_CHARTVALUE_ASKCLOSE_INDEX], true);
+            double blypos = _Y + xutil.MapValueToY(arrMinMax[0], arrMinMax[1], _Height, data_item.m_arrValue[cCandleChartData.CANDLE_CHARTVALUE_BIDCLOSE_INDEX], true);
+            double alypos = _Y + xutil.MapValueToY(arrMinMax[0], arrMinMax[1], _Height, data_item.m_arrValue[cCandleChartData.CANDLE_CHARTVALUE_ASKCLOSE_INDEX], true);
             // The sign is reversed, so a positive sub means the ask row is below the bid row.
             double sub = alypos - blypos;
             float offset = 0;
