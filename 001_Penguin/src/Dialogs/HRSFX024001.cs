@@ -1094,7 +1094,7 @@ namespace Penguin.Dialogs
 
                 // The JSON is built on the UI thread so the worker touches no controls; it only
                 // posts the string.
-                string request = ((PDBase)setting).ToJson(true);
+                string request = setting.ToJson(true);
 
                 // A new worker is created per submit, and nothing in this class disposes it.
                 System.ComponentModel.BackgroundWorker bgwCloseSettlement = new System.ComponentModel.BackgroundWorker();

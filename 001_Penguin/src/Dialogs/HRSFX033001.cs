@@ -218,7 +218,7 @@ namespace Penguin.Dialogs
         }
         if (iPastData <= HRSFX032000.MaxTrenline)
           return;
-        this.txtDeletePastData.Text = string.Concat((object) HRSFX032000.MaxTrenline);
+        this.txtDeletePastData.Text = string.Concat(HRSFX032000.MaxTrenline);
       }
     }
 
@@ -241,7 +241,7 @@ namespace Penguin.Dialogs
         }
         if (iOldest <= HRSFX032000.MaxTrenline)
           return;
-        this.txtDeleteOldestOrder.Text = string.Concat((object) HRSFX032000.MaxTrenline);
+        this.txtDeleteOldestOrder.Text = string.Concat(HRSFX032000.MaxTrenline);
       }
     }
 
@@ -312,7 +312,7 @@ namespace Penguin.Dialogs
       this.btnOK.EnableFocus = true;
       // The window title is the msg1 resource with the symbol text filled into its format
       // placeholder.
-      this.Text = string.Format(resourceManager.GetString("HRSFX033001.msg1", _culInfo), (object) this.strSymbolText);
+      this.Text = string.Format(resourceManager.GetString("HRSFX033001.msg1", _culInfo), this.strSymbolText);
       this.lblMessage.Text = resourceManager.GetString("HRSFX033001.msg2", _culInfo);
       this.grbControl.Text = resourceManager.GetString("HRSFX033001.grbControl.Text", _culInfo);
       this.rdDeleteAll.Text = resourceManager.GetString("HRSFX033001.rdDeleteAll.Text", _culInfo);
@@ -326,7 +326,7 @@ namespace Penguin.Dialogs
     private void HRSFX033001_Load(object sender, EventArgs e)
     {
       // Moves the dialog so it lies within a valid on-screen location when it loads.
-      HRSFX002000.MakeValidFormLocation((Form) this);
+      HRSFX002000.MakeValidFormLocation(this);
     }
 
     protected override void Dispose(bool disposing)
@@ -359,12 +359,12 @@ namespace Penguin.Dialogs
       this.grbControl.Anchor = AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top;
       this.grbControl.BorderColor = System.Drawing.Color.Black;
       this.grbControl.BorderSize = 1;
-      this.grbControl.Controls.Add((Control) this.txtDeleteOldestOrder);
-      this.grbControl.Controls.Add((Control) this.txtDeletePastData);
-      this.grbControl.Controls.Add((Control) this.rdDoNothing);
-      this.grbControl.Controls.Add((Control) this.rdDeleteDisplayPastData);
-      this.grbControl.Controls.Add((Control) this.rdDeleteOldestOrder);
-      this.grbControl.Controls.Add((Control) this.rdDeleteAll);
+      this.grbControl.Controls.Add(this.txtDeleteOldestOrder);
+      this.grbControl.Controls.Add(this.txtDeletePastData);
+      this.grbControl.Controls.Add(this.rdDoNothing);
+      this.grbControl.Controls.Add(this.rdDeleteDisplayPastData);
+      this.grbControl.Controls.Add(this.rdDeleteOldestOrder);
+      this.grbControl.Controls.Add(this.rdDeleteAll);
       this.grbControl.Location = new System.Drawing.Point(14, 38);
       this.grbControl.Name = "grbControl";
       this.grbControl.Size = new System.Drawing.Size(332, 121);
@@ -438,13 +438,13 @@ namespace Penguin.Dialogs
       this.btnCancel.TabIndex = 3;
       this.btnCancel.Text = "btnCancel";
       this.btnCancel.UseVisualStyleBackColor = false;
-      this.AcceptButton = (IButtonControl) this.btnOK;
-      this.CancelButton = (IButtonControl) this.btnCancel;
+      this.AcceptButton = this.btnOK;
+      this.CancelButton = this.btnCancel;
       this.ClientSize = new System.Drawing.Size(361, 199);
-      this.Controls.Add((Control) this.btnCancel);
-      this.Controls.Add((Control) this.btnOK);
-      this.Controls.Add((Control) this.grbControl);
-      this.Controls.Add((Control) this.lblMessage);
+      this.Controls.Add(this.btnCancel);
+      this.Controls.Add(this.btnOK);
+      this.Controls.Add(this.grbControl);
+      this.Controls.Add(this.lblMessage);
       this.DetachedSizeForShowDialog = new System.Drawing.Size(367, 227);
       this.LocationForShowDialog = new System.Drawing.Point(15, 15);
       this.Name = "HRSFX033001";

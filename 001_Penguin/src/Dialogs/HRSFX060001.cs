@@ -109,8 +109,8 @@ namespace Penguin.Dialogs
       this.panelContainer.AutoSizeMode = AutoSizeMode.GrowAndShrink;
       this.panelContainer.AutoScroll = true;
       ResourceManager resourceManager = new ResourceManager(typeof(OrderToolTip));
-      this.toolTip.SetToolTip((Control) this.btnOrder, resourceManager.GetString(js.bta(190226), this._culInfo));
-      this.toolTip.SetToolTip((Control) this.btnBack, resourceManager.GetString(js.bta(190448), this._culInfo));
+      this.toolTip.SetToolTip(this.btnOrder, resourceManager.GetString(js.bta(190226), this._culInfo));
+      this.toolTip.SetToolTip(this.btnBack, resourceManager.GetString(js.bta(190448), this._culInfo));
       this.Tooltip(Workspace.TooltipVisible);
       this.btnOrder.MouseEnter += new EventHandler(this.btnOrder_MouseEnter);
       this.btnBack.MouseEnter += new EventHandler(this.btnBack_MouseEnter);
@@ -223,25 +223,25 @@ namespace Penguin.Dialogs
           // Each detail control is given this dialog, and its language is applied only after it is
           // added to the container.
           this.normalUserCtrl = new CtrlConfirmNormal(this);
-          this.panelContainer.Controls.Add((Control) this.normalUserCtrl);
+          this.panelContainer.Controls.Add(this.normalUserCtrl);
           this.normalUserCtrl.ApplyLanguage(this._culInfo);
           break;
         case 2:
           this.panelContainer.Controls.Clear();
           this.ocoUserCtrl = new CtrlConfirmOCO(this);
-          this.panelContainer.Controls.Add((Control) this.ocoUserCtrl);
+          this.panelContainer.Controls.Add(this.ocoUserCtrl);
           this.ocoUserCtrl.ApplyLanguage(this._culInfo);
           break;
         case 3:
           this.panelContainer.Controls.Clear();
           this.ifDoneUserCtrl = new CtrlConfirmIFDONE(this);
-          this.panelContainer.Controls.Add((Control) this.ifDoneUserCtrl);
+          this.panelContainer.Controls.Add(this.ifDoneUserCtrl);
           this.ifDoneUserCtrl.ApplyLanguage(this._culInfo);
           break;
         case 4:
           this.panelContainer.Controls.Clear();
           this.ifOcoUserCtrl = new CtrlConfirmIFOCO(this);
-          this.panelContainer.Controls.Add((Control) this.ifOcoUserCtrl);
+          this.panelContainer.Controls.Add(this.ifOcoUserCtrl);
           this.ifOcoUserCtrl.ApplyLanguage(this._culInfo);
           break;
       }
@@ -297,7 +297,7 @@ namespace Penguin.Dialogs
 
     private void InitializeComponent()
     {
-      this.components = (IContainer) new Container();
+      this.components = new Container();
       this.lblCrossOrder = new Label();
       this.lblCurrencyPair = new Label();
       this.lblOrderMethod = new Label();
@@ -362,10 +362,10 @@ namespace Penguin.Dialogs
       this.flPanelTop.AutoSize = true;
       this.flPanelTop.AutoSizeMode = AutoSizeMode.GrowAndShrink;
       this.flPanelTop.BorderStyle = BorderStyle.FixedSingle;
-      this.flPanelTop.Controls.Add((Control) this.panel1);
-      this.flPanelTop.Controls.Add((Control) this.sellBuyPanel);
-      this.flPanelTop.Controls.Add((Control) this.panel2);
-      this.flPanelTop.Controls.Add((Control) this.panelContainer);
+      this.flPanelTop.Controls.Add(this.panel1);
+      this.flPanelTop.Controls.Add(this.sellBuyPanel);
+      this.flPanelTop.Controls.Add(this.panel2);
+      this.flPanelTop.Controls.Add(this.panelContainer);
       this.flPanelTop.Dock = DockStyle.Fill;
       this.flPanelTop.FlowDirection = FlowDirection.TopDown;
       this.flPanelTop.Location = new Point(3, 3);
@@ -374,10 +374,10 @@ namespace Penguin.Dialogs
       this.flPanelTop.Padding = new Padding(2);
       this.flPanelTop.Size = new Size(637, 401);
       this.flPanelTop.TabIndex = 1;
-      this.panel1.Controls.Add((Control) this.lblDispCurrencyPair);
-      this.panel1.Controls.Add((Control) this.lblDispOrderMethod);
-      this.panel1.Controls.Add((Control) this.lblOrderMethod);
-      this.panel1.Controls.Add((Control) this.lblCurrencyPair);
+      this.panel1.Controls.Add(this.lblDispCurrencyPair);
+      this.panel1.Controls.Add(this.lblDispOrderMethod);
+      this.panel1.Controls.Add(this.lblOrderMethod);
+      this.panel1.Controls.Add(this.lblCurrencyPair);
       this.panel1.Location = new Point(2, 5);
       this.panel1.Margin = new Padding(0, 3, 0, 0);
       this.panel1.Name = js.bta(189800);
@@ -395,8 +395,8 @@ namespace Penguin.Dialogs
       this.lblDispOrderMethod.Size = new Size(35, 12);
       this.lblDispOrderMethod.TabIndex = 6;
       this.lblDispOrderMethod.Text = js.bta(189763);
-      this.sellBuyPanel.Controls.Add((Control) this.sellBuyPicture);
-      this.sellBuyPanel.Controls.Add((Control) this.lblSellBuyTitle);
+      this.sellBuyPanel.Controls.Add(this.sellBuyPicture);
+      this.sellBuyPanel.Controls.Add(this.lblSellBuyTitle);
       this.sellBuyPanel.Location = new Point(2, 49);
       this.sellBuyPanel.Margin = new Padding(0);
       this.sellBuyPanel.Name = js.bta(189757);
@@ -414,10 +414,10 @@ namespace Penguin.Dialogs
       this.lblSellBuyTitle.Size = new Size(44, 12);
       this.lblSellBuyTitle.TabIndex = 55;
       this.lblSellBuyTitle.Text = js.bta(189946);
-      this.panel2.Controls.Add((Control) this.lblLotNumberTitle);
-      this.panel2.Controls.Add((Control) this.lblDispLotNumber);
-      this.panel2.Controls.Add((Control) this.lblCrossOrder);
-      this.panel2.Controls.Add((Control) this.lblDispCrossOrder);
+      this.panel2.Controls.Add(this.lblLotNumberTitle);
+      this.panel2.Controls.Add(this.lblDispLotNumber);
+      this.panel2.Controls.Add(this.lblCrossOrder);
+      this.panel2.Controls.Add(this.lblDispCrossOrder);
       this.panel2.Location = new Point(2, 71);
       this.panel2.Margin = new Padding(0);
       this.panel2.Name = js.bta(189894);
@@ -453,8 +453,8 @@ namespace Penguin.Dialogs
       this.tlPanelButton.ColumnStyles.Add(new ColumnStyle());
       this.tlPanelButton.ColumnStyles.Add(new ColumnStyle());
       this.tlPanelButton.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50f));
-      this.tlPanelButton.Controls.Add((Control) this.btnOrder, 1, 0);
-      this.tlPanelButton.Controls.Add((Control) this.btnBack, 2, 0);
+      this.tlPanelButton.Controls.Add(this.btnOrder, 1, 0);
+      this.tlPanelButton.Controls.Add(this.btnBack, 2, 0);
       this.tlPanelButton.Dock = DockStyle.Bottom;
       this.tlPanelButton.Location = new Point(3, 404);
       this.tlPanelButton.Name = js.bta(189481);
@@ -477,9 +477,9 @@ namespace Penguin.Dialogs
       this.AutoSizeMode = AutoSizeMode.GrowAndShrink;
       this.BackColor = Color.SteelBlue;
       this.ClientSize = new Size(643, 434);
-      this.Controls.Add((Control) this.flPanelTop);
-      this.Controls.Add((Control) this.flPanelMain);
-      this.Controls.Add((Control) this.tlPanelButton);
+      this.Controls.Add(this.flPanelTop);
+      this.Controls.Add(this.flPanelMain);
+      this.Controls.Add(this.tlPanelButton);
       this.DetachedSizeForShowDialog = new Size(267, 212);
       this.DoubleBuffered = true;
       this.KeyPreview = true;

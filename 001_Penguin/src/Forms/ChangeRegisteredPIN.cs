@@ -131,7 +131,7 @@ namespace Penguin.Forms
       this.BackColor = ThemeStore.GetInstance().BackColor;
       // The notice text is a format string; the line break is substituted so the rule spans two
       // lines.
-      string str = string.Format(this.rm.GetString(js.bta(53681), this._culInfo), (object) Environment.NewLine);
+      string str = string.Format(this.rm.GetString(js.bta(53681), this._culInfo), Environment.NewLine);
       this.lblNoticeRule.Text = str;
       this.btnClose.Text = this.rm.GetString(js.bta(53641), this._culInfo);
       this.btnChange.Text = this.rm.GetString(js.bta(55047), this._culInfo);
@@ -182,10 +182,10 @@ namespace Penguin.Forms
       // Only the old and new PIN are sent. The confirmation field never leaves the dialog.
       pinChangeDto.pinOld = this.txtOldPIN.Text.Trim();
       pinChangeDto.pinNew1 = this.txtNewPIN.Text.Trim();
-      ((PDBase) service).SessionId = PDBase.Instance().SessionId;
+      service.SessionId = PDBase.Instance().SessionId;
       service.PinChangeDto = pinChangeDto;
-      PIXAPIResponse response = httpClient.WebMethod(((PDBase) service).ToJson(true), url);
-      e.Result = (object) response;
+      PIXAPIResponse response = httpClient.WebMethod(service.ToJson(true), url);
+      e.Result = response;
     }
 
     /// <summary>
@@ -285,7 +285,7 @@ namespace Penguin.Forms
     {
       this.btnChange = new PCButton();
       this.btnClose = new PCButton();
-      this.pnContent = (Panel) new Penguin.Controls.CustomControl.CustomPanel();
+      this.pnContent = new Penguin.Controls.CustomControl.CustomPanel();
       this.txtConfirm = new TextBox();
       this.txtNewPIN = new TextBox();
       this.txtOldPIN = new TextBox();
@@ -317,13 +317,13 @@ namespace Penguin.Forms
       this.btnClose.UseVisualStyleBackColor = true;
       this.btnClose.Click += new EventHandler(this.btnClose_Click);
       this.pnContent.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-      this.pnContent.Controls.Add((Control) this.txtConfirm);
-      this.pnContent.Controls.Add((Control) this.txtNewPIN);
-      this.pnContent.Controls.Add((Control) this.txtOldPIN);
-      this.pnContent.Controls.Add((Control) this.lblNoticeRule);
-      this.pnContent.Controls.Add((Control) this.lblNewPinConfirm);
-      this.pnContent.Controls.Add((Control) this.lblNewPin);
-      this.pnContent.Controls.Add((Control) this.lblCurrentPin);
+      this.pnContent.Controls.Add(this.txtConfirm);
+      this.pnContent.Controls.Add(this.txtNewPIN);
+      this.pnContent.Controls.Add(this.txtOldPIN);
+      this.pnContent.Controls.Add(this.lblNoticeRule);
+      this.pnContent.Controls.Add(this.lblNewPinConfirm);
+      this.pnContent.Controls.Add(this.lblNewPin);
+      this.pnContent.Controls.Add(this.lblCurrentPin);
       this.pnContent.Location = new System.Drawing.Point(4, 5);
       this.pnContent.Name = js.bta(49234);
       this.pnContent.Size = new System.Drawing.Size(337, 119);
@@ -374,14 +374,14 @@ namespace Penguin.Forms
       this.lblCurrentPin.Size = new System.Drawing.Size(35, 12);
       this.lblCurrentPin.TabIndex = 8;
       this.lblCurrentPin.Text = js.bta(51150);
-      this.AcceptButton = (IButtonControl) this.btnChange;
+      this.AcceptButton = this.btnChange;
       this.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
       this.AutoScaleMode = AutoScaleMode.Inherit;
-      this.CancelButton = (IButtonControl) this.btnClose;
+      this.CancelButton = this.btnClose;
       this.ClientSize = new System.Drawing.Size(345, 153);
-      this.Controls.Add((Control) this.pnContent);
-      this.Controls.Add((Control) this.btnClose);
-      this.Controls.Add((Control) this.btnChange);
+      this.Controls.Add(this.pnContent);
+      this.Controls.Add(this.btnClose);
+      this.Controls.Add(this.btnChange);
       this.Name = js.bta(51125);
       this.ShowInTaskbar = false;
       this.StartPosition = FormStartPosition.CenterParent;

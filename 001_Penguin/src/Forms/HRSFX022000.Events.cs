@@ -587,7 +587,7 @@ namespace Penguin.Forms
             // parent form so that it stays above the main window.
             if (_isAttached)
             {
-                HRSFX062000_Frm.Owner = (Form)Workspace.Parent;
+                HRSFX062000_Frm.Owner = Workspace.Parent;
             }
             else
             {

@@ -428,7 +428,7 @@ namespace Penguin.Forms
         {
             HRSFX062000 frmChange = new HRSFX062000(createTableDataToSend());
             if (_isAttached)
-                frmChange.Owner = (Form)Workspace.Parent;
+                frmChange.Owner = Workspace.Parent;
             else
                 frmChange.Owner = this;
             frmChange.StartPosition = FormStartPosition.Manual;
@@ -443,7 +443,7 @@ namespace Penguin.Forms
             // a new one.
             HRSFX062000 frmChange = new HRSFX062000(m_dtTemp1);
             if (_isAttached)
-                frmChange.Owner = (Form)Workspace.Parent;
+                frmChange.Owner = Workspace.Parent;
             else
                 frmChange.Owner = this;
             frmChange.StartPosition = FormStartPosition.Manual;
@@ -530,7 +530,7 @@ namespace Penguin.Forms
                             HRSFX063000 frmCloseOrder = new HRSFX063000(sendDataToCloseOrderScreen(0));
 
                             if (_isAttached)
-                                frmCloseOrder.Owner = (Form)Workspace.Parent;
+                                frmCloseOrder.Owner = Workspace.Parent;
                             else
                                 frmCloseOrder.Owner = this;
                             frmCloseOrder.StartPosition = FormStartPosition.Manual;
@@ -565,7 +565,7 @@ namespace Penguin.Forms
                             HRSFX066000 frmPkCloseOrder = new HRSFX066000(dataSendfrm66());
 
                             if (_isAttached)
-                                frmPkCloseOrder.Owner = (Form)Workspace.Parent;
+                                frmPkCloseOrder.Owner = Workspace.Parent;
                             else
                                 frmPkCloseOrder.Owner = this;
                             frmPkCloseOrder.StartPosition = FormStartPosition.Manual;
@@ -647,7 +647,7 @@ namespace Penguin.Forms
                 HRSFX064000 frmPkCloseOrder = new HRSFX064000(sendDataToPKcloseOrderScreen(0));
 
                 if (_isAttached)
-                    frmPkCloseOrder.Owner = (Form)Workspace.Parent;
+                    frmPkCloseOrder.Owner = Workspace.Parent;
                 else
                     frmPkCloseOrder.Owner = this;
                 frmPkCloseOrder.StartPosition = FormStartPosition.Manual;
@@ -793,7 +793,7 @@ namespace Penguin.Forms
         {
             HRSFX062000 frmChange = new HRSFX062000(createTableDataToSend());
             if (_isAttached)
-                frmChange.Owner = (Form)Workspace.Parent;
+                frmChange.Owner = Workspace.Parent;
             else
                 frmChange.Owner = this;
             frmChange.StartPosition = FormStartPosition.Manual;

@@ -180,11 +180,11 @@ namespace Penguin.Forms
                             // メインタブを親として設定する。
                             if (_isAttached)
                             {
-                                Form66.Owner = (Form)Penguin.AppCode.Data.Workspace.Parent;
+                                Form66.Owner = Penguin.AppCode.Data.Workspace.Parent;
                             }
                             else
                             {
-                                Form66.Owner = (Form)this;
+                                Form66.Owner = this;
                             }
                             Form66.StartPosition = FormStartPosition.Manual;
                             // The location is set by hand because StartPosition is Manual. It is
@@ -214,11 +214,11 @@ namespace Penguin.Forms
                     // メインタブを親として設定する。
                     if (_isAttached)
                     {
-                        Form63.Owner = (Form)Penguin.AppCode.Data.Workspace.Parent;
+                        Form63.Owner = Penguin.AppCode.Data.Workspace.Parent;
                     }
                     else
                     {
-                        Form63.Owner = (Form)this;
+                        Form63.Owner = this;
                     }
                     Form63.StartPosition = FormStartPosition.Manual;
                     // The window is first placed off screen and only then moved to the centered
@@ -255,11 +255,11 @@ namespace Penguin.Forms
                     // メインタブを親として設定する。
                     if (_isAttached)
                     {
-                        Form63.Owner = (Form)Penguin.AppCode.Data.Workspace.Parent;
+                        Form63.Owner = Penguin.AppCode.Data.Workspace.Parent;
                     }
                     else
                     {
-                        Form63.Owner = (Form)this;
+                        Form63.Owner = this;
                     }
                     Form63.StartPosition = FormStartPosition.Manual;
                     Form63.Location = new Point(-1000, -1000);
@@ -312,11 +312,11 @@ namespace Penguin.Forms
                 // メインタブを親として設定する。
                 if (_isAttached)
                 {
-                    Form64.Owner = (Form)Penguin.AppCode.Data.Workspace.Parent;
+                    Form64.Owner = Penguin.AppCode.Data.Workspace.Parent;
                 }
                 else
                 {
-                    Form64.Owner = (Form)this;
+                    Form64.Owner = this;
                 }
                 Form64.StartPosition = FormStartPosition.Manual;
                 Form64.Location = new Point(-1000, -1000);
@@ -600,11 +600,11 @@ namespace Penguin.Forms
                             // メインタブを親として設定する。
                             if (_isAttached)
                             {
-                                Form63.Owner = (Form)Penguin.AppCode.Data.Workspace.Parent;
+                                Form63.Owner = Penguin.AppCode.Data.Workspace.Parent;
                             }
                             else
                             {
-                                Form63.Owner = (Form)this;
+                                Form63.Owner = this;
                             }
                             Form63.StartPosition = FormStartPosition.Manual;
                             Form63.Location = new Point(-1000, -1000);
@@ -625,11 +625,11 @@ namespace Penguin.Forms
                             // メインタブを親として設定する。
                             if (_isAttached)
                             {
-                                Form66.Owner = (Form)Penguin.AppCode.Data.Workspace.Parent;
+                                Form66.Owner = Penguin.AppCode.Data.Workspace.Parent;
                             }
                             else
                             {
-                                Form66.Owner = (Form)this;
+                                Form66.Owner = this;
                             }
                             Form66.StartPosition = FormStartPosition.Manual;
                             Form66.Location = CommonUtility.GetCenterLocation(this, Form66.Bounds);
@@ -650,11 +650,11 @@ namespace Penguin.Forms
                         // メインタブを親として設定する。
                         if (_isAttached)
                         {
-                            Form64.Owner = (Form)Penguin.AppCode.Data.Workspace.Parent;
+                            Form64.Owner = Penguin.AppCode.Data.Workspace.Parent;
                         }
                         else
                         {
-                            Form64.Owner = (Form)this;
+                            Form64.Owner = this;
                         }
                         Form64.StartPosition = FormStartPosition.Manual;
                         Form64.Location = new Point(-1000, -1000);
@@ -681,11 +681,11 @@ namespace Penguin.Forms
                         // メインタブを親として設定する。
                         if (_isAttached)
                         {
-                            Form63.Owner = (Form)Penguin.AppCode.Data.Workspace.Parent;
+                            Form63.Owner = Penguin.AppCode.Data.Workspace.Parent;
                         }
                         else
                         {
-                            Form63.Owner = (Form)this;
+                            Form63.Owner = this;
                         }
                         Form63.StartPosition = FormStartPosition.Manual;
                         Form63.Location = new Point(-1000, -1000);
@@ -706,11 +706,11 @@ namespace Penguin.Forms
                         // メインタブを親として設定する。
                         if (_isAttached)
                         {
-                            Form64.Owner = (Form)Penguin.AppCode.Data.Workspace.Parent;
+                            Form64.Owner = Penguin.AppCode.Data.Workspace.Parent;
                         }
                         else
                         {
-                            Form64.Owner = (Form)this;
+                            Form64.Owner = this;
                         }
                         Form64.StartPosition = FormStartPosition.Manual;
                         Form64.Location = new Point(-1000, -1000);

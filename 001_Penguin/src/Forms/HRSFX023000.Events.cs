@@ -781,9 +781,9 @@ namespace Penguin.Forms
                 // When attached, the dialog is owned by the workspace parent. Otherwise it is
                 // owned by this form.
                 if (_isAttached)
-                    form.Owner = (Form)Penguin.AppCode.Data.Workspace.Parent;
+                    form.Owner = Penguin.AppCode.Data.Workspace.Parent;
                 else
-                    form.Owner = (Form)this;
+                    form.Owner = this;
                 form.StartPosition = FormStartPosition.Manual;
                 // The dialog starts off-screen and is then moved to the centre of this form using
                 // its own bounds. This keeps it from appearing at a default position first.
@@ -798,9 +798,9 @@ namespace Penguin.Forms
             SYLENEX062000 form = new SYLENEX062000(createTableDataToSend());
 
             if (_isAttached)
-                form.Owner = (Form)Penguin.AppCode.Data.Workspace.Parent;
+                form.Owner = Penguin.AppCode.Data.Workspace.Parent;
             else
-                form.Owner = (Form)this;
+                form.Owner = this;
             form.StartPosition = FormStartPosition.Manual;
             // Unlike the change dialog, this one is centred at once without an off-screen start.
             form.Location = CommonUtility.GetCenterLocation(this, form.Bounds);

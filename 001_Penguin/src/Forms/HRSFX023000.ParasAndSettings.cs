@@ -172,12 +172,12 @@ namespace Penguin.Forms
       DataTable clone = m_dtTemp1.Clone();
       ArrayList arrayList = new ArrayList();
       for (int index = 0; index < gridviewCustom2.dataGridview.SelectedRows.Count; ++index)
-        arrayList.Add((object) gridviewCustom2.dataGridview.SelectedRows[index].Cells[1].Value.ToString());
+        arrayList.Add(gridviewCustom2.dataGridview.SelectedRows[index].Cells[1].Value.ToString());
       for (int index = 0; index < m_dtTemp1.Rows.Count; ++index)
       {
         // Matching is by string value, so the column-1 cell text must equal this column's text
         // exactly.
-        if (arrayList.Contains((object) m_dtTemp1.Rows[index][js.bta(149882)].ToString()))
+        if (arrayList.Contains(m_dtTemp1.Rows[index][js.bta(149882)].ToString()))
         {
           DataRow row = m_dtTemp1.Rows[index];
           clone.ImportRow(row);

@@ -200,7 +200,7 @@ namespace Penguin.Forms
 		    	// otherwise it is owned by this window.
 		    	if (_isAttached)
         		{
-            		swapForm.Owner = (Form)Workspace.Parent;
+            		swapForm.Owner = Workspace.Parent;
         		}
         		else
         		{

@@ -1193,7 +1193,7 @@ namespace Penguin.Forms
 							HRSFX064000 _form = new HRSFX064000(sendDataToFrm64(i, 2));
 
 							if (_isAttached)
-								_form.Owner = (Form)Workspace.Parent;
+								_form.Owner = Workspace.Parent;
 							else
 								_form.Owner = this;
 
@@ -1216,7 +1216,7 @@ namespace Penguin.Forms
 							HRSFX064000 _form = new HRSFX064000(sendDataToFrm64(i, 1));
 
 							if (_isAttached)
-								_form.Owner = (Form)Workspace.Parent;
+								_form.Owner = Workspace.Parent;
 							else
 								_form.Owner = this;
 
@@ -1416,7 +1416,7 @@ namespace Penguin.Forms
 						HRSFX066000 frm = new HRSFX066000(dataSender);
 
 						if (_isAttached)
-							frm.Owner = (Form) Workspace.Parent;
+							frm.Owner = Workspace.Parent;
 						else
 							frm.Owner = this;
 
@@ -1477,7 +1477,7 @@ namespace Penguin.Forms
 							HRSFX064000 _form = new HRSFX064000(sendDataToFrm64(i, 2));
 
 							if (_isAttached)
-								_form.Owner = (Form)Workspace.Parent;
+								_form.Owner = Workspace.Parent;
 							else
 								_form.Owner = this;
 
@@ -1499,7 +1499,7 @@ namespace Penguin.Forms
 							HRSFX064000 _form = new HRSFX064000(sendDataToFrm64(i, 1));
 
 							if (_isAttached)
-								_form.Owner = (Form)Workspace.Parent;
+								_form.Owner = Workspace.Parent;
 							else
 								_form.Owner = this;
 
@@ -2133,7 +2133,7 @@ namespace Penguin.Forms
 				HRSFX065000 _form = new HRSFX065000();
 
 				if (_isAttached)
-					_form.Owner = (Form)Workspace.Parent;
+					_form.Owner = Workspace.Parent;
 				else
 					_form.Owner = this;
 
@@ -2192,7 +2192,7 @@ namespace Penguin.Forms
 						HRSFX066000 frm = new HRSFX066000(dataSender);
 
 						if (_isAttached)
-							frm.Owner = (Form)Workspace.Parent;
+							frm.Owner = Workspace.Parent;
 						else
 							frm.Owner = this;
 
@@ -2318,7 +2318,7 @@ namespace Penguin.Forms
 					HRSFX064000 _form = new HRSFX064000(sendDataToFrm64(0, 2));
 
 					if (_isAttached)
-						_form.Owner = (Form)Workspace.Parent;
+						_form.Owner = Workspace.Parent;
 					else
 						_form.Owner = this;
 
@@ -2474,7 +2474,7 @@ namespace Penguin.Forms
 					HRSFX064000 _form = new HRSFX064000(sendDataToFrm64(0, 1));
 
 					if (_isAttached)
-						_form.Owner = (Form)Workspace.Parent;
+						_form.Owner = Workspace.Parent;
 					else
 						_form.Owner = this;
 

@@ -169,7 +169,7 @@ namespace Penguin.Forms {
             // workspace parent.
             if (Dialogs.HRSFX033000.Instance().Visible && Dialogs.HRSFX033000.Instance().Owner == this)
             {
-                Dialogs.HRSFX033000.Instance().Owner = (Form)AppCode.Data.Workspace.Parent;
+                Dialogs.HRSFX033000.Instance().Owner = AppCode.Data.Workspace.Parent;
                 // The first window that is not this one, not disposed and not attached wins.
                 // Attached windows are skipped, so the dialog is only ever owned by a top-level
                 // chart or by the parent.
@@ -177,7 +177,7 @@ namespace Penguin.Forms {
                 {
                     if (AppCode.Data.Workspace.Current.HRSFX032000Collection[i] != this && !AppCode.Data.Workspace.Current.HRSFX032000Collection[i].IsDisposed && !AppCode.Data.Workspace.Current.HRSFX032000Collection[i].Attached)
                     {
-                        Dialogs.HRSFX033000.Instance().Owner = (Form)AppCode.Data.Workspace.Current.HRSFX032000Collection[i];
+                        Dialogs.HRSFX033000.Instance().Owner = AppCode.Data.Workspace.Current.HRSFX032000Collection[i];
                         break;
                     }
                 }
@@ -197,7 +197,7 @@ namespace Penguin.Forms {
                 }
                 else
                 {
-                    this.frmEditorLine.Owner = (Form)AppCode.Data.Workspace.Parent;
+                    this.frmEditorLine.Owner = AppCode.Data.Workspace.Parent;
                 }
             }
         }
@@ -531,7 +531,7 @@ namespace Penguin.Forms {
                     this.frmEditorLine.Owner = null;
                     if (this.IsAttached)
                     {
-                        this.frmEditorLine.Owner = (Form)AppCode.Data.Workspace.Parent;
+                        this.frmEditorLine.Owner = AppCode.Data.Workspace.Parent;
                     }
                     else
                     {

@@ -546,7 +546,7 @@ namespace Penguin.Forms
 			cHeikinAshinChartCalc.ShowTurningPointEvent += new cHeikinAshinChartCalc.ShowTurningPointAlertHandler(this.cHeikinAshinChartCalc_ShowTurningPointEvent);
 			if (this.IsAttached)
 			{
-				this.frmEditorLine.Owner = (Form)Workspace.Parent;
+				this.frmEditorLine.Owner = Workspace.Parent;
 			}
 			else
 			{

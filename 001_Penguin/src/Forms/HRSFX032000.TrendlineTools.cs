@@ -590,7 +590,7 @@ namespace Penguin.Forms {
                                     }
                                     else
                                     {
-                                        frmEditorLine.Owner = (Form)Penguin.AppCode.Data.Workspace.Parent;
+                                        frmEditorLine.Owner = Penguin.AppCode.Data.Workspace.Parent;
                                     }
                                 }
                             }                            

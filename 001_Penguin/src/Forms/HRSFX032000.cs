@@ -726,7 +726,7 @@ namespace Penguin.Forms
             if (Penguin.Dialogs.HRSFX033000.Instance().Visible)
             {
                 Penguin.Dialogs.HRSFX033000.Instance().Owner = null;
-                Penguin.Dialogs.HRSFX033000.Instance().Owner = (Form)Workspace.Parent;
+                Penguin.Dialogs.HRSFX033000.Instance().Owner = Workspace.Parent;
                 Penguin.Dialogs.HRSFX033000.Instance().Activate();
             }
         }

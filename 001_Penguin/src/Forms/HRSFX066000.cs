@@ -769,7 +769,7 @@ namespace Penguin.Forms
                     HRSFX002000.MakeValidFormLocation(dlg);
 
                     //ポップアップ上にポップアップを表示させる場合はAPP検証のエラーが発生するので
-                    if (dlg.ShowDialog((IWin32Window)Penguin.AppCode.CommonUtility.GetTopMostForm(this)) == DialogResult.OK)
+                    if (dlg.ShowDialog(Penguin.AppCode.CommonUtility.GetTopMostForm(this)) == DialogResult.OK)
                     {
                         // 注文送信
                         SendOrder();

@@ -533,7 +533,7 @@ namespace Penguin.Forms
             frm.Location = Penguin.AppCode.CommonUtility.GetCenterLocation(Penguin.AppCode.Data.Workspace.Parent, frm.Bounds);
 			HRSFX002000.MakeValidFormLocation(frm);
 
-			frm.ShowDialog((IWin32Window)Penguin.AppCode.CommonUtility.GetTopMostForm(Penguin.AppCode.Data.Workspace.Parent));
+			frm.ShowDialog(Penguin.AppCode.CommonUtility.GetTopMostForm(Penguin.AppCode.Data.Workspace.Parent));
 			// A form shown with ShowDialog is not disposed on close, so it is disposed here
 			// explicitly.
 			frm.Dispose();
@@ -559,7 +559,7 @@ namespace Penguin.Forms
 					formOrderConfirm.Location = Penguin.AppCode.CommonUtility.GetCenterLocation(this, formOrderConfirm.Bounds);
 					HRSFX002000.MakeValidFormLocation(formOrderConfirm);
 
-					formOrderConfirm.ShowDialog((IWin32Window)Penguin.AppCode.CommonUtility.GetTopMostForm(this));
+					formOrderConfirm.ShowDialog(Penguin.AppCode.CommonUtility.GetTopMostForm(this));
 
 					if (formOrderConfirm.DialogResult == DialogResult.OK)
 					{
@@ -636,7 +636,7 @@ namespace Penguin.Forms
 					formOrderConfirm.Location = Penguin.AppCode.CommonUtility.GetCenterLocation(this, formOrderConfirm.Bounds);
 					HRSFX002000.MakeValidFormLocation(formOrderConfirm);
 
-					formOrderConfirm.ShowDialog((IWin32Window)Penguin.AppCode.CommonUtility.GetTopMostForm(this));
+					formOrderConfirm.ShowDialog(Penguin.AppCode.CommonUtility.GetTopMostForm(this));
 
 					if (formOrderConfirm.DialogResult == DialogResult.OK)
 					{

@@ -200,7 +200,7 @@ namespace Penguin.Forms
         {
             // Owner is set before InitializeComponent so the window stacks over the workspace
             // parent from the start.
-            Owner = (Form)Penguin.AppCode.Data.Workspace.Parent;
+            Owner = Penguin.AppCode.Data.Workspace.Parent;
             _currentResource = new System.Resources.ResourceManager(typeof(Penguin.Languages.HRSFX068000));
             Application.EnableVisualStyles();
             InitializeComponent();

@@ -264,7 +264,7 @@ namespace Penguin.Forms
         /// </summary>
         public static MasterDialog FormInstance
         {
-            get { return (MasterDialog)formInstance; }
+            get { return formInstance; }
         }
 
         #region -- Function--

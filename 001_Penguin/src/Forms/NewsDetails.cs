@@ -67,7 +67,7 @@ namespace Penguin.Forms
             this.mVendorId  = vendorID;
             this.mTime      = time;
             this.mTitle     = title;
-            this.Owner = (System.Windows.Forms.Form)Penguin.AppCode.Data.Workspace.Parent;
+            this.Owner = Penguin.AppCode.Data.Workspace.Parent;
             this.ShowInTaskbar = false;
             LoadSetting();
         }

@@ -267,7 +267,7 @@ namespace Penguin.Forms
             // main window and not only this panel.
             if (_isAttached)
             {
-                f.Owner = (Form)Workspace.Parent;
+                f.Owner = Workspace.Parent;
             }
             else
             {

@@ -1043,18 +1043,18 @@ namespace Penguin.Forms
         {
             ResourceManager rm = new ResourceManager(typeof(OrderToolTip));
 
-            toolTip.SetToolTip((Control)chbDisplayConfirm, rm.GetString(MessageIds.TT_ID_NEWORDER_ORDERCONFIRMEDIT, _culInfo));
+            toolTip.SetToolTip(chbDisplayConfirm, rm.GetString(MessageIds.TT_ID_NEWORDER_ORDERCONFIRMEDIT, _culInfo));
             if (chbDisplayConfirm.Checked)
             {
-                toolTip.SetToolTip((Control)btnOrder, rm.GetString(MessageIds.TT_ID_ORDER_CONFIRM, _culInfo));
+                toolTip.SetToolTip(btnOrder, rm.GetString(MessageIds.TT_ID_ORDER_CONFIRM, _culInfo));
             }
             else
             {
-                toolTip.SetToolTip((Control)btnOrder, rm.GetString(MessageIds.TT_ID_ORDER_QUESTION, _culInfo));
+                toolTip.SetToolTip(btnOrder, rm.GetString(MessageIds.TT_ID_ORDER_QUESTION, _culInfo));
             }
-            toolTip.SetToolTip((Control)btnCancel, rm.GetString(MessageIds.TT_ID_CANCEL, _culInfo));
-            toolTip.SetToolTip((Control)btnSelectAll, rm.GetString(MessageIds.TT_ID_SWAPPOINTTRANSFER_SELECTALL, _culInfo));
-            toolTip.SetToolTip((Control)btnDeleteAll, rm.GetString(MessageIds.TT_ID_SWAPPOINTTRANSFER_CLEARALL, _culInfo));
+            toolTip.SetToolTip(btnCancel, rm.GetString(MessageIds.TT_ID_CANCEL, _culInfo));
+            toolTip.SetToolTip(btnSelectAll, rm.GetString(MessageIds.TT_ID_SWAPPOINTTRANSFER_SELECTALL, _culInfo));
+            toolTip.SetToolTip(btnDeleteAll, rm.GetString(MessageIds.TT_ID_SWAPPOINTTRANSFER_CLEARALL, _culInfo));
         }
 
         /// <summary>
@@ -1658,12 +1658,12 @@ namespace Penguin.Forms
             if (isCheckedDisplayConfirm)
             {
                 btnOrder.Text = rm.GetString(MessageIds.ID_ORDER_CONFIRM, _culInfo);
-                tooltip.SetToolTip((Control)btnOrder, rmToolTip.GetString(MessageIds.TT_ID_ORDER_CONFIRM, _culInfo));
+                tooltip.SetToolTip(btnOrder, rmToolTip.GetString(MessageIds.TT_ID_ORDER_CONFIRM, _culInfo));
             }
             else
             {
                 btnOrder.Text = rm.GetString(MessageIds.LBL_ORDERDIALOG_ORDER, _culInfo);
-                tooltip.SetToolTip((Control)btnOrder, rmToolTip.GetString(MessageIds.TT_ID_ORDER_QUESTION, _culInfo));
+                tooltip.SetToolTip(btnOrder, rmToolTip.GetString(MessageIds.TT_ID_ORDER_QUESTION, _culInfo));
             }
             btnOrder.Invalidate();
 

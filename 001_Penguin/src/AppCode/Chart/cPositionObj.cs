@@ -443,7 +443,7 @@ namespace Penguin.AppCode.Chart
             // priority over the default placement for normal markers.
             if (IsSel && m_bIsMoving)
             {
-                image = (Image)ImageTransparency.ChangeOpacity(image, 0.5F);
+                image = ImageTransparency.ChangeOpacity(image, 0.5F);
             }
             else if (!isFindData)
             {
@@ -537,7 +537,7 @@ namespace Penguin.AppCode.Chart
 
             if (IsSel && m_bIsMoving)
             {
-                image = (Image)ImageTransparency.ChangeOpacity(image, 0.5F);
+                image = ImageTransparency.ChangeOpacity(image, 0.5F);
             }
             else if (!isFindData)
             {

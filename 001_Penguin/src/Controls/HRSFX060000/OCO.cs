@@ -376,7 +376,7 @@ namespace Penguin.Controls.HRSFX060000
     {
       this.panelOCO1Container.AutoSize = true;
       this.panelOCO1Container.AutoSizeMode = AutoSizeMode.GrowAndShrink;
-      this.panelOCO1Container.Controls.Add((Control) this.m_CtrlCommon);
+      this.panelOCO1Container.Controls.Add(this.m_CtrlCommon);
       // OCO2 defaults to the side opposite the parent order: parent sell (2) gives OCO2 buy.
       if (this._parentForm.SellBuyType == 2)
         this.rdOCO2Buy.Checked = true;
@@ -391,12 +391,12 @@ namespace Penguin.Controls.HRSFX060000
       this.UpdateDecimalPlaces(false, false);
       ResourceManager resourceManager = new ResourceManager(typeof (OrderToolTip));
       CultureInfo culture = this._parentForm.Culture;
-      this.toolTipOCO.SetToolTip((Control) this.rdOCO2Sell, resourceManager.GetString("IDS_RDOCO2SELL_TOOLTIP", culture));
-      this.toolTipOCO.SetToolTip((Control) this.rdOCO2Buy, resourceManager.GetString("IDS_RDOCO2BUY_TOOLTIP", culture));
+      this.toolTipOCO.SetToolTip(this.rdOCO2Sell, resourceManager.GetString("IDS_RDOCO2SELL_TOOLTIP", culture));
+      this.toolTipOCO.SetToolTip(this.rdOCO2Buy, resourceManager.GetString("IDS_RDOCO2BUY_TOOLTIP", culture));
       this.rdOCO2Sell.MouseEnter += new EventHandler(this.rdOCO2Sell_MouseEnter);
       this.rdOCO2Buy.MouseEnter += new EventHandler(this.rdOCO2Buy_MouseEnter);
       // The break after trail moves the bid/ask stop button onto its own row.
-      this.ExeConditionOCO2Panel.SetFlowBreak((Control) this.conditionTrailRadButton, true);
+      this.ExeConditionOCO2Panel.SetFlowBreak(this.conditionTrailRadButton, true);
       this.conditionBidAskStopRadButton.Visible = this._parentForm.IsShowBidAskStop;
       // Set last on purpose: checking a side at 358 fires rdOCO2Buy_CheckedChanged, and this flag
       // keeps that handler, UpdateStatusOCO2 and CalculateRateOrRatePip from touching the rate
@@ -784,7 +784,7 @@ namespace Penguin.Controls.HRSFX060000
         return;
       this.Init();
       this.AddEvent();
-      this.btnTrailValue_Extend.Image = (Image) Penguin.Properties.Resources.lot_tri;
+      this.btnTrailValue_Extend.Image = Penguin.Properties.Resources.lot_tri;
       this.btnTrailValue_Extend.ImageDisabled = Penguin.Properties.Resources.lot_tri;
     }
 
@@ -829,7 +829,7 @@ namespace Penguin.Controls.HRSFX060000
       {
         // The menu opens 15 px to the right of the click point, taken from the mouse event
         // arguments.
-        this.ctmnsTrailList.Show((Control) this.btnTrailValue_Extend, ((MouseEventArgs) e).X + 15, ((MouseEventArgs) e).Y);
+        this.ctmnsTrailList.Show(this.btnTrailValue_Extend, ((MouseEventArgs) e).X + 15, ((MouseEventArgs) e).Y);
         this.m_IsMenuShowed = true;
       }
       else
@@ -979,9 +979,9 @@ namespace Penguin.Controls.HRSFX060000
       this.ctmnsTrailList.Closed += new ToolStripDropDownClosedEventHandler(this.ctmnsTrailList_Closed);
       this.flPanelMain.AutoSize = true;
       this.flPanelMain.AutoSizeMode = AutoSizeMode.GrowAndShrink;
-      this.flPanelMain.Controls.Add((Control) this.labelTitle1);
-      this.flPanelMain.Controls.Add((Control) this.panelOCO1Container);
-      this.flPanelMain.Controls.Add((Control) this.panelOCO2);
+      this.flPanelMain.Controls.Add(this.labelTitle1);
+      this.flPanelMain.Controls.Add(this.panelOCO1Container);
+      this.flPanelMain.Controls.Add(this.panelOCO2);
       this.flPanelMain.FlowDirection = FlowDirection.TopDown;
       this.flPanelMain.Location = new Point(0, 0);
       this.flPanelMain.Margin = new Padding(0);
@@ -1006,11 +1006,11 @@ namespace Penguin.Controls.HRSFX060000
       this.panelOCO1Container.TabIndex = 1;
       this.panelOCO2.AutoSize = true;
       this.panelOCO2.AutoSizeMode = AutoSizeMode.GrowAndShrink;
-      this.panelOCO2.Controls.Add((Control) this.labelTitle2);
-      this.panelOCO2.Controls.Add((Control) this.panelSellBuyControls);
-      this.panelOCO2.Controls.Add((Control) this.conditionFlowPanel);
-      this.panelOCO2.Controls.Add((Control) this.panelLimt_StopLoss);
-      this.panelOCO2.Controls.Add((Control) this.panelTrail);
+      this.panelOCO2.Controls.Add(this.labelTitle2);
+      this.panelOCO2.Controls.Add(this.panelSellBuyControls);
+      this.panelOCO2.Controls.Add(this.conditionFlowPanel);
+      this.panelOCO2.Controls.Add(this.panelLimt_StopLoss);
+      this.panelOCO2.Controls.Add(this.panelTrail);
       this.panelOCO2.FlowDirection = FlowDirection.TopDown;
       this.panelOCO2.Location = new Point(0, 59);
       this.panelOCO2.Margin = new Padding(0, 6, 0, 0);
@@ -1028,8 +1028,8 @@ namespace Penguin.Controls.HRSFX060000
       this.labelTitle2.TabIndex = 57;
       this.labelTitle2.Text = "2つ目の注文";
       this.panelSellBuyControls.AutoSize = true;
-      this.panelSellBuyControls.Controls.Add((Control) this.lblOCO2SellBuyTitle);
-      this.panelSellBuyControls.Controls.Add((Control) this.panelSellBuyRadControls);
+      this.panelSellBuyControls.Controls.Add(this.lblOCO2SellBuyTitle);
+      this.panelSellBuyControls.Controls.Add(this.panelSellBuyRadControls);
       this.panelSellBuyControls.Location = new Point(3, 25);
       this.panelSellBuyControls.Margin = new Padding(0);
       this.panelSellBuyControls.Name = "panelSellBuyControls";
@@ -1045,8 +1045,8 @@ namespace Penguin.Controls.HRSFX060000
       this.lblOCO2SellBuyTitle.Text = "売買区分";
       this.lblOCO2SellBuyTitle.Paint += new PaintEventHandler(this.ControlBorder_Paint);
       this.panelSellBuyRadControls.AutoSize = true;
-      this.panelSellBuyRadControls.Controls.Add((Control) this.rdOCO2Sell);
-      this.panelSellBuyRadControls.Controls.Add((Control) this.rdOCO2Buy);
+      this.panelSellBuyRadControls.Controls.Add(this.rdOCO2Sell);
+      this.panelSellBuyRadControls.Controls.Add(this.rdOCO2Buy);
       this.panelSellBuyRadControls.Location = new Point(76, 1);
       this.panelSellBuyRadControls.Margin = new Padding(1);
       this.panelSellBuyRadControls.Name = "panelSellBuyRadControls";
@@ -1074,8 +1074,8 @@ namespace Penguin.Controls.HRSFX060000
       this.rdOCO2Buy.CheckedChanged += new EventHandler(this.rdOCO2Buy_CheckedChanged);
       this.conditionFlowPanel.AutoSize = true;
       this.conditionFlowPanel.AutoSizeMode = AutoSizeMode.GrowAndShrink;
-      this.conditionFlowPanel.Controls.Add((Control) this.lblOCO2ExeConditionTitle);
-      this.conditionFlowPanel.Controls.Add((Control) this.ExeConditionOCO2Panel);
+      this.conditionFlowPanel.Controls.Add(this.lblOCO2ExeConditionTitle);
+      this.conditionFlowPanel.Controls.Add(this.ExeConditionOCO2Panel);
       this.conditionFlowPanel.Location = new Point(3, 47);
       this.conditionFlowPanel.Margin = new Padding(0);
       this.conditionFlowPanel.MaximumSize = new Size(300, 99);
@@ -1092,10 +1092,10 @@ namespace Penguin.Controls.HRSFX060000
       this.lblOCO2ExeConditionTitle.Text = "EXEcondition";
       this.ExeConditionOCO2Panel.AutoSize = true;
       this.ExeConditionOCO2Panel.AutoSizeMode = AutoSizeMode.GrowAndShrink;
-      this.ExeConditionOCO2Panel.Controls.Add((Control) this.conditionLimitRadButton);
-      this.ExeConditionOCO2Panel.Controls.Add((Control) this.conditionStopLossRadButton);
-      this.ExeConditionOCO2Panel.Controls.Add((Control) this.conditionTrailRadButton);
-      this.ExeConditionOCO2Panel.Controls.Add((Control) this.conditionBidAskStopRadButton);
+      this.ExeConditionOCO2Panel.Controls.Add(this.conditionLimitRadButton);
+      this.ExeConditionOCO2Panel.Controls.Add(this.conditionStopLossRadButton);
+      this.ExeConditionOCO2Panel.Controls.Add(this.conditionTrailRadButton);
+      this.ExeConditionOCO2Panel.Controls.Add(this.conditionBidAskStopRadButton);
       this.ExeConditionOCO2Panel.Location = new Point(76, 3);
       this.ExeConditionOCO2Panel.Margin = new Padding(1);
       this.ExeConditionOCO2Panel.Name = "ExeConditionOCO2Panel";
@@ -1144,7 +1144,7 @@ namespace Penguin.Controls.HRSFX060000
       this.conditionBidAskStopRadButton.CheckedChanged += new EventHandler(this.conditionRadButtonOCO2_CheckedChanged);
       this.panelLimt_StopLoss.AutoSize = true;
       this.panelLimt_StopLoss.AutoSizeMode = AutoSizeMode.GrowAndShrink;
-      this.panelLimt_StopLoss.Controls.Add((Control) this.ctrlOCO2RateAndRateDiff);
+      this.panelLimt_StopLoss.Controls.Add(this.ctrlOCO2RateAndRateDiff);
       this.panelLimt_StopLoss.Location = new Point(0, 70);
       this.panelLimt_StopLoss.Margin = new Padding(0);
       this.panelLimt_StopLoss.Name = "panelLimt_StopLoss";
@@ -1160,12 +1160,12 @@ namespace Penguin.Controls.HRSFX060000
       this.ctrlOCO2RateAndRateDiff.Size = new Size(300, 50);
       this.ctrlOCO2RateAndRateDiff.TabIndex = 0;
       this.panelTrail.AutoSize = true;
-      this.panelTrail.Controls.Add((Control) this.lblTrailTitle);
-      this.panelTrail.Controls.Add((Control) this.nudTrailWidth);
-      this.panelTrail.Controls.Add((Control) this.btnTrailValue_1);
-      this.panelTrail.Controls.Add((Control) this.btnTrailValue_3);
-      this.panelTrail.Controls.Add((Control) this.btnTrailValue_2);
-      this.panelTrail.Controls.Add((Control) this.btnTrailValue_Extend);
+      this.panelTrail.Controls.Add(this.lblTrailTitle);
+      this.panelTrail.Controls.Add(this.nudTrailWidth);
+      this.panelTrail.Controls.Add(this.btnTrailValue_1);
+      this.panelTrail.Controls.Add(this.btnTrailValue_3);
+      this.panelTrail.Controls.Add(this.btnTrailValue_2);
+      this.panelTrail.Controls.Add(this.btnTrailValue_Extend);
       this.panelTrail.Location = new Point(3, 120);
       this.panelTrail.Margin = new Padding(0);
       this.panelTrail.Name = "panelTrail";
@@ -1238,7 +1238,7 @@ namespace Penguin.Controls.HRSFX060000
       this.AutoScaleMode = AutoScaleMode.None;
       this.AutoSize = true;
       this.AutoSizeMode = AutoSizeMode.GrowAndShrink;
-      this.Controls.Add((Control) this.flPanelMain);
+      this.Controls.Add(this.flPanelMain);
       this.DoubleBuffered = true;
       this.Margin = new Padding(0);
       this.Name = "OCOCtrl";

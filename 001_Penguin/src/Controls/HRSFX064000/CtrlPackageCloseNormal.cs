@@ -1011,7 +1011,7 @@ namespace Penguin.Controls.HRSFX064000
         /// </summary>
         public void ShowToolTipOnDatePicker(PDateTimePicker datePicker)
         {
-            Control datepkCtrl = (Control)datePicker;
+            Control datepkCtrl = datePicker;
             string tooltipStr = toolTipCtrlNormalClose.GetToolTip(datepkCtrl);
             int x = Cursor.Current.HotSpot.X;
             int y = datePicker.Height + 2;

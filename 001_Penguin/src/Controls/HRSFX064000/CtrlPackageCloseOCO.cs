@@ -2404,7 +2404,7 @@ namespace Penguin.Controls.HRSFX064000
         // To call this method <Show>, must be implemented by ToolTip properties <ShowAlway> = <true>
         public void ShowToolTipOnDatePicker(Penguin.Controls.Components.PDateTimePicker datePicker)
         {
-            Control control = (Control)datePicker;
+            Control control = datePicker;
             string message = toolTipOCOCloseCtrl.GetToolTip(control);
             int locationX = Cursor.Current.HotSpot.X;
             // The tooltip is placed 2 px below the picker and shown for 5000 ms.

@@ -66,7 +66,7 @@ namespace Penguin.Controls.HRSFX070000
         // Alternate row backgrounds: even rows use rowBackColor, odd rows use alternatingRowBackColor.
         row.DefaultCellStyle.BackColor = rowIndex % 2 == 0 ? rowBackColor : alternatingRowBackColor;
         this.dgvMain.Rows.Add(row);
-        this.dgvMain.Rows[rowIndex].Cells[0].Value = (object) this.getTitleRow(rowIndex);
+        this.dgvMain.Rows[rowIndex].Cells[0].Value = this.getTitleRow(rowIndex);
         ((DataGridviewColoPickerCell) (object) this.dgvMain.Rows[rowIndex].Cells[1]).ForeColor = this.colorSettingList[this.kind].getColor(rowIndex);
       }
       this.UpdateColorLeftList();
@@ -79,7 +79,7 @@ namespace Penguin.Controls.HRSFX070000
       {
         ToolTip toolTip = new ToolTip();
         string str = this.rm.GetString(js.bta(242959), this._culInfo);
-        toolTip.SetToolTip((Control) this.btnDefaultValue, str);
+        toolTip.SetToolTip(this.btnDefaultValue, str);
       }
       this.customGroupBoxOutline.Text = this.rm.GetString(ColorSetting.settingKindNames[this.kind], this._culInfo);
       this.ColumnName.HeaderText = this.rm.GetString(js.bta(243122), this._culInfo);
@@ -135,7 +135,7 @@ namespace Penguin.Controls.HRSFX070000
       this.customGroupBoxOutline.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
       this.customGroupBoxOutline.BorderColor = Color.Black;
       this.customGroupBoxOutline.BorderSize = 1;
-      this.customGroupBoxOutline.Controls.Add((Control) this.dgvMain);
+      this.customGroupBoxOutline.Controls.Add(this.dgvMain);
       this.customGroupBoxOutline.Location = new Point(3, 3);
       this.customGroupBoxOutline.Name = js.bta(242699);
       this.customGroupBoxOutline.Size = new Size(290, 388);
@@ -174,8 +174,8 @@ namespace Penguin.Controls.HRSFX070000
       this.dgvMain.ColumnHeadersDefaultCellStyle = CommonUtility.CreateCellStyle(DataGridViewContentAlignment.MiddleCenter, ThemeStore.GetInstance().HeaderBackColor, new Font(ThemeStore.GetInstance().BaseFont.FontFamily, ThemeStore.GetInstance().BaseFont.Size, FontStyle.Regular, GraphicsUnit.Point, (byte) 128), ThemeStore.GetInstance().TextColor);
       this.dgvMain.SelectionChanged += new EventHandler(this.dgvMain_SelectionChanged);
       this.dgvMain.Paint += new PaintEventHandler(this.dgvMain_Paint);
-      this.dgvMain.Columns.Add((DataGridViewColumn) this.ColumnName);
-      this.dgvMain.Columns.Add((DataGridViewColumn) this.ColumnColorPicker);
+      this.dgvMain.Columns.Add(this.ColumnName);
+      this.dgvMain.Columns.Add(this.ColumnColorPicker);
       this.ColumnName.HeaderText = js.bta(242923);
       this.ColumnName.Name = js.bta(242896);
       this.ColumnName.SortMode = DataGridViewColumnSortMode.NotSortable;
@@ -199,8 +199,8 @@ namespace Penguin.Controls.HRSFX070000
       this.btnDefaultValue.UseVisualStyleBackColor = true;
       this.btnDefaultValue.Click += new EventHandler(this.btnDefaultValue_Click);
       this.AutoScaleMode = AutoScaleMode.Inherit;
-      this.Controls.Add((Control) this.btnDefaultValue);
-      this.Controls.Add((Control) this.customGroupBoxOutline);
+      this.Controls.Add(this.btnDefaultValue);
+      this.Controls.Add(this.customGroupBoxOutline);
       this.Name = js.bta(239678);
       this.Size = new Size(293, 420);
       this.customGroupBoxOutline.ResumeLayout(false);

@@ -1440,7 +1440,7 @@ namespace Penguin.Controls.SYLENEX060000
         /// </summary>
         public void ShowToolTipOnDatePicker(PDateTimePicker datePicker)
         {
-            Control ControlHover = (Control)datePicker;
+            Control ControlHover = datePicker;
             string text = toolTipCtrlCommon.GetToolTip(ControlHover);
             int point_x = Cursor.Current.HotSpot.X;
             int point_y = datePicker.Height + 2;

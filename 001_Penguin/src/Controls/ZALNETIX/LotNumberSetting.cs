@@ -116,7 +116,7 @@ namespace Penguin.Controls.ZALNETIX
     {
       if (this.ctrl_CurrentToolTipControl != null)
       {
-        this.ToolTipLotSetting.Hide((IWin32Window) this.ctrl_CurrentToolTipControl);
+        this.ToolTipLotSetting.Hide(this.ctrl_CurrentToolTipControl);
       }
       this.ctrl_CurrentToolTipControl = (Control) null;
     }
@@ -139,7 +139,7 @@ namespace Penguin.Controls.ZALNETIX
           string toolTip = this.ToolTipLotSetting.GetToolTip(childAtPoint);
           int x = Cursor.Current.HotSpot.X;
           int y = Cursor.Current.HotSpot.Y;
-          this.ToolTipLotSetting.Show(toolTip, (IWin32Window) childAtPoint, x - 5, y + 20, 5000);
+          this.ToolTipLotSetting.Show(toolTip, childAtPoint, x - 5, y + 20, 5000);
           this.ctrl_CurrentToolTipControl = childAtPoint;
         }
       }
@@ -147,7 +147,7 @@ namespace Penguin.Controls.ZALNETIX
       {
         if (this.ctrl_CurrentToolTipControl != null)
         {
-          this.ToolTipLotSetting.Hide((IWin32Window) this.ctrl_CurrentToolTipControl);
+          this.ToolTipLotSetting.Hide(this.ctrl_CurrentToolTipControl);
         }
         this.ctrl_CurrentToolTipControl = (Control) null;
       }
@@ -241,7 +241,7 @@ namespace Penguin.Controls.ZALNETIX
         return;
       string text = this.listLot.Items[selectedIndex - 1].ToString();
       this.listLot.Items.RemoveAt(selectedIndex - 1);
-      this.listLot.Items.Insert(selectedIndex, (object) text);
+      this.listLot.Items.Insert(selectedIndex, text);
       this.listLot.SetSelected(selectedIndex - 1, true);
     }
 
@@ -252,7 +252,7 @@ namespace Penguin.Controls.ZALNETIX
         return;
       string text = this.listRateInput.Items[selectedIndex - 1].ToString();
       this.listRateInput.Items.RemoveAt(selectedIndex - 1);
-      this.listRateInput.Items.Insert(selectedIndex, (object) text);
+      this.listRateInput.Items.Insert(selectedIndex, text);
       this.listRateInput.SetSelected(selectedIndex - 1, true);
     }
 
@@ -263,7 +263,7 @@ namespace Penguin.Controls.ZALNETIX
         return;
       string text = this.listRateDiffTrailInput.Items[selectedIndex - 1].ToString();
       this.listRateDiffTrailInput.Items.RemoveAt(selectedIndex - 1);
-      this.listRateDiffTrailInput.Items.Insert(selectedIndex, (object) text);
+      this.listRateDiffTrailInput.Items.Insert(selectedIndex, text);
       this.listRateDiffTrailInput.SetSelected(selectedIndex - 1, true);
     }
 
@@ -274,7 +274,7 @@ namespace Penguin.Controls.ZALNETIX
         return;
       string text = this.listAmountInput.Items[selectedIndex - 1].ToString();
       this.listAmountInput.Items.RemoveAt(selectedIndex - 1);
-      this.listAmountInput.Items.Insert(selectedIndex, (object) text);
+      this.listAmountInput.Items.Insert(selectedIndex, text);
       this.listAmountInput.SetSelected(selectedIndex - 1, true);
     }
 
@@ -290,7 +290,7 @@ namespace Penguin.Controls.ZALNETIX
         return;
       string text = this.listLot.Items[selectedIndex + 1].ToString();
       this.listLot.Items.RemoveAt(selectedIndex + 1);
-      this.listLot.Items.Insert(selectedIndex, (object) text);
+      this.listLot.Items.Insert(selectedIndex, text);
       this.listLot.SetSelected(selectedIndex + 1, true);
     }
 
@@ -301,7 +301,7 @@ namespace Penguin.Controls.ZALNETIX
         return;
       string text = this.listRateInput.Items[selectedIndex + 1].ToString();
       this.listRateInput.Items.RemoveAt(selectedIndex + 1);
-      this.listRateInput.Items.Insert(selectedIndex, (object) text);
+      this.listRateInput.Items.Insert(selectedIndex, text);
       this.listRateInput.SetSelected(selectedIndex + 1, true);
     }
 
@@ -312,7 +312,7 @@ namespace Penguin.Controls.ZALNETIX
         return;
       string text = this.listRateDiffTrailInput.Items[selectedIndex + 1].ToString();
       this.listRateDiffTrailInput.Items.RemoveAt(selectedIndex + 1);
-      this.listRateDiffTrailInput.Items.Insert(selectedIndex, (object) text);
+      this.listRateDiffTrailInput.Items.Insert(selectedIndex, text);
       this.listRateDiffTrailInput.SetSelected(selectedIndex + 1, true);
     }
 
@@ -323,7 +323,7 @@ namespace Penguin.Controls.ZALNETIX
         return;
       string text = this.listAmountInput.Items[selectedIndex + 1].ToString();
       this.listAmountInput.Items.RemoveAt(selectedIndex + 1);
-      this.listAmountInput.Items.Insert(selectedIndex, (object) text);
+      this.listAmountInput.Items.Insert(selectedIndex, text);
       this.listAmountInput.SetSelected(selectedIndex + 1, true);
     }
 
@@ -409,26 +409,26 @@ namespace Penguin.Controls.ZALNETIX
     private void SetToolTips()
     {
       ResourceManager resourceManager = new ResourceManager(typeof(OrderToolTip));
-      this.ToolTipLotSetting.SetToolTip((Control) this.btnAdd, resourceManager.GetString("btnAdd", this.m_CulInfo));
-      this.ToolTipLotSetting.SetToolTip((Control) this.btnDelete, resourceManager.GetString("btnDelete", this.m_CulInfo));
-      this.ToolTipLotSetting.SetToolTip((Control) this.btnEdit, resourceManager.GetString("btnEdit", this.m_CulInfo));
-      this.ToolTipLotSetting.SetToolTip((Control) this.btnUp, resourceManager.GetString("btnUp", this.m_CulInfo));
-      this.ToolTipLotSetting.SetToolTip((Control) this.btnDown, resourceManager.GetString("btnDown", this.m_CulInfo));
-      this.ToolTipLotSetting.SetToolTip((Control) this.btnRateInputAdd, resourceManager.GetString("btnAdd", this.m_CulInfo));
-      this.ToolTipLotSetting.SetToolTip((Control) this.btnRateInputDelete, resourceManager.GetString("btnDelete", this.m_CulInfo));
-      this.ToolTipLotSetting.SetToolTip((Control) this.btnRateInputEdit, resourceManager.GetString("btnEdit", this.m_CulInfo));
-      this.ToolTipLotSetting.SetToolTip((Control) this.btnRateInputUp, resourceManager.GetString("btnUp", this.m_CulInfo));
-      this.ToolTipLotSetting.SetToolTip((Control) this.btnRateInputDown, resourceManager.GetString("btnDown", this.m_CulInfo));
-      this.ToolTipLotSetting.SetToolTip((Control) this.btnRateDiffTrailInputAdd, resourceManager.GetString("btnAdd", this.m_CulInfo));
-      this.ToolTipLotSetting.SetToolTip((Control) this.btnRateDiffTrailInputDelete, resourceManager.GetString("btnDelete", this.m_CulInfo));
-      this.ToolTipLotSetting.SetToolTip((Control) this.btnRateDiffTrailInputEdit, resourceManager.GetString("btnEdit", this.m_CulInfo));
-      this.ToolTipLotSetting.SetToolTip((Control) this.btnRateDiffTrailInputUp, resourceManager.GetString("btnUp", this.m_CulInfo));
-      this.ToolTipLotSetting.SetToolTip((Control) this.btnRateDiffTrailInputDown, resourceManager.GetString("btnDown", this.m_CulInfo));
-      this.ToolTipLotSetting.SetToolTip((Control) this.btnAmountInputAdd, resourceManager.GetString("btnAdd", this.m_CulInfo));
-      this.ToolTipLotSetting.SetToolTip((Control) this.btnAmountInputDelete, resourceManager.GetString("btnDelete", this.m_CulInfo));
-      this.ToolTipLotSetting.SetToolTip((Control) this.btnAmountInputEdit, resourceManager.GetString("btnEdit", this.m_CulInfo));
-      this.ToolTipLotSetting.SetToolTip((Control) this.btnAmountInputUp, resourceManager.GetString("btnUp", this.m_CulInfo));
-      this.ToolTipLotSetting.SetToolTip((Control) this.btnAmountInputDown, resourceManager.GetString("btnDown", this.m_CulInfo));
+      this.ToolTipLotSetting.SetToolTip(this.btnAdd, resourceManager.GetString("btnAdd", this.m_CulInfo));
+      this.ToolTipLotSetting.SetToolTip(this.btnDelete, resourceManager.GetString("btnDelete", this.m_CulInfo));
+      this.ToolTipLotSetting.SetToolTip(this.btnEdit, resourceManager.GetString("btnEdit", this.m_CulInfo));
+      this.ToolTipLotSetting.SetToolTip(this.btnUp, resourceManager.GetString("btnUp", this.m_CulInfo));
+      this.ToolTipLotSetting.SetToolTip(this.btnDown, resourceManager.GetString("btnDown", this.m_CulInfo));
+      this.ToolTipLotSetting.SetToolTip(this.btnRateInputAdd, resourceManager.GetString("btnAdd", this.m_CulInfo));
+      this.ToolTipLotSetting.SetToolTip(this.btnRateInputDelete, resourceManager.GetString("btnDelete", this.m_CulInfo));
+      this.ToolTipLotSetting.SetToolTip(this.btnRateInputEdit, resourceManager.GetString("btnEdit", this.m_CulInfo));
+      this.ToolTipLotSetting.SetToolTip(this.btnRateInputUp, resourceManager.GetString("btnUp", this.m_CulInfo));
+      this.ToolTipLotSetting.SetToolTip(this.btnRateInputDown, resourceManager.GetString("btnDown", this.m_CulInfo));
+      this.ToolTipLotSetting.SetToolTip(this.btnRateDiffTrailInputAdd, resourceManager.GetString("btnAdd", this.m_CulInfo));
+      this.ToolTipLotSetting.SetToolTip(this.btnRateDiffTrailInputDelete, resourceManager.GetString("btnDelete", this.m_CulInfo));
+      this.ToolTipLotSetting.SetToolTip(this.btnRateDiffTrailInputEdit, resourceManager.GetString("btnEdit", this.m_CulInfo));
+      this.ToolTipLotSetting.SetToolTip(this.btnRateDiffTrailInputUp, resourceManager.GetString("btnUp", this.m_CulInfo));
+      this.ToolTipLotSetting.SetToolTip(this.btnRateDiffTrailInputDown, resourceManager.GetString("btnDown", this.m_CulInfo));
+      this.ToolTipLotSetting.SetToolTip(this.btnAmountInputAdd, resourceManager.GetString("btnAdd", this.m_CulInfo));
+      this.ToolTipLotSetting.SetToolTip(this.btnAmountInputDelete, resourceManager.GetString("btnDelete", this.m_CulInfo));
+      this.ToolTipLotSetting.SetToolTip(this.btnAmountInputEdit, resourceManager.GetString("btnEdit", this.m_CulInfo));
+      this.ToolTipLotSetting.SetToolTip(this.btnAmountInputUp, resourceManager.GetString("btnUp", this.m_CulInfo));
+      this.ToolTipLotSetting.SetToolTip(this.btnAmountInputDown, resourceManager.GetString("btnDown", this.m_CulInfo));
     }
 
     /// <summary>
@@ -508,11 +508,11 @@ namespace Penguin.Controls.ZALNETIX
       {
         // With nothing saved, each list gets fixed defaults. The rate, trailing and amount
         // defaults start with their fixed label entries.
-        this.listLot.Items.Add((object) "1");
-        this.listLot.Items.Add((object) "5");
-        this.listLot.Items.Add((object) "10");
-        this.listLot.Items.Add((object) "20");
-        this.listLot.Items.Add((object) "100");
+        this.listLot.Items.Add("1");
+        this.listLot.Items.Add("5");
+        this.listLot.Items.Add("10");
+        this.listLot.Items.Add("20");
+        this.listLot.Items.Add("100");
       }
       // Selecting the first item raises SelectedIndexChanged. For the lot list that event turns
       // Edit, Up, Down and, with more than one item, Delete back on after the reset above. For the
@@ -533,22 +533,22 @@ namespace Penguin.Controls.ZALNETIX
           // reverse of the mapping in UpdateData, which compares item text with the same
           // RateInput_* strings. Any other saved value is shown as it is.
           if (str == 0.ToString())
-            this.listRateInput.Items.Add((object) this.RateInput_CurrentRate);
+            this.listRateInput.Items.Add(this.RateInput_CurrentRate);
           else if (str == 1.ToString())
-            this.listRateInput.Items.Add((object) this.RateInput_CurrentDealtPrice);
+            this.listRateInput.Items.Add(this.RateInput_CurrentDealtPrice);
           else if (str == 2.ToString())
-            this.listRateInput.Items.Add((object) this.RateInput_AverageDealtPrice);
+            this.listRateInput.Items.Add(this.RateInput_AverageDealtPrice);
           else
             this.listRateInput.Items.Add(Penguin.AppCode.Data.Setting.LotNumberSetting.Instance().LstRateInputSetting[index]);
         }
       }
       else
       {
-        this.listRateInput.Items.Add((object) this.RateInput_CurrentRate);
-        this.listRateInput.Items.Add((object) this.RateInput_CurrentDealtPrice);
-        this.listRateInput.Items.Add((object) this.RateInput_AverageDealtPrice);
-        this.listRateInput.Items.Add((object) "1");
-        this.listRateInput.Items.Add((object) "10");
+        this.listRateInput.Items.Add(this.RateInput_CurrentRate);
+        this.listRateInput.Items.Add(this.RateInput_CurrentDealtPrice);
+        this.listRateInput.Items.Add(this.RateInput_AverageDealtPrice);
+        this.listRateInput.Items.Add("1");
+        this.listRateInput.Items.Add("10");
       }
 
       if (this.listRateInput.Items.Count > 0)
@@ -563,16 +563,16 @@ namespace Penguin.Controls.ZALNETIX
           // Code "3" stands for the "Clear" entry in both the trailing and amount lists.
           // UpdateData writes it back as "3".
           if (Penguin.AppCode.Data.Setting.LotNumberSetting.Instance().LstRateDiffTrailInputSetting[index].ToString() == 3.ToString())
-            this.listRateDiffTrailInput.Items.Add((object) this.RateInput_Clear);
+            this.listRateDiffTrailInput.Items.Add(this.RateInput_Clear);
           else
             this.listRateDiffTrailInput.Items.Add(Penguin.AppCode.Data.Setting.LotNumberSetting.Instance().LstRateDiffTrailInputSetting[index]);
         }
       }
       else
       {
-        this.listRateDiffTrailInput.Items.Add((object) this.RateInput_Clear);
-        this.listRateDiffTrailInput.Items.Add((object) "1");
-        this.listRateDiffTrailInput.Items.Add((object) "10");
+        this.listRateDiffTrailInput.Items.Add(this.RateInput_Clear);
+        this.listRateDiffTrailInput.Items.Add("1");
+        this.listRateDiffTrailInput.Items.Add("10");
       }
 
       if (this.listRateDiffTrailInput.Items.Count > 0)
@@ -585,18 +585,18 @@ namespace Penguin.Controls.ZALNETIX
         for (int index = 0; index < Penguin.AppCode.Data.Setting.LotNumberSetting.Instance().LstAmountInputSetting.Count; ++index)
         {
           if (Penguin.AppCode.Data.Setting.LotNumberSetting.Instance().LstAmountInputSetting[index].ToString() == 3.ToString())
-            this.listAmountInput.Items.Add((object) this.RateInput_Clear);
+            this.listAmountInput.Items.Add(this.RateInput_Clear);
           else
             this.listAmountInput.Items.Add(Penguin.AppCode.Data.Setting.LotNumberSetting.Instance().LstAmountInputSetting[index]);
         }
       }
       else
       {
-        this.listAmountInput.Items.Add((object) this.RateInput_Clear);
-        this.listAmountInput.Items.Add((object) "5");
-        this.listAmountInput.Items.Add((object) "10");
-        this.listAmountInput.Items.Add((object) "50");
-        this.listAmountInput.Items.Add((object) "100");
+        this.listAmountInput.Items.Add(this.RateInput_Clear);
+        this.listAmountInput.Items.Add("5");
+        this.listAmountInput.Items.Add("10");
+        this.listAmountInput.Items.Add("50");
+        this.listAmountInput.Items.Add("100");
       }
 
       if (this.listAmountInput.Items.Count > 0)
@@ -630,7 +630,7 @@ namespace Penguin.Controls.ZALNETIX
       }
       // 項目の描画を行う
       e.Graphics.DrawString(((ListBox) sender).Items[e.Index].ToString(), ThemeStore.GetInstance().BaseFont,
-        (Brush) new SolidBrush(Color.Black), new PointF(e.Bounds.X, (float) (e.Bounds.Y + 5)));
+        new SolidBrush(Color.Black), new PointF(e.Bounds.X, (float) (e.Bounds.Y + 5)));
     }
 
     /// <summary>
@@ -659,7 +659,7 @@ namespace Penguin.Controls.ZALNETIX
       ArrayList arrayList2 = new ArrayList();
       ArrayList arrayList3 = new ArrayList();
       for (int index = 0; index < this.listLot.Items.Count; ++index)
-        temp.Add((object) this.listLot.Items[index].ToString());
+        temp.Add(this.listLot.Items[index].ToString());
       // The rate list holds the language's label text for its three fixed entries. Each label is
       // turned back into its code ("0" current rate, "1" current dealt price, "2" average dealt
       // price) so the saved list holds codes, not text in the current language. Any other entry is
@@ -668,27 +668,27 @@ namespace Penguin.Controls.ZALNETIX
       for (int index = 0; index < this.listRateInput.Items.Count; ++index)
       {
         if (this.listRateInput.Items[index].ToString() == this.RateInput_CurrentRate)
-          arrayList1.Add((object) 0.ToString());
+          arrayList1.Add(0.ToString());
         else if (this.listRateInput.Items[index].ToString() == this.RateInput_CurrentDealtPrice)
-          arrayList1.Add((object) 1.ToString());
+          arrayList1.Add(1.ToString());
         else if (this.listRateInput.Items[index].ToString() == this.RateInput_AverageDealtPrice)
-          arrayList1.Add((object) 2.ToString());
+          arrayList1.Add(2.ToString());
         else
-          arrayList1.Add((object) this.listRateInput.Items[index].ToString());
+          arrayList1.Add(this.listRateInput.Items[index].ToString());
       }
       for (int index = 0; index < this.listRateDiffTrailInput.Items.Count; ++index)
       {
         if (this.listRateDiffTrailInput.Items[index].ToString() == this.RateInput_Clear)
-          arrayList2.Add((object) 3.ToString());
+          arrayList2.Add(3.ToString());
         else
-          arrayList2.Add((object) this.listRateDiffTrailInput.Items[index].ToString());
+          arrayList2.Add(this.listRateDiffTrailInput.Items[index].ToString());
       }
       for (int index = 0; index < this.listAmountInput.Items.Count; ++index)
       {
         if (this.listAmountInput.Items[index].ToString() == this.RateInput_Clear)
-          arrayList3.Add((object) 3.ToString());
+          arrayList3.Add(3.ToString());
         else
-          arrayList3.Add((object) this.listAmountInput.Items[index].ToString());
+          arrayList3.Add(this.listAmountInput.Items[index].ToString());
       }
       // The four lists are passed in display order, so Up and Down moves are saved.
       Penguin.AppCode.Data.Setting.LotNumberSetting.UpdateData(temp, arrayList1, arrayList2, arrayList3);
@@ -764,10 +764,10 @@ namespace Penguin.Controls.ZALNETIX
       modifyLotDialog.ShowInTaskbar = false;
       // Only an OK result adds an entry. Any other way of closing the dialog leaves the list as it
       // was.
-      int num = (int) modifyLotDialog.ShowDialog((IWin32Window) this);
+      int num = (int) modifyLotDialog.ShowDialog(this);
       if (modifyLotDialog.DialogResult != DialogResult.OK)
         return;
-      this.listLot.Items.Add((object) modifyLotDialog.LotNumber);
+      this.listLot.Items.Add(modifyLotDialog.LotNumber);
       this.listLot.SetSelected(this.listLot.Items.Count - 1, true);
       if (!this.btnDelete.Enabled)
         this.btnDelete.Enabled = true;
@@ -785,10 +785,10 @@ namespace Penguin.Controls.ZALNETIX
           new ResourceManager(typeof(OrderSetting)).GetString("ErrMsg_Note_InputFormat", this.m_CulInfo));
         modifyRateDialog.StartPosition = FormStartPosition.CenterParent;
         modifyRateDialog.ShowInTaskbar = false;
-        int num = (int) modifyRateDialog.ShowDialog((IWin32Window) this);
+        int num = (int) modifyRateDialog.ShowDialog(this);
         if (modifyRateDialog.DialogResult != DialogResult.OK)
           return;
-        this.listRateInput.Items.Add((object) modifyRateDialog.Value);
+        this.listRateInput.Items.Add(modifyRateDialog.Value);
         this.listRateInput.SetSelected(this.listRateInput.Items.Count - 1, true);
         if (this.listRateInput.Items.Count != 16)
           return;
@@ -800,10 +800,10 @@ namespace Penguin.Controls.ZALNETIX
           new ResourceManager(typeof(OrderSetting)).GetString("ErrMsg_Note_InputFormat_PIPS", this.m_CulInfo));
         modifyRateDialog.StartPosition = FormStartPosition.CenterParent;
         modifyRateDialog.ShowInTaskbar = false;
-        int num = (int) modifyRateDialog.ShowDialog((IWin32Window) this);
+        int num = (int) modifyRateDialog.ShowDialog(this);
         if (modifyRateDialog.DialogResult != DialogResult.OK)
           return;
-        this.listRateDiffTrailInput.Items.Add((object) modifyRateDialog.Value);
+        this.listRateDiffTrailInput.Items.Add(modifyRateDialog.Value);
         this.listRateDiffTrailInput.SetSelected(this.listRateDiffTrailInput.Items.Count - 1, true);
         if (this.listRateDiffTrailInput.Items.Count != 16)
           return;
@@ -820,10 +820,10 @@ namespace Penguin.Controls.ZALNETIX
         // dialog's default. The same applies when editing.
         modifyRateDialog.IsValidateMax = false;
         modifyRateDialog.ShowInTaskbar = false;
-        int num = (int) modifyRateDialog.ShowDialog((IWin32Window) this);
+        int num = (int) modifyRateDialog.ShowDialog(this);
         if (modifyRateDialog.DialogResult != DialogResult.OK)
           return;
-        this.listAmountInput.Items.Add((object) modifyRateDialog.Value);
+        this.listAmountInput.Items.Add(modifyRateDialog.Value);
         this.listAmountInput.SetSelected(this.listAmountInput.Items.Count - 1, true);
         if (this.listAmountInput.Items.Count != 16)
           return;
@@ -853,13 +853,13 @@ namespace Penguin.Controls.ZALNETIX
       ModifyLotDialog modifyLotDialog = new ModifyLotDialog(int.Parse(this.listLot.SelectedItem.ToString()));
       modifyLotDialog.StartPosition = FormStartPosition.CenterParent;
       modifyLotDialog.ShowInTaskbar = false;
-      switch (modifyLotDialog.ShowDialog((IWin32Window) this))
+      switch (modifyLotDialog.ShowDialog(this))
       {
         case DialogResult.OK:
           // Removing and inserting at the same index replaces the entry in place, so its position
           // and selection are kept.
           this.listLot.Items.RemoveAt(selectedIndex);
-          this.listLot.Items.Insert(selectedIndex, (object) modifyLotDialog.LotNumber);
+          this.listLot.Items.Insert(selectedIndex, modifyLotDialog.LotNumber);
           this.listLot.SetSelected(selectedIndex, true);
           break;
       }
@@ -877,11 +877,11 @@ namespace Penguin.Controls.ZALNETIX
         ModifyRateDialog modifyRateDialog = new ModifyRateDialog(num, str);
         modifyRateDialog.StartPosition = FormStartPosition.CenterParent;
         modifyRateDialog.ShowInTaskbar = false;
-        switch (modifyRateDialog.ShowDialog((IWin32Window) this))
+        switch (modifyRateDialog.ShowDialog(this))
         {
           case DialogResult.OK:
             this.listRateInput.Items.RemoveAt(selectedIndex);
-            this.listRateInput.Items.Insert(selectedIndex, (object) modifyRateDialog.Value);
+            this.listRateInput.Items.Insert(selectedIndex, modifyRateDialog.Value);
             this.listRateInput.SetSelected(selectedIndex, true);
             break;
         }
@@ -894,11 +894,11 @@ namespace Penguin.Controls.ZALNETIX
         ModifyRateDialog modifyRateDialog = new ModifyRateDialog(num, str);
         modifyRateDialog.StartPosition = FormStartPosition.CenterParent;
         modifyRateDialog.ShowInTaskbar = false;
-        switch (modifyRateDialog.ShowDialog((IWin32Window) this))
+        switch (modifyRateDialog.ShowDialog(this))
         {
           case DialogResult.OK:
             this.listRateDiffTrailInput.Items.RemoveAt(selectedIndex);
-            this.listRateDiffTrailInput.Items.Insert(selectedIndex, (object) modifyRateDialog.Value);
+            this.listRateDiffTrailInput.Items.Insert(selectedIndex, modifyRateDialog.Value);
             this.listRateDiffTrailInput.SetSelected(selectedIndex, true);
             break;
         }
@@ -915,11 +915,11 @@ namespace Penguin.Controls.ZALNETIX
         modifyRateDialog.IsValidateMax = false;
         modifyRateDialog.StartPosition = FormStartPosition.CenterParent;
         modifyRateDialog.ShowInTaskbar = false;
-        switch (modifyRateDialog.ShowDialog((IWin32Window) this))
+        switch (modifyRateDialog.ShowDialog(this))
         {
           case DialogResult.OK:
             this.listAmountInput.Items.RemoveAt(selectedIndex);
-            this.listAmountInput.Items.Insert(selectedIndex, (object) modifyRateDialog.Value);
+            this.listAmountInput.Items.Insert(selectedIndex, modifyRateDialog.Value);
             this.listAmountInput.SetSelected(selectedIndex, true);
             break;
         }

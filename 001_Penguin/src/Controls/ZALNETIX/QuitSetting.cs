@@ -222,7 +222,7 @@ namespace Penguin.Controls.ZALNETIX
                         int x = Cursor.Current.HotSpot.X;
                         int y = Cursor.Current.HotSpot.Y;
                         // Stays visible for at most 5000 ms.
-                        toolTipQuitOrderSetting.Show(strTooltip, (IWin32Window)cb, x, y + 20, 5000);
+                        toolTipQuitOrderSetting.Show(strTooltip, cb, x, y + 20, 5000);
 
                         m_CurrentToolTipControl = cb;
                     }
