@@ -25,7 +25,7 @@ namespace Penguin.Dialogs
     private bool m_IsDoNothing;
     private int m_iNumberDeleteOldest;
     private int m_iNumberDeletePastData;
-    private System.ComponentModel.IContainer components = (System.ComponentModel.IContainer) null;
+    private System.ComponentModel.IContainer components = null;
     private Label lblMessage;
     private CustomGroupBox grbControl;
     private PCButton btnOK;

@@ -17,7 +17,7 @@ namespace Penguin.Forms
   /// </summary>
   public class ChangeRegisteredPIN : MasterDialog
   {
-    private IContainer components = (IContainer) null;
+    private IContainer components = null;
     private PCButton btnChange;
     private PCButton btnClose;
     private Panel pnContent;

@@ -231,7 +231,7 @@ namespace Penguin.Forms
           return new ChangeOrderParas(createPositionParas(gridviewCustom2.dataGridview.Rows[index].Cells[js.bta(149889)].Value.ToString()), orderParasList);
         }
       }
-      return (ChangeOrderParas) null;
+      return null;
     }
 
     private ChangeOrderParas sendLineCheckToChangeOrderScreen(
@@ -245,7 +245,7 @@ namespace Penguin.Forms
     {
       // SelectedRows[0] is the first entry of the selection collection, which need not be the
       // topmost selected row. Returns null when nothing is selected.
-      return gridviewCustom1.dataGridview.SelectedRows.Count <= 0 ? (CloseOrderParas) null : createCloseOrderParas(sender, gridviewCustom1.dataGridview.SelectedRows[0].Index);
+      return gridviewCustom1.dataGridview.SelectedRows.Count <= 0 ? null : createCloseOrderParas(sender, gridviewCustom1.dataGridview.SelectedRows[0].Index);
     }
 
     private CloseOrderParas sendDataToCloseOrderScreen(int sender, int _rowindex)
@@ -347,7 +347,7 @@ namespace Penguin.Forms
       str.Add(orderId);
       DataTable dataTable = FilterDataTable(str);
       List<OrderParas> orderParasList = new List<OrderParas>();
-      OrderParas orderParas = (OrderParas) null;
+      OrderParas orderParas = null;
       for (int index = 0; index < dataTable.Rows.Count; ++index)
       {
         // Rows carrying either of the two excluded status strings are skipped. The result can
@@ -412,7 +412,7 @@ namespace Penguin.Forms
             closeTrail = m_tbData.Rows[index][js.bta(160814)].ToString()
           };
       }
-      return (PositionParas) null;
+      return null;
     }
 
     public override void LoadSetting()
@@ -554,7 +554,7 @@ namespace Penguin.Forms
 
     public void NewLoadSetting()
     {
-      PositionListSetting positionListSetting = (PositionListSetting) null;
+      PositionListSetting positionListSetting = null;
       // Only the head of the shared list is used. An empty or null list leaves the current layout
       // untouched.
       if (PenguinApplicationSetting.Instance().PositionListScreen.LstPositionListSetting != null && PenguinApplicationSetting.Instance().PositionListScreen.LstPositionListSetting.Count > 0)
@@ -762,9 +762,9 @@ namespace Penguin.Forms
     {
       // Tooltips on every context-menu item and on both change-order items are cleared.
       for (int index = 0; index < contextMenuStrip1.Items.Count; ++index)
-        contextMenuStrip1.Items[index].ToolTipText = (string) null;
-      item1ChangeOrder.ToolTipText = (string) null;
-      item2ChangeOrder.ToolTipText = (string) null;
+        contextMenuStrip1.Items[index].ToolTipText = null;
+      item1ChangeOrder.ToolTipText = null;
+      item2ChangeOrder.ToolTipText = null;
     }
   }
 }

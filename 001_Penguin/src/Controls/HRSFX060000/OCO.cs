@@ -1222,7 +1222,7 @@ namespace Penguin.Controls.HRSFX060000
       this.btnTrailValue_Extend.Size = new Size(14, 15);
       this.btnTrailValue_Extend.TabIndex = 112;
       this.btnTrailValue_Extend.TabStop = false;
-      this.btnTrailValue_Extend.Text = (string) null;
+      this.btnTrailValue_Extend.Text = null;
       this.btnTrailValue_Extend.UseVisualStyleBackColor = false;
       this.btnTrailValue_Extend.Click += new EventHandler(this.btnTrailValueExtend_Click);
       this.btnTrailValue_2.BackColor = Color.Transparent;

@@ -118,7 +118,7 @@ namespace Penguin.Controls.ZALNETIX
       {
         this.ToolTipLotSetting.Hide(this.ctrl_CurrentToolTipControl);
       }
-      this.ctrl_CurrentToolTipControl = (Control) null;
+      this.ctrl_CurrentToolTipControl = null;
     }
 
     /// <summary>
@@ -149,7 +149,7 @@ namespace Penguin.Controls.ZALNETIX
         {
           this.ToolTipLotSetting.Hide(this.ctrl_CurrentToolTipControl);
         }
-        this.ctrl_CurrentToolTipControl = (Control) null;
+        this.ctrl_CurrentToolTipControl = null;
       }
     }
 

@@ -99,7 +99,7 @@ namespace Penguin.AppCode.Data.Setting
       set
       {
         if (value.SizeForm.Height == 0 || value.SizeForm.Width == 0)
-          value = (OrderScreenInfoSetting) null;
+          value = null;
         this._listOrderSetting = value;
       }
     }
