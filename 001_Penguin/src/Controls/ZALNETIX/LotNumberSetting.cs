@@ -764,7 +764,7 @@ namespace Penguin.Controls.ZALNETIX
       modifyLotDialog.ShowInTaskbar = false;
       // Only an OK result adds an entry. Any other way of closing the dialog leaves the list as it
       // was.
-      int num = (int) modifyLotDialog.ShowDialog(this);
+      modifyLotDialog.ShowDialog(this);
       if (modifyLotDialog.DialogResult != DialogResult.OK)
         return;
       this.listLot.Items.Add(modifyLotDialog.LotNumber);
@@ -785,7 +785,7 @@ namespace Penguin.Controls.ZALNETIX
           new ResourceManager(typeof(OrderSetting)).GetString("ErrMsg_Note_InputFormat", this.m_CulInfo));
         modifyRateDialog.StartPosition = FormStartPosition.CenterParent;
         modifyRateDialog.ShowInTaskbar = false;
-        int num = (int) modifyRateDialog.ShowDialog(this);
+        modifyRateDialog.ShowDialog(this);
         if (modifyRateDialog.DialogResult != DialogResult.OK)
           return;
         this.listRateInput.Items.Add(modifyRateDialog.Value);
@@ -800,7 +800,7 @@ namespace Penguin.Controls.ZALNETIX
           new ResourceManager(typeof(OrderSetting)).GetString("ErrMsg_Note_InputFormat_PIPS", this.m_CulInfo));
         modifyRateDialog.StartPosition = FormStartPosition.CenterParent;
         modifyRateDialog.ShowInTaskbar = false;
-        int num = (int) modifyRateDialog.ShowDialog(this);
+        modifyRateDialog.ShowDialog(this);
         if (modifyRateDialog.DialogResult != DialogResult.OK)
           return;
         this.listRateDiffTrailInput.Items.Add(modifyRateDialog.Value);
@@ -820,7 +820,7 @@ namespace Penguin.Controls.ZALNETIX
         // dialog's default. The same applies when editing.
         modifyRateDialog.IsValidateMax = false;
         modifyRateDialog.ShowInTaskbar = false;
-        int num = (int) modifyRateDialog.ShowDialog(this);
+        modifyRateDialog.ShowDialog(this);
         if (modifyRateDialog.DialogResult != DialogResult.OK)
           return;
         this.listAmountInput.Items.Add(modifyRateDialog.Value);
