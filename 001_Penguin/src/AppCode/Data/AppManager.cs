@@ -9,7 +9,7 @@ namespace Penguin.AppCode.Data
         /// <summary>
         /// The running variant (1 to 3), the same number as ProgramVariant.Current.
         /// </summary>
-        public static int ACR
+        public static int Variant
         {
             get { return ProgramVariant.Current; }
         }

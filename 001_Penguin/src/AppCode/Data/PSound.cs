@@ -651,8 +651,8 @@ namespace Penguin.AppCode.Data
         private const string SOUND_LANTADOR_4 = @"\goodjob_04.wav";
 
         /// <summary>
-        /// Selection 1 to 3 picks a clip set by AppManager.ACR values 1 and 2; selection 4 has a
-        /// clip only for ACR 2; selection 5 is the custom file. Any other selection or ACR value
+        /// Selection 1 to 3 picks a clip set by AppManager.Variant values 1 and 2; selection 4 has a
+        /// clip only for Variant 2; selection 5 is the custom file. Any other selection or Variant value
         /// falls back to alert.wav.
         /// </summary>
         public static string GetPathAlert()
@@ -669,11 +669,11 @@ namespace Penguin.AppCode.Data
             {
                 case 1:
                     {
-                        if (AppManager.ACR == 1)
+                        if (AppManager.Variant == 1)
                         {
                             return dirPath + SOUND_OBSADEX_1;
                         }
-                        else if (AppManager.ACR == 2)
+                        else if (AppManager.Variant == 2)
                         {
                             return dirPath + SOUND_LANTADOR_1;
                         }
@@ -684,11 +684,11 @@ namespace Penguin.AppCode.Data
                     }
                 case 2:
                     {
-                        if (AppManager.ACR == 1)
+                        if (AppManager.Variant == 1)
                         {
                             return dirPath + SOUND_OBSADEX_2;
                         }
-                        else if (AppManager.ACR == 2)
+                        else if (AppManager.Variant == 2)
                         {
                             return dirPath + SOUND_LANTADOR_2;
                         }
@@ -699,11 +699,11 @@ namespace Penguin.AppCode.Data
                     }
                 case 3:
                     {
-                        if (AppManager.ACR == 1)
+                        if (AppManager.Variant == 1)
                         {
                             return dirPath + SOUND_OBSADEX_3;
                         }
-                        else if (AppManager.ACR == 2)
+                        else if (AppManager.Variant == 2)
                         {
                             return dirPath + SOUND_LANTADOR_3;
                         }
@@ -714,7 +714,7 @@ namespace Penguin.AppCode.Data
                     }
                 case 4:
                     {
-                        if (AppManager.ACR == 2)
+                        if (AppManager.Variant == 2)
                         {
                             return dirPath + SOUND_LANTADOR_4;
                         }
@@ -761,11 +761,11 @@ namespace Penguin.AppCode.Data
             {
                 case 1:
                     {
-                        if (AppManager.ACR == 1)
+                        if (AppManager.Variant == 1)
                         {
                             return dirPath + "\\sound\\se.08_l.mp3";
                         }
-                        else if (AppManager.ACR == 2)
+                        else if (AppManager.Variant == 2)
                         {
                             return dirPath + "\\sound\\up.wav";
                         }
@@ -776,11 +776,11 @@ namespace Penguin.AppCode.Data
                     }
                 case 2:
                     {
-                        if (AppManager.ACR == 1)
+                        if (AppManager.Variant == 1)
                         {
                             return dirPath + "\\sound\\se.12_m.mp3";
                         }
-                        else if (AppManager.ACR == 2)
+                        else if (AppManager.Variant == 2)
                         {
                             return dirPath + "\\sound\\upRate.wav";
                         }
@@ -791,11 +791,11 @@ namespace Penguin.AppCode.Data
                     }
                 case 3:
                     {
-                        if (AppManager.ACR == 1)
+                        if (AppManager.Variant == 1)
                         {
                             return dirPath + "\\sound\\se.07_l.mp3";
                         }
-                        else if (AppManager.ACR == 2)
+                        else if (AppManager.Variant == 2)
                         {
                             return dirPath + "\\sound\\update_up.wav";
                         }
@@ -806,7 +806,7 @@ namespace Penguin.AppCode.Data
                     }
                 case 4:
                     {
-                        if (AppManager.ACR == 2)
+                        if (AppManager.Variant == 2)
                         {
                             return dirPath + "\\sound\\up2.wav";
                         }
@@ -850,11 +850,11 @@ namespace Penguin.AppCode.Data
             {
                 case 1:
                     {
-                        if (AppManager.ACR == 1)
+                        if (AppManager.Variant == 1)
                         {
                             return dirPath + "\\sound\\se.09_l.mp3";
                         }
-                        else if (AppManager.ACR == 2)
+                        else if (AppManager.Variant == 2)
                         {
                             return dirPath + "\\sound\\down.wav";
                         }
@@ -865,11 +865,11 @@ namespace Penguin.AppCode.Data
                     }
                 case 2:
                     {
-                        if (AppManager.ACR == 1)
+                        if (AppManager.Variant == 1)
                         {
                             return dirPath + "\\sound\\se.13_m.mp3";
                         }
-                        else if (AppManager.ACR == 2)
+                        else if (AppManager.Variant == 2)
                         {
                             return dirPath + "\\sound\\downRate.wav";
                         }
@@ -880,11 +880,11 @@ namespace Penguin.AppCode.Data
                     }
                 case 3:
                     {
-                        if (AppManager.ACR == 1)
+                        if (AppManager.Variant == 1)
                         {
                             return dirPath + "\\sound\\se.04_h.mp3";
                         }
-                        else if (AppManager.ACR == 2)
+                        else if (AppManager.Variant == 2)
                         {
                             return dirPath + "\\sound\\update_down.wav";
                         }
@@ -895,7 +895,7 @@ namespace Penguin.AppCode.Data
                     }
                 case 4:
                     {
-                        if (AppManager.ACR == 2)
+                        if (AppManager.Variant == 2)
                         {
                             return dirPath + "\\sound\\down2.wav";
                         }
@@ -940,11 +940,11 @@ namespace Penguin.AppCode.Data
             {
                 case 1:
                     {
-                        if (AppManager.ACR == 1)
+                        if (AppManager.Variant == 1)
                         {
                             return dirPath + "\\sound\\se.16_h.mp3";
                         }
-                        else if (AppManager.ACR == 2)
+                        else if (AppManager.Variant == 2)
                         {
                             return dirPath + "\\sound\\contract_010.wav";
                         }
@@ -955,11 +955,11 @@ namespace Penguin.AppCode.Data
                     }
                 case 2:
                     {
-                        if (AppManager.ACR == 1)
+                        if (AppManager.Variant == 1)
                         {
                             return dirPath + "\\sound\\se.22_l_u.mp3";
                         }
-                        else if (AppManager.ACR == 2)
+                        else if (AppManager.Variant == 2)
                         {
                             return dirPath + "\\sound\\dealing3.wav";
                         }
@@ -970,11 +970,11 @@ namespace Penguin.AppCode.Data
                     }
                 case 3:
                     {
-                        if (AppManager.ACR == 1)
+                        if (AppManager.Variant == 1)
                         {
                             return dirPath + "\\sound\\se.05_h.mp3";
                         }
-                        else if (AppManager.ACR == 2)
+                        else if (AppManager.Variant == 2)
                         {
                             return dirPath + "\\sound\\dealing2.wav";
                         }
@@ -985,7 +985,7 @@ namespace Penguin.AppCode.Data
                     }
                 case 4:
                     {
-                        if (AppManager.ACR == 2)
+                        if (AppManager.Variant == 2)
                         {
                             return dirPath + "\\sound\\dealing1.wav";
                         }
