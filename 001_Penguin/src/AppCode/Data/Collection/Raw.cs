@@ -12,7 +12,6 @@ using Penguin.Core.Data;
 using Penguin.Core.HTTP;
 using Penguin.Data;
 using Penguin.Forms;
-using Tools = Penguin.AppCode.DateTexts;
 using SYLENEX032000 = Penguin.Forms.HRSFX032000;
 using OnCloseDelegateDelegate = Penguin.Dialogs.HRSFX031002.OnCloseDelegateDelegate;
 
@@ -434,7 +433,7 @@ namespace Penguin.AppCode.Data.Collection
       searchConditionDto.cashFlowType = "";
       searchConditionDto.cashFlowDivision = "";
       // beginOfMonth1 comes from the server clock, while flag1 and dateTimeTo use the local clock.
-      DateTime beginOfMonth1 = Tools.Parse(Login.LoginInstance().ServerDatetime, 1);
+      DateTime beginOfMonth1 = DateTexts.Parse(Login.LoginInstance().ServerDatetime, 1);
       int month = beginOfMonth1.Month;
       int daysInMonth = DateTime.DaysInMonth(beginOfMonth1.Year, beginOfMonth1.Month);
       string str = js.bta(300043);
@@ -459,7 +458,7 @@ namespace Penguin.AppCode.Data.Collection
       if (Login.LoginInstance().BusinessDays != null && (string.IsNullOrEmpty(Login.LoginInstance().BusinessDays[0]) || string.IsNullOrEmpty(Login.LoginInstance().BusinessDays[1])))
       {
         if (string.IsNullOrEmpty(Login.LoginInstance().ServerDatetime) || Login.LoginInstance().ServerDatetime.Length <= 10)
-          searchConditionDto.dateTimeFrom = Tools.FormatDay(now) + str;
+          searchConditionDto.dateTimeFrom = DateTexts.FormatDay(now) + str;
         else if (flag1)
           searchConditionDto.dateTimeFrom = beginOfMonth1.ToString(js.bta(299960)) + str;
         else
@@ -469,7 +468,7 @@ namespace Penguin.AppCode.Data.Collection
       else
       {
         string[] businessDays = Login.LoginInstance().BusinessDays.ToArray();
-        DateTime dt = Tools.Parse(businessDays[1], 2);
+        DateTime dt = DateTexts.Parse(businessDays[1], 2);
         int num2 = DateTime.Compare(beginOfMonth1, dt);
         // When the month start is before the second business day's month start, flag1 picks the
         // previous day. The sense is inverted compared with the branch above.
