@@ -26,7 +26,6 @@ namespace Penguin.AppCode
         public OrderResultWatcher Progress { get { return resultNotifier; } set { resultNotifier = value; } }
         public OrderResultWatcher form { get { return resultNotifier; } set { resultNotifier = value; } }
         public OrderResultWatcher OrderForm { get { return resultNotifier; } set { resultNotifier = value; } }
-        public int dsc { get { return HaveError; } set { HaveError = value; } }
         public int OrderType { get { return HaveError; } set { HaveError = value; } }
         public string _errorCode { get { return ServerErrorCode; } set { ServerErrorCode = value; } }
         public string result { get { return ServerErrorCode; } set { ServerErrorCode = value; } }

@@ -117,7 +117,7 @@ namespace Penguin.Forms
             // on the DoneProcess value.
             if (input_order.result == CTest.Result.SUCCESS)
             {
-                if (input_order.dsc == DoneProcess.None)
+                if (input_order.HaveError == DoneProcess.None)
                 {
                     //SetInputOrder
                     input_order.form.Watch(input_order.lstTrdSessId, 30000);
