@@ -727,22 +727,22 @@ namespace Penguin.Forms
 		}
 
 		/// <summary>
-		/// Handles the order result. When a close was running (cfr set) and it succeeded, orderKind
+		/// Handles the order result. When a close was running (RequestData set) and it succeeded, orderKind
 		/// 0 goes on to send the reverse order. Otherwise the pending state is cleared and the
 		/// acceptance message is shown if enabled.
 		/// </summary>
 		public void ShowOrder(OrderOutcome report)
 		{
-			if ((this.inputData != null) && (this.inputData.cfr != null))
+			if ((this.inputData != null) && (this.inputData.RequestData != null))
 			{
-				int orderKind = this.inputData.cfv;
-				if (this.inputData.cgg != null)
+				int orderKind = this.inputData.ButtonType;
+				if (this.inputData.ExecutionMonitor != null)
 				{
-					this.inputData.cgg.Stop();
+					this.inputData.ExecutionMonitor.Stop();
 				}
-				// cfr is cleared before the reverse order is sent, so a second report for the same
+				// RequestData is cleared before the reverse order is sent, so a second report for the same
 				// close cannot send it again.
-				this.inputData.cfr = null;
+				this.inputData.RequestData = null;
 				bool flag = true;
 				// For a reported result, a single item counts as successful only if ExecutionPrice is not
 				// empty. With several items, a ExecutedCount of 0 counts as a failure.
@@ -825,8 +825,8 @@ namespace Penguin.Forms
 		{
 			if (this.inputData != null)
 			{
-				int orderKind = this.inputData.cfv;
-				if (this.inputData.cfr != null)
+				int orderKind = this.inputData.ButtonType;
+				if (this.inputData.RequestData != null)
 				{
 					this.inputData = null;
 					if (Penguin.AppCode.Data.Setting.OperationSetting.Instance().ShowDealAcceptanceMsg == 1)

@@ -700,24 +700,24 @@ namespace Penguin.Forms
 			}
 
 			inputData = new Penguin.AppCode.Data.Order.OrderRequestData();
-			inputData.cfw = sellBuyType;
+			inputData.SellBuyType = sellBuyType;
 			inputData.SymbolCode = ctr_Streaming.GetMarketCondtion().SymbolCode;
-			inputData.cfz = "2";
-			inputData.cgf = ctr_Streaming.SequenceNumber;
-			inputData.cge = ctr_Streaming.CalcTime;
-			inputData.cga = "2";
-			inputData.cfv = buttonType;
+			inputData.OrderType = "2";
+			inputData.SequenceNumber = ctr_Streaming.SequenceNumber;
+			inputData.CalcTime = ctr_Streaming.CalcTime;
+			inputData.TradeType = "2";
+			inputData.ButtonType = buttonType;
 
 			// With buttonType 0, the lot count read from the position label is sent. With 1, no
 			// lot is set. Both button handlers here pass 0.
 			if (buttonType == 1)
 			{
-				inputData.cfx = "2";
+				inputData.QuantityType = "2";
 			}
 			else
 			{
-				inputData.cfx = "1";
-				inputData.cfy = iSellBuyLot.ToString();
+				inputData.QuantityType = "1";
+				inputData.Lot = iSellBuyLot.ToString();
 			}
 
 			string symbolText = ctr_Streaming.GetMarketCondtion().SymbolText;
@@ -725,21 +725,21 @@ namespace Penguin.Forms
 			// ask rate. The rate is formatted for the pair's symbol text.
 			if (sellBuyType == "1")
 			{
-				inputData.cgb = CommonUtility.FormatBySymbol(ctr_Streaming.LastBidRate, symbolText);
+				inputData.Price = CommonUtility.FormatBySymbol(ctr_Streaming.LastBidRate, symbolText);
 			}
 			else
 			{
-				inputData.cgb = CommonUtility.FormatBySymbol(ctr_Streaming.LastAskRate, symbolText);
+				inputData.Price = CommonUtility.FormatBySymbol(ctr_Streaming.LastAskRate, symbolText);
 			}
 
-			inputData.cgc = allowedSlipNUpDown.Value.ToString();
+			inputData.AllowedSlip = allowedSlipNUpDown.Value.ToString();
 			// The accepted spread is sent only while that input is shown; otherwise the field is
 			// null.
-			inputData.cgd = isShowAcceptSpread ? txtAcceptSpread.Text : null;
+			inputData.AcceptSpread = isShowAcceptSpread ? txtAcceptSpread.Text : null;
 
 			// The price, sequence number and calculation time used for this order are kept in
 			// fields, so the values sent match the rate snapshot the order was built from.
-			m_PriceForDotenOrder = inputData.cgb;
+			m_PriceForDotenOrder = inputData.Price;
 			m_SeqNumberForDotenOrder = ctr_Streaming.SequenceNumber;
 			m_CalcTimeForDotenOrder = ctr_Streaming.CalcTime;
 
@@ -747,8 +747,8 @@ namespace Penguin.Forms
 			// message, and starts it before the worker runs.
 			if (buttonType == 0)
 			{
-				inputData.cgg = new OrderResultWatcher(this, new OrderResultWatcher.ReportHandler(ShowOrder), new OrderResultWatcher.AcceptedHandler(ShowSuccessMessage));
-				inputData.cgg.MarkBusy();
+				inputData.ExecutionMonitor = new OrderResultWatcher(this, new OrderResultWatcher.ReportHandler(ShowOrder), new OrderResultWatcher.AcceptedHandler(ShowSuccessMessage));
+				inputData.ExecutionMonitor.MarkBusy();
 			}
 
 			BackgroundWorker bgwDotenOrder = new BackgroundWorker();

@@ -692,10 +692,10 @@ namespace Penguin.Forms
         public void ShowOrder(OrderOutcome report)
         {
 
-            if (inputData != null && inputData.cfr != null)
+            if (inputData != null && inputData.RequestData != null)
             {
-                if (inputData.cgg != null) inputData.cgg.Stop();
-                inputData.cfr = null;
+                if (inputData.ExecutionMonitor != null) inputData.ExecutionMonitor.Stop();
+                inputData.RequestData = null;
                 bool result = true;
                 // Marks a failed result in two cases. The first is a single report with an empty
                 // order number. The second is more than one report where the count checked here is
@@ -716,7 +716,7 @@ namespace Penguin.Forms
                     // With a value of 0, the earlier step is followed by sending the doten order
                     // on the stored side. It uses the lot, price, sequence number and calc time
                     // captured beforehand. The price is formatted for the current symbol first.
-                    if (inputData.cfv == 0)
+                    if (inputData.ButtonType == 0)
                     {
                         List<OrderData> lstOrderData;
                         // m_Side is compared as a string against the numeric SELL code. Any other
@@ -745,7 +745,7 @@ namespace Penguin.Forms
                 {
                     if (OperationSetting.Instance().ShowDealAcceptanceMsg == 1 && !IsDisposed)
                     {
-                        if (inputData.cfv == 0) CommonUtility.ShowMessage(rmForm67000.GetString("I_ORD_0091", _culInfo), rmForm67000.GetString("I_ORD_0376", _culInfo), string.Format(rmForm67000.GetString("W_ORD_0557", _culInfo), Environment.NewLine), this);
+                        if (inputData.ButtonType == 0) CommonUtility.ShowMessage(rmForm67000.GetString("I_ORD_0091", _culInfo), rmForm67000.GetString("I_ORD_0376", _culInfo), string.Format(rmForm67000.GetString("W_ORD_0557", _culInfo), Environment.NewLine), this);
                         else CommonUtility.ShowMessage(rmForm67000.GetString("I_ORD_0091", _culInfo), rmForm67000.GetString("I_ORD_0376", _culInfo), string.Format(rmForm67000.GetString("W_ORD_0519", _culInfo), Environment.NewLine), this);
                     }
                     _isRunDeleteOrder = false;
@@ -767,8 +767,8 @@ namespace Penguin.Forms
         {
             if (inputData != null)
             {
-                int ifdOco = inputData.cfv;
-                if (inputData.cfr != null)
+                int ifdOco = inputData.ButtonType;
+                if (inputData.RequestData != null)
                 {
                     inputData = null;
                     if (OperationSetting.Instance().ShowDealAcceptanceMsg == 1)

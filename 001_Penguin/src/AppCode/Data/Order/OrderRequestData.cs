@@ -80,31 +80,18 @@ namespace Penguin.AppCode.Data.Order
         #endregion
 
         #region Other names of the fields
-        public string cfw { get { return SellBuyType; } set { SellBuyType = value; } }
         public string Dates { get { return OrderType; } set { OrderType = value; } }
-        public string cfz { get { return OrderType; } set { OrderType = value; } }
         public string OrderNo { get { return SequenceNumber; } set { SequenceNumber = value; } }
-        public string cgf { get { return SequenceNumber; } set { SequenceNumber = value; } }
-        public string cge { get { return CalcTime; } set { CalcTime = value; } }
         public string DoGC { get { return TradeType; } set { TradeType = value; } }
-        public string cga { get { return TradeType; } set { TradeType = value; } }
         public int OrderClosed { get { return ButtonType; } set { ButtonType = value; } }
-        public int cfv { get { return ButtonType; } set { ButtonType = value; } }
         public string Type { get { return QuantityType; } set { QuantityType = value; } }
-        public string cfx { get { return QuantityType; } set { QuantityType = value; } }
         public string SetKOK { get { return Lot; } set { Lot = value; } }
-        public string cfy { get { return Lot; } set { Lot = value; } }
         public string Rate { get { return Price; } set { Price = value; } }
-        public string cgb { get { return Price; } set { Price = value; } }
         public string Slip { get { return AllowedSlip; } set { AllowedSlip = value; } }
-        public string cgc { get { return AllowedSlip; } set { AllowedSlip = value; } }
         public string Sprd { get { return AcceptSpread; } set { AcceptSpread = value; } }
-        public string cgd { get { return AcceptSpread; } set { AcceptSpread = value; } }
         public OrderResultWatcher win { get { return ExecutionMonitor; } set { ExecutionMonitor = value; } }
-        public OrderResultWatcher cgg { get { return ExecutionMonitor; } set { ExecutionMonitor = value; } }
         public OrderResultWatcher OrderWatcher { get { return ExecutionMonitor; } set { ExecutionMonitor = value; } }
         public OrderResultWatcher quickOrderMarginRefresher { get { return ExecutionMonitor; } set { ExecutionMonitor = value; } }
-        public object cfr { get { return RequestData; } set { RequestData = value; } }
         public string Command { get { return ResultCode; } set { ResultCode = value; } }
         public string ERROR { get { return ResultCode; } set { ResultCode = value; } }
         public string Message { get { return ResultMessage; } set { ResultMessage = value; } }
