@@ -23,10 +23,10 @@ using Xunit;
 namespace Penguin.Tests
 {
     /// <summary>
-    /// Part "chart": the chart feed built from the stand-in's chart log and moved by pushed rates
-    /// (job 43), the scale and option dialogs (45), trend lines drawn with the tool palette (46),
-    /// the chart templates (47), the comment list of the chart (48), the CSV export (49) and the
-    /// SL chart page (50). The indicators (job 44) are in ChartIndicatorTests.
+    /// The chart: its feed built from the stand-in's chart log and moved by pushed rates, the
+    /// scale and option dialogs, trend lines drawn with the tool palette, the chart templates, the
+    /// comment list of the chart, the CSV export and the SL chart page. The indicators are in
+    /// ChartIndicatorTests.
     /// </summary>
     [Collection(StandInServer.Name)]
     public class ChartTests
@@ -285,19 +285,19 @@ namespace Penguin.Tests
             {
                 PenguinApplicationSetting.Instance().Chart = new Penguin.AppCode.Chart.Data.ChartSettings(true);
             }
-            ib comments = new ib();
-            comments.bir();
+            CommentAlertSettingManager comments = new CommentAlertSettingManager();
+            comments.EnsureLists();
             List<CommentSetting> saved = PenguinApplicationSetting.Instance().Chart.CommentSettings;
             saved.Clear();
             CommentSetting first = new CommentSetting(), second = new CommentSetting();
-            comments.bik(first);
-            comments.bik(second);
+            comments.AddComment(first);
+            comments.AddComment(second);
             Assert.Equal(1, first.IDComment);
             Assert.Equal(2, second.IDComment);
 
-            comments.bim(null, new List<CommentSetting> { first });
+            comments.DeleteComments(null, new List<CommentSetting> { first });
             Assert.Equal(new[] { 2 }, saved.ConvertAll(c => c.IDComment).ToArray());
-            comments.bik(new CommentSetting());
+            comments.AddComment(new CommentSetting());
             Assert.Equal(3, saved[saved.Count - 1].IDComment);
             saved.Clear();
         }
@@ -566,7 +566,7 @@ namespace Penguin.Tests
             try
             {
                 string url = PositionsUi.Run(() => browser.Url);
-                Assert.StartsWith(hz.bek, url);
+                Assert.StartsWith(ProgramConstants.TradingServerUrl, url);
                 using (System.Net.WebClient page = new System.Net.WebClient())
                 {
                     Assert.Contains(StandInServerFixture.UserId, page.DownloadString(url));

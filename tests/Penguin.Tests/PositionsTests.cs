@@ -23,11 +23,11 @@ using Xunit;
 namespace Penguin.Tests
 {
     /// <summary>
-    /// Part "positions": the screens that the position list (job 33) and the summary (40) hand on
-    /// to, opened as their callers open them, with the parameter objects built from the positions
-    /// that the stand-in server of App.config holds: close one, close selected, bulk close, close
-    /// all and swap transfer (34-37, 42); the list's one-click doten (38), its lock request (39), the
-    /// summary's push handler (40) and the auto-settlement setting (41). Under the js stand-in the
+    /// The screens that the position list and the position summary hand on to, opened as their
+    /// callers open them, with the parameter objects built from the positions that the stand-in
+    /// server of App.config holds: close one, close selected, bulk close, close all and swap
+    /// transfer; the list's one-click doten, its lock request, the summary's push handler and the
+    /// auto-settlement setting. Under the js stand-in the
     /// position worker (PositionUpdateManager.Worker_DoWork, its culture) and the list's reads of
     /// its row cells stop at hidden names, so pushed positions reach no window: the tests assert
     /// at the stand-in, and the list shows the positions it loads when it opens.
@@ -207,7 +207,7 @@ namespace Penguin.Tests
         #endregion
 
 
-        #region job 33: position list
+        #region position list
         [Fact]
         public void ListShowsTheHeldPositionsAndWritesThemToCsv()
         {
@@ -223,7 +223,7 @@ namespace Penguin.Tests
         }
         #endregion
 
-        #region jobs 34-38: closing
+        #region closing
         [Fact]
         public void CloseOneClosesThePositionAtTheServer()
         {
@@ -389,13 +389,13 @@ namespace Penguin.Tests
         }
         #endregion
 
-        #region job 39: lock
+        #region lock
         [Fact]
         public void LockRequestLocksAndUnlocksThePositionAtTheServer()
         {
             string id = Open("1");
             HRSFX023000 list = PositionList();
-            // The list's lock button and menu (HRSFX023000.4) read the selected rows' ids under a
+            // The list's lock button and menu (HRSFX023000.ContextMenus) read the selected rows' ids under a
             // hidden cell name; the request worker they start takes the list they build.
             foreach (string status in new[] { "1", "2" })
             {
@@ -407,7 +407,7 @@ namespace Penguin.Tests
         }
         #endregion
 
-        #region job 42: swap-point transfer
+        #region swap-point transfer
         [Fact]
         public void SwapTransferSendsTheTickedPositionAndShowsTheServersRefusal()
         {
@@ -452,7 +452,7 @@ namespace Penguin.Tests
         }
         #endregion
 
-        #region job 40: position summary
+        #region position summary
         [Fact]
         public void SummaryTakesAndDropsThePairOfThePush()
         {
@@ -502,7 +502,7 @@ namespace Penguin.Tests
         }
         #endregion
 
-        #region job 41: auto-settlement
+        #region auto-settlement
         [Fact]
         public void AutoSettlementSettingIsSavedAndReadBack()
         {
@@ -536,9 +536,9 @@ namespace Penguin.Tests
 
     /// <summary>
     /// One UI thread for the positions tests: the main window (Workspace.Parent) lives there and
-    /// its message loop runs the push dispatch (hc), the windows and their modal dialogs. A timer on
+    /// its message loop runs the push dispatch (PushHandler), the windows and their modal dialogs. A timer on
     /// it answers every modal dialog with OK and keeps its type and texts in Dialogs. When another
-    /// part's tests already made the main window, that one is used.
+    /// test class already made the main window, that one is used.
     /// </summary>
     internal static class PositionsUi
     {
@@ -606,8 +606,8 @@ namespace Penguin.Tests
         {
             if (invoker != null)
             {
-                // No push is handed on any more (hc buffers them), the ones under way end, then the loop.
-                Run(() => hc.anr().byf = false);
+                // No push is handed on any more (PushHandler buffers them), the ones under way end, then the loop.
+                Run(() => PushHandler.Instance().IsActive = false);
                 Thread.Sleep(1000);
                 Run(() => Application.ExitThread());
             }
@@ -698,14 +698,14 @@ namespace Penguin.Tests
         /// <summary>
         /// The loading steps of HRSFX001001 after the login (pairs, prices, account, orders,
         /// positions, summary), the main window, and the push session (HRSFX001001.PushServer, then
-        /// hc and the three push workers) made active as the main window does once it is shown.
+        /// PushHandler and the three push workers) made active as the main window does once it is shown.
         /// </summary>
         private static void SignInAndLoad()
         {
             Penguin.AppCode.Data.Setting.OrderSetting.LoadSetting();
             Raw.CreateRawInstance();
-            hc.anr();
-            hy.axs(Penguin.AppCode.Data.Setting.AppConfig.Instance.Theme);
+            PushHandler.Instance();
+            ThemeStore.ApplyTheme(Penguin.AppCode.Data.Setting.AppConfig.Instance.Theme);
             Check(AutoSettlementSetting.Instance().GetAutoSettlementSetting());
             OrderRuleService rules = new OrderRuleService { SessionId = PDBase.Instance().SessionId };
             PIXAPIResponse reply = new PIXAPI().WebMethod(rules.ToJson(true), WebAPI.HTTP_REQUEST + WebAPI.CurrencyPairService);
@@ -762,11 +762,11 @@ namespace Penguin.Tests
             Check(new PIXAPI { Auth_Key = hash }.WebMethod(new PushLogin { SessionId = connect.SessionId, UserId = Login.LoginInstance().UserInfoDto.LoginId }.ToJson(true), WebAPI.HTTP_API_REQUEST + WebAPI.PushLogin));
             Filtering filtering = new Filtering { SessionId = connect.SessionId, SequenceNumber = "1", SymbolCodes = CurencyPairs.Instance().Master.Select(p => p.SymbolCode).ToList() };
             Check(new PIXAPI { Auth_Key = hash }.WebMethod(filtering.ToJson(true), WebAPI.HTTP_API_REQUEST + WebAPI.PushFilteringRequest));
-            hc.anr().anu();
+            PushHandler.Instance().Start();
             PositionUpdateManager.Instance().Start();
             OrderUpdateProcessor.Instance().Start();
             AccountInfoWorker.Instance().Start();
-            hc.anr().byf = true;
+            PushHandler.Instance().IsActive = true;
         }
 
         private static void Check(PIXAPIResponse reply)

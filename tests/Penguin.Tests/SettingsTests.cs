@@ -22,10 +22,10 @@ using MailSetting = Penguin.AppCode.Data.Collection.MailSetting;
 namespace Penguin.Tests
 {
     /// <summary>
-    /// Part "settings": the setting dialog's pages saved and read back after a restart (job 51),
-    /// the design setting (52), the sound setting (53), the rate alerts (54) and the mail setting
-    /// (55) on the stand-in server of App.config, saving and the factory reset (56) and the
-    /// server-saved settings page (57); then the rules those jobs rest on.
+    /// The settings: the setting dialog's pages saved and read back after a restart, the design
+    /// setting, the sound setting, the rate alerts and the mail setting on the stand-in server of
+    /// App.config, saving and the factory reset and the server-saved settings page; then the rules
+    /// these rest on.
     /// </summary>
     [Collection(StandInServer.Name)]
     public class SettingsTests
@@ -39,7 +39,7 @@ namespace Penguin.Tests
             // What the start does before the main window (Program: the setting folders;
             // HRSFX001001: the theme, the order texts and the account data).
             Config.InitConfigFile(ApplicationSettingManager.GetPenguinDefaultSettingPath());
-            hy.axs(0);
+            ThemeStore.ApplyTheme(0);
             Common.LoadData(CultureInfo.CurrentCulture);
             // The setting dialogs open from the main window, whose theme they take: the shared
             // UI's, signed in with the account data loaded.
@@ -121,7 +121,7 @@ namespace Penguin.Tests
         }
         #endregion
 
-        #region jobs
+        #region the setting windows
         [Fact]
         public void SettingPagesAreSavedToTheFileAndReadBackAfterARestart()
         {
@@ -305,7 +305,7 @@ namespace Penguin.Tests
             PIXAPIResponse reply = new PIXAPI().WebMethod(request.ToJson(true), string.Concat(Penguin.CrossLib.Config.BaseUrl, Penguin.CrossLib.Config.GetServerSetting));
             Assert.Equal(Penguin.CrossLib.APIServices.APIConstants.Response.Success, reply.sCode);
             request.ParseJson(reply.sRespJson);
-            Assert.StartsWith(hz.bek, request.OneTimeURL);
+            Assert.StartsWith(ProgramConstants.TradingServerUrl, request.OneTimeURL);
             using (System.Net.WebClient page = new System.Net.WebClient())
             {
                 Assert.Contains(StandInServerFixture.UserId, page.DownloadString(request.OneTimeURL));

@@ -15,9 +15,7 @@ using System.Web;
 using System.Security.Principal;
 using Penguin.Languages;
 using System.Threading;
-using MainProgram = Penguin.AppCode.hy;
 using StreamRate = Penguin.AppCode.PositionSummaryCalculator;
-using StreamRatePair = Penguin.AppCode.hc;
 
 namespace Penguin.AppCode
 {
@@ -246,7 +244,7 @@ namespace Penguin.AppCode
                     // Refreshes the rate stream after the margin values have changed.
                     StreamRate.UpdateRates(new List<Rate>
 					{
-						StreamRatePair.amy
+						PushHandler.LastRate
 					});
                     this.RaiseAccountMarginUpdated(Raw.Instance().AccountReferenceInfo.AccountMarginInfoDto);
                     return;
@@ -428,7 +426,7 @@ namespace Penguin.AppCode
             profitLossSummarySearchConditionDto.symbolCode = "";
             profitLossSummarySearchConditionDto.cashFlowType = "";
             profitLossSummarySearchConditionDto.cashFlowDivision = "";
-            DateTime serverDate = fn.afh(Penguin.Data.Login.LoginInstance().ServerDatetime, 1);
+            DateTime serverDate = DateTexts.Parse(Penguin.Data.Login.LoginInstance().ServerDatetime, 1);
             // Stays empty unless IsStartFromSummerTime is set. Otherwise it is a 6:00 or 7:00 day
             // start, chosen by the same flag as the day-start hour below.
             string timeSuffix = "";
@@ -436,7 +434,7 @@ namespace Penguin.AppCode
             DateTime now = DateTime.Now;
             if (Penguin.AppCode.Data.Setting.MarginStatusSetting.Instance().IsStartFromSummerTime)
             {
-                if (MainProgram.axr().bzg)
+                if (ThemeStore.GetInstance().IsSummerTime)
                 {
                     timeSuffix = "06:00:00";
                 }
@@ -447,7 +445,7 @@ namespace Penguin.AppCode
             }
             // Before the day-start hour (6 or 7 by local clock), the current trading day is
             // treated as having begun on the previous calendar date.
-            if (MainProgram.axr().bzg)
+            if (ThemeStore.GetInstance().IsSummerTime)
             {
                 DateTime currentTime = DateTime.Now;
                 if (currentTime.Hour < 6)
@@ -467,7 +465,7 @@ namespace Penguin.AppCode
             // not null.
             if (Penguin.Data.Login.LoginInstance().BusinessDays != null && !string.IsNullOrEmpty(Penguin.Data.Login.LoginInstance().BusinessDays[0]) && !string.IsNullOrEmpty(Penguin.Data.Login.LoginInstance().BusinessDays[1]))
             {
-                DateTime businessDay = fn.afh(Penguin.Data.Login.LoginInstance().BusinessDays[0], 2);
+                DateTime businessDay = DateTexts.Parse(Penguin.Data.Login.LoginInstance().BusinessDays[0], 2);
                 // When the server date is before the first business day, the start is taken from
                 // the server date. Otherwise it is the business day itself.
                 if (DateTime.Compare(serverDate, businessDay) < 0)

@@ -167,7 +167,7 @@ namespace Penguin.AppCode
             switch (offerChanged)
             {
                 case RateChangeEnum.ChangedDown:
-                    if (fi.acr == 2)
+                    if (ProgramVariant.Current == ProgramVariant.Numbers.Second)
                     {
                         arrpt = new PointF[] { rectRate.Location, new PointF(rectRate.Right, rectRate.Top), new PointF(rectRate.Left + rectRate.Width / 2, rectRate.Bottom) };
                     }
@@ -187,7 +187,7 @@ namespace Penguin.AppCode
                     break;
 
                 case RateChangeEnum.ChangedUp:
-                    if (fi.acr == 2)
+                    if (ProgramVariant.Current == ProgramVariant.Numbers.Second)
                     {
                         arrpt = new PointF[]
                             {
@@ -523,11 +523,11 @@ namespace Penguin.AppCode
         {
             string version = "";
 
-            if (fi.acr == 2)
+            if (ProgramVariant.Current == ProgramVariant.Numbers.Second)
             {
                 version = js.bta(291237);
             }
-            else if (fi.acr == 3)
+            else if (ProgramVariant.Current == ProgramVariant.Numbers.Third)
             {
                 version = js.bta(291204);
             }
@@ -578,13 +578,13 @@ namespace Penguin.AppCode
                 if (th == 0)
                 {
                     result = true;
-                    File.Delete(hy.axr().cba);
+                    File.Delete(ThemeStore.GetInstance().PinFilePath);
                 }
                 else if (th == 1 || th == 2)
                 {
-                    if (File.Exists(hy.axr().cba))
+                    if (File.Exists(ThemeStore.GetInstance().PinFilePath))
                     {
-                        TextReader reader = new StreamReader(hy.axr().cba);
+                        TextReader reader = new StreamReader(ThemeStore.GetInstance().PinFilePath);
                         string pin = reader.ReadLine();
                         // The stored text must decrypt to "pin,flag". The flag has to parse as a
                         // bool. A parse or decrypt failure is written to the console and leaves
@@ -619,7 +619,7 @@ namespace Penguin.AppCode
             }
             else if (ns == 0)
             {
-                File.Delete(hy.axr().cba);
+                File.Delete(ThemeStore.GetInstance().PinFilePath);
             }
 
             return result;
@@ -696,7 +696,7 @@ namespace Penguin.AppCode
             }
             catch (Exception e)
             {
-                WriteLog(e.StackTrace, hy.axr().cbc);
+                WriteLog(e.StackTrace, ThemeStore.GetInstance().LogFilePath);
                 msg = e.Message;
                 return false;
             }
@@ -761,7 +761,7 @@ namespace Penguin.AppCode
             }
             catch (Exception ee)
             {
-                WriteLog(ee.StackTrace, hy.axr().cbc);
+                WriteLog(ee.StackTrace, ThemeStore.GetInstance().LogFilePath);
                 msg = ee.Message;
                 return default(T);
             }
@@ -1032,7 +1032,7 @@ namespace Penguin.AppCode
             }
             catch (Exception e)
             {
-                WriteLog(e.StackTrace, hy.axr().cbc);
+                WriteLog(e.StackTrace, ThemeStore.GetInstance().LogFilePath);
             }
 
             if (Directory.Exists(sourceDirPathA))
@@ -1048,11 +1048,11 @@ namespace Penguin.AppCode
                     }
                     catch (IOException ie)
                     {
-                        WriteLog(ie.StackTrace, hy.axr().cbc);
+                        WriteLog(ie.StackTrace, ThemeStore.GetInstance().LogFilePath);
                     }
                     catch (Exception e)
                     {
-                        WriteLog(e.StackTrace, hy.axr().cbc);
+                        WriteLog(e.StackTrace, ThemeStore.GetInstance().LogFilePath);
                     }
                 }
 
@@ -1093,7 +1093,7 @@ namespace Penguin.AppCode
             }
             catch (Exception e)
             {
-                WriteLog(e.StackTrace, hy.axr().cbc);
+                WriteLog(e.StackTrace, ThemeStore.GetInstance().LogFilePath);
             }
 
             if (Directory.Exists(sourceDirPathA))
@@ -1116,11 +1116,11 @@ namespace Penguin.AppCode
                     }
                     catch (IOException ie)
                     {
-                        WriteLog(ie.StackTrace, hy.axr().cbc);
+                        WriteLog(ie.StackTrace, ThemeStore.GetInstance().LogFilePath);
                     }
                     catch (Exception e)
                     {
-                        WriteLog(e.StackTrace, hy.axr().cbc);
+                        WriteLog(e.StackTrace, ThemeStore.GetInstance().LogFilePath);
                     }
                 }
 
@@ -1229,7 +1229,7 @@ namespace Penguin.AppCode
             try
             {
                 // Any decryption failure comes back as an empty string, the same as empty input.
-                result = fn.afq(value, js.bta(289262));
+                result = DateTexts.FormatDateTime(value, js.bta(289262));
             }
             catch (Exception)
             {
@@ -1263,7 +1263,7 @@ namespace Penguin.AppCode
                 rec.Width--;
                 rec.Height--;
 
-                e.Graphics.DrawRectangle(new Pen(hy.axr().cbf), rec);
+                e.Graphics.DrawRectangle(new Pen(ThemeStore.GetInstance().BorderColor), rec);
             }
         }
 
@@ -1393,7 +1393,7 @@ namespace Penguin.AppCode
 
             try
             {
-                result = fn.afq(value, hexKey);
+                result = DateTexts.FormatDateTime(value, hexKey);
             }
             catch (Exception)
             {
@@ -1488,7 +1488,7 @@ namespace Penguin.AppCode
             }
             catch (Exception e)
             {
-                WriteLog(e.StackTrace, hy.axr().cbc);
+                WriteLog(e.StackTrace, ThemeStore.GetInstance().LogFilePath);
                 return false;
             }
         }
@@ -1843,22 +1843,22 @@ namespace Penguin.AppCode
         public static int GetFontHeight()
         {
             int charY = 0;
-            switch ((int)Workspace.FontSize)
+            switch (Workspace.FontSize)
             {
                 case 0:
-                    charY = (int)hy.axr().bzn.GetHeight();
+                    charY = (int)ThemeStore.GetInstance().FontXSmall.GetHeight();
                     break;
                 case 1:
-                    charY = (int)hy.axr().bzo.GetHeight();
+                    charY = (int)ThemeStore.GetInstance().FontSmall.GetHeight();
                     break;
                 case 2:
-                    charY = (int)hy.axr().bzp.GetHeight();
+                    charY = (int)ThemeStore.GetInstance().FontMedium.GetHeight();
                     break;
                 case 3:
-                    charY = (int)hy.axr().bzq.GetHeight();
+                    charY = (int)ThemeStore.GetInstance().FontLarge.GetHeight();
                     break;
                 case 4:
-                    charY = (int)hy.axr().bzr.GetHeight();
+                    charY = (int)ThemeStore.GetInstance().FontXLarge.GetHeight();
                     break;
                 default:
                     break;
@@ -1968,14 +1968,14 @@ namespace Penguin.AppCode
                 dialog.ShowDialog(GetTopMostForm(masterForm));
             }
 
-            WriteLog(js.bta(287911) + message, hy.axr().cbc);
+            WriteLog(js.bta(287911) + message, ThemeStore.GetInstance().LogFilePath);
         }
 
         public static void SavePinSetting(string pin, bool isEnablePin)
         {
             // Written in the "pin,flag" form that LoadPinSetting splits on the comma. A PIN that
             // itself contains a comma would shift the flag.
-            File.WriteAllText(hy.axr().cba, Penguin.Core.Security.AesHelper.Encrypt(string.Format(js.bta(287895), pin, isEnablePin.ToString())));
+            File.WriteAllText(ThemeStore.GetInstance().PinFilePath, Penguin.Core.Security.AesHelper.Encrypt(string.Format(js.bta(287895), pin, isEnablePin.ToString())));
         }
 
         public static void ShowResponseError(CultureInfo culture, Penguin.Core.HTTP.PIXAPIResponse errorJson, MasterForm masterForm)
@@ -1997,7 +1997,7 @@ namespace Penguin.AppCode
             SYLENEX002000.MakeValidFormLocation(dialog);
             dialog.Show(GetTopMostForm(masterForm));
 
-            WriteLog(js.bta(287881) + message, hy.axr().cbc);
+            WriteLog(js.bta(287881) + message, ThemeStore.GetInstance().LogFilePath);
         }
 
         public static void ShowResponseNotice(CultureInfo culture, Penguin.Core.HTTP.PIXAPIResponse errorJson, MasterForm masterForm)
@@ -2018,7 +2018,7 @@ namespace Penguin.AppCode
 
                 if (errorCode.Equals(js.bta(301950)))
                 {
-                    WriteLog(js.bta(301913) + message, hy.axr().cbc);
+                    WriteLog(js.bta(301913) + message, ThemeStore.GetInstance().LogFilePath);
                 }
 
                 string title = rm.GetString(js.bta(301897), culture);
@@ -2444,10 +2444,10 @@ namespace Penguin.AppCode
 
         public static List<string> GetBusinessDays(string startDate, int businessDaysCount)
         {
-            // hx is constructed only for the side effects of its constructor; the instance is
+            // StringTriple is constructed only for the side effects of its constructor; the instance is
             // discarded.
-            new hx();
-            string ApiName = hz.bek + hz.bez;
+            new StringTriple();
+            string ApiName = ProgramConstants.TradingServerUrl + ProgramConstants.BusinessDayServicePath;
 
             Penguin.Core.HTTP.PIXAPI communicator = new Penguin.Core.HTTP.PIXAPI();
             Penguin.Data.BusinessDayService service = new Penguin.Data.BusinessDayService();
@@ -2516,8 +2516,8 @@ namespace Penguin.AppCode
                     to = DateTime.Now.Year + js.bta(301771) + DateTime.Now.ToString(js.bta(302688)) + js.bta(301771) + DateTime.DaysInMonth(DateTime.Now.Year, DateTime.Now.Month) + js.bta(302673);
                     break;
                 case 2:
-                    from = fn.afp(DateTime.Now) + js.bta(302685);
-                    to = fn.afp(DateTime.Now) + js.bta(302673);
+                    from = DateTexts.FormatDay(DateTime.Now) + js.bta(302685);
+                    to = DateTexts.FormatDay(DateTime.Now) + js.bta(302673);
                     break;
                 case 3:
                     // Each boundary gets the offset that applies on its own date. A range that
@@ -3593,7 +3593,7 @@ namespace Penguin.AppCode
             CMMSGForm.Show();
         }
 
-        public static string ShowOrderResult(fm result, CultureInfo culture, MasterForm masterForm)
+        public static string ShowOrderResult(OrderOutcome result, CultureInfo culture, MasterForm masterForm)
         {
             string message = string.Empty;
             ResourceManager rm = new ResourceManager(typeof(Penguin.Languages.OrderMessages));
@@ -3601,15 +3601,15 @@ namespace Penguin.AppCode
             // The wording depends on whether the result is flagged, on the count fields and on
             // whether they match. A count of exactly 1 uses the single-item texts. Larger counts
             // use summary texts that include the counts.
-            if (result.bwv)
+            if (result.Reported)
             {
-                if (result.bwu == 1)
+                if (result.OrderCount == 1)
                 {
-                    if (!string.IsNullOrEmpty(result.bwq))
+                    if (!string.IsNullOrEmpty(result.ExecutionPrice))
                     {
-                        message = string.Format(rm.GetString(js.bta(297521), culture), result.bwq);
+                        message = string.Format(rm.GetString(js.bta(297521), culture), result.ExecutionPrice);
                     }
-                    else if (result.bwo == 0)
+                    else if (result.LiveCount == 0)
                     {
                         message = string.Format(rm.GetString(js.bta(297483), culture), Environment.NewLine);
                     }
@@ -3618,11 +3618,11 @@ namespace Penguin.AppCode
                         message = rm.GetString(js.bta(297707), culture);
                     }
                 }
-                else if (result.bwu > 1)
+                else if (result.OrderCount > 1)
                 {
-                    if (result.bwr == 0)
+                    if (result.ExecutedCount == 0)
                     {
-                        if (result.bwo == 0)
+                        if (result.LiveCount == 0)
                         {
                             message = string.Format(rm.GetString(js.bta(297483), culture), Environment.NewLine);
                         }
@@ -3631,24 +3631,24 @@ namespace Penguin.AppCode
                             message = rm.GetString(js.bta(297707), culture);
                         }
                     }
-                    else if (result.bwu == result.bwr)
+                    else if (result.OrderCount == result.ExecutedCount)
                     {
-                        if (!result.bww)
+                        if (!result.PricesDiffer)
                         {
-                            message = string.Format(rm.GetString(js.bta(297695), culture), result.bwr, result.bwq);
+                            message = string.Format(rm.GetString(js.bta(297695), culture), result.ExecutedCount, result.ExecutionPrice);
                         }
                         else
                         {
-                            message = string.Format(rm.GetString(js.bta(297635), culture), result.bwr, result.bwp, result.bwq);
+                            message = string.Format(rm.GetString(js.bta(297635), culture), result.ExecutedCount, result.LowestPrice, result.ExecutionPrice);
                         }
                     }
-                    else if (!result.bww)
+                    else if (!result.PricesDiffer)
                     {
-                        message = string.Format(rm.GetString(js.bta(297624), culture), result.bwu, result.bwr, result.bwq);
+                        message = string.Format(rm.GetString(js.bta(297624), culture), result.OrderCount, result.ExecutedCount, result.ExecutionPrice);
                     }
                     else
                     {
-                        message = string.Format(rm.GetString(js.bta(297335), culture), result.bwu, result.bwr, result.bwp, result.bwq);
+                        message = string.Format(rm.GetString(js.bta(297335), culture), result.OrderCount, result.ExecutedCount, result.LowestPrice, result.ExecutionPrice);
                     }
                 }
             }

@@ -330,10 +330,10 @@ namespace Penguin.Controls
             {
                 orders = JsonData.MakeInputOrderDtoForIFD(orders);
             }
-            ip<InputOrder> order = new ip<InputOrder>();
+            OrderInFlight<InputOrder> order = new OrderInFlight<InputOrder>();
             order.recentOrders = orders;
-            order.resultNotifier = new fj(owner, ShowOrder, ShowSuccessMessage);
-            order.resultNotifier.adn();
+            order.resultNotifier = new OrderResultWatcher(owner, ShowOrder, ShowSuccessMessage);
+            order.resultNotifier.MarkBusy();
 
             BackgroundWorker worker = new BackgroundWorker();
             worker.DoWork += bgwOrder_DoWork;
@@ -422,7 +422,7 @@ namespace Penguin.Controls
 
         private void bgwOrder_DoWork(object sender, DoWorkEventArgs e)
         {
-            ip<InputOrder> order = (ip<InputOrder>)e.Argument;
+            OrderInFlight<InputOrder> order = (OrderInFlight<InputOrder>)e.Argument;
             string code;
             string msg;
             decimal healthMsec;
@@ -457,13 +457,13 @@ namespace Penguin.Controls
                 }
                 return;
             }
-            ip<InputOrder> order = (ip<InputOrder>)e.Result;
+            OrderInFlight<InputOrder> order = (OrderInFlight<InputOrder>)e.Result;
             if (order._errorCode == ApplicationErrorCode.API_ERROR_CODE_SUCCESS)
             {
-                order.resultNotifier.ado(order._paramErrors, 3000);
+                order.resultNotifier.Watch(order._paramErrors, 3000);
                 return;
             }
-            order.resultNotifier.ads();
+            order.resultNotifier.Stop();
             if (IsDisposed || owner == null)
             {
                 return;
@@ -483,7 +483,7 @@ namespace Penguin.Controls
         /// <summary>
         /// The execution of a one-click order, shown when the acceptance message is on.
         /// </summary>
-        private void ShowOrder(fm report)
+        private void ShowOrder(OrderOutcome report)
         {
             MasterForm owner = FindForm() as MasterForm;
             if (owner != null && OperationSetting.Instance().ShowDealAcceptanceMsg == 1)

@@ -106,11 +106,11 @@ namespace Penguin.Dialogs
             string serverDatetime = Penguin.Data.Login.LoginInstance().ServerDatetime;
             if (!string.IsNullOrEmpty(serverDatetime))
             {
-                pkDateSpecified.MinDate = fn.afj(serverDatetime).Date;
+                pkDateSpecified.MinDate = DateTexts.ParseDateTime(serverDatetime).Date;
                 pkDateSpecified.MaxDate = pkDateSpecified.MinDate.AddDays(100);
                 pkDateSpecified.setEnableWeekend(true);
 
-                dtpRepeatEndDate.MinDate = fn.afj(serverDatetime).Date;
+                dtpRepeatEndDate.MinDate = DateTexts.ParseDateTime(serverDatetime).Date;
                 // The end-date picker's MaxDate is based on pkDateSpecified.MinDate; both MinDates
                 // come from the same server date.
                 dtpRepeatEndDate.MaxDate = pkDateSpecified.MinDate.AddDays(100);
@@ -1094,7 +1094,7 @@ namespace Penguin.Dialogs
 
                 // The JSON is built on the UI thread so the worker touches no controls; it only
                 // posts the string.
-                string request = ((PDBase)setting).ToJson(true);
+                string request = setting.ToJson(true);
 
                 // A new worker is created per submit, and nothing in this class disposes it.
                 System.ComponentModel.BackgroundWorker bgwCloseSettlement = new System.ComponentModel.BackgroundWorker();

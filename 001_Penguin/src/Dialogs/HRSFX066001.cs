@@ -341,7 +341,7 @@ namespace Penguin.Dialogs
                 }
                 catch (Exception exception)
                 {
-                    CommonUtility.WriteLog(exception.StackTrace, hy.axr().cbc);
+                    CommonUtility.WriteLog(exception.StackTrace, ThemeStore.GetInstance().LogFilePath);
                     CommonUtility.ShowErrorCodeMessage(_culInfo, this.Name, Consts.MESSAGE_INVALID_TIME_CHANGE, this);
                     // This break stops the loop, so positions after the failing one get no row.
                     break;
@@ -358,7 +358,7 @@ namespace Penguin.Dialogs
                     m_listCloseOrder[i].closedLOT,
                     CommonUtility.FormatPrice(CommonUtility.FormatTextBySymbol(m_listCloseOrder[i].dealtPrice, m_listCloseOrder[i].currencyPairText)),
                     m_listCloseOrder[i].tradeUnit,
-                    dealingDateTime.ToString(DEFINE.DEFAULT_DATETIME_INPUT_FORMAT_TO_SERVER, fn.afg));
+                    dealingDateTime.ToString(DEFINE.DEFAULT_DATETIME_INPUT_FORMAT_TO_SERVER, DateTexts.Culture));
 
             }
         }

@@ -65,7 +65,7 @@ namespace Penguin.Forms
             dtDate.ApplyLanguage(_culInfo);
             dtDate.ApplyTheme(_theme);
             string serverDate = Login.LoginInstance().ServerDatetime;
-            dtDate.SelectedDayValue = string.IsNullOrEmpty(serverDate) ? DateTime.Today : fn.afj(serverDate).Date;
+            dtDate.SelectedDayValue = string.IsNullOrEmpty(serverDate) ? DateTime.Today : DateTexts.ParseDateTime(serverDate).Date;
             dtDate.setEnableWeekend(true);
         }
 
@@ -87,8 +87,8 @@ namespace Penguin.Forms
             gridEconomic.dataGridview.MultiSelect = false;
             gridEconomic.dataGridview.EnableHeadersVisualStyles = false;
             gridEconomic.ApplyTheme(_theme);
-            lbDate.ForeColor = hy.axr().cak;
-            BackColor = hy.axr().caj;
+            lbDate.ForeColor = ThemeStore.GetInstance().TextColor;
+            BackColor = ThemeStore.GetInstance().WindowBackColor;
         }
 
         /// <summary>
@@ -152,7 +152,7 @@ namespace Penguin.Forms
         public override void FontSize(int size)
         {
             base.FontSize(size);
-            Font[] fonts = { hy.axr().bzn, hy.axr().bzo, hy.axr().bzp, hy.axr().bzq, hy.axr().bzr };
+            Font[] fonts = { ThemeStore.GetInstance().FontXSmall, ThemeStore.GetInstance().FontSmall, ThemeStore.GetInstance().FontMedium, ThemeStore.GetInstance().FontLarge, ThemeStore.GetInstance().FontXLarge };
             if (size >= 0 && size < fonts.Length)
             {
                 gridEconomic.dataGridview.Font = fonts[size];
@@ -205,7 +205,7 @@ namespace Penguin.Forms
             service.EconomicCalendarType = economicSource.ToString();
             service.EconomicCalendarConditionDto = new EconomicCalendarConditionDto
             {
-                announceDate = fn.afp(dtDate.SelectedDayValue),
+                announceDate = DateTexts.FormatDay(dtDate.SelectedDayValue),
                 giCurrencyCode = "",
                 importance = "",
                 resultAnnounce = ""
@@ -219,7 +219,7 @@ namespace Penguin.Forms
         private void RunEconomicCalendarWS(object sender, DoWorkEventArgs e)
         {
             EconomicCalendarService service = (EconomicCalendarService)e.Argument;
-            PIXAPIResponse response = new PIXAPI().WebMethod(service.ToJson(true), hz.bek + ECONOMICCALENDARSERVICE);
+            PIXAPIResponse response = new PIXAPI().WebMethod(service.ToJson(true), ProgramConstants.TradingServerUrl + ECONOMICCALENDARSERVICE);
             if (response.sCode == HTTPRESULT.SUCCESS_CODE)
             {
                 service.ParseJson(response.sRespJson);

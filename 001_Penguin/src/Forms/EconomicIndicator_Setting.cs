@@ -59,7 +59,7 @@ namespace Penguin.Forms
 			this.lstImportance.Add(this.chkImportanceSuperHot);
 			// Under this condition the HUF box joins the nation list; otherwise it and its flag
 			// are hidden and never counted.
-			if (fi.acr != fi.k.am)
+			if (ProgramVariant.Current != ProgramVariant.Numbers.Third)
 			{
 				this.lstNation.Add(this.chkHUF);
 			}
@@ -70,7 +70,7 @@ namespace Penguin.Forms
 			}
 			// In the hidden case, CZK, THB and ILS are also dropped, and the dialog shrinks by one
 			// checkbox row.
-			if (fi.acr != fi.k.am)
+			if (ProgramVariant.Current != ProgramVariant.Numbers.Third)
 			{
 				this.lstNation.Add(this.chkCZK);
 				this.lstNation.Add(this.chkTHB);
@@ -137,7 +137,7 @@ namespace Penguin.Forms
 					customCheckbox.Checked = false;
 				}
 			}
-			if (fi.acr != fi.k.am)
+			if (ProgramVariant.Current != ProgramVariant.Numbers.Third)
 			{
 				// A source of 1 selects the Sylenex24 radio and anything else selects
 				// ThompsonReuters. This matches the 0/1 encoding written back in BtnOK_Click and
@@ -219,7 +219,7 @@ namespace Penguin.Forms
 				}
 				this.lstImportance[j].CheckedChanged += this.Importance_CheckedChanged;
 			}
-			if (fi.acr != fi.k.am)
+			if (ProgramVariant.Current != ProgramVariant.Numbers.Third)
 			{
 				this.rdEcoSource_ThompsonReuters.CheckedChanged += this.EcoSource_CheckedChanged;
 				this.rdEcoSource_Sylenex24.CheckedChanged += this.EcoSource_CheckedChanged;
@@ -475,23 +475,23 @@ namespace Penguin.Forms
 			base.setupControlsEN();
 			ResourceManager resourceManager = new ResourceManager("Penguin.Resources.STR_GS_Setting_01", Assembly.GetExecutingAssembly());
 			this.Text = resourceManager.GetString("EconomicIndicator_Setting", this._culInfo);
-			this.gbEconomicIndicatorSource.BorderColor = hy.axr().cbf;
-			this.gbEconomicIndicatorSource.TextColor = hy.axr().cak;
-			this.gbEconomicIndicatorSource.Font = hy.axr().bzm;
+			this.gbEconomicIndicatorSource.BorderColor = ThemeStore.GetInstance().BorderColor;
+			this.gbEconomicIndicatorSource.TextColor = ThemeStore.GetInstance().TextColor;
+			this.gbEconomicIndicatorSource.Font = ThemeStore.GetInstance().BaseFont;
 			this.gbEconomicIndicatorSource.Text = resourceManager.GetString("gbEconomicIndicatorSource", this._culInfo);
-			this.gbImportance.BorderColor = hy.axr().cbf;
-			this.gbImportance.TextColor = hy.axr().cak;
-			this.gbImportance.Font = hy.axr().bzm;
+			this.gbImportance.BorderColor = ThemeStore.GetInstance().BorderColor;
+			this.gbImportance.TextColor = ThemeStore.GetInstance().TextColor;
+			this.gbImportance.Font = ThemeStore.GetInstance().BaseFont;
 			this.gbImportance.Text = resourceManager.GetString("gbImportance", this._culInfo);
-			this.gbNation.BorderColor = hy.axr().cbf;
-			this.gbNation.TextColor = hy.axr().cak;
-			this.gbNation.Font = hy.axr().bzm;
+			this.gbNation.BorderColor = ThemeStore.GetInstance().BorderColor;
+			this.gbNation.TextColor = ThemeStore.GetInstance().TextColor;
+			this.gbNation.Font = ThemeStore.GetInstance().BaseFont;
 			this.gbNation.Text = resourceManager.GetString("gbNation", this._culInfo);
 			this.chkImportanceAll.Text = resourceManager.GetString("chkAll", this._culInfo);
 			// Under this condition the importance labels are fixed English text and the source
 			// group is hidden. The constructor likewise skips choosing a source, and OnShown skips
 			// wiring its handlers.
-			if (fi.acr == fi.k.am)
+			if (ProgramVariant.Current == ProgramVariant.Numbers.Third)
 			{
 				this.chkImportanceHeat.Text = "Heat";
 				this.chkImportanceHot.Text = "Hot";
@@ -505,15 +505,15 @@ namespace Penguin.Forms
 				this.chkImportanceSuperHot.Text = resourceManager.GetString("chkImportance6", this._culInfo);
 				this.gbEconomicIndicatorSource.Visible = true;
 			}
-			this.chkImportanceAll.ForeColor = hy.axr().cak;
-			this.chkImportanceHeat.ForeColor = hy.axr().cak;
-			this.chkImportanceHot.ForeColor = hy.axr().cak;
-			this.chkImportanceSuperHot.ForeColor = hy.axr().cak;
-			this.rdEcoSource_ThompsonReuters.ForeColor = hy.axr().cak;
-			this.rdEcoSource_Sylenex24.ForeColor = hy.axr().cak;
-			this.rdNationAll.ForeColor = hy.axr().cak;
-			this.rdMyCurrency.ForeColor = hy.axr().cak;
-			this.rdNationSelection.ForeColor = hy.axr().cak;
+			this.chkImportanceAll.ForeColor = ThemeStore.GetInstance().TextColor;
+			this.chkImportanceHeat.ForeColor = ThemeStore.GetInstance().TextColor;
+			this.chkImportanceHot.ForeColor = ThemeStore.GetInstance().TextColor;
+			this.chkImportanceSuperHot.ForeColor = ThemeStore.GetInstance().TextColor;
+			this.rdEcoSource_ThompsonReuters.ForeColor = ThemeStore.GetInstance().TextColor;
+			this.rdEcoSource_Sylenex24.ForeColor = ThemeStore.GetInstance().TextColor;
+			this.rdNationAll.ForeColor = ThemeStore.GetInstance().TextColor;
+			this.rdMyCurrency.ForeColor = ThemeStore.GetInstance().TextColor;
+			this.rdNationSelection.ForeColor = ThemeStore.GetInstance().TextColor;
 			this.rdNationAll.Text = resourceManager.GetString("rdNationAll", this._culInfo);
 			this.rdMyCurrency.Text = resourceManager.GetString("rdMyCurrency", this._culInfo);
 			this.rdNationSelection.Text = resourceManager.GetString("rdNationSelection", this._culInfo);

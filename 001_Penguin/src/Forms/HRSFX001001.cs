@@ -56,7 +56,7 @@ namespace Penguin.Forms
         #region Private Members
 
         private int numberOfService = -1;
-        private int kind = 0;
+        private int kind = (int)KindOfError.None;
         private string getMasterText;
         private string strcomplete;
         private const string FORMTITLE = "FormTitle";
@@ -71,7 +71,7 @@ namespace Penguin.Forms
         private BackgroundWorker worker = null;
 
         // Login Server to MyAPP
-        private hc pushThread;
+        private PushHandler pushThread;
 
         private bool m_IsGetFromTempFile;
         private Penguin.Data.Login tmpLogin;
@@ -116,7 +116,7 @@ namespace Penguin.Forms
             Penguin.AppCode.Data.Setting.OrderSetting.LoadSetting();
             Raw.CreateRawInstance();
 
-            pushThread = hc.anr();
+            pushThread = PushHandler.Instance();
 
             string appname = HRSFX001001_Resource.HRSFX_STRING + Assembly.GetEntryAssembly().GetName().Name;
 
@@ -151,7 +151,7 @@ namespace Penguin.Forms
             this.label2.Text = @"0%" + strcomplete;
 
             this.progressBar1.Visible = true;
-            kind = 0;
+            kind = (int)KindOfError.None;
             Program.runningForm = Program.MainForm.None;
 
             this.label3.Visible = false;
@@ -202,7 +202,7 @@ namespace Penguin.Forms
             Penguin.AppCode.Data.Setting.OrderSetting.LoadSetting();
             Raw.CreateRawInstance();
 
-            pushThread = hc.anr();
+            pushThread = PushHandler.Instance();
 
             string appname = HRSFX001001_Resource.HRSFX_STRING + Assembly.GetEntryAssembly().GetName().Name;
 
@@ -239,7 +239,7 @@ namespace Penguin.Forms
             this.label2.Text = @"0%" + strcomplete;
 
             this.progressBar1.Visible = true;
-            kind = 0;
+            kind = (int)KindOfError.None;
             Program.runningForm = Program.MainForm.None;
 
             this.label3.Visible = false;
@@ -326,7 +326,7 @@ namespace Penguin.Forms
 
             Raw.CreateRawInstance();
 
-            pushThread = hc.anr();
+            pushThread = PushHandler.Instance();
 
             string appname = HRSFX001001_Resource.HRSFX_STRING + Assembly.GetEntryAssembly().GetName().Name;
 
@@ -361,7 +361,7 @@ namespace Penguin.Forms
             this.label2.Text = HRSFX001001_Resource.ZERO + strcomplete;
 
             this.progressBar1.Visible = true;
-            kind = 0;
+            kind = (int)KindOfError.None;
             Program.runningForm = Program.MainForm.None;
 
             this.label3.Visible = false;
@@ -504,7 +504,7 @@ namespace Penguin.Forms
             System.Threading.Thread.CurrentThread.CurrentUICulture = new CultureInfo(HRSFX001001_Resource.CurrentCulture);
 
             numberOfService = -1;
-            kind = 0;
+            kind = (int)KindOfError.None;
 
             masterData[0] = rm.GetString(LOADING, _culInfo);
 
@@ -620,7 +620,7 @@ namespace Penguin.Forms
             //Skin
             try
             {
-                hy.axs(_theme);
+                ThemeStore.ApplyTheme(_theme);
             }
             catch (Exception)
             {
@@ -1333,7 +1333,7 @@ namespace Penguin.Forms
 
             convertData.sCode = HTTPRESULT.SUCCESS_CODE;
 
-            pushThread.anu();
+            pushThread.Start();
             HeartRateThread.Instance().StartHeartBeat();
 
             return convertData;

@@ -27,24 +27,24 @@ namespace Penguin.Forms
         {
             InitializeComponent();
             setupControlsEN();
-            this.lblProduct.Text = hz.ben;
-            this.lblVersion.Text = hz.beq;
-            this.lblBuildDate.Text = rm.GetString("HRSFX013000_Build", _culInfo) + CommonUtility.GetBuildDateTime().ToString("yyyy/MM/dd HH:mm:ss", fn.afg);
+            this.lblProduct.Text = ProgramConstants.ProductNameWin;
+            this.lblVersion.Text = ProgramConstants.beq;
+            this.lblBuildDate.Text = rm.GetString("HRSFX013000_Build", _culInfo) + CommonUtility.GetBuildDateTime().ToString("yyyy/MM/dd HH:mm:ss", DateTexts.Culture);
         }
 
         protected override void setupControlsEN()
         {
             base.setupControlsEN();
             this.btnClose.EnableFocus = true;
-            this.BackColor = hy.axr().cbe;
+            this.BackColor = ThemeStore.GetInstance().BackColor;
             this.Text = rm.GetString("HRSFX013000_Title", _culInfo);
             this.btnClose.Text = rm.GetString("HRSFX013000_Close", _culInfo);
             foreach (Control control in this.Controls)
             {
-                control.Font = hy.axr().bzm;
+                control.Font = ThemeStore.GetInstance().BaseFont;
                 if (control is Label)
                 {
-                    control.ForeColor = hy.axr().cak;
+                    control.ForeColor = ThemeStore.GetInstance().TextColor;
                 }
             }
         }

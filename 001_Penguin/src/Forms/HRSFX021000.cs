@@ -627,7 +627,7 @@ namespace Penguin.Forms
 			}
 		}
 
-		public void ShowOrder(fm report)
+		public void ShowOrder(OrderOutcome report)
 		{
 			// The report is shown only when ShowDealAcceptanceMsg is 1.
 			if (OperationSetting.Instance().ShowDealAcceptanceMsg == 1)
@@ -703,7 +703,7 @@ namespace Penguin.Forms
 			// colour before it is read below.
 			if (ColorSetting.CurrentThemeSetting.LSTickColor.Name == "0")
 			{
-				ColorModel colorModel = ia.bii(AppCode.Data.Workspace.Parent.Theme);
+				ColorModel colorModel = DefaultColorModels.ForTheme(AppCode.Data.Workspace.Parent.Theme);
 				ColorSetting.CurrentThemeSetting.LSTickColor = colorModel.LSTickColor;
 			}
 			TextColor = ColorSetting.CurrentThemeSetting.LSCommonTextColor;
@@ -3510,7 +3510,7 @@ namespace Penguin.Forms
 					}
 					return;
 				}
-				ip<InputOrder> order = new ip<InputOrder>();
+				OrderInFlight<InputOrder> order = new OrderInFlight<InputOrder>();
 				if (_dgv.Columns[e.ColumnIndex].Name.Equals("Ratelist_1"))
 				{
 					// A click on the bid sends side "2"; a click on the ask sends side "1".
@@ -3535,8 +3535,8 @@ namespace Penguin.Forms
 				{
 					order.recentOrders = JsonData.MakeInputOrderDtoForIFD(order.recentOrders);
 				}
-				order.resultNotifier = new fj(this, ShowOrder, ShowSuccessMessage);
-				order.resultNotifier.adn();
+				order.resultNotifier = new OrderResultWatcher(this, ShowOrder, ShowSuccessMessage);
+				order.resultNotifier.MarkBusy();
 				// Sending runs on a BackgroundWorker so the UI thread is not blocked. The
 				// completed handler runs back on the UI thread.
 				BackgroundWorker backgroundWorker = new BackgroundWorker();
@@ -3550,7 +3550,7 @@ namespace Penguin.Forms
 		{
 			// Runs off the UI thread; the outcome travels back in the Order object through
 			// e.Result.
-			ip<InputOrder> order = e.Argument as ip<InputOrder>;
+			OrderInFlight<InputOrder> order = e.Argument as OrderInFlight<InputOrder>;
 			string code = string.Empty;
 			string msg = string.Empty;
 			string exemessage = string.Empty;
@@ -3575,12 +3575,12 @@ namespace Penguin.Forms
 			{
 				return;
 			}
-			ip<InputOrder> order = e.Result as ip<InputOrder>;
+			OrderInFlight<InputOrder> order = e.Result as OrderInFlight<InputOrder>;
 			// An accepted order ("6") hands the order id collected in DoWork to the watcher, which
 			// shows the execution when the ORD push reports it, and returns at once.
 			if (order._errorCode == ApplicationErrorCode.API_ERROR_CODE_SUCCESS)
 			{
-				order.resultNotifier.ado(order._paramErrors, 3000);
+				order.resultNotifier.Watch(order._paramErrors, 3000);
 				return;
 			}
 			// A refused order ("ERR") shows the server's message in the error dialog. Any other
@@ -3595,7 +3595,7 @@ namespace Penguin.Forms
 				ResourceManager resourceManager2 = new ResourceManager(typeof(Languages.CMTXT));
 				CommonUtility.ShowMessage(resourceManager.GetString(order._errorCode, _culInfo), resourceManager2.GetString(order._errorCode, _culInfo), order._errMsg, this);
 			}
-			order.resultNotifier.ads();
+			order.resultNotifier.Stop();
 		}
 
 		private void _dgv_CellMouseEnter(object sender, DataGridViewCellEventArgs e)
@@ -3734,20 +3734,20 @@ namespace Penguin.Forms
 			{
 				_attached = Attached,
 				_visibleState = VisibleState,
-				_isOpen = (FormState != 2),
+				_isOpen = (FormState != Penguin.Forms.FormState.Close),
 				_topmost = TopMost,
 				_formType = ToString()
 			};
 			if (Attached)
 			{
 				formInfo._attachedState = AttachedState;
-				formInfo.DetachedState = 0;
+				formInfo.DetachedState = (int)WindowsState.NORMAL;
 				formInfo._detachedLocation = DetachedInfo._detachedLocation;
 				// When no detached size has been recorded, shown as (0,0), the attached size
 				// stands in.
 				formInfo._sizeDetach = (DetachedInfo._size.Equals(new Size(0, 0)) ? AttachedInfo._size : DetachedInfo._size);
 				int attachedState = AttachedState;
-				if (attachedState == 1 || attachedState == 2)
+				if (attachedState == (int)Penguin.Controls.TabMDI.TAB_STATE.MINIMIZE || attachedState == (int)Penguin.Controls.TabMDI.TAB_STATE.MAXIMIZE)
 				{
 					formInfo._attachedLocation = AttachedInfo._attachedLocation;
 					formInfo._size = AttachedInfo._size;
@@ -3764,24 +3764,24 @@ namespace Penguin.Forms
 				formInfo._attachedLocation = AttachedInfo._attachedLocation;
 				formInfo._size = AttachedInfo._size;
 				// For a minimized or maximized window the restore bounds are stored. DetachedState
-				// is 2 for maximized, 1 for minimized and 0 for normal.
+				// is MAXIMIZE, MINIMIZE or NORMAL.
 				if (WindowState == FormWindowState.Minimized || WindowState == FormWindowState.Maximized)
 				{
 					formInfo._detachedLocation = RestoreBounds.Location;
 					if (WindowState == FormWindowState.Maximized)
 					{
-						formInfo.DetachedState = 2;
+						formInfo.DetachedState = (int)WindowsState.MAXIMIZE;
 					}
 					else
 					{
-						formInfo.DetachedState = 1;
+						formInfo.DetachedState = (int)WindowsState.MINIMIZE;
 					}
 					formInfo._sizeDetach = RestoreBounds.Size;
 				}
 				else
 				{
 					formInfo._detachedLocation = Location;
-					formInfo.DetachedState = 0;
+					formInfo.DetachedState = (int)WindowsState.NORMAL;
 					formInfo._sizeDetach = Size;
 				}
 			}
@@ -3815,7 +3815,7 @@ namespace Penguin.Forms
 			Location = fInfo._detachedLocation;
 			Size = fInfo._sizeDetach;
 			// The maximized state is carried in DetachedInfo._attachedState as 2.
-			if (fInfo.DetachedState == 2)
+			if (fInfo.DetachedState == (int)WindowsState.MAXIMIZE)
 			{
 				DetachedInfo._attachedState = 2;
 			}

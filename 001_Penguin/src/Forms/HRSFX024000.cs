@@ -241,7 +241,7 @@ namespace Penguin.Forms
 			DateTime value;
 			try
 			{
-				value = fn.afh(date, kind);
+				value = DateTexts.Parse(date, kind);
 			}
 			catch (FormatException)
 			{
@@ -251,10 +251,10 @@ namespace Penguin.Forms
 			{
 				return date;
 			}
-			string text = value.ToString("yyyy", fn.afg) + separator + value.ToString("MM", fn.afg) + separator + value.ToString("dd", fn.afg);
+			string text = value.ToString("yyyy", DateTexts.Culture) + separator + value.ToString("MM", DateTexts.Culture) + separator + value.ToString("dd", DateTexts.Culture);
 			if (kind != 2)
 			{
-				text += " " + value.ToString("HH:mm:ss", fn.afg);
+				text += " " + value.ToString("HH:mm:ss", DateTexts.Culture);
 			}
 			return text;
 		}
@@ -263,9 +263,9 @@ namespace Penguin.Forms
 
 		/// <summary>
 		/// Both messages appear only when the deal acceptance setting is 1. They are passed as
-		/// callbacks to fj.
+		/// callbacks to OrderResultWatcher.
 		/// </summary>
-		public void ShowOrder(fm report)
+		public void ShowOrder(OrderOutcome report)
 		{
 			if (OperationSetting.Instance().ShowDealAcceptanceMsg != 1) return;
 			
@@ -559,7 +559,7 @@ namespace Penguin.Forms
 			chkDisplaySummary.ForeColor = FxCrDefaultValue.Instance().FontsColor;
 			chkDisplaySummary.Font = FxCrDefaultValue.Instance().MessageFont;
 			
-			// #9347 : Fix Font of Column Name Opposite
+			// The column headers take the grid's own font and colours, not the visual style.
 			m_positionSumUp.EnableHeadersVisualStyles = false;
 			// Summary
 			gvDisplaySummary.dataGridview.EnableHeadersVisualStyles = false;
@@ -862,47 +862,47 @@ namespace Penguin.Forms
 		
 		/// <summary>
 		/// Runs off the UI thread and reads only the first exit order's symbol code and side.
-		/// Results travel back in the ip argument, not through form fields.
+		/// Results travel back in the OrderInFlight argument, not through form fields.
 		/// </summary>
 		private void bgwAllCloseOrder_DoWork(object sender, DoWorkEventArgs e)
 		{
-			ip<ExitOrder> _retVal = e.Argument as ip<ExitOrder>;
+			OrderInFlight<ExitOrder> _retVal = e.Argument as OrderInFlight<ExitOrder>;
 			string _strErrorCode = string.Empty;
 			string _strErrorMessage = string.Empty;
 			string _pkNo = string.Empty;
 			List<string> counters = new List<string>();
 			JsonData.PCAPIAllExit(m_LstExitOrder[0].InputOrderDtoOfFirst.SymbolCode, m_LstExitOrder[0].InputOrderDtoOfFirst.Side, out _strErrorCode, out _strErrorMessage, out counters);
-			_retVal.cfm = _strErrorCode;
-			_retVal.cfn = _strErrorMessage;
-			_retVal.cfo = counters;
+			_retVal.ServerErrorCode = _strErrorCode;
+			_retVal.ServerMessage = _strErrorMessage;
+			_retVal.TransactionID = counters;
 			e.Result = _retVal;
 		}
 
 		/// <summary>
 		/// Runs on the UI thread. The success code "6" hands the order ids to ShowOrder for 3000. "0"
 		/// shows the package error, and any other non-empty code shows the data failure message;
-		/// those paths then call ads. m_iRunningWS is reset on every path.
+		/// those paths then call Stop. m_iRunningWS is reset on every path.
 		/// </summary>
 		void bgwAllCloseOrder_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
-			ip<ExitOrder> _retVal = e.Result as ip<ExitOrder>;
-			if (_retVal.cfm == ApplicationErrorCode.API_ERROR_CODE_SUCCESS)
+			OrderInFlight<ExitOrder> _retVal = e.Result as OrderInFlight<ExitOrder>;
+			if (_retVal.ServerErrorCode == ApplicationErrorCode.API_ERROR_CODE_SUCCESS)
 			{
-				_retVal.cfq.ado(_retVal.cfo, 3000);
+				_retVal.resultNotifier.Watch(_retVal.TransactionID, 3000);
 			}
 			else
 			{
-				if (_retVal.cfm.Equals("0"))
+				if (_retVal.ServerErrorCode.Equals("0"))
 				{
-					CommonUtility.ShowErrorDialog(_culInfo, _retVal.cfn, this);
+					CommonUtility.ShowErrorDialog(_culInfo, _retVal.ServerMessage, this);
 				}
-				else if (!string.IsNullOrEmpty(_retVal.cfm))
+				else if (!string.IsNullOrEmpty(_retVal.ServerErrorCode))
 				{
 					var orderMsg = new ResourceManager(typeof(Penguin.Languages.OrderMessages));
 					CommonUtility.ShowMessage(orderMsg.GetString("get_package_data_fail", _culInfo), null,
-						_retVal.cfn, this);
+						_retVal.ServerMessage, this);
 				}
-				_retVal.cfq.ads();
+				_retVal.resultNotifier.Stop();
 			}
 			m_iRunningWS = false;
 		}
@@ -1193,7 +1193,7 @@ namespace Penguin.Forms
 							HRSFX064000 _form = new HRSFX064000(sendDataToFrm64(i, 2));
 
 							if (_isAttached)
-								_form.Owner = (Form)Workspace.Parent;
+								_form.Owner = Workspace.Parent;
 							else
 								_form.Owner = this;
 
@@ -1216,7 +1216,7 @@ namespace Penguin.Forms
 							HRSFX064000 _form = new HRSFX064000(sendDataToFrm64(i, 1));
 
 							if (_isAttached)
-								_form.Owner = (Form)Workspace.Parent;
+								_form.Owner = Workspace.Parent;
 							else
 								_form.Owner = this;
 
@@ -1416,7 +1416,7 @@ namespace Penguin.Forms
 						HRSFX066000 frm = new HRSFX066000(dataSender);
 
 						if (_isAttached)
-							frm.Owner = (Form) Workspace.Parent;
+							frm.Owner = Workspace.Parent;
 						else
 							frm.Owner = this;
 
@@ -1477,7 +1477,7 @@ namespace Penguin.Forms
 							HRSFX064000 _form = new HRSFX064000(sendDataToFrm64(i, 2));
 
 							if (_isAttached)
-								_form.Owner = (Form)Workspace.Parent;
+								_form.Owner = Workspace.Parent;
 							else
 								_form.Owner = this;
 
@@ -1499,7 +1499,7 @@ namespace Penguin.Forms
 							HRSFX064000 _form = new HRSFX064000(sendDataToFrm64(i, 1));
 
 							if (_isAttached)
-								_form.Owner = (Form)Workspace.Parent;
+								_form.Owner = Workspace.Parent;
 							else
 								_form.Owner = this;
 
@@ -1691,10 +1691,10 @@ namespace Penguin.Forms
                             break;
                         }
                     }
-                    ip<ExitOrder> loopHandler = new ip<ExitOrder>();
-                    loopHandler.cfp = new List<ExitOrder>(m_LstExitOrder);
-                    loopHandler.cfq = new fj(this, ShowOrder, ShowSuccessMessage);
-                    loopHandler.cfq.adn();
+                    OrderInFlight<ExitOrder> loopHandler = new OrderInFlight<ExitOrder>();
+                    loopHandler.Orders = new List<ExitOrder>(m_LstExitOrder);
+                    loopHandler.resultNotifier = new OrderResultWatcher(this, ShowOrder, ShowSuccessMessage);
+                    loopHandler.resultNotifier.MarkBusy();
                     BackgroundWorker bgwAllCloseOrder = new BackgroundWorker();
                     bgwAllCloseOrder.DoWork += new DoWorkEventHandler(bgwAllCloseOrder_DoWork);
                     
@@ -2133,7 +2133,7 @@ namespace Penguin.Forms
 				HRSFX065000 _form = new HRSFX065000();
 
 				if (_isAttached)
-					_form.Owner = (Form)Workspace.Parent;
+					_form.Owner = Workspace.Parent;
 				else
 					_form.Owner = this;
 
@@ -2192,7 +2192,7 @@ namespace Penguin.Forms
 						HRSFX066000 frm = new HRSFX066000(dataSender);
 
 						if (_isAttached)
-							frm.Owner = (Form)Workspace.Parent;
+							frm.Owner = Workspace.Parent;
 						else
 							frm.Owner = this;
 
@@ -2318,7 +2318,7 @@ namespace Penguin.Forms
 					HRSFX064000 _form = new HRSFX064000(sendDataToFrm64(0, 2));
 
 					if (_isAttached)
-						_form.Owner = (Form)Workspace.Parent;
+						_form.Owner = Workspace.Parent;
 					else
 						_form.Owner = this;
 
@@ -2474,7 +2474,7 @@ namespace Penguin.Forms
 					HRSFX064000 _form = new HRSFX064000(sendDataToFrm64(0, 1));
 
 					if (_isAttached)
-						_form.Owner = (Form)Workspace.Parent;
+						_form.Owner = Workspace.Parent;
 					else
 						_form.Owner = this;
 

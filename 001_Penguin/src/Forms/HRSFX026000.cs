@@ -158,8 +158,8 @@ namespace Penguin.Forms {
                 int y1 = 2;
                 int y3 = splitContainer1.Width - 4;
 
-                e.Graphics.DrawLine(new Pen(hy.axr().ccd), y1, y2, y3, y2); // Shadow
-                e.Graphics.DrawLine(new Pen(hy.axr().ccc), y1, x1, y3, x1); // Above line
+                e.Graphics.DrawLine(new Pen(ThemeStore.GetInstance().SplitterShadowColor), y1, y2, y3, y2); // Shadow
+                e.Graphics.DrawLine(new Pen(ThemeStore.GetInstance().SplitterLineColor), y1, x1, y3, x1); // Above line
             }
         }
 
@@ -175,8 +175,8 @@ namespace Penguin.Forms {
             for (int i = 0; i < gridViewDetail.dataGridview.ColumnCount; i++) {
                 for (int j = 0; j < gridViewDetail.dataGridview.RowCount; j++) {
                     gridViewDetail.dataGridview.Rows[j].Cells[i].Style.ForeColor = commonTextColor;
-                    if (fi.acr == 2) {
-                        gridViewDetail.dataGridview.Rows[j].Cells[i].Style.SelectionForeColor = hy.axr().cac;
+                    if (ProgramVariant.Current == ProgramVariant.Numbers.Second) {
+                        gridViewDetail.dataGridview.Rows[j].Cells[i].Style.SelectionForeColor = ThemeStore.GetInstance().SelectedTextColor;
                     } else {
                         gridViewDetail.dataGridview.Rows[j].Cells[i].Style.SelectionForeColor = commonTextColor;
                     }
@@ -192,7 +192,7 @@ namespace Penguin.Forms {
             // A transparent news background falls back to the colours of the parent workspace
             // theme.
             if (ColorSetting.CurrentThemeSetting.LSNewsBackgroundColor.Name == "Transparent") {
-                ColorModel temp = ia.bii(Workspace.Parent.Theme);
+                ColorModel temp = DefaultColorModels.ForTheme(Workspace.Parent.Theme);
                 m_BackNewsDetail = temp.LSNewsBackgroundColor;
                 m_TextNewsDetail = temp.LSNewsTextColor;
             }
@@ -322,30 +322,30 @@ namespace Penguin.Forms {
             lbSearching.Text = _rm.GetString(ResourceManagement.fetchResourceId(ResourceManagement.MESSAGE_TYPE_ST, ResourceManagement.FORM_ID_26000, ResourceManagement.RESOURCE_TYPE_TEXT, "0010"), _culInfo);
             lbCurrentInformation.Text = _rm.GetString(ResourceManagement.fetchResourceId(ResourceManagement.MESSAGE_TYPE_ST, ResourceManagement.FORM_ID_26000, ResourceManagement.RESOURCE_TYPE_TEXT, "0014"), _culInfo);
             lbDeliverySource.Text = _rm.GetString(ResourceManagement.fetchResourceId(ResourceManagement.MESSAGE_TYPE_ST, ResourceManagement.FORM_ID_26000, ResourceManagement.RESOURCE_TYPE_TEXT, "0015"), _culInfo);
-            if (fi.acr == 3) {
+            if (ProgramVariant.Current == ProgramVariant.Numbers.Third) {
                 lbDeliverySource.Text = _rm.GetString(ResourceManagement.fetchResourceId(ResourceManagement.MESSAGE_TYPE_ST, ResourceManagement.FORM_ID_26000, ResourceManagement.RESOURCE_TYPE_TEXT, "0029"), _culInfo);
             }
             gbInfo.Text = _rm.GetString(ResourceManagement.fetchResourceId(ResourceManagement.MESSAGE_TYPE_ST, ResourceManagement.FORM_ID_26000, ResourceManagement.RESOURCE_TYPE_TEXT, "0030"), _culInfo);
             // The table column names must match the DataPropertyName values bound below.
             m_dtData = InitTable();
-            gridViewDetail.dataGridview.Columns[0].HeaderText = _rm.GetString(ResourceManagement.fetchResourceId(ResourceManagement.MESSAGE_TYPE_ST, ResourceManagement.FORM_ID_26000, ResourceManagement.RESOURCE_TYPE_TEXT, "0017"), _culInfo);
-            gridViewDetail.dataGridview.Columns[0].DataPropertyName = "date";
-            gridViewDetail.dataGridview.Columns[0].Width = 130;
-            gridViewDetail.dataGridview.Columns[0].CellTemplate.Style.ForeColor = commonTextColor;
-            gridViewDetail.dataGridview.Columns[1].HeaderText = _rm.GetString(ResourceManagement.fetchResourceId(ResourceManagement.MESSAGE_TYPE_ST, ResourceManagement.FORM_ID_26000, ResourceManagement.RESOURCE_TYPE_TEXT, "0018"), _culInfo);
-            gridViewDetail.dataGridview.Columns[1].DataPropertyName = "vendor";
-            gridViewDetail.dataGridview.Columns[1].CellTemplate.Style.ForeColor = commonTextColor;
-            gridViewDetail.dataGridview.Columns[2].HeaderText = _rm.GetString(ResourceManagement.fetchResourceId(ResourceManagement.MESSAGE_TYPE_ST, ResourceManagement.FORM_ID_26000, ResourceManagement.RESOURCE_TYPE_TEXT, "0019"), _culInfo);
-            gridViewDetail.dataGridview.Columns[2].DataPropertyName = "subject";
+            gridViewDetail.dataGridview.Columns[(int)ColumnIndex.Date].HeaderText = _rm.GetString(ResourceManagement.fetchResourceId(ResourceManagement.MESSAGE_TYPE_ST, ResourceManagement.FORM_ID_26000, ResourceManagement.RESOURCE_TYPE_TEXT, "0017"), _culInfo);
+            gridViewDetail.dataGridview.Columns[(int)ColumnIndex.Date].DataPropertyName = "date";
+            gridViewDetail.dataGridview.Columns[(int)ColumnIndex.Date].Width = 130;
+            gridViewDetail.dataGridview.Columns[(int)ColumnIndex.Date].CellTemplate.Style.ForeColor = commonTextColor;
+            gridViewDetail.dataGridview.Columns[(int)ColumnIndex.Vendor].HeaderText = _rm.GetString(ResourceManagement.fetchResourceId(ResourceManagement.MESSAGE_TYPE_ST, ResourceManagement.FORM_ID_26000, ResourceManagement.RESOURCE_TYPE_TEXT, "0018"), _culInfo);
+            gridViewDetail.dataGridview.Columns[(int)ColumnIndex.Vendor].DataPropertyName = "vendor";
+            gridViewDetail.dataGridview.Columns[(int)ColumnIndex.Vendor].CellTemplate.Style.ForeColor = commonTextColor;
+            gridViewDetail.dataGridview.Columns[(int)ColumnIndex.Subject].HeaderText = _rm.GetString(ResourceManagement.fetchResourceId(ResourceManagement.MESSAGE_TYPE_ST, ResourceManagement.FORM_ID_26000, ResourceManagement.RESOURCE_TYPE_TEXT, "0019"), _culInfo);
+            gridViewDetail.dataGridview.Columns[(int)ColumnIndex.Subject].DataPropertyName = "subject";
             // The subject column takes the remaining width, for example 570 - 130 - column 1
             // width.
-            gridViewDetail.dataGridview.Columns[2].Width = gridViewDetail.dataGridview.Width - gridViewDetail.dataGridview.Columns[0].Width - gridViewDetail.dataGridview.Columns[1].Width;
-            gridViewDetail.dataGridview.Columns[2].CellTemplate.Style.ForeColor = commonTextColor;
-            if (fi.acr == 2) {
-                gridViewDetail.dataGridview.Columns[0].CellTemplate.Style.SelectionForeColor = gridViewDetail.dataGridview.Columns[1].CellTemplate.Style.SelectionForeColor = gridViewDetail.dataGridview.Columns[2].CellTemplate.Style.SelectionForeColor = hy.axr().cac;
+            gridViewDetail.dataGridview.Columns[(int)ColumnIndex.Subject].Width = gridViewDetail.dataGridview.Width - gridViewDetail.dataGridview.Columns[(int)ColumnIndex.Date].Width - gridViewDetail.dataGridview.Columns[(int)ColumnIndex.Vendor].Width;
+            gridViewDetail.dataGridview.Columns[(int)ColumnIndex.Subject].CellTemplate.Style.ForeColor = commonTextColor;
+            if (ProgramVariant.Current == ProgramVariant.Numbers.Second) {
+                gridViewDetail.dataGridview.Columns[(int)ColumnIndex.Date].CellTemplate.Style.SelectionForeColor = gridViewDetail.dataGridview.Columns[(int)ColumnIndex.Vendor].CellTemplate.Style.SelectionForeColor = gridViewDetail.dataGridview.Columns[(int)ColumnIndex.Subject].CellTemplate.Style.SelectionForeColor = ThemeStore.GetInstance().SelectedTextColor;
             }
             else {
-                gridViewDetail.dataGridview.Columns[0].CellTemplate.Style.SelectionForeColor = gridViewDetail.dataGridview.Columns[1].CellTemplate.Style.SelectionForeColor = gridViewDetail.dataGridview.Columns[2].CellTemplate.Style.SelectionForeColor = commonTextColor;
+                gridViewDetail.dataGridview.Columns[(int)ColumnIndex.Date].CellTemplate.Style.SelectionForeColor = gridViewDetail.dataGridview.Columns[(int)ColumnIndex.Vendor].CellTemplate.Style.SelectionForeColor = gridViewDetail.dataGridview.Columns[(int)ColumnIndex.Subject].CellTemplate.Style.SelectionForeColor = commonTextColor;
             }
             // This hidden column carries newsId for KeepSelectedRow.
             gridViewDetail.dataGridview.Columns[3].DataPropertyName = "newsId";
@@ -354,18 +354,18 @@ namespace Penguin.Forms {
             // Sorting is disabled because the grid row index is used directly as an index into
             // newsList.HeadLineDtos by the click and arrow-key handlers. Reordering rows would
             // show the wrong article.
-            gridViewDetail.dataGridview.Columns[0].SortMode = DataGridViewColumnSortMode.NotSortable;
-            gridViewDetail.dataGridview.Columns[1].SortMode = DataGridViewColumnSortMode.NotSortable;
-            gridViewDetail.dataGridview.Columns[2].SortMode = DataGridViewColumnSortMode.NotSortable;
+            gridViewDetail.dataGridview.Columns[(int)ColumnIndex.Date].SortMode = DataGridViewColumnSortMode.NotSortable;
+            gridViewDetail.dataGridview.Columns[(int)ColumnIndex.Vendor].SortMode = DataGridViewColumnSortMode.NotSortable;
+            gridViewDetail.dataGridview.Columns[(int)ColumnIndex.Subject].SortMode = DataGridViewColumnSortMode.NotSortable;
 
             // The server date is used when available, otherwise the initial value stays.
             string serverDateStr = Login.LoginInstance().ServerDatetime;
             if (serverDateStr != null && !serverDateStr.Equals("")) {
-                m_ServerDate = fn.afj(serverDateStr);
+                m_ServerDate = DateTexts.ParseDateTime(serverDateStr);
             }
             cbDate.MinDate = new DateTime(1998, 1, 1);
             cbDate.MaxDate = DateTime.Now;
-            cbDate.Text = m_ServerDate.ToString("yyyy/MM/dd", fn.afg);
+            cbDate.Text = m_ServerDate.ToString("yyyy/MM/dd", DateTexts.Culture);
             cbDate.SelectedDayValue = m_ServerDate;
             cbDate.setEnableWeekend(true);
             txtInfo.ReadOnly = true;
@@ -419,20 +419,20 @@ namespace Penguin.Forms {
             this.gridViewDetail.dataGridview.MultiSelect = false;
             this.gridViewDetail.dataGridview.Columns[(int)ColumnIndex.Subject].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
 
-            this.BackColor = splitContainer1.BackColor = hy.axr().caj;
-            this.lbDateInfo.Font = hy.axr().bzm;
-            this.lbCurrentInformation.Font = hy.axr().bzm;
+            this.BackColor = splitContainer1.BackColor = ThemeStore.GetInstance().WindowBackColor;
+            this.lbDateInfo.Font = ThemeStore.GetInstance().BaseFont;
+            this.lbCurrentInformation.Font = ThemeStore.GetInstance().BaseFont;
 
-            this.lbCurrentInformation.ForeColor = hy.axr().cak;
-            this.lbDate.ForeColor = hy.axr().cak;
-            this.lbDateInfo.ForeColor = hy.axr().cak;
-            this.lbDeliverySource.ForeColor = hy.axr().cak;
-            this.lbSearching.ForeColor = hy.axr().cak;
-            m_Row1Color = hy.axr().cap;
-            m_Row2Color = hy.axr().caq;
-            gbInfo.TextColor = hy.axr().cak;
-            gbInfo.BorderColor = hy.axr().cbf;
-            m_BackRowColor = hy.axr().car;
+            this.lbCurrentInformation.ForeColor = ThemeStore.GetInstance().TextColor;
+            this.lbDate.ForeColor = ThemeStore.GetInstance().TextColor;
+            this.lbDateInfo.ForeColor = ThemeStore.GetInstance().TextColor;
+            this.lbDeliverySource.ForeColor = ThemeStore.GetInstance().TextColor;
+            this.lbSearching.ForeColor = ThemeStore.GetInstance().TextColor;
+            m_Row1Color = ThemeStore.GetInstance().RowBackColor;
+            m_Row2Color = ThemeStore.GetInstance().AlternatingRowBackColor;
+            gbInfo.TextColor = ThemeStore.GetInstance().TextColor;
+            gbInfo.BorderColor = ThemeStore.GetInstance().BorderColor;
+            m_BackRowColor = ThemeStore.GetInstance().SelectedBackColor;
             m_FormHeight = this.Height;
 
             this.gridViewDetail.dataGridview.EnableHeadersVisualStyles = false;
@@ -445,8 +445,8 @@ namespace Penguin.Forms {
 
             lbDeliverySource.Text = _rm.GetString(ResourceManagement.fetchResourceId(ResourceManagement.MESSAGE_TYPE_ST, ResourceManagement.FORM_ID_26000, ResourceManagement.RESOURCE_TYPE_TEXT, "0012"), _culInfo);
 
-            chkAutoReload.ForeColor = hy.axr().cak;
-            chkSpecificDate.ForeColor = hy.axr().cak;
+            chkAutoReload.ForeColor = ThemeStore.GetInstance().TextColor;
+            chkSpecificDate.ForeColor = ThemeStore.GetInstance().TextColor;
 
             cbbChooseSearchType.Visible = false;
             lbDate.Visible = false;
@@ -583,23 +583,23 @@ namespace Penguin.Forms {
             // Sizes 0 to 4 map to ratios 0.86, 1, 1.2, 1.45 and 1.84. Any other size leaves
             // newFont null and fRatio unchanged.
             if (size == 0) {
-                newFont = hy.axr().bzn;
+                newFont = ThemeStore.GetInstance().FontXSmall;
                 fRatio = 0.86f;
             }
             if (size == 1) {
-                newFont = hy.axr().bzo;
+                newFont = ThemeStore.GetInstance().FontSmall;
                 fRatio = 1f;
             }
             if (size == 2) {
-                newFont = hy.axr().bzp;
+                newFont = ThemeStore.GetInstance().FontMedium;
                 fRatio = 1.2f;
             }
             if (size == 3) {
-                newFont = hy.axr().bzq;
+                newFont = ThemeStore.GetInstance().FontLarge;
                 fRatio = 1.45f;
             }
             if (size == 4) {
-                newFont = hy.axr().bzr;
+                newFont = ThemeStore.GetInstance().FontXLarge;
                 fRatio = 1.84f;
             }
             gridViewDetail.dataGridview.Font = newFont;
@@ -715,8 +715,8 @@ namespace Penguin.Forms {
             newsList = new NewsSearchRequireVendorIdService();
             HeadLineSearchConditionDto headLineSearchCondition = new HeadLineSearchConditionDto();
             // The bounds cover the whole selected day.
-            headLineSearchCondition.deliveryDateFrom = fn.afp(cbDate.SelectedDayValue) + " 00:00:00.000";
-            headLineSearchCondition.deliveryDateTo = fn.afp(cbDate.SelectedDayValue) + " 23:59:59.992";
+            headLineSearchCondition.deliveryDateFrom = DateTexts.FormatDay(cbDate.SelectedDayValue) + " 00:00:00.000";
+            headLineSearchCondition.deliveryDateTo = DateTexts.FormatDay(cbDate.SelectedDayValue) + " 23:59:59.992";
 
             // This may run off the UI thread, so checkbox and combo state are read through Invoke
             // when required. In auto-reload mode both date bounds are sent empty instead of the
@@ -805,7 +805,7 @@ namespace Penguin.Forms {
                             foreach (HeadLineDto headLineDto in newsList.HeadLineDtos) {
                                 DataRow item_m_dt = m_dtData.NewRow();
                                 if (!string.IsNullOrEmpty(headLineDto.annouceDate)) {
-                                    item_m_dt["date"] = fn.afq(headLineDto.annouceDate, "yyyy/MM/dd HH:mm");
+                                    item_m_dt["date"] = DateTexts.FormatDateTime(headLineDto.annouceDate, "yyyy/MM/dd HH:mm");
                                 }
                                 else {
                                     item_m_dt["date"] = "";
@@ -862,7 +862,7 @@ namespace Penguin.Forms {
                 }
                 else if (respone.sCode == "INERROR") {
                     ResourceManager rm2 = new ResourceManager(typeof(CMMSG));
-                    CommonUtility.WriteLog("" + rm2.GetString(ResourceManagement.fetchResourceId(ResourceManagement.MESSAGE_TYPE_ST, ResourceManagement.FORM_ID_26000, ResourceManagement.RESOURCE_TYPE_TEXT, "0048"), _culInfo), hy.axr().cbc);
+                    CommonUtility.WriteLog("" + rm2.GetString(ResourceManagement.fetchResourceId(ResourceManagement.MESSAGE_TYPE_ST, ResourceManagement.FORM_ID_26000, ResourceManagement.RESOURCE_TYPE_TEXT, "0048"), _culInfo), ThemeStore.GetInstance().LogFilePath);
                 }
                 else if (!respone.sCode.Equals(string.Empty)) {
                     CommonUtility.ShowMessage(_rm2.GetString(ResourceManagement.fetchResourceId(ResourceManagement.MESSAGE_TYPE_ST, ResourceManagement.FORM_ID_26000, ResourceManagement.RESOURCE_TYPE_TEXT, "0047"), _culInfo), null, respone.sMessage, this);
@@ -882,7 +882,7 @@ namespace Penguin.Forms {
                 lbSearching.Visible = false;
                 lbDateInfo.Visible = true;
                 DateTime nowDate = DateTime.Now;
-                lbDateInfo.Text = fn.afr(); ;
+                lbDateInfo.Text = DateTexts.Now(); ;
                 lbCurrentInformation.Visible = true;
                 btnSearch.Enabled = true;
                 cbDate.Enabled = true;
@@ -892,8 +892,8 @@ namespace Penguin.Forms {
                 for (int i = 0; i < gridViewDetail.dataGridview.ColumnCount; i++) {
                     for (int j = 0; j < gridViewDetail.dataGridview.RowCount; j++) {
                         gridViewDetail.dataGridview.Rows[j].Cells[i].Style.ForeColor = commonTextColor;
-                        if (fi.acr == 2) {
-                            gridViewDetail.dataGridview.Rows[j].Cells[i].Style.SelectionForeColor = hy.axr().cac;
+                        if (ProgramVariant.Current == ProgramVariant.Numbers.Second) {
+                            gridViewDetail.dataGridview.Rows[j].Cells[i].Style.SelectionForeColor = ThemeStore.GetInstance().SelectedTextColor;
                         } else {
                             gridViewDetail.dataGridview.Rows[j].Cells[i].Style.SelectionForeColor = commonTextColor;
                         }
@@ -1051,9 +1051,9 @@ namespace Penguin.Forms {
         /// </summary>
         public void LoadXMLSetting(NewsListSetting settingData) {
 
-            gridViewDetail.dataGridview.Columns[0].Width = settingData.DateColumnWidth;
-            gridViewDetail.dataGridview.Columns[1].Width = settingData.DeliveryColumnWidth;
-            gridViewDetail.dataGridview.Columns[2].Width = settingData.SubjectColumnWidth;
+            gridViewDetail.dataGridview.Columns[(int)ColumnIndex.Date].Width = settingData.DateColumnWidth;
+            gridViewDetail.dataGridview.Columns[(int)ColumnIndex.Vendor].Width = settingData.DeliveryColumnWidth;
+            gridViewDetail.dataGridview.Columns[(int)ColumnIndex.Subject].Width = settingData.SubjectColumnWidth;
             mSplitterDistance = settingData.SplitterDistance;
 
             if (settingData.SelectedDate != null) {
@@ -1064,7 +1064,7 @@ namespace Penguin.Forms {
                 chkAutoReload.Checked = true;
             }
 
-            if (fi.acr == 3) {
+            if (ProgramVariant.Current == ProgramVariant.Numbers.Third) {
                 // The handler is detached so setting the index does not start a search. The search
                 // is then run directly on this thread, without the completion step.
                 cbbChooseSearchType.SelectedIndexChanged -= cbbChooseSearchType_SelectedIndexChanged;
@@ -1113,9 +1113,9 @@ namespace Penguin.Forms {
                 PenguinApplicationSetting.Instance().NewsListSettings.Add(settingData);
                 settingData.WorkSpaceIndex = Workspace.Workspaces.IndexOf(Workspace);
             }
-            settingData.DateColumnWidth = gridViewDetail.dataGridview.Columns[0].Width;
-            settingData.DeliveryColumnWidth = gridViewDetail.dataGridview.Columns[1].Width;
-            settingData.SubjectColumnWidth = gridViewDetail.dataGridview.Columns[2].Width;
+            settingData.DateColumnWidth = gridViewDetail.dataGridview.Columns[(int)ColumnIndex.Date].Width;
+            settingData.DeliveryColumnWidth = gridViewDetail.dataGridview.Columns[(int)ColumnIndex.Vendor].Width;
+            settingData.SubjectColumnWidth = gridViewDetail.dataGridview.Columns[(int)ColumnIndex.Subject].Width;
 
             // This uses the same MinimumSize adjustment as the load handler. A stored distance of
             // -1 means the live SplitterDistance is saved instead.
@@ -1131,7 +1131,7 @@ namespace Penguin.Forms {
             settingData.ActiveFxSearchType = -1;
             settingData.VendorType = -1;
 
-            if (fi.acr != 3) {
+            if (ProgramVariant.Current != ProgramVariant.Numbers.Third) {
                 // The index is appended to the list, and loading reads only its first entry.
                 settingData.VendorTypes.Add(cbDeliverySource.SelectedIndex);
             } else {
@@ -1146,9 +1146,9 @@ namespace Penguin.Forms {
                 PenguinApplicationSetting.Instance().NewsListSettings.Add(settingData);
                 settingData.WorkSpaceIndex = Workspace.Workspaces.IndexOf(Workspace);
             }
-            settingData.DateColumnWidth = gridViewDetail.dataGridview.Columns[0].Width;
-            settingData.DeliveryColumnWidth = gridViewDetail.dataGridview.Columns[1].Width;
-            settingData.SubjectColumnWidth = gridViewDetail.dataGridview.Columns[2].Width;
+            settingData.DateColumnWidth = gridViewDetail.dataGridview.Columns[(int)ColumnIndex.Date].Width;
+            settingData.DeliveryColumnWidth = gridViewDetail.dataGridview.Columns[(int)ColumnIndex.Vendor].Width;
+            settingData.SubjectColumnWidth = gridViewDetail.dataGridview.Columns[(int)ColumnIndex.Subject].Width;
 
             if (this.splitContainer1.Size.Height <= 58) {
                 this.splitContainer1.MinimumSize = new Size(150, SystemInformation.VirtualScreen.Height);
@@ -1163,7 +1163,7 @@ namespace Penguin.Forms {
             // A null SelectedDate is read back by LoadXMLSetting as auto-reload mode.
             settingData.SelectedDate = !chkAutoReload.Checked ? (DateTime?)cbDate.SelectedDayValue : new DateTime?();
 
-            if (fi.acr != 3) {
+            if (ProgramVariant.Current != ProgramVariant.Numbers.Third) {
                 settingData.VendorTypes.Add(cbDeliverySource.SelectedIndex);
             } else {
                 settingData.VendorTypes.Add(cbbChooseSearchType.SelectedIndex);

@@ -64,7 +64,7 @@ namespace Penguin.Forms
         private string m_InstantlyUpperLimitAmount = "";
         private string m_InstantlyLowerLimitAmount = "";
         private string m_TransferAmount = "";
-        private Color m_BackColor = hy.axr().caj;
+        private Color m_BackColor = ThemeStore.GetInstance().WindowBackColor;
         /// <summary>
         /// Filled by the load response and read for the limits and the withdrawable amount; set to
         /// null when loading fails.
@@ -105,7 +105,7 @@ namespace Penguin.Forms
         {
             GetBondTransfer request = new GetBondTransfer();
 
-            string apiUrl = hz.bek + hz.bfk;
+            string apiUrl = ProgramConstants.TradingServerUrl + ProgramConstants.GetBondTransferPath;
             HTTPHelper helper = new HTTPHelper();
 
             request.SessionId = PDBase.Instance().SessionId;
@@ -228,7 +228,7 @@ namespace Penguin.Forms
             Rectangle client = this.ClientRectangle;
             Rectangle outer = new Rectangle(5, 5, client.Width - 10, client.Height - 40);
             Graphics g = e.Graphics;
-            Pen pen = new Pen(hy.axr().cbf, 1f);
+            Pen pen = new Pen(ThemeStore.GetInstance().BorderColor, 1f);
             g.DrawRectangle(pen, outer);
             Rectangle inner = new Rectangle(10, 10, client.Width - MARGINLEFT, 60);
             g.DrawRectangle(pen, inner);
@@ -263,7 +263,7 @@ namespace Penguin.Forms
             this.BackColor = this.m_BackColor;
             this.btnConfirm.Text = this.m_ResourceManager.GetString(js.bta(33449), this._culInfo);
             this.btnCancel.Text = this.m_ResourceManager.GetString(js.bta(33415), this._culInfo);
-            Font font = hy.axr().bzm;
+            Font font = ThemeStore.GetInstance().BaseFont;
             this.btnCancel.Font = font;
             this.btnConfirm.Font = font;
             this.lblCurrency.Font = font;
@@ -280,10 +280,10 @@ namespace Penguin.Forms
             this.txtTransferNote1.BackColor = this.m_BackColor;
             this.txtTransferNote2.BackColor = this.m_BackColor;
             this.txtTransferNote3.BackColor = this.m_BackColor;
-            this.txtTransferNote1.ForeColor = hy.axr().cdp;
-            this.txtTransferNote2.ForeColor = hy.axr().cak;
-            this.txtTransferNote3.ForeColor = hy.axr().cdp;
-            this.lblTransferAmount.ForeColor = this.lblTransferAmountValue.ForeColor = this.lblCurrency.ForeColor = this.lblCurrency1.ForeColor = this.lblTransferRequestAmount.ForeColor = hy.axr().cak;
+            this.txtTransferNote1.ForeColor = ThemeStore.GetInstance().NoteTextColor;
+            this.txtTransferNote2.ForeColor = ThemeStore.GetInstance().TextColor;
+            this.txtTransferNote3.ForeColor = ThemeStore.GetInstance().NoteTextColor;
+            this.lblTransferAmount.ForeColor = this.lblTransferAmountValue.ForeColor = this.lblCurrency.ForeColor = this.lblCurrency1.ForeColor = this.lblTransferRequestAmount.ForeColor = ThemeStore.GetInstance().TextColor;
             this.txtTransferNote1.SetText(this.m_ResourceManager.GetString(js.bta(34108), this._culInfo).Trim());
             string note2 = this.m_ResourceManager.GetString(js.bta(34064), this._culInfo);
             note2 += this.m_ResourceManager.GetString(js.bta(34052), this._culInfo);
@@ -473,7 +473,7 @@ namespace Penguin.Forms
         private void bgwConfirmTransferService_DoWork(object sender, DoWorkEventArgs e)
         {
             ConfirmBondTransfer request = e.Argument as ConfirmBondTransfer;
-            string apiUrl = hz.bek + hz.bfm;
+            string apiUrl = ProgramConstants.TradingServerUrl + ProgramConstants.ConfirmBondTransferPath;
             HTTPHelper helper = new HTTPHelper();
             string requestJson = request.ToJson(true);
             e.Result = helper.WebMethod(requestJson, apiUrl);
@@ -591,7 +591,7 @@ namespace Penguin.Forms
         }
 
         /// <summary>
-        /// Shared by all MFA paths. On success the notice that is shown depends on fi.acr, then
+        /// Shared by all MFA paths. On success the notice that is shown depends on ProgramVariant.Current, then
         /// HRSFX040001 opens with password and MFA both set to true. Cancel returns here; any other
         /// result disposes this form.
         /// </summary>
@@ -604,15 +604,15 @@ namespace Penguin.Forms
             HTTPResult result = e.Result as HTTPResult;
             if (result.sCode == js.bta(56214))
             {
-                if (fi.acr == 1)
+                if (ProgramVariant.Current == 1)
                 {
                     CommonUtility.ShowMessage(this.m_ResourceManager.GetString(js.bta(55909), this._culInfo), null, string.Format(this.m_ResourceManager.GetString(js.bta(55891), this._culInfo), Environment.NewLine, this.m_ResourceManager.GetString(js.bta(55879), this._culInfo)), this);
                 }
-                else if (fi.acr == 2)
+                else if (ProgramVariant.Current == ProgramVariant.Numbers.Second)
                 {
                     CommonUtility.ShowMessage(this.m_ResourceManager.GetString(js.bta(55909), this._culInfo), null, string.Format(this.m_ResourceManager.GetString(js.bta(55861), this._culInfo), Environment.NewLine, this.m_ResourceManager.GetString(js.bta(55853), this._culInfo)), this);
                 }
-                else if (fi.acr == 3)
+                else if (ProgramVariant.Current == ProgramVariant.Numbers.Third)
                 {
                     CommonUtility.ShowMessage(this.m_ResourceManager.GetString(js.bta(55909), this._culInfo), null, string.Format(this.m_ResourceManager.GetString(js.bta(55891), this._culInfo), Environment.NewLine, this.m_ResourceManager.GetString(js.bta(55838), this._culInfo)), this);
                 }
@@ -645,7 +645,7 @@ namespace Penguin.Forms
         /// </summary>
         private void BgwMFAPinCodeMailRequest_DoWork(object sender, DoWorkEventArgs e)
         {
-            string apiUrl = hz.bek + js.bta(55988);
+            string apiUrl = ProgramConstants.TradingServerUrl + js.bta(55988);
             HTTPHelper helper = new HTTPHelper();
             MFAPinCodeMailRequest request = new MFAPinCodeMailRequest();
             request.SessionId = PDBase.Instance().SessionId;

@@ -547,7 +547,7 @@ namespace Penguin.Forms
             }
             catch (Exception ex)
             {
-                CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
+                CommonUtility.WriteLog(ex.StackTrace, ThemeStore.GetInstance().LogFilePath);
                 CommonUtility.ShowErrorCodeMessage(_culInfo, Name, "CMMSG_007", this);
             }
             finally
@@ -574,7 +574,7 @@ namespace Penguin.Forms
             }
             else
             {
-                currentInfoLb.Text = fn.afr() + _currentInfoText;
+                currentInfoLb.Text = DateTexts.Now() + _currentInfoText;
             }
             // for update(伝票照会)
             cbItemNumber.Visible = true;
@@ -761,7 +761,7 @@ namespace Penguin.Forms
                         }
                         catch (Exception ex)
                         {
-                            CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
+                            CommonUtility.WriteLog(ex.StackTrace, ThemeStore.GetInstance().LogFilePath);
                             // A bad amount abandons the whole page. _dataTable has already been
                             // cleared, and ProcessPagingResult(0) unbinds the grid.
                             ProcessWhenInvalidateCaseOrServerError(string.Empty);
@@ -940,7 +940,7 @@ namespace Penguin.Forms
                 }
                 catch (Exception ex)
                 {
-                    CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
+                    CommonUtility.WriteLog(ex.StackTrace, ThemeStore.GetInstance().LogFilePath);
                     ProcessWhenInvalidateCaseOrServerError(string.Empty);
                     CommonUtility.ShowErrorCodeMessage(_culInfo, Name, "CMMSG_004", this);
                     return;
@@ -1089,7 +1089,7 @@ namespace Penguin.Forms
 
             strTemp.Append("," + _hrsfx050003RM.GetString("HRSFX050003_023", _culInfo));
             ResourceManager resourceCommon = new ResourceManager(typeof(Languages.HRSFX050000));
-            string dateTime = fn.afq(Login.LoginInstance().ServerDatetime, "yyyyMMdd");
+            string dateTime = DateTexts.FormatDateTime(Login.LoginInstance().ServerDatetime, "yyyyMMdd");
             strTemp.Append("," + resourceCommon.GetString("HRSFX050000_012", _culInfo)); // DURATIONTYPE_0
             strTemp.Append("," + resourceCommon.GetString("HRSFX050000_035", _culInfo)); // 期間 
             strTemp.Append("," + resourceCommon.GetString("HRSFX050000_051", _culInfo)); // 入出金種別

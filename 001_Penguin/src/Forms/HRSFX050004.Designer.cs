@@ -238,10 +238,10 @@ namespace Penguin.Forms
 			InitializeComponent();
 			rm = new ResourceManager(typeof(Penguin.Languages.HRSFX050004));
 			lblValueOfCurrencyPair.Text = currencyPair;
-			lblDate.Text = fn.afr();
+			lblDate.Text = DateTexts.Now();
 			lblID.Text = orderId;
 			this._orderId=orderId;
-			SetFontType(this, hy.axr().bzm);
+			SetFontType(this, ThemeStore.GetInstance().BaseFont);
 
 			this.AcceptButton = btnClose;
 
@@ -284,7 +284,7 @@ namespace Penguin.Forms
 
         private void bgwPullApi_DoWork(object sender, DoWorkEventArgs e)
         {
-            String pathApi = hz.bek + hz.bgk;
+            String pathApi = ProgramConstants.TradingServerUrl + ProgramConstants.OrderSearchDetailServicePath;
             Penguin.Core.HTTP.PIXAPI sendDataCtl = new Penguin.Core.HTTP.PIXAPI();
             OrderSearchDetailService sendService = new OrderSearchDetailService();
             sendService.SessionId = PDBase.Instance().SessionId;
@@ -418,43 +418,43 @@ namespace Penguin.Forms
 
 			if (size == 0)//Small
 			{
-				this.gvOrderChangingList.dataGridview.Font = hy.axr().bzn;
-				this.gvOrderChangingList.dataGridview.ColumnHeadersDefaultCellStyle.Font = hy.axr().bzn;
-				this.gvOrderChangingList.dataGridview.RowsDefaultCellStyle.Font = hy.axr().bzn;
-				this.iFontHeight = (int)hy.axr().bzn.GetHeight();
+				this.gvOrderChangingList.dataGridview.Font = ThemeStore.GetInstance().FontXSmall;
+				this.gvOrderChangingList.dataGridview.ColumnHeadersDefaultCellStyle.Font = ThemeStore.GetInstance().FontXSmall;
+				this.gvOrderChangingList.dataGridview.RowsDefaultCellStyle.Font = ThemeStore.GetInstance().FontXSmall;
+				this.iFontHeight = (int)ThemeStore.GetInstance().FontXSmall.GetHeight();
 				fRatio = RATIO_FONT_SIZE1;
 
 			}
 			else if (size == 1)//Normal
 			{
-				this.gvOrderChangingList.dataGridview.Font = hy.axr().bzo;
-				this.gvOrderChangingList.dataGridview.ColumnHeadersDefaultCellStyle.Font = hy.axr().bzo;
-				this.gvOrderChangingList.dataGridview.RowsDefaultCellStyle.Font = hy.axr().bzo;
-				this.iFontHeight = (int)hy.axr().bzo.GetHeight();
+				this.gvOrderChangingList.dataGridview.Font = ThemeStore.GetInstance().FontSmall;
+				this.gvOrderChangingList.dataGridview.ColumnHeadersDefaultCellStyle.Font = ThemeStore.GetInstance().FontSmall;
+				this.gvOrderChangingList.dataGridview.RowsDefaultCellStyle.Font = ThemeStore.GetInstance().FontSmall;
+				this.iFontHeight = (int)ThemeStore.GetInstance().FontSmall.GetHeight();
 				fRatio = RATIO_FONT_SIZE2;
 			}
 			else if (size == 2)//Large
 			{
-				this.gvOrderChangingList.dataGridview.Font = hy.axr().bzp;
-				this.gvOrderChangingList.dataGridview.ColumnHeadersDefaultCellStyle.Font = hy.axr().bzp;
-				this.gvOrderChangingList.dataGridview.RowsDefaultCellStyle.Font = hy.axr().bzp;
-				this.iFontHeight = (int)hy.axr().bzp.GetHeight();
+				this.gvOrderChangingList.dataGridview.Font = ThemeStore.GetInstance().FontMedium;
+				this.gvOrderChangingList.dataGridview.ColumnHeadersDefaultCellStyle.Font = ThemeStore.GetInstance().FontMedium;
+				this.gvOrderChangingList.dataGridview.RowsDefaultCellStyle.Font = ThemeStore.GetInstance().FontMedium;
+				this.iFontHeight = (int)ThemeStore.GetInstance().FontMedium.GetHeight();
 				fRatio = RATIO_FONT_SIZE3;
 			}
 			else if (size == 3)//EL
 			{
-				this.gvOrderChangingList.dataGridview.Font = hy.axr().bzq;
-				this.gvOrderChangingList.dataGridview.ColumnHeadersDefaultCellStyle.Font = hy.axr().bzq;
-				this.gvOrderChangingList.dataGridview.RowsDefaultCellStyle.Font = hy.axr().bzq;
-				this.iFontHeight = (int)hy.axr().bzq.GetHeight();
+				this.gvOrderChangingList.dataGridview.Font = ThemeStore.GetInstance().FontLarge;
+				this.gvOrderChangingList.dataGridview.ColumnHeadersDefaultCellStyle.Font = ThemeStore.GetInstance().FontLarge;
+				this.gvOrderChangingList.dataGridview.RowsDefaultCellStyle.Font = ThemeStore.GetInstance().FontLarge;
+				this.iFontHeight = (int)ThemeStore.GetInstance().FontLarge.GetHeight();
 				fRatio = RATIO_FONT_SIZE4;
 			}
 			else if (size == 4)
 			{
-				this.gvOrderChangingList.dataGridview.Font = hy.axr().bzr;
-				this.gvOrderChangingList.dataGridview.ColumnHeadersDefaultCellStyle.Font = hy.axr().bzr;
-				this.gvOrderChangingList.dataGridview.RowsDefaultCellStyle.Font = hy.axr().bzr;
-				this.iFontHeight = (int)hy.axr().bzr.GetHeight();
+				this.gvOrderChangingList.dataGridview.Font = ThemeStore.GetInstance().FontXLarge;
+				this.gvOrderChangingList.dataGridview.ColumnHeadersDefaultCellStyle.Font = ThemeStore.GetInstance().FontXLarge;
+				this.gvOrderChangingList.dataGridview.RowsDefaultCellStyle.Font = ThemeStore.GetInstance().FontXLarge;
+				this.iFontHeight = (int)ThemeStore.GetInstance().FontXLarge.GetHeight();
 				fRatio = RATIO_FONT_SIZE5;
 			}
 
@@ -487,19 +487,19 @@ namespace Penguin.Forms
 			switch (Workspace.FontSize)
 			{
 				case 0: //Small
-					flRowHeight = hy.axr().bzn.GetHeight();
+					flRowHeight = ThemeStore.GetInstance().FontXSmall.GetHeight();
 					break;
 				case 1: //Normal
-					flRowHeight = hy.axr().bzo.GetHeight();
+					flRowHeight = ThemeStore.GetInstance().FontSmall.GetHeight();
 					break;
 				case 2: //Large
-					flRowHeight = hy.axr().bzp.GetHeight();
+					flRowHeight = ThemeStore.GetInstance().FontMedium.GetHeight();
 					break;
 				case 3: //EL
-					flRowHeight = hy.axr().bzq.GetHeight();
+					flRowHeight = ThemeStore.GetInstance().FontLarge.GetHeight();
 					break;
 				case 4:
-					flRowHeight = hy.axr().bzr.GetHeight();
+					flRowHeight = ThemeStore.GetInstance().FontXLarge.GetHeight();
 					break;
 			}
 			return flRowHeight;
@@ -532,7 +532,7 @@ namespace Penguin.Forms
 		{
 			gvOrderChangingList.ApplyTheme(_theme);
 			gvOrderChangingList.dataGridview.RowsDefaultCellStyle.ForeColor = commonTextColor;
-            if (fi.acr != 2)
+            if (ProgramVariant.Current != ProgramVariant.Numbers.Second)
             {
                 gvOrderChangingList.dataGridview.RowsDefaultCellStyle.SelectionForeColor = commonTextColor;
             }
@@ -869,14 +869,14 @@ namespace Penguin.Forms
 			m_strRepeatEndDate = rm.GetString(js.bta(38363), _culInfo);
 			gvOrderChangingList.dataGridview.EnableHeadersVisualStyles = false;
 
-			BackColor = hy.axr().caj;
+			BackColor = ThemeStore.GetInstance().WindowBackColor;
 
-			lblCurrencyPair.ForeColor = hy.axr().cak;
-			lblCurrentInfomation.ForeColor = hy.axr().cak;
-			lblDate.ForeColor = hy.axr().cak;
-			lblID.ForeColor = hy.axr().cak;
-			lblOrderID.ForeColor = hy.axr().cak;
-			lblValueOfCurrencyPair.ForeColor = hy.axr().cak;
+			lblCurrencyPair.ForeColor = ThemeStore.GetInstance().TextColor;
+			lblCurrentInfomation.ForeColor = ThemeStore.GetInstance().TextColor;
+			lblDate.ForeColor = ThemeStore.GetInstance().TextColor;
+			lblID.ForeColor = ThemeStore.GetInstance().TextColor;
+			lblOrderID.ForeColor = ThemeStore.GetInstance().TextColor;
+			lblValueOfCurrencyPair.ForeColor = ThemeStore.GetInstance().TextColor;
 			gvOrderChangingList.ApplyTheme(_theme);
 
 
@@ -937,7 +937,7 @@ namespace Penguin.Forms
 							try
 							{
 								string[] iDateTemp = orderservice.OrderSearchDtos[i].CorrectionCompleteDateTime.Split('.');
-								row[js.bta(38130)] = fn.afq(orderservice.OrderSearchDtos[i].CorrectionCompleteDateTime, js.bta(47160));
+								row[js.bta(38130)] = DateTexts.FormatDateTime(orderservice.OrderSearchDtos[i].CorrectionCompleteDateTime, js.bta(47160));
 							}
 							catch { }
 							row[js.bta(38102)] = orderservice.OrderSearchDtos[i].OrderSubId;
@@ -1087,7 +1087,7 @@ namespace Penguin.Forms
 									&& orderservice.OrderSearchDtos[i].OrderExpireTime != null && orderservice.OrderSearchDtos[i].OrderExpireTime != string.Empty)
 								{
 									var expDate = orderservice.OrderSearchDtos[i].OrderExpireDate + js.bta(42699) + orderservice.OrderSearchDtos[i].OrderExpireTime;
-									row[js.bta(47416)] = fn.afm(expDate, 0, js.bta(42662));
+									row[js.bta(47416)] = DateTexts.Format(expDate, 0, js.bta(42662));
 
 								}
 							}
@@ -1095,7 +1095,7 @@ namespace Penguin.Forms
 							{
 								if (orderservice.OrderSearchDtos[i].OrderExpireDate != null & orderservice.OrderSearchDtos[i].OrderExpireDate != string.Empty)
 								{
-									row[js.bta(47416)] = fn.afm(orderservice.OrderSearchDtos[i].OrderExpireDate, 2, js.bta(42356));
+									row[js.bta(47416)] = DateTexts.Format(orderservice.OrderSearchDtos[i].OrderExpireDate, 2, js.bta(42356));
 								}
 							}
 
@@ -1110,12 +1110,12 @@ namespace Penguin.Forms
 									if (!string.IsNullOrEmpty(orderservice.OrderSearchDtos[i].OrderExpireDate) && !string.IsNullOrEmpty(orderservice.OrderSearchDtos[i].OrderExpireTime))
 									{
 										var expDate = orderservice.OrderSearchDtos[i].OrderExpireDate + js.bta(42699) + orderservice.OrderSearchDtos[i].OrderExpireTime;
-										row[js.bta(47568)] = fn.afm(expDate, 0, js.bta(42662));
+										row[js.bta(47568)] = DateTexts.Format(expDate, 0, js.bta(42662));
 									}
 								}
 								catch (Exception e)
 								{
-									CommonUtility.WriteLog(e.StackTrace, hy.axr().cbc);
+									CommonUtility.WriteLog(e.StackTrace, ThemeStore.GetInstance().LogFilePath);
 									CommonUtility.ShowErrorCodeMessage(_culInfo, this.Name, js.bta(42282), this);
 								}
 
@@ -1151,7 +1151,7 @@ namespace Penguin.Forms
 							if (!String.IsNullOrEmpty(orderservice.OrderSearchDtos[i].ActivateDateTime))
 							{
 								string[] iDateTemp = orderservice.OrderSearchDtos[i].ActivateDateTime.Split('.');
-								row[js.bta(47454)] = fn.afq(orderservice.OrderSearchDtos[i].ActivateDateTime, js.bta(47160));
+								row[js.bta(47454)] = DateTexts.FormatDateTime(orderservice.OrderSearchDtos[i].ActivateDateTime, js.bta(47160));
 							}
 							else
 							{
@@ -1164,7 +1164,7 @@ namespace Penguin.Forms
 								if (orderservice.OrderSearchDtos[i].RepeatInteval == js.bta(42266))
 								{
 									row[js.bta(47513)] = rm.GetString(js.bta(42111), _culInfo);
-									row[js.bta(47191)] = fn.afq(orderservice.OrderSearchDtos[i].RepeatEndDate, js.bta(42356));
+									row[js.bta(47191)] = DateTexts.FormatDateTime(orderservice.OrderSearchDtos[i].RepeatEndDate, js.bta(42356));
 								}
 								else
 								{

@@ -239,7 +239,8 @@ namespace Penguin.Forms
         }
 
         /// <summary>
-        /// Style: issue - 1014
+        /// Cell style: the currency pair in its own colours and font, the amounts in the colour of
+        /// their sign.
         /// </summary>
         /// <param name="sender">CustomDataGridView - GridView can customize</param>
         /// <param name="e">Cell Formatting Event</param>
@@ -263,7 +264,7 @@ namespace Penguin.Forms
                     else
                     {
                         e.CellStyle.ForeColor = _currencyPairsTextColor;
-                        e.CellStyle.SelectionForeColor = fi.acr != (int)Common.VERSION.MATRIX
+                        e.CellStyle.SelectionForeColor = ProgramVariant.Current != (int)Common.VERSION.MATRIX
                             ? _currencyPairsTextColor
                             : ThemeManager.GetInstance().TableSelectionTextColor;
                     }
@@ -288,7 +289,7 @@ namespace Penguin.Forms
                 else
                 {
                     e.CellStyle.ForeColor = _currencyPairsTextColor;
-                    e.CellStyle.SelectionForeColor = fi.acr != (int)Common.VERSION.MATRIX
+                    e.CellStyle.SelectionForeColor = ProgramVariant.Current != (int)Common.VERSION.MATRIX
                         ? _currencyPairsTextColor
                         : ThemeManager.GetInstance().TableSelectionTextColor;
                 }
@@ -320,7 +321,7 @@ namespace Penguin.Forms
                 }
 
                 // Under the Gia theme the selection colour is left to the theme.
-                if (fi.acr != (int)Common.VERSION.MATRIX)
+                if (ProgramVariant.Current != (int)Common.VERSION.MATRIX)
                 {
                     e.CellStyle.SelectionForeColor = e.CellStyle.ForeColor;
                 }
@@ -428,7 +429,7 @@ namespace Penguin.Forms
             InitColorSetting();
 
             // Update grid foreground
-            if (fi.acr != (int)Common.VERSION.MATRIX)
+            if (ProgramVariant.Current != (int)Common.VERSION.MATRIX)
             {
                 // Under the Gia theme the selection foreground comes from the theme and is not
                 // overwritten.
@@ -440,7 +441,7 @@ namespace Penguin.Forms
             {
                 UpdatePipProfitValueColor(_dgv.Rows[i]);
                 _dgv.Rows[i].Cells[DgvCol0Name].Style.ForeColor = _currencyPairsTextColor;
-                _dgv.Rows[i].Cells[DgvCol0Name].Style.SelectionForeColor = fi.acr != (int)Common.VERSION.MATRIX
+                _dgv.Rows[i].Cells[DgvCol0Name].Style.SelectionForeColor = ProgramVariant.Current != (int)Common.VERSION.MATRIX
                     ? _currencyPairsTextColor
                     : ThemeManager.GetInstance().TableSelectionTextColor;
                 // Icons are rebuilt only for rows that have a stored side code. Row i is paired
@@ -476,7 +477,7 @@ namespace Penguin.Forms
             _plusValueTextColor = ColorSetting.CurrentThemeSetting.LSPlusValueTextColor;
             if (ColorSetting.CurrentThemeSetting.LSAutoDealingSummaryTextColor.Name == "Color [A=255, R=77, G=76, B=78]")
             {
-                ColorModel model = ia.bii(Workspace.Parent.Theme);
+                ColorModel model = DefaultColorModels.ForTheme(Workspace.Parent.Theme);
                 _summaryTextColor = model.LSAutoDealingSummaryTextColor;
                 _summaryMinusValueTextColor = model.LSAutoDealingSummaryNegativePriceTextColor;
                 _summaryZeroValueTextColor = model.LSAutoDealingSummaryZeroPriceTextColor;
@@ -624,7 +625,7 @@ namespace Penguin.Forms
             ChangeSummaryForeColor();
             _dgv.RowsDefaultCellStyle.ForeColor = _commonTextColor;
 
-            if (fi.acr != (int)Common.VERSION.MATRIX)
+            if (ProgramVariant.Current != (int)Common.VERSION.MATRIX)
             {
                 _dgv.RowsDefaultCellStyle.SelectionForeColor = _commonTextColor;
             }
@@ -711,7 +712,7 @@ namespace Penguin.Forms
             _dgv.ColumnHeadersHeight =
                 PenguinAppConfig.Instance().CurrentFontSize() + 10;
             _dgv.ColumnHeadersBorderStyle = DataGridViewHeaderBorderStyle.Single;
-            #region Style: issue - 1014
+            #region Columns
 
             // Each tag names the server field a column stands for.
             _col0 = CreateTextBoxColumn("Dealing_history_0", 150, 15, "ContractSearchDtos_symbolText");
@@ -767,7 +768,7 @@ namespace Penguin.Forms
 
             _col17.DefaultCellStyle.Alignment =
                 DataGridViewContentAlignment.MiddleRight;
-            #endregion Style: issue - 1014
+            #endregion Columns
             // The index order of _dgv.Columns is this AddRange order and never changes. FontSize
             // and _columnWidthOrigin pair widths by that index, which reordering through
             // DisplayIndex does not affect.
@@ -1890,7 +1891,7 @@ namespace Penguin.Forms
             try
             {
                 row.Cells["Dealing_history_16"].Style.ForeColor = _currencyPairsTextColor;
-                row.Cells["Dealing_history_16"].Style.SelectionForeColor = fi.acr != (int)Common.VERSION.MATRIX
+                row.Cells["Dealing_history_16"].Style.SelectionForeColor = ProgramVariant.Current != (int)Common.VERSION.MATRIX
                                             ? _currencyPairsTextColor
                                             : ThemeManager.GetInstance().TableSelectionTextColor;
             }
@@ -2094,7 +2095,7 @@ namespace Penguin.Forms
             con.cashFlowType = "";
             con.cashFlowDivision = "";
 
-            DateTime serverTime = fn.afh(Login.LoginInstance().ServerDatetime, 1);
+            DateTime serverTime = DateTexts.Parse(Login.LoginInstance().ServerDatetime, 1);
 
             int year = serverTime.Year;
             int month = serverTime.Month;
@@ -2169,7 +2170,7 @@ namespace Penguin.Forms
                 else
                 {
                     DateTime businessDate =
-                        fn.afh(
+                        DateTexts.Parse(
                             Login.LoginInstance().BusinessDays[0],
                             2
                         );
@@ -2486,7 +2487,7 @@ namespace Penguin.Forms
             }
             // The range start comes from the server clock. The early-morning test below uses the
             // local clock.
-            DateTime currentServerTime = fn.afh(Login.LoginInstance().ServerDatetime, 1);
+            DateTime currentServerTime = DateTexts.Parse(Login.LoginInstance().ServerDatetime, 1);
             if (PenguinAppConfig.Instance().IsUsedInJapan)
             {
                 if (DateTime.Now.Hour < 6)
@@ -2536,7 +2537,7 @@ namespace Penguin.Forms
                 else
                 {
                     DateTime businessDate =
-                        fn.afh(
+                        DateTexts.Parse(
                             Login.LoginInstance().BusinessDays[0],
                             2
                         );

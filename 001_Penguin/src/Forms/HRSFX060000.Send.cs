@@ -8,7 +8,7 @@ namespace Penguin.Forms
     /// <summary>
     /// The new order window's sending step under the names the window calls it by. The requests
     /// themselves are JsonData's (NormalOrderService for one leg, CompositOrderService for the
-    /// IFD / IFO / OCO legs); the watcher of the result is fj.
+    /// IFD / IFO / OCO legs); the watcher of the result is OrderResultWatcher.
     /// </summary>
     public partial class HRSFX060000
     {
@@ -53,7 +53,7 @@ namespace Penguin.Forms
             /// <summary>orderExpireDate of a request.</summary>
             public static string FormatDateToDB(DateTime date)
             {
-                return date.ToString("yyyyMMdd", fn.afg);
+                return date.ToString("yyyyMMdd", DateTexts.Culture);
             }
 
             /// <summary>

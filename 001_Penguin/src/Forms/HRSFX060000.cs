@@ -526,7 +526,7 @@ namespace Penguin.Forms
             }
             catch (Exception ex)
             {
-                CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
+                CommonUtility.WriteLog(ex.StackTrace, ThemeStore.GetInstance().LogFilePath);
                 new System.Resources.ResourceManager(typeof(Penguin.Languages.CMMSG));
                 CommonUtility.ShowErrorCodeMessage(_culInfo, this.Name, "A000011", this);
                 this.Close();
@@ -981,23 +981,23 @@ namespace Penguin.Forms
                 case Common.HRSFX060000_NORMAL:
                     result.LstOrderData = normalUserCtrl.GetOrderData();
                     // When the title-bar trigger button is on and the trigger box is checked, the
-                    // trigger price goes on the first leg. Its ExeCondition 2, 3 or 9 becomes 14,
-                    // 15 or 16. This must stay the same as the remapping in GetListOrderData, so
-                    // the dialog shows what will actually be sent.
+                    // trigger price goes on the first leg. Its limit, stop or trail condition
+                    // becomes the trigger one. This must stay the same as the remapping in
+                    // GetListOrderData, so the dialog shows what will actually be sent.
                     if (mdidlg.BtnTriggerState && chkTriggerPrice.Checked)
                     {
                         result.LstOrderData[0].activatePrice = txtTempTriggerPrice.Text;
-                        if (result.LstOrderData[0].ExeCondition == 2)
+                        if (result.LstOrderData[0].ExeCondition == Common.ORDER_TYPE_LIMIT)
                         {
-                            result.LstOrderData[0].ExeCondition = 14;
+                            result.LstOrderData[0].ExeCondition = Common.ORDER_TYPE_TRIGGER_VALUE_LIMIT;
                         }
-                        else if (result.LstOrderData[0].ExeCondition == 3)
+                        else if (result.LstOrderData[0].ExeCondition == Common.ORDER_TYPE_STOP)
                         {
-                            result.LstOrderData[0].ExeCondition = 15;
+                            result.LstOrderData[0].ExeCondition = Common.ORDER_TYPE_TRIGGER_VALUE_STOP;
                         }
-                        else if (result.LstOrderData[0].ExeCondition == 9)
+                        else if (result.LstOrderData[0].ExeCondition == Common.ORDER_TYPE_TRAIL)
                         {
-                            result.LstOrderData[0].ExeCondition = 16;
+                            result.LstOrderData[0].ExeCondition = Common.ORDER_TYPE_LIMITAIL_TRAIL;
                         }
                     }
                     break;
@@ -1023,17 +1023,17 @@ namespace Penguin.Forms
                     if (mdidlg.BtnTriggerState && chkTriggerPrice.Checked)
                     {
                         result.LstOrderData[0].activatePrice = txtTempTriggerPrice.Text;
-                        if (result.LstOrderData[0].ExeCondition == 2)
+                        if (result.LstOrderData[0].ExeCondition == Common.ORDER_TYPE_LIMIT)
                         {
-                            result.LstOrderData[0].ExeCondition = 14;
+                            result.LstOrderData[0].ExeCondition = Common.ORDER_TYPE_TRIGGER_VALUE_LIMIT;
                         }
-                        else if (result.LstOrderData[0].ExeCondition == 3)
+                        else if (result.LstOrderData[0].ExeCondition == Common.ORDER_TYPE_STOP)
                         {
-                            result.LstOrderData[0].ExeCondition = 15;
+                            result.LstOrderData[0].ExeCondition = Common.ORDER_TYPE_TRIGGER_VALUE_STOP;
                         }
-                        else if (result.LstOrderData[0].ExeCondition == 9)
+                        else if (result.LstOrderData[0].ExeCondition == Common.ORDER_TYPE_TRAIL)
                         {
-                            result.LstOrderData[0].ExeCondition = 16;
+                            result.LstOrderData[0].ExeCondition = Common.ORDER_TYPE_LIMITAIL_TRAIL;
                         }
                     }
                     break;
@@ -1042,17 +1042,17 @@ namespace Penguin.Forms
                     if (mdidlg.BtnTriggerState && chkTriggerPrice.Checked)
                     {
                         result.LstOrderData[0].activatePrice = txtTempTriggerPrice.Text;
-                        if (result.LstOrderData[0].ExeCondition == 2)
+                        if (result.LstOrderData[0].ExeCondition == Common.ORDER_TYPE_LIMIT)
                         {
-                            result.LstOrderData[0].ExeCondition = 14;
+                            result.LstOrderData[0].ExeCondition = Common.ORDER_TYPE_TRIGGER_VALUE_LIMIT;
                         }
-                        else if (result.LstOrderData[0].ExeCondition == 3)
+                        else if (result.LstOrderData[0].ExeCondition == Common.ORDER_TYPE_STOP)
                         {
-                            result.LstOrderData[0].ExeCondition = 15;
+                            result.LstOrderData[0].ExeCondition = Common.ORDER_TYPE_TRIGGER_VALUE_STOP;
                         }
-                        else if (result.LstOrderData[0].ExeCondition == 9)
+                        else if (result.LstOrderData[0].ExeCondition == Common.ORDER_TYPE_TRAIL)
                         {
-                            result.LstOrderData[0].ExeCondition = 16;
+                            result.LstOrderData[0].ExeCondition = Common.ORDER_TYPE_LIMITAIL_TRAIL;
                         }
                     }
                     break;
@@ -1137,29 +1137,29 @@ namespace Penguin.Forms
             {
                 this.Owner.Activate();
             }
-            ip<InputOrder> mwParas = new ip<InputOrder>();
+            OrderInFlight<InputOrder> mwParas = new OrderInFlight<InputOrder>();
             List<OrderData> lstOrderData = GetListOrderData();
-            mwParas.cfp = new List<InputOrder>();
+            mwParas.Orders = new List<InputOrder>();
             for (int i = 0; i < lstOrderData.Count; i++)
             {
-                mwParas.cfp.Add(GetInuputOrderData(lstOrderData[i]));
+                mwParas.Orders.Add(GetInuputOrderData(lstOrderData[i]));
             }
 
             // Combine specified time send data into one order.
             if (OrderMethod == Common.HRSFX060000_NORMAL || OrderMethod == Common.HRSFX060000_NORMALSPECIFIEDTIME
-                || (OrderMethod == Common.HRSFX060000_STREAMMING && mwParas.cfp.Count == 1))
+                || (OrderMethod == Common.HRSFX060000_STREAMMING && mwParas.Orders.Count == 1))
             {
-                mwParas.cfp[0] = OrderHelper.ConvertSpecifiedTimeSendDataToNormal(mwParas.cfp[0]);
+                mwParas.Orders[0] = OrderHelper.ConvertSpecifiedTimeSendDataToNormal(mwParas.Orders[0]);
             }
             else
             {
-                mwParas.cfp = OrderHelper.ConvertSpecifiedTimeSendDataToIF(mwParas.cfp);
+                mwParas.Orders = OrderHelper.ConvertSpecifiedTimeSendDataToIF(mwParas.Orders);
             }
 
             // The progress and success callbacks are set up before the worker starts, so the reply
             // can be shown once the worker finishes.
-            mwParas.cfq = new fj(this, new fj.fk(ShowOrder), new fj.fl(ShowSuccessMessage));
-            mwParas.cfq.adn();
+            mwParas.resultNotifier = new OrderResultWatcher(this, new OrderResultWatcher.ReportHandler(ShowOrder), new OrderResultWatcher.AcceptedHandler(ShowSuccessMessage));
+            mwParas.resultNotifier.MarkBusy();
 
             BackgroundWorker worker = new BackgroundWorker();
             worker.DoWork += bgwOrder_DoWork;
@@ -1175,7 +1175,7 @@ namespace Penguin.Forms
         /// <param name="e"></param>
         private void bgwOrder_DoWork(object sender, DoWorkEventArgs e)
         {
-            ip<InputOrder> mwParas = e.Argument as ip<InputOrder>;
+            OrderInFlight<InputOrder> mwParas = e.Argument as OrderInFlight<InputOrder>;
             string Err = string.Empty;
             string errMsg = string.Empty;
             string executionQty = string.Empty;
@@ -1185,20 +1185,20 @@ namespace Penguin.Forms
             // the worker thread and writes dRateAtOrder through the out parameter.
             if (OrderMethod == Common.HRSFX060000_NORMAL
                     || OrderMethod == Common.HRSFX060000_NORMALSPECIFIEDTIME
-                    || (OrderMethod == Common.HRSFX060000_STREAMMING && mwParas.cfp.Count == 1))
+                    || (OrderMethod == Common.HRSFX060000_STREAMMING && mwParas.Orders.Count == 1))
             {
                 // A single-request order only: the normal, specified-time or one-leg streaming
                 // case already combined by SendOrder.
-                OrderHelper.GetErrConditionFromInputOrder(mwParas.cfp[0], out Err, out errMsg, out dRateAtOrder, out executionQty);
+                OrderHelper.GetErrConditionFromInputOrder(mwParas.Orders[0], out Err, out errMsg, out dRateAtOrder, out executionQty);
             }
             else
             {
-                OrderHelper.GetErrConditionFromInputOrderIFDone_OCO(mwParas.cfp, out Err, out errMsg, out dRateAtOrder, out executionQty);
+                OrderHelper.GetErrConditionFromInputOrderIFDone_OCO(mwParas.Orders, out Err, out errMsg, out dRateAtOrder, out executionQty);
             }
 
-            mwParas.cfm = Err;
-            mwParas.cfn = errMsg;
-            mwParas.cfo.Add(executionQty);
+            mwParas.ServerErrorCode = Err;
+            mwParas.ServerMessage = errMsg;
+            mwParas.TransactionID.Add(executionQty);
 
             e.Result = mwParas;
         }
@@ -1206,20 +1206,20 @@ namespace Penguin.Forms
         private void bgwOrder_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // Check for errors
-            ip<InputOrder> mwParas = e.Result as ip<InputOrder>;
+            OrderInFlight<InputOrder> mwParas = e.Result as OrderInFlight<InputOrder>;
 
             // On success the order display keeps running and shows the result, waiting 3000. On
             // every error path it is ended.
-            if (mwParas.cfm == A000000.A000000_STRING)
+            if (mwParas.ServerErrorCode == A000000.A000000_STRING)
             {
                 // Process will be done here
-                mwParas.cfq.ado(mwParas.cfo, 3000);
+                mwParas.resultNotifier.Watch(mwParas.TransactionID, 3000);
             }
             else
             {
-                if (mwParas.cfm.Equals(A000020.A000020_STRING))
+                if (mwParas.ServerErrorCode.Equals(A000020.A000020_STRING))
                 {
-                    CommonUtility.ShowErrorDialog(_culInfo, mwParas.cfn, this);
+                    CommonUtility.ShowErrorDialog(_culInfo, mwParas.ServerMessage, this);
                     if (streammingUserCtrl != null)
                         streammingUserCtrl.IsDraw = false;
                     if (!chbRemainOrder.Checked)
@@ -1227,7 +1227,7 @@ namespace Penguin.Forms
                         base.Show();
                     }
                 }
-                else if (mwParas.cfm.Equals(AP9333.AP9333_STRING))
+                else if (mwParas.ServerErrorCode.Equals(AP9333.AP9333_STRING))
                 {
                     // The spread error dialog is skipped once the user has asked not to see it
                     // again. The window still comes back either way.
@@ -1244,9 +1244,9 @@ namespace Penguin.Forms
                         base.Show();
                     }
                 }
-                else if (!string.IsNullOrEmpty(mwParas.cfm))
+                else if (!string.IsNullOrEmpty(mwParas.ServerErrorCode))
                 {
-                    CommonUtility.ShowMessage(new System.Resources.ResourceManager(typeof(Penguin.Languages.OrderMessages)).GetString("HRSFX060000_ID_4", _culInfo), null, mwParas.cfn, this);
+                    CommonUtility.ShowMessage(new System.Resources.ResourceManager(typeof(Penguin.Languages.OrderMessages)).GetString("HRSFX060000_ID_4", _culInfo), null, mwParas.ServerMessage, this);
                     if (streammingUserCtrl != null)
                         streammingUserCtrl.IsDraw = false;
                     if (!chbRemainOrder.Checked)
@@ -1254,7 +1254,7 @@ namespace Penguin.Forms
                         base.Show();
                     }
                 }
-                mwParas.cfq.ads();
+                mwParas.resultNotifier.Stop();
             }
 
             // This undoes the switch GetListOrderData made for specified-time orders. It runs on
@@ -1892,7 +1892,7 @@ namespace Penguin.Forms
             this.chkTriggerPrice.Font = HardCoded.Instance().plainFont;
         }
 
-        public void ShowOrder(fm report)
+        public void ShowOrder(OrderOutcome report)
         {
             if (OperationSetting.Instance().ShowDealAcceptanceMsg == Common.ShowDealAcceptanceMsg_OK)
             {
@@ -2090,23 +2090,23 @@ namespace Penguin.Forms
             {
                 case Penguin.AppCode.Common.HRSFX060000_NORMAL:
                     lstOrderData = normalUserCtrl.GetOrderData();
-                    // The same trigger remapping as in GetOrderDataForConfirm: 2 becomes 14, 3
-                    // becomes 15 and 9 becomes 16, and only on the first leg. Any other
+                    // The same trigger remapping as in GetOrderDataForConfirm: limit, stop and
+                    // trail become their trigger conditions, and only on the first leg. Any other
                     // ExeCondition keeps its value but still carries activatePrice.
                     if (mdidlg.BtnTriggerState && chkTriggerPrice.Checked)
                     {
                         lstOrderData[0].activatePrice = txtTempTriggerPrice.Text;
-                        if (lstOrderData[0].ExeCondition == 2)
+                        if (lstOrderData[0].ExeCondition == Common.ORDER_TYPE_LIMIT)
                         {
-                            lstOrderData[0].ExeCondition = 14;
+                            lstOrderData[0].ExeCondition = Common.ORDER_TYPE_TRIGGER_VALUE_LIMIT;
                         }
-                        else if (lstOrderData[0].ExeCondition == 3)
+                        else if (lstOrderData[0].ExeCondition == Common.ORDER_TYPE_STOP)
                         {
-                            lstOrderData[0].ExeCondition = 15;
+                            lstOrderData[0].ExeCondition = Common.ORDER_TYPE_TRIGGER_VALUE_STOP;
                         }
-                        else if (lstOrderData[0].ExeCondition == 9)
+                        else if (lstOrderData[0].ExeCondition == Common.ORDER_TYPE_TRAIL)
                         {
-                            lstOrderData[0].ExeCondition = 16;
+                            lstOrderData[0].ExeCondition = Common.ORDER_TYPE_LIMITAIL_TRAIL;
                         }
                     }
                     break;
@@ -2140,17 +2140,17 @@ namespace Penguin.Forms
                     if (mdidlg.BtnTriggerState && chkTriggerPrice.Checked)
                     {
                         lstOrderData[0].activatePrice = txtTempTriggerPrice.Text;
-                        if (lstOrderData[0].ExeCondition == 2)
+                        if (lstOrderData[0].ExeCondition == Common.ORDER_TYPE_LIMIT)
                         {
-                            lstOrderData[0].ExeCondition = 14;
+                            lstOrderData[0].ExeCondition = Common.ORDER_TYPE_TRIGGER_VALUE_LIMIT;
                         }
-                        else if (lstOrderData[0].ExeCondition == 3)
+                        else if (lstOrderData[0].ExeCondition == Common.ORDER_TYPE_STOP)
                         {
-                            lstOrderData[0].ExeCondition = 15;
+                            lstOrderData[0].ExeCondition = Common.ORDER_TYPE_TRIGGER_VALUE_STOP;
                         }
-                        else if (lstOrderData[0].ExeCondition == 9)
+                        else if (lstOrderData[0].ExeCondition == Common.ORDER_TYPE_TRAIL)
                         {
-                            lstOrderData[0].ExeCondition = 16;
+                            lstOrderData[0].ExeCondition = Common.ORDER_TYPE_LIMITAIL_TRAIL;
                         }
                     }
                     break;
@@ -2159,17 +2159,17 @@ namespace Penguin.Forms
                     if (mdidlg.BtnTriggerState && chkTriggerPrice.Checked)
                     {
                         lstOrderData[0].activatePrice = txtTempTriggerPrice.Text;
-                        if (lstOrderData[0].ExeCondition == 2)
+                        if (lstOrderData[0].ExeCondition == Common.ORDER_TYPE_LIMIT)
                         {
-                            lstOrderData[0].ExeCondition = 14;
+                            lstOrderData[0].ExeCondition = Common.ORDER_TYPE_TRIGGER_VALUE_LIMIT;
                         }
-                        else if (lstOrderData[0].ExeCondition == 3)
+                        else if (lstOrderData[0].ExeCondition == Common.ORDER_TYPE_STOP)
                         {
-                            lstOrderData[0].ExeCondition = 15;
+                            lstOrderData[0].ExeCondition = Common.ORDER_TYPE_TRIGGER_VALUE_STOP;
                         }
-                        else if (lstOrderData[0].ExeCondition == 9)
+                        else if (lstOrderData[0].ExeCondition == Common.ORDER_TYPE_TRAIL)
                         {
-                            lstOrderData[0].ExeCondition = 16;
+                            lstOrderData[0].ExeCondition = Common.ORDER_TYPE_LIMITAIL_TRAIL;
                         }
                     }
                     break;
@@ -4099,7 +4099,7 @@ namespace Penguin.Forms
                     }
                     if (ctrlCommon != null
                         && (ctrlCommon.ExeConditionValue == Common.HRSFX060000_EXE_CONDITION_IMMEDIATELY
-                        || ctrlCommon.ExeConditionValue == 17))
+                        || ctrlCommon.ExeConditionValue == Common.HRSFX060000_EXE_CONDITION_PRICE_DELIVERED))
                     {
                         this.pnlTriggerPrice.Visible = false;
                     }

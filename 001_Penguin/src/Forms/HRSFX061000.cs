@@ -614,7 +614,7 @@ namespace Penguin.Forms
             }
             catch (Exception error)
             {
-                CommonUtility.WriteLog(error.StackTrace, hy.axr().cbc);
+                CommonUtility.WriteLog(error.StackTrace, ThemeStore.GetInstance().LogFilePath);
                 var rm = new ResourceManager(typeof(Penguin.Languages.CMMSG));
                 CommonUtility.ShowErrorCodeMessage(_culInfo, this.Name, "EXS90003", this);
                 Close();
@@ -1990,14 +1990,14 @@ namespace Penguin.Forms
                         }
                         catch (Exception ex)
                         {
-                            CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
+                            CommonUtility.WriteLog(ex.StackTrace, ThemeStore.GetInstance().LogFilePath);
                             expDate = null;
                             CommonUtility.ShowErrorCodeMessage(_culInfo, this.Name, "EXS40130", this);
                         }
 
                         if (expDate.HasValue)
                         {
-                            searchData.OrderExpireDate = expDate.Value.ToString("yyyyMMdd", fn.afg);
+                            searchData.OrderExpireDate = expDate.Value.ToString("yyyyMMdd", DateTexts.Culture);
                         }
                     }
                     else if (orderData.expirationType == (int)Common.ORDER_TIME_TYPE.DATE_TIME)
@@ -2017,14 +2017,14 @@ namespace Penguin.Forms
                         }
                         catch (Exception ex)
                         {
-                            CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
+                            CommonUtility.WriteLog(ex.StackTrace, ThemeStore.GetInstance().LogFilePath);
                             expDate = null;
                             CommonUtility.ShowErrorCodeMessage(_culInfo, this.Name, "EXS40130", this);
                         }
 
                         if (expDate.HasValue)
                         {
-                            searchData.OrderExpireDate = expDate.Value.ToString("yyyyMMdd", fn.afg);
+                            searchData.OrderExpireDate = expDate.Value.ToString("yyyyMMdd", DateTexts.Culture);
                             searchData.OrderExpireTime = stringonlyTime.Split(':')[0] + "" + stringonlyTime.Split(':')[1];
                         }
                     }
@@ -2047,13 +2047,13 @@ namespace Penguin.Forms
                 }
                 catch (Exception ex)
                 {
-                    CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
+                    CommonUtility.WriteLog(ex.StackTrace, ThemeStore.GetInstance().LogFilePath);
                     expDate = null;
                     CommonUtility.ShowErrorCodeMessage(_culInfo, this.Name, "EXS40130", this);
                 }
                 if (expDate.HasValue)
                 {
-                    searchData.OrderExpireDate = expDate.Value.ToString("yyyyMMdd", fn.afg);
+                    searchData.OrderExpireDate = expDate.Value.ToString("yyyyMMdd", DateTexts.Culture);
                     searchData.OrderExpireTime = expDate.Value.ToString("HHmm");
                 }
             }

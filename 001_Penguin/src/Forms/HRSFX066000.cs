@@ -346,9 +346,9 @@ namespace Penguin.Forms
 			});
 
 			// 決済数量 - イベント追加
-            ((CusDataGridViewNumericUpDownColumn)gvPosition.DataGridView.Columns[4]).TextChangeProcessMethod = new EventHandler(OnTextCloseLotChanged);
+            ((CusDataGridViewNumericUpDownColumn)gvPosition.DataGridView.Columns[(int)selectedColumn.column_id_CloseLot]).TextChangeProcessMethod = new EventHandler(OnTextCloseLotChanged);
 
-            gvPosition.DataGridView.Columns[1].DefaultCellStyle.ForeColor = this.currencyPairsTextColor;
+            gvPosition.DataGridView.Columns[(int)selectedColumn.column_id_CurrencyPairs].DefaultCellStyle.ForeColor = this.currencyPairsTextColor;
 
             // 決済注文一覧列幅 
             gvPosition.DataGridView.Columns[(int)selectedColumn.column_id_PositionID].Width = (int)ColumnWidth.cw_PositionID;
@@ -508,7 +508,7 @@ namespace Penguin.Forms
                 // 決済注文一覧行の展開
                 DateTime dealingDateTime = DateTime.Now;
                 // The DateTime.Now value above is always replaced by the parsed dealing time.
-                dealingDateTime = Penguin.AppCode.fn.afj(m_listCloseOrder[i].dealingDateTime);
+                dealingDateTime = Penguin.AppCode.DateTexts.ParseDateTime(m_listCloseOrder[i].dealingDateTime);
 
                 // The remaining lot and the close quantity both start from closedLOT. The value
                 // order must match the column order set in InitDataGridViewColumns.
@@ -522,7 +522,7 @@ namespace Penguin.Forms
                             Penguin.AppCode.CommonUtility.FormatPrice(m_listCloseOrder[i].appraisalProfitLoss),
                             Penguin.AppCode.CommonUtility.FormatPrice(m_listCloseOrder[i].expectedProfitLoss),
                             m_listCloseOrder[i].tradeUnit,
-                            dealingDateTime.ToString(CloseOrderFormat.TIME_FORMAT, Penguin.AppCode.fn.afg)
+                            dealingDateTime.ToString(CloseOrderFormat.TIME_FORMAT, Penguin.AppCode.DateTexts.Culture)
                     );
 
 
@@ -576,7 +576,7 @@ namespace Penguin.Forms
                 }
                 catch (Exception exc)
                 {
-                    Penguin.AppCode.CommonUtility.WriteLog(exc.StackTrace, Penguin.AppCode.hy.axr().cbc);
+                    Penguin.AppCode.CommonUtility.WriteLog(exc.StackTrace, Penguin.AppCode.ThemeStore.GetInstance().LogFilePath);
 
                     Penguin.AppCode.CommonUtility.ShowErrorCodeMessage(_culInfo
                         , this.Name
@@ -769,7 +769,7 @@ namespace Penguin.Forms
                     HRSFX002000.MakeValidFormLocation(dlg);
 
                     //ポップアップ上にポップアップを表示させる場合はAPP検証のエラーが発生するので
-                    if (dlg.ShowDialog((IWin32Window)Penguin.AppCode.CommonUtility.GetTopMostForm(this)) == DialogResult.OK)
+                    if (dlg.ShowDialog(Penguin.AppCode.CommonUtility.GetTopMostForm(this)) == DialogResult.OK)
                     {
                         // 注文送信
                         SendOrder();
@@ -1083,13 +1083,13 @@ namespace Penguin.Forms
             btnCancel.Font = hrsComFx13000.UTIL.getValueColor().uti_cap_white_size;
 
             gvPosition.DataGridView.ColumnHeadersDefaultCellStyle.Font = hrsComFx13000.UTIL.getValueColor().uti_cap_white_size;
-            gvPosition.DataGridView.Columns[(int)(int)selectedColumn.column_id_PositionID].DefaultCellStyle.Font = hrsComFx13000.UTIL.getValueColor().uti_cap_white_size;
-            gvPosition.DataGridView.Columns[(int)(int)selectedColumn.column_id_CurrencyPairs].DefaultCellStyle.Font = hrsComFx13000.UTIL.getValueColor().uti_cap_white_size;
-            gvPosition.DataGridView.Columns[(int)(int)selectedColumn.column_id_RemainLots].DefaultCellStyle.Font = hrsComFx13000.UTIL.getValueColor().uti_cap_white_size;
-            gvPosition.DataGridView.Columns[(int)(int)selectedColumn.column_id_DealingPrice].DefaultCellStyle.Font = hrsComFx13000.UTIL.getValueColor().uti_cap_white_size;
-            gvPosition.DataGridView.Columns[(int)(int)selectedColumn.column_id_AppraisalProfitLoss].DefaultCellStyle.Font = hrsComFx13000.UTIL.getValueColor().uti_cap_white_size;
-            gvPosition.DataGridView.Columns[(int)(int)selectedColumn.column_id_ExpectedProfitLoss].DefaultCellStyle.Font = hrsComFx13000.UTIL.getValueColor().uti_cap_white_size;
-            gvPosition.DataGridView.Columns[(int)(int)selectedColumn.column_id_TradeUnit].DefaultCellStyle.Font = hrsComFx13000.UTIL.getValueColor().uti_cap_white_size;
+            gvPosition.DataGridView.Columns[(int)selectedColumn.column_id_PositionID].DefaultCellStyle.Font = hrsComFx13000.UTIL.getValueColor().uti_cap_white_size;
+            gvPosition.DataGridView.Columns[(int)selectedColumn.column_id_CurrencyPairs].DefaultCellStyle.Font = hrsComFx13000.UTIL.getValueColor().uti_cap_white_size;
+            gvPosition.DataGridView.Columns[(int)selectedColumn.column_id_RemainLots].DefaultCellStyle.Font = hrsComFx13000.UTIL.getValueColor().uti_cap_white_size;
+            gvPosition.DataGridView.Columns[(int)selectedColumn.column_id_DealingPrice].DefaultCellStyle.Font = hrsComFx13000.UTIL.getValueColor().uti_cap_white_size;
+            gvPosition.DataGridView.Columns[(int)selectedColumn.column_id_AppraisalProfitLoss].DefaultCellStyle.Font = hrsComFx13000.UTIL.getValueColor().uti_cap_white_size;
+            gvPosition.DataGridView.Columns[(int)selectedColumn.column_id_ExpectedProfitLoss].DefaultCellStyle.Font = hrsComFx13000.UTIL.getValueColor().uti_cap_white_size;
+            gvPosition.DataGridView.Columns[(int)selectedColumn.column_id_TradeUnit].DefaultCellStyle.Font = hrsComFx13000.UTIL.getValueColor().uti_cap_white_size;
         }
         #endregion
 

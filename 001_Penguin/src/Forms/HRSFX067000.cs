@@ -351,17 +351,16 @@ namespace Penguin.Forms
 			//
 			AllowDrop = true;
 
-			// #2260 Explain Form
 			flStopTrail.SetFlowBreak(trailRadButton, true);
 			
-			btnBuySettleOrder.GradientTop =    hy.axr().cfg;
-			btnBuySettleOrder.GradientBottom = hy.axr().cfj;
+			btnBuySettleOrder.GradientTop =    ThemeStore.GetInstance().BuySettleButtonGradientTop;
+			btnBuySettleOrder.GradientBottom = ThemeStore.GetInstance().BuySettleButtonGradientBottom;
 
-			btnAllSettleOrder.GradientTop =    hy.axr().cfe;
-			btnAllSettleOrder.GradientBottom = hy.axr().cfh;
+			btnAllSettleOrder.GradientTop =    ThemeStore.GetInstance().AllSettleButtonGradientTop;
+			btnAllSettleOrder.GradientBottom = ThemeStore.GetInstance().AllSettleButtonGradientBottom;
 
-			btnSellSettleOrder.GradientTop =    hy.axr().cff;
-			btnSellSettleOrder.GradientBottom = hy.axr().cfi;
+			btnSellSettleOrder.GradientTop =    ThemeStore.GetInstance().SellSettleButtonGradientTop;
+			btnSellSettleOrder.GradientBottom = ThemeStore.GetInstance().SellSettleButtonGradientBottom;
 
 			InitInputSetting();
 			#endregion
@@ -623,7 +622,7 @@ namespace Penguin.Forms
 				if (chxShowConfirmDoten.Checked)
 				{
 					HRSFX031003 confirmForm = new HRSFX031003();
-					confirmForm.Font = hy.axr().bzm;
+					confirmForm.Font = ThemeStore.GetInstance().BaseFont;
 					confirmForm.Text = rmForm67000.GetString("HRSFX067000_107", _culInfo);
 					confirmForm.TextContent = rmForm67000.GetString("HRSFX067000_120", _culInfo).Replace("{0}", Environment.NewLine);
 					confirmForm.TextButtonOK = rmForm67000.GetString("HRSFX067000_108", _culInfo);
@@ -767,8 +766,8 @@ namespace Penguin.Forms
 			// the worker without it.
 			if (buttonType == 0)
 			{
-				inputData.win = new fj(this, new fj.fk(ShowOrder), new fj.fl(ShowSuccessMessage));
-				inputData.win.adn();
+				inputData.win = new OrderResultWatcher(this, new OrderResultWatcher.ReportHandler(ShowOrder), new OrderResultWatcher.AcceptedHandler(ShowSuccessMessage));
+				inputData.win.MarkBusy();
 			}
 
 			// The request runs on a BackgroundWorker so the UI thread is not blocked. Its
@@ -809,7 +808,7 @@ namespace Penguin.Forms
 				if (chxShowConfirmDoten.Checked)
 				{
 					HRSFX031003 confirmForm = new HRSFX031003();
-					confirmForm.Font = hy.axr().bzm;
+					confirmForm.Font = ThemeStore.GetInstance().BaseFont;
 					confirmForm.Text = rmForm67000.GetString("HRSFX067000_113", _culInfo);
 					confirmForm.TextContent = rmForm67000.GetString("HRSFX067000_101", _culInfo).Replace("{0}", Environment.NewLine);
 					confirmForm.TextButtonOK = rmForm67000.GetString("HRSFX067000_114", _culInfo);

@@ -358,14 +358,14 @@ namespace Penguin.Forms
 			// Forces a line break in the stop/trail flow panel right after the trail radio button.
 			flStopTrail.SetFlowBreak(trailRadButton, true);
 
-			btnBuySettleOrder.GradientTop = hy.axr().cfg;
-			btnBuySettleOrder.GradientBottom = hy.axr().cfj;
+			btnBuySettleOrder.GradientTop = ThemeStore.GetInstance().BuySettleButtonGradientTop;
+			btnBuySettleOrder.GradientBottom = ThemeStore.GetInstance().BuySettleButtonGradientBottom;
 
-			btnAllSettleOrder.GradientTop = hy.axr().cfe;
-			btnAllSettleOrder.GradientBottom = hy.axr().cfh;
+			btnAllSettleOrder.GradientTop = ThemeStore.GetInstance().AllSettleButtonGradientTop;
+			btnAllSettleOrder.GradientBottom = ThemeStore.GetInstance().AllSettleButtonGradientBottom;
 
-			btnSellSettleOrder.GradientTop = hy.axr().cff;
-			btnSellSettleOrder.GradientBottom = hy.axr().cfi;
+			btnSellSettleOrder.GradientTop = ThemeStore.GetInstance().SellSettleButtonGradientTop;
+			btnSellSettleOrder.GradientBottom = ThemeStore.GetInstance().SellSettleButtonGradientBottom;
 
 			InitInputSetting();
 		}
@@ -533,7 +533,7 @@ namespace Penguin.Forms
             frm.Location = Penguin.AppCode.CommonUtility.GetCenterLocation(Penguin.AppCode.Data.Workspace.Parent, frm.Bounds);
 			HRSFX002000.MakeValidFormLocation(frm);
 
-			frm.ShowDialog((IWin32Window)Penguin.AppCode.CommonUtility.GetTopMostForm(Penguin.AppCode.Data.Workspace.Parent));
+			frm.ShowDialog(Penguin.AppCode.CommonUtility.GetTopMostForm(Penguin.AppCode.Data.Workspace.Parent));
 			// A form shown with ShowDialog is not disposed on close, so it is disposed here
 			// explicitly.
 			frm.Dispose();
@@ -549,7 +549,7 @@ namespace Penguin.Forms
 				if (chxShowConfirmDoten.Checked)
 				{
 					HRSFX031003 formOrderConfirm = new HRSFX031003();
-					formOrderConfirm.Font = hy.axr().bzm;
+					formOrderConfirm.Font = ThemeStore.GetInstance().BaseFont;
 					formOrderConfirm.Text = rmForm67000.GetString("QO_FirmSellText", _culInfo);
 					formOrderConfirm.TextContent = rmForm67000.GetString("QO_FirmSellTextContent", _culInfo).Replace("@#", Environment.NewLine);
 					formOrderConfirm.TextButtonOK = rmForm67000.GetString("QO_OrderExecution", _culInfo);
@@ -559,7 +559,7 @@ namespace Penguin.Forms
 					formOrderConfirm.Location = Penguin.AppCode.CommonUtility.GetCenterLocation(this, formOrderConfirm.Bounds);
 					HRSFX002000.MakeValidFormLocation(formOrderConfirm);
 
-					formOrderConfirm.ShowDialog((IWin32Window)Penguin.AppCode.CommonUtility.GetTopMostForm(this));
+					formOrderConfirm.ShowDialog(Penguin.AppCode.CommonUtility.GetTopMostForm(this));
 
 					if (formOrderConfirm.DialogResult == DialogResult.OK)
 					{
@@ -626,7 +626,7 @@ namespace Penguin.Forms
 				if (chxShowConfirmDoten.Checked)
 				{
 					HRSFX031003 formOrderConfirm = new HRSFX031003();
-					formOrderConfirm.Font = hy.axr().bzm;
+					formOrderConfirm.Font = ThemeStore.GetInstance().BaseFont;
 					formOrderConfirm.Text = rmForm67000.GetString("QO_FirmBuyText", _culInfo);
 					formOrderConfirm.TextContent = rmForm67000.GetString("QO_FirmBuyTextContent", _culInfo).Replace("@#", Environment.NewLine);
 					formOrderConfirm.TextButtonOK = rmForm67000.GetString("QO_OrderExecution", _culInfo);
@@ -636,7 +636,7 @@ namespace Penguin.Forms
 					formOrderConfirm.Location = Penguin.AppCode.CommonUtility.GetCenterLocation(this, formOrderConfirm.Bounds);
 					HRSFX002000.MakeValidFormLocation(formOrderConfirm);
 
-					formOrderConfirm.ShowDialog((IWin32Window)Penguin.AppCode.CommonUtility.GetTopMostForm(this));
+					formOrderConfirm.ShowDialog(Penguin.AppCode.CommonUtility.GetTopMostForm(this));
 
 					if (formOrderConfirm.DialogResult == DialogResult.OK)
 					{
@@ -700,24 +700,24 @@ namespace Penguin.Forms
 			}
 
 			inputData = new Penguin.AppCode.Data.Order.OrderRequestData();
-			inputData.cfw = sellBuyType;
+			inputData.SellBuyType = sellBuyType;
 			inputData.SymbolCode = ctr_Streaming.GetMarketCondtion().SymbolCode;
-			inputData.cfz = "2";
-			inputData.cgf = ctr_Streaming.SequenceNumber;
-			inputData.cge = ctr_Streaming.CalcTime;
-			inputData.cga = "2";
-			inputData.cfv = buttonType;
+			inputData.OrderType = "2";
+			inputData.SequenceNumber = ctr_Streaming.SequenceNumber;
+			inputData.CalcTime = ctr_Streaming.CalcTime;
+			inputData.TradeType = "2";
+			inputData.ButtonType = buttonType;
 
 			// With buttonType 0, the lot count read from the position label is sent. With 1, no
 			// lot is set. Both button handlers here pass 0.
 			if (buttonType == 1)
 			{
-				inputData.cfx = "2";
+				inputData.QuantityType = "2";
 			}
 			else
 			{
-				inputData.cfx = "1";
-				inputData.cfy = iSellBuyLot.ToString();
+				inputData.QuantityType = "1";
+				inputData.Lot = iSellBuyLot.ToString();
 			}
 
 			string symbolText = ctr_Streaming.GetMarketCondtion().SymbolText;
@@ -725,21 +725,21 @@ namespace Penguin.Forms
 			// ask rate. The rate is formatted for the pair's symbol text.
 			if (sellBuyType == "1")
 			{
-				inputData.cgb = CommonUtility.FormatBySymbol(ctr_Streaming.LastBidRate, symbolText);
+				inputData.Price = CommonUtility.FormatBySymbol(ctr_Streaming.LastBidRate, symbolText);
 			}
 			else
 			{
-				inputData.cgb = CommonUtility.FormatBySymbol(ctr_Streaming.LastAskRate, symbolText);
+				inputData.Price = CommonUtility.FormatBySymbol(ctr_Streaming.LastAskRate, symbolText);
 			}
 
-			inputData.cgc = allowedSlipNUpDown.Value.ToString();
+			inputData.AllowedSlip = allowedSlipNUpDown.Value.ToString();
 			// The accepted spread is sent only while that input is shown; otherwise the field is
 			// null.
-			inputData.cgd = isShowAcceptSpread ? txtAcceptSpread.Text : null;
+			inputData.AcceptSpread = isShowAcceptSpread ? txtAcceptSpread.Text : null;
 
 			// The price, sequence number and calculation time used for this order are kept in
 			// fields, so the values sent match the rate snapshot the order was built from.
-			m_PriceForDotenOrder = inputData.cgb;
+			m_PriceForDotenOrder = inputData.Price;
 			m_SeqNumberForDotenOrder = ctr_Streaming.SequenceNumber;
 			m_CalcTimeForDotenOrder = ctr_Streaming.CalcTime;
 
@@ -747,8 +747,8 @@ namespace Penguin.Forms
 			// message, and starts it before the worker runs.
 			if (buttonType == 0)
 			{
-				inputData.cgg = new fj(this, new fj.fk(ShowOrder), new fj.fl(ShowSuccessMessage));
-				inputData.cgg.adn();
+				inputData.ExecutionMonitor = new OrderResultWatcher(this, new OrderResultWatcher.ReportHandler(ShowOrder), new OrderResultWatcher.AcceptedHandler(ShowSuccessMessage));
+				inputData.ExecutionMonitor.MarkBusy();
 			}
 
 			BackgroundWorker bgwDotenOrder = new BackgroundWorker();

@@ -89,19 +89,19 @@ namespace Penguin.Forms
         }
 
         /// <summary>
-        /// The order-result watcher of one row (fj): it reports the execution (ShowOrder) or the
+        /// The order-result watcher of one row (OrderResultWatcher): it reports the execution (ShowOrder) or the
         /// acceptance (ShowSuccess) and then counts as finished, as it does once stopped.
         /// </summary>
         private sealed class OrderWatcher
         {
-            public delegate void ShowOrderHandler(fm report);
+            public delegate void ShowOrderHandler(OrderOutcome report);
             public delegate void ShowSuccessHandler();
 
-            private readonly fj watcher;
+            private readonly OrderResultWatcher watcher;
 
             public OrderWatcher(Control owner, ShowOrderHandler showOrder, ShowSuccessHandler showSuccess)
             {
-                watcher = new fj(owner,
+                watcher = new OrderResultWatcher(owner,
                     report => { IsFinished = true; showOrder(report); },
                     () => { IsFinished = true; showSuccess(); });
             }
@@ -110,18 +110,18 @@ namespace Penguin.Forms
 
             public void Start()
             {
-                watcher.adn();
+                watcher.MarkBusy();
             }
 
             /// <summary>Waits at most timeout ms for the orders to be executed.</summary>
             public void Wait(List<string> orderIds, int timeout)
             {
-                watcher.ado(orderIds, timeout);
+                watcher.Watch(orderIds, timeout);
             }
 
             public void Stop()
             {
-                watcher.ads();
+                watcher.Stop();
                 IsFinished = true;
             }
         }
@@ -200,7 +200,7 @@ namespace Penguin.Forms
         {
             // Owner is set before InitializeComponent so the window stacks over the workspace
             // parent from the start.
-            Owner = (Form)Penguin.AppCode.Data.Workspace.Parent;
+            Owner = Penguin.AppCode.Data.Workspace.Parent;
             _currentResource = new System.Resources.ResourceManager(typeof(Penguin.Languages.HRSFX068000));
             Application.EnableVisualStyles();
             InitializeComponent();
@@ -588,7 +588,7 @@ namespace Penguin.Forms
             }
         }
 
-        public void ShowOrder(fm report)
+        public void ShowOrder(OrderOutcome report)
         {
             if (OperationSetting.Instance().ShowDealAcceptanceMsgListOrder == 1)
             {

@@ -470,33 +470,33 @@ namespace Penguin.Forms
             // completion path in this file clears the flag again.
             if (_isRunDeleteOrder) return;
 
-            ip<InputOrder> input = new ip<InputOrder>();
+            OrderInFlight<InputOrder> input = new OrderInFlight<InputOrder>();
 
             List<OrderData> list = GetOrderData();
 
-            input.cfp = new List<InputOrder>();
+            input.Orders = new List<InputOrder>();
 
             for (int i = 0; i < list.Count; i++)
             {
-                input.cfp.Add(GetInuputOrderData(list[i]));
+                input.Orders.Add(GetInuputOrderData(list[i]));
             }
 
             // A one-element list is sent as a normal order and a longer list as a composite set.
             // Both branches replace the inputs with the values returned by the call, so the
             // returned objects are what gets sent.
-            if (input.cfp.Count == 1)
+            if (input.Orders.Count == 1)
             {
-                input.cfp[0] = JsonData.CheckNewOrderTypeAndSetClientRate(input.cfp[0]);
+                input.Orders[0] = JsonData.CheckNewOrderTypeAndSetClientRate(input.Orders[0]);
             }
             else
             {
-                input.cfp = JsonData.MakeInputOrderDtoForIFD(input.cfp);
+                input.Orders = JsonData.MakeInputOrderDtoForIFD(input.Orders);
             }
 
             // The callbacks are created before the worker starts, so they exist by the time
             // RunWorkerCompleted reads them.
-            input.cfq = new fj(this, new fj.fk(ShowOrder), new fj.fl(ShowSuccessMessage));
-            input.cfq.adn();
+            input.resultNotifier = new OrderResultWatcher(this, new OrderResultWatcher.ReportHandler(ShowOrder), new OrderResultWatcher.AcceptedHandler(ShowSuccessMessage));
+            input.resultNotifier.MarkBusy();
 
             BackgroundWorker worker = new BackgroundWorker();
             worker.DoWork += new DoWorkEventHandler(bgwOrder_DoWork);
@@ -511,25 +511,25 @@ namespace Penguin.Forms
         /// </summary>
         public void SendOrder(List<OrderData> lstOrderData)
         {
-            ip<InputOrder> input = new ip<InputOrder>();
-            input.cfp = new List<InputOrder>();
+            OrderInFlight<InputOrder> input = new OrderInFlight<InputOrder>();
+            input.Orders = new List<InputOrder>();
             // Sets the value explicitly to 0, which makes a connection failure use the 30-second
             // retry path.
-            input.cfl = 0;
+            input.HaveError = 0;
             for (int i = 0; i < lstOrderData.Count; i++)
             {
-                input.cfp.Add(GetInuputOrderData(lstOrderData[i]));
+                input.Orders.Add(GetInuputOrderData(lstOrderData[i]));
             }
-            if (input.cfp.Count == 1)
+            if (input.Orders.Count == 1)
             {
-                input.cfp[0] = JsonData.CheckNewOrderTypeAndSetClientRate(input.cfp[0]);
+                input.Orders[0] = JsonData.CheckNewOrderTypeAndSetClientRate(input.Orders[0]);
             }
             else
             {
-                input.cfp = JsonData.MakeInputOrderDtoForIFD(input.cfp);
+                input.Orders = JsonData.MakeInputOrderDtoForIFD(input.Orders);
             }
-            input.cfq = new fj(this, new fj.fk(ShowOrder), new fj.fl(ShowSuccessMessage));
-            input.cfq.adn();
+            input.resultNotifier = new OrderResultWatcher(this, new OrderResultWatcher.ReportHandler(ShowOrder), new OrderResultWatcher.AcceptedHandler(ShowSuccessMessage));
+            input.resultNotifier.MarkBusy();
 
             BackgroundWorker worker = new BackgroundWorker();
             worker.DoWork += new DoWorkEventHandler(bgwOrder_DoWork);
@@ -539,7 +539,7 @@ namespace Penguin.Forms
 
         private void bgwOrder_DoWork(object sender, DoWorkEventArgs e)
         {
-            ip<InputOrder> input = e.Argument as ip<InputOrder>;
+            OrderInFlight<InputOrder> input = e.Argument as OrderInFlight<InputOrder>;
             string exceptionName = string.Empty;
 
             string exceptionMessage = string.Empty;
@@ -548,23 +548,23 @@ namespace Penguin.Forms
             // A single leg goes through the single-order call and is logged as a normal order. Two
             // or three legs go through the composite call and are logged as a composite order.
             // This mirrors the split in SendOrder, so the two checks must stay in step.
-            if (input.cfp.Count == 1)
+            if (input.Orders.Count == 1)
             {
-                JsonData.SendOrder(input.cfp[0], out exceptionName, out exceptionMessage, out dRateAtOrder, out orderNumber);
+                JsonData.SendOrder(input.Orders[0], out exceptionName, out exceptionMessage, out dRateAtOrder, out orderNumber);
                 //Log parameter
-                ExportLogParameter(input.cfp, true);
+                ExportLogParameter(input.Orders, true);
             }
             else
             {
-                JsonData.SendOrder(input.cfp, out exceptionName, out exceptionMessage, out dRateAtOrder, out orderNumber);
-                ExportLogParameter(input.cfp, false);
+                JsonData.SendOrder(input.Orders, out exceptionName, out exceptionMessage, out dRateAtOrder, out orderNumber);
+                ExportLogParameter(input.Orders, false);
             }
 
-            input.cfm = exceptionName;
-            input.cfn = exceptionMessage;
+            input.ServerErrorCode = exceptionName;
+            input.ServerMessage = exceptionMessage;
             // Only one order number comes back, even for a two- or three-leg set. It is appended
             // to a list that RunWorkerCompleted passes on for a retry.
-            input.cfo.Add(orderNumber);
+            input.TransactionID.Add(orderNumber);
             e.Result = input;
         }
         private void ExportLogParameter(List<InputOrder> lstExport, bool isNormal)
@@ -610,7 +610,7 @@ namespace Penguin.Forms
                     strParamJson += c.ToJson(true);
                 }
                 //call log here
-                CommonUtility.WriteLog(strParamJson, hy.axr().cbc);
+                CommonUtility.WriteLog(strParamJson, ThemeStore.GetInstance().LogFilePath);
             }
             catch
             {
@@ -626,29 +626,29 @@ namespace Penguin.Forms
         /// </summary>
         private void bgwOrder_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            ip<InputOrder> input = e.Result as ip<InputOrder>;
-            if (input.cfm == ConAPP.s_ConExceptionName)
+            OrderInFlight<InputOrder> input = e.Result as OrderInFlight<InputOrder>;
+            if (input.ServerErrorCode == ConAPP.s_ConExceptionName)
             {
                 // A value of 0 here marks a send from either SendOrder overload, because both
                 // leave it at 0. That path resets the retry state and waits 30000 ms. Any other
                 // value waits only 3000 ms.
-                if (input.cfl == 0)
+                if (input.HaveError == 0)
                 {
                     // Show Retry Screen
-                    input.cfq.ado(input.cfo, 30000);
+                    input.resultNotifier.Watch(input.TransactionID, 30000);
                 }
                 else
                 {
-                    input.cfq.ado(input.cfo, 3000);
+                    input.resultNotifier.Watch(input.TransactionID, 3000);
                 }
                 return;
             }
-            else if (input.cfm.Equals(ConAPP.s_ConRateBoardSpreadText))
+            else if (input.ServerErrorCode.Equals(ConAPP.s_ConRateBoardSpreadText))
             {
-                CommonUtility.ShowErrorDialog(_culInfo, input.cfn, this);
+                CommonUtility.ShowErrorDialog(_culInfo, input.ServerMessage, this);
                 if (ctr_Streaming != null) ctr_Streaming.IsDraw = false;
             }
-            else if (input.cfm.Equals(ConAPP.s_SpreadError))
+            else if (input.ServerErrorCode.Equals(ConAPP.s_SpreadError))
             {
                 if (PenguinApplicationSetting.Instance().AppSetting.ShowSpreadErrorSetting != true)
                 {
@@ -657,13 +657,13 @@ namespace Penguin.Forms
                 }
                 if (ctr_Streaming != null) ctr_Streaming.IsDraw = false;
             }
-            else if (!string.IsNullOrEmpty(input.cfm))
+            else if (!string.IsNullOrEmpty(input.ServerErrorCode))
             {
-                CommonUtility.ShowMessage(new ResourceManager(typeof(OrderMessages)).GetString("W_ORD_0349", _culInfo), null, input.cfn, this);
+                CommonUtility.ShowMessage(new ResourceManager(typeof(OrderMessages)).GetString("W_ORD_0349", _culInfo), null, input.ServerMessage, this);
                 if (ctr_Streaming != null) ctr_Streaming.IsDraw = false;
             }
             _isRunDeleteOrder = false;
-            input.cfq.ads(); //close order_processing window, if any
+            input.resultNotifier.Stop(); //close order_processing window, if any
         }
 
         /// <summary>
@@ -689,26 +689,26 @@ namespace Penguin.Forms
         /// that earlier step. In that case the entry is cleared first, so a repeated report cannot
         /// trigger the follow-up twice.
         /// </summary>
-        public void ShowOrder(fm report)
+        public void ShowOrder(OrderOutcome report)
         {
 
-            if (inputData != null && inputData.cfr != null)
+            if (inputData != null && inputData.RequestData != null)
             {
-                if (inputData.cgg != null) inputData.cgg.ads();
-                inputData.cfr = null;
+                if (inputData.ExecutionMonitor != null) inputData.ExecutionMonitor.Stop();
+                inputData.RequestData = null;
                 bool result = true;
                 // Marks a failed result in two cases. The first is a single report with an empty
                 // order number. The second is more than one report where the count checked here is
                 // zero. For example, a count of 3 with 0 here fails, while a count of 3 with 1
                 // here passes.
-                if (report.bwv)
+                if (report.Reported)
                 {
-                    if (report.bwu == 1)
+                    if (report.OrderCount == 1)
                     {
-                        if (!string.IsNullOrEmpty(report.bwq)) result = true;
+                        if (!string.IsNullOrEmpty(report.ExecutionPrice)) result = true;
                         else result = false;
                     }
-                    else if (report.bwu > 1 && report.bwr == 0)
+                    else if (report.OrderCount > 1 && report.ExecutedCount == 0)
                         result = false;
                 }
                 if (result)
@@ -716,7 +716,7 @@ namespace Penguin.Forms
                     // With a value of 0, the earlier step is followed by sending the doten order
                     // on the stored side. It uses the lot, price, sequence number and calc time
                     // captured beforehand. The price is formatted for the current symbol first.
-                    if (inputData.cfv == 0)
+                    if (inputData.ButtonType == 0)
                     {
                         List<OrderData> lstOrderData;
                         // m_Side is compared as a string against the numeric SELL code. Any other
@@ -745,7 +745,7 @@ namespace Penguin.Forms
                 {
                     if (OperationSetting.Instance().ShowDealAcceptanceMsg == 1 && !IsDisposed)
                     {
-                        if (inputData.cfv == 0) CommonUtility.ShowMessage(rmForm67000.GetString("I_ORD_0091", _culInfo), rmForm67000.GetString("I_ORD_0376", _culInfo), string.Format(rmForm67000.GetString("W_ORD_0557", _culInfo), Environment.NewLine), this);
+                        if (inputData.ButtonType == 0) CommonUtility.ShowMessage(rmForm67000.GetString("I_ORD_0091", _culInfo), rmForm67000.GetString("I_ORD_0376", _culInfo), string.Format(rmForm67000.GetString("W_ORD_0557", _culInfo), Environment.NewLine), this);
                         else CommonUtility.ShowMessage(rmForm67000.GetString("I_ORD_0091", _culInfo), rmForm67000.GetString("I_ORD_0376", _culInfo), string.Format(rmForm67000.GetString("W_ORD_0519", _culInfo), Environment.NewLine), this);
                     }
                     _isRunDeleteOrder = false;
@@ -767,8 +767,8 @@ namespace Penguin.Forms
         {
             if (inputData != null)
             {
-                int ifdOco = inputData.cfv;
-                if (inputData.cfr != null)
+                int ifdOco = inputData.ButtonType;
+                if (inputData.RequestData != null)
                 {
                     inputData = null;
                     if (OperationSetting.Instance().ShowDealAcceptanceMsg == 1)

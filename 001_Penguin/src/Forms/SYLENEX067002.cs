@@ -577,7 +577,7 @@ namespace Penguin.Forms
         {
             // Runs on a worker thread; it must not touch controls, and hands all results back
             // through e.Result.
-            ip<InputOrder> orderParam = e.Argument as ip<InputOrder>;
+            OrderInFlight<InputOrder> orderParam = e.Argument as OrderInFlight<InputOrder>;
 
             string strErorCode = string.Empty;
             string strMessage = string.Empty;
@@ -645,7 +645,7 @@ namespace Penguin.Forms
                     strParam += compositOrder.ToJson(true);
                 }
 
-                CommonUtility.WriteLog(strParam, hy.axr().cbc);
+                CommonUtility.WriteLog(strParam, ThemeStore.GetInstance().LogFilePath);
             }
             catch
             {
@@ -660,7 +660,7 @@ namespace Penguin.Forms
         private void bgwOrder_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // Show message order result
-            ip<InputOrder> orderParam = e.Result as ip<InputOrder>;
+            OrderInFlight<InputOrder> orderParam = e.Result as OrderInFlight<InputOrder>;
             // On success the method returns before UnlockControl, so controls stay locked on that
             // path.
             if (orderParam.ServerErrorCode == ApplicationErrorCode.API_ERROR_CODE_SUCCESS)
@@ -669,12 +669,12 @@ namespace Penguin.Forms
                 {
                     // A clean result shows the message for 30000 ms; a success with errors shows
                     // it for 3000 ms.
-                    orderParam.OrderForm.ado(orderParam.TransactionID, 30000);
+                    orderParam.OrderForm.Watch(orderParam.TransactionID, 30000);
                     return;
                 }
                 else
                 {
-                    orderParam.OrderForm.ado(orderParam.TransactionID, 3000);
+                    orderParam.OrderForm.Watch(orderParam.TransactionID, 3000);
                     return;
                 }
             }
@@ -704,7 +704,7 @@ namespace Penguin.Forms
             }
 
             // Reset state lock control
-            orderParam.OrderForm.ads();
+            orderParam.OrderForm.Stop();
             _isRunDeleteOrder = false;
         }
 

@@ -76,7 +76,7 @@ namespace Penguin.AppCode.Chart
 
             for (i = 0; i < iChartOrgDataNum; i++)
             {
-                cChartData cOrgData = (cChartData)(((cChartData)(m_arrOrgData[i])));
+                cChartData cOrgData = (cChartData)(m_arrOrgData[i]);
 
                 cChartDLineCalcData cCalcData = new cChartDLineCalcData();
 
@@ -316,7 +316,7 @@ namespace Penguin.AppCode.Chart
             }
 
             // set phase
-            down_fract = 0;
+            down_fract = (int)TURNINGPOINT_FRACT.TURNINGPOINT_FRACT_NONE;
             // Here Max holds the current bottom and Min the current peak; the swapped names are
             // kept as they are, and MaxValue/MinValue mean "nothing found yet".
             Max = Double.MaxValue;
@@ -420,7 +420,7 @@ namespace Penguin.AppCode.Chart
             }
 
             // set phase
-            up_fract = 0;
+            up_fract = (int)TURNINGPOINT_FRACT.TURNINGPOINT_FRACT_NONE;
             // The Ask pass reuses dbLastBid as the current bottom and dbLastPeak as the current
             // peak, reset to their "nothing found" values before starting.
             dbLastBid = Double.MaxValue;
@@ -831,7 +831,7 @@ namespace Penguin.AppCode.Chart
 
             if (m_arrOtherChartSetting.IsCurrentRateDisplay && (m_arrOtherChartSetting.CurrentRateType == 3) && (priceTextSetting != null))
             {
-                var ccdata = ((cChartDLineCalcData)(m_arrChartCalcData[(int)m_ValidID]));
+                var ccdata = ((cChartDLineCalcData)(m_arrChartCalcData[m_ValidID]));
                 var dataLabelFont = new Font(FontProvider.Instance().ChartFont.FontFamily, priceTextSetting.CurrentRateTextSize, GraphicsUnit.Pixel);
                 var tmpColor = priceTextSetting.CurrentRateTextColor;
                 for (int i = 0; i < 2; i++)

@@ -1,9 +1,9 @@
 using static Penguin.AppCode.CommonUtility;
-using static Penguin.AppCode.hz;
-using static Penguin.AppCode.fi;
+using static Penguin.AppCode.ProgramConstants;
+using static Penguin.AppCode.ProgramVariant;
 using static Penguin.AppCode.Data.Workspace;
-using static Penguin.AppCode.fn;
-using static Penguin.AppCode.hy;
+using static Penguin.AppCode.DateTexts;
+using static Penguin.AppCode.ThemeStore;
 
 using System;
 using System.Collections.Generic;
@@ -74,7 +74,7 @@ namespace Penguin.Controls.HRSFX002000
             this._getNewsTimer = new Timer();
 
             this.urlNewsSearchService = ""; 
-            _font = new System.Drawing.Font(hy.axr().bzm.FontFamily, 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(128)));
+            _font = new System.Drawing.Font(ThemeStore.GetInstance().BaseFont.FontFamily, 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(128)));
 
             InitializeComponent();
 
@@ -98,8 +98,8 @@ namespace Penguin.Controls.HRSFX002000
             _getNewsTimer.Start();
 
             _backBrush = new SolidBrush(this.BackColor);
-            _titleBrush = new SolidBrush(hy.axr().cak);
-            _timeBrush = new SolidBrush(hy.axr().cch);
+            _titleBrush = new SolidBrush(ThemeStore.GetInstance().TextColor);
+            _timeBrush = new SolidBrush(ThemeStore.GetInstance().CurrencyPairTextColor);
             // Scrolling starts with the text just at the right edge.
             _textLeft = this.Right;
 
@@ -309,7 +309,7 @@ namespace Penguin.Controls.HRSFX002000
         {
             base.OnPaint(e);
           
-            e.Graphics.DrawLine(new Pen(hy.axr().cbf, 2), 0, 0, this.ClientSize.Width, 0);
+            e.Graphics.DrawLine(new Pen(ThemeStore.GetInstance().BorderColor, 2), 0, 0, this.ClientSize.Width, 0);
         }
 
         protected override void OnMouseClick(MouseEventArgs e)
@@ -360,7 +360,7 @@ namespace Penguin.Controls.HRSFX002000
             // one finishes.
             _getNewsTimer.Stop();
 
-            this.urlNewsSearchService = hz.bek+hz.bfz;
+            this.urlNewsSearchService = ProgramConstants.TradingServerUrl+ProgramConstants.NewsSearchRequireVendorIdServicePath;
             this._newsService = new NewsSearchRequireVendorIdService();
 
             HeadLineSearchConditionDto headLineSearchConditionDto = new HeadLineSearchConditionDto();
@@ -369,7 +369,7 @@ namespace Penguin.Controls.HRSFX002000
             // Asks the service for five headlines per page.
             tableResultCondition.pageRowSize = NUMBER_OF_NEWS.ToString();
              headLineSearchConditionDto.tableResultConditionDto = tableResultCondition;
-            if (Penguin.AppCode.fi.acr != 3)
+            if (Penguin.AppCode.ProgramVariant.Current != ProgramVariant.Numbers.Third)
             {
                 headLineSearchConditionDto.vendorIds.Add("00006LEB");
                 headLineSearchConditionDto.vendorIds.Add("01529PST");
@@ -428,8 +428,8 @@ namespace Penguin.Controls.HRSFX002000
                                     // defaults.
                                     if (!String.IsNullOrEmpty(news.annouceDate))
                                 {
-                                        annouceDateTime = fn.afh(news.annouceDate, 1);
-                                        newsItem.FullTime = annouceDateTime.ToString("dd MMM yyyy HH:mm", fn.afg);
+                                        annouceDateTime = DateTexts.Parse(news.annouceDate, 1);
+                                        newsItem.FullTime = annouceDateTime.ToString("dd MMM yyyy HH:mm", DateTexts.Culture);
                                         newsItem.Time = annouceDateTime.ToString("HH:mm");
                                 }
 
@@ -446,7 +446,7 @@ namespace Penguin.Controls.HRSFX002000
                     else if (respone.sCode == HttpResponseCode.SESSION_EXPIRED)
                     {
                         ResourceManager rm = new ResourceManager(typeof(CMMSG));
-                        WriteLog("ERR_CMF00084" + "\n" + rm.GetString(CMID.CMF00084, this._culInfo), hy.axr().cbc);
+                        WriteLog("ERR_CMF00084" + "\n" + rm.GetString(CMID.CMF00084, this._culInfo), ThemeStore.GetInstance().LogFilePath);
 
                     }
                     else if (!respone.sCode.Equals(string.Empty))

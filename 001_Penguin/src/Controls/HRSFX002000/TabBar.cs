@@ -133,23 +133,23 @@ namespace Penguin.Controls.HRSFX002000
 
             if (tabbarMode == (int)TabbarModeType.Horizontal_Bottom)
             {
-                btn.ChangeDirection(1);
+                btn.ChangeDirection((int)PButton.ButtonModeType.Horizontal_Bottom);
             }
             else if (tabbarMode == (int)TabbarModeType.Horizontal_Top)
             {
-                btn.ChangeDirection(0);
+                btn.ChangeDirection((int)PButton.ButtonModeType.Horizontal_Top);
             }
             else if (tabbarMode == (int)TabbarModeType.Vertical_Left_VerText)
             {
-                btn.ChangeDirection(2);
+                btn.ChangeDirection((int)PButton.ButtonModeType.Vertical_Left);
             }
             else if (tabbarMode == (int)TabbarModeType.Vertical_Right_VerText)
             {
-                btn.ChangeDirection(3);
+                btn.ChangeDirection((int)PButton.ButtonModeType.Vertical_Right);
             }
             else if (tabbarMode == (int)TabbarModeType.Vertical_Left_HorText || tabbarMode == (int)TabbarModeType.Vertical_Right_HorText)
             {
-                btn.ChangeDirection(1);
+                btn.ChangeDirection((int)PButton.ButtonModeType.Horizontal_Bottom);
             }
 
             if (tabbarMode == (int)TabbarModeType.Horizontal_Top || tabbarMode == (int)TabbarModeType.Horizontal_Bottom)
@@ -180,7 +180,7 @@ namespace Penguin.Controls.HRSFX002000
             {
                 btn.ImageLeft = global::Penguin.Properties.Resources.tabButton_d_white;
             }
-            btn.TextColor = hy.axr().cdk;
+            btn.TextColor = ThemeStore.GetInstance().TabTextColor;
             return btn;
         }
 
@@ -217,7 +217,7 @@ namespace Penguin.Controls.HRSFX002000
                         this.theme = theme;
                         tabButton[i].ImageLeft = global::Penguin.Properties.Resources.tabButton_d_white;
                     }
-                    tabButton[i].TextColor = hy.axr().cdk;
+                    tabButton[i].TextColor = ThemeStore.GetInstance().TabTextColor;
                 }
             }
             this.Height = global::Penguin.Properties.Resources.tabBar_bg_blue.Height;
@@ -309,7 +309,7 @@ namespace Penguin.Controls.HRSFX002000
         /// </summary>
         public void InitTabbarModeBySetting()
         {
-            if (Workspace.TabbarMode == 1)
+            if (Workspace.TabbarMode == (int)TabbarModeType.Horizontal_Top)
             {
                 tabbarMode = (int)TabbarModeType.Horizontal_Top;
                 this.Dock = DockStyle.Top;
@@ -324,12 +324,12 @@ namespace Penguin.Controls.HRSFX002000
 
                 for (int i = 0; i < tabButton.Count; i++)
                 {
-                    tabButton[i].ChangeDirection(0);
+                    tabButton[i].ChangeDirection((int)PButton.ButtonModeType.Horizontal_Top);
                     tabButton[i].Location = new System.Drawing.Point(GetLocationOfButton_Hor(i, false), 0);
                 }
 
             }
-            else if (Workspace.TabbarMode == 0)
+            else if (Workspace.TabbarMode == (int)TabbarModeType.Horizontal_Bottom)
             {
                 tabbarMode = (int)TabbarModeType.Horizontal_Bottom;
                 this.Dock = DockStyle.Bottom;
@@ -345,66 +345,66 @@ namespace Penguin.Controls.HRSFX002000
 
                 for (int i = 0; i < tabButton.Count; i++)
                 {
-                    tabButton[i].ChangeDirection(1);
+                    tabButton[i].ChangeDirection((int)PButton.ButtonModeType.Horizontal_Bottom);
                     tabButton[i].Location = new System.Drawing.Point(GetLocationOfButton_Hor(i, false), 0);
                 }
             }
             
-            else if (Workspace.TabbarMode == 2)
+            else if (Workspace.TabbarMode == (int)TabbarModeType.Vertical_Left_HorText)
             {
                 tabbarMode = (int)TabbarModeType.Vertical_Left_HorText;
                 this.Dock = DockStyle.Left;
                 // Vertical modes drop the bar image and use a plain BackColor.
                 this.BackgroundImage = null;
-                this.BackColor = hy.axr().can;
+                this.BackColor = ThemeStore.GetInstance().HeaderBackColor;
                 this.Width = BUTTONWIDTH + MARGINSPACING;
                 for (int i = 0; i < tabButton.Count; i++)
                 {
-                    tabButton[i].ChangeDirection(1);
+                    tabButton[i].ChangeDirection((int)PButton.ButtonModeType.Horizontal_Bottom);
                     tabButton[i].Location = new System.Drawing.Point(MARGINSPACING_HOR, GetLocationOfButton_Ver(i, false));
                 }
             }
-            else if (Workspace.TabbarMode == 3)
+            else if (Workspace.TabbarMode == (int)TabbarModeType.Vertical_Left_VerText)
             {
                 tabbarMode = (int)TabbarModeType.Vertical_Left_VerText;
                 this.Dock = DockStyle.Left;
                 this.BackgroundImage = null;
-                this.BackColor = hy.axr().can;
+                this.BackColor = ThemeStore.GetInstance().HeaderBackColor;
                 this.Width = BUTTONHEIGHT + MARGINSPACING;
                 
 
                 for (int i = 0; i < tabButton.Count; i++)
                 {
-                    tabButton[i].ChangeDirection(2);
+                    tabButton[i].ChangeDirection((int)PButton.ButtonModeType.Vertical_Left);
                     tabButton[i].Location = new System.Drawing.Point(0, GetLocationOfButton_Ver(i, false));
                 }
             }
-            else if (Workspace.TabbarMode == 4)
+            else if (Workspace.TabbarMode == (int)TabbarModeType.Vertical_Right_HorText)
             {
                 tabbarMode = (int)TabbarModeType.Vertical_Right_HorText;
                 this.Dock = DockStyle.Right;
                 this.BackgroundImage = null;
-                this.BackColor = hy.axr().can;
+                this.BackColor = ThemeStore.GetInstance().HeaderBackColor;
                 this.Width = BUTTONWIDTH + MARGINSPACING;
                 
                 for (int i = 0; i < tabButton.Count; i++)
                 {
-                    tabButton[i].ChangeDirection(1);
+                    tabButton[i].ChangeDirection((int)PButton.ButtonModeType.Horizontal_Bottom);
                     tabButton[i].Location = new System.Drawing.Point(MARGINSPACING_HOR, GetLocationOfButton_Ver(i, false)); 
                 }
             }
-            else if(Workspace.TabbarMode == 5)
+            else if(Workspace.TabbarMode == (int)TabbarModeType.Vertical_Right_VerText)
             {
                 tabbarMode = (int)TabbarModeType.Vertical_Right_VerText;
                 this.Dock = DockStyle.Right;
                 this.BackgroundImage = null;
-                this.BackColor = hy.axr().can;
+                this.BackColor = ThemeStore.GetInstance().HeaderBackColor;
                 this.Width = BUTTONHEIGHT + MARGINSPACING;
                 
 
                 for (int i = 0; i < tabButton.Count; i++)
                 {
-                    tabButton[i].ChangeDirection(3);
+                    tabButton[i].ChangeDirection((int)PButton.ButtonModeType.Vertical_Right);
                     tabButton[i].Location = new System.Drawing.Point(0, GetLocationOfButton_Ver(i, false));
                 }
             }
@@ -434,7 +434,7 @@ namespace Penguin.Controls.HRSFX002000
 
                 for (int i = 0; i < tabButton.Count; i++)
                 {
-                    tabButton[i].ChangeDirection(0);
+                    tabButton[i].ChangeDirection((int)PButton.ButtonModeType.Horizontal_Top);
                     tabButton[i].Location = new System.Drawing.Point(GetLocationOfButton_Hor(i, false), 0);
                 }
             }
@@ -454,7 +454,7 @@ namespace Penguin.Controls.HRSFX002000
 
                 for (int i = 0; i < tabButton.Count; i++)
                 {
-                    tabButton[i].ChangeDirection(1);
+                    tabButton[i].ChangeDirection((int)PButton.ButtonModeType.Horizontal_Bottom);
                     tabButton[i].Location = new System.Drawing.Point(GetLocationOfButton_Hor(i, false), 0);
                 }
             }
@@ -466,11 +466,11 @@ namespace Penguin.Controls.HRSFX002000
                 tabbarMode = (int)TabbarModeType.Vertical_Left_VerText;
                 this.Dock = DockStyle.Left;
                 this.BackgroundImage = null;
-                this.BackColor = hy.axr().can;
+                this.BackColor = ThemeStore.GetInstance().HeaderBackColor;
                 this.Width = BUTTONHEIGHT + MARGINSPACING;
                 for (int i = 0; i < tabButton.Count; i++)
                 {
-                    tabButton[i].ChangeDirection(2);
+                    tabButton[i].ChangeDirection((int)PButton.ButtonModeType.Vertical_Left);
                     tabButton[i].Location = new System.Drawing.Point(0, GetLocationOfButton_Ver(i, false));
                 }
             }
@@ -479,11 +479,11 @@ namespace Penguin.Controls.HRSFX002000
                 tabbarMode = (int)TabbarModeType.Vertical_Left_HorText;
                 this.Dock = DockStyle.Left;
                 this.BackgroundImage = null;
-                this.BackColor = hy.axr().can;
+                this.BackColor = ThemeStore.GetInstance().HeaderBackColor;
                 this.Width = BUTTONWIDTH + MARGINLEFT;
                 for (int i = 0; i < tabButton.Count; i++)
                 {
-                    tabButton[i].ChangeDirection(1);
+                    tabButton[i].ChangeDirection((int)PButton.ButtonModeType.Horizontal_Bottom);
                     tabButton[i].Location = new System.Drawing.Point(MARGINSPACING_HOR, GetLocationOfButton_Ver(i, false));
                 }
             }
@@ -492,11 +492,11 @@ namespace Penguin.Controls.HRSFX002000
                 tabbarMode = (int)TabbarModeType.Vertical_Right_VerText;
                 this.Dock = DockStyle.Right;
                 this.BackgroundImage = null;
-                this.BackColor = hy.axr().can;
+                this.BackColor = ThemeStore.GetInstance().HeaderBackColor;
                 this.Width = BUTTONHEIGHT + MARGINSPACING;
                 for (int i = 0; i < tabButton.Count; i++)
                 {
-                    tabButton[i].ChangeDirection(3);
+                    tabButton[i].ChangeDirection((int)PButton.ButtonModeType.Vertical_Right);
                     tabButton[i].Location = new System.Drawing.Point(0, GetLocationOfButton_Ver(i, false));
                 }
             }
@@ -505,11 +505,11 @@ namespace Penguin.Controls.HRSFX002000
                 tabbarMode = (int)TabbarModeType.Vertical_Right_HorText;
                 this.Dock = DockStyle.Right;
                 this.BackgroundImage = null;
-                this.BackColor = hy.axr().can;
+                this.BackColor = ThemeStore.GetInstance().HeaderBackColor;
                 this.Width = BUTTONWIDTH + MARGINLEFT;
                 for (int i = 0; i < tabButton.Count; i++)
                 {
-                    tabButton[i].ChangeDirection(1);
+                    tabButton[i].ChangeDirection((int)PButton.ButtonModeType.Horizontal_Bottom);
                     tabButton[i].Location = new System.Drawing.Point(MARGINSPACING_HOR, GetLocationOfButton_Ver(i, false));
                 }
             }
@@ -558,7 +558,7 @@ namespace Penguin.Controls.HRSFX002000
                     {
                         tabButton[i].ImageLeft = global::Penguin.Properties.Resources.tabButton_d_blue;
                     }
-                    tabButton[i].TextColor = hy.axr().cdk;                    
+                    tabButton[i].TextColor = ThemeStore.GetInstance().TabTextColor;                    
                     tabButton[i].SendToBack();
                 }
             }
@@ -600,7 +600,7 @@ namespace Penguin.Controls.HRSFX002000
                 {
                     tabButton[i].ImageLeft = global::Penguin.Properties.Resources.tabButton_d_blue;
                 }
-                tabButton[i].TextColor = hy.axr().cdk;
+                tabButton[i].TextColor = ThemeStore.GetInstance().TabTextColor;
             }
 
             //Exists only 1 tab
@@ -804,7 +804,7 @@ namespace Penguin.Controls.HRSFX002000
                     {
                         tabButton[i].ImageLeft = global::Penguin.Properties.Resources.tabButton_d_blue;
                     }
-                    tabButton[i].TextColor = hy.axr().cdk;
+                    tabButton[i].TextColor = ThemeStore.GetInstance().TabTextColor;
                     tabButton[i].SendToBack();
                 }
             }
@@ -1253,7 +1253,7 @@ namespace Penguin.Controls.HRSFX002000
                             {
                                 tabButton[preSelectedIndex].ImageLeft = global::Penguin.Properties.Resources.tabButton_d_blue;
                             }
-                            tabButton[preSelectedIndex].TextColor = hy.axr().cdk;
+                            tabButton[preSelectedIndex].TextColor = ThemeStore.GetInstance().TabTextColor;
                             tabButton[preSelectedIndex].SendToBack();
                             tabButton[preSelectedIndex].Invalidate();
                         }
@@ -1295,7 +1295,7 @@ namespace Penguin.Controls.HRSFX002000
                             selectedBtn.ImageLeft = global::Penguin.Properties.Resources.tabButton_blue;
                         }
 
-                        selectedBtn.TextColor = hy.axr().cdj;
+                        selectedBtn.TextColor = ThemeStore.GetInstance().SelectedTabTextColor;
                         selectedBtn.BringToFront();
                         selectedBtn.Invalidate();
                         if (((Penguin.Forms.HRSFX002000)Workspace.Parent).MDIClient != null)
@@ -1539,8 +1539,8 @@ namespace Penguin.Controls.HRSFX002000
             else if (selectedMenuItem.Name == NAMEKEY + 3.ToString())
             {
                 Penguin.Dialogs.HRSFX031004 form = new Penguin.Dialogs.HRSFX031004();
-                // Copying is offered only below eight tabs; this literal must agree with MAXTABS.
-                form.Copyable = Workspace.Workspaces.Count != 8;//copy conditon
+                // Copying is offered only below MAXTABS tabs.
+                form.Copyable = Workspace.Workspaces.Count != MAXTABS;//copy conditon
                 form.StartPosition = FormStartPosition.Manual;
                 form.Location = CommonUtility.GetCenterLocation(Workspace.Parent, form.Bounds);
 
@@ -1601,11 +1601,11 @@ namespace Penguin.Controls.HRSFX002000
             Graphics g = e.Graphics;
             Rectangle recClient = this.ClientRectangle;
 
-            g.DrawLine(new Pen(hy.axr().cdh, 1), 0, 0, recClient.Width, 0);
+            g.DrawLine(new Pen(ThemeStore.GetInstance().TabBarBorderLineColor, 1), 0, 0, recClient.Width, 0);
 
-            g.FillRectangle(new SolidBrush(hy.axr().cdi), 0, 1, recClient.Width, 2);
+            g.FillRectangle(new SolidBrush(ThemeStore.GetInstance().TabBarBorderFillColor), 0, 1, recClient.Width, 2);
 
-            g.DrawLine(new Pen(hy.axr().cdh, 1), 0, 3, recClient.Width, 3);
+            g.DrawLine(new Pen(ThemeStore.GetInstance().TabBarBorderLineColor, 1), 0, 3, recClient.Width, 3);
         }
 
         /// <summary>
@@ -1931,7 +1931,7 @@ namespace Penguin.Controls.HRSFX002000
                 {
                     tabButton[Workspace.SelecedtIndex].ImageLeft = global::Penguin.Properties.Resources.tabButton_blue;
                 }
-                tabButton[Workspace.SelecedtIndex].TextColor = hy.axr().cdj;
+                tabButton[Workspace.SelecedtIndex].TextColor = ThemeStore.GetInstance().SelectedTabTextColor;
                 tabButton[Workspace.SelecedtIndex].BringToFront();
             }
             catch (System.Exception ex) { }

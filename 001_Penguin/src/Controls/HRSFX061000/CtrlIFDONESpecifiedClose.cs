@@ -310,13 +310,13 @@ namespace Penguin.Controls.HRSFX061000
 			{
 				if (!string.IsNullOrEmpty(serverDatetime))
 				{
-					this.dtpExpiration.MinDate = fn.afj(serverDatetime).Date;
-					this.dtpExpiration.MaxDate = fn.afj(serverDatetime).Date.AddDays(100);
+					this.dtpExpiration.MinDate = DateTexts.ParseDateTime(serverDatetime).Date;
+					this.dtpExpiration.MaxDate = DateTexts.ParseDateTime(serverDatetime).Date.AddDays(100);
 				}
 			}
 			catch (Exception ex)
 			{
-				CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
+				CommonUtility.WriteLog(ex.StackTrace, ThemeStore.GetInstance().LogFilePath);
 				CommonUtility.ShowErrorCodeMessage(null, this.Name, "cannot convert current datetime from servert", this._parentForm);
 
 				// When the server time cannot be parsed, the rest of Init is skipped and
@@ -504,24 +504,24 @@ namespace Penguin.Controls.HRSFX061000
 			this.InitDataForCbbExpiration();
 			if (this.Expiration != -1)
 			{
-				if (this.Expiration == 8)
+				if (this.Expiration == Common.expireGTD)
 				{
 					DateTime expirationDate = DateTime.Now;
-					expirationDate = fn.afi(m_DoneParas.expirationText, "yyyy/MM/dd");
+					expirationDate = DateTexts.ParseExact(m_DoneParas.expirationText, "yyyy/MM/dd");
 					this.dtpExpiration.SelectedDayValue = expirationDate;
 					this.ExpireDate = new DateTime?(expirationDate.Date);
 				}
 				else
 				{
-					if (this.Expiration == 6)
+					if (this.Expiration == Common.expireGTT)
 					{
 						DateTime expirationDate = DateTime.Now;
 						if (!string.IsNullOrEmpty(m_DoneParas.expirationText))
 						{
-							// The stored text for code 6 is the date, a space, then hour:minute.
+							// The stored text for expireGTT is the date, a space, then hour:minute.
 							// For example, "09:30" fills the hour box with "09" and the minute box
 							// with "30".
-							expirationDate = fn.afi(m_DoneParas.expirationText.Split(' ')[0], "yyyy/MM/dd");
+							expirationDate = DateTexts.ParseExact(m_DoneParas.expirationText.Split(' ')[0], "yyyy/MM/dd");
 							string time = m_DoneParas.expirationText.Split(' ')[1];
 							this.txtExpireHour.Text = time.Split(':')[0];
 							this.txtExpireMinute.Text = time.Split(':')[1];
@@ -620,7 +620,7 @@ namespace Penguin.Controls.HRSFX061000
 		}
 		
 		/// <summary>
-		/// Code 8 shows the date with the time boxes disabled and greyed. Code 6 shows the date
+		/// expireGTD shows the date with the time boxes disabled and greyed. expireGTT shows the date
 		/// with editable time. Every other combination hides the picker row.
 		/// </summary>
 		private void ShowHideControlByExpiration()
@@ -629,7 +629,7 @@ namespace Penguin.Controls.HRSFX061000
 			{
 				return;
 			}
-			if ((this.Expiration == 8))
+			if ((this.Expiration == Common.expireGTD))
 			{
 				if (((ExeCondition == 2) 
 							|| ((ExeCondition == 3) 
@@ -642,7 +642,7 @@ namespace Penguin.Controls.HRSFX061000
 					return;
 				}
 			}
-			if ((this.Expiration == 6))
+			if ((this.Expiration == Common.expireGTT))
 			{
 				if (((ExeCondition == 2) 
 							|| ((ExeCondition == 3) 
@@ -713,7 +713,7 @@ namespace Penguin.Controls.HRSFX061000
 					return false;
 				}
 			}
-			if (this.Expiration == 8)
+			if (this.Expiration == Common.expireGTD)
 			{
 				if (this.m_DoneParas.executionCondition == 3 || this.m_DoneParas.executionCondition == 17 || m_DoneParas.executionCondition == 2)
 				{
@@ -726,7 +726,7 @@ namespace Penguin.Controls.HRSFX061000
 					}
 				}
 			}
-			if ((this.Expiration == 6))
+			if ((this.Expiration == Common.expireGTT))
 			{
 				if (this.m_DoneParas.executionCondition == 3 || this.m_DoneParas.executionCondition == 17 || m_DoneParas.executionCondition == 2)
 				{
@@ -737,7 +737,7 @@ namespace Penguin.Controls.HRSFX061000
 
 						return false;
 					}
-					// Code 6 also needs both time boxes filled. Their ranges are enforced only by
+					// expireGTT also needs both time boxes filled. Their ranges are enforced only by
 					// the hour and minute handlers.
 					if (((string.IsNullOrEmpty(this.txtExpireHour.Text) 
 								|| string.IsNullOrEmpty(this.txtExpireMinute.Text))))
@@ -796,53 +796,53 @@ namespace Penguin.Controls.HRSFX061000
 					{
 						doneParas.expirationType = this.Expiration;
 						isChanged = true;
-						if ((doneParas.expirationType == 8))
+						if ((doneParas.expirationType == Common.expireGTD))
 						{
 							// '/' in a custom date format is the provider's date separator, so
 							// FormatProvider decides the stored separator.
-							doneParas.expirationText = this.dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", fn.afg);
+							doneParas.expirationText = this.dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", DateTexts.Culture);
 						}
 						else
 						{
-							if (doneParas.expirationType == 6)
+							if (doneParas.expirationType == Common.expireGTT)
 							{
 								// Hour and minute are copied exactly as typed, with no padding.
 								// Typing "9" and "5" ends the text with " 9:5".
-								doneParas.expirationText = this.dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", fn.afg) + " " + this.txtExpireHour.Text + ":" + this.txtExpireMinute.Text;
+								doneParas.expirationText = this.dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", DateTexts.Culture) + " " + this.txtExpireHour.Text + ":" + this.txtExpireMinute.Text;
 							}
 						}
 					}
 					else
 					{
-						if (doneParas.expirationType == 8)
+						if (doneParas.expirationType == Common.expireGTD)
 						{
 							if (doneParas.expirationText.Split('/')[0].Length == 2)
 							{
-								if ((doneParas.expirationText != this.dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", fn.afg)))
+								if ((doneParas.expirationText != this.dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", DateTexts.Culture)))
 								{
 									isChanged = true;
 								}
 							}
 							else if (doneParas.expirationText.Split('/')[0].Length == 4)
 							{
-								if ((doneParas.expirationText != this.dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", fn.afg)))
+								if ((doneParas.expirationText != this.dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", DateTexts.Culture)))
 								{
 									isChanged = true;
 								}
 							}
-							// For code 8 the stored date is always rewritten in yyyy/MM/dd,
+							// For expireGTD the stored date is always rewritten in yyyy/MM/dd,
 							// whatever its previous form.
-							doneParas.expirationText = this.dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", fn.afg);
+							doneParas.expirationText = this.dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", DateTexts.Culture);
 						}
 						else
 						{
-							if (doneParas.expirationType == 6)
+							if (doneParas.expirationType == Common.expireGTT)
 							{
-								string strExpireDatetime = this.dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", fn.afg) + " " + this.txtExpireHour.Text + ":" + this.txtExpireMinute.Text;
+								string strExpireDatetime = this.dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", DateTexts.Culture) + " " + this.txtExpireHour.Text + ":" + this.txtExpireMinute.Text;
 								if (!doneParas.expirationText.Equals(strExpireDatetime))
 								{
 									isChanged = true;
-									doneParas.expirationText = this.dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", fn.afg) + " " + this.txtExpireHour.Text + ":" + this.txtExpireMinute.Text;
+									doneParas.expirationText = this.dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", DateTexts.Culture) + " " + this.txtExpireHour.Text + ":" + this.txtExpireMinute.Text;
 								}
 							}
 						}

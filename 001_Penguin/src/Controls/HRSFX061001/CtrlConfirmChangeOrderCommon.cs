@@ -74,7 +74,7 @@ namespace Penguin.Controls.HRSFX061001
 				pnlExpireTime.Visible = false;
 				if (!string.IsNullOrEmpty(m_OrderParas.specifyingTime))
 				{
-					now = fn.afi(m_OrderParas.specifyingTime, js.bta(209121));
+					now = DateTexts.ParseExact(m_OrderParas.specifyingTime, js.bta(209121));
 					lblDispDate.Text = string.Format(Common.DATE_FORMAT, now.Year, now.Month, now.Day);
 					lblDispHourMinute.Text = string.Format(Common.HOUR_MINUTE_FORMAT, now.Hour, now.Minute);
 				}
@@ -85,10 +85,10 @@ namespace Penguin.Controls.HRSFX061001
 				{
 					panel_SpecTime.Visible = false;
 					pnRepeatTime.Visible = true;
-					now = fn.afi(m_OrderParas.specifyingTime, js.bta(209121));
+					now = DateTexts.ParseExact(m_OrderParas.specifyingTime, js.bta(209121));
 					lblRepeatStart.Text = string.Format(Common.DATE_FORMAT, now.Year, now.Month, now.Day);
 					lblRepeatTime.Text = string.Format(Common.HOUR_MINUTE_FORMAT, now.Hour, now.Minute);
-					now = fn.afi(m_OrderParas.repeatEndDate, js.bta(209111));
+					now = DateTexts.ParseExact(m_OrderParas.repeatEndDate, js.bta(209111));
 					lblRepeatEnd.Text = string.Format(Common.DATE_FORMAT, now.Year, now.Month, now.Day);
 					break;
 				}
@@ -96,7 +96,7 @@ namespace Penguin.Controls.HRSFX061001
 				// date and time instead of a schedule.
 				panel_SpecTime.Visible = true;
 				pnRepeatTime.Visible = false;
-				now = fn.afi(m_OrderParas.specifyingTime, js.bta(209121));
+				now = DateTexts.ParseExact(m_OrderParas.specifyingTime, js.bta(209121));
 				lblDispDate.Text = string.Format(Common.DATE_FORMAT, now.Year, now.Month, now.Day);
 				lblDispHourMinute.Text = string.Format(Common.HOUR_MINUTE_FORMAT, now.Hour, now.Minute);
 				break;
@@ -144,11 +144,11 @@ namespace Penguin.Controls.HRSFX061001
 								// four-character part uses the other.
 								if (m_OrderParas.expirationText.Split(new char[1] { '/' })[0].Length == 2)
 								{
-									now = fn.afi(m_OrderParas.expirationText, js.bta(209111));
+									now = DateTexts.ParseExact(m_OrderParas.expirationText, js.bta(209111));
 								}
 								else if (m_OrderParas.expirationText.Split(new char[1] { '/' })[0].Length == 4)
 								{
-									now = fn.afi(m_OrderParas.expirationText, js.bta(209092));
+									now = DateTexts.ParseExact(m_OrderParas.expirationText, js.bta(209092));
 								}
 								empty = string.Format(Common.DATE_FORMAT, now.Year, now.Month, now.Day);
 							}
@@ -168,7 +168,7 @@ namespace Penguin.Controls.HRSFX061001
 								text = array[0];
 								string text2 = array[1];
 								array2 = text2.Split(new char[1] { ':' });
-								now = fn.afi(text, js.bta(209111));
+								now = DateTexts.ParseExact(text, js.bta(209111));
 								empty = string.Format(Common.DATE_FORMAT, now.Year, now.Month, now.Day);
 								lblExpireTime.Text = string.Format(Common.HOUR_MINUTE_FORMAT, int.Parse(array2[0]), int.Parse(array2[1]));
 							}
@@ -187,7 +187,7 @@ namespace Penguin.Controls.HRSFX061001
 				lblDispSpecRate.Text = m_OrderParas.specifiedRate;
 				if (!string.IsNullOrEmpty(m_OrderParas.specifyingTime))
 				{
-					now = fn.afi(m_OrderParas.specifyingTime, js.bta(209121));
+					now = DateTexts.ParseExact(m_OrderParas.specifyingTime, js.bta(209121));
 					lblDispDate.Text = string.Format(Common.DATE_FORMAT, now.Year, now.Month, now.Day);
 					lblDispHourMinute.Text = string.Format(Common.HOUR_MINUTE_FORMAT, now.Hour, now.Minute);
 				}
@@ -206,51 +206,51 @@ namespace Penguin.Controls.HRSFX061001
 		/// </summary>
 		public void SetThemes()
 		{
-			BackColor = hy.axr().cbe;
-			lblExeConditionTitle.ForeColor = hy.axr().cak;
-			lblSellBuyTitle.ForeColor = hy.axr().cak;
-			flPanelContainer.BackColor = hy.axr().cbe;
-			panelCommon.BackColor = hy.axr().cbe;
-			panelLimt_StopLoss.BackColor = hy.axr().cbe;
-			lblDispSpecRate.ForeColor = hy.axr().cak;
-			lblSpecRateTitle.ForeColor = hy.axr().cak;
-			panel_SpecTime.BackColor = hy.axr().cbe;
-			lblSpecTimeTitle.ForeColor = hy.axr().cak;
-			panel_Expiration.BackColor = hy.axr().cbe;
-			lblExpirationTitle.ForeColor = hy.axr().cak;
-			panelContainer.BackColor = hy.axr().cbe;
-			lblDispExeCondition.ForeColor = hy.axr().cak;
-			lblDispHourMinute.ForeColor = hy.axr().cak;
-			lblDispDate.ForeColor = hy.axr().cak;
-			lblDispExpiration.ForeColor = hy.axr().cak;
-			lblExpireTime.ForeColor = hy.axr().cak;
-			lblTriggerPriceTitle.ForeColor = hy.axr().cak;
-			lblTriggerPriceValue.ForeColor = hy.axr().cak;
-			lblRepeatTimeTitle.ForeColor = hy.axr().cak;
-			lblRepeatStartTitle.ForeColor = hy.axr().cak;
-			lblRepeatEndTitle.ForeColor = hy.axr().cak;
-			lblRepeatTime.ForeColor = hy.axr().cak;
-			lblRepeatStart.ForeColor = hy.axr().cak;
-			lblRepeatEnd.ForeColor = hy.axr().cak;
-			lblExeConditionTitle.Font = hy.axr().bzm;
-			lblSellBuyTitle.Font = hy.axr().bzm;
-			lblDispSpecRate.Font = hy.axr().bzm;
-			lblSpecRateTitle.Font = hy.axr().bzm;
-			lblSpecTimeTitle.Font = hy.axr().bzm;
-			lblExpirationTitle.Font = hy.axr().bzm;
-			lblDispExeCondition.Font = hy.axr().bzm;
-			lblDispHourMinute.Font = hy.axr().bzm;
-			lblDispDate.Font = hy.axr().bzm;
-			lblDispExpiration.Font = hy.axr().bzm;
-			lblExpireTime.Font = hy.axr().bzm;
-			lblTriggerPriceTitle.Font = hy.axr().bzm;
-			lblTriggerPriceValue.Font = hy.axr().bzm;
-			lblRepeatTimeTitle.Font = hy.axr().bzm;
-			lblRepeatStartTitle.Font = hy.axr().bzm;
-			lblRepeatEndTitle.Font = hy.axr().bzm;
-			lblRepeatTime.Font = hy.axr().bzm;
-			lblRepeatStart.Font = hy.axr().bzm;
-			lblRepeatEnd.Font = hy.axr().bzm;
+			BackColor = ThemeStore.GetInstance().BackColor;
+			lblExeConditionTitle.ForeColor = ThemeStore.GetInstance().TextColor;
+			lblSellBuyTitle.ForeColor = ThemeStore.GetInstance().TextColor;
+			flPanelContainer.BackColor = ThemeStore.GetInstance().BackColor;
+			panelCommon.BackColor = ThemeStore.GetInstance().BackColor;
+			panelLimt_StopLoss.BackColor = ThemeStore.GetInstance().BackColor;
+			lblDispSpecRate.ForeColor = ThemeStore.GetInstance().TextColor;
+			lblSpecRateTitle.ForeColor = ThemeStore.GetInstance().TextColor;
+			panel_SpecTime.BackColor = ThemeStore.GetInstance().BackColor;
+			lblSpecTimeTitle.ForeColor = ThemeStore.GetInstance().TextColor;
+			panel_Expiration.BackColor = ThemeStore.GetInstance().BackColor;
+			lblExpirationTitle.ForeColor = ThemeStore.GetInstance().TextColor;
+			panelContainer.BackColor = ThemeStore.GetInstance().BackColor;
+			lblDispExeCondition.ForeColor = ThemeStore.GetInstance().TextColor;
+			lblDispHourMinute.ForeColor = ThemeStore.GetInstance().TextColor;
+			lblDispDate.ForeColor = ThemeStore.GetInstance().TextColor;
+			lblDispExpiration.ForeColor = ThemeStore.GetInstance().TextColor;
+			lblExpireTime.ForeColor = ThemeStore.GetInstance().TextColor;
+			lblTriggerPriceTitle.ForeColor = ThemeStore.GetInstance().TextColor;
+			lblTriggerPriceValue.ForeColor = ThemeStore.GetInstance().TextColor;
+			lblRepeatTimeTitle.ForeColor = ThemeStore.GetInstance().TextColor;
+			lblRepeatStartTitle.ForeColor = ThemeStore.GetInstance().TextColor;
+			lblRepeatEndTitle.ForeColor = ThemeStore.GetInstance().TextColor;
+			lblRepeatTime.ForeColor = ThemeStore.GetInstance().TextColor;
+			lblRepeatStart.ForeColor = ThemeStore.GetInstance().TextColor;
+			lblRepeatEnd.ForeColor = ThemeStore.GetInstance().TextColor;
+			lblExeConditionTitle.Font = ThemeStore.GetInstance().BaseFont;
+			lblSellBuyTitle.Font = ThemeStore.GetInstance().BaseFont;
+			lblDispSpecRate.Font = ThemeStore.GetInstance().BaseFont;
+			lblSpecRateTitle.Font = ThemeStore.GetInstance().BaseFont;
+			lblSpecTimeTitle.Font = ThemeStore.GetInstance().BaseFont;
+			lblExpirationTitle.Font = ThemeStore.GetInstance().BaseFont;
+			lblDispExeCondition.Font = ThemeStore.GetInstance().BaseFont;
+			lblDispHourMinute.Font = ThemeStore.GetInstance().BaseFont;
+			lblDispDate.Font = ThemeStore.GetInstance().BaseFont;
+			lblDispExpiration.Font = ThemeStore.GetInstance().BaseFont;
+			lblExpireTime.Font = ThemeStore.GetInstance().BaseFont;
+			lblTriggerPriceTitle.Font = ThemeStore.GetInstance().BaseFont;
+			lblTriggerPriceValue.Font = ThemeStore.GetInstance().BaseFont;
+			lblRepeatTimeTitle.Font = ThemeStore.GetInstance().BaseFont;
+			lblRepeatStartTitle.Font = ThemeStore.GetInstance().BaseFont;
+			lblRepeatEndTitle.Font = ThemeStore.GetInstance().BaseFont;
+			lblRepeatTime.Font = ThemeStore.GetInstance().BaseFont;
+			lblRepeatStart.Font = ThemeStore.GetInstance().BaseFont;
+			lblRepeatEnd.Font = ThemeStore.GetInstance().BaseFont;
 		}
 
 		public override void ApplyLanguage(System.Globalization.CultureInfo info)

@@ -394,7 +394,7 @@ namespace Penguin.Controls.HRSFX064000
             {
                 // Any failure here logs, shows a message and leaves Init before anything else is
                 // set, so m_IsLoadComplete stays false.
-                CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
+                CommonUtility.WriteLog(ex.StackTrace, ThemeStore.GetInstance().LogFilePath);
                 CommonUtility.ShowErrorCodeMessage(null, this.Name, SystemMessages.MessageText(MessageID.MessageCommon_11), _parentForm);
                 return;
             }
@@ -2404,7 +2404,7 @@ namespace Penguin.Controls.HRSFX064000
         // To call this method <Show>, must be implemented by ToolTip properties <ShowAlway> = <true>
         public void ShowToolTipOnDatePicker(Penguin.Controls.Components.PDateTimePicker datePicker)
         {
-            Control control = (Control)datePicker;
+            Control control = datePicker;
             string message = toolTipOCOCloseCtrl.GetToolTip(control);
             int locationX = Cursor.Current.HotSpot.X;
             // The tooltip is placed 2 px below the picker and shown for 5000 ms.
@@ -2424,7 +2424,7 @@ namespace Penguin.Controls.HRSFX064000
             // no-op.
             if (m_CurrentToolTipControl != null)
             {
-                toolTipOCOCloseCtrl.Hide((Control)m_CurrentToolTipControl);
+                toolTipOCOCloseCtrl.Hide(m_CurrentToolTipControl);
             }
             m_CurrentToolTipControl = null;
         }

@@ -443,21 +443,21 @@ namespace Penguin.Controls.SYLENEX063000
                 {
                     // Both pickers allow dates from the server's current date up to 100 days
                     // later.
-                    this.dtpSpecTime.MinDate = fn.afh(serverDateTime, 1).Date;
-                    this.dtpSpecTime.MaxDate = fn.afh(serverDateTime, 1).Date.AddDays(100);
+                    this.dtpSpecTime.MinDate = DateTexts.Parse(serverDateTime, 1).Date;
+                    this.dtpSpecTime.MaxDate = DateTexts.Parse(serverDateTime, 1).Date.AddDays(100);
                 }
                 this.dtpSpecTime.setEnableWeekend(true);
                 if (!string.IsNullOrEmpty(serverDateTime))
                 {
-                    this.dtpExpiration.MinDate = fn.afh(serverDateTime, 1).Date;
-                    this.dtpExpiration.MaxDate = fn.afh(serverDateTime, 1).Date.AddDays(100);
+                    this.dtpExpiration.MinDate = DateTexts.Parse(serverDateTime, 1).Date;
+                    this.dtpExpiration.MaxDate = DateTexts.Parse(serverDateTime, 1).Date.AddDays(100);
                 }
             }
             catch (Exception ex)
             {
                 // On a date-conversion failure the error is logged and shown, and initialization
                 // stops.
-                CommonUtility.WriteLog(ex.StackTrace, hy.axr().cbc);
+                CommonUtility.WriteLog(ex.StackTrace, ThemeStore.GetInstance().LogFilePath);
                 CommonUtility.ShowErrorCodeMessage(null, this.Name, Languages.OrderResource.FailedToCloseTitle, _parentForm);
                 return;
             }

@@ -205,13 +205,13 @@ namespace Penguin.Controls.ZALNETIX
             e.DrawFocusRectangle();
             if ((e.State & DrawItemState.Selected) == DrawItemState.Selected)
             {
-                e.Graphics.FillRectangle(new SolidBrush(hy.axr().cab), e.Bounds);
+                e.Graphics.FillRectangle(new SolidBrush(ThemeStore.GetInstance().SelectedItemBackColor), e.Bounds);
             }
             else
             {
                 e.Graphics.FillRectangle(Brushes.White, e.Bounds);
             }
-            e.Graphics.DrawString(((ListBox)sender).Items[e.Index].ToString(), hy.axr().bzm, new SolidBrush(Color.Black), new PointF((float)e.Bounds.X, (float)(e.Bounds.Y + 5)));
+            e.Graphics.DrawString(((ListBox)sender).Items[e.Index].ToString(), ThemeStore.GetInstance().BaseFont, new SolidBrush(Color.Black), new PointF((float)e.Bounds.X, (float)(e.Bounds.Y + 5)));
 
         }
         #endregion
@@ -287,10 +287,10 @@ namespace Penguin.Controls.ZALNETIX
         /// </summary>
         private void SetTheme()
         {
-            // Only colorDefault slots 1 to 3 are overwritten here, depending on fi.acr and the
+            // Only colorDefault slots 1 to 3 are overwritten here, depending on ProgramVariant.Current and the
             // theme; the other slots keep their declared values.
-            AppCode.Data.Setting.ColorModel color = ia.bii(AppCode.Data.Workspace.Parent.Theme);
-            if (fi.acr == 1)
+            AppCode.Data.Setting.ColorModel color = DefaultColorModels.ForTheme(AppCode.Data.Workspace.Parent.Theme);
+            if (ProgramVariant.Current == 1)
             {
                 colorDefault[1] = color.LSMinusValueTextColor;
                 if (AppCode.Data.Workspace.Parent.Theme == 1)
@@ -300,29 +300,29 @@ namespace Penguin.Controls.ZALNETIX
                 }
 
             }
-            else if (fi.acr == 2)
+            else if (ProgramVariant.Current == ProgramVariant.Numbers.Second)
             {
                 colorDefault[1] = color.LSMinusValueTextColor;
                 colorDefault[2] = color.LSZeroValueTextColor;
                 colorDefault[3] = color.LSPlusValueTextColor;
             }
-            else if (fi.acr == 3)
+            else if (ProgramVariant.Current == ProgramVariant.Numbers.Third)
             {
                 colorDefault[1] = color.LSMinusValueTextColor;
             }
-            this.BackColor = hy.axr().cbe;
-            this.gbContent.BorderColor = hy.axr().cbf;
-            this.gbContent.TextColor = hy.axr().cak;
-            this.lblHide.ForeColor = hy.axr().cak;
-            this.lblDisplay.ForeColor = hy.axr().cak;
-            this.btnHideAll.Font = hy.axr().bzm;
-            this.btnMoveUp.Font = hy.axr().bzm;
-            this.btnMoveDown.Font = hy.axr().bzm;
-            this.btnMoveTop.Font = hy.axr().bzm;
-            this.btnMoveBottom.Font = hy.axr().bzm;
-            this.btnMoveToDisplay.Font = hy.axr().bzm;
-            this.btnMoveToHide.Font = hy.axr().bzm;
-            this.btnDefaultItem.Font = hy.axr().bzm;
+            this.BackColor = ThemeStore.GetInstance().BackColor;
+            this.gbContent.BorderColor = ThemeStore.GetInstance().BorderColor;
+            this.gbContent.TextColor = ThemeStore.GetInstance().TextColor;
+            this.lblHide.ForeColor = ThemeStore.GetInstance().TextColor;
+            this.lblDisplay.ForeColor = ThemeStore.GetInstance().TextColor;
+            this.btnHideAll.Font = ThemeStore.GetInstance().BaseFont;
+            this.btnMoveUp.Font = ThemeStore.GetInstance().BaseFont;
+            this.btnMoveDown.Font = ThemeStore.GetInstance().BaseFont;
+            this.btnMoveTop.Font = ThemeStore.GetInstance().BaseFont;
+            this.btnMoveBottom.Font = ThemeStore.GetInstance().BaseFont;
+            this.btnMoveToDisplay.Font = ThemeStore.GetInstance().BaseFont;
+            this.btnMoveToHide.Font = ThemeStore.GetInstance().BaseFont;
+            this.btnDefaultItem.Font = ThemeStore.GetInstance().BaseFont;
         }
         /// <summary>
         /// Load data to grid

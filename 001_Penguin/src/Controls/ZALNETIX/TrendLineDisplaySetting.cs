@@ -495,15 +495,15 @@ namespace Penguin.Controls.ZALNETIX
         /// </summary>
         private void SetTheme()
         {
-            this.BackColor = hy.axr().cbe;
+            this.BackColor = ThemeStore.GetInstance().BackColor;
             // Group boxes take their border color from one theme value and their caption color
             // from another.
-            this.gbLine.BorderColor = (this.gbHorLine.BorderColor = (this.gbVerLine.BorderColor = (this.gbRetrace.BorderColor = (this.gbExpan.BorderColor = (this.gbFiboFanLine.BorderColor = (this.gbDeleteSetting.BorderColor = hy.axr().cbf))))));
-            this.gbLine.TextColor = (this.gbHorLine.TextColor = (this.gbVerLine.TextColor = (this.gbRetrace.TextColor = (this.gbExpan.TextColor = (this.gbFiboFanLine.TextColor = (this.gbDeleteSetting.TextColor = hy.axr().cak))))));
-            this.lblLineStartPoint.ForeColor = (this.lblLineEndPoint.ForeColor = (this.chkLineStartExtend.ForeColor = (this.chkLineEndExtend.ForeColor = (this.lblLineStartType.ForeColor = (this.lblLineEndType.ForeColor = (this.lblLineDisplay.ForeColor = (this.rdLineAllAshi.ForeColor = (this.rdLineOnlyDrawn.ForeColor = (this.rdLineAllUnderDrawn.ForeColor = (this.lblHorDisplay.ForeColor = (this.rdHorAllAshi.ForeColor = (this.rdHorOnlyDrawn.ForeColor = (this.rdHorAllUnderDrawn.ForeColor = (this.lblVerDisplay.ForeColor = (this.rdVerAllAshi.ForeColor = (this.rdVerOnlyDrawn.ForeColor = (this.rdVerAllUnderDrawn.ForeColor = (this.lblRetraceDisplay.ForeColor = (this.rdRetraceAllAshi.ForeColor = (this.rdRetraceOnlyDrawn.ForeColor = (this.rdRetraceAllUnderDrawn.ForeColor = (this.lblExpanDisplay.ForeColor = (this.rdExpanAllAshi.ForeColor = (this.rdExpanOnlyDrawn.ForeColor = (this.rdExpanAllUnderDrawn.ForeColor = (this.lblFiboFanDisplay.ForeColor = (this.rdFiboFanAllAshi.ForeColor = (this.rdFiboFanOnlyDrawn.ForeColor = (this.rdFiboFanAllUnderDrawn.ForeColor = (this.lblHorLevel.ForeColor = (this.lblHorPriceAxis.ForeColor = (this.rdHorLevelLeft.ForeColor = (this.rdHorLevelBoundary.ForeColor = (this.rdHorLevelRight.ForeColor = (this.rdHorLevelNone.ForeColor = (this.lblVerLevel.ForeColor = (this.lblVerPriceAxis.ForeColor = (this.radVerUp.ForeColor = (this.radVerBoundary.ForeColor = (this.radVerDown.ForeColor = (this.radVerNone.ForeColor = (this.lblRetraceLevel.ForeColor = (this.chkRetrace_default.ForeColor = (this.chkRetrace_000.ForeColor = (this.chkRetrace_236.ForeColor = (this.chkRetrace_382.ForeColor = (this.chkRetrace_500.ForeColor = (this.chkRetrace_618.ForeColor = (this.chkRetrace_786.ForeColor = (this.chkRetrace_1000.ForeColor = (this.chkRetrace_1618.ForeColor = (this.chkRetrace_2618.ForeColor = (this.chkRetrace_4236.ForeColor = (this.lblRetraceDisplayValue.ForeColor = (this.radRetrace_DisplayValue.ForeColor = (this.radRetrace_NoDisplayValue.ForeColor = (this.lblRetraceDisplaySide.ForeColor = (this.radRetrace_Left.ForeColor = (this.radRetrace_Right.ForeColor = (this.radRetrace_Opposite.ForeColor = (this.gbExpan.ForeColor = (this.lblExpanLevel.ForeColor = (this.chkExpan_default.ForeColor = (this.chkExpan_618.ForeColor = (this.chkExpan_1000.ForeColor = (this.chkExpan_1618.ForeColor = (this.chkExpan_2618.ForeColor = (this.lblExpanDisplayValue.ForeColor = (this.radExpan_DisplayValue.ForeColor = (this.radExpan_NoDisplayValue.ForeColor = (this.lblExpanDisplaySide.ForeColor = (this.radExpan_Left.ForeColor = (this.radExpan_Right.ForeColor = (this.radExpan_Opposite.ForeColor = (this.gbFiboFanLine.ForeColor = (this.lblFanFiboLevel.ForeColor = (this.chkFan_default.ForeColor = (this.chkFan_236.ForeColor = (this.chkFan_382.ForeColor = (this.chkFan_50.ForeColor = (this.chkFan_618.ForeColor = (this.chkFan_786.ForeColor = (this.chkFan_100.ForeColor = (this.lblFanDisplayValue.ForeColor = (this.radFanDisplay_Yes.ForeColor = (this.radFanDisplay_No.ForeColor = (this.gbDeleteSetting.ForeColor = (this.rdDeleteOlderDraw.ForeColor = (this.rdDeleteOlderPast.ForeColor = (this.rdDeleteNone.ForeColor = hy.axr().cak))))))))))))))))))))))))))))))))))))))))))))))))))))))))))))))))))))))))))))))))))))))))));
+            this.gbLine.BorderColor = (this.gbHorLine.BorderColor = (this.gbVerLine.BorderColor = (this.gbRetrace.BorderColor = (this.gbExpan.BorderColor = (this.gbFiboFanLine.BorderColor = (this.gbDeleteSetting.BorderColor = ThemeStore.GetInstance().BorderColor))))));
+            this.gbLine.TextColor = (this.gbHorLine.TextColor = (this.gbVerLine.TextColor = (this.gbRetrace.TextColor = (this.gbExpan.TextColor = (this.gbFiboFanLine.TextColor = (this.gbDeleteSetting.TextColor = ThemeStore.GetInstance().TextColor))))));
+            this.lblLineStartPoint.ForeColor = (this.lblLineEndPoint.ForeColor = (this.chkLineStartExtend.ForeColor = (this.chkLineEndExtend.ForeColor = (this.lblLineStartType.ForeColor = (this.lblLineEndType.ForeColor = (this.lblLineDisplay.ForeColor = (this.rdLineAllAshi.ForeColor = (this.rdLineOnlyDrawn.ForeColor = (this.rdLineAllUnderDrawn.ForeColor = (this.lblHorDisplay.ForeColor = (this.rdHorAllAshi.ForeColor = (this.rdHorOnlyDrawn.ForeColor = (this.rdHorAllUnderDrawn.ForeColor = (this.lblVerDisplay.ForeColor = (this.rdVerAllAshi.ForeColor = (this.rdVerOnlyDrawn.ForeColor = (this.rdVerAllUnderDrawn.ForeColor = (this.lblRetraceDisplay.ForeColor = (this.rdRetraceAllAshi.ForeColor = (this.rdRetraceOnlyDrawn.ForeColor = (this.rdRetraceAllUnderDrawn.ForeColor = (this.lblExpanDisplay.ForeColor = (this.rdExpanAllAshi.ForeColor = (this.rdExpanOnlyDrawn.ForeColor = (this.rdExpanAllUnderDrawn.ForeColor = (this.lblFiboFanDisplay.ForeColor = (this.rdFiboFanAllAshi.ForeColor = (this.rdFiboFanOnlyDrawn.ForeColor = (this.rdFiboFanAllUnderDrawn.ForeColor = (this.lblHorLevel.ForeColor = (this.lblHorPriceAxis.ForeColor = (this.rdHorLevelLeft.ForeColor = (this.rdHorLevelBoundary.ForeColor = (this.rdHorLevelRight.ForeColor = (this.rdHorLevelNone.ForeColor = (this.lblVerLevel.ForeColor = (this.lblVerPriceAxis.ForeColor = (this.radVerUp.ForeColor = (this.radVerBoundary.ForeColor = (this.radVerDown.ForeColor = (this.radVerNone.ForeColor = (this.lblRetraceLevel.ForeColor = (this.chkRetrace_default.ForeColor = (this.chkRetrace_000.ForeColor = (this.chkRetrace_236.ForeColor = (this.chkRetrace_382.ForeColor = (this.chkRetrace_500.ForeColor = (this.chkRetrace_618.ForeColor = (this.chkRetrace_786.ForeColor = (this.chkRetrace_1000.ForeColor = (this.chkRetrace_1618.ForeColor = (this.chkRetrace_2618.ForeColor = (this.chkRetrace_4236.ForeColor = (this.lblRetraceDisplayValue.ForeColor = (this.radRetrace_DisplayValue.ForeColor = (this.radRetrace_NoDisplayValue.ForeColor = (this.lblRetraceDisplaySide.ForeColor = (this.radRetrace_Left.ForeColor = (this.radRetrace_Right.ForeColor = (this.radRetrace_Opposite.ForeColor = (this.gbExpan.ForeColor = (this.lblExpanLevel.ForeColor = (this.chkExpan_default.ForeColor = (this.chkExpan_618.ForeColor = (this.chkExpan_1000.ForeColor = (this.chkExpan_1618.ForeColor = (this.chkExpan_2618.ForeColor = (this.lblExpanDisplayValue.ForeColor = (this.radExpan_DisplayValue.ForeColor = (this.radExpan_NoDisplayValue.ForeColor = (this.lblExpanDisplaySide.ForeColor = (this.radExpan_Left.ForeColor = (this.radExpan_Right.ForeColor = (this.radExpan_Opposite.ForeColor = (this.gbFiboFanLine.ForeColor = (this.lblFanFiboLevel.ForeColor = (this.chkFan_default.ForeColor = (this.chkFan_236.ForeColor = (this.chkFan_382.ForeColor = (this.chkFan_50.ForeColor = (this.chkFan_618.ForeColor = (this.chkFan_786.ForeColor = (this.chkFan_100.ForeColor = (this.lblFanDisplayValue.ForeColor = (this.radFanDisplay_Yes.ForeColor = (this.radFanDisplay_No.ForeColor = (this.gbDeleteSetting.ForeColor = (this.rdDeleteOlderDraw.ForeColor = (this.rdDeleteOlderPast.ForeColor = (this.rdDeleteNone.ForeColor = ThemeStore.GetInstance().TextColor))))))))))))))))))))))))))))))))))))))))))))))))))))))))))))))))))))))))))))))))))))))))));
             // The font list differs from the color list. Controls missing here keep their designer
             // font.
-            this.lblLineStartPoint.Font = (this.lblLineEndPoint.Font = (this.chkLineStartExtend.Font = (this.chkLineEndExtend.Font = (this.lblLineStartType.Font = (this.lblHorDisplay.Font = (this.rdHorAllAshi.Font = (this.rdHorOnlyDrawn.Font = (this.rdHorAllUnderDrawn.Font = (this.lblVerDisplay.Font = (this.rdVerAllAshi.Font = (this.rdVerOnlyDrawn.Font = (this.rdVerAllUnderDrawn.Font = (this.lblRetraceDisplay.Font = (this.rdRetraceAllAshi.Font = (this.rdRetraceOnlyDrawn.Font = (this.rdRetraceAllUnderDrawn.Font = (this.lblExpanDisplay.Font = (this.rdExpanAllAshi.Font = (this.rdExpanOnlyDrawn.Font = (this.rdExpanAllUnderDrawn.Font = (this.lblFiboFanDisplay.Font = (this.rdFiboFanAllAshi.Font = (this.rdFiboFanOnlyDrawn.Font = (this.rdFiboFanAllUnderDrawn.Font = (this.lblHorLevel.Font = (this.lblHorPriceAxis.Font = (this.rdHorLevelLeft.Font = (this.rdHorLevelBoundary.Font = (this.rdHorLevelRight.Font = (this.rdHorLevelNone.Font = (this.lblVerLevel.Font = (this.lblVerPriceAxis.Font = (this.radVerUp.Font = (this.radVerBoundary.Font = (this.radVerDown.Font = (this.radVerNone.Font = (this.lblRetraceLevel.Font = (this.chkRetrace_default.Font = (this.chkRetrace_000.Font = (this.chkRetrace_236.Font = (this.chkRetrace_382.Font = (this.chkRetrace_500.Font = (this.chkRetrace_618.Font = (this.chkRetrace_786.Font = (this.chkRetrace_1000.Font = (this.chkRetrace_1618.Font = (this.chkRetrace_2618.Font = (this.chkRetrace_4236.Font = (this.lblRetraceDisplayValue.Font = (this.radRetrace_DisplayValue.Font = (this.radRetrace_NoDisplayValue.Font = (this.lblRetraceDisplaySide.Font = (this.radRetrace_Left.Font = (this.radRetrace_Right.Font = (this.radRetrace_Opposite.Font = (this.gbExpan.Font = (this.lblExpanLevel.Font = (this.chkExpan_default.Font = (this.chkExpan_618.Font = (this.chkExpan_1000.Font = (this.chkExpan_1618.Font = (this.chkExpan_2618.Font = (this.lblExpanDisplayValue.Font = (this.radExpan_DisplayValue.Font = (this.radExpan_NoDisplayValue.Font = (this.lblExpanDisplaySide.Font = (this.radExpan_Left.Font = (this.radExpan_Right.Font = (this.radExpan_Opposite.Font = (this.gbFiboFanLine.Font = (this.lblFanFiboLevel.Font = (this.chkFan_default.Font = (this.chkFan_236.Font = (this.chkFan_382.Font = (this.chkFan_50.Font = (this.chkFan_618.Font = (this.chkFan_786.Font = (this.chkFan_100.Font = (this.lblFanDisplayValue.Font = (this.radFanDisplay_Yes.Font = (this.radFanDisplay_No.Font = (this.gbDeleteSetting.Font = (this.rdDeleteOlderDraw.Font = (this.rdDeleteOlderPast.Font = (this.rdDeleteNone.Font = hy.axr().bzm)))))))))))))))))))))))))))))))))))))))))))))))))))))))))))))))))))))))))))))))))))));
+            this.lblLineStartPoint.Font = (this.lblLineEndPoint.Font = (this.chkLineStartExtend.Font = (this.chkLineEndExtend.Font = (this.lblLineStartType.Font = (this.lblHorDisplay.Font = (this.rdHorAllAshi.Font = (this.rdHorOnlyDrawn.Font = (this.rdHorAllUnderDrawn.Font = (this.lblVerDisplay.Font = (this.rdVerAllAshi.Font = (this.rdVerOnlyDrawn.Font = (this.rdVerAllUnderDrawn.Font = (this.lblRetraceDisplay.Font = (this.rdRetraceAllAshi.Font = (this.rdRetraceOnlyDrawn.Font = (this.rdRetraceAllUnderDrawn.Font = (this.lblExpanDisplay.Font = (this.rdExpanAllAshi.Font = (this.rdExpanOnlyDrawn.Font = (this.rdExpanAllUnderDrawn.Font = (this.lblFiboFanDisplay.Font = (this.rdFiboFanAllAshi.Font = (this.rdFiboFanOnlyDrawn.Font = (this.rdFiboFanAllUnderDrawn.Font = (this.lblHorLevel.Font = (this.lblHorPriceAxis.Font = (this.rdHorLevelLeft.Font = (this.rdHorLevelBoundary.Font = (this.rdHorLevelRight.Font = (this.rdHorLevelNone.Font = (this.lblVerLevel.Font = (this.lblVerPriceAxis.Font = (this.radVerUp.Font = (this.radVerBoundary.Font = (this.radVerDown.Font = (this.radVerNone.Font = (this.lblRetraceLevel.Font = (this.chkRetrace_default.Font = (this.chkRetrace_000.Font = (this.chkRetrace_236.Font = (this.chkRetrace_382.Font = (this.chkRetrace_500.Font = (this.chkRetrace_618.Font = (this.chkRetrace_786.Font = (this.chkRetrace_1000.Font = (this.chkRetrace_1618.Font = (this.chkRetrace_2618.Font = (this.chkRetrace_4236.Font = (this.lblRetraceDisplayValue.Font = (this.radRetrace_DisplayValue.Font = (this.radRetrace_NoDisplayValue.Font = (this.lblRetraceDisplaySide.Font = (this.radRetrace_Left.Font = (this.radRetrace_Right.Font = (this.radRetrace_Opposite.Font = (this.gbExpan.Font = (this.lblExpanLevel.Font = (this.chkExpan_default.Font = (this.chkExpan_618.Font = (this.chkExpan_1000.Font = (this.chkExpan_1618.Font = (this.chkExpan_2618.Font = (this.lblExpanDisplayValue.Font = (this.radExpan_DisplayValue.Font = (this.radExpan_NoDisplayValue.Font = (this.lblExpanDisplaySide.Font = (this.radExpan_Left.Font = (this.radExpan_Right.Font = (this.radExpan_Opposite.Font = (this.gbFiboFanLine.Font = (this.lblFanFiboLevel.Font = (this.chkFan_default.Font = (this.chkFan_236.Font = (this.chkFan_382.Font = (this.chkFan_50.Font = (this.chkFan_618.Font = (this.chkFan_786.Font = (this.chkFan_100.Font = (this.lblFanDisplayValue.Font = (this.radFanDisplay_Yes.Font = (this.radFanDisplay_No.Font = (this.gbDeleteSetting.Font = (this.rdDeleteOlderDraw.Font = (this.rdDeleteOlderPast.Font = (this.rdDeleteNone.Font = ThemeStore.GetInstance().BaseFont)))))))))))))))))))))))))))))))))))))))))))))))))))))))))))))))))))))))))))))))))))));
         }
 
         public void setSize(int width, int height)
@@ -540,11 +540,11 @@ namespace Penguin.Controls.ZALNETIX
             this.cbLineEndLineType.SelectedIndex = chartTrendlineSetting.StraightLine.EndLineType;
             // Display codes are 0 = AllAshi, 1 = OnlyDrawn, 2 = AllUnderDrawn. For the straight
             // line only, any other code is shown as OnlyDrawn.
-            if (chartTrendlineSetting.StraightLine.DisplaySetting == 0)
+            if (chartTrendlineSetting.StraightLine.DisplaySetting == Penguin.AppCode.Chart.Trenline.cKeyCode.TRENDLINE_OPTIONS_ALL_CHART)
             {
                 this.rdLineAllAshi.Checked = true;
             }
-            else if (chartTrendlineSetting.StraightLine.DisplaySetting == 2)
+            else if (chartTrendlineSetting.StraightLine.DisplaySetting == Penguin.AppCode.Chart.Trenline.cKeyCode.TRENDLINE_OPTIONS_LOWER_CHART)
             {
                 this.rdLineAllUnderDrawn.Checked = true;
             }
@@ -572,15 +572,15 @@ namespace Penguin.Controls.ZALNETIX
             }
             // An unknown code checks nothing here, so the previously checked button stays (AllAshi
             // from the designer on the first call).
-            if (chartTrendlineSetting.HorizontalLine.DisplaySetting == 0)
+            if (chartTrendlineSetting.HorizontalLine.DisplaySetting == Penguin.AppCode.Chart.Trenline.cKeyCode.TRENDLINE_OPTIONS_ALL_CHART)
             {
                 this.rdHorAllAshi.Checked = true;
             }
-            else if (chartTrendlineSetting.HorizontalLine.DisplaySetting == 2)
+            else if (chartTrendlineSetting.HorizontalLine.DisplaySetting == Penguin.AppCode.Chart.Trenline.cKeyCode.TRENDLINE_OPTIONS_LOWER_CHART)
             {
                 this.rdHorAllUnderDrawn.Checked = true;
             }
-            else if (chartTrendlineSetting.HorizontalLine.DisplaySetting == 1)
+            else if (chartTrendlineSetting.HorizontalLine.DisplaySetting == Penguin.AppCode.Chart.Trenline.cKeyCode.TRENDLINE_OPTIONS_SPECIFIC_CHART)
             {
                 this.rdHorOnlyDrawn.Checked = true;
             }
@@ -598,15 +598,15 @@ namespace Penguin.Controls.ZALNETIX
             {
                 this.radVerBoundary.Checked = true;
             }
-            if (chartTrendlineSetting.VerticalLine.DisplaySetting == 0)
+            if (chartTrendlineSetting.VerticalLine.DisplaySetting == Penguin.AppCode.Chart.Trenline.cKeyCode.TRENDLINE_OPTIONS_ALL_CHART)
             {
                 this.rdVerAllAshi.Checked = true;
             }
-            else if (chartTrendlineSetting.VerticalLine.DisplaySetting == 2)
+            else if (chartTrendlineSetting.VerticalLine.DisplaySetting == Penguin.AppCode.Chart.Trenline.cKeyCode.TRENDLINE_OPTIONS_LOWER_CHART)
             {
                 this.rdVerAllUnderDrawn.Checked = true;
             }
-            else if (chartTrendlineSetting.VerticalLine.DisplaySetting == 1)
+            else if (chartTrendlineSetting.VerticalLine.DisplaySetting == Penguin.AppCode.Chart.Trenline.cKeyCode.TRENDLINE_OPTIONS_SPECIFIC_CHART)
             {
                 this.rdVerOnlyDrawn.Checked = true;
             }
@@ -642,15 +642,15 @@ namespace Penguin.Controls.ZALNETIX
             {
                 this.radRetrace_Left.Checked = true;
             }
-            if (chartTrendlineSetting.FiboRetraceLine.DisplaySetting == 0)
+            if (chartTrendlineSetting.FiboRetraceLine.DisplaySetting == Penguin.AppCode.Chart.Trenline.cKeyCode.TRENDLINE_OPTIONS_ALL_CHART)
             {
                 this.rdRetraceAllAshi.Checked = true;
             }
-            else if (chartTrendlineSetting.FiboRetraceLine.DisplaySetting == 2)
+            else if (chartTrendlineSetting.FiboRetraceLine.DisplaySetting == Penguin.AppCode.Chart.Trenline.cKeyCode.TRENDLINE_OPTIONS_LOWER_CHART)
             {
                 this.rdRetraceAllUnderDrawn.Checked = true;
             }
-            else if (chartTrendlineSetting.FiboRetraceLine.DisplaySetting == 1)
+            else if (chartTrendlineSetting.FiboRetraceLine.DisplaySetting == Penguin.AppCode.Chart.Trenline.cKeyCode.TRENDLINE_OPTIONS_SPECIFIC_CHART)
             {
                 this.rdRetraceOnlyDrawn.Checked = true;
             }
@@ -681,15 +681,15 @@ namespace Penguin.Controls.ZALNETIX
             {
                 this.radExpan_Left.Checked = true;
             }
-            if (chartTrendlineSetting.FiboExpanLine.DisplaySetting == 0)
+            if (chartTrendlineSetting.FiboExpanLine.DisplaySetting == Penguin.AppCode.Chart.Trenline.cKeyCode.TRENDLINE_OPTIONS_ALL_CHART)
             {
                 this.rdExpanAllAshi.Checked = true;
             }
-            else if (chartTrendlineSetting.FiboExpanLine.DisplaySetting == 2)
+            else if (chartTrendlineSetting.FiboExpanLine.DisplaySetting == Penguin.AppCode.Chart.Trenline.cKeyCode.TRENDLINE_OPTIONS_LOWER_CHART)
             {
                 this.rdExpanAllUnderDrawn.Checked = true;
             }
-            else if (chartTrendlineSetting.FiboExpanLine.DisplaySetting == 1)
+            else if (chartTrendlineSetting.FiboExpanLine.DisplaySetting == Penguin.AppCode.Chart.Trenline.cKeyCode.TRENDLINE_OPTIONS_SPECIFIC_CHART)
             {
                 this.rdExpanOnlyDrawn.Checked = true;
             }
@@ -703,15 +703,15 @@ namespace Penguin.Controls.ZALNETIX
             this.chkFan_786.Checked = chartTrendlineSetting.FiboFanLine.DrawnFiboLines[4];
             this.chkFan_100.Checked = chartTrendlineSetting.FiboFanLine.DrawnFiboLines[5];
             this.radFanDisplay_Yes.Checked = chartTrendlineSetting.FiboFanLine.IsDisplayValue;
-            if (chartTrendlineSetting.FiboFanLine.DisplaySetting == 0)
+            if (chartTrendlineSetting.FiboFanLine.DisplaySetting == Penguin.AppCode.Chart.Trenline.cKeyCode.TRENDLINE_OPTIONS_ALL_CHART)
             {
                 this.rdFiboFanAllAshi.Checked = true;
             }
-            else if (chartTrendlineSetting.FiboFanLine.DisplaySetting == 2)
+            else if (chartTrendlineSetting.FiboFanLine.DisplaySetting == Penguin.AppCode.Chart.Trenline.cKeyCode.TRENDLINE_OPTIONS_LOWER_CHART)
             {
                 this.rdFiboFanAllUnderDrawn.Checked = true;
             }
-            else if (chartTrendlineSetting.FiboFanLine.DisplaySetting == 1)
+            else if (chartTrendlineSetting.FiboFanLine.DisplaySetting == Penguin.AppCode.Chart.Trenline.cKeyCode.TRENDLINE_OPTIONS_SPECIFIC_CHART)
             {
                 this.rdFiboFanOnlyDrawn.Checked = true;
             }
@@ -737,15 +737,15 @@ namespace Penguin.Controls.ZALNETIX
             // previous value.
             if (this.rdLineAllAshi.Checked)
             {
-                chartTrendlineSetting.StraightLine.DisplaySetting = 0;
+                chartTrendlineSetting.StraightLine.DisplaySetting = Penguin.AppCode.Chart.Trenline.cKeyCode.TRENDLINE_OPTIONS_ALL_CHART;
             }
             else if (this.rdLineAllUnderDrawn.Checked)
             {
-                chartTrendlineSetting.StraightLine.DisplaySetting = 2;
+                chartTrendlineSetting.StraightLine.DisplaySetting = Penguin.AppCode.Chart.Trenline.cKeyCode.TRENDLINE_OPTIONS_LOWER_CHART;
             }
             else if (this.rdLineOnlyDrawn.Checked)
             {
-                chartTrendlineSetting.StraightLine.DisplaySetting = 1;
+                chartTrendlineSetting.StraightLine.DisplaySetting = Penguin.AppCode.Chart.Trenline.cKeyCode.TRENDLINE_OPTIONS_SPECIFIC_CHART;
             }
             // Every branch writes a code, so None is stored as 0, and Init reads 0 or any unknown
             // code back as None.
@@ -767,15 +767,15 @@ namespace Penguin.Controls.ZALNETIX
             }
             if (this.rdHorAllAshi.Checked)
             {
-                chartTrendlineSetting.HorizontalLine.DisplaySetting = 0;
+                chartTrendlineSetting.HorizontalLine.DisplaySetting = Penguin.AppCode.Chart.Trenline.cKeyCode.TRENDLINE_OPTIONS_ALL_CHART;
             }
             else if (this.rdHorAllUnderDrawn.Checked)
             {
-                chartTrendlineSetting.HorizontalLine.DisplaySetting = 2;
+                chartTrendlineSetting.HorizontalLine.DisplaySetting = Penguin.AppCode.Chart.Trenline.cKeyCode.TRENDLINE_OPTIONS_LOWER_CHART;
             }
             else if (this.rdHorOnlyDrawn.Checked)
             {
-                chartTrendlineSetting.HorizontalLine.DisplaySetting = 1;
+                chartTrendlineSetting.HorizontalLine.DisplaySetting = Penguin.AppCode.Chart.Trenline.cKeyCode.TRENDLINE_OPTIONS_SPECIFIC_CHART;
             }
             // Up, down and boundary map to 4, 5 and 3. Anything else, including None, is saved as
             // 0.
@@ -797,15 +797,15 @@ namespace Penguin.Controls.ZALNETIX
             }
             if (this.rdVerAllAshi.Checked)
             {
-                chartTrendlineSetting.VerticalLine.DisplaySetting = 0;
+                chartTrendlineSetting.VerticalLine.DisplaySetting = Penguin.AppCode.Chart.Trenline.cKeyCode.TRENDLINE_OPTIONS_ALL_CHART;
             }
             else if (this.rdVerAllUnderDrawn.Checked)
             {
-                chartTrendlineSetting.VerticalLine.DisplaySetting = 2;
+                chartTrendlineSetting.VerticalLine.DisplaySetting = Penguin.AppCode.Chart.Trenline.cKeyCode.TRENDLINE_OPTIONS_LOWER_CHART;
             }
             else if (this.rdVerOnlyDrawn.Checked)
             {
-                chartTrendlineSetting.VerticalLine.DisplaySetting = 1;
+                chartTrendlineSetting.VerticalLine.DisplaySetting = Penguin.AppCode.Chart.Trenline.cKeyCode.TRENDLINE_OPTIONS_SPECIFIC_CHART;
             }
             // The default flag and the level flags are saved independently. Init restores both, in
             // that order.
@@ -837,15 +837,15 @@ namespace Penguin.Controls.ZALNETIX
             }
             if (this.rdRetraceAllAshi.Checked)
             {
-                chartTrendlineSetting.FiboRetraceLine.DisplaySetting = 0;
+                chartTrendlineSetting.FiboRetraceLine.DisplaySetting = Penguin.AppCode.Chart.Trenline.cKeyCode.TRENDLINE_OPTIONS_ALL_CHART;
             }
             else if (this.rdRetraceAllUnderDrawn.Checked)
             {
-                chartTrendlineSetting.FiboRetraceLine.DisplaySetting = 2;
+                chartTrendlineSetting.FiboRetraceLine.DisplaySetting = Penguin.AppCode.Chart.Trenline.cKeyCode.TRENDLINE_OPTIONS_LOWER_CHART;
             }
             else if (this.rdRetraceOnlyDrawn.Checked)
             {
-                chartTrendlineSetting.FiboRetraceLine.DisplaySetting = 1;
+                chartTrendlineSetting.FiboRetraceLine.DisplaySetting = Penguin.AppCode.Chart.Trenline.cKeyCode.TRENDLINE_OPTIONS_SPECIFIC_CHART;
             }
             chartTrendlineSetting.FiboExpanLine.IsDefaultCheck = this.chkExpan_default.Checked;
             chartTrendlineSetting.FiboExpanLine.DrawnFiboLines[0] = this.chkExpan_618.Checked;
@@ -873,15 +873,15 @@ namespace Penguin.Controls.ZALNETIX
             }
             if (this.rdExpanAllAshi.Checked)
             {
-                chartTrendlineSetting.FiboExpanLine.DisplaySetting = 0;
+                chartTrendlineSetting.FiboExpanLine.DisplaySetting = Penguin.AppCode.Chart.Trenline.cKeyCode.TRENDLINE_OPTIONS_ALL_CHART;
             }
             else if (this.rdExpanAllUnderDrawn.Checked)
             {
-                chartTrendlineSetting.FiboExpanLine.DisplaySetting = 2;
+                chartTrendlineSetting.FiboExpanLine.DisplaySetting = Penguin.AppCode.Chart.Trenline.cKeyCode.TRENDLINE_OPTIONS_LOWER_CHART;
             }
             else if (this.rdExpanOnlyDrawn.Checked)
             {
-                chartTrendlineSetting.FiboExpanLine.DisplaySetting = 1;
+                chartTrendlineSetting.FiboExpanLine.DisplaySetting = Penguin.AppCode.Chart.Trenline.cKeyCode.TRENDLINE_OPTIONS_SPECIFIC_CHART;
             }
             chartTrendlineSetting.FiboFanLine.IsDefaultCheck = this.chkFan_default.Checked;
             chartTrendlineSetting.FiboFanLine.DrawnFiboLines[0] = this.chkFan_236.Checked;
@@ -894,15 +894,15 @@ namespace Penguin.Controls.ZALNETIX
             chartTrendlineSetting.FiboFanLine.IsDisplayValue = this.radFanDisplay_Yes.Checked;
             if (this.rdFiboFanAllAshi.Checked)
             {
-                chartTrendlineSetting.FiboFanLine.DisplaySetting = 0;
+                chartTrendlineSetting.FiboFanLine.DisplaySetting = Penguin.AppCode.Chart.Trenline.cKeyCode.TRENDLINE_OPTIONS_ALL_CHART;
             }
             else if (this.rdFiboFanAllUnderDrawn.Checked)
             {
-                chartTrendlineSetting.FiboFanLine.DisplaySetting = 2;
+                chartTrendlineSetting.FiboFanLine.DisplaySetting = Penguin.AppCode.Chart.Trenline.cKeyCode.TRENDLINE_OPTIONS_LOWER_CHART;
             }
             else if (this.rdFiboFanOnlyDrawn.Checked)
             {
-                chartTrendlineSetting.FiboFanLine.DisplaySetting = 1;
+                chartTrendlineSetting.FiboFanLine.DisplaySetting = Penguin.AppCode.Chart.Trenline.cKeyCode.TRENDLINE_OPTIONS_SPECIFIC_CHART;
             }
             // Being radio buttons in one group, at most one of these flags is true. All three are
             // false if none was selected.

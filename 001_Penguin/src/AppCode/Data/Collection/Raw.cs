@@ -12,9 +12,6 @@ using Penguin.Core.Data;
 using Penguin.Core.HTTP;
 using Penguin.Data;
 using Penguin.Forms;
-using RateHub = Penguin.AppCode.hc;
-using AppState = Penguin.AppCode.hy;
-using Tools = Penguin.AppCode.fn;
 using SYLENEX032000 = Penguin.Forms.HRSFX032000;
 using OnCloseDelegateDelegate = Penguin.Dialogs.HRSFX031002.OnCloseDelegateDelegate;
 
@@ -52,13 +49,13 @@ namespace Penguin.AppCode.Data.Collection
       // Removing any existing subscription first means a second construction never
       // double-registers this handler. The re-add below then leaves exactly one subscription for
       // this instance.
-      RateHub.byg -= new RateHub.hi(this.updateRate);
+      PushHandler.RateReceived -= new PushHandler.RateReceivedHandler(this.updateRate);
       this._nowprice = new GetInitPriceListAndSettings();
       this._nowprice.PriceAndQuotationDtos = new List<PriceAndQuotation>();
       this.initializedPrice = false;
       this._accountReferenceService = new AccountReferenceService();
       this._getProfitLossPeriodSummary = new GetProfitLossPeriodSummary();
-      RateHub.byg += new RateHub.hi(this.updateRate);
+      PushHandler.RateReceived += new PushHandler.RateReceivedHandler(this.updateRate);
     }
 
     /// <summary>
@@ -67,17 +64,17 @@ namespace Penguin.AppCode.Data.Collection
     /// notify and check alerts. Before the initial price list has loaded, the rate only patches
     /// that list.
     /// </summary>
-    private void updateRate(object sender, RateHub.hd newRate)
+    private void updateRate(object sender, PushHandler.RateEventArgs newRate)
     {
-      if (!RateHub.anr().byf)
+      if (!PushHandler.Instance().IsActive)
         return;
       PushRate pushRate1 = new PushRate();
       List<PushRate> pushRateList = new List<PushRate>();
       List<PositionSearch> positionSearchList = new List<PositionSearch>();
       List<string> stringList = new List<string>();
       List<OtcPositionSummaryDto> list1 = new List<OtcPositionSummaryDto>();
-      Rate newRate1 = newRate.byr;
-      CURRENCYPAIR pairWithMasterIndexSortedList = CurencyPairs.Instance().GetCurrencyPairWithMasterIndexSortedList(newRate.byr.symbolCode);
+      Rate newRate1 = newRate.Rate;
+      CURRENCYPAIR pairWithMasterIndexSortedList = CurencyPairs.Instance().GetCurrencyPairWithMasterIndexSortedList(newRate.Rate.symbolCode);
       if (pairWithMasterIndexSortedList != null)
       {
         newRate1.MarketCondition = pairWithMasterIndexSortedList.MarketCondition;
@@ -85,7 +82,7 @@ namespace Penguin.AppCode.Data.Collection
       }
       // The quote is saved before the initializedPrice check, so rates that arrive during start-up
       // are still recorded.
-      Transfer.SavePriceAndQuotationBasedOnForexPair(newRate.byr);
+      Transfer.SavePriceAndQuotationBasedOnForexPair(newRate.Rate);
       if (this.initializedPrice)
       {
         List<Rate> rateCollection = new List<Rate>();
@@ -93,7 +90,7 @@ namespace Penguin.AppCode.Data.Collection
         Transfer.TransferChartRateData(rateCollection);
         ChartDataManager.UpdateTickChartData(rateCollection);
         ChartDataManager.UpdateRateForCandleChartData();
-        pushRate1.PriceQuotation = this.GetPriceAndQuotation(newRate.byr.symbolCode);
+        pushRate1.PriceQuotation = this.GetPriceAndQuotation(newRate.Rate.symbolCode);
         // Pairs whose symbol text contains this marker are handled in the other direction. Every
         // master pair whose quote side (text after '/') equals this pair's base side becomes
         // related. Only these related codes go into stringList, so only they take part in the
@@ -172,7 +169,7 @@ namespace Penguin.AppCode.Data.Collection
           }
           catch (Exception ex)
           {
-            CommonUtility.WriteLog(ex.StackTrace, AppState.axr().cbc);
+            CommonUtility.WriteLog(ex.StackTrace, ThemeStore.GetInstance().LogFilePath);
           }
         }
         if (CurencyPairs.Instance().MarginCalculatingSystem == 2.ToString())
@@ -210,7 +207,7 @@ namespace Penguin.AppCode.Data.Collection
         RawPosition.Instance().LstPositionSummary_Copy = RawPosition.Instance().InitPositionSummary.PositiontSummaryDto.otcPoisitionSummaryDtos.GetRange(0, RawPosition.Instance().InitPositionSummary.PositiontSummaryDto.otcPoisitionSummaryDtos.Count);
         // Nothing is raised until the workspace is ready, but all data above has already been
         // updated by then.
-        if (RateHub.amu)
+        if (PushHandler.BacklogReplayed)
         {
           TranferEvent tranferEvent = new TranferEvent();
           tranferEvent.Current = pushRate1;
@@ -232,7 +229,7 @@ namespace Penguin.AppCode.Data.Collection
         }
       }
       else
-        Transfer.UpdateInitPriceListSettingFromRate(newRate.byr);
+        Transfer.UpdateInitPriceListSettingFromRate(newRate.Rate);
     }
 
     /// <summary>
@@ -333,7 +330,7 @@ namespace Penguin.AppCode.Data.Collection
 
     /// <summary>
     /// Not locked. Two threads calling this together can each build an instance, and both would
-    /// subscribe to RateHub.
+    /// subscribe to PushHandler.
     /// </summary>
     public static void CreateRawInstance()
     {
@@ -343,7 +340,7 @@ namespace Penguin.AppCode.Data.Collection
     }
 
     /// <summary>
-    /// The old instance stays subscribed to RateHub.RateReceived. The new constructor removes only
+    /// The old instance stays subscribed to PushHandler.RateReceived. The new constructor removes only
     /// its own handler, so the old instance keeps receiving rates.
     /// </summary>
     public static void ReCreateRawInstance()
@@ -392,7 +389,7 @@ namespace Penguin.AppCode.Data.Collection
     public PIXAPIResponse UpdateAccount()
     {
       PIXAPIResponse resultObject = new PIXAPIResponse();
-      string url = hz.bek + "AccountReferenceService";
+      string url = ProgramConstants.TradingServerUrl + "AccountReferenceService";
 
       AccountReferenceService rqobj = new AccountReferenceService();
       rqobj.SessionId = PDBase.Instance().SessionId;
@@ -428,7 +425,7 @@ namespace Penguin.AppCode.Data.Collection
     {
       PIXAPIResponse resultObject = new PIXAPIResponse();
 
-      string url = hz.bek + "GetProfitLossPeriodSummary";
+      string url = ProgramConstants.TradingServerUrl + "GetProfitLossPeriodSummary";
 
       ProfitLossSummarySearchConditionDto searchConditionDto = new ProfitLossSummarySearchConditionDto();
       searchConditionDto.sumRange = js.bta(300039);
@@ -436,7 +433,7 @@ namespace Penguin.AppCode.Data.Collection
       searchConditionDto.cashFlowType = "";
       searchConditionDto.cashFlowDivision = "";
       // beginOfMonth1 comes from the server clock, while flag1 and dateTimeTo use the local clock.
-      DateTime beginOfMonth1 = Tools.afh(Login.LoginInstance().ServerDatetime, 1);
+      DateTime beginOfMonth1 = DateTexts.Parse(Login.LoginInstance().ServerDatetime, 1);
       int month = beginOfMonth1.Month;
       int daysInMonth = DateTime.DaysInMonth(beginOfMonth1.Year, beginOfMonth1.Month);
       string str = js.bta(300043);
@@ -445,7 +442,7 @@ namespace Penguin.AppCode.Data.Collection
 
       if (Penguin.AppCode.Data.Setting.MarginStatusSetting.Instance().IsStartFromSummerTime)
       {
-        if (AppState.axr().bzg)
+        if (ThemeStore.GetInstance().IsSummerTime)
           str = js.bta(300231);
         else
           str = js.bta(300209);
@@ -453,7 +450,7 @@ namespace Penguin.AppCode.Data.Collection
       // When summer time is active, any hour after 0 sets flag1. Otherwise flag1 needs an hour
       // after 7. If summer time is active at hour 0, the else-if still runs and fails, so flag1
       // stays false.
-      if (AppState.axr().bzg && DateTime.Now.Hour > 0)
+      if (ThemeStore.GetInstance().IsSummerTime && DateTime.Now.Hour > 0)
         flag1 = true;
       else if (DateTime.Now.Hour > 7)
         flag1 = true;
@@ -461,7 +458,7 @@ namespace Penguin.AppCode.Data.Collection
       if (Login.LoginInstance().BusinessDays != null && (string.IsNullOrEmpty(Login.LoginInstance().BusinessDays[0]) || string.IsNullOrEmpty(Login.LoginInstance().BusinessDays[1])))
       {
         if (string.IsNullOrEmpty(Login.LoginInstance().ServerDatetime) || Login.LoginInstance().ServerDatetime.Length <= 10)
-          searchConditionDto.dateTimeFrom = Tools.afp(now) + str;
+          searchConditionDto.dateTimeFrom = DateTexts.FormatDay(now) + str;
         else if (flag1)
           searchConditionDto.dateTimeFrom = beginOfMonth1.ToString(js.bta(299960)) + str;
         else
@@ -471,7 +468,7 @@ namespace Penguin.AppCode.Data.Collection
       else
       {
         string[] businessDays = Login.LoginInstance().BusinessDays.ToArray();
-        DateTime dt = Tools.afh(businessDays[1], 2);
+        DateTime dt = DateTexts.Parse(businessDays[1], 2);
         int num2 = DateTime.Compare(beginOfMonth1, dt);
         // When the month start is before the second business day's month start, flag1 picks the
         // previous day. The sense is inverted compared with the branch above.
@@ -514,7 +511,7 @@ namespace Penguin.AppCode.Data.Collection
     public PIXAPIResponse UpdateInitPriceListSetting()
     {
       PIXAPIResponse resultObject = new PIXAPIResponse();
-      string url = hz.bek + "GetInitPriceListAndSettings";
+      string url = ProgramConstants.TradingServerUrl + "GetInitPriceListAndSettings";
       List<string> stringList = new List<string>();
       for (int index = 0; index < CurencyPairs.Instance().Master.Count; ++index)
         stringList.Add(CurencyPairs.Instance().Master[index].SymbolCode);
@@ -537,13 +534,13 @@ namespace Penguin.AppCode.Data.Collection
             {
               // FIRST_RATE is seeded from the first matched quote, and only while its symbolCode
               // is empty.
-              if (string.IsNullOrEmpty(RateHub.amy.symbolCode))
+              if (string.IsNullOrEmpty(PushHandler.LastRate.symbolCode))
               {
-                RateHub.amy.symbolCode = priceAndQuotation1.SymbolCode;
-                RateHub.amy.seq = priceAndQuotation1.Seq;
-                RateHub.amy.bidRate = priceAndQuotation1.BidRate;
-                RateHub.amy.askRate = priceAndQuotation1.AskRate;
-                RateHub.amy.calcTime = priceAndQuotation1.CalcTime;
+                PushHandler.LastRate.symbolCode = priceAndQuotation1.SymbolCode;
+                PushHandler.LastRate.seq = priceAndQuotation1.Seq;
+                PushHandler.LastRate.bidRate = priceAndQuotation1.BidRate;
+                PushHandler.LastRate.askRate = priceAndQuotation1.AskRate;
+                PushHandler.LastRate.calcTime = priceAndQuotation1.CalcTime;
               }
               PriceAndQuotation priceAndQuotation2 = priceAndQuotation1;
               double high = 0.0;

@@ -5,7 +5,7 @@ namespace Penguin.AppCode.Data.Setting
     {
         /// <summary>
         /// Refreshes one-click mode on both position screens in every workspace. Screens with
-        /// FormState 2 are skipped.
+        /// FormState.Close are skipped.
         /// </summary>
         public static void UpdateOneClick()
         {
@@ -14,14 +14,14 @@ namespace Penguin.AppCode.Data.Setting
                 Workspace workspace = Workspace.Workspaces[i];
                 if (workspace.HRSFX02300 != null)
                 {
-                    if (workspace.HRSFX02300.FormState != 2)
+                    if (workspace.HRSFX02300.FormState != Penguin.Forms.FormState.Close)
                     {
                         workspace.HRSFX02300.processOneClick();
                     }
                 }
                 if (workspace.HRSFX02400 != null)
                 {
-                    if (workspace.HRSFX02400.FormState != 2)
+                    if (workspace.HRSFX02400.FormState != Penguin.Forms.FormState.Close)
                     {
                         workspace.HRSFX02400.processOneClick();
                     }
