@@ -434,10 +434,10 @@ internal sealed class Decompressor
         internal void Write(byte[] data, int offset, int count)
         {
             TotalWritten += count;
-            // A write at least Size long keeps only its first Size bytes.
+            // A write at least Size long keeps only its last Size bytes.
             if (count >= Size)
             {
-                Array.Copy(data, offset, buffer, 0, Size);
+                Array.Copy(data, offset + count - Size, buffer, 0, Size);
                 position = 0;
                 return;
             }
