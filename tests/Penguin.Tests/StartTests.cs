@@ -243,6 +243,31 @@ namespace Penguin.Tests
             Assert.Equal(User, Find<TextBox>(screen, "txtUserId").Text);
             screen.Dispose();
         });
+
+        [Fact]
+        public void FilesBackToTheLogInScreenKeepThePasswordOnlyEncrypted() => PositionsUi.Run(() =>
+        {
+            LoginScreen(User, Pass);
+            // after a failed log-in (HRSFX001001.CreateSettingFile)
+            string mess = Path.GetTempFileName();
+            HRSFX001001 progress = (HRSFX001001)FormatterServices.GetUninitializedObject(typeof(HRSFX001001));
+            GC.SuppressFinalize(progress);
+            typeof(HRSFX001001).GetField("PATH", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(progress, mess);
+            typeof(HRSFX001001).GetMethod("CreateSettingFile", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(progress, new object[] { "the password is wrong" });
+            string[][] files = new[] { mess }.Select(File.ReadAllLines).ToArray();
+            File.Delete(mess);
+            foreach (string[] lines in files)
+            {
+                Assert.DoesNotContain(Pass, lines);
+                // read back as Program.Main hands the file to the log-in screen
+                StringCollection sc = new StringCollection();
+                sc.AddRange(lines);
+                HRSFX001000 screen = new HRSFX001000(sc);
+                Assert.Equal(User, Find<TextBox>(screen, "txtUserId").Text);
+                Assert.Equal(Pass, Find<TextBox>(screen, "txtPassword").Text);
+                screen.Dispose();
+            }
+        });
         #endregion
 
         #region log-in progress and master data

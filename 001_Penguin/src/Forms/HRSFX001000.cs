@@ -73,7 +73,7 @@ namespace Penguin.Forms
         }
 
         /// <summary>
-        /// ログイン失敗後の起動(mess ファイル): 1行目がメッセージ、2行目がユーザID、3行目がパスワード
+        /// ログイン失敗後の起動(mess ファイル): 1行目がメッセージ、2行目がユーザID、3行目が暗号化したパスワード
         /// </summary>
         public HRSFX001000(StringCollection sc)
             : this()
@@ -86,9 +86,9 @@ namespace Penguin.Forms
             {
                 this.txtUserId.Text = sc[1];
             }
-            if (sc.Count > 2 && sc[2] != null)
+            if (sc.Count > 2 && !string.IsNullOrEmpty(sc[2]))
             {
-                this.txtPassword.Text = sc[2];
+                this.txtPassword.Text = AesHelper.Decrypt(sc[2]);
             }
         }
         #endregion

@@ -1090,7 +1090,7 @@ namespace Penguin.Forms
             {
                 tw.WriteLine(newMessage);
                 tw.WriteLine(HRSFX001000.Login.LoginInfoDto.UserId);
-                tw.Write(HRSFX001000.Login.LoginInfoDto.Password);
+                tw.Write(AesHelper.Encrypt(HRSFX001000.Login.LoginInfoDto.Password));
                 tw.Close();
             }
         }
