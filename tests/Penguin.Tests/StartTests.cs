@@ -248,14 +248,19 @@ namespace Penguin.Tests
         public void FilesBackToTheLogInScreenKeepThePasswordOnlyEncrypted() => PositionsUi.Run(() =>
         {
             LoginScreen(User, Pass);
-            // after a failed log-in (HRSFX001001.CreateSettingFile)
+            // after a failed log-in (HRSFX001001.CreateSettingFile) and after a log-out without a
+            // setting file (HRSFX002000.CreateNotFoundSetting)
             string mess = Path.GetTempFileName();
             HRSFX001001 progress = (HRSFX001001)FormatterServices.GetUninitializedObject(typeof(HRSFX001001));
             GC.SuppressFinalize(progress);
             typeof(HRSFX001001).GetField("PATH", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(progress, mess);
             typeof(HRSFX001001).GetMethod("CreateSettingFile", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(progress, new object[] { "the password is wrong" });
-            string[][] files = new[] { mess }.Select(File.ReadAllLines).ToArray();
+            HRSFX002000 main = (HRSFX002000)FormatterServices.GetUninitializedObject(typeof(HRSFX002000));
+            GC.SuppressFinalize(main);
+            typeof(HRSFX002000).GetMethod("CreateNotFoundSetting", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, null);
+            string[][] files = new[] { mess, CommonUtility.GetAppDataPath() + js.bta(0x1A8F1) }.Select(File.ReadAllLines).ToArray();
             File.Delete(mess);
+            File.Delete(CommonUtility.GetAppDataPath() + js.bta(0x1A8F1));
             foreach (string[] lines in files)
             {
                 Assert.DoesNotContain(Pass, lines);

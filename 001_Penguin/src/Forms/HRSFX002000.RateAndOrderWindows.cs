@@ -116,7 +116,7 @@ namespace Penguin.Forms
             {
                 tw.WriteLine(_str);   
                 tw.WriteLine(HRSFX001000.Login.LoginInfoDto.UserId);
-                tw.Write(HRSFX001000.Login.LoginInfoDto.Password);
+                tw.Write(Penguin.Core.Security.AesHelper.Encrypt(HRSFX001000.Login.LoginInfoDto.Password));
                 tw.Close();
             }
         }
