@@ -62,6 +62,30 @@ namespace Penguin.Tests
         }
 
         [Fact]
+        public void MarginWorkerFetchesTheProfitLossAskedTogetherWithTheAccount()
+        {
+            AccountInfoWorker worker = AccountInfoWorker.Instance();
+            Assert.True(worker.IsBusy);
+            // a mark in the kept summary, which only a fetch of the worker replaces
+            SearchDto kept = Raw.Instance().GetProfitLossPeriodSummaryInfo.SearchDto;
+            SearchDto marked = kept;
+            marked.entryExecQty = "not fetched";
+            Raw.Instance().GetProfitLossPeriodSummaryInfo.SearchDto = marked;
+            // an account fetch first; while the worker pauses after it, the account and the
+            // profit and loss are both asked for, so one wake-up finds both
+            worker.RequestAccountInfo();
+            System.Threading.Thread.Sleep(500);
+            worker.RequestAccountInfo();
+            worker.RequestProfitLoss();
+            bool fetched = PositionsUi.WaitFor(() => Ui(() => Raw.Instance().GetProfitLossPeriodSummaryInfo.SearchDto.entryExecQty) != "not fetched", 15000);
+            if (!fetched)
+            {
+                Raw.Instance().GetProfitLossPeriodSummaryInfo.SearchDto = kept;
+            }
+            Assert.True(fetched, "the profit and loss asked with the account was never fetched");
+        }
+
+        [Fact]
         public void NewsBarOpensTheDetailOfAHeadline()
         {
             // The news window's list names each vendor through a hidden code table, which the js

@@ -155,8 +155,8 @@ namespace Penguin.AppCode
 
         /// <summary>
         /// Loop body handles at most one request per wake-up, and an account request wins over a
-        /// profit-loss request. When both are set, the profit-loss flag stays set and is only read
-        /// on a later signal.
+        /// profit-loss request. When both are set, the profit-loss flag stays set and the signal is
+        /// set again, so the next pass of the loop takes it.
         /// </summary>
         private void Worker_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -180,6 +180,10 @@ namespace Penguin.AppCode
                         {
                             accountPending = this.accountRequested;
                             this.accountRequested = false;
+                            if (this.profitLossRequested)
+                            {
+                                this.signal.Set();
+                            }
                         }
                         else
                         {
