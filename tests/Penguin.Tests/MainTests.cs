@@ -141,6 +141,21 @@ namespace Penguin.Tests
             }
         }
 
+        /// <summary>
+        /// The search condition that the history condition dialog gives for the history type at
+        /// index type, with its other choices as they open. UI thread only.
+        /// </summary>
+        private static SearchHistoryParas Condition(int type)
+        {
+            using (HRSFX050000 condition = new HRSFX050000(0))
+            {
+                condition.Show();
+                Field<ComboBox>(condition, "cboSearchHistory").SelectedIndex = type;
+                Call(condition, "btnDecide_Click", null, EventArgs.Empty);
+                return condition.SearchPara;
+            }
+        }
+
         private static int QuickOrderCount()
         {
             return Workspace.HRSFX06700Collection.Count + Workspace.HRSFX067001Collection.Count + Workspace.HRSFX067002Collection.Count;
@@ -321,6 +336,33 @@ namespace Penguin.Tests
                 });
                 setting.DefaultSettingFormTemplate = template;
             }
+        }
+
+        [Fact]
+        public void ACopiedTabKeepsItsHistoryWindowsThatStayOnTop()
+        {
+            Assert.True(Ui(() => (bool)Call(bar, "TabAdd", "History")));
+            int source = Ui(() => Workspace.Workspaces.Count - 1);
+            // an order history and a cash-flow history, each kept on top, added to the workspace as
+            // the main window's HistorySearching adds them
+            Ui(() =>
+            {
+                Workspace.Current.HistorySearching = Workspace.Current.HistorySearching ?? new List<MDIForm>();
+                foreach (MDIForm form in new MDIForm[] { new HRSFX050002 { SearchPara = Condition(1) }, new HRSFX050003(Condition(2)) })
+                {
+                    form.Workspace = Workspace.Current;
+                    Workspace.Current.AddFormToHistorySearching(form);
+                    Workspace.Current.FormHistorySearchingCollection.Add(new Workspace.FormInfo());
+                    form.FormState = FormState.Open;
+                    form.TopMost = true;
+                }
+            });
+            PositionsUi.Post(() => Call(bar, "MoveOrCopy", source, source + 1, true, "History[2]"));
+            Assert.True(WaitUi(() => Workspace.Workspaces.Count == source + 2), "no copy");
+            // the copy is not taken again by the next move or copy (the tab menu drops it so)
+            Ui(() => typeof(TabBar).GetField("wpcpy", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(bar, null));
+            Type[] copied = Ui(() => Workspace.Workspaces[source + 1].HistorySearching.Select(f => f.GetType()).ToArray());
+            Assert.Equal(new[] { typeof(HRSFX050002), typeof(HRSFX050003) }, copied);
         }
 
         [Fact]

@@ -2770,7 +2770,7 @@ namespace Penguin.AppCode.Data
                                 }
                                 if (((HRSFX050002)tmp0).TopMost)
                                 {
-                                    ((HRSFX050001)tmp0).ShowTopMost();
+                                    ((HRSFX050002)tmp0).ShowTopMost();
                                 }
                                 if (tmp0.AttachedState == (int)Penguin.Controls.TabMDI.TAB_STATE.MINIMIZE)
                                 {
@@ -2842,7 +2842,7 @@ namespace Penguin.AppCode.Data
                                 }
                                 if (((HRSFX050003)tmp0).TopMost)
                                 {
-                                    ((HRSFX050001)tmp0).ShowTopMost();
+                                    ((HRSFX050003)tmp0).ShowTopMost();
                                 }
                                 if (tmp0.AttachedState == (int)Penguin.Controls.TabMDI.TAB_STATE.MINIMIZE)
                                 {
