@@ -507,9 +507,10 @@ namespace Penguin.Tests
         public void AutoSettlementSettingIsSavedAndReadBack()
         {
             string upper = new Random().Next(100000, 999999).ToString();
+            Penguin.Dialogs.HRSFX024001 saving = null;
             PositionsUi.Run(() =>
             {
-                Penguin.Dialogs.HRSFX024001 dialog = new Penguin.Dialogs.HRSFX024001();
+                Penguin.Dialogs.HRSFX024001 dialog = saving = new Penguin.Dialogs.HRSFX024001();
                 dialog.LoadData();
                 Field<CheckBox>(dialog, "chkSetUpper").Checked = true;
                 Field<TextBox>(dialog, "txtUpperAmount").Text = upper;
@@ -523,6 +524,8 @@ namespace Penguin.Tests
                 stored.ParseJson(reply.sRespJson);
                 return stored.AutoSettlementSettingSearchDto.upperBaseAmount == upper;
             }), "the stand-in did not keep the upper amount");
+            // the accepted save ends the dialog with OK
+            Assert.True(WaitFor(() => PositionsUi.Run(() => saving.DialogResult == DialogResult.OK)), "the accepted save does not end the dialog with OK");
             // the push of the new setting reaches the program, and a new dialog shows it
             Assert.True(WaitFor(() => PositionsUi.Run(() =>
             {

@@ -1128,6 +1128,7 @@ namespace Penguin.Dialogs
             {
                 ShowSuccessMessage();
                 DialogResult = DialogResult.OK;
+                return;
             }
             else if (result.sCode == Penguin.Data.Constants.Constant.ApiException)
             {
@@ -1145,7 +1146,7 @@ namespace Penguin.Dialogs
                 this.ShowDialog(CommonUtility.GetTopMostForm(Workspace.Parent));
             }
             // Resetting after the re-shown modal returns keeps a failed save from closing the
-            // dialog; on success this runs after OK was set, so it overrides that OK as well.
+            // dialog; a success returns above and keeps its OK.
             DialogResult = DialogResult.None;
         }
 
