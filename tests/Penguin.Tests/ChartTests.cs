@@ -332,6 +332,29 @@ namespace Penguin.Tests
         }
 
         [Fact]
+        public void AChartOpenedFromATemplateOfTheOldFormKeepsItsDisplayFlags()
+        {
+            WithChart(chart =>
+            {
+                // The chart's own template, with its display switches in the old flag array only:
+                // comments off, positions on, the time axis kept.
+                TemplateSetting template = PositionsUi.Run(() => chart.GetLocalSavingTemplate());
+                bool[] flags = new bool[17];
+                flags[2] = true;
+                flags[16] = true;
+                template.ChartOtherConfig.OtherChartSettingNew = null;
+                template.ChartOtherConfig.OtherChartSetting = flags;
+
+                PositionsUi.Run(() => PositionsUi.Main.ChartAdd("", template));
+                HRSFX032000 opened = PositionsUi.Run(() => Workspace.Current.HRSFX032000Collection.Last());
+                Assert.NotSame(chart, opened);
+                Assert.False(PositionsUi.Run(() => opened.OtherChartSetting.IsCommentDisplay));
+                Assert.True(PositionsUi.Run(() => opened.OtherChartSetting.IsPositionDisplay));
+                Assert.True(PositionsUi.Run(() => opened.OtherChartSetting.IsKeepTimeAxis));
+            });
+        }
+
+        [Fact]
         public void TextPastedIntoTheEnvelopesPeriodBoxGivesBackTheLastPeriod()
         {
             PositionsUi.Start();

@@ -148,13 +148,10 @@ namespace Penguin.Forms
                 FixedScaleWidth = 0;
             }
             // The saved object is assigned here, replacing the instance that was filled in above.
+            // An old-format template keeps the instance converted from its flag array.
             if (chartOtherSetting.OtherChartSettingNew != null)
             {
                 OtherChartSetting = chartOtherSetting.OtherChartSettingNew;
-            }
-            else
-            {
-                OtherChartSetting = new OtherChartSetting();
             }
             isKeepCandlePosition = OtherChartSetting.IsKeepTimeAxis;
             _showStd = chartOtherSetting.ShowStd;
