@@ -435,6 +435,77 @@ namespace Penguin.Tests
             }
         }
 
+        /// <summary>A live limit order of one leg as the order list hands it to the change window.</summary>
+        private static OrderParas ChangeLeg(Common.OrderSubID subId, int expirationType, string expirationText)
+        {
+            return new OrderParas
+            {
+                OrderID = "1",
+                orderMethod = (int)subId,
+                orderType = (int)Common.CHANGE_ORDER_TYPE.CHANGE_OPEN,
+                sellBuyType = int.Parse(Buy),
+                crossOrder = 1,
+                currencyPair = "USD/JPY",
+                currencyPairCode = UsdJpy,
+                executionCondition = (int)Common.OrderType.Limit,
+                specifiedRate = FarBelow,
+                lotNumber = "1",
+                expirationType = expirationType,
+                expirationText = expirationText,
+            };
+        }
+
+        /// <summary>The change window shown for the given legs, as the order list opens it.</summary>
+        private static HRSFX061000 OpenChangeWindow(params OrderParas[] legs)
+        {
+            return PositionsUi.Run(() =>
+            {
+                HRSFX061000 form = new HRSFX061000(new ChangeOrderParas(legs.ToList()));
+                form.Show();
+                return form;
+            });
+        }
+
+        [Fact]
+        public void ChangedReleaseTimeLoadsAgainWhenTheOrderIsReopened()
+        {
+            string day = DateTime.Today.AddDays(1).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
+            HRSFX061000 change = OpenChangeWindow(ChangeLeg(Common.OrderSubID.Normal, (int)Common.Expiration.GTD, day + " 09:30"));
+            OrderParas saved;
+            try
+            {
+                saved = PositionsUi.Run(() =>
+                {
+                    object common = change.normalUserCtrl.ControlCommon;
+                    Assert.Equal("09", RatesTests.Field<TextBox>(common, "txtExpireHour").Text);
+                    RatesTests.Field<TextBox>(common, "txtExpireHour").Text = "10";
+                    RatesTests.Field<TextBox>(common, "txtExpireMinute").Text = "45";
+                    ChangeOrderParas edited = change.ChangeOrderParas.Clone();
+                    Assert.True(change.SaveChangeData(edited));
+                    return edited.ListOrderParas[0];
+                });
+            }
+            finally
+            {
+                PositionsUi.Run(() => change.Close());
+            }
+
+            HRSFX061000 reopened = OpenChangeWindow(saved);
+            try
+            {
+                PositionsUi.Run(() =>
+                {
+                    object common = reopened.normalUserCtrl.ControlCommon;
+                    Assert.Equal("10", RatesTests.Field<TextBox>(common, "txtExpireHour").Text);
+                    Assert.Equal("45", RatesTests.Field<TextBox>(common, "txtExpireMinute").Text);
+                });
+            }
+            finally
+            {
+                PositionsUi.Run(() => reopened.Close());
+            }
+        }
+
         [Fact]
         public void CancelWindowCancelsTheOrder()
         {

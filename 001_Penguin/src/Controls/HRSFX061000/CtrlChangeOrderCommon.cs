@@ -1256,7 +1256,7 @@ namespace Penguin.Controls.HRSFX061000
                             {
                                 // Release_Time is stored as the date followed by hour and minute
                                 // exactly as typed, without zero padding.
-                                orderParas.expirationText = dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd ", DateTexts.Culture)
+                                orderParas.expirationText = dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", DateTexts.Culture)
                                                                                                   + " " + this.txtExpireHour.Text + ":" + this.txtExpireMinute.Text;
 
                             }
@@ -1287,12 +1287,12 @@ namespace Penguin.Controls.HRSFX061000
                             {
                                 // This is built the same way as the written value, so an unchanged
                                 // entry compares equal.
-                                string formattedDate = dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd ", DateTexts.Culture)
+                                string formattedDate = dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", DateTexts.Culture)
                                                          + " " + this.txtExpireHour.Text + ":" + this.txtExpireMinute.Text;
                                 if (!orderParas.expirationText.Equals(formattedDate))
                                 {
                                     isChanged = true;
-                                    orderParas.expirationText = dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd ", DateTexts.Culture)
+                                    orderParas.expirationText = dtpExpiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", DateTexts.Culture)
                                                              + " " + this.txtExpireHour.Text + ":" + this.txtExpireMinute.Text;
 
                                 }
