@@ -507,6 +507,27 @@ namespace Penguin.Tests
         }
 
         [Fact]
+        public void AChangePanelWithoutItsOrderRefusesTheInputInsteadOfThrowing()
+        {
+            // An OCO order: its list holds no Normal leg.
+            HRSFX061000 change = OpenChangeWindow(ChangeLeg(Common.OrderSubID.OCO1, (int)Common.Expiration.GTC, null), ChangeLeg(Common.OrderSubID.OCO2, (int)Common.Expiration.GTC, null));
+            try
+            {
+                PositionsUi.Run(() =>
+                {
+                    Penguin.Controls.HRSFX061000.CtrlChangeOrderNormal normal = new Penguin.Controls.HRSFX061000.CtrlChangeOrderNormal(change);
+                    change.Controls.Add(normal);
+                    Assert.Null(normal.ControlCommon);
+                    Assert.False(normal.ValidateInputtedInfor());
+                });
+            }
+            finally
+            {
+                PositionsUi.Run(() => change.Close());
+            }
+        }
+
+        [Fact]
         public void CancelWindowCancelsTheOrder()
         {
             string orderId = SendNew(Leg(Common.OrderSubID.Normal, Common.OrderType.Limit, Buy, FarBelow));

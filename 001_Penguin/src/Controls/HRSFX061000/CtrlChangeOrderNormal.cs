@@ -114,7 +114,8 @@ namespace Penguin.Controls.HRSFX061000
 
         public bool ValidateInputtedInfor()
         {
-            return ControlCommon.ValidateInputtedInfor();
+            // ControlCommon is null when Init found no Normal order: there is nothing to send.
+            return ControlCommon != null && ControlCommon.ValidateInputtedInfor();
 
         }
 
