@@ -528,6 +528,44 @@ namespace Penguin.Tests
         }
 
         [Fact]
+        public void CloseChangeConfirmationShowsTheOcoReleaseTime()
+        {
+            DateTime day = DateTime.Today.AddDays(1);
+            OrderParas first = ChangeLeg(Common.OrderSubID.OCO1, (int)Common.Expiration.GTD, day.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + " 09:30");
+            OrderParas second = ChangeLeg(Common.OrderSubID.OCO2, (int)Common.Expiration.GTD, null);
+            first.orderType = second.orderType = (int)Common.CHANGE_ORDER_TYPE.CHANGE_CLOSE;
+            PositionParas position = new PositionParas
+            {
+                positionID = "1",
+                currencyPair = "USD/JPY",
+                currencyPairCode = UsdJpy,
+                sellBuyType = int.Parse(Sell),
+                remainLotNumber = "1",
+                dealingLotNumber = "1",
+                dealingPrice = "150.000",
+                appraisalProfitLoss = "0",
+            };
+            Penguin.Dialogs.HRSFX061001 confirm = PositionsUi.Run(() =>
+            {
+                Penguin.Dialogs.HRSFX061001 form = new Penguin.Dialogs.HRSFX061001(true, new ChangeOrderParas(position, new List<OrderParas> { first, second }));
+                form.Show();
+                return form;
+            });
+            try
+            {
+                PositionsUi.Run(() =>
+                {
+                    Assert.Equal(string.Format(Common.DATE_FORMAT, day.Year, day.Month, day.Day), RatesTests.Field<Label>(confirm.ifOCOSpecCloseCtrl, "lblOCO1DispExpirationType").Text);
+                    Assert.Equal(string.Format(Common.HOUR_MINUTE_FORMAT, 9, 30), RatesTests.Field<Label>(confirm.ifOCOSpecCloseCtrl, "lblExpireTime").Text);
+                });
+            }
+            finally
+            {
+                PositionsUi.Run(() => confirm.Close());
+            }
+        }
+
+        [Fact]
         public void CancelWindowCancelsTheOrder()
         {
             string orderId = SendNew(Leg(Common.OrderSubID.Normal, Common.OrderType.Limit, Buy, FarBelow));

@@ -155,7 +155,7 @@ namespace Penguin.Controls.HRSFX061001
                         string[] dateAndTime = m_OCO1Paras.expirationText.Split(' ');
                         string date = dateAndTime[0];
                         string time = dateAndTime[1];
-                        now = AppCode.DateTexts.ParseExact(date, "DATE_PARSE_FORMAT");
+                        now = AppCode.DateTexts.ParseExact(date, AppCode.Common.DateFormat);
                         dispExpirationType = string.Format(AppCode.Common.DATE_FORMAT, now.Year, now.Month, now.Day);
                         lblExpireTime.Text = string.Format(AppCode.Common.HOUR_MINUTE_FORMAT, int.Parse(time.Split(':')[0]), int.Parse(time.Split(':')[1]));
                     }
