@@ -527,13 +527,20 @@ namespace Penguin.Tests
             }
         }
 
-        [Fact]
-        public void CloseChangeConfirmationShowsTheOcoReleaseTime()
+        /// <summary>
+        /// The confirmation of a settling order's change shows its release date and time: the OCO
+        /// settlement's first leg and the IF-DONE's settling leg.
+        /// </summary>
+        [Theory]
+        [InlineData(Common.OrderSubID.OCO1, "ifOCOSpecCloseCtrl", "lblOCO1DispExpirationType")]
+        [InlineData(Common.OrderSubID.DONE, "ifDoneSpecCloseCtrl", "lblDispExpiration")]
+        public void CloseChangeConfirmationShowsTheReleaseTime(Common.OrderSubID leg, string panel, string dateLabel)
         {
             DateTime day = DateTime.Today.AddDays(1);
-            OrderParas first = ChangeLeg(Common.OrderSubID.OCO1, (int)Common.Expiration.GTD, day.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + " 09:30");
+            OrderParas first = ChangeLeg(leg, (int)Common.Expiration.GTD, day.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + " 09:30");
             OrderParas second = ChangeLeg(Common.OrderSubID.OCO2, (int)Common.Expiration.GTD, null);
             first.orderType = second.orderType = (int)Common.CHANGE_ORDER_TYPE.CHANGE_CLOSE;
+            List<OrderParas> legs = leg == Common.OrderSubID.OCO1 ? new List<OrderParas> { first, second } : new List<OrderParas> { first };
             PositionParas position = new PositionParas
             {
                 positionID = "1",
@@ -547,7 +554,7 @@ namespace Penguin.Tests
             };
             Penguin.Dialogs.HRSFX061001 confirm = PositionsUi.Run(() =>
             {
-                Penguin.Dialogs.HRSFX061001 form = new Penguin.Dialogs.HRSFX061001(true, new ChangeOrderParas(position, new List<OrderParas> { first, second }));
+                Penguin.Dialogs.HRSFX061001 form = new Penguin.Dialogs.HRSFX061001(true, new ChangeOrderParas(position, legs));
                 form.Show();
                 return form;
             });
@@ -555,8 +562,9 @@ namespace Penguin.Tests
             {
                 PositionsUi.Run(() =>
                 {
-                    Assert.Equal(string.Format(Common.DATE_FORMAT, day.Year, day.Month, day.Day), RatesTests.Field<Label>(confirm.ifOCOSpecCloseCtrl, "lblOCO1DispExpirationType").Text);
-                    Assert.Equal(string.Format(Common.HOUR_MINUTE_FORMAT, 9, 30), RatesTests.Field<Label>(confirm.ifOCOSpecCloseCtrl, "lblExpireTime").Text);
+                    object shown = RatesTests.Field<object>(confirm, panel);
+                    Assert.Equal(string.Format(Common.DATE_FORMAT, day.Year, day.Month, day.Day), RatesTests.Field<Label>(shown, dateLabel).Text);
+                    Assert.Equal(string.Format(Common.HOUR_MINUTE_FORMAT, 9, 30), RatesTests.Field<Label>(shown, "lblExpireTime").Text);
                 });
             }
             finally

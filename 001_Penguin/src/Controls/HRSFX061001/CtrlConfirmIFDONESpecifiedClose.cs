@@ -173,11 +173,12 @@ namespace Penguin.Controls.HRSFX061001
                     if (!String.IsNullOrEmpty(m_DoneParas.expirationText))
                     {
                         // GTT text must be "date time" separated by a space. Without a space,
-                        // indexing [1] throws IndexOutOfRangeException. The date part is always
-                        // parsed with the _YY format.
+                        // indexing [1] throws IndexOutOfRangeException. The date part is parsed
+                        // with the _YYYY format, the year the change screen and the order list
+                        // write.
                         String expireDate = m_DoneParas.expirationText.Split(' ')[0];
                         String expireTime = m_DoneParas.expirationText.Split(' ')[1];
-                        lastSessionDateTime = DateTexts.ParseExact(expireDate, Common.FORMAT_DISPLAY_DATE_GTD_YY);
+                        lastSessionDateTime = DateTexts.ParseExact(expireDate, Common.FORMAT_DISPLAY_DATE_GTD_YYYY);
                         expiration = string.Format(Common.DATE_FORMAT, lastSessionDateTime.Year, lastSessionDateTime.Month, lastSessionDateTime.Day);
                         // The time must be "hours:minutes" with integer parts. A non-numeric part
                         // throws FormatException.
