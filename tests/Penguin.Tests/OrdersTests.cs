@@ -573,6 +573,60 @@ namespace Penguin.Tests
             }
         }
 
+        /// <summary>
+        /// The OCO settlement of a position keeps one expiry for both legs: the second leg takes
+        /// the first leg's when the change is saved, a date newly chosen or a release time kept.
+        /// </summary>
+        [Theory]
+        [InlineData((int)Common.Expiration.GTC, (int)Common.Expiration.GTDD)]
+        [InlineData((int)Common.Expiration.GTD, (int)Common.Expiration.GTD)]
+        public void OcoSettlementsSecondLegTakesTheFirstLegsExpiry(int storedType, int chosenType)
+        {
+            string day = DateTime.Today.AddDays(1).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
+            string stored = storedType == (int)Common.Expiration.GTD ? day + " 09:30" : null;
+            OrderParas first = ChangeLeg(Common.OrderSubID.DONE_OCO1, storedType, stored);
+            OrderParas second = ChangeLeg(Common.OrderSubID.DONE_OCO2, storedType, stored);
+            first.orderType = second.orderType = (int)Common.CHANGE_ORDER_TYPE.CHANGE_CLOSE;
+            first.sellBuyType = second.sellBuyType = int.Parse(Sell);
+            first.specifiedRate = FarAbove;
+            second.executionCondition = (int)Common.OrderType.Stop;
+            second.specifiedRate = FarBelow;
+            PositionParas position = new PositionParas
+            {
+                positionID = "1",
+                currencyPair = "USD/JPY",
+                currencyPairCode = UsdJpy,
+                sellBuyType = int.Parse(Buy),
+                remainLotNumber = "1",
+                dealingLotNumber = "1",
+                dealingPrice = "150.000",
+                appraisalProfitLoss = "0",
+            };
+            HRSFX061000 change = PositionsUi.Run(() =>
+            {
+                HRSFX061000 form = new HRSFX061000(new ChangeOrderParas(position, new List<OrderParas> { first, second }));
+                form.Show();
+                return form;
+            });
+            try
+            {
+                PositionsUi.Run(() =>
+                {
+                    change.ifOCOSpecCloseCtrl.ExpirationOCO1 = chosenType;
+                    RatesTests.Field<Penguin.Controls.Components.PDateTimePicker>(change.ifOCOSpecCloseCtrl, "dtpOCO1Expiration").SelectedDayValue = DateTime.Today.AddDays(1);
+                    ChangeOrderParas edited = change.ChangeOrderParas.Clone();
+                    change.SaveChangeData(edited);
+                    Assert.Equal(chosenType, edited.ListOrderParas[0].expirationType);
+                    Assert.StartsWith(day, edited.ListOrderParas[0].expirationText);
+                    Assert.Equal(edited.ListOrderParas[0].expirationText, edited.ListOrderParas[1].expirationText);
+                });
+            }
+            finally
+            {
+                PositionsUi.Run(() => change.Close());
+            }
+        }
+
         [Fact]
         public void CancelWindowCancelsTheOrder()
         {

@@ -675,6 +675,7 @@ namespace Penguin.Controls.SYLENEX061000 {
                             // The '/' in a custom date pattern is replaced by the culture's date
                             // separator, so the stored text depends on DateTexts.Culture.
                             orderParasOCO1.expirationText = dtpOCO1Expiration.SelectedDayValue.Date.ToString("yyyy/MM/dd", DateTexts.Culture);
+                            expireText = orderParasOCO1.expirationText;
                         } else if (orderParasOCO1.expirationType == Common.OMonth) {
                             // The hour and minute are not padded: hour 9 and minute 05 give "9:05"
                             // after the date and a space.
@@ -712,6 +713,7 @@ namespace Penguin.Controls.SYLENEX061000 {
                                                     txtExpireHour.Text + ":" +
                                                     txtExpireMinute.Text;
                             }
+                            expireText = orderParasOCO1.expirationText;
                         }
                     }
                 }
