@@ -777,6 +777,31 @@ namespace Penguin.Tests
             }
         }
 
+        /// <summary>
+        /// The rate button whose caption is not a whole number (its designer caption 0.01) loads
+        /// the current bid/ask rate into the rate box, and does nothing while none is stored.
+        /// </summary>
+        [Fact]
+        public void ChangeOrderRateButtonLoadsTheCurrentRateOnceOneIsStored()
+        {
+            PositionsUi.Run(() =>
+            {
+                using (Penguin.Controls.SYLENEX060000.RateAndPipDiff rate = new Penguin.Controls.SYLENEX060000.RateAndPipDiff())
+                {
+                    NumericUpDown box = RatesTests.Field<NumericUpDown>(rate, "nudSpecRate");
+                    MethodInfo click = rate.GetType().GetMethod("btnRateValue_Click", BindingFlags.NonPublic | BindingFlags.Instance);
+                    object button = RatesTests.Field<object>(rate, "btnRateValue_1");
+                    decimal before = box.Value;
+                    click.Invoke(rate, new object[] { button, EventArgs.Empty });
+                    Assert.Equal(before, box.Value);
+
+                    rate.UpdateDecimalPlaces(3, "150.123", UsdJpy);
+                    click.Invoke(rate, new object[] { button, EventArgs.Empty });
+                    Assert.Equal(150.123m, box.Value);
+                }
+            });
+        }
+
         [Fact]
         public void AnOrderWithoutCrossOrderOpensAPositionWhenNoneIsOpposite()
         {

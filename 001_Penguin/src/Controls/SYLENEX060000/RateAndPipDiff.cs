@@ -762,10 +762,13 @@ namespace Penguin.Controls.SYLENEX060000
         /// </summary>
         private void SetRecentRate()
         {
-            // bidOrAskRate must hold a parseable number here, because decimal.Parse throws on
-            // empty or malformed text.
-            decimal recentBidAskRateValue =  decimal.Parse(this.bidOrAskRate);
-            nudSpecRate.Value = recentBidAskRateValue;
+            // Until a bid/ask rate has been stored (the constructor leaves it empty) there is no
+            // rate to load, and the box keeps its value.
+            decimal recentBidAskRateValue;
+            if (decimal.TryParse(this.bidOrAskRate, out recentBidAskRateValue))
+            {
+                nudSpecRate.Value = recentBidAskRateValue;
+            }
         }
 
         /// <summary>
