@@ -433,6 +433,21 @@ namespace Penguin.Tests
                 }
             });
         }
+
+        [Fact]
+        public void TheRateListPageNamesItsNormalOrderOptionAsTheRatePanelPageDoes()
+        {
+            PositionsUi.Run(() =>
+            {
+                using (Penguin.Controls.ZALNETIX.OrderMethod_RateList rateList = new Penguin.Controls.ZALNETIX.OrderMethod_RateList())
+                using (Penguin.Controls.ZALNETIX.OrderMethod_RatePanel ratePanel = new Penguin.Controls.ZALNETIX.OrderMethod_RatePanel())
+                {
+                    rateList.ApplyLanguage(CultureInfo.CurrentCulture);
+                    ratePanel.ApplyLanguage(CultureInfo.CurrentCulture);
+                    Assert.Equal(Field<RadioButton>(ratePanel, "rdNormalOrder").Text, Field<RadioButton>(rateList, "rdNormalOrder").Text);
+                }
+            });
+        }
         #endregion
     }
 }

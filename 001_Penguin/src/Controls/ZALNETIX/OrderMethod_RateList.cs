@@ -150,8 +150,8 @@ namespace Penguin.Controls.ZALNETIX
         {
             gbOrderMethodRatePanel.Text = rmOrderSetting.GetString("TEXT_GROUPBOX_METHODRATE_LIST", m_CulInfo);
 
-            rdNormalOrder.Text = rmOrderSetting.GetString("lblHdrEffDate", m_CulInfo);
-            rdNormalOrder.Text = rmOrderSetting.GetString("lblHdrEffDate", m_CulInfo);
+            rdNormalOrder.Text = rmOrderSetting.GetString("Label_NormalOrder", m_CulInfo);
+            rdNormalOrder.Text = rmOrderSetting.GetString("Label_NormalOrder", m_CulInfo);
             rdQuickOrder.Text = rmOrderSetting.GetString("TEXT_OPTION_QUICK", m_CulInfo);
             rdOneClickOrder.Text = rmOrderSetting.GetString("TEXT_OPTION_ONECLICK", m_CulInfo);
             rdStreammingOrder.Text = rmOrderSetting.GetString("TEXT_OPTION_STREAMING", m_CulInfo);
