@@ -221,6 +221,58 @@ namespace Penguin.Tests
             PositionsUi.Run(() => list.Close());
             CloseAtServer(id);
         }
+
+        /// <summary>
+        /// Rows that come into the grid in one added-rows event (as .NET raises it when it binds
+        /// the list's view anew, e.g. after a sort or a filter) each take their one-click and
+        /// doten buttons from their own close mark: rows marked for the overnight close
+        /// (ProcedureTypeText, as the list's push update marks them) get both disabled.
+        /// </summary>
+        [Fact]
+        public void RowsAddedTogetherAllTakeTheirButtonState()
+        {
+            string first = Open("1", "1", "4"), second = Open("1", "2", "4");
+            // A message box an earlier order left open keeps the earlier list from closing, and
+            // the main window would then hand that list on: it is answered first.
+            Assert.True(WaitFor(() => PositionsUi.Run(() => !Application.OpenForms.Cast<Form>().Any(f => f.Modal))), "a message box stays open");
+            HRSFX023000 list = PositionList();
+            OperationSetting setting = OperationSetting.Instance();
+            int oneClickClose = setting.UsedOneClickClose, doten = setting.IsOneClickOpen;
+            try
+            {
+                List<bool> enabled = PositionsUi.Run(() =>
+                {
+                    setting.UsedOneClickClose = 1;
+                    setting.IsOneClickOpen = 1;
+                    list.processOneClick();
+                    Call(list, "star_btn_Click", null, EventArgs.Empty);
+                    foreach (DataRow row in Field<DataTable>(list, "m_tbData").Rows)
+                    {
+                        row["ProcedureTypeText"] = "overnight";
+                    }
+                    DataGridView grid = Field<GridviewCustom>(list, "gridviewCustom1").dataGridview;
+                    Call(grid, "OnRowsAdded", new DataGridViewRowsAddedEventArgs(0, grid.Rows.Count));
+                    int oneClick = Field<DataGridViewColumn>(list, "_oneClickColumnButton").Index;
+                    int reverse = Field<DataGridViewColumn>(list, "_dotenColumnButton").Index;
+                    return grid.Rows.Cast<DataGridViewRow>()
+                        .SelectMany(r => new[] { ((DataGridViewCellCustomLeft)r.Cells[oneClick]).Enabled, ((DataGridViewCellCustomLeft)r.Cells[reverse]).Enabled })
+                        .ToList();
+                });
+                Assert.True(enabled.Count >= 4, "the rows are not shown");
+                Assert.All(enabled, Assert.False);
+            }
+            finally
+            {
+                PositionsUi.Run(() =>
+                {
+                    setting.UsedOneClickClose = oneClickClose;
+                    setting.IsOneClickOpen = doten;
+                    list.Close();
+                });
+                CloseAtServer(first);
+                CloseAtServer(second);
+            }
+        }
         #endregion
 
         #region closing

@@ -327,23 +327,27 @@ namespace Penguin.Forms
         private void dataGridview_RowsAdded(object sender, DataGridViewRowsAddedEventArgs e)
         {
             // The one-click and doten buttons are enabled only when ProcedureTypeText is empty. A
-            // row marked for the overnight close gets both disabled.
-            if (gridviewCustom1.dataGridview.Rows[e.RowIndex].Cells["ProcedureTypeText"].Value == null ||
-                gridviewCustom1.dataGridview.Rows[e.RowIndex].Cells["ProcedureTypeText"].Value.ToString() == string.Empty)
+            // row marked for the overnight close gets both disabled. Binding adds many rows in one
+            // event, so each added row is set.
+            for (int rowIndex = e.RowIndex; rowIndex < e.RowIndex + e.RowCount; rowIndex++)
             {
-                // Unlike the value-changed handler, there is no column count check here, so the
-                // button columns must exist before rows are added.
-                if (_oneClickColumnButton != null)
-                    ((DataGridViewCellCustomLeft)(gridviewCustom1.dataGridview.Rows[e.RowIndex].Cells[_oneClickColumnButton.Index])).Enabled = true;
-                if (_dotenColumnButton != null)
-                    ((DataGridViewCellCustomLeft)(gridviewCustom1.dataGridview.Rows[e.RowIndex].Cells[_dotenColumnButton.Index])).Enabled = true;
-            }
-            else if (gridviewCustom1.dataGridview.Rows[e.RowIndex].Cells["ProcedureTypeText"].Value.ToString() != string.Empty)
-            {
-                if (_oneClickColumnButton != null)
-                    ((DataGridViewCellCustomLeft)(gridviewCustom1.dataGridview.Rows[e.RowIndex].Cells[_oneClickColumnButton.Index])).Enabled = false;
-                if (_dotenColumnButton != null)
-                    ((DataGridViewCellCustomLeft)(gridviewCustom1.dataGridview.Rows[e.RowIndex].Cells[_dotenColumnButton.Index])).Enabled = false;
+                if (gridviewCustom1.dataGridview.Rows[rowIndex].Cells["ProcedureTypeText"].Value == null ||
+                    gridviewCustom1.dataGridview.Rows[rowIndex].Cells["ProcedureTypeText"].Value.ToString() == string.Empty)
+                {
+                    // Unlike the value-changed handler, there is no column count check here, so the
+                    // button columns must exist before rows are added.
+                    if (_oneClickColumnButton != null)
+                        ((DataGridViewCellCustomLeft)(gridviewCustom1.dataGridview.Rows[rowIndex].Cells[_oneClickColumnButton.Index])).Enabled = true;
+                    if (_dotenColumnButton != null)
+                        ((DataGridViewCellCustomLeft)(gridviewCustom1.dataGridview.Rows[rowIndex].Cells[_dotenColumnButton.Index])).Enabled = true;
+                }
+                else if (gridviewCustom1.dataGridview.Rows[rowIndex].Cells["ProcedureTypeText"].Value.ToString() != string.Empty)
+                {
+                    if (_oneClickColumnButton != null)
+                        ((DataGridViewCellCustomLeft)(gridviewCustom1.dataGridview.Rows[rowIndex].Cells[_oneClickColumnButton.Index])).Enabled = false;
+                    if (_dotenColumnButton != null)
+                        ((DataGridViewCellCustomLeft)(gridviewCustom1.dataGridview.Rows[rowIndex].Cells[_dotenColumnButton.Index])).Enabled = false;
+                }
             }
         }
 
