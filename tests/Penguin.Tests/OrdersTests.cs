@@ -435,6 +435,198 @@ namespace Penguin.Tests
             }
         }
 
+        /// <summary>A live limit order of one leg as the order list hands it to the change window.</summary>
+        private static OrderParas ChangeLeg(Common.OrderSubID subId, int expirationType, string expirationText)
+        {
+            return new OrderParas
+            {
+                OrderID = "1",
+                orderMethod = (int)subId,
+                orderType = (int)Common.CHANGE_ORDER_TYPE.CHANGE_OPEN,
+                sellBuyType = int.Parse(Buy),
+                crossOrder = 1,
+                currencyPair = "USD/JPY",
+                currencyPairCode = UsdJpy,
+                executionCondition = (int)Common.OrderType.Limit,
+                specifiedRate = FarBelow,
+                lotNumber = "1",
+                expirationType = expirationType,
+                expirationText = expirationText,
+            };
+        }
+
+        /// <summary>The change window shown for the given legs, as the order list opens it.</summary>
+        private static HRSFX061000 OpenChangeWindow(params OrderParas[] legs)
+        {
+            return PositionsUi.Run(() =>
+            {
+                HRSFX061000 form = new HRSFX061000(new ChangeOrderParas(legs.ToList()));
+                form.Show();
+                return form;
+            });
+        }
+
+        [Fact]
+        public void ChangedReleaseTimeLoadsAgainWhenTheOrderIsReopened()
+        {
+            string day = DateTime.Today.AddDays(1).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
+            HRSFX061000 change = OpenChangeWindow(ChangeLeg(Common.OrderSubID.Normal, (int)Common.Expiration.GTD, day + " 09:30"));
+            OrderParas saved;
+            try
+            {
+                saved = PositionsUi.Run(() =>
+                {
+                    object common = change.normalUserCtrl.ControlCommon;
+                    Assert.Equal("09", RatesTests.Field<TextBox>(common, "txtExpireHour").Text);
+                    RatesTests.Field<TextBox>(common, "txtExpireHour").Text = "10";
+                    RatesTests.Field<TextBox>(common, "txtExpireMinute").Text = "45";
+                    ChangeOrderParas edited = change.ChangeOrderParas.Clone();
+                    Assert.True(change.SaveChangeData(edited));
+                    return edited.ListOrderParas[0];
+                });
+            }
+            finally
+            {
+                PositionsUi.Run(() => change.Close());
+            }
+
+            HRSFX061000 reopened = OpenChangeWindow(saved);
+            try
+            {
+                PositionsUi.Run(() =>
+                {
+                    object common = reopened.normalUserCtrl.ControlCommon;
+                    Assert.Equal("10", RatesTests.Field<TextBox>(common, "txtExpireHour").Text);
+                    Assert.Equal("45", RatesTests.Field<TextBox>(common, "txtExpireMinute").Text);
+                });
+            }
+            finally
+            {
+                PositionsUi.Run(() => reopened.Close());
+            }
+        }
+
+        [Fact]
+        public void AChangePanelWithoutItsOrderRefusesTheInputInsteadOfThrowing()
+        {
+            // An OCO order: its list holds no Normal leg.
+            HRSFX061000 change = OpenChangeWindow(ChangeLeg(Common.OrderSubID.OCO1, (int)Common.Expiration.GTC, null), ChangeLeg(Common.OrderSubID.OCO2, (int)Common.Expiration.GTC, null));
+            try
+            {
+                PositionsUi.Run(() =>
+                {
+                    Penguin.Controls.HRSFX061000.CtrlChangeOrderNormal normal = new Penguin.Controls.HRSFX061000.CtrlChangeOrderNormal(change);
+                    change.Controls.Add(normal);
+                    Assert.Null(normal.ControlCommon);
+                    Assert.False(normal.ValidateInputtedInfor());
+                });
+            }
+            finally
+            {
+                PositionsUi.Run(() => change.Close());
+            }
+        }
+
+        /// <summary>
+        /// The confirmation of a settling order's change shows its release date and time: the OCO
+        /// settlement's first leg and the IF-DONE's settling leg.
+        /// </summary>
+        [Theory]
+        [InlineData(Common.OrderSubID.OCO1, "ifOCOSpecCloseCtrl", "lblOCO1DispExpirationType")]
+        [InlineData(Common.OrderSubID.DONE, "ifDoneSpecCloseCtrl", "lblDispExpiration")]
+        public void CloseChangeConfirmationShowsTheReleaseTime(Common.OrderSubID leg, string panel, string dateLabel)
+        {
+            DateTime day = DateTime.Today.AddDays(1);
+            OrderParas first = ChangeLeg(leg, (int)Common.Expiration.GTD, day.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + " 09:30");
+            OrderParas second = ChangeLeg(Common.OrderSubID.OCO2, (int)Common.Expiration.GTD, null);
+            first.orderType = second.orderType = (int)Common.CHANGE_ORDER_TYPE.CHANGE_CLOSE;
+            List<OrderParas> legs = leg == Common.OrderSubID.OCO1 ? new List<OrderParas> { first, second } : new List<OrderParas> { first };
+            PositionParas position = new PositionParas
+            {
+                positionID = "1",
+                currencyPair = "USD/JPY",
+                currencyPairCode = UsdJpy,
+                sellBuyType = int.Parse(Sell),
+                remainLotNumber = "1",
+                dealingLotNumber = "1",
+                dealingPrice = "150.000",
+                appraisalProfitLoss = "0",
+            };
+            Penguin.Dialogs.HRSFX061001 confirm = PositionsUi.Run(() =>
+            {
+                Penguin.Dialogs.HRSFX061001 form = new Penguin.Dialogs.HRSFX061001(true, new ChangeOrderParas(position, legs));
+                form.Show();
+                return form;
+            });
+            try
+            {
+                PositionsUi.Run(() =>
+                {
+                    object shown = RatesTests.Field<object>(confirm, panel);
+                    Assert.Equal(string.Format(Common.DATE_FORMAT, day.Year, day.Month, day.Day), RatesTests.Field<Label>(shown, dateLabel).Text);
+                    Assert.Equal(string.Format(Common.HOUR_MINUTE_FORMAT, 9, 30), RatesTests.Field<Label>(shown, "lblExpireTime").Text);
+                });
+            }
+            finally
+            {
+                PositionsUi.Run(() => confirm.Close());
+            }
+        }
+
+        /// <summary>
+        /// The OCO settlement of a position keeps one expiry for both legs: the second leg takes
+        /// the first leg's when the change is saved, a date newly chosen or a release time kept.
+        /// </summary>
+        [Theory]
+        [InlineData((int)Common.Expiration.GTC, (int)Common.Expiration.GTDD)]
+        [InlineData((int)Common.Expiration.GTD, (int)Common.Expiration.GTD)]
+        public void OcoSettlementsSecondLegTakesTheFirstLegsExpiry(int storedType, int chosenType)
+        {
+            string day = DateTime.Today.AddDays(1).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
+            string stored = storedType == (int)Common.Expiration.GTD ? day + " 09:30" : null;
+            OrderParas first = ChangeLeg(Common.OrderSubID.DONE_OCO1, storedType, stored);
+            OrderParas second = ChangeLeg(Common.OrderSubID.DONE_OCO2, storedType, stored);
+            first.orderType = second.orderType = (int)Common.CHANGE_ORDER_TYPE.CHANGE_CLOSE;
+            first.sellBuyType = second.sellBuyType = int.Parse(Sell);
+            first.specifiedRate = FarAbove;
+            second.executionCondition = (int)Common.OrderType.Stop;
+            second.specifiedRate = FarBelow;
+            PositionParas position = new PositionParas
+            {
+                positionID = "1",
+                currencyPair = "USD/JPY",
+                currencyPairCode = UsdJpy,
+                sellBuyType = int.Parse(Buy),
+                remainLotNumber = "1",
+                dealingLotNumber = "1",
+                dealingPrice = "150.000",
+                appraisalProfitLoss = "0",
+            };
+            HRSFX061000 change = PositionsUi.Run(() =>
+            {
+                HRSFX061000 form = new HRSFX061000(new ChangeOrderParas(position, new List<OrderParas> { first, second }));
+                form.Show();
+                return form;
+            });
+            try
+            {
+                PositionsUi.Run(() =>
+                {
+                    change.ifOCOSpecCloseCtrl.ExpirationOCO1 = chosenType;
+                    RatesTests.Field<Penguin.Controls.Components.PDateTimePicker>(change.ifOCOSpecCloseCtrl, "dtpOCO1Expiration").SelectedDayValue = DateTime.Today.AddDays(1);
+                    ChangeOrderParas edited = change.ChangeOrderParas.Clone();
+                    change.SaveChangeData(edited);
+                    Assert.Equal(chosenType, edited.ListOrderParas[0].expirationType);
+                    Assert.StartsWith(day, edited.ListOrderParas[0].expirationText);
+                    Assert.Equal(edited.ListOrderParas[0].expirationText, edited.ListOrderParas[1].expirationText);
+                });
+            }
+            finally
+            {
+                PositionsUi.Run(() => change.Close());
+            }
+        }
+
         [Fact]
         public void CancelWindowCancelsTheOrder()
         {
@@ -583,6 +775,31 @@ namespace Penguin.Tests
             {
                 PositionsUi.Run(() => order.Close());
             }
+        }
+
+        /// <summary>
+        /// The rate button whose caption is not a whole number (its designer caption 0.01) loads
+        /// the current bid/ask rate into the rate box, and does nothing while none is stored.
+        /// </summary>
+        [Fact]
+        public void ChangeOrderRateButtonLoadsTheCurrentRateOnceOneIsStored()
+        {
+            PositionsUi.Run(() =>
+            {
+                using (Penguin.Controls.SYLENEX060000.RateAndPipDiff rate = new Penguin.Controls.SYLENEX060000.RateAndPipDiff())
+                {
+                    NumericUpDown box = RatesTests.Field<NumericUpDown>(rate, "nudSpecRate");
+                    MethodInfo click = rate.GetType().GetMethod("btnRateValue_Click", BindingFlags.NonPublic | BindingFlags.Instance);
+                    object button = RatesTests.Field<object>(rate, "btnRateValue_1");
+                    decimal before = box.Value;
+                    click.Invoke(rate, new object[] { button, EventArgs.Empty });
+                    Assert.Equal(before, box.Value);
+
+                    rate.UpdateDecimalPlaces(3, "150.123", UsdJpy);
+                    click.Invoke(rate, new object[] { button, EventArgs.Empty });
+                    Assert.Equal(150.123m, box.Value);
+                }
+            });
         }
 
         [Fact]

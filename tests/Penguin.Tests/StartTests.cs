@@ -243,6 +243,36 @@ namespace Penguin.Tests
             Assert.Equal(User, Find<TextBox>(screen, "txtUserId").Text);
             screen.Dispose();
         });
+
+        [Fact]
+        public void FilesBackToTheLogInScreenKeepThePasswordOnlyEncrypted() => PositionsUi.Run(() =>
+        {
+            LoginScreen(User, Pass);
+            // after a failed log-in (HRSFX001001.CreateSettingFile) and after a log-out without a
+            // setting file (HRSFX002000.CreateNotFoundSetting)
+            string mess = Path.GetTempFileName();
+            HRSFX001001 progress = (HRSFX001001)FormatterServices.GetUninitializedObject(typeof(HRSFX001001));
+            GC.SuppressFinalize(progress);
+            typeof(HRSFX001001).GetField("PATH", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(progress, mess);
+            typeof(HRSFX001001).GetMethod("CreateSettingFile", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(progress, new object[] { "the password is wrong" });
+            HRSFX002000 main = (HRSFX002000)FormatterServices.GetUninitializedObject(typeof(HRSFX002000));
+            GC.SuppressFinalize(main);
+            typeof(HRSFX002000).GetMethod("CreateNotFoundSetting", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, null);
+            string[][] files = new[] { mess, CommonUtility.GetAppDataPath() + js.bta(0x1A8F1) }.Select(File.ReadAllLines).ToArray();
+            File.Delete(mess);
+            File.Delete(CommonUtility.GetAppDataPath() + js.bta(0x1A8F1));
+            foreach (string[] lines in files)
+            {
+                Assert.DoesNotContain(Pass, lines);
+                // read back as Program.Main hands the file to the log-in screen
+                StringCollection sc = new StringCollection();
+                sc.AddRange(lines);
+                HRSFX001000 screen = new HRSFX001000(sc);
+                Assert.Equal(User, Find<TextBox>(screen, "txtUserId").Text);
+                Assert.Equal(Pass, Find<TextBox>(screen, "txtPassword").Text);
+                screen.Dispose();
+            }
+        });
         #endregion
 
         #region log-in progress and master data
