@@ -474,6 +474,36 @@ namespace Penguin.Tests
             }
             Assert.True(Ui(() => Field<Control>(main, "displayBar1").Visible && Field<Control>(main, "newsBar1").Visible));
         }
+
+        [Fact]
+        public void TheArrangeEntriesOfTheTabMenuPutTheBarAtTheirEdge()
+        {
+            // The tab menu's last item: entries 1 and 2 (top, bottom), 3 and 4 (left, right) each
+            // with a top-text and a bottom-text choice.
+            ToolStripMenuItem arrange = Ui(() => (ToolStripMenuItem)Field<ContextMenuStrip>(bar, "cmsTabBar").Items[4]);
+            int mode = Ui(() => Workspace.TabbarMode);
+            try
+            {
+                foreach (var pick in new[] { new[] { 0, -1, 1 }, new[] { 1, -1, 0 }, new[] { 2, 0, 2 }, new[] { 2, 1, 3 }, new[] { 3, 0, 4 }, new[] { 3, 1, 5 } })
+                {
+                    Ui(() =>
+                    {
+                        ToolStripItem entry = arrange.DropDownItems[pick[0]];
+                        (pick[1] < 0 ? entry : ((ToolStripMenuItem)entry).DropDownItems[pick[1]]).PerformClick();
+                    });
+                    Assert.Equal(pick[2], Ui(() => Workspace.TabbarMode));
+                    Assert.Equal(pick[2] < 2 ? (pick[2] == 1 ? DockStyle.Top : DockStyle.Bottom) : pick[2] < 4 ? DockStyle.Left : DockStyle.Right, Ui(() => bar.Dock));
+                }
+            }
+            finally
+            {
+                Ui(() =>
+                {
+                    Workspace.TabbarMode = mode;
+                    bar.InitTabbarModeBySetting();
+                });
+            }
+        }
         #endregion
 
         #region window sub-menu

@@ -419,7 +419,7 @@ namespace Penguin.Controls.HRSFX002000
         /// </summary>
         private void Sub4_Click(object sender, EventArgs e)
         {
-            if (((ToolStripMenuItem)sender).Name == "TabBar_ContextItemArrangeTop")
+            if (((ToolStripMenuItem)sender).Name == "TabBar_ContextItemArrange1")
             {
                 tabbarMode = (int)TabbarModeType.Horizontal_Top;
                 this.Dock = DockStyle.Top;
@@ -438,7 +438,7 @@ namespace Penguin.Controls.HRSFX002000
                     tabButton[i].Location = new System.Drawing.Point(GetLocationOfButton_Hor(i, false), 0);
                 }
             }
-            else if (((ToolStripMenuItem)sender).Name == "TabBar_ContextItemArrangeBottom")
+            else if (((ToolStripMenuItem)sender).Name == "TabBar_ContextItemArrange2")
             {
                 tabbarMode = (int)TabbarModeType.Horizontal_Bottom;
                 this.Dock = DockStyle.Bottom;
@@ -459,7 +459,7 @@ namespace Penguin.Controls.HRSFX002000
                 }
             }
 			#region Sub
-            else if (((ToolStripMenuItem)sender).Name == "TabBar_ContextItemArrange3")
+            else if (((ToolStripMenuItem)sender).Name == "TabBar_ContextItemArrangeBottomText3")
             {
                 // Vertical text turns each button on its side, so the bar is as wide as a button
                 // is tall.
@@ -474,7 +474,7 @@ namespace Penguin.Controls.HRSFX002000
                     tabButton[i].Location = new System.Drawing.Point(0, GetLocationOfButton_Ver(i, false));
                 }
             }
-            else if (((ToolStripMenuItem)sender).Name == "TabBar_ContextItemArrange2")
+            else if (((ToolStripMenuItem)sender).Name == "TabBar_ContextItemArrangeTopText3")
             {
                 tabbarMode = (int)TabbarModeType.Vertical_Left_HorText;
                 this.Dock = DockStyle.Left;
@@ -487,7 +487,7 @@ namespace Penguin.Controls.HRSFX002000
                     tabButton[i].Location = new System.Drawing.Point(MARGINSPACING_HOR, GetLocationOfButton_Ver(i, false));
                 }
             }
-            else if (((ToolStripMenuItem)sender).Name == "TabBar_ContextItemArrange4")
+            else if (((ToolStripMenuItem)sender).Name == "TabBar_ContextItemArrangeBottomText4")
             {
                 tabbarMode = (int)TabbarModeType.Vertical_Right_VerText;
                 this.Dock = DockStyle.Right;
