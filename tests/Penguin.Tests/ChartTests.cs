@@ -262,6 +262,8 @@ namespace Penguin.Tests
 
             // A saved user template made the default takes the mark from the fixed one.
             TemplateSetting mine = new TemplateSetting { ID = "Template_0100", Name = "mine", Type = SettingTemplateXMLParsers.USER_TEMPLATE_TYPE };
+            // Its tag line, with no Info set yet.
+            Assert.Equal("Template_0100=mine==False", mine.ToString());
             SettingTemplateXMLParsers.SaveUserTemplate(mine, new ChartOtherSetting(), mine.ID);
             SettingTemplateXMLParsers.UpdateTemplateList(mine.ID, null);
             Assert.Equal(mine.ID, SettingTemplateXMLParsers.GetDefaultTemplateId());

@@ -839,12 +839,12 @@ namespace Penguin.AppCode.SettingTemplate
             // the chart settings.
             var sb = new StringBuilder();
 
-            // Info must not be null, or this line throws. Only '\n' is replaced, so a "\r\n" break
+            // A null Info gives an empty part. Only '\n' is replaced, so a "\r\n" break
             // leaves a '\r' behind. No field is escaped, so an ID, Name or Info that contains '='
             // adds extra separators, and the line can't be split back into four parts. IsDefault
             // prints as "True" or "False". Example: ID "T1", Name "Std", Info "a\nb", IsDefault
             // true gives "T1=Std=a b=True".
-            sb.Append(ID).Append('=').Append(Name).Append('=').Append(Info.Replace('\n', ' ')).Append('=').Append(IsDefault);
+            sb.Append(ID).Append('=').Append(Name).Append('=').Append(Info?.Replace('\n', ' ')).Append('=').Append(IsDefault);
 
             return sb.ToString();
         }
