@@ -176,7 +176,7 @@ namespace Penguin.AppCode.Chart
                             // Y座標計算が範囲外の場合は非表示
                             if (dayLow > _Max ||
                                dayLow < _Min ||
-                               !this.Setting.RateType.Replace(StringResource.Get("Currency.USDJPY"), "").Equals(_currencyPair))
+                               !this.Setting.RateType.Replace(StringResource.Get("Currency.USDJPY"), "").Equals(_currencyPair.Replace(StringResource.Get("Currency.USDJPY"), "")))
                             {
                                 m_bIsVisible = false;
                             }
