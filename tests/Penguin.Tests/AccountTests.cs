@@ -449,6 +449,31 @@ namespace Penguin.Tests
         }
 
         [Fact]
+        public void AutoDealingHistoryDrawsThePairColumnInThePairColour()
+        {
+            Deal();
+            HRSFX050005 form = Ui(() => { Member(PositionsUi.Main, "AutoUpdateDealingHistory"); return (HRSFX050005)Workspace.Current.AutoDealing.Last(); });
+            Assert.True(PositionsUi.WaitFor(() => Ui(() => ((DataTable)Member(form, "_dataTable"))?.Rows.Count ?? 0) > 0), string.Join("\n", PositionsUi.TakeDialogs()));
+            // the first row's execution date (column 0) and pair (column 3) as the grid formats
+            // them, and their cell colours after the colour settings are saved
+            System.Drawing.Color[] colours = Ui(() =>
+            {
+                DataGridView grid = (DataGridView)Member(form, "_dgv");
+                Member(form, "SettingsSavingEventHandler", null, EventArgs.Empty);
+                return new[] { "Dealing_history_0", "Dealing_history_3" }.SelectMany(name =>
+                {
+                    DataGridViewCell cell = grid.Rows[0].Cells[name];
+                    DataGridViewCellFormattingEventArgs format = new DataGridViewCellFormattingEventArgs(cell.ColumnIndex, 0, cell.Value, typeof(string), new DataGridViewCellStyle { Font = grid.Font });
+                    Member(form, "_dgv_CellFormatting", grid, format);
+                    return new[] { format.CellStyle.ForeColor, cell.Style.ForeColor };
+                }).ToArray();
+            });
+            Close(form);
+            Assert.Equal(new[] { System.Drawing.Color.Empty, System.Drawing.Color.Empty }, colours.Take(2));
+            Assert.DoesNotContain(System.Drawing.Color.Empty, colours.Skip(2));
+        }
+
+        [Fact]
         public void DownloadHistoryWritesTheCsv()
         {
             Deal();

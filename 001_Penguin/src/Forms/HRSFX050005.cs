@@ -249,7 +249,7 @@ namespace Penguin.Forms
             string colName = _dgv.Columns[e.ColumnIndex].Name;
             // Pairs found in the currency pair master use their own colours and font. Pairs not
             // found fall back to the theme's pair colour.
-            if (colName == "Dealing_history_0")
+            if (colName == "Dealing_history_3")
             {
                 var search = Penguin.AppCode.Data.Collection.CurencyPairs.Instance().Master
                     .Find(cur => cur.SymbolText == e.Value.ToString());
@@ -440,8 +440,8 @@ namespace Penguin.Forms
             for (int i = 0; i < _dgv.Rows.Count; i++)
             {
                 UpdatePipProfitValueColor(_dgv.Rows[i]);
-                _dgv.Rows[i].Cells[DgvCol0Name].Style.ForeColor = _currencyPairsTextColor;
-                _dgv.Rows[i].Cells[DgvCol0Name].Style.SelectionForeColor = ProgramVariant.Current != (int)Common.VERSION.MATRIX
+                _dgv.Rows[i].Cells[DgvCol3Name].Style.ForeColor = _currencyPairsTextColor;
+                _dgv.Rows[i].Cells[DgvCol3Name].Style.SelectionForeColor = ProgramVariant.Current != (int)Common.VERSION.MATRIX
                     ? _currencyPairsTextColor
                     : ThemeManager.GetInstance().TableSelectionTextColor;
                 // Icons are rebuilt only for rows that have a stored side code. Row i is paired
@@ -715,10 +715,10 @@ namespace Penguin.Forms
             #region Columns
 
             // Each tag names the server field a column stands for.
-            _col0 = CreateTextBoxColumn("Dealing_history_0", 150, 15, "ContractSearchDtos_symbolText");
-            _col1 = CreateTextBoxColumn("Dealing_history_1", 140, 15, "ContractSearchDtos_settleExecDate");
-            _col2 = CreateTextBoxColumn("Dealing_history_2", 140, 15, "ContractSearchDtos_orderId");
-            _col3 = CreateTextBoxColumn("Dealing_history_3", 97, 15, "ContractSearchDtos_positionId");
+            _col0 = CreateTextBoxColumn("Dealing_history_0", 150, 15, "ContractSearchDtos_settleExecDate");
+            _col1 = CreateTextBoxColumn("Dealing_history_1", 140, 15, "ContractSearchDtos_orderId");
+            _col2 = CreateTextBoxColumn("Dealing_history_2", 140, 15, "ContractSearchDtos_positionId");
+            _col3 = CreateTextBoxColumn("Dealing_history_3", 97, 15, "ContractSearchDtos_symbolText");
             _col4 = CreateTextBoxColumn("Dealing_history_4", 99, 15, "ContractSearchDtos_straddle_text");
             _col5 = CreateTextBoxColumn("Dealing_history_5", 99, 15, "ContractSearchDtos_orderSubId_text");
             _col6 = CreateTextBoxColumn("Dealing_history_6", 99, 15, "ContractSearchDtos_settleType_text");
