@@ -86,6 +86,32 @@ namespace Penguin.Tests
         }
 
         [Fact]
+        public void MarginWorkerKeepsTheProfitLossWhenItsFetchFails()
+        {
+            AccountInfoWorker worker = AccountInfoWorker.Instance();
+            SearchDto kept = Raw.Instance().GetProfitLossPeriodSummaryInfo.SearchDto;
+            SearchDto marked = kept;
+            marked.entryExecQty = "kept";
+            Raw.Instance().GetProfitLossPeriodSummaryInfo.SearchDto = marked;
+            // the profit and loss asked for while no request reaches the server; the worker takes
+            // it, pauses 2 seconds, then fetches
+            PIXAPI.Stop_AllCommonHttp = true;
+            try
+            {
+                worker.RequestProfitLoss();
+                Assert.True(PositionsUi.WaitFor(() => !(bool)Member(worker, "profitLossRequested")));
+                System.Threading.Thread.Sleep(3000);
+            }
+            finally
+            {
+                PIXAPI.Stop_AllCommonHttp = false;
+            }
+            string qty = Ui(() => Raw.Instance().GetProfitLossPeriodSummaryInfo.SearchDto.entryExecQty);
+            Raw.Instance().GetProfitLossPeriodSummaryInfo.SearchDto = kept;
+            Assert.Equal("kept", qty);
+        }
+
+        [Fact]
         public void NewsBarOpensTheDetailOfAHeadline()
         {
             // The news window's list names each vendor through a hidden code table, which the js

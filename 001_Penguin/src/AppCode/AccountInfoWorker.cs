@@ -218,8 +218,8 @@ namespace Penguin.AppCode
                             Penguin.Core.Data.GetProfitLossPeriodSummary getProfitLossPeriodSummary = this.FetchProfitLossSummary();
                             if (getProfitLossPeriodSummary != null)
                             {
-                                // FetchProfitLossSummary never returns null, so this is reported
-                                // even when the request failed.
+                                // FetchProfitLossSummary returns null when the request failed,
+                                // and nothing is reported in that case.
                                 this.worker.ReportProgress(1, getProfitLossPeriodSummary);
                             }
                         }
@@ -517,13 +517,14 @@ namespace Penguin.AppCode
             string data = getProfitLossPeriodSummary.ToJson(true);
             Penguin.Core.HTTP.PIXAPI http = new Penguin.Core.HTTP.PIXAPI();
             Penguin.Core.HTTP.PIXAPIResponse httpRequestResult = http.WebMethod(data, url);
-            // On failure the object keeps only the request fields. The caller still receives it
-            // and publishes its SearchDto.
+            // On failure null is returned, so the caller reports nothing and the stored summary
+            // stays.
             if (httpRequestResult.sCode == "success")
             {
                 getProfitLossPeriodSummary.ParseJson(httpRequestResult.sRespJson);
+                return getProfitLossPeriodSummary;
             }
-            return getProfitLossPeriodSummary;
+            return null;
         }
     }
 }
