@@ -340,6 +340,22 @@ namespace Penguin.Tests
             Close(list);
         }
 
+        [Fact]
+        public void ATransferConfirmedAfterARefusedConfirmationGoesOnToItsExecution()
+        {
+            HRSFX040000 form = Ui(() => new HRSFX040000());
+            // the confirmation of an amount within the limits, as btnConfirm_Click asks for it
+            DoWorkEventArgs confirmed = new DoWorkEventArgs(new ConfirmBondTransfer { SessionId = PDBase.Instance().SessionId, BondTransferDto = new BondTransfer { TransferAmount = "1000", CashFlowType = "25" } });
+            Member(form, "bgwConfirmTransferService_DoWork", null, confirmed);
+            PositionsUi.TakeDialogs();
+            // a refusal first: its message and the form shown again are answered, then the confirmation
+            Func<object, object> completed = result => Ui(() => Member(form, "bgwConfirmTransferService_RunWorkerCompleted", null, new RunWorkerCompletedEventArgs(result, null, false)));
+            completed(new PIXAPIResponse { sCode = "E1", sMessage = "refused" });
+            completed(confirmed.Result);
+            Assert.True(PositionsUi.WaitFor(() => PositionsUi.Dialogs.Any(d => d.StartsWith("HRSFX040001|"))), string.Join("\n", PositionsUi.TakeDialogs()));
+            PositionsUi.Run(() => form.Dispose());
+        }
+
         private static bool dealt;
 
         /// <summary>A deal for the history (the class runs first, before any order): one lot bought and sold at the stand-in.</summary>

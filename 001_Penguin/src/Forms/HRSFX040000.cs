@@ -71,8 +71,8 @@ namespace Penguin.Forms
         /// </summary>
         private GetBondTransfer m_GetBondTransfer = new GetBondTransfer();
         /// <summary>
-        /// Holds the confirm response. It is set to null after a confirm error, so later code must
-        /// not rely on it being non-null.
+        /// Holds the confirm response. A confirm error replaces it with an empty one, into which
+        /// the next confirm's reply is parsed.
         /// </summary>
         private ConfirmBondTransfer m_ConfirmBondTransfer = new ConfirmBondTransfer();
 
@@ -586,7 +586,7 @@ namespace Penguin.Forms
                     this.ShowDialog(CommonUtility.GetTopMostForm(this));
                 }
                 // Cleared after every non-empty error code that does not close the form.
-                this.m_ConfirmBondTransfer = null;
+                this.m_ConfirmBondTransfer = new ConfirmBondTransfer();
             }
         }
 
