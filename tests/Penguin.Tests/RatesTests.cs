@@ -209,6 +209,26 @@ namespace Penguin.Tests
             PositionsUi.Run(() => quick.Close());
         }
 
+        /// <summary>
+        /// The standard quick order's summary grid: the side headers above the sell and buy
+        /// columns, the row captions in the middle column (texts are their keys, ScreenElements).
+        /// </summary>
+        [Fact]
+        public void QuickOrderSummaryHasTheSideHeadersAboveAndTheRowCaptionsBetween()
+        {
+            CURRENCYPAIR pair = PositionsUi.Run(() => CurencyPairs.Instance().Master.First());
+            Form quick = OpenQuickOrder("standard", pair);
+            string[] texts = PositionsUi.Run(() =>
+            {
+                // the cells row by row as laid out, three to a row
+                string[] cells = Field<TableLayoutPanel>(quick, "tlGrid").Controls.Cast<Control>().OrderBy(c => c.Top).ThenBy(c => c.Left)
+                    .Select(c => c.Controls.OfType<System.Windows.Forms.Label>().Single().Text).ToArray();
+                return new[] { cells[0], cells[2], cells[4], cells[7] };
+            });
+            PositionsUi.Run(() => quick.Close());
+            Assert.Equal(new[] { ScreenElements.SELL, ScreenElements.BUY, ScreenElements.PIECE, ScreenElements.AVERAGE }, texts);
+        }
+
         [Fact]
         public void LargeQuickOrderTakesALotOfOne()
         {

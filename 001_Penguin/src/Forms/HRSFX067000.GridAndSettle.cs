@@ -66,7 +66,7 @@ namespace Penguin.Forms {
             lbHeader.TextAlign = ContentAlignment.MiddleCenter;
             lbHeader.BackColor = Color.Transparent;
             lbHeader.ForeColor = FormDesignTheme.Instance().GlobalHeaderForeColor;
-            lbHeader.Text = rmForm67000.GetString(ScreenElements.PIECE, _culInfo);
+            lbHeader.Text = rmForm67000.GetString(ScreenElements.BUY, _culInfo);
             container = new MyPanelBar(true, false, new Size(width, height), FormDesignTheme.Instance().GlobalHeaderBackColor, new Point(0, 0));
             container.Margin = new Padding(0);
             container.Dock = DockStyle.Fill;
@@ -94,8 +94,8 @@ namespace Penguin.Forms {
             lbHeader.TextAlign = ContentAlignment.MiddleCenter;
             lbHeader.ForeColor = FormDesignTheme.Instance().GlobalHeaderForeColor;
             lbHeader.BackColor = Color.Transparent;
-            lbHeader.Text = rmForm67000.GetString(ScreenElements.BUY, _culInfo);
-            // Buy-side header cells are one pixel taller than the others.
+            lbHeader.Text = rmForm67000.GetString(ScreenElements.PIECE, _culInfo);
+            // Row header cells in the middle column are one pixel taller than the others.
             container = new MyPanelBar(true, false, new Size(width, height + 1), FormDesignTheme.Instance().GlobalHeaderBackColor, new Point(0, 0));
             container.Margin = new Padding(0);
             container.Dock = DockStyle.Fill;
