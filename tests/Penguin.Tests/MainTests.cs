@@ -532,6 +532,27 @@ namespace Penguin.Tests
             Assert.All(bounds, b => Assert.Equal(0, b.Top));
             Assert.Equal(bounds[0].Height, bounds[1].Height);
         }
+
+        [Fact]
+        public void AttachAndDetachOfTheWindowCommandsChangeOnlyAWindowInTheOtherState()
+        {
+            Assert.True(Ui(() => (bool)Call(bar, "TabAdd", "Attach")));
+            MDIForm margin = Ui(() => { main.MarginStatus(); return (MDIForm)Workspace.Current.HRSFX02500; });
+            // a window command under the margin window's entry (ProcessSubmenuForm finds the window by the entry's name)
+            ToolStripMenuItem entry = new ToolStripMenuItem { Name = "SYLENEX02500" };
+            Func<string, bool> attachedAfter = command => Ui(() =>
+            {
+                ToolStripMenuItem item = new ToolStripMenuItem { Name = command };
+                entry.DropDownItems.Add(item);
+                Call(main, "mnuItem_Click", item, EventArgs.Empty);
+                return margin.IsAttached;
+            });
+            Assert.True(Ui(() => margin.IsAttached));
+            Assert.True(attachedAfter("SYLENEX00207"));   // attach
+            Assert.False(attachedAfter("SYLENEX00208"));  // detach
+            Assert.False(attachedAfter("SYLENEX00208"));
+            Assert.True(attachedAfter("SYLENEX00207"));
+        }
         #endregion
 
         #region toolbar customisation

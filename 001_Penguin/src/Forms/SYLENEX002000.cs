@@ -782,14 +782,14 @@ namespace Penguin.Forms
             {
                 // PerformAttachDetach toggles the state. It is only called when IsAttached matches
                 // the condition written here.
-                if (form.IsAttached)
+                if (!form.IsAttached)
                 {
                     mdiControlPanel.PerformAttachDetach();
                 }
             }
             else if (item.Name.Equals("SYLENEX00208"))//Detach Window
             {
-                if (!form.IsAttached)
+                if (form.IsAttached)
                 {
                     mdiControlPanel.PerformAttachDetach();
                 }
@@ -841,14 +841,14 @@ namespace Penguin.Forms
             }
             else if (item.Name.Equals("SYLENEX00207"))//Attach Window
             {
-                if (form.IsAttached)
+                if (!form.IsAttached)
                 {
                     mdiDialog.PerformAttachDetach();
                 }
             }
             else if (item.Name.Equals("SYLENEX00208"))//Detach Window
             {
-                if (!form.IsAttached)
+                if (form.IsAttached)
                 {
                     mdiDialog.PerformAttachDetach();
                 }
