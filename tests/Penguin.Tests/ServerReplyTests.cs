@@ -1,4 +1,9 @@
 using System.Collections.Generic;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading.Tasks;
+using Penguin.AppCode;
 using Penguin.Core.HTTP;
 using Penguin.Data;
 using Xunit;
@@ -38,6 +43,43 @@ namespace Penguin.Tests
             var news = new NewsSearchRequireVendorIdService { HeadLineSearchConditionDto = new HeadLineSearchConditionDto { vendorIds = new List<string> { "1" } } };
             news.ParseJson("{\"headLineSearchConditionDto\":{\"vendorIds\":[\"1\",\"6\"]}}");
             Assert.Equal(new[] { "1", "6" }, news.HeadLineSearchConditionDto.vendorIds);
+        }
+
+        // The log-in callback's results: 3 guest session, 4 forbidden (PIXAPI.AUTH_RESULT).
+        [Theory]
+        [InlineData("AUTH_GUEST_ID_SESSION", 3)]
+        [InlineData("AUTH_FORBIDDEN", 4)]
+        public void LoginReplyCodeReachesTheLoginCallbackAsItsOwnResult(string code, int result)
+        {
+            // A listener of this test answers the log-in with the code (the stand-in answers success only).
+            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            string url = "http://127.0.0.1:" + ((IPEndPoint)free.LocalEndpoint).Port + "/";
+            free.Stop();
+            HttpListener server = new HttpListener();
+            server.Prefixes.Add(url);
+            server.Start();
+            Task.Run(() =>
+            {
+                HttpListenerContext context = server.GetContext();
+                byte[] reply = Encoding.UTF8.GetBytes("{\"result\":\"" + code + "\",\"message\":\"\"}");
+                context.Response.OutputStream.Write(reply, 0, reply.Length);
+                context.Response.Close();
+            });
+            // PIXAPI's debug log names its folder after the entry assembly, which a test host lacks.
+            PIXAPI.RELEASE_BUILD = true;
+            int reported = -1;
+            PIXAPI.OnAuth = (r, m) => reported = r;
+            try
+            {
+                new PIXAPI().WebMethod("{}", url + WebAPI.LoginUser);
+                Assert.Equal(result, reported);
+            }
+            finally
+            {
+                PIXAPI.OnAuth = null;
+                server.Stop();
+            }
         }
     }
 }

@@ -234,12 +234,12 @@ namespace Penguin.Core.HTTP {
 
                         case AUTH_GUEST_ID_SESSION:
                             response.sCode = String.Empty;
-                            OnAuth_?.Invoke((int)AUTH_RESULT.SERVER_ERROR, String.Empty);
+                            OnAuth_?.Invoke((int)AUTH_RESULT.GUEST_ID_SESSION, String.Empty);
                             break;
 
                         case AUTH_FORBIDDEN:
                             response.sCode = String.Empty;
-                            OnAuth_?.Invoke((int)AUTH_RESULT.GUEST_ID_SESSION, String.Empty);
+                            OnAuth_?.Invoke((int)AUTH_RESULT.FORBIDDEN, String.Empty);
                             break;
 
                         default:
