@@ -45,6 +45,15 @@ namespace Penguin.Tests
             Assert.Equal(new[] { "1", "6" }, news.HeadLineSearchConditionDto.vendorIds);
         }
 
+        [Fact]
+        public void PositionReplyKeepsTheRowCountAndThePageCountOfItsPaging()
+        {
+            var positions = new PositionInfomationByCondition();
+            positions.ParseJson("{\"positionSearchConditionDto\":{\"positionIds\":[]},\"pagingResultDto\":{\"totalCount\":\"45\",\"totalPageCount\":\"3\"}}");
+            Assert.Equal("45", positions.PagingResultDto.TotalCount);
+            Assert.Equal("3", positions.PagingResultDto.TotalPageCount);
+        }
+
         // The log-in callback's results: 3 guest session, 4 forbidden (PIXAPI.AUTH_RESULT).
         [Theory]
         [InlineData("AUTH_GUEST_ID_SESSION", 3)]

@@ -267,7 +267,7 @@ namespace Penguin.Data
                     pagingResultDto.TotalCount = (string)pagingResult[TOTALCOUNT];
                     pagingResultDto.PageIndex = (string)pagingResult[PAGEINDEX];
                     pagingResultDto.PageRowSize = (string)pagingResult[PAGEROWSIZE];
-                    pagingResultDto.TotalCount = (string)pagingResult[TOTALPAGECOUNT];
+                    pagingResultDto.TotalPageCount = (string)pagingResult[TOTALPAGECOUNT];
                     pagingResultDto.CurrentRowFrom = (string)pagingResult[CURRENTROWFROM];
                     pagingResultDto.CurrentRowTo = (string)pagingResult[CURRENTROWTO];
                 }
