@@ -400,6 +400,31 @@ namespace Penguin.Tests
             });
         }
 
+        // ---------------------------------------------------------------- push reconnection
+
+        [Fact]
+        public void TheRateStoreMadeAgainOnAReconnectionIsTheOnlyOneThePushedRatesReach()
+        {
+            // As the main window does on a push reconnection (HRSFX002000.StartReconnectPush, then
+            // LoadDataByDisconnect's price list, account, period summary and initial prices).
+            Delegate subscribers = PositionsUi.Run(() =>
+            {
+                Raw.ReCreateRawInstance();
+                foreach (CURRENCYPAIR pair in CurencyPairs.Instance().Master)
+                {
+                    Raw.Instance().InitPriceListAndSetting.PriceAndQuotationDtos.Add(new PriceAndQuotation
+                    {
+                        SymbolCode = pair.SymbolCode, OpenPrice = "0", HighPrice = "0", LowPrice = "0", PreviousClosePrice = "0",
+                    });
+                }
+                Raw.Instance().UpdateAccount();
+                Raw.Instance().GetPeriodSummary();
+                Raw.Instance().UpdateInitPriceListSetting();
+                return (Delegate)typeof(PushHandler).GetField("RateReceived", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            });
+            Assert.Equal(new object[] { PositionsUi.Run(() => Raw.Instance()) }, subscribers.GetInvocationList().Select(h => h.Target).OfType<Raw>());
+        }
+
         // ---------------------------------------------------------------- helpers
 
         private static HRSFX020000 OpenRatePanel()

@@ -340,13 +340,14 @@ namespace Penguin.AppCode.Data.Collection
     }
 
     /// <summary>
-    /// The old instance stays subscribed to PushHandler.RateReceived. The new constructor removes only
-    /// its own handler, so the old instance keeps receiving rates.
+    /// The old instance is taken off PushHandler.RateReceived first, so only the new one receives
+    /// rates.
     /// </summary>
     public static void ReCreateRawInstance()
     {
       if (Raw._raw == null)
         return;
+      PushHandler.RateReceived -= new PushHandler.RateReceivedHandler(Raw._raw.updateRate);
       Raw._raw = null;
       Raw._raw = new Raw();
     }
