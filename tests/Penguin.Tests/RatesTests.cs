@@ -414,7 +414,7 @@ namespace Penguin.Tests
                 {
                     Raw.Instance().InitPriceListAndSetting.PriceAndQuotationDtos.Add(new PriceAndQuotation
                     {
-                        SymbolCode = pair.SymbolCode, OpenPrice = "0", HighPrice = "0", LowPrice = "0", PreviousClosePrice = "0",
+                        SymbolCode = pair.SymbolCode, OpenPrice = "-.-----", HighPrice = "-.-----", LowPrice = "-.-----", PreviousClosePrice = "-.-----",
                     });
                 }
                 Raw.Instance().UpdateAccount();
@@ -423,6 +423,8 @@ namespace Penguin.Tests
                 return (Delegate)typeof(PushHandler).GetField("RateReceived", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
             });
             Assert.Equal(new object[] { PositionsUi.Run(() => Raw.Instance()) }, subscribers.GetInvocationList().Select(h => h.Target).OfType<Raw>());
+            // the initial prices took the place of the placeholders, so pushed rates reach the charts again
+            Assert.True((bool)typeof(Raw).GetField("initializedPrice", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(PositionsUi.Run(() => Raw.Instance())));
         }
 
         // ---------------------------------------------------------------- helpers

@@ -555,9 +555,9 @@ namespace Penguin.AppCode.Data.Collection
               if (!string.IsNullOrEmpty(priceAndQuotation1.HighPrice))
               {
 
-                // Throws when the stored HighPrice is empty or not a number. The same applies to
-                // LowPrice below.
-                if (high < double.Parse(_nowprice.PriceAndQuotationDtos[index].HighPrice))
+                // A stored HighPrice that is not a number (the reconnection's placeholder) gives
+                // way to the new one. The same applies to LowPrice below.
+                if (double.TryParse(_nowprice.PriceAndQuotationDtos[index].HighPrice, out double storedHigh) && high < storedHigh)
                 {
 
                   priceAndQuotation2.HighPrice = _nowprice.PriceAndQuotationDtos[index].HighPrice;
@@ -571,7 +571,7 @@ namespace Penguin.AppCode.Data.Collection
               }
               if (!string.IsNullOrEmpty(priceAndQuotation1.LowPrice))
               {
-                if (low > double.Parse(_nowprice.PriceAndQuotationDtos[index].LowPrice))
+                if (double.TryParse(_nowprice.PriceAndQuotationDtos[index].LowPrice, out double storedLow) && low > storedLow)
                 {
                   priceAndQuotation2.LowPrice = _nowprice.PriceAndQuotationDtos[index].LowPrice;
                   priceAndQuotation2.LowTime = _nowprice.PriceAndQuotationDtos[index].LowTime;
