@@ -466,6 +466,46 @@ namespace Penguin.Tests
             });
         }
 
+        /// <summary>
+        /// A repeat order whose only settlement is a stop or a trail opens in the repeat change
+        /// window with that leg's width in its own box, so an unedited save finds no change.
+        /// </summary>
+        [Theory]
+        [InlineData((int)Common.OrderType.Stop, "stoplossNumbericUpDown", "37")]
+        [InlineData((int)Common.OrderType.Trail, "trailNumbericUpDown", "0.500")]
+        public void RepeatChangeWindowShowsTheOnlySettlementsWidthInItsBox(int condition, string box, string width)
+        {
+            OrderParas entry = ChangeLeg(Common.OrderSubID.IFD, (int)Common.Expiration.GTC, null);
+            entry.repeatInteval = "1";   // the flag that sends the order list to the repeat change window
+            entry.specifyingTime = DateTime.Today.AddDays(1).ToString(Common.DateTimeFormat, System.Globalization.CultureInfo.InvariantCulture);
+            entry.repeatEndDate = DateTime.Today.AddDays(8).ToString(Common.DateTimeFormat, System.Globalization.CultureInfo.InvariantCulture);
+            OrderParas settle = ChangeLeg(Common.OrderSubID.DONE, (int)Common.Expiration.GTC, null);
+            settle.executionCondition = condition;
+            settle.pipSpread = condition == (int)Common.OrderType.Trail ? null : width;
+            settle.trail = condition == (int)Common.OrderType.Trail ? width : null;
+            HRSFX069000_Change change = PositionsUi.Run(() =>
+            {
+                HRSFX069000_Change form = new HRSFX069000_Change(new ChangeOrderParas(new List<OrderParas> { entry, settle }));
+                form.Show();
+                return form;
+            });
+            try
+            {
+                PositionsUi.Run(() =>
+                {
+                    Assert.Equal(decimal.Parse(width), RatesTests.Field<NumericUpDown>(change, box).Value);
+                    // The order button's step: the legs are compared on the window's copy.
+                    ChangeOrderParas edited = change.ChangeOrderParas.Clone();
+                    typeof(HRSFX069000_Change).GetField("m_OrderDataAfterEdit", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(change, edited);
+                    Assert.False(change.SaveChangeData(edited));
+                });
+            }
+            finally
+            {
+                PositionsUi.Run(() => change.Close());
+            }
+        }
+
         [Fact]
         public void ChangedReleaseTimeLoadsAgainWhenTheOrderIsReopened()
         {

@@ -2514,13 +2514,13 @@ namespace Penguin.Forms
             }
             else if (m_ChangeOrderParas.ListOrderParas.Count == 2)
             {
-                // With two legs the width is always read into limit, even for a stop leg. Because
-                // loss stays empty, a two-leg stop width is shown only through the limit box.
-                limit = m_ChangeOrderParas.ListOrderParas[1].pipSpread;
+                // With two legs the width goes to the box of the leg's condition: a limit leg's to
+                // limit, a stop leg's to loss, and a trail leg's, kept in trail, to loss as well.
 
                 //指値か、逆指値か、トレールかを判断する
                 if (m_ChangeOrderParas.ListOrderParas[1].executionCondition == (int)EnumUtil.ExeCondition.Limit)
                 {
+                    limit = m_ChangeOrderParas.ListOrderParas[1].pipSpread;
                     limitCheckBox.Checked = true;
                     stop_trailCheckBox.Checked = false;
 
@@ -2528,6 +2528,7 @@ namespace Penguin.Forms
                 else if (m_ChangeOrderParas.ListOrderParas[1].executionCondition == (int)EnumUtil.ExeCondition.Stop ||
                     m_ChangeOrderParas.ListOrderParas[1].executionCondition == (int)EnumUtil.ExeCondition.BidAskStop)
                 {
+                    loss = m_ChangeOrderParas.ListOrderParas[1].pipSpread;
                     limitCheckBox.Checked = false;
                     if (m_ChangeOrderParas.ListOrderParas[1].executionCondition == (int)EnumUtil.ExeCondition.Stop)
                     {
@@ -2542,6 +2543,7 @@ namespace Penguin.Forms
                 }
                 else
                 {
+                    loss = m_ChangeOrderParas.ListOrderParas[1].trail;
                     limitCheckBox.Checked = false;
                     stopLossRadButton.Checked = false;
                     trailRadButton.Checked = true;
@@ -2574,19 +2576,19 @@ namespace Penguin.Forms
             }
             if (!string.IsNullOrEmpty(loss))
             {
-                // This reads index 2, which exists only in the three-leg case. loss is set only
-                // there.
-                if (m_ChangeOrderParas.ListOrderParas[2].executionCondition == (int)EnumUtil.ExeCondition.Stop)
+                // The stop/trail leg is the last one: index 2 with three legs, index 1 with two.
+                int lossIndex = m_ChangeOrderParas.ListOrderParas.Count - 1;
+                if (m_ChangeOrderParas.ListOrderParas[lossIndex].executionCondition == (int)EnumUtil.ExeCondition.Stop)
                 {
                     stopLossRadButton.Checked = true;
                     stoplossNumbericUpDown.Value = int.Parse(loss);
                 }
-                else if (m_ChangeOrderParas.ListOrderParas[2].executionCondition == (int)EnumUtil.ExeCondition.BidAskStop)
+                else if (m_ChangeOrderParas.ListOrderParas[lossIndex].executionCondition == (int)EnumUtil.ExeCondition.BidAskStop)
                 {
                     bidAskStopRadButton.Checked = true;
                     stoplossNumbericUpDown.Value = int.Parse(loss);
                 }
-                else if (m_ChangeOrderParas.ListOrderParas[2].executionCondition == (int)EnumUtil.ExeCondition.Trail)
+                else if (m_ChangeOrderParas.ListOrderParas[lossIndex].executionCondition == (int)EnumUtil.ExeCondition.Trail)
                 {
                     trailRadButton.Checked = true;
                     trailNumbericUpDown.Value = decimal.Parse(loss);
