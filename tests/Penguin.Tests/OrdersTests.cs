@@ -546,6 +546,31 @@ namespace Penguin.Tests
             }
         }
 
+        [Theory]
+        [InlineData((int)OrderParams.OrderType.SpecifiedTime)]
+        [InlineData((int)OrderParams.OrderType.SpecifiedTime_RateCondition)]
+        public void SpecifiedTimePanelShowsTheStoredTimeInTheFormItSaves(int condition)
+        {
+            HRSFX061000 change = OpenChangeWindow(ChangeLeg(Common.OrderSubID.Normal, (int)Common.Expiration.GTC, null));
+            OrderParas leg = ChangeLeg(Common.OrderSubID.Normal, (int)Common.Expiration.GTC, null);
+            leg.executionCondition = condition;
+            leg.specifyingTime = DateTime.Today.AddDays(1).AddHours(9).AddMinutes(30).ToString("yyyy/MM/dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
+            try
+            {
+                PositionsUi.Run(() =>
+                {
+                    Penguin.Controls.HRSFX061000.CtrlChangeOrderCommon panel = new Penguin.Controls.HRSFX061000.CtrlChangeOrderCommon((int)OrderParams.OrderMethod.SpecifiedTime, leg, change);
+                    change.Controls.Add(panel);
+                    Assert.Equal("9", RatesTests.Field<TextBox>(panel, "txtHour").Text);
+                    Assert.Equal("30", RatesTests.Field<TextBox>(panel, "txtMinute").Text);
+                });
+            }
+            finally
+            {
+                PositionsUi.Run(() => change.Close());
+            }
+        }
+
         [Fact]
         public void AChangePanelWithoutItsOrderRefusesTheInputInsteadOfThrowing()
         {

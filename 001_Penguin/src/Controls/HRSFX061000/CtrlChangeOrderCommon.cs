@@ -821,7 +821,7 @@ namespace Penguin.Controls.HRSFX061000
                             DateTime specifyingTime;
                             if (m_OrderParams.specifyingTime.Contains("/"))
                             {
-                                specifyingTime = DateTexts.ParseExact(m_OrderParams.specifyingTime, "yyyy/MM/dd");
+                                specifyingTime = DateTexts.ParseExact(m_OrderParams.specifyingTime, "yyyy/MM/dd HH:mm:ss");
                             }
                             else
                             {
@@ -887,7 +887,7 @@ namespace Penguin.Controls.HRSFX061000
                             DateTime specifyingTime;
                             if (m_OrderParams.specifyingTime.Contains("/"))
                             {
-                                specifyingTime = DateTexts.ParseExact(m_OrderParams.specifyingTime, "yyyy/MM/dd");
+                                specifyingTime = DateTexts.ParseExact(m_OrderParams.specifyingTime, "yyyy/MM/dd HH:mm:ss");
                             }
                             else
                             {
