@@ -439,6 +439,22 @@ namespace Penguin.Tests
             }
             CloseAtServer(Held().Single(p => p.SymbolCode == "6" && p.Side == "2").PositionId);
         }
+
+        [Fact]
+        public void BulkCloseStreamingNamesItsSellPriceAsTheCloseStreamingPanelDoes()
+        {
+            PositionsUi.Run(() =>
+            {
+                using (Penguin.Controls.HRSFX064000.CtrlPackageCloseStreaming bulk = new Penguin.Controls.HRSFX064000.CtrlPackageCloseStreaming(1, null))
+                using (Penguin.Controls.HRSFX063000.Streaming59 single = new Penguin.Controls.HRSFX063000.Streaming59(1, null))
+                {
+                    bulk.ApplyLanguage(System.Globalization.CultureInfo.CurrentCulture);
+                    single.ApplyLanguage(System.Globalization.CultureInfo.CurrentCulture);
+                    // The first price box of both panels is the sell (bid) price.
+                    Assert.Equal(Field<CtrlCurrency>(single, "currencyControl1").LblCurrencyName, Field<CtrlCurrency>(bulk, "currencyControl1").LblCurrencyName);
+                }
+            });
+        }
         #endregion
 
         #region lock

@@ -789,7 +789,7 @@ namespace Penguin.Controls.HRSFX064000
             lblAllowedSlipTitle.Text = rm.GetString("lblAllowedSlip", info);
             lblAcceptSpread.Text = rm.GetString("lblAcceptSpread", info);
             
-            currencyControl1.LblCurrencyName = rm.GetString("lblBuy", info);
+            currencyControl1.LblCurrencyName = rm.GetString("ORDER_Sell", info);
             currencyControl2.LblCurrencyName = rm.GetString("lblOptionBuy", info);
         }
         #endregion
