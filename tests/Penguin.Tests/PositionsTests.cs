@@ -455,6 +455,21 @@ namespace Penguin.Tests
                 }
             });
         }
+
+        [Fact]
+        public void CloseOcoConfirmationShowsTheSecondLegsExpiryAsTheBulkCloseOcoPanelDoes()
+        {
+            PositionsUi.Run(() =>
+            {
+                using (Penguin.Controls.SYLENEX063001.OCO60 confirm = new Penguin.Controls.SYLENEX063001.OCO60())
+                using (Penguin.Controls.HRSFX064000.CtrlPackageCloseOCO bulk = new Penguin.Controls.HRSFX064000.CtrlPackageCloseOCO(1, null))
+                {
+                    confirm.ApplyLanguage(System.Globalization.CultureInfo.CurrentCulture);
+                    bulk.ApplyLanguage(System.Globalization.CultureInfo.CurrentCulture);
+                    Assert.Equal(Field<Label>(bulk, "lblOCO2DispExpiration").Text, Field<Label>(confirm, "lblExpirationOCO2").Text);
+                }
+            });
+        }
         #endregion
 
         #region lock

@@ -259,7 +259,7 @@ namespace Penguin.Controls.SYLENEX063001
             label2.Text = rm.GetString("OrderPane_ControlBar_ButtonTradeOn_Price", info);
             lblTittleTrailMarginOCO2.Text = rm.GetString("OrderPane_ControlBar_ButtonTradeOn_TrailMarginInTicks", info);
             lblTittleExpirationOCO2.Text = rm.GetString("OrderPane_ControlBar_ButtonTradeOn_ExpirationDate", info);
-            lblExpirationOCO2.Text = rm.GetString("OrderPane_ControlBar_ButtonTradeOn_Buy", info);
+            lblExpirationOCO2.Text = rm.GetString("Order_ClosePosition", info);
 
         }
 
