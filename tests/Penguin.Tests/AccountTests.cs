@@ -86,6 +86,32 @@ namespace Penguin.Tests
         }
 
         [Fact]
+        public void MarginWorkerKeepsTheProfitLossWhenItsFetchFails()
+        {
+            AccountInfoWorker worker = AccountInfoWorker.Instance();
+            SearchDto kept = Raw.Instance().GetProfitLossPeriodSummaryInfo.SearchDto;
+            SearchDto marked = kept;
+            marked.entryExecQty = "kept";
+            Raw.Instance().GetProfitLossPeriodSummaryInfo.SearchDto = marked;
+            // the profit and loss asked for while no request reaches the server; the worker takes
+            // it, pauses 2 seconds, then fetches
+            PIXAPI.Stop_AllCommonHttp = true;
+            try
+            {
+                worker.RequestProfitLoss();
+                Assert.True(PositionsUi.WaitFor(() => !(bool)Member(worker, "profitLossRequested")));
+                System.Threading.Thread.Sleep(3000);
+            }
+            finally
+            {
+                PIXAPI.Stop_AllCommonHttp = false;
+            }
+            string qty = Ui(() => Raw.Instance().GetProfitLossPeriodSummaryInfo.SearchDto.entryExecQty);
+            Raw.Instance().GetProfitLossPeriodSummaryInfo.SearchDto = kept;
+            Assert.Equal("kept", qty);
+        }
+
+        [Fact]
         public void NewsBarOpensTheDetailOfAHeadline()
         {
             // The news window's list names each vendor through a hidden code table, which the js
@@ -314,6 +340,22 @@ namespace Penguin.Tests
             Close(list);
         }
 
+        [Fact]
+        public void ATransferConfirmedAfterARefusedConfirmationGoesOnToItsExecution()
+        {
+            HRSFX040000 form = Ui(() => new HRSFX040000());
+            // the confirmation of an amount within the limits, as btnConfirm_Click asks for it
+            DoWorkEventArgs confirmed = new DoWorkEventArgs(new ConfirmBondTransfer { SessionId = PDBase.Instance().SessionId, BondTransferDto = new BondTransfer { TransferAmount = "1000", CashFlowType = "25" } });
+            Member(form, "bgwConfirmTransferService_DoWork", null, confirmed);
+            PositionsUi.TakeDialogs();
+            // a refusal first: its message and the form shown again are answered, then the confirmation
+            Func<object, object> completed = result => Ui(() => Member(form, "bgwConfirmTransferService_RunWorkerCompleted", null, new RunWorkerCompletedEventArgs(result, null, false)));
+            completed(new PIXAPIResponse { sCode = "E1", sMessage = "refused" });
+            completed(confirmed.Result);
+            Assert.True(PositionsUi.WaitFor(() => PositionsUi.Dialogs.Any(d => d.StartsWith("HRSFX040001|"))), string.Join("\n", PositionsUi.TakeDialogs()));
+            PositionsUi.Run(() => form.Dispose());
+        }
+
         private static bool dealt;
 
         /// <summary>A deal for the history (the class runs first, before any order): one lot bought and sold at the stand-in.</summary>
@@ -446,6 +488,31 @@ namespace Penguin.Tests
             HRSFX050005 form = Ui(() => { Member(PositionsUi.Main, "AutoUpdateDealingHistory"); return (HRSFX050005)Workspace.Current.AutoDealing.Last(); });
             Assert.True(PositionsUi.WaitFor(() => Ui(() => ((DataTable)Member(form, "_dataTable"))?.Rows.Count ?? 0) > 0), string.Join("\n", PositionsUi.TakeDialogs()));
             Close(form);
+        }
+
+        [Fact]
+        public void AutoDealingHistoryDrawsThePairColumnInThePairColour()
+        {
+            Deal();
+            HRSFX050005 form = Ui(() => { Member(PositionsUi.Main, "AutoUpdateDealingHistory"); return (HRSFX050005)Workspace.Current.AutoDealing.Last(); });
+            Assert.True(PositionsUi.WaitFor(() => Ui(() => ((DataTable)Member(form, "_dataTable"))?.Rows.Count ?? 0) > 0), string.Join("\n", PositionsUi.TakeDialogs()));
+            // the first row's execution date (column 0) and pair (column 3) as the grid formats
+            // them, and their cell colours after the colour settings are saved
+            System.Drawing.Color[] colours = Ui(() =>
+            {
+                DataGridView grid = (DataGridView)Member(form, "_dgv");
+                Member(form, "SettingsSavingEventHandler", null, EventArgs.Empty);
+                return new[] { "Dealing_history_0", "Dealing_history_3" }.SelectMany(name =>
+                {
+                    DataGridViewCell cell = grid.Rows[0].Cells[name];
+                    DataGridViewCellFormattingEventArgs format = new DataGridViewCellFormattingEventArgs(cell.ColumnIndex, 0, cell.Value, typeof(string), new DataGridViewCellStyle { Font = grid.Font });
+                    Member(form, "_dgv_CellFormatting", grid, format);
+                    return new[] { format.CellStyle.ForeColor, cell.Style.ForeColor };
+                }).ToArray();
+            });
+            Close(form);
+            Assert.Equal(new[] { System.Drawing.Color.Empty, System.Drawing.Color.Empty }, colours.Take(2));
+            Assert.DoesNotContain(System.Drawing.Color.Empty, colours.Skip(2));
         }
 
         [Fact]

@@ -474,6 +474,36 @@ namespace Penguin.Tests
             }
             Assert.True(Ui(() => Field<Control>(main, "displayBar1").Visible && Field<Control>(main, "newsBar1").Visible));
         }
+
+        [Fact]
+        public void TheArrangeEntriesOfTheTabMenuPutTheBarAtTheirEdge()
+        {
+            // The tab menu's last item: entries 1 and 2 (top, bottom), 3 and 4 (left, right) each
+            // with a top-text and a bottom-text choice.
+            ToolStripMenuItem arrange = Ui(() => (ToolStripMenuItem)Field<ContextMenuStrip>(bar, "cmsTabBar").Items[4]);
+            int mode = Ui(() => Workspace.TabbarMode);
+            try
+            {
+                foreach (var pick in new[] { new[] { 0, -1, 1 }, new[] { 1, -1, 0 }, new[] { 2, 0, 2 }, new[] { 2, 1, 3 }, new[] { 3, 0, 4 }, new[] { 3, 1, 5 } })
+                {
+                    Ui(() =>
+                    {
+                        ToolStripItem entry = arrange.DropDownItems[pick[0]];
+                        (pick[1] < 0 ? entry : ((ToolStripMenuItem)entry).DropDownItems[pick[1]]).PerformClick();
+                    });
+                    Assert.Equal(pick[2], Ui(() => Workspace.TabbarMode));
+                    Assert.Equal(pick[2] < 2 ? (pick[2] == 1 ? DockStyle.Top : DockStyle.Bottom) : pick[2] < 4 ? DockStyle.Left : DockStyle.Right, Ui(() => bar.Dock));
+                }
+            }
+            finally
+            {
+                Ui(() =>
+                {
+                    Workspace.TabbarMode = mode;
+                    bar.InitTabbarModeBySetting();
+                });
+            }
+        }
         #endregion
 
         #region window sub-menu
@@ -501,6 +531,27 @@ namespace Penguin.Tests
             Assert.Equal(bounds[0].Width, bounds[1].Left);
             Assert.All(bounds, b => Assert.Equal(0, b.Top));
             Assert.Equal(bounds[0].Height, bounds[1].Height);
+        }
+
+        [Fact]
+        public void AttachAndDetachOfTheWindowCommandsChangeOnlyAWindowInTheOtherState()
+        {
+            Assert.True(Ui(() => (bool)Call(bar, "TabAdd", "Attach")));
+            MDIForm margin = Ui(() => { main.MarginStatus(); return (MDIForm)Workspace.Current.HRSFX02500; });
+            // a window command under the margin window's entry (ProcessSubmenuForm finds the window by the entry's name)
+            ToolStripMenuItem entry = new ToolStripMenuItem { Name = "SYLENEX02500" };
+            Func<string, bool> attachedAfter = command => Ui(() =>
+            {
+                ToolStripMenuItem item = new ToolStripMenuItem { Name = command };
+                entry.DropDownItems.Add(item);
+                Call(main, "mnuItem_Click", item, EventArgs.Empty);
+                return margin.IsAttached;
+            });
+            Assert.True(Ui(() => margin.IsAttached));
+            Assert.True(attachedAfter("SYLENEX00207"));   // attach
+            Assert.False(attachedAfter("SYLENEX00208"));  // detach
+            Assert.False(attachedAfter("SYLENEX00208"));
+            Assert.True(attachedAfter("SYLENEX00207"));
         }
         #endregion
 

@@ -439,6 +439,37 @@ namespace Penguin.Tests
             }
             CloseAtServer(Held().Single(p => p.SymbolCode == "6" && p.Side == "2").PositionId);
         }
+
+        [Fact]
+        public void BulkCloseStreamingNamesItsSellPriceAsTheCloseStreamingPanelDoes()
+        {
+            PositionsUi.Run(() =>
+            {
+                using (Penguin.Controls.HRSFX064000.CtrlPackageCloseStreaming bulk = new Penguin.Controls.HRSFX064000.CtrlPackageCloseStreaming(1, null))
+                using (Penguin.Controls.HRSFX063000.Streaming59 single = new Penguin.Controls.HRSFX063000.Streaming59(1, null))
+                {
+                    bulk.ApplyLanguage(System.Globalization.CultureInfo.CurrentCulture);
+                    single.ApplyLanguage(System.Globalization.CultureInfo.CurrentCulture);
+                    // The first price box of both panels is the sell (bid) price.
+                    Assert.Equal(Field<CtrlCurrency>(single, "currencyControl1").LblCurrencyName, Field<CtrlCurrency>(bulk, "currencyControl1").LblCurrencyName);
+                }
+            });
+        }
+
+        [Fact]
+        public void CloseOcoConfirmationShowsTheSecondLegsExpiryAsTheBulkCloseOcoPanelDoes()
+        {
+            PositionsUi.Run(() =>
+            {
+                using (Penguin.Controls.SYLENEX063001.OCO60 confirm = new Penguin.Controls.SYLENEX063001.OCO60())
+                using (Penguin.Controls.HRSFX064000.CtrlPackageCloseOCO bulk = new Penguin.Controls.HRSFX064000.CtrlPackageCloseOCO(1, null))
+                {
+                    confirm.ApplyLanguage(System.Globalization.CultureInfo.CurrentCulture);
+                    bulk.ApplyLanguage(System.Globalization.CultureInfo.CurrentCulture);
+                    Assert.Equal(Field<Label>(bulk, "lblOCO2DispExpiration").Text, Field<Label>(confirm, "lblExpirationOCO2").Text);
+                }
+            });
+        }
         #endregion
 
         #region lock

@@ -209,6 +209,26 @@ namespace Penguin.Tests
             PositionsUi.Run(() => quick.Close());
         }
 
+        /// <summary>
+        /// The standard quick order's summary grid: the side headers above the sell and buy
+        /// columns, the row captions in the middle column (texts are their keys, ScreenElements).
+        /// </summary>
+        [Fact]
+        public void QuickOrderSummaryHasTheSideHeadersAboveAndTheRowCaptionsBetween()
+        {
+            CURRENCYPAIR pair = PositionsUi.Run(() => CurencyPairs.Instance().Master.First());
+            Form quick = OpenQuickOrder("standard", pair);
+            string[] texts = PositionsUi.Run(() =>
+            {
+                // the cells row by row as laid out, three to a row
+                string[] cells = Field<TableLayoutPanel>(quick, "tlGrid").Controls.Cast<Control>().OrderBy(c => c.Top).ThenBy(c => c.Left)
+                    .Select(c => c.Controls.OfType<System.Windows.Forms.Label>().Single().Text).ToArray();
+                return new[] { cells[0], cells[2], cells[4], cells[7] };
+            });
+            PositionsUi.Run(() => quick.Close());
+            Assert.Equal(new[] { ScreenElements.SELL, ScreenElements.BUY, ScreenElements.PIECE, ScreenElements.AVERAGE }, texts);
+        }
+
         [Fact]
         public void LargeQuickOrderTakesALotOfOne()
         {
@@ -378,6 +398,33 @@ namespace Penguin.Tests
                 Assert.Equal(CPublicConstants.SPACE_VALUE, buy.LblValueCurrency1);
                 tile.Dispose();
             });
+        }
+
+        // ---------------------------------------------------------------- push reconnection
+
+        [Fact]
+        public void TheRateStoreMadeAgainOnAReconnectionIsTheOnlyOneThePushedRatesReach()
+        {
+            // As the main window does on a push reconnection (HRSFX002000.StartReconnectPush, then
+            // LoadDataByDisconnect's price list, account, period summary and initial prices).
+            Delegate subscribers = PositionsUi.Run(() =>
+            {
+                Raw.ReCreateRawInstance();
+                foreach (CURRENCYPAIR pair in CurencyPairs.Instance().Master)
+                {
+                    Raw.Instance().InitPriceListAndSetting.PriceAndQuotationDtos.Add(new PriceAndQuotation
+                    {
+                        SymbolCode = pair.SymbolCode, OpenPrice = "-.-----", HighPrice = "-.-----", LowPrice = "-.-----", PreviousClosePrice = "-.-----",
+                    });
+                }
+                Raw.Instance().UpdateAccount();
+                Raw.Instance().GetPeriodSummary();
+                Raw.Instance().UpdateInitPriceListSetting();
+                return (Delegate)typeof(PushHandler).GetField("RateReceived", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            });
+            Assert.Equal(new object[] { PositionsUi.Run(() => Raw.Instance()) }, subscribers.GetInvocationList().Select(h => h.Target).OfType<Raw>());
+            // the initial prices took the place of the placeholders, so pushed rates reach the charts again
+            Assert.True((bool)typeof(Raw).GetField("initializedPrice", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(PositionsUi.Run(() => Raw.Instance())));
         }
 
         // ---------------------------------------------------------------- helpers

@@ -340,13 +340,14 @@ namespace Penguin.AppCode.Data.Collection
     }
 
     /// <summary>
-    /// The old instance stays subscribed to PushHandler.RateReceived. The new constructor removes only
-    /// its own handler, so the old instance keeps receiving rates.
+    /// The old instance is taken off PushHandler.RateReceived first, so only the new one receives
+    /// rates.
     /// </summary>
     public static void ReCreateRawInstance()
     {
       if (Raw._raw == null)
         return;
+      PushHandler.RateReceived -= new PushHandler.RateReceivedHandler(Raw._raw.updateRate);
       Raw._raw = null;
       Raw._raw = new Raw();
     }
@@ -554,9 +555,9 @@ namespace Penguin.AppCode.Data.Collection
               if (!string.IsNullOrEmpty(priceAndQuotation1.HighPrice))
               {
 
-                // Throws when the stored HighPrice is empty or not a number. The same applies to
-                // LowPrice below.
-                if (high < double.Parse(_nowprice.PriceAndQuotationDtos[index].HighPrice))
+                // A stored HighPrice that is not a number (the reconnection's placeholder) gives
+                // way to the new one. The same applies to LowPrice below.
+                if (double.TryParse(_nowprice.PriceAndQuotationDtos[index].HighPrice, out double storedHigh) && high < storedHigh)
                 {
 
                   priceAndQuotation2.HighPrice = _nowprice.PriceAndQuotationDtos[index].HighPrice;
@@ -570,7 +571,7 @@ namespace Penguin.AppCode.Data.Collection
               }
               if (!string.IsNullOrEmpty(priceAndQuotation1.LowPrice))
               {
-                if (low > double.Parse(_nowprice.PriceAndQuotationDtos[index].LowPrice))
+                if (double.TryParse(_nowprice.PriceAndQuotationDtos[index].LowPrice, out double storedLow) && low > storedLow)
                 {
                   priceAndQuotation2.LowPrice = _nowprice.PriceAndQuotationDtos[index].LowPrice;
                   priceAndQuotation2.LowTime = _nowprice.PriceAndQuotationDtos[index].LowTime;
