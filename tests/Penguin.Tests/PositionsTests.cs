@@ -171,12 +171,19 @@ namespace Penguin.Tests
         /// </summary>
         private static HRSFX023000 PositionList()
         {
+            // A list whose order result is still on screen does not close, and the main window
+            // would then hand that list on: it is closed again until it is gone.
+            HRSFX023000 earlier = PositionsUi.Run(() => Workspace.Current.HRSFX02300);
+            Assert.True(WaitFor(() => PositionsUi.Run(() =>
+            {
+                if (earlier != null && !earlier.IsDisposed)
+                {
+                    earlier.Close();
+                }
+                return earlier == null || earlier.IsDisposed;
+            })), "the earlier list stays open");
             return PositionsUi.Run(() =>
             {
-                if (Workspace.Current.HRSFX02300 != null && !Workspace.Current.HRSFX02300.IsDisposed)
-                {
-                    Workspace.Current.HRSFX02300.Close();
-                }
                 Assert.Equal(HTTPRESULT.SUCCESS_CODE, RawPosition.Instance().UpdatePositionSearch().sCode);
                 PositionsUi.Main.PositionList();
                 return Workspace.Current.HRSFX02300;
@@ -232,9 +239,6 @@ namespace Penguin.Tests
         public void RowsAddedTogetherAllTakeTheirButtonState()
         {
             string first = Open("1", "1", "4"), second = Open("1", "2", "4");
-            // A message box an earlier order left open keeps the earlier list from closing, and
-            // the main window would then hand that list on: it is answered first.
-            Assert.True(WaitFor(() => PositionsUi.Run(() => !Application.OpenForms.Cast<Form>().Any(f => f.Modal))), "a message box stays open");
             HRSFX023000 list = PositionList();
             OperationSetting setting = OperationSetting.Instance();
             int oneClickClose = setting.UsedOneClickClose, doten = setting.IsOneClickOpen;
