@@ -455,6 +455,22 @@ namespace Penguin.Tests
             };
         }
 
+        /// <summary>A held USD/JPY position of one lot on the given side, as the position list hands it on.</summary>
+        private static PositionParas HeldPosition(string side)
+        {
+            return new PositionParas
+            {
+                positionID = "1",
+                currencyPair = "USD/JPY",
+                currencyPairCode = UsdJpy,
+                sellBuyType = int.Parse(side),
+                remainLotNumber = "1",
+                dealingLotNumber = "1",
+                dealingPrice = "150.000",
+                appraisalProfitLoss = "0",
+            };
+        }
+
         /// <summary>The change window shown for the given legs, as the order list opens it.</summary>
         private static HRSFX061000 OpenChangeWindow(params OrderParas[] legs)
         {
@@ -606,17 +622,7 @@ namespace Penguin.Tests
             OrderParas second = ChangeLeg(Common.OrderSubID.OCO2, (int)Common.Expiration.GTD, null);
             first.orderType = second.orderType = (int)Common.CHANGE_ORDER_TYPE.CHANGE_CLOSE;
             List<OrderParas> legs = leg == Common.OrderSubID.OCO1 ? new List<OrderParas> { first, second } : new List<OrderParas> { first };
-            PositionParas position = new PositionParas
-            {
-                positionID = "1",
-                currencyPair = "USD/JPY",
-                currencyPairCode = UsdJpy,
-                sellBuyType = int.Parse(Sell),
-                remainLotNumber = "1",
-                dealingLotNumber = "1",
-                dealingPrice = "150.000",
-                appraisalProfitLoss = "0",
-            };
+            PositionParas position = HeldPosition(Sell);
             Penguin.Dialogs.HRSFX061001 confirm = PositionsUi.Run(() =>
             {
                 Penguin.Dialogs.HRSFX061001 form = new Penguin.Dialogs.HRSFX061001(true, new ChangeOrderParas(position, legs));
@@ -656,17 +662,7 @@ namespace Penguin.Tests
             first.specifiedRate = FarAbove;
             second.executionCondition = (int)Common.OrderType.Stop;
             second.specifiedRate = FarBelow;
-            PositionParas position = new PositionParas
-            {
-                positionID = "1",
-                currencyPair = "USD/JPY",
-                currencyPairCode = UsdJpy,
-                sellBuyType = int.Parse(Buy),
-                remainLotNumber = "1",
-                dealingLotNumber = "1",
-                dealingPrice = "150.000",
-                appraisalProfitLoss = "0",
-            };
+            PositionParas position = HeldPosition(Buy);
             HRSFX061000 change = PositionsUi.Run(() =>
             {
                 HRSFX061000 form = new HRSFX061000(new ChangeOrderParas(position, new List<OrderParas> { first, second }));
