@@ -561,6 +561,22 @@ namespace Penguin.Tests
         }
 
         [Fact]
+        public void ADecimalPricePastedIntoTheMaxPriceBoxStaysOnTheClipboard()
+        {
+            WithChart(chart =>
+            {
+                Answer(() => Call(chart, "toolStripMenuItem11_Click", null, EventArgs.Empty), f => f is HRSFX032003, f =>
+                {
+                    Field<RadioButton>(f, "rdbFixed").Checked = true;
+                    Clipboard.SetText("123.456");
+                    Call(Field<TextBox>(f, "txtMax"), "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.V));
+                    Assert.Equal("123.456", Clipboard.GetText());
+                    Call(f, "btnCancel_Click", null, EventArgs.Empty);
+                });
+            });
+        }
+
+        [Fact]
         public void TextPastedIntoTheFixedScaleWidthBoxTurnsDoneOff()
         {
             WithChart(chart =>

@@ -672,8 +672,8 @@ namespace Penguin.Forms
         /// </summary>
         private void txtMax_KeyDown(object sender, KeyEventArgs e)
         {
-            // On Ctrl+V, if the clipboard text is not a whole number, the clipboard is cleared, so
-            // there is nothing to paste.
+            // On Ctrl+V, if the clipboard text is not a number, the clipboard is cleared, so there
+            // is nothing to paste.
             if (e.Control && e.KeyCode == Keys.V)
             {
                 Console.WriteLine("key : " + Keys.KeyCode.ToString());
@@ -684,7 +684,7 @@ namespace Penguin.Forms
 
                     try
                     {
-                        int pasteInt = int.Parse(strText);
+                        double pasteValue = double.Parse(strText);
                     }
                     catch
                     {
@@ -791,8 +791,8 @@ namespace Penguin.Forms
 
                     try
                     {
-                        // A pasted value that is not a whole number clears the clipboard, the same
-                        // as for txtMax.
+                        // A pasted value that is not a whole number clears the clipboard, as one
+                        // that is not a number does for txtMax.
                         int pasteInt = int.Parse(strText);
                     }
                     catch
