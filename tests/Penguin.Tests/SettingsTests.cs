@@ -435,6 +435,22 @@ namespace Penguin.Tests
         }
 
         [Fact]
+        public void TheShortcutPageCaptionsItsListsAsTheContextMenuPageDoes()
+        {
+            PositionsUi.Run(() =>
+            {
+                using (Penguin.Controls.ZALNETIX.ShortcutDisplaySettingControl shortcuts = new Penguin.Controls.ZALNETIX.ShortcutDisplaySettingControl())
+                using (Penguin.Controls.ZALNETIX.ChartContextMenuDisplaySetting contextMenu = new Penguin.Controls.ZALNETIX.ChartContextMenuDisplaySetting())
+                {
+                    shortcuts.ApplyLanguage(CultureInfo.CurrentCulture);
+                    contextMenu.ApplyLanguage(CultureInfo.CurrentCulture);
+                    Assert.Equal(Field<Control>(contextMenu, "lblHide").Text, Field<Control>(shortcuts, "lblHide").Text);
+                    Assert.Equal(Field<Control>(contextMenu, "lblDisplay").Text, Field<Control>(shortcuts, "lblDisplay").Text);
+                }
+            });
+        }
+
+        [Fact]
         public void TheRateListPageNamesItsNormalOrderOptionAsTheRatePanelPageDoes()
         {
             PositionsUi.Run(() =>

@@ -277,8 +277,8 @@ namespace Penguin.Controls.ZALNETIX
             this.btnMoveToDisplay.Text = resManager.GetString("CTL_HRSFX011000_000014", m_CulInfo);
             this.btnMoveToHide.Text = resManager.GetString("CTL_HRSFX011000_000015", m_CulInfo);
             this.btnDefaultItem.Text = resManager.GetString("CTL_HRSFX011000_000016", m_CulInfo);
-            this.lblHide.Text = resManager.GetString("CTL_HRSFX011000_000011", m_CulInfo);
-            this.lblDisplay.Text = resManager.GetString("CTL_HRSFX011000_000012", m_CulInfo);
+            this.lblHide.Text = resManager.GetString("lblHide.Text", m_CulInfo);
+            this.lblDisplay.Text = resManager.GetString("lblDisplay.Text", m_CulInfo);
             lstItems.Clear();
             LoadData();
         }
