@@ -247,6 +247,35 @@ namespace Penguin.Tests
         }
 
         [Fact]
+        public void RateAlertDialogIsFreedAgainAfterARefusalWithNoCode()
+        {
+            MailSetting.Instance().UpdateData();
+            HRSFX014001 dialog = PositionsUi.Run(() =>
+            {
+                HRSFX014001 shown = new HRSFX014001();
+                shown.Show();
+                Field<ComboBox>(shown, "cbbCurrency").SelectedIndex = 1;
+                Field<RadioButton>(shown, "rdbHighPrice").Checked = true;
+                Field<RadioButton>(shown, "rdbAbove").Checked = true;
+                return shown;
+            });
+            // Decide while no request reaches the server (PIXAPI.Stop_AllCommonHttp): the reply
+            // has an empty code and message.
+            PIXAPI.Stop_AllCommonHttp = true;
+            try
+            {
+                PositionsUi.Run(() => Call(dialog, "btnDecide_Click", null, EventArgs.Empty));
+                Assert.True(PositionsUi.WaitFor(() => PositionsUi.Run(() => !Field<Control>(dialog, "transparentPanel1").Visible && Field<bool>(dialog, "isClickable"))),
+                    "the dialog stays covered and takes no further Decide");
+            }
+            finally
+            {
+                PIXAPI.Stop_AllCommonHttp = false;
+                PositionsUi.Run(() => dialog.Dispose());
+            }
+        }
+
+        [Fact]
         public void MailSettingIsReadChangedAndReadAgainFromTheServer()
         {
             PIXAPIResponse read = MailSetting.Instance().UpdateData();

@@ -543,15 +543,15 @@ namespace Penguin.Dialogs
                     this.isClickable = true;
                     return;
                 }
-                // An empty message code on failure shows nothing and leaves the overlay and
-                // isClickable as they are.
+                // An empty message code on failure shows nothing; the overlay and isClickable are
+                // reset either way.
                 if (executionResult.sCode != string.Empty)
                 {
                     CommonUtility.ShowMessage(rm.GetString(MESSAGETITLE, _culInfo), null, executionResult.sMessage, this);
-                    this.transparentPanel1.Visible = false;
-                    this.Focus();
-                    this.isClickable = true;
                 }
+                this.transparentPanel1.Visible = false;
+                this.Focus();
+                this.isClickable = true;
             }
         }
 
