@@ -415,6 +415,25 @@ namespace Penguin.Tests
         }
 
         [Fact]
+        public void CloseAllWhoseReplyHasNoCodeShowsTheScreenAgain()
+        {
+            HRSFX065000 all = Show(() => new HRSFX065000(), HRSFX065000.ShowInstance);
+            // The order sent while no request reaches the server (PIXAPI.Stop_AllCommonHttp): the
+            // reply has an empty code and message.
+            PIXAPI.Stop_AllCommonHttp = true;
+            try
+            {
+                PositionsUi.Run(() => all.SendOrder());
+                Assert.True(WaitFor(() => PositionsUi.Run(() => all.Visible)), "the hidden screen is neither shown again nor closed");
+            }
+            finally
+            {
+                PIXAPI.Stop_AllCommonHttp = false;
+                PositionsUi.Run(() => all.Close());
+            }
+        }
+
+        [Fact]
         public void DotenClosesTheRowAndOpensTheReverse()
         {
             string id = Open("1", "3", "6");

@@ -1075,7 +1075,7 @@ namespace Penguin.Forms
                 // cancel.
                 this.Show();
             }
-            else if (!string.IsNullOrEmpty(orderExitData.MessageId))
+            else
             {
                 CommonUtility.ShowMessage(new ResourceManager(typeof(Penguin.Languages.OrderMessages)).GetString(MessageId.AQUIRE_POSITION_FAIL, _culInfo),
                     null,
