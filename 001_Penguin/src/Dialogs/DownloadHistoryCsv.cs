@@ -696,8 +696,8 @@ namespace Penguin.Dialogs
 
         /// <summary>
         /// Nothing is asked of the user until the parameters pass validation. After a file is
-        /// chosen, the controls stay disabled until ShowError re-enables them or a successful
-        /// download closes the dialog.
+        /// chosen, the controls stay disabled until ShowError or a worker's unexpected-error
+        /// message re-enables them or a successful download closes the dialog.
         /// </summary>
         private void btnDownload_Click(object sender, EventArgs e)
         {
@@ -930,7 +930,7 @@ namespace Penguin.Dialogs
                         this.BeginInvoke((MethodInvoker) delegate ()
                         {
                             CommonUtility.ShowErrorCodeMessage(_culInfo, Name, "SYLENEX050201_UnDefined_Error", this);
-
+                            ShowHideItem(true);
                         });
                     }
 
@@ -1055,6 +1055,11 @@ namespace Penguin.Dialogs
                     catch (Exception ex)
                     {
                         CommonUtility.WriteLog(ex.StackTrace, ThemeStore.GetInstance().LogFilePath);
+                        this.BeginInvoke((MethodInvoker)delegate ()
+                        {
+                            CommonUtility.ShowErrorCodeMessage(_culInfo, Name, "SYLENEX050201_UnDefined_Error", this);
+                            ShowHideItem(true);
+                        });
                     }
                 }
             }
@@ -1216,8 +1221,8 @@ namespace Penguin.Dialogs
 
         #region Help methods
         /// <summary>
-        /// Every failure path ends here, which also re-enables the controls disabled in
-        /// btnDownload_Click.
+        /// Every failure path but a worker's unexpected error ends here, which also re-enables the
+        /// controls disabled in btnDownload_Click.
         /// </summary>
         private void ShowError(string message)
         {
