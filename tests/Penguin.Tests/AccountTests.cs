@@ -112,6 +112,52 @@ namespace Penguin.Tests
         }
 
         [Fact]
+        public void MarginWorkerTakesAnAccountWhoseProfitLossIsEmpty()
+        {
+            AccountInfoWorker worker = AccountInfoWorker.Instance();
+            // A listener of this test answers the worker's account fetch with an empty position
+            // profit and loss (the stand-in always sends a number) and refuses any other request.
+            System.Net.Sockets.TcpListener free = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            free.Start();
+            string url = "http://127.0.0.1:" + ((System.Net.IPEndPoint)free.LocalEndpoint).Port + "/";
+            free.Stop();
+            System.Net.HttpListener server = new System.Net.HttpListener();
+            server.Prefixes.Add(url);
+            server.Start();
+            System.Threading.Tasks.Task.Run(() =>
+            {
+                while (server.IsListening)
+                {
+                    System.Net.HttpListenerContext context = server.GetContext();
+                    string body = context.Request.Url.AbsolutePath.EndsWith("AccountReferenceService")
+                        ? "{\"result\":\"success\",\"message\":\"\",\"accountMarginInfoDto\":{\"cashAmount\":\"1234567\",\"paymentScheduledAmount\":\"0\",\"positionProfitLoss\":\"\",\"openSwapProfitLoss\":\"0\"}}"
+                        : "{\"result\":\"ERR\",\"message\":\"\"}";
+                    byte[] reply = System.Text.Encoding.UTF8.GetBytes(body);
+                    context.Response.OutputStream.Write(reply, 0, reply.Length);
+                    context.Response.Close();
+                }
+            });
+            FieldInfo apiUrl = typeof(Apiinfo).GetField("ApiURL");
+            object serverUrl = apiUrl.GetValue(null);
+            AccountMarginInfo kept = Raw.Instance().AccountReferenceInfo.AccountMarginInfoDto;
+            bool taken;
+            apiUrl.SetValue(null, url);
+            try
+            {
+                worker.RequestAccountInfo();
+                taken = PositionsUi.WaitFor(() => Ui(() => Raw.Instance().AccountReferenceInfo.AccountMarginInfoDto.CashAmount) == "1234567", 15000);
+            }
+            finally
+            {
+                apiUrl.SetValue(null, serverUrl);
+                server.Stop();
+                Ui(() => Raw.Instance().AccountReferenceInfo.AccountMarginInfoDto = kept);
+            }
+            Assert.True(taken, "the account with an empty profit and loss never reached the margin info");
+            Assert.True(worker.IsBusy);
+        }
+
+        [Fact]
         public void NewsBarOpensTheDetailOfAHeadline()
         {
             // The news window's list names each vendor through a hidden code table, which the js

@@ -407,9 +407,12 @@ namespace Penguin.AppCode
             }
             Penguin.Data.AccountMarginInfo accountMarginInfoDto = accountReferenceService.AccountMarginInfoDto;
             // PositionProfitLoss becomes the sum of position and open swap P/L, for example "1200"
-            // and "-300" give "900". long.Parse throws if either value is empty or not an integer.
-            long totalProfitLoss = long.Parse(accountReferenceService.AccountMarginInfoDto.PositionProfitLoss) + long.Parse(accountReferenceService.AccountMarginInfoDto.OpenSwapProfitLoss);
-            accountMarginInfoDto.PositionProfitLoss = totalProfitLoss.ToString();
+            // and "-300" give "900". If either value is empty or not an integer, it stays as sent.
+            if (long.TryParse(accountReferenceService.AccountMarginInfoDto.PositionProfitLoss, out long positionProfitLoss) && long.TryParse(accountReferenceService.AccountMarginInfoDto.OpenSwapProfitLoss, out long openSwapProfitLoss))
+            {
+                long totalProfitLoss = positionProfitLoss + openSwapProfitLoss;
+                accountMarginInfoDto.PositionProfitLoss = totalProfitLoss.ToString();
+            }
             accountReferenceService.AccountMarginInfoDto = accountMarginInfoDto;
             return accountReferenceService;
         }
