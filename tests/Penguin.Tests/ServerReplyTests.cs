@@ -54,8 +54,9 @@ namespace Penguin.Tests
             Assert.Equal("3", positions.PagingResultDto.TotalPageCount);
         }
 
-        // The log-in callback's results: 3 guest session, 4 forbidden (PIXAPI.AUTH_RESULT).
+        // The log-in callback's results: 1 invalid credentials, 3 guest session, 4 forbidden (PIXAPI.AUTH_RESULT).
         [Theory]
+        [InlineData("AUTH_BAD_LOGIN", 1)]
         [InlineData("AUTH_GUEST_ID_SESSION", 3)]
         [InlineData("AUTH_FORBIDDEN", 4)]
         public void LoginReplyCodeReachesTheLoginCallbackAsItsOwnResult(string code, int result)

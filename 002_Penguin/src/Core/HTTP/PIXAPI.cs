@@ -243,7 +243,7 @@ namespace Penguin.Core.HTTP {
                             break;
 
                         default:
-                            if (response.sCode.Substring(0, 1).Equals(AUTH_BAD_LOGIN) || response.sCode.Substring(0, 1).Equals(AUTH_BAD_LOGIN2)) {
+                            if (response.sCode.Equals(AUTH_BAD_LOGIN) || response.sCode.Equals(AUTH_BAD_LOGIN2)) {
                                 response.sCode = String.Empty;
                                 OnAuth_?.Invoke((int)AUTH_RESULT.INAVLID_CREDENTIALS, String.Empty);
                             }
