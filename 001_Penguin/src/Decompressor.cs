@@ -139,7 +139,7 @@ internal sealed class Decompressor
                 if (storedRemaining > 0)
                 {
                     int length = Math.Min(count, storedRemaining);
-                    reader.ReadBytes(buffer, offset, length);
+                    length = reader.ReadBytes(buffer, offset, length);
                     // Stored bytes also enter the window so later back-references can reach them.
                     window.Write(buffer, offset, length);
                     storedRemaining -= length;
@@ -397,11 +397,12 @@ internal sealed class Decompressor
             bitBuffer = 0u;
         }
 
-        internal void ReadBytes(byte[] buffer, int offset, int count)
+        internal int ReadBytes(byte[] buffer, int offset, int count)
         {
             int read = stream.Read(buffer, offset, count);
             // Counts bits, so bytes are multiplied by 8.
             Position += read << 3;
+            return read;
         }
     }
 
