@@ -346,6 +346,66 @@ namespace Penguin.Tests
             }
         }
 
+        /// <summary>
+        /// A push batch of a GTD order and an order placed and cancelled in the same batch:
+        /// OrderUpdateProcessor hands the list both as added but keeps only the GTD order in the
+        /// shared order list, ahead of the earlier order. The GTD order's row shows its release date.
+        /// </summary>
+        [Fact]
+        public void OrderListShowsTheReleaseDateOfAPushedGtdOrder()
+        {
+            // The push carries the orders once it carries the rates: a new rate has come.
+            string seq = PushHandler.LastRate.seq;
+            Assert.True(PositionsUi.WaitFor(() => PushHandler.LastRate.seq != seq), "no rate was pushed");
+            string earlier = SendNew(Leg(Common.OrderSubID.Normal, Common.OrderType.Limit, Buy, FarBelow));
+            DateTime release = DateTime.Today.AddDays(1).AddHours(9).AddMinutes(30);
+            InputOrder gtd = Leg(Common.OrderSubID.Normal, Common.OrderType.Limit, Buy, FarBelow);
+            gtd.OrderExpireType = ((int)Common.Expiration.GTD).ToString();
+            gtd.OrderExpireDate = release.ToString("yyyyMMdd");
+            gtd.OrderExpireTime = release.ToString("HHmm");
+            string orderId = SendNew(gtd);
+            string cancelled = SendNew(Leg(Common.OrderSubID.Normal, Common.OrderType.Limit, Buy, FarBelow));
+            HRSFX022000 list = null;
+            try
+            {
+                List<OrderSearch> live = LiveOrders();
+                OrderSearch[] added = { live.Single(o => o.OrderId == cancelled), live.Single(o => o.OrderId == orderId) };
+                Func<string, string, bool> pushed = (first, second) => PositionsUi.WaitFor(() => PositionsUi.Run(() =>
+                {
+                    List<OrderSearch> shared = RawOrderList.Instance().InitOrderSearchService.OrderSearchDtos;
+                    return shared.Count > 1 && shared[0].OrderId == first && shared[1].OrderId == second;
+                }));
+                Assert.True(pushed(cancelled, orderId), "the push did not reach the shared order list");
+                Cancel(cancelled);
+                Assert.True(pushed(orderId, earlier), "the cancel's push did not reach the shared order list");
+                list = PositionsUi.Run(() =>
+                {
+                    PositionsUi.Main.OrderList();
+                    return Workspace.Current.HRSFX02200;
+                });
+                PositionsUi.Run(() =>
+                {
+                    MethodInfo handler = typeof(HRSFX022000).GetMethod("PushOrderThread_UpdateOrder", BindingFlags.NonPublic | BindingFlags.Instance);
+                    handler.Invoke(list, new object[] { null, new OrderUpdateProcessor.OrderListChangedEventArgs(new[] { added[0] }, added, new OrderSearch[0]) });
+
+                    DataTable table = (DataTable)typeof(HRSFX022000).GetField("dtData", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(list);
+                    List<DataRow> rows = table.Rows.Cast<DataRow>().Where(r => r[OrderList_DataGridView_Meta.ORDER_NO].ToString() == orderId).ToList();
+                    Assert.NotEmpty(rows);
+                    Assert.All(rows, r => Assert.Equal(release.ToString("yyyy/MM/dd HH:mm", System.Globalization.CultureInfo.InvariantCulture), r[OrderList_DataGridView_Meta.EXPIRATION_TEXT].ToString()));
+                });
+            }
+            finally
+            {
+                if (list != null)
+                {
+                    PositionsUi.Run(() => list.Close());
+                }
+                Cancel(cancelled);
+                Cancel(orderId);
+                Cancel(earlier);
+            }
+        }
+
         [Fact]
         public void ChangedOrderKeepsItsNewPrice()
         {

@@ -163,9 +163,9 @@ namespace Penguin.Forms
                 else if (lstInsert[i].OrderSubId.Equals(ORDER_METHOD_9_VALUE))
                     tempRow[OrderList_DataGridView_Meta.ORDER_METHOD_TEXT] = rm.GetString("String_ORDER_METHOD_9", _culInfo);
 
-                else if (obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].OrderSubId == ORDER_METHOD_10_VALUE)
+                else if (lstInsert[i].OrderSubId == ORDER_METHOD_10_VALUE)
                     tempRow[OrderList_DataGridView_Meta.ORDER_METHOD_TEXT] = rm.GetString("String_ORDER_METHOD_2", _culInfo);//자동 주문
-                else if (obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].OrderSubId == ORDER_METHOD_11_VALUE)
+                else if (lstInsert[i].OrderSubId == ORDER_METHOD_11_VALUE)
                     tempRow[OrderList_DataGridView_Meta.ORDER_METHOD_TEXT] = rm.GetString("String_ORDER_METHOD_2", _culInfo);//자동 주문
 
                 //Col8.
@@ -236,8 +236,8 @@ namespace Penguin.Forms
 
                     else if (lstInsert[i].OrderExpireType == EXPIRATION_3_VALUE)
                     {
-                        if (obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].OrderExpireDate != null
-                            & obj_RawOrderList.InitOrderSearchService.OrderSearchDtos[i].OrderExpireDate != String.Empty)
+                        if (lstInsert[i].OrderExpireDate != null
+                            & lstInsert[i].OrderExpireDate != String.Empty)
                         {
                             string Param = lstInsert[i].OrderExpireDate + "|" + lstInsert[i].OrderExpireTime;
 
