@@ -582,6 +582,46 @@ namespace Penguin.Tests
             }
         }
 
+        /// <summary>
+        /// A three-leg IF-DONE repeat order changed with the confirmation on: the order button,
+        /// once the confirmation is answered, sends the entry leg under its own sub-type.
+        /// </summary>
+        [Fact]
+        public void RepeatChangeWithConfirmationSendsTheEntryLegsSubType()
+        {
+            OrderParas entry = ChangeLeg(Common.OrderSubID.IFD, (int)Common.Expiration.GTC, null);
+            entry.repeatInteval = "1";
+            entry.specifyingTime = DateTime.Today.AddDays(1).ToString(Common.DateTimeFormat, System.Globalization.CultureInfo.InvariantCulture);
+            entry.repeatEndDate = DateTime.Today.AddDays(8).ToString(Common.DateTimeFormat, System.Globalization.CultureInfo.InvariantCulture);
+            OrderParas limit = ChangeLeg(Common.OrderSubID.DONE_OCO1, (int)Common.Expiration.GTC, null);
+            limit.pipSpread = "30";
+            OrderParas stop = ChangeLeg(Common.OrderSubID.DONE_OCO2, (int)Common.Expiration.GTC, null);
+            stop.executionCondition = (int)Common.OrderType.Stop;
+            stop.pipSpread = "20";
+            HRSFX069000_Change change = PositionsUi.Run(() =>
+            {
+                HRSFX069000_Change form = new HRSFX069000_Change(new ChangeOrderParas(new List<OrderParas> { entry, limit, stop }));
+                form.Show();
+                return form;
+            });
+            try
+            {
+                PositionsUi.Run(() => RatesTests.Field<CheckBox>(change, "chbDisplayConfirm").Checked = true);
+                PositionsUi.TakeDialogs();
+                PositionsUi.Post(() => typeof(HRSFX069000_Change).GetMethod("btnOrder_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(change, new object[] { null, EventArgs.Empty }));
+                List<string> dialogs = new List<string>();
+                // The confirmation is answered with OK; the send's answer comes after it.
+                Assert.True(PositionsUi.WaitFor(() => { dialogs.AddRange(PositionsUi.TakeDialogs()); return dialogs.Count > 1; }), "dialogs: " + string.Join(" / ", dialogs));
+                Assert.StartsWith(typeof(Penguin.Dialogs.HRSFX061001).Name, dialogs[0]);
+                ChangeOrderParas sent = PositionsUi.Run(() => (ChangeOrderParas)typeof(HRSFX069000_Change).GetField("m_OrderDataAfterEdit", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(change));
+                Assert.Equal((int)Common.OrderSubID.IFD, sent.ListOrderParas[0].orderMethod);
+            }
+            finally
+            {
+                PositionsUi.Run(() => change.Close());
+            }
+        }
+
         [Fact]
         public void ChangedReleaseTimeLoadsAgainWhenTheOrderIsReopened()
         {

@@ -1426,16 +1426,17 @@ namespace Penguin.Forms
                 }
                 if (chbDisplayConfirm.Checked)
                 {
-                    // The confirm dialog only gets the combined method when the edited data holds
-                    // three legs and the first is IFDone. Three legs means entry, limit and
-                    // stop/trail, so it is shown as IFDoneOCO. Two-leg IFDone orders are left as
-                    // they are.
-                    if (m_OrderDataAfterEdit.ListOrderParas[0].orderMethod == (int)EnumUtil.OrderTypeBig.IFDone && m_OrderDataAfterEdit.ListOrderParas.Count == 3)
+                    // The confirm dialog only gets the combined method, on its own copy, when the
+                    // edited data holds three legs and the first is IFDone. Three legs means entry,
+                    // limit and stop/trail, so it is shown as IFDoneOCO. Two-leg IFDone orders are
+                    // left as they are, and SendOrder sends the legs as edited.
+                    ChangeOrderParas confirmData = m_OrderDataAfterEdit.Clone();
+                    if (confirmData.ListOrderParas[0].orderMethod == (int)EnumUtil.OrderTypeBig.IFDone && confirmData.ListOrderParas.Count == 3)
                     {
-                        m_OrderDataAfterEdit.ListOrderParas[0].orderMethod = (int)EnumUtil.OrderTypeBig.IFDoneOCO;
+                        confirmData.ListOrderParas[0].orderMethod = (int)EnumUtil.OrderTypeBig.IFDoneOCO;
                     }
 
-                    Penguin.Dialogs.HRSFX061001 dlg = new Penguin.Dialogs.HRSFX061001(bChange, m_OrderDataAfterEdit);
+                    Penguin.Dialogs.HRSFX061001 dlg = new Penguin.Dialogs.HRSFX061001(bChange, confirmData);
                     dlg.StartPosition = FormStartPosition.Manual; //親の中心にダイアログを表示
                     dlg.Location = CommonUtility.GetCenterLocation(this, dlg.Bounds);
                     HRSFX002000.MakeValidFormLocation(dlg);
