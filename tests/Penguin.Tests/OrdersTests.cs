@@ -687,6 +687,41 @@ namespace Penguin.Tests
             }
         }
 
+        /// <summary>
+        /// A position's specified-time settlement whose time is stored without slashes, as the
+        /// position list writes it (yyyy.MM.dd HH:mm): the close change panel shows it, and a save
+        /// with nothing edited finds no change.
+        /// </summary>
+        [Fact]
+        public void SpecifiedCloseTimeStoredWithoutSlashesSavesAsUnchanged()
+        {
+            OrderParas settle = ChangeLeg(Common.OrderSubID.Normal, (int)Common.Expiration.GTC, null);
+            settle.orderType = (int)Common.CHANGE_ORDER_TYPE.CHANGE_CLOSE;
+            settle.sellBuyType = int.Parse(Sell);
+            settle.executionCondition = (int)Common.OrderType.TimeSpecMakert;
+            settle.specifyingTime = DateTime.Today.AddDays(1).AddHours(9).AddMinutes(30).ToString("yyyy.MM.dd HH:mm", System.Globalization.CultureInfo.InvariantCulture);
+            PositionParas position = HeldPosition(Buy);
+            HRSFX061000 change = PositionsUi.Run(() =>
+            {
+                HRSFX061000 form = new HRSFX061000(new ChangeOrderParas(position, new List<OrderParas> { settle }));
+                form.Show();
+                return form;
+            });
+            try
+            {
+                PositionsUi.Run(() =>
+                {
+                    Assert.Equal("9", RatesTests.Field<TextBox>(change.normalSpecCloseCtrl, "txtHour").Text);
+                    ChangeOrderParas edited = change.ChangeOrderParas.Clone();
+                    Assert.False(change.SaveChangeData(edited));
+                });
+            }
+            finally
+            {
+                PositionsUi.Run(() => change.Close());
+            }
+        }
+
         [Fact]
         public void AChangePanelWithoutItsOrderRefusesTheInputInsteadOfThrowing()
         {

@@ -689,7 +689,7 @@ namespace Penguin.Controls.HRSFX061000 {
                // default is kept unless the day, hour or minute differ.
                if (orderParas.specifyingTime == "")
                   orderParas.specifyingTime = Common.DefaultUnsetToDateTimePickerTime;
-               tempValue = DateTexts.ParseExact(orderParas.specifyingTime, Common.DateTimeFormat);
+               tempValue = orderParas.specifyingTime.Contains("/") ? DateTexts.ParseExact(orderParas.specifyingTime, Common.DateTimeFormat) : DateTexts.ParseDateTime(orderParas.specifyingTime);
                if (tempValue.Date != dtpSpecTime.SelectedDayValue.Date
                      || tempValue.Hour != Int32.Parse(txtHour.Text)
                      || tempValue.Minute != Int32.Parse(txtMinute.Text)) {
@@ -705,7 +705,7 @@ namespace Penguin.Controls.HRSFX061000 {
 
                if (orderParas.specifyingTime == "")
                   orderParas.specifyingTime = Common.DefaultUnsetToDateTimePickerTime;
-               tempValue = DateTexts.ParseExact(orderParas.specifyingTime, Common.DateTimeFormat);
+               tempValue = orderParas.specifyingTime.Contains("/") ? DateTexts.ParseExact(orderParas.specifyingTime, Common.DateTimeFormat) : DateTexts.ParseDateTime(orderParas.specifyingTime);
                if (tempValue.Date != dtpSpecTime.SelectedDayValue.Date
                      || tempValue.Hour != Int32.Parse(txtHour.Text)
                      || tempValue.Minute != Int32.Parse(txtMinute.Text)) {
