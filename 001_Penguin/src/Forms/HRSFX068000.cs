@@ -932,10 +932,10 @@ namespace Penguin.Forms
             EnableRow(grdOrderList.dataGridview.CurrentCell.RowIndex, true);
             int firstDisplayed = grdOrderList.dataGridview.FirstDisplayedScrollingRowIndex;
             grdOrderList.dataGridview.CurrentCell = grdOrderList.dataGridview.Rows[grdOrderList.dataGridview.CurrentCell.RowIndex].Cells[js.bta(140983)];
-            // The pair is written to the row recorded on mouse down (rowCurrencyIndex), and the
+            // The pair is written to the current cell's row, the row being edited, and the
             // committed value is then accepted. The standard lot is written only when the pair
             // defines one.
-            _table.Rows[rowCurrencyIndex][js.bta(140963)] = selectedPair.SymbolCode;
+            _table.Rows[grdOrderList.dataGridview.CurrentCell.RowIndex][js.bta(140963)] = selectedPair.SymbolCode;
             _table.AcceptChanges();
             if (!string.IsNullOrEmpty(selectedPair.StardardLotNumber))
             {
@@ -1106,8 +1106,7 @@ namespace Penguin.Forms
             }
 
             rowIndexFromMouseDown = grdOrderList.dataGridview.HitTest(e.X, e.Y).RowIndex;
-            // The same row index is kept for the pair combo, whose selection handler writes to
-            // this row.
+            // The same row index is kept in rowCurrencyIndex.
             rowCurrencyIndex = rowIndexFromMouseDown;
             columnIndexFromMouseDown = grdOrderList.dataGridview.HitTest(e.X, e.Y).ColumnIndex;
             if (rowIndexFromMouseDown != -1)
