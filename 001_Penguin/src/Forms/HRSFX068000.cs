@@ -2173,8 +2173,8 @@ namespace Penguin.Forms
 
         /// <summary>
         /// Copies the checked rows that have a pair into the confirmation table. It stops at the
-        /// first row with a missing lot, a lot below 1, or a lot above the pair's maximum, and
-        /// flags it. maxLot stays -1 when every lot is within range.
+        /// first row with a missing lot, a lot below 1, or a lot above the pair's maximum (where
+        /// the maximum is known), and flags it. maxLot stays -1 when every lot is within range.
         /// </summary>
         private DataTable GetAllOrder(out bool isZeroLot, out int maxLot)
         {
@@ -2223,7 +2223,7 @@ namespace Penguin.Forms
                     else
                     {
                         int max = GetMaxLot(newRow["ListOrder_colCurrencypair"].ToString());
-                        if (int.Parse(row["ListOrder_colLot"].ToString()) > max)
+                        if (max >= 0 && int.Parse(row["ListOrder_colLot"].ToString()) > max)
                         {
                             maxLot = max;
                             break;
