@@ -537,6 +537,24 @@ namespace Penguin.Tests
         }
 
         [Fact]
+        public void AutoDealingHistoryTakesAFinishedOrderAsARow()
+        {
+            Deal();
+            HRSFX050005 form = Ui(() => { Member(PositionsUi.Main, "AutoUpdateDealingHistory"); return (HRSFX050005)Workspace.Current.AutoDealing.Last(); });
+            Assert.True(PositionsUi.WaitFor(() => Ui(() => ((DataTable)Member(form, "_dataTable"))?.Rows.Count ?? 0) > 0), string.Join("\n", PositionsUi.TakeDialogs()));
+            // a new market buy filled now, as the order push hands finished orders on
+            // (OrderUpdateProcessor.FinishedOrdersReceived)
+            OrderSearch filled = new OrderSearch { OrderId = "990061", OrderSubId = "1", SymbolCode = "1", BuySellType = "1", OrderType = "1", OrderQty = "1", ExecQty = "1", ExecPrice = "150.000", OrderPrice = string.Empty, Straddle = "1", PositionId = string.Empty, ExecuteDate = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) };
+            string[] orderIds = Ui(() =>
+            {
+                Member(form, "AutoUpdateDealing", null, new OrderUpdateProcessor.FinishedOrdersEventArgs(new[] { filled }));
+                return ((DataTable)Member(form, "_dataTable")).Rows.Cast<DataRow>().Select(r => r["Dealing_history_1"].ToString()).ToArray();
+            });
+            Close(form);
+            Assert.Contains(filled.OrderId, orderIds);
+        }
+
+        [Fact]
         public void AutoDealingHistoryDrawsThePairColumnInThePairColour()
         {
             Deal();

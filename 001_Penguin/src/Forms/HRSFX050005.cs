@@ -3061,21 +3061,21 @@ namespace Penguin.Forms
                         }
                     }
 
-                    row["ContractSearchDtos_settleExecDate"] =
+                    row["Dealing_history_0"] =
                         isNewPosition ? String.Empty : Common.ConvertDateTimeToString(temp.ExecuteDate);
-                    row["ContractSearchDtos_orderId"] = temp.OrderId;
-                    row["ContractSearchDtos_positionId"] = positionId;
+                    row["Dealing_history_1"] = temp.OrderId;
+                    row["Dealing_history_2"] = positionId;
                     string symbolText =
                         Common.GetSymbolText(temp.SymbolCode);
-                    row["ContractSearchDtos_symbolText"] = symbolText;
-                    row["ContractSearchDtos_straddle_text"] =
+                    row["Dealing_history_3"] = symbolText;
+                    row["Dealing_history_4"] =
                         GetCrossOrderTypeText(temp.Straddle, _culInfo);
-                    row["ContractSearchDtos_orderSubId_text"] =
+                    row["Dealing_history_5"] =
                         GetOrderMethodText(
                             temp.OrderSubId,
                             _culInfo
                         );
-                    row["ContractSearchDtos_settleType_text"] =
+                    row["Dealing_history_6"] =
                         isNewPosition
                             ? _hrsfx050005Rm.GetString(
                                 "newOrder",
@@ -3094,7 +3094,7 @@ namespace Penguin.Forms
                         int.Parse(temp.OrderSubId) == 8
                     )
                     {
-                        row["ContractSearchDtos_orderType_text"] =
+                        row["Dealing_history_7"] =
                             _hrsfx050005Rm.GetString(
                                 "pOrder",
                                 _culInfo
@@ -3102,7 +3102,7 @@ namespace Penguin.Forms
                     }
                     else
                     {
-                        row["ContractSearchDtos_orderType_text"] =
+                        row["Dealing_history_7"] =
                             GetExecutionConsText(
                                 temp.OrderType,
                                 _culInfo
@@ -3114,16 +3114,16 @@ namespace Penguin.Forms
                         string.IsNullOrEmpty(temp.TriggerPrice)
                             ? temp.OrderPrice
                             : temp.TriggerPrice;
-                    row["ContractSearchDtos_rate"] =
+                    row["Dealing_history_8"] =
                         rate.Price2InputFormat(symbolText);
-                    row["ContractSearchDtos_side"] =
+                    row["Dealing_history_9"] =
                         new Bitmap(
                             CommonUtility.GetBuySellImage(
                                 temp.BuySellType
                             )
                         );
-                    row["ContractSearchDtos_execQty"] = temp.ExecQty;
-                    row["ContractSearchDtos_newntryExecDate"] =
+                    row["Dealing_history_10"] = temp.ExecQty;
+                    row["Dealing_history_11"] =
                         isNewPosition
                             ? Common.ConvertDateTimeToString(
                                 temp.ExecuteDate
@@ -3132,11 +3132,11 @@ namespace Penguin.Forms
                                 temp1.ExecDateTime
                             );
                     string newnetryExecPrice = temp1.ExecPrice ?? string.Empty;
-                    row["ContractSearchDtos_newntryExecRate"] =
+                    row["Dealing_history_12"] =
                         isNewPosition
                             ? temp.ExecPrice.Price2InputFormat(symbolText)
                             : newnetryExecPrice.Price2InputFormat(symbolText);
-                    row["ContractSearchDtos_settleExecRate"] =
+                    row["Dealing_history_13"] =
                         isNewPosition
                             ? String.Empty
                             : temp.ExecPrice.Price2InputFormat(symbolText);
@@ -3207,12 +3207,12 @@ namespace Penguin.Forms
                     return 0;
                 }
 
-                string newRowValue = string.IsNullOrEmpty(newRow["ContractSearchDtos_newntryExecDate"].ToString())
-                    ? newRow["ContractSearchDtos_settleExecDate"].ToString()
-                    : newRow["ContractSearchDtos_newntryExecDate"].ToString();
-                string oldRowValue = string.IsNullOrEmpty(oldRow["ContractSearchDtos_newntryExecDate"].ToString())
-                    ? oldRow["ContractSearchDtos_settleExecDate"].ToString()
-                    : oldRow["ContractSearchDtos_newntryExecDate"].ToString();
+                string newRowValue = string.IsNullOrEmpty(newRow["Dealing_history_11"].ToString())
+                    ? newRow["Dealing_history_0"].ToString()
+                    : newRow["Dealing_history_11"].ToString();
+                string oldRowValue = string.IsNullOrEmpty(oldRow["Dealing_history_11"].ToString())
+                    ? oldRow["Dealing_history_0"].ToString()
+                    : oldRow["Dealing_history_11"].ToString();
                 DateTime newValue = DateTime.ParseExact(
                     newRowValue,
                     "yyyy/MM/dd HH:mm",
@@ -3235,9 +3235,9 @@ namespace Penguin.Forms
 
                 // Compare Text Component
                 string newType =
-                    newRow["ContractSearchDtos_settleType_text"].ToString();
+                    newRow["Dealing_history_6"].ToString();
                 string oldType =
-                    oldRow["ContractSearchDtos_settleType_text"].ToString();
+                    oldRow["Dealing_history_6"].ToString();
                 string newOrderText =
                     _hrsfx050005Rm.GetString("newOrder", _culInfo);
 
