@@ -1371,7 +1371,7 @@ namespace Penguin.Forms
 
             if (_searchParams.Duration_Code == "0")
             {
-                UpdateFormLabels(this._searchParams);
+                this.Invoke(new MethodInvoker(() => UpdateFormLabels(this._searchParams)));
             }
 
             //SET CONDITION DTO
