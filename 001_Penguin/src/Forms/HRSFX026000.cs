@@ -403,7 +403,7 @@ namespace Penguin.Forms {
             this.gridViewDetail.dataGridview.Columns.Add("date", "");
             this.gridViewDetail.dataGridview.Columns.Add("date", "");
             gridViewDetail.dataGridview.Columns.Add("date", "");
-            this.gridViewDetail.dataGridview.Columns.Add("date", "");
+            this.gridViewDetail.dataGridview.Columns.Add("newsId", "");
             this.gridViewDetail.dataGridview.MouseDown += new MouseEventHandler(dataGridview_MouseDown);
             this.gridViewDetail.dataGridview.MouseUp += new MouseEventHandler(dataGridview_MouseUp);
             this.gridViewDetail.dataGridview.CellClick += new DataGridViewCellEventHandler(gridViewDetail_CellClick);
