@@ -32,6 +32,7 @@ namespace Penguin.Forms {
         private string urlNewsSearchService = "";
         private string urlNewsDetailService = "";
         private PIXAPIResponse respone;
+        private PIXAPIResponse responeDetail;
         private AsyncWorker worker;
         private int vendorId = 0;
         private string newsId = "";
@@ -946,10 +947,10 @@ namespace Penguin.Forms {
             newsDetail.SessionId = PDBase.Instance().SessionId;
             string jsonString = newsDetail.ToJson(true);
             HTTPConnector httpConnector = new HTTPConnector();
-            respone = httpConnector.WebMethod(jsonString, urlNewsDetailService);
+            responeDetail = httpConnector.WebMethod(jsonString, urlNewsDetailService);
 
-            if (respone.sCode == "OK") {
-                newsDetail.ParseJson(respone.sRespJson);
+            if (responeDetail.sCode == "OK") {
+                newsDetail.ParseJson(responeDetail.sRespJson);
             }
         }
 
@@ -959,7 +960,7 @@ namespace Penguin.Forms {
 
             txtInfo.SelectionStart = 1;
             txtInfo.ScrollToCaret();
-            if (respone.sCode == "OK") {
+            if (responeDetail.sCode == "OK") {
                 // Fetched articles are cached for the form's lifetime with no size limit.
                 // getNewsDetail is checked before each fetch.
                 listNewsDetail.Add(newsDetail);
