@@ -553,6 +553,42 @@ namespace Penguin.Tests
             Assert.False(attachedAfter("SYLENEX00208"));
             Assert.True(attachedAfter("SYLENEX00207"));
         }
+
+        [Fact]
+        public void AWindowCommandUnderAQuickOrdersEntryReachesThatQuickOrder()
+        {
+            HRSFX067000 quick = Ui(() =>
+            {
+                main.QuickOrder(null, null);
+                return Workspace.HRSFX06700Collection.Last();
+            });
+            try
+            {
+                Ui(() =>
+                {
+                    // The quick order's entry, named with the SYLENEX060 mark that ProcessSubmenuForm
+                    // routes to the quick orders (the entry's own name is a hidden one).
+                    quick.MenuItem.Name = "SYLENEX060" + quick.MenuItem.Name;
+                    ToolStripMenuItem entry = new ToolStripMenuItem { Name = quick.MenuItem.Name };
+                    ToolStripMenuItem close = new ToolStripMenuItem { Name = "SYLENEX00337" };
+                    entry.DropDownItems.Add(close);
+                    Call(main, "mnuItem_Click", close, EventArgs.Empty);
+                });
+                Assert.True(Ui(() => quick.IsDisposed));
+            }
+            finally
+            {
+                Ui(() =>
+                {
+                    if (!quick.IsDisposed)
+                    {
+                        quick.Close();
+                    }
+                    // The closed window leaves the quick-order list as the next opening does it.
+                    main.CheckOpenedQuickOrder();
+                });
+            }
+        }
         #endregion
 
         #region toolbar customisation

@@ -440,7 +440,7 @@ namespace Penguin.Forms
         {
             OrderForm orderForm = new OrderForm();
 
-            if (name.Contains("OrderRequest"))
+            if (name.Contains("SYLENEX060"))
             {
                 //2) Quick Order Submenu Arrow
                 for (int i = 0; i < Workspace.HRSFX06700Collection.Count; i++)
@@ -643,8 +643,8 @@ namespace Penguin.Forms
                     if (item.OwnerItem.Name.Contains("SYLENEX060"))
                     {
                         // A SYLENEX060 parent is looked up among the quick-order collections.
-                        // GetQuickOrderForm only searches when the name also contains
-                        // "OrderRequest"; otherwise it returns an empty form.
+                        // When no quick order has that name, GetQuickOrderForm returns an empty
+                        // form.
                         OrderForm mForm = GetQuickOrderForm(item.OwnerItem.Name);
                         MDIDialogResizable tempMdiControlPanel = new MDIDialogResizable();
                         for (int i = 0; i < mForm.Controls.Count; i++)
