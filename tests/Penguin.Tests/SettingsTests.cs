@@ -466,30 +466,33 @@ namespace Penguin.Tests
         [Fact]
         public void TheShortcutPageCaptionsItsListsAsTheContextMenuPageDoes()
         {
-            PositionsUi.Run(() =>
-            {
-                using (Penguin.Controls.ZALNETIX.ShortcutDisplaySettingControl shortcuts = new Penguin.Controls.ZALNETIX.ShortcutDisplaySettingControl())
-                using (Penguin.Controls.ZALNETIX.ChartContextMenuDisplaySetting contextMenu = new Penguin.Controls.ZALNETIX.ChartContextMenuDisplaySetting())
-                {
-                    shortcuts.ApplyLanguage(CultureInfo.CurrentCulture);
-                    contextMenu.ApplyLanguage(CultureInfo.CurrentCulture);
-                    Assert.Equal(Field<Control>(contextMenu, "lblHide").Text, Field<Control>(shortcuts, "lblHide").Text);
-                    Assert.Equal(Field<Control>(contextMenu, "lblDisplay").Text, Field<Control>(shortcuts, "lblDisplay").Text);
-                }
-            });
+            CaptionsAsItsSibling<Penguin.Controls.ZALNETIX.ShortcutDisplaySettingControl, Penguin.Controls.ZALNETIX.ChartContextMenuDisplaySetting>("lblHide", "lblDisplay");
         }
 
         [Fact]
         public void TheRateListPageNamesItsNormalOrderOptionAsTheRatePanelPageDoes()
         {
+            CaptionsAsItsSibling<Penguin.Controls.ZALNETIX.OrderMethod_RateList, Penguin.Controls.ZALNETIX.OrderMethod_RatePanel>("rdNormalOrder");
+        }
+
+        /// <summary>
+        /// A settings page, its language applied, captions the named controls as its sibling page
+        /// captions its own controls of those names.
+        /// </summary>
+        private static void CaptionsAsItsSibling<TPage, TSibling>(params string[] controls)
+            where TPage : Penguin.Controls.ControlBase, new() where TSibling : Penguin.Controls.ControlBase, new()
+        {
             PositionsUi.Run(() =>
             {
-                using (Penguin.Controls.ZALNETIX.OrderMethod_RateList rateList = new Penguin.Controls.ZALNETIX.OrderMethod_RateList())
-                using (Penguin.Controls.ZALNETIX.OrderMethod_RatePanel ratePanel = new Penguin.Controls.ZALNETIX.OrderMethod_RatePanel())
+                using (TPage page = new TPage())
+                using (TSibling sibling = new TSibling())
                 {
-                    rateList.ApplyLanguage(CultureInfo.CurrentCulture);
-                    ratePanel.ApplyLanguage(CultureInfo.CurrentCulture);
-                    Assert.Equal(Field<RadioButton>(ratePanel, "rdNormalOrder").Text, Field<RadioButton>(rateList, "rdNormalOrder").Text);
+                    page.ApplyLanguage(CultureInfo.CurrentCulture);
+                    sibling.ApplyLanguage(CultureInfo.CurrentCulture);
+                    foreach (string control in controls)
+                    {
+                        Assert.Equal(Field<Control>(sibling, control).Text, Field<Control>(page, control).Text);
+                    }
                 }
             });
         }
