@@ -346,6 +346,66 @@ namespace Penguin.Tests
             }
         }
 
+        /// <summary>
+        /// A push batch of a GTD order and an order placed and cancelled in the same batch:
+        /// OrderUpdateProcessor hands the list both as added but keeps only the GTD order in the
+        /// shared order list, ahead of the earlier order. The GTD order's row shows its release date.
+        /// </summary>
+        [Fact]
+        public void OrderListShowsTheReleaseDateOfAPushedGtdOrder()
+        {
+            // The push carries the orders once it carries the rates: a new rate has come.
+            string seq = PushHandler.LastRate.seq;
+            Assert.True(PositionsUi.WaitFor(() => PushHandler.LastRate.seq != seq), "no rate was pushed");
+            string earlier = SendNew(Leg(Common.OrderSubID.Normal, Common.OrderType.Limit, Buy, FarBelow));
+            DateTime release = DateTime.Today.AddDays(1).AddHours(9).AddMinutes(30);
+            InputOrder gtd = Leg(Common.OrderSubID.Normal, Common.OrderType.Limit, Buy, FarBelow);
+            gtd.OrderExpireType = ((int)Common.Expiration.GTD).ToString();
+            gtd.OrderExpireDate = release.ToString("yyyyMMdd");
+            gtd.OrderExpireTime = release.ToString("HHmm");
+            string orderId = SendNew(gtd);
+            string cancelled = SendNew(Leg(Common.OrderSubID.Normal, Common.OrderType.Limit, Buy, FarBelow));
+            HRSFX022000 list = null;
+            try
+            {
+                List<OrderSearch> live = LiveOrders();
+                OrderSearch[] added = { live.Single(o => o.OrderId == cancelled), live.Single(o => o.OrderId == orderId) };
+                Func<string, string, bool> pushed = (first, second) => PositionsUi.WaitFor(() => PositionsUi.Run(() =>
+                {
+                    List<OrderSearch> shared = RawOrderList.Instance().InitOrderSearchService.OrderSearchDtos;
+                    return shared.Count > 1 && shared[0].OrderId == first && shared[1].OrderId == second;
+                }));
+                Assert.True(pushed(cancelled, orderId), "the push did not reach the shared order list");
+                Cancel(cancelled);
+                Assert.True(pushed(orderId, earlier), "the cancel's push did not reach the shared order list");
+                list = PositionsUi.Run(() =>
+                {
+                    PositionsUi.Main.OrderList();
+                    return Workspace.Current.HRSFX02200;
+                });
+                PositionsUi.Run(() =>
+                {
+                    MethodInfo handler = typeof(HRSFX022000).GetMethod("PushOrderThread_UpdateOrder", BindingFlags.NonPublic | BindingFlags.Instance);
+                    handler.Invoke(list, new object[] { null, new OrderUpdateProcessor.OrderListChangedEventArgs(new[] { added[0] }, added, new OrderSearch[0]) });
+
+                    DataTable table = (DataTable)typeof(HRSFX022000).GetField("dtData", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(list);
+                    List<DataRow> rows = table.Rows.Cast<DataRow>().Where(r => r[OrderList_DataGridView_Meta.ORDER_NO].ToString() == orderId).ToList();
+                    Assert.NotEmpty(rows);
+                    Assert.All(rows, r => Assert.Equal(release.ToString("yyyy/MM/dd HH:mm", System.Globalization.CultureInfo.InvariantCulture), r[OrderList_DataGridView_Meta.EXPIRATION_TEXT].ToString()));
+                });
+            }
+            finally
+            {
+                if (list != null)
+                {
+                    PositionsUi.Run(() => list.Close());
+                }
+                Cancel(cancelled);
+                Cancel(orderId);
+                Cancel(earlier);
+            }
+        }
+
         [Fact]
         public void ChangedOrderKeepsItsNewPrice()
         {
@@ -522,6 +582,46 @@ namespace Penguin.Tests
             }
         }
 
+        /// <summary>
+        /// A three-leg IF-DONE repeat order changed with the confirmation on: the order button,
+        /// once the confirmation is answered, sends the entry leg under its own sub-type.
+        /// </summary>
+        [Fact]
+        public void RepeatChangeWithConfirmationSendsTheEntryLegsSubType()
+        {
+            OrderParas entry = ChangeLeg(Common.OrderSubID.IFD, (int)Common.Expiration.GTC, null);
+            entry.repeatInteval = "1";
+            entry.specifyingTime = DateTime.Today.AddDays(1).ToString(Common.DateTimeFormat, System.Globalization.CultureInfo.InvariantCulture);
+            entry.repeatEndDate = DateTime.Today.AddDays(8).ToString(Common.DateTimeFormat, System.Globalization.CultureInfo.InvariantCulture);
+            OrderParas limit = ChangeLeg(Common.OrderSubID.DONE_OCO1, (int)Common.Expiration.GTC, null);
+            limit.pipSpread = "30";
+            OrderParas stop = ChangeLeg(Common.OrderSubID.DONE_OCO2, (int)Common.Expiration.GTC, null);
+            stop.executionCondition = (int)Common.OrderType.Stop;
+            stop.pipSpread = "20";
+            HRSFX069000_Change change = PositionsUi.Run(() =>
+            {
+                HRSFX069000_Change form = new HRSFX069000_Change(new ChangeOrderParas(new List<OrderParas> { entry, limit, stop }));
+                form.Show();
+                return form;
+            });
+            try
+            {
+                PositionsUi.Run(() => RatesTests.Field<CheckBox>(change, "chbDisplayConfirm").Checked = true);
+                PositionsUi.TakeDialogs();
+                PositionsUi.Post(() => typeof(HRSFX069000_Change).GetMethod("btnOrder_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(change, new object[] { null, EventArgs.Empty }));
+                List<string> dialogs = new List<string>();
+                // The confirmation is answered with OK; the send's answer comes after it.
+                Assert.True(PositionsUi.WaitFor(() => { dialogs.AddRange(PositionsUi.TakeDialogs()); return dialogs.Count > 1; }), "dialogs: " + string.Join(" / ", dialogs));
+                Assert.StartsWith(typeof(Penguin.Dialogs.HRSFX061001).Name, dialogs[0]);
+                ChangeOrderParas sent = PositionsUi.Run(() => (ChangeOrderParas)typeof(HRSFX069000_Change).GetField("m_OrderDataAfterEdit", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(change));
+                Assert.Equal((int)Common.OrderSubID.IFD, sent.ListOrderParas[0].orderMethod);
+            }
+            finally
+            {
+                PositionsUi.Run(() => change.Close());
+            }
+        }
+
         [Fact]
         public void ChangedReleaseTimeLoadsAgainWhenTheOrderIsReopened()
         {
@@ -579,6 +679,41 @@ namespace Penguin.Tests
                     change.Controls.Add(panel);
                     Assert.Equal("9", RatesTests.Field<TextBox>(panel, "txtHour").Text);
                     Assert.Equal("30", RatesTests.Field<TextBox>(panel, "txtMinute").Text);
+                });
+            }
+            finally
+            {
+                PositionsUi.Run(() => change.Close());
+            }
+        }
+
+        /// <summary>
+        /// A position's specified-time settlement whose time is stored without slashes, as the
+        /// position list writes it (yyyy.MM.dd HH:mm): the close change panel shows it, and a save
+        /// with nothing edited finds no change.
+        /// </summary>
+        [Fact]
+        public void SpecifiedCloseTimeStoredWithoutSlashesSavesAsUnchanged()
+        {
+            OrderParas settle = ChangeLeg(Common.OrderSubID.Normal, (int)Common.Expiration.GTC, null);
+            settle.orderType = (int)Common.CHANGE_ORDER_TYPE.CHANGE_CLOSE;
+            settle.sellBuyType = int.Parse(Sell);
+            settle.executionCondition = (int)Common.OrderType.TimeSpecMakert;
+            settle.specifyingTime = DateTime.Today.AddDays(1).AddHours(9).AddMinutes(30).ToString("yyyy.MM.dd HH:mm", System.Globalization.CultureInfo.InvariantCulture);
+            PositionParas position = HeldPosition(Buy);
+            HRSFX061000 change = PositionsUi.Run(() =>
+            {
+                HRSFX061000 form = new HRSFX061000(new ChangeOrderParas(position, new List<OrderParas> { settle }));
+                form.Show();
+                return form;
+            });
+            try
+            {
+                PositionsUi.Run(() =>
+                {
+                    Assert.Equal("9", RatesTests.Field<TextBox>(change.normalSpecCloseCtrl, "txtHour").Text);
+                    ChangeOrderParas edited = change.ChangeOrderParas.Clone();
+                    Assert.False(change.SaveChangeData(edited));
                 });
             }
             finally

@@ -247,6 +247,35 @@ namespace Penguin.Tests
         }
 
         [Fact]
+        public void RateAlertDialogIsFreedAgainAfterARefusalWithNoCode()
+        {
+            MailSetting.Instance().UpdateData();
+            HRSFX014001 dialog = PositionsUi.Run(() =>
+            {
+                HRSFX014001 shown = new HRSFX014001();
+                shown.Show();
+                Field<ComboBox>(shown, "cbbCurrency").SelectedIndex = 1;
+                Field<RadioButton>(shown, "rdbHighPrice").Checked = true;
+                Field<RadioButton>(shown, "rdbAbove").Checked = true;
+                return shown;
+            });
+            // Decide while no request reaches the server (PIXAPI.Stop_AllCommonHttp): the reply
+            // has an empty code and message.
+            PIXAPI.Stop_AllCommonHttp = true;
+            try
+            {
+                PositionsUi.Run(() => Call(dialog, "btnDecide_Click", null, EventArgs.Empty));
+                Assert.True(PositionsUi.WaitFor(() => PositionsUi.Run(() => !Field<Control>(dialog, "transparentPanel1").Visible && Field<bool>(dialog, "isClickable"))),
+                    "the dialog stays covered and takes no further Decide");
+            }
+            finally
+            {
+                PIXAPI.Stop_AllCommonHttp = false;
+                PositionsUi.Run(() => dialog.Dispose());
+            }
+        }
+
+        [Fact]
         public void MailSettingIsReadChangedAndReadAgainFromTheServer()
         {
             PIXAPIResponse read = MailSetting.Instance().UpdateData();
@@ -435,16 +464,35 @@ namespace Penguin.Tests
         }
 
         [Fact]
+        public void TheShortcutPageCaptionsItsListsAsTheContextMenuPageDoes()
+        {
+            CaptionsAsItsSibling<Penguin.Controls.ZALNETIX.ShortcutDisplaySettingControl, Penguin.Controls.ZALNETIX.ChartContextMenuDisplaySetting>("lblHide", "lblDisplay");
+        }
+
+        [Fact]
         public void TheRateListPageNamesItsNormalOrderOptionAsTheRatePanelPageDoes()
+        {
+            CaptionsAsItsSibling<Penguin.Controls.ZALNETIX.OrderMethod_RateList, Penguin.Controls.ZALNETIX.OrderMethod_RatePanel>("rdNormalOrder");
+        }
+
+        /// <summary>
+        /// A settings page, its language applied, captions the named controls as its sibling page
+        /// captions its own controls of those names.
+        /// </summary>
+        private static void CaptionsAsItsSibling<TPage, TSibling>(params string[] controls)
+            where TPage : Penguin.Controls.ControlBase, new() where TSibling : Penguin.Controls.ControlBase, new()
         {
             PositionsUi.Run(() =>
             {
-                using (Penguin.Controls.ZALNETIX.OrderMethod_RateList rateList = new Penguin.Controls.ZALNETIX.OrderMethod_RateList())
-                using (Penguin.Controls.ZALNETIX.OrderMethod_RatePanel ratePanel = new Penguin.Controls.ZALNETIX.OrderMethod_RatePanel())
+                using (TPage page = new TPage())
+                using (TSibling sibling = new TSibling())
                 {
-                    rateList.ApplyLanguage(CultureInfo.CurrentCulture);
-                    ratePanel.ApplyLanguage(CultureInfo.CurrentCulture);
-                    Assert.Equal(Field<RadioButton>(ratePanel, "rdNormalOrder").Text, Field<RadioButton>(rateList, "rdNormalOrder").Text);
+                    page.ApplyLanguage(CultureInfo.CurrentCulture);
+                    sibling.ApplyLanguage(CultureInfo.CurrentCulture);
+                    foreach (string control in controls)
+                    {
+                        Assert.Equal(Field<Control>(sibling, control).Text, Field<Control>(page, control).Text);
+                    }
                 }
             });
         }

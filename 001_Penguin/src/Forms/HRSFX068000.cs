@@ -932,10 +932,10 @@ namespace Penguin.Forms
             EnableRow(grdOrderList.dataGridview.CurrentCell.RowIndex, true);
             int firstDisplayed = grdOrderList.dataGridview.FirstDisplayedScrollingRowIndex;
             grdOrderList.dataGridview.CurrentCell = grdOrderList.dataGridview.Rows[grdOrderList.dataGridview.CurrentCell.RowIndex].Cells[js.bta(140983)];
-            // The pair is written to the row recorded on mouse down (rowCurrencyIndex), and the
+            // The pair is written to the current cell's row, the row being edited, and the
             // committed value is then accepted. The standard lot is written only when the pair
             // defines one.
-            _table.Rows[rowCurrencyIndex][js.bta(140963)] = selectedPair.SymbolCode;
+            _table.Rows[grdOrderList.dataGridview.CurrentCell.RowIndex][js.bta(140963)] = selectedPair.SymbolCode;
             _table.AcceptChanges();
             if (!string.IsNullOrEmpty(selectedPair.StardardLotNumber))
             {
@@ -1106,8 +1106,7 @@ namespace Penguin.Forms
             }
 
             rowIndexFromMouseDown = grdOrderList.dataGridview.HitTest(e.X, e.Y).RowIndex;
-            // The same row index is kept for the pair combo, whose selection handler writes to
-            // this row.
+            // The same row index is kept in rowCurrencyIndex.
             rowCurrencyIndex = rowIndexFromMouseDown;
             columnIndexFromMouseDown = grdOrderList.dataGridview.HitTest(e.X, e.Y).ColumnIndex;
             if (rowIndexFromMouseDown != -1)
@@ -2174,8 +2173,8 @@ namespace Penguin.Forms
 
         /// <summary>
         /// Copies the checked rows that have a pair into the confirmation table. It stops at the
-        /// first row with a missing lot, a lot below 1, or a lot above the pair's maximum, and
-        /// flags it. maxLot stays -1 when every lot is within range.
+        /// first row with a missing lot, a lot below 1, or a lot above the pair's maximum (where
+        /// the maximum is known), and flags it. maxLot stays -1 when every lot is within range.
         /// </summary>
         private DataTable GetAllOrder(out bool isZeroLot, out int maxLot)
         {
@@ -2224,7 +2223,7 @@ namespace Penguin.Forms
                     else
                     {
                         int max = GetMaxLot(newRow["ListOrder_colCurrencypair"].ToString());
-                        if (int.Parse(row["ListOrder_colLot"].ToString()) > max)
+                        if (max >= 0 && int.Parse(row["ListOrder_colLot"].ToString()) > max)
                         {
                             maxLot = max;
                             break;
