@@ -1911,7 +1911,6 @@ namespace Penguin.Forms
         /// </summary>
         private void RestoreRow()
         {
-            int i = 0;
             foreach (GridViewRowSetting rowData in _loadSetting.RowList)
             {
                 DataGridViewRow row = grdOrderList.dataGridview.Rows[rowData.Index];
@@ -1922,11 +1921,8 @@ namespace Penguin.Forms
                 EnableRow(rowData.Index, rowData.IsCheck);
                 row.Cells["colLot"].Value = rowData.Lot;
                 row.Cells["ListOrder_colStraddle"].Value = rowData.Straddle;
-                // This uses a running counter, not rowData.Index, so it matches the row only when
-                // the saved rows are contiguous from 0.
-                m_PreCrossOrder[i] = rowData.Straddle;
+                m_PreCrossOrder[rowData.Index] = rowData.Straddle;
                 row.Cells["ListOrder_colSellBuy"].Value = rowData.SellBuy;
-                i++;
             }
         }
 
