@@ -1050,12 +1050,19 @@ namespace Penguin.Forms
             {
                 movedRow[i] = _table.Rows[rowIndexFromMouseDown][i];
             }
+            // The recorded straddle is kept before ClearRow resets it, so it moves with the row.
+            object preCrossOrder = m_PreCrossOrder[rowIndexFromMouseDown];
             // Clearing before removal resets the row's cells and counters while the index still
             // refers to the dragged row.
             ClearRow(rowIndexFromMouseDown);
             _table.Rows.RemoveAt(rowIndexFromMouseDown);
-            arrowBid[rowIndexOfItemUnderMouseToDrop] = 0;
-            arrowBid[rowIndexFromMouseDown] = 0;
+            // The parallel lists are moved as the table row is, so every index stays aligned.
+            arrowAsk.RemoveAt(rowIndexFromMouseDown);
+            arrowBid.RemoveAt(rowIndexFromMouseDown);
+            m_PreCrossOrder.RemoveAt(rowIndexFromMouseDown);
+            arrowAsk.Insert(rowIndexOfItemUnderMouseToDrop, 0);
+            arrowBid.Insert(rowIndexOfItemUnderMouseToDrop, 0);
+            m_PreCrossOrder.Insert(rowIndexOfItemUnderMouseToDrop, preCrossOrder);
             // -2 tells MouseDown to ignore clicks until RowsAdded, raised by InsertAt below,
             // resets the value to -1.
             rowIndexFromMouseDown = -2;
