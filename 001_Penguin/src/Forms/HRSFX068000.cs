@@ -552,10 +552,15 @@ namespace Penguin.Forms
 
         /// <summary>
         /// Closing the form here runs FormClosing and FormClosed, which save the settings and stop
-        /// the feed and the timer.
+        /// the feed and the timer. An error that ended the worker is shown first, over the main
+        /// window, as this one is hidden while the orders are sent.
         /// </summary>
         private void bgwOrder_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                CommonUtility.ShowErrorDialog(_culInfo, e.Error.Message, Penguin.AppCode.Data.Workspace.Parent);
+            }
             Close();
         }
 
