@@ -580,6 +580,41 @@ namespace Penguin.Tests
         }
 
         [Fact]
+        public void AutoDealingHistoryClosesWithASavedLayoutNamingAColumnItLacks()
+        {
+            // the saved template (as the start loads it) with the grid's 18 columns and one more
+            // name, which the window opens with
+            Penguin.AppCode.Data.Setting.AutoDealingHistoryUserTemplateSetting template = Penguin.AppCode.Data.Setting.AutoDealingHistoryUserTemplateSetting.Instance();
+            int total = template.TotalColumn;
+            var columns = template.ColumnList.ToList();
+            template.TotalColumn = 18;
+            template.ColumnList.Clear();
+            template.ColumnList.AddRange(Enumerable.Range(0, 20).Where(i => i != 15 && i != 17).Select(i => new Penguin.AppCode.Data.Setting.GridViewColumnSetting("Dealing_history_" + i, 80)));
+            template.ColumnList.Add(new Penguin.AppCode.Data.Setting.GridViewColumnSetting("Dealing_history_99", 80));
+            System.Collections.Generic.List<Exception> thrown = new System.Collections.Generic.List<Exception>();
+            System.Threading.ThreadExceptionEventHandler onThrown = (sender, e) => thrown.Add(e.Exception);
+            try
+            {
+                HRSFX050005 form = Ui(() => { Member(PositionsUi.Main, "AutoUpdateDealingHistory"); return (HRSFX050005)Workspace.Current.AutoDealing.Last(); });
+                bool closed = Ui(() =>
+                {
+                    Application.ThreadException += onThrown;
+                    form.Close();
+                    Application.ThreadException -= onThrown;
+                    return form.IsDisposed;
+                });
+                Assert.Empty(thrown);
+                Assert.True(closed);
+            }
+            finally
+            {
+                template.TotalColumn = total;
+                template.ColumnList.Clear();
+                template.ColumnList.AddRange(columns);
+            }
+        }
+
+        [Fact]
         public void DownloadHistoryWritesTheCsv()
         {
             Deal();

@@ -1635,21 +1635,25 @@ namespace Penguin.Forms
             // Save the template
             Penguin.AppCode.Data.Setting.AutoDealingHistoryUserTemplateSetting.Instance()
                 .ColumnList.Clear();
-            // Every name in _totalColList must exist in the grid, because widths are read without
-            // a null check.
+            // A name in _totalColList that the grid lacks (from a loaded layout) is left out, as
+            // SaveXmlSetting does.
             if (_totalColList != null && _totalColList.Count > 0)
             {
                 Penguin.AppCode.Data.Setting.AutoDealingHistoryUserTemplateSetting.Instance()
                     .TotalColumn = _totalColumnCnt;
                 foreach (string name in _totalColList)
                 {
-                    Penguin.AppCode.Data.Setting.AutoDealingHistoryUserTemplateSetting.Instance()
-                        .ColumnList.Add(
-                            new GridViewColumnSetting(
-                                name,
-                                _dgv.Columns[name].Width
-                            )
-                        );
+                    DataGridViewColumn column = _dgv.Columns[name];
+                    if (column != null)
+                    {
+                        Penguin.AppCode.Data.Setting.AutoDealingHistoryUserTemplateSetting.Instance()
+                            .ColumnList.Add(
+                                new GridViewColumnSetting(
+                                    name,
+                                    column.Width
+                                )
+                            );
+                    }
                 }
             }
             else
