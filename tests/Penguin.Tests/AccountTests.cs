@@ -580,6 +580,61 @@ namespace Penguin.Tests
         }
 
         [Fact]
+        public void AutoDealingSummaryStartsAtTheTimeOfTheCheckedStartRadio()
+        {
+            HRSFX050005 form = Ui(() => { Member(PositionsUi.Main, "AutoUpdateDealingHistory"); return (HRSFX050005)Workspace.Current.AutoDealing.Last(); });
+            // A listener of this test takes the window's requests in place of the trading server
+            // and keeps the summary's start; it answers each with an empty result, for which the
+            // window opens no message (a modal message would keep the window from closing).
+            System.Net.Sockets.TcpListener free = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            free.Start();
+            string url = "http://127.0.0.1:" + ((System.Net.IPEndPoint)free.LocalEndpoint).Port + "/";
+            free.Stop();
+            System.Net.HttpListener server = new System.Net.HttpListener();
+            server.Prefixes.Add(url);
+            server.Start();
+            System.Collections.Concurrent.BlockingCollection<string> starts = new System.Collections.Concurrent.BlockingCollection<string>();
+            System.Threading.Tasks.Task.Run(() =>
+            {
+                while (server.IsListening)
+                {
+                    System.Net.HttpListenerContext context = server.GetContext();
+                    string body = new System.IO.StreamReader(context.Request.InputStream).ReadToEnd();
+                    System.Text.RegularExpressions.Match from = System.Text.RegularExpressions.Regex.Match(body, "\"dateTimeFrom\"\\s*:\\s*\"([^\"]*)\"");
+                    if (from.Success) starts.Add(from.Groups[1].Value);
+                    byte[] reply = System.Text.Encoding.UTF8.GetBytes("{\"result\":\"\",\"message\":\"\"}");
+                    context.Response.OutputStream.Write(reply, 0, reply.Length);
+                    context.Response.Close();
+                }
+            });
+            FieldInfo serverUrl = typeof(ProgramConstants).GetField("TradingServerUrl");
+            object kept = serverUrl.GetValue(null);
+            bool summer = Penguin.AppCode.Data.Setting.MarginStatusSetting.Instance().IsStartFromSummerTime;
+            string[] said = new string[2], labels = new string[2];
+            serverUrl.SetValue(null, url);
+            try
+            {
+                // each radio checked refetches the list and the summary
+                int i = 0;
+                foreach (string radio in summer ? new[] { "radTimeDefault", "radTimeSummer" } : new[] { "radTimeSummer", "radTimeDefault" })
+                {
+                    labels[i] = Ui(() => { RadioButton button = (RadioButton)Member(form, radio); button.Checked = true; return button.Text; });
+                    Assert.True(starts.TryTake(out said[i++], 15000), "no summary was asked for after " + radio);
+                }
+            }
+            finally
+            {
+                serverUrl.SetValue(null, kept);
+                server.Stop();
+                Penguin.AppCode.Data.Setting.MarginStatusSetting.Instance().IsStartFromSummerTime = summer;
+                Close(form);
+                PositionsUi.TakeDialogs();
+            }
+            Assert.EndsWith(" " + labels[0], said[0]);
+            Assert.EndsWith(" " + labels[1], said[1]);
+        }
+
+        [Fact]
         public void AutoDealingHistoryClosesWithASavedLayoutNamingAColumnItLacks()
         {
             // the saved template (as the start loads it) with the grid's 18 columns and one more

@@ -2104,18 +2104,18 @@ namespace Penguin.Forms
             int year = serverTime.Year;
             int month = serverTime.Month;
             int day = DateTime.DaysInMonth(year, month);
-            string start = "22:00";
+            string start = "21:00";
             bool moreInfoWhenNotTradingTime = false;
             DateTime dtNow = DateTime.Now;
             if (radTimeSummer.Checked)
             {
                 if (PenguinAppConfig.Instance().IsUsedInJapan)
                 {
-                    start = "21:00";
+                    start = "22:00";
                 }
                 else
                 {
-                    start = "22:00";
+                    start = "21:00";
                 }
             }
 
