@@ -366,6 +366,26 @@ namespace Penguin.Tests
         }
 
         [Fact]
+        public void AnAutoDealingWindowIsShownAgainWhenItsWorkspaceIsShownAgain()
+        {
+            MDIForm form = Ui(() =>
+            {
+                Call(main, "AutoUpdateDealingHistory");
+                MDIForm opened = Workspace.Current.AutoDealing.Last();
+                // activated, as the workspace hears of its windows' activations
+                Workspace.Current.Workspace_Activated(opened, EventArgs.Empty);
+                return opened;
+            });
+            // hidden and shown again, as a switch to another tab and back does
+            Ui(() => Workspace.Current.Active(false));
+            Assert.False(Ui(() => form.Visible));
+            Ui(() => Workspace.Current.Active(true));
+            bool shown = Ui(() => form.Visible);
+            Ui(() => form.Close());
+            Assert.True(shown);
+        }
+
+        [Fact]
         public void NoTabIsAddedPastEight()
         {
             for (int i = Ui(() => Workspace.Workspaces.Count); i < 8; i++)

@@ -944,7 +944,7 @@ namespace Penguin.AppCode.Data
                             try
                             {
                                 tmp2.LoadInfoFromSetting("#" + tmp);
-                                stack.Add(new KeyValuePair<string, int>(Workspace.FORM050005, tmp2._order));
+                                stack.Add(new KeyValuePair<string, int>(Workspace.FORMAUTODEALING, tmp2._order));
                                 tmp1.FormAutoDealingCollection.Add(tmp2);
                             }
                             catch
@@ -2009,10 +2009,10 @@ namespace Penguin.AppCode.Data
                     if (this._autoDealing[i] != null)
                     {
                         this._autoDealing[i].SaveLocation();
-                        // All auto-dealing windows are ordered under the single key FORM050005,
-                        // which is also the key bringToFront moves for them.
+                        // All auto-dealing windows are ordered under the single key
+                        // FORMAUTODEALING, which is also the key bringToFront moves for them.
                         // FormAutoDealingCollection needs one record per window.
-                        this._frmAutoDealing[i].GetInfoFromForm(this._autoDealing[i], orderStack.IndexOf(FORM050005));
+                        this._frmAutoDealing[i].GetInfoFromForm(this._autoDealing[i], orderStack.IndexOf(FORMAUTODEALING));
                     }
                 }
             }
@@ -2172,8 +2172,8 @@ namespace Penguin.AppCode.Data
         /// Moves the given window's key to the end of orderStack, so the next Active shows it last.
         /// Windows are matched by exact type, so a subclass does not match. Charts and history
         /// windows are matched by reference and moved under their own FormId. Auto-dealing windows
-        /// all share FORM050005. Activated is subscribed again on every call; Workspace_Activated
-        /// removes the old subscription first.
+        /// all share FORMAUTODEALING. Activated is subscribed again on every call;
+        /// Workspace_Activated removes the old subscription first.
         /// </summary>
         public void bringToFront(MasterForm input)
         {
@@ -2251,8 +2251,8 @@ namespace Penguin.AppCode.Data
                 {
                     if (input == AutoDealing[i])
                     {
-                        orderStack.Remove(FORM050005);
-                        orderStack.Add(FORM050005);
+                        orderStack.Remove(FORMAUTODEALING);
+                        orderStack.Add(FORMAUTODEALING);
                     }
                 }
             }
