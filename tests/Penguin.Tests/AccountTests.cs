@@ -635,6 +635,19 @@ namespace Penguin.Tests
         }
 
         [Fact]
+        public void AutoDealingHistoryKeepsItsColumnsShownWhenItFallsBackToTheDefaultLayout()
+        {
+            HRSFX050005 form = Ui(() => { Member(PositionsUi.Main, "AutoUpdateDealingHistory"); return (HRSFX050005)Workspace.Current.AutoDealing.Last(); });
+            int shown = Ui(() =>
+            {
+                Member(form, "InitDefaultModeWhenLoadSettingFailed");
+                return ((DataGridView)Member(form, "_dgv")).Columns.Cast<DataGridViewColumn>().Count(c => c.Visible);
+            });
+            Close(form);
+            Assert.Equal(18, shown);
+        }
+
+        [Fact]
         public void AutoDealingHistoryClosesWithASavedLayoutNamingAColumnItLacks()
         {
             // the saved template (as the start loads it) with the grid's 18 columns and one more

@@ -880,8 +880,9 @@ namespace Penguin.Forms
                 int num = 0;
                 for (int j = 0; j < param.Count; j++)
                 {
-                    // Entry format: workspace index, visible count, then "name:width" pairs. Only
-                    // entries whose first field equals this workspace's index are considered.
+                    // Entry format: workspace index, visible count, "name:width" pairs, then a
+                    // closing text. Only entries whose first field equals this workspace's index
+                    // are considered.
                     if (int.Parse(param[j].Split(',')[0]) ==
                         Workspace.Workspaces.IndexOf(Workspace))
                     {
@@ -911,7 +912,7 @@ namespace Penguin.Forms
                     }
 
                     int visibleColumCnt = 0;
-                    for (int i = 2; i < 18 + 5; i++)
+                    for (int i = 2; i < Temp.Length - 1; i++)
                     {
                         string colName = Temp[i].Split(':')[0];
                         int colWidth = int.Parse(Temp[i].Split(':')[1]);
