@@ -110,7 +110,7 @@ namespace Penguin.Tests
         /// again until the dialog is up, and the message loop takes posted calls before timer ticks.
         /// Returns once the call has ended.
         /// </summary>
-        private static void Answer(Action open, Func<Form, bool> isDialog, Action<Form> answer)
+        internal static void Answer(Action open, Func<Form, bool> isDialog, Action<Form> answer)
         {
             bool answered = false, ended = false;
             Exception error = null;

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -17,7 +18,8 @@ namespace Penguin.Tests
 {
     /// <summary>
     /// The main window (HRSFX002000) with its toolbar, tab bar, display bar and news bar, the
-    /// workspace tabs, the layout options, the window sub-menu and the toolbar customisation.
+    /// workspace tabs, the layout options, the window sub-menu, the settings import and the
+    /// toolbar customisation.
     /// The main window is the one of the shared UI thread
     /// (PositionsUi: signed in at the stand-in server, data loaded); it is shown here as
     /// HRSFX001001 shows it, and every test leaves its tabs and options as it found them.
@@ -607,6 +609,50 @@ namespace Penguin.Tests
                     // The closed window leaves the quick-order list as the next opening does it.
                     main.CheckOpenedQuickOrder();
                 });
+            }
+        }
+        #endregion
+
+        #region settings import
+        /// <summary>
+        /// The main window's settings import, its file dialog (Mono's own form) answered with file;
+        /// the dialog timer confirms the import and closes its message.
+        /// </summary>
+        private void Import(string file)
+        {
+            ChartTests.Answer(() => Call(main, "ImportSetting"), f => f.GetType().Namespace == "System.Windows.Forms", f =>
+            {
+                FileDialog dialog = Field<FileDialog>(f, "owner");
+                Field<ComboBox>(dialog, "fileNameComboBox").Text = file;
+                Field<Button>(dialog, "openSaveButton").PerformClick();
+            });
+        }
+
+        [Fact]
+        public void AnImportOfACorruptArchiveLeavesTheSettingsFolderAsItWas()
+        {
+            string folder = CommonUtility.GetAppDataPath();
+            string kept = Path.Combine(Path.GetTempPath(), "kept-" + Guid.NewGuid().ToString("N"));
+            string archive = kept + ".zip";
+            string file = Path.Combine(folder, "import-test.txt");
+            File.WriteAllText(archive, "not a zip archive");
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(file, "before the import");
+            CommonUtility.CopyDirectory(folder, kept, true);
+            try
+            {
+                Import(archive);
+                Assert.Equal("before the import", File.ReadAllText(file));
+            }
+            finally
+            {
+                // A failed import leaves logging and the requests halted.
+                Program.PreventLog = false;
+                Penguin.Core.HTTP.PIXAPI.Stop_AllCommonHttp = false;
+                CommonUtility.CopyDirectory(kept, folder, true);
+                File.Delete(file);
+                CommonUtility.DeleteDirectory(kept);
+                File.Delete(archive);
             }
         }
         #endregion

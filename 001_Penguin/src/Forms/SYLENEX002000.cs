@@ -169,6 +169,10 @@ namespace Penguin.Forms
                     {
                         Console.WriteLine(ex.StackTrace);
 
+                        // The data folder is put back from the temp copy, as where the imported
+                        // settings fail their check.
+                        CommonUtility.CopyDirectory(programTempDir, programDataDir, true);
+
                         // This handler reads its messages from the SYLENEX001000 resources, while
                         // the missing-config path above uses SYLENEX002000. The keys are the same,
                         // but the two resource sets are separate.
