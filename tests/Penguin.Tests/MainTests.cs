@@ -624,8 +624,24 @@ namespace Penguin.Tests
             {
                 FileDialog dialog = Field<FileDialog>(f, "owner");
                 Field<ComboBox>(dialog, "fileNameComboBox").Text = file;
-                Field<Button>(dialog, "openSaveButton").PerformClick();
+                Field<Button>(dialog, file == null ? "cancelButton" : "openSaveButton").PerformClick();
             });
+        }
+
+        /// <summary>Logging and the requests to the server go on (PIXAPI.Stop_AllCommonHttp).</summary>
+        private static void AssertLoggingAndRequestsOn()
+        {
+            bool logging = !Program.PreventLog, requests = !Penguin.Core.HTTP.PIXAPI.Stop_AllCommonHttp;
+            Program.PreventLog = false;
+            Penguin.Core.HTTP.PIXAPI.Stop_AllCommonHttp = false;
+            Assert.True(logging && requests, "logging " + logging + ", requests " + requests);
+        }
+
+        [Fact]
+        public void ACancelledImportLeavesLoggingAndTheRequestsOn()
+        {
+            Import(null);
+            AssertLoggingAndRequestsOn();
         }
 
         [Fact]
@@ -642,13 +658,11 @@ namespace Penguin.Tests
             try
             {
                 Import(archive);
+                AssertLoggingAndRequestsOn();
                 Assert.Equal("before the import", File.ReadAllText(file));
             }
             finally
             {
-                // A failed import leaves logging and the requests halted.
-                Program.PreventLog = false;
-                Penguin.Core.HTTP.PIXAPI.Stop_AllCommonHttp = false;
                 CommonUtility.CopyDirectory(kept, folder, true);
                 File.Delete(file);
                 CommonUtility.DeleteDirectory(kept);

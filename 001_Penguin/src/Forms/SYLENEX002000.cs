@@ -49,12 +49,6 @@ namespace Penguin.Forms
 
         void ImportSetting()
         {
-            // Logging and all CommonHttp traffic are halted before any file is touched. This keeps
-            // running code from writing into the settings folder while it is being replaced.
-            // Neither flag is reset in this method, and Logout follows on success.
-            Program.PreventLog = true;
-            CommonHttp.Stop_AllCommonHttp = true;
-
             // Both variables come from the same call. Extraction writes to the first, while
             // backup, cleanup and checks use the second, so both name one folder.
             string programDataApp = CommonUtility.GetAppDataPath();
@@ -89,6 +83,13 @@ namespace Penguin.Forms
                 frmConfirm.ShowDialog(this);
                 if (frmConfirm.DialogResult == DialogResult.OK)
                 {
+                    // Logging and all CommonHttp traffic are halted before any file is touched. This
+                    // keeps running code from writing into the settings folder while it is being
+                    // replaced. A failed import starts both again; on success Logout starts the
+                    // program anew.
+                    Program.PreventLog = true;
+                    CommonHttp.Stop_AllCommonHttp = true;
+
                     string strExtractPath = dialog.FileName;
                     try
                     {
@@ -124,6 +125,8 @@ namespace Penguin.Forms
                         {
                             //에러 발생시 롤백.
                             CommonUtility.CopyDirectory(programTempDir, programDataDir, true);
+                            Program.PreventLog = false;
+                            CommonHttp.Stop_AllCommonHttp = false;
 
                             ResourceManager msgrm = new ResourceManager(typeof(Penguin.Languages.SYLENEX002000));
                             String txt = msgrm.GetString("sm003", _culInfo);
@@ -172,6 +175,8 @@ namespace Penguin.Forms
                         // The data folder is put back from the temp copy, as where the imported
                         // settings fail their check.
                         CommonUtility.CopyDirectory(programTempDir, programDataDir, true);
+                        Program.PreventLog = false;
+                        CommonHttp.Stop_AllCommonHttp = false;
 
                         // This handler reads its messages from the SYLENEX001000 resources, while
                         // the missing-config path above uses SYLENEX002000. The keys are the same,
