@@ -611,6 +611,36 @@ namespace Penguin.Tests
                 });
             }
         }
+
+        [Fact]
+        public void AWindowCommandUnderANewOrdersEntryReachesThatOrderWindow()
+        {
+            HRSFX060000 order = OrdersTests.OpenNewOrderWindow();
+            try
+            {
+                Ui(() =>
+                {
+                    // The window's entry, named with the SYLENEX069 mark that ProcessSubmenuForm
+                    // routes to the new order windows (the entry's own name is a hidden one).
+                    order.MenuItemWindowManagement.Name = "SYLENEX069" + order.MenuItemWindowManagement.Name;
+                    ToolStripMenuItem entry = new ToolStripMenuItem { Name = order.MenuItemWindowManagement.Name };
+                    ToolStripMenuItem close = new ToolStripMenuItem { Name = "SYLENEX00337" };
+                    entry.DropDownItems.Add(close);
+                    Call(main, "mnuItem_Click", close, EventArgs.Empty);
+                });
+                Assert.True(Ui(() => order.IsDisposed));
+            }
+            finally
+            {
+                Ui(() =>
+                {
+                    if (!order.IsDisposed)
+                    {
+                        order.Close();
+                    }
+                });
+            }
+        }
         #endregion
 
         #region settings import

@@ -131,7 +131,7 @@ namespace Penguin.Tests
         }
 
         /// <summary>The new order window as the toolbar's buy button opens it.</summary>
-        private static HRSFX060000 OpenNewOrderWindow()
+        internal static HRSFX060000 OpenNewOrderWindow()
         {
             List<HRSFX060000> before = PositionsUi.Run(() => Workspace.HRSFX06000Collection.ToList());
             // Posted: the window may first ask with a modal warning.

@@ -489,7 +489,7 @@ namespace Penguin.Forms
         {
             OrderForm orderForm = new OrderForm();
 
-            if (name.Contains("SYLENEX060"))
+            if (name.Contains("SYLENEX069"))
             {
                 for (int i = 0; i < Workspace.HRSFX06000Collection.Count; i++)
                 {
