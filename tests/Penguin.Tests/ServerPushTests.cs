@@ -3,6 +3,8 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Threading;
 using Penguin.AppCode;
 using Penguin.Core.HTTP;
@@ -148,6 +150,17 @@ namespace Penguin.Tests
             {
                 socket.WebSocket_Destroy();
             }
+        }
+
+        [Fact]
+        public void SocketThatCannotConnectReportsItsClose()
+        {
+            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            int port = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            Assert.True(new PIXAPI().StartWebSocket(ProgramConstants.TradingServerUrl, "ws://127.0.0.1:" + port + "/"));
+            Assert.True(closed.Wait(8000), "the failed connection's close did not reach OnWSClosed");
         }
     }
 }

@@ -390,8 +390,8 @@ namespace Penguin.Core.HTTP {
             Console.WriteLine("WebSocket_Close occured.");
             API_DebugLog("WebSocket_Close occured.", true);
             // The handler is detached before closing so the close in WebSocket_CloseAndNotify
-            // can't raise this handler again.
-            stopWatch.Stop();
+            // can't raise this handler again. A connection that never opened has no stopwatch.
+            stopWatch?.Stop();
             if (webSocket != null) {
                 webSocket.Closed -= WebSocket_Closed;
             }
