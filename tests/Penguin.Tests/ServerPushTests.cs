@@ -33,7 +33,7 @@ namespace Penguin.Tests
         private readonly ConcurrentQueue<Rate> rates = new ConcurrentQueue<Rate>();
         private readonly ConcurrentQueue<OrderNotification> orders = new ConcurrentQueue<OrderNotification>();
         private readonly ConcurrentQueue<ErrorNotification> errors = new ConcurrentQueue<ErrorNotification>();
-        // The socket's end comes after WebSocket_Destroy, on the socket's own thread.
+        // Set by the socket's end reported to the session (OnWSClosed).
         private readonly ManualResetEventSlim closed = new ManualResetEventSlim();
 
         public ServerPushTests(StandInServerFixture server)
@@ -45,8 +45,6 @@ namespace Penguin.Tests
 
         public void Dispose()
         {
-            // Restored only once the socket has ended, or its end reaches the main window's session.
-            closed.Wait(5000);
             for (int i = 0; i < pushCallbacks.Length; i++)
             {
                 pushCallbacks[i].SetValue(null, callbacks[i]);
@@ -150,6 +148,15 @@ namespace Penguin.Tests
             {
                 socket.WebSocket_Destroy();
             }
+        }
+
+        [Fact]
+        public void SocketDestroyedWhileOpenDoesNotReportItsClose()
+        {
+            PIXAPI socket = OpenSocket(SignInPush("1"));
+            Assert.True(WaitFor(() => rates.Count > 0), "no RTF rate arrived");
+            socket.WebSocket_Destroy();
+            Assert.False(closed.Wait(3000), "the destroyed socket's close reached OnWSClosed");
         }
 
         [Fact]

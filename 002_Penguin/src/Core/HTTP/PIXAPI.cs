@@ -148,6 +148,7 @@ namespace Penguin.Core.HTTP {
         public void WebSocket_Destroy() {
             StopWebSocketHeartbeatTimer();
             if (webSocket != null) {
+                webSocket.Closed -= WebSocket_Closed;
                 webSocket.Close();
                 webSocket = null;
             }
