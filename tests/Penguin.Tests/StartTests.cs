@@ -8,8 +8,10 @@ using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Runtime.Serialization;
+using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Penguin.AppCode;
 using Penguin.AppCode.Data.Collection;
@@ -389,31 +391,56 @@ namespace Penguin.Tests
             progress.Dispose();
         });
 
-        [Fact]
-        public void AnEmptyQueFileGoesOnToTheLogIn()
+        /// <summary>
+        /// Starts the program on its own with the re-login file que in its folder (two levels above
+        /// the application-data folder, README); the copy names a listener of the test as the
+        /// trading server.
+        /// </summary>
+        private static Process StartCopy(string que, out string dir, out HttpListener server)
         {
-            // The program started on its own, with an empty re-login file in its folder (two levels
-            // above the application-data folder, README); a copy of it names a listener of this
-            // test as the trading server, which the log-in's server check reaches.
-            string dir = Path.Combine(Path.GetTempPath(), "penguin-que-" + Guid.NewGuid().ToString("N"));
+            dir = Path.Combine(Path.GetTempPath(), "penguin-que-" + Guid.NewGuid().ToString("N"));
             string bin = Path.GetDirectoryName(typeof(Program).Assembly.Location);
             Directory.CreateDirectory(Path.Combine(dir, "user", "Penguin"));
             Directory.CreateDirectory(Path.Combine(dir, "bin"));
-            File.WriteAllText(Path.Combine(dir, "user", "Penguin", "que"), string.Empty);
+            File.WriteAllText(Path.Combine(dir, "user", "Penguin", "que"), que);
             TcpListener free = new TcpListener(IPAddress.Loopback, 0);
             free.Start();
             string url = "http://127.0.0.1:" + ((IPEndPoint)free.LocalEndpoint).Port + "/";
             free.Stop();
             File.Copy(Path.Combine(bin, "Penguin.exe"), Path.Combine(dir, "bin", "Penguin.exe"));
             File.WriteAllText(Path.Combine(dir, "bin", "Penguin.exe.config"), Regex.Replace(File.ReadAllText(Path.Combine(bin, "Penguin.exe.config")), "http://127.0.0.1:[0-9]+/", url));
-            HttpListener server = new HttpListener();
+            server = new HttpListener();
             server.Prefixes.Add(url);
             server.Start();
             ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + Path.Combine(dir, "bin", "Penguin.exe") + "\"") { UseShellExecute = false };
             start.EnvironmentVariables["XDG_CONFIG_HOME"] = Path.Combine(dir, "user", "AppData", "Roaming");
             start.EnvironmentVariables["MONO_PATH"] = bin;
             start.EnvironmentVariables["MONO_IOMAP"] = "all";
-            Process program = Process.Start(start);
+            return Process.Start(start);
+        }
+
+        /// <summary>The running copies of the program started from dir (the first one and its restarts).</summary>
+        private static Process[] Copies(string dir)
+        {
+            return Process.GetProcesses().Where(p =>
+            {
+                try
+                {
+                    return File.ReadAllText("/proc/" + p.Id + "/cmdline").Contains(dir);
+                }
+                catch (Exception)
+                {
+                    return false;
+                }
+            }).ToArray();
+        }
+
+        [Fact]
+        public void AnEmptyQueFileGoesOnToTheLogIn()
+        {
+            // The program started with an empty re-login file: the log-in's server check reaches
+            // the listener.
+            Process program = StartCopy(string.Empty, out string dir, out HttpListener server);
             try
             {
                 Assert.True(server.GetContextAsync().Wait(60000), "the start did not go on to the log-in");
@@ -422,6 +449,40 @@ namespace Penguin.Tests
             {
                 program.Kill();
                 program.WaitForExit();
+                server.Stop();
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
+        public void AnErrorWhileLoadingGoesBackToTheLogIn()
+        {
+            // The re-login of a que line (as QueLineWrittenAtLogOutLogsInAgain writes it), answered
+            // by a server whose log-in and auto-settlement replies are successes that hold nothing:
+            // the loading throws on the missing setting, and the progress screen goes back as after
+            // a refused log-in, starting the program again for the log-in screen.
+            string que = AesHelper.Encrypt(string.Join(js.bta(0x1A85B), new[] { User, Pass, "key", "0", "SE", "1", "1 win", "ja_JP", "1" }));
+            Process program = StartCopy(que, out string dir, out HttpListener server);
+            try
+            {
+                byte[] reply = Encoding.UTF8.GetBytes("{\"result\":\"200\",\"message\":\"\"}");
+                for (int i = 0; i < 2; i++)
+                {
+                    Task<HttpListenerContext> request = server.GetContextAsync();
+                    Assert.True(request.Wait(60000), "the loading did not reach the server");
+                    request.Result.Response.OutputStream.Write(reply, 0, reply.Length);
+                    request.Result.Response.Close();
+                }
+                Assert.True(program.WaitForExit(30000), "the progress screen did not end");
+                Assert.True(SpinWait.SpinUntil(() => Copies(dir).Length > 0, 30000), "the program did not start again");
+            }
+            finally
+            {
+                foreach (Process copy in Copies(dir))
+                {
+                    copy.Kill();
+                    copy.WaitForExit();
+                }
                 server.Stop();
                 Directory.Delete(dir, true);
             }

@@ -461,7 +461,7 @@ namespace Penguin.Forms
         /// <param name="e">引数</param>
         private void RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            PIXAPIResponse resultData = e.Result as PIXAPIResponse;
+            PIXAPIResponse resultData = e.Error == null ? e.Result as PIXAPIResponse : new PIXAPIResponse { sMessage = e.Error.Message };
             if (numberOfService < 9)
             {
                 this.OpenLoginForm(resultData);
