@@ -277,6 +277,51 @@ namespace Penguin.Tests
                 CloseAtServer(second);
             }
         }
+
+        /// <summary>
+        /// A pair chosen in the list's pair box shows that pair's positions only, not those of a
+        /// pair whose code ends in the same digit (11 beside 1, as a server with more pairs gives).
+        /// </summary>
+        [Fact]
+        public void ThePairChosenShowsOnlyThatPairsPositions()
+        {
+            string id = Open("1");
+            // the pair box offers the pairs in position, which the position updates add as here
+            CurencyPairs.Instance().CheckAndAddByCodeInCurrencyInPosition(UsdJpy);
+            HRSFX023000 list = PositionList();
+            try
+            {
+                List<string> shown = PositionsUi.Run(() =>
+                {
+                    DataTable table = Field<DataTable>(list, "m_tbData");
+                    DataRow other = table.NewRow();
+                    other.ItemArray = table.Rows[0].ItemArray;
+                    other["PositionId"] = "other";
+                    other["SymbolCode"] = "11";
+                    table.Rows.Add(other);
+                    ComboBox pairs = Field<ComboBox>(list, "cbCurrencyPair");
+                    pairs.SelectedValue = UsdJpy;
+                    // Under the js stand-in the list's load stops before it hooks the pair box, and
+                    // the filter stops after it is set, where it clears the selected rows under a
+                    // hidden name (README): the handler is called as the box calls it.
+                    try
+                    {
+                        Call(list, "cbCurrencyPair_SelectedIndexChanged", pairs, EventArgs.Empty);
+                    }
+                    catch (TargetInvocationException)
+                    {
+                    }
+                    return Field<DataView>(list, "m_dtTemp").Cast<DataRowView>().Select(r => r["SymbolCode"].ToString()).ToList();
+                });
+                Assert.NotEmpty(shown);
+                Assert.All(shown, code => Assert.Equal(UsdJpy, code));
+            }
+            finally
+            {
+                PositionsUi.Run(() => list.Close());
+                CloseAtServer(id);
+            }
+        }
         #endregion
 
         #region closing

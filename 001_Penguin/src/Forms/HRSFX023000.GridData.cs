@@ -822,8 +822,8 @@ namespace Penguin.Forms
                 m_strQueryFilter = string.Empty;
                 if (m_iCurrencyPair != 0)
                 {
-                    // The leading % matches symbol codes that end with the selected value.
-                    m_strQueryFilter += "(symbolCode like '%" + m_iCurrencyPair.ToString() + "')";
+                    // Only the symbol code equal to the selected value matches.
+                    m_strQueryFilter += "(symbolCode = '" + m_iCurrencyPair.ToString() + "')";
                 }
                 else
                 {
