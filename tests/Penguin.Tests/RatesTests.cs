@@ -427,6 +427,22 @@ namespace Penguin.Tests
             Assert.True((bool)typeof(Raw).GetField("initializedPrice", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(PositionsUi.Run(() => Raw.Instance())));
         }
 
+        /// <summary>
+        /// A pushed rate of a pair outside the master list, handed on as PushHandler hands a rate
+        /// on, is passed over by the rate store: it has no pair to take a market condition from.
+        /// </summary>
+        [Fact]
+        public void ARatePushedForAPairOutsideTheMasterListIsPassedOver()
+        {
+            Rate rate = new Rate { symbolCode = "99", calcTime = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss.fff"), askRate = "1.23460", bidRate = "1.23450", seq = "1" };
+            PositionsUi.Run(() =>
+            {
+                Assert.Null(CurencyPairs.Instance().GetCurrencyPairWithMasterIndexSortedList(rate.symbolCode));
+                PushHandler.RateReceivedHandler received = (PushHandler.RateReceivedHandler)typeof(PushHandler).GetField("RateReceived", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+                received(null, new PushHandler.RateEventArgs(rate));
+            });
+        }
+
         // ---------------------------------------------------------------- helpers
 
         private static HRSFX020000 OpenRatePanel()

@@ -80,6 +80,12 @@ namespace Penguin.AppCode.Data.Collection
         newRate1.MarketCondition = pairWithMasterIndexSortedList.MarketCondition;
         pushRate1.MarketCondition = pairWithMasterIndexSortedList.MarketCondition;
       }
+      else
+      {
+        // A rate of a pair outside the master list has no market condition: it is passed over,
+        // as the alert check passes it over.
+        return;
+      }
       // The quote is saved before the initializedPrice check, so rates that arrive during start-up
       // are still recorded.
       Transfer.SavePriceAndQuotationBasedOnForexPair(newRate.Rate);
