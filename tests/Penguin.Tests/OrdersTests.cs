@@ -662,6 +662,56 @@ namespace Penguin.Tests
             }
         }
 
+        /// <summary>
+        /// An order's expiry or specified time changed in the change window reaches the server as
+        /// its date and, where it has one, its time as HHmm: a release time typed before ten
+        /// o'clock, a specified date, a specified time.
+        /// </summary>
+        [Theory]
+        [InlineData(Common.OrderType.Limit, Common.Expiration.GTD, "dtpExpiration", "txtExpireHour", "txtExpireMinute", "0905")]
+        [InlineData(Common.OrderType.Limit, Common.Expiration.GTDD, "dtpExpiration", null, null, "")]
+        [InlineData(Common.OrderType.TimeSpecLimit, Common.Expiration.GTD, "dtpSpecTime", "txtHour", "txtMinute", "0905")]
+        public void ChangedExpiryReachesTheServerAsItsDateAndTime(Common.OrderType condition, Common.Expiration expiration, string dayBox, string hourBox, string minuteBox, string time)
+        {
+            DateTime day = DateTime.Today.AddDays(1);
+            bool timed = expiration == Common.Expiration.GTD;
+            InputOrder order = Leg(Common.OrderSubID.Normal, condition, Buy, FarBelow);
+            order.OrderExpireType = ((int)expiration).ToString();
+            order.OrderExpireDate = day.ToString("yyyyMMdd");
+            order.OrderExpireTime = timed ? "1030" : null;
+            string orderId = SendNew(order);
+            string stored = day.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
+            OrderParas leg = ChangeLeg(Common.OrderSubID.Normal, (int)expiration, timed ? stored + " 10:30" : stored);
+            leg.OrderID = orderId;
+            leg.executionCondition = (int)condition;
+            leg.specifyingTime = stored + " 10:30:00";
+            HRSFX061000 change = OpenChangeWindow(leg);
+            try
+            {
+                PositionsUi.Run(() =>
+                {
+                    object common = change.normalUserCtrl.ControlCommon;
+                    RatesTests.Field<Penguin.Controls.Components.PDateTimePicker>(common, dayBox).SelectedDayValue = day.AddDays(1);
+                    if (hourBox != null)
+                    {
+                        RatesTests.Field<TextBox>(common, hourBox).Text = "9";
+                        RatesTests.Field<TextBox>(common, minuteBox).Text = "05";
+                    }
+                    RatesTests.Field<CheckBox>(change, "chbDisplayConfirm").Checked = false;
+                });
+                PositionsUi.TakeDialogs();
+                PositionsUi.Post(() => typeof(HRSFX061000).GetMethod("btnOrder_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(change, new object[] { null, EventArgs.Empty }));
+                Assert.True(PositionsUi.WaitFor(() => LiveOrders().Single(o => o.OrderId == orderId).OrderExpireDate != order.OrderExpireDate), "dialogs: " + string.Join(" / ", PositionsUi.TakeDialogs()));
+                OrderSearch listed = LiveOrders().Single(o => o.OrderId == orderId);
+                Assert.Equal(day.AddDays(1).ToString("yyyyMMdd") + " " + time, listed.OrderExpireDate + " " + listed.OrderExpireTime);
+            }
+            finally
+            {
+                PositionsUi.Run(() => change.Close());
+                Cancel(orderId);
+            }
+        }
+
         [Theory]
         [InlineData((int)OrderParams.OrderType.SpecifiedTime)]
         [InlineData((int)OrderParams.OrderType.SpecifiedTime_RateCondition)]

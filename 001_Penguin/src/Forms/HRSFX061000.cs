@@ -1983,9 +1983,10 @@ namespace Penguin.Forms
                         DateTime? expDate = null;
                         try
                         {
-                            // Month expiry text must match the Japanese year-month pattern. A
-                            // mismatch is logged and reported, and the expiry date is left unset.
-                            expDate = DateTime.ParseExact(orderData.expirationText, "yyyy" + "年" + "MM" + "月", CultureInfo.InvariantCulture,
+                            // The expiry date is the yyyy/MM/dd before any space (a time may
+                            // follow it). A mismatch is logged and reported, and the expiry date
+                            // is left unset.
+                            expDate = DateTime.ParseExact(orderData.expirationText.Split(' ')[0], "yyyy/MM/dd", CultureInfo.InvariantCulture,
                                                       DateTimeStyles.NoCurrentDateDefault);
                         }
                         catch (Exception ex)
@@ -2003,15 +2004,15 @@ namespace Penguin.Forms
                     else if (orderData.expirationType == (int)Common.ORDER_TIME_TYPE.DATE_TIME)
                     {
                         // Date-time expiry text must contain a space between the date and the
-                        // time. The time is sent as HHmm, built from the parts around ':'. For
-                        // example, "9:05" becomes "905".
+                        // time. The time is sent as HHmm, built from the parts around ':', each
+                        // padded to two digits. For example, "9:05" becomes "0905".
                         String stringonlyDate = orderData.expirationText.Split(' ')[0];
                         String stringonlyTime = orderData.expirationText.Split(' ')[1];
 
                         DateTime? expDate = null;
                         try
                         {
-                            expDate = DateTime.ParseExact(stringonlyDate, "yyyy" + "年" + "MM" + "月" + "dd" + "日",
+                            expDate = DateTime.ParseExact(stringonlyDate, "yyyy/MM/dd",
                                                       CultureInfo.InvariantCulture,
                                                       DateTimeStyles.NoCurrentDateDefault);
                         }
@@ -2025,7 +2026,7 @@ namespace Penguin.Forms
                         if (expDate.HasValue)
                         {
                             searchData.OrderExpireDate = expDate.Value.ToString("yyyyMMdd", DateTexts.Culture);
-                            searchData.OrderExpireTime = stringonlyTime.Split(':')[0] + "" + stringonlyTime.Split(':')[1];
+                            searchData.OrderExpireTime = stringonlyTime.Split(':')[0].PadLeft(2, '0') + stringonlyTime.Split(':')[1].PadLeft(2, '0');
                         }
                     }
                 }
@@ -2039,9 +2040,9 @@ namespace Penguin.Forms
                 DateTime? expDate = null;
                 try
                 {
-                    // The specified time must match the year-month-day pattern followed by
-                    // H:mm:00. It is sent as a date plus "HHmm". For example, 9:05 becomes "0905".
-                    expDate = DateTime.ParseExact(orderData.specifyingTime, "yyyy" + "年" + "MM" + "月" + "dd" + "日 H:mm:00",
+                    // The specified time must match yyyy/MM/dd followed by H:mm:00. It is sent
+                    // as a date plus "HHmm". For example, 9:05 becomes "0905".
+                    expDate = DateTime.ParseExact(orderData.specifyingTime, "yyyy/MM/dd H:mm:00",
                                                       CultureInfo.InvariantCulture,
                                                       DateTimeStyles.NoCurrentDateDefault);
                 }
