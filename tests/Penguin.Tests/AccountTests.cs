@@ -402,6 +402,21 @@ namespace Penguin.Tests
             PositionsUi.Run(() => form.Dispose());
         }
 
+        [Fact]
+        public void ARefusedSubmissionShowsTheTransferAgain()
+        {
+            HRSFX040000 form = Ui(() => new HRSFX040000());
+            // replies that come while the form is hidden for a submission: the PIN mail request of a
+            // confirmation with MFA refused as a session error and otherwise, and a confirmation
+            // whose reply has no code; each message is answered, then the form
+            foreach (var reply in new[] { ("BgwMFAPinCodeMailRequest_RunWorkerCompleted", js.bta(55815)), ("BgwMFAPinCodeMailRequest_RunWorkerCompleted", "E1"), ("bgwConfirmTransferService_RunWorkerCompleted", "") })
+            {
+                Ui(() => Member(form, reply.Item1, null, new RunWorkerCompletedEventArgs(new PIXAPIResponse { sCode = reply.Item2, sMessage = "refused" }, null, false)));
+                Assert.Contains(PositionsUi.TakeDialogs(), d => d.StartsWith("HRSFX040000|"));
+            }
+            PositionsUi.Run(() => form.Dispose());
+        }
+
         private static bool dealt;
 
         /// <summary>A deal for the history (the class runs first, before any order): one lot bought and sold at the stand-in.</summary>

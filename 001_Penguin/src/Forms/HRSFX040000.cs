@@ -551,7 +551,7 @@ namespace Penguin.Forms
                 CommonUtility.ShowErrorDialog(this._culInfo, CommonUtility.FormatErrorMessage(result), this);
                 this.ShowDialog(CommonUtility.GetTopMostForm(this));
             }
-            else if (!result.sCode.Equals(string.Empty))
+            else
             {
                 if (result.sCode == js.bta(41129))
                 {
@@ -585,7 +585,7 @@ namespace Penguin.Forms
                 {
                     this.ShowDialog(CommonUtility.GetTopMostForm(this));
                 }
-                // Cleared after every non-empty error code that does not close the form.
+                // Cleared after every error code, an empty one too, that does not close the form.
                 this.m_ConfirmBondTransfer = new ConfirmBondTransfer();
             }
         }
@@ -593,7 +593,7 @@ namespace Penguin.Forms
         /// <summary>
         /// Shared by all MFA paths. On success the notice that is shown depends on ProgramVariant.Current, then
         /// HRSFX040001 opens with password and MFA both set to true. Cancel returns here; any other
-        /// result disposes this form.
+        /// result disposes this form. A refused request shows its message, then this form again.
         /// </summary>
         private void BgwMFAPinCodeMailRequest_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
@@ -634,9 +634,11 @@ namespace Penguin.Forms
             if (result.sCode == js.bta(55815))
             {
                 CommonUtility.ShowResponseError(this._culInfo, result, this);
+                this.ShowDialog(CommonUtility.GetTopMostForm(this));
                 return;
             }
             CommonUtility.ShowMessage(this.m_ResourceManager.GetString(js.bta(55909), this._culInfo), null, result.sMessage, this);
+            this.ShowDialog(CommonUtility.GetTopMostForm(this));
         }
 
         /// <summary>
