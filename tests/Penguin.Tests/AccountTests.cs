@@ -417,6 +417,27 @@ namespace Penguin.Tests
             PositionsUi.Run(() => form.Dispose());
         }
 
+        [Fact]
+        public void ATransferWhoseLoadFailedCanBeOpenedAgain()
+        {
+            // the load while no request reaches the server (PIXAPI.Stop_AllCommonHttp): its reply
+            // has an empty code
+            PIXAPI.Stop_AllCommonHttp = true;
+            try
+            {
+                PositionsUi.Run(() => PositionsUi.Main.RealTimeInputTransferRequest());
+                PositionsUi.WaitFor(() => PositionsUi.Dialogs.Any(), 3000);
+            }
+            finally
+            {
+                PIXAPI.Stop_AllCommonHttp = false;
+            }
+            PositionsUi.TakeDialogs();
+            PositionsUi.Post(() => PositionsUi.Main.RealTimeInputTransferRequest());
+            Assert.True(PositionsUi.WaitFor(() => PositionsUi.Dialogs.Any(d => d.StartsWith("HRSFX040000|"))), "the transfer does not open again");
+            PositionsUi.TakeDialogs();
+        }
+
         private static bool dealt;
 
         /// <summary>A deal for the history (the class runs first, before any order): one lot bought and sold at the stand-in.</summary>

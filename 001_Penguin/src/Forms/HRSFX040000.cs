@@ -85,8 +85,8 @@ namespace Penguin.Forms
 
         /// <summary>
         /// Only one dialog at a time. While formInstance is set, later calls do nothing and the
-        /// passed form is never shown. OnClosing clears formInstance so the next call can open one
-        /// again.
+        /// passed form is never shown. OnClosing, or a failed load of a form never shown, clears
+        /// formInstance so the next call can open one again.
         /// </summary>
         public static void ShowInstance(HRSFX040000 form)
         {
@@ -118,8 +118,7 @@ namespace Penguin.Forms
         /// <summary>
         /// RunWorkerCompleted runs on the UI thread because the worker is started from it, so
         /// controls can be updated here. The dialog is shown only on the success code. On "Error"
-        /// or any other non-empty code it closes. An empty code leaves the form hidden and never
-        /// shown.
+        /// or any other code, an empty one too, it closes.
         /// </summary>
         void bgwGetBondTransfer_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
@@ -165,14 +164,17 @@ namespace Penguin.Forms
                 {
                     this.m_GetBondTransfer = null;
                     CommonUtility.ShowErrorDialog(this._culInfo, CommonUtility.FormatErrorMessage(result), this);
+                    // Never shown, so no closing clears the single instance.
+                    formInstance = null;
                     this.Close();
                 }
-                else if (!result.sCode.Equals(string.Empty))
+                else
                 {
                     this.m_GetBondTransfer = null;
                     CommonUtility.ShowMessage(this.m_ResourceManager.GetString("HRSFX040000.MESSAGEBOX.CAPTION", this._culInfo),
                         this.m_ResourceManager.GetString("HRSFX040000.MESSAGEBOX.TITLE", this._culInfo),
                         result.sMessage, this);
+                    formInstance = null;
                     this.Close();
                 }
             }
