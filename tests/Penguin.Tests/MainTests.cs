@@ -401,6 +401,16 @@ namespace Penguin.Tests
         }
 
         [Fact]
+        public void TheTabMenuIsCaptionedAgainNotAddedAgainOnALanguageChange()
+        {
+            ContextMenuStrip menu = Ui(() => Field<ContextMenuStrip>(bar, "cmsTabBar"));
+            Ui(() => bar.ApplyLanguage(System.Globalization.CultureInfo.GetCultureInfo("en-US")));
+            Ui(() => bar.ApplyLanguage(main.Culture));
+            // add, rename, delete, move or copy, arrange: once each, at the places the bar reads them
+            Assert.Equal(5, Ui(() => menu.Items.Count));
+        }
+
+        [Fact]
         public void ATabNameWithASeparatorOfTheSavedSettingIsRefused()
         {
             HRSFX031001 dialog = Ui(() =>

@@ -229,7 +229,9 @@ namespace Penguin.Controls.HRSFX002000
             string strTabDef = res.GetString(TABDEFAULT, info);
 
             // Item order is relied on elsewhere by index: 0 add, 1 rename, 2 delete, 3 move or
-            // copy, 4 the arrange submenu.
+            // copy, 4 the arrange submenu. A later call (a change of language) builds them anew in
+            // place of the earlier ones.
+            cmsTabBar.Items.Clear();
             for (int i = 0; i < MAXITEMS; ++i)
             {
                 if (i < (MAXITEMS - 1))
