@@ -402,6 +402,42 @@ namespace Penguin.Tests
             PositionsUi.Run(() => form.Dispose());
         }
 
+        [Fact]
+        public void ARefusedSubmissionShowsTheTransferAgain()
+        {
+            HRSFX040000 form = Ui(() => new HRSFX040000());
+            // replies that come while the form is hidden for a submission: the PIN mail request of a
+            // confirmation with MFA refused as a session error and otherwise, and a confirmation
+            // whose reply has no code; each message is answered, then the form
+            foreach (var reply in new[] { ("BgwMFAPinCodeMailRequest_RunWorkerCompleted", js.bta(55815)), ("BgwMFAPinCodeMailRequest_RunWorkerCompleted", "E1"), ("bgwConfirmTransferService_RunWorkerCompleted", "") })
+            {
+                Ui(() => Member(form, reply.Item1, null, new RunWorkerCompletedEventArgs(new PIXAPIResponse { sCode = reply.Item2, sMessage = "refused" }, null, false)));
+                Assert.Contains(PositionsUi.TakeDialogs(), d => d.StartsWith("HRSFX040000|"));
+            }
+            PositionsUi.Run(() => form.Dispose());
+        }
+
+        [Fact]
+        public void ATransferWhoseLoadFailedCanBeOpenedAgain()
+        {
+            // the load while no request reaches the server (PIXAPI.Stop_AllCommonHttp): its reply
+            // has an empty code
+            PIXAPI.Stop_AllCommonHttp = true;
+            try
+            {
+                PositionsUi.Run(() => PositionsUi.Main.RealTimeInputTransferRequest());
+                PositionsUi.WaitFor(() => PositionsUi.Dialogs.Any(), 3000);
+            }
+            finally
+            {
+                PIXAPI.Stop_AllCommonHttp = false;
+            }
+            PositionsUi.TakeDialogs();
+            PositionsUi.Post(() => PositionsUi.Main.RealTimeInputTransferRequest());
+            Assert.True(PositionsUi.WaitFor(() => PositionsUi.Dialogs.Any(d => d.StartsWith("HRSFX040000|"))), "the transfer does not open again");
+            PositionsUi.TakeDialogs();
+        }
+
         private static bool dealt;
 
         /// <summary>A deal for the history (the class runs first, before any order): one lot bought and sold at the stand-in.</summary>
@@ -577,6 +613,109 @@ namespace Penguin.Tests
             Close(form);
             Assert.Equal(new[] { System.Drawing.Color.Empty, System.Drawing.Color.Empty }, colours.Take(2));
             Assert.DoesNotContain(System.Drawing.Color.Empty, colours.Skip(2));
+        }
+
+        [Fact]
+        public void AutoDealingSummaryStartsAtTheTimeOfTheCheckedStartRadio()
+        {
+            HRSFX050005 form = Ui(() => { Member(PositionsUi.Main, "AutoUpdateDealingHistory"); return (HRSFX050005)Workspace.Current.AutoDealing.Last(); });
+            // A listener of this test takes the window's requests in place of the trading server
+            // and keeps the summary's start; it answers each with an empty result, for which the
+            // window opens no message (a modal message would keep the window from closing).
+            System.Net.Sockets.TcpListener free = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            free.Start();
+            string url = "http://127.0.0.1:" + ((System.Net.IPEndPoint)free.LocalEndpoint).Port + "/";
+            free.Stop();
+            System.Net.HttpListener server = new System.Net.HttpListener();
+            server.Prefixes.Add(url);
+            server.Start();
+            System.Collections.Concurrent.BlockingCollection<string> starts = new System.Collections.Concurrent.BlockingCollection<string>();
+            System.Threading.Tasks.Task.Run(() =>
+            {
+                while (server.IsListening)
+                {
+                    System.Net.HttpListenerContext context = server.GetContext();
+                    string body = new System.IO.StreamReader(context.Request.InputStream).ReadToEnd();
+                    System.Text.RegularExpressions.Match from = System.Text.RegularExpressions.Regex.Match(body, "\"dateTimeFrom\"\\s*:\\s*\"([^\"]*)\"");
+                    if (from.Success) starts.Add(from.Groups[1].Value);
+                    byte[] reply = System.Text.Encoding.UTF8.GetBytes("{\"result\":\"\",\"message\":\"\"}");
+                    context.Response.OutputStream.Write(reply, 0, reply.Length);
+                    context.Response.Close();
+                }
+            });
+            FieldInfo serverUrl = typeof(ProgramConstants).GetField("TradingServerUrl");
+            object kept = serverUrl.GetValue(null);
+            bool summer = Penguin.AppCode.Data.Setting.MarginStatusSetting.Instance().IsStartFromSummerTime;
+            string[] said = new string[2], labels = new string[2];
+            serverUrl.SetValue(null, url);
+            try
+            {
+                // each radio checked refetches the list and the summary
+                int i = 0;
+                foreach (string radio in summer ? new[] { "radTimeDefault", "radTimeSummer" } : new[] { "radTimeSummer", "radTimeDefault" })
+                {
+                    labels[i] = Ui(() => { RadioButton button = (RadioButton)Member(form, radio); button.Checked = true; return button.Text; });
+                    Assert.True(starts.TryTake(out said[i++], 15000), "no summary was asked for after " + radio);
+                }
+            }
+            finally
+            {
+                serverUrl.SetValue(null, kept);
+                server.Stop();
+                Penguin.AppCode.Data.Setting.MarginStatusSetting.Instance().IsStartFromSummerTime = summer;
+                Close(form);
+                PositionsUi.TakeDialogs();
+            }
+            Assert.EndsWith(" " + labels[0], said[0]);
+            Assert.EndsWith(" " + labels[1], said[1]);
+        }
+
+        [Fact]
+        public void AutoDealingHistoryKeepsItsColumnsShownWhenItFallsBackToTheDefaultLayout()
+        {
+            HRSFX050005 form = Ui(() => { Member(PositionsUi.Main, "AutoUpdateDealingHistory"); return (HRSFX050005)Workspace.Current.AutoDealing.Last(); });
+            int shown = Ui(() =>
+            {
+                Member(form, "InitDefaultModeWhenLoadSettingFailed");
+                return ((DataGridView)Member(form, "_dgv")).Columns.Cast<DataGridViewColumn>().Count(c => c.Visible);
+            });
+            Close(form);
+            Assert.Equal(18, shown);
+        }
+
+        [Fact]
+        public void AutoDealingHistoryClosesWithASavedLayoutNamingAColumnItLacks()
+        {
+            // the saved template (as the start loads it) with the grid's 18 columns and one more
+            // name, which the window opens with
+            Penguin.AppCode.Data.Setting.AutoDealingHistoryUserTemplateSetting template = Penguin.AppCode.Data.Setting.AutoDealingHistoryUserTemplateSetting.Instance();
+            int total = template.TotalColumn;
+            var columns = template.ColumnList.ToList();
+            template.TotalColumn = 18;
+            template.ColumnList.Clear();
+            template.ColumnList.AddRange(Enumerable.Range(0, 20).Where(i => i != 15 && i != 17).Select(i => new Penguin.AppCode.Data.Setting.GridViewColumnSetting("Dealing_history_" + i, 80)));
+            template.ColumnList.Add(new Penguin.AppCode.Data.Setting.GridViewColumnSetting("Dealing_history_99", 80));
+            System.Collections.Generic.List<Exception> thrown = new System.Collections.Generic.List<Exception>();
+            System.Threading.ThreadExceptionEventHandler onThrown = (sender, e) => thrown.Add(e.Exception);
+            try
+            {
+                HRSFX050005 form = Ui(() => { Member(PositionsUi.Main, "AutoUpdateDealingHistory"); return (HRSFX050005)Workspace.Current.AutoDealing.Last(); });
+                bool closed = Ui(() =>
+                {
+                    Application.ThreadException += onThrown;
+                    form.Close();
+                    Application.ThreadException -= onThrown;
+                    return form.IsDisposed;
+                });
+                Assert.Empty(thrown);
+                Assert.True(closed);
+            }
+            finally
+            {
+                template.TotalColumn = total;
+                template.ColumnList.Clear();
+                template.ColumnList.AddRange(columns);
+            }
         }
 
         [Fact]

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -17,7 +18,8 @@ namespace Penguin.Tests
 {
     /// <summary>
     /// The main window (HRSFX002000) with its toolbar, tab bar, display bar and news bar, the
-    /// workspace tabs, the layout options, the window sub-menu and the toolbar customisation.
+    /// workspace tabs, the layout options, the window sub-menu, the settings import and the
+    /// toolbar customisation.
     /// The main window is the one of the shared UI thread
     /// (PositionsUi: signed in at the stand-in server, data loaded); it is shown here as
     /// HRSFX001001 shows it, and every test leaves its tabs and options as it found them.
@@ -366,6 +368,26 @@ namespace Penguin.Tests
         }
 
         [Fact]
+        public void AnAutoDealingWindowIsShownAgainWhenItsWorkspaceIsShownAgain()
+        {
+            MDIForm form = Ui(() =>
+            {
+                Call(main, "AutoUpdateDealingHistory");
+                MDIForm opened = Workspace.Current.AutoDealing.Last();
+                // activated, as the workspace hears of its windows' activations
+                Workspace.Current.Workspace_Activated(opened, EventArgs.Empty);
+                return opened;
+            });
+            // hidden and shown again, as a switch to another tab and back does
+            Ui(() => Workspace.Current.Active(false));
+            Assert.False(Ui(() => form.Visible));
+            Ui(() => Workspace.Current.Active(true));
+            bool shown = Ui(() => form.Visible);
+            Ui(() => form.Close());
+            Assert.True(shown);
+        }
+
+        [Fact]
         public void NoTabIsAddedPastEight()
         {
             for (int i = Ui(() => Workspace.Workspaces.Count); i < 8; i++)
@@ -376,6 +398,16 @@ namespace Penguin.Tests
             Assert.Equal(8, Ui(() => Workspace.Workspaces.Count));
             Ui(() => RightClickTab(7));
             Assert.False(Ui(() => Field<ContextMenuStrip>(bar, "cmsTabBar").Items[0].Enabled));
+        }
+
+        [Fact]
+        public void TheTabMenuIsCaptionedAgainNotAddedAgainOnALanguageChange()
+        {
+            ContextMenuStrip menu = Ui(() => Field<ContextMenuStrip>(bar, "cmsTabBar"));
+            Ui(() => bar.ApplyLanguage(System.Globalization.CultureInfo.GetCultureInfo("en-US")));
+            Ui(() => bar.ApplyLanguage(main.Culture));
+            // add, rename, delete, move or copy, arrange: once each, at the places the bar reads them
+            Assert.Equal(5, Ui(() => menu.Items.Count));
         }
 
         [Fact]
@@ -587,6 +619,94 @@ namespace Penguin.Tests
                     // The closed window leaves the quick-order list as the next opening does it.
                     main.CheckOpenedQuickOrder();
                 });
+            }
+        }
+
+        [Fact]
+        public void AWindowCommandUnderANewOrdersEntryReachesThatOrderWindow()
+        {
+            HRSFX060000 order = OrdersTests.OpenNewOrderWindow();
+            try
+            {
+                Ui(() =>
+                {
+                    // The window's entry, named with the SYLENEX069 mark that ProcessSubmenuForm
+                    // routes to the new order windows (the entry's own name is a hidden one).
+                    order.MenuItemWindowManagement.Name = "SYLENEX069" + order.MenuItemWindowManagement.Name;
+                    ToolStripMenuItem entry = new ToolStripMenuItem { Name = order.MenuItemWindowManagement.Name };
+                    ToolStripMenuItem close = new ToolStripMenuItem { Name = "SYLENEX00337" };
+                    entry.DropDownItems.Add(close);
+                    Call(main, "mnuItem_Click", close, EventArgs.Empty);
+                });
+                Assert.True(Ui(() => order.IsDisposed));
+            }
+            finally
+            {
+                Ui(() =>
+                {
+                    if (!order.IsDisposed)
+                    {
+                        order.Close();
+                    }
+                });
+            }
+        }
+        #endregion
+
+        #region settings import
+        /// <summary>
+        /// The main window's settings import, its file dialog (Mono's own form) answered with file;
+        /// the dialog timer confirms the import and closes its message.
+        /// </summary>
+        private void Import(string file)
+        {
+            ChartTests.Answer(() => Call(main, "ImportSetting"), f => f.GetType().Namespace == "System.Windows.Forms", f =>
+            {
+                FileDialog dialog = Field<FileDialog>(f, "owner");
+                Field<ComboBox>(dialog, "fileNameComboBox").Text = file;
+                Field<Button>(dialog, file == null ? "cancelButton" : "openSaveButton").PerformClick();
+            });
+        }
+
+        /// <summary>Logging and the requests to the server go on (PIXAPI.Stop_AllCommonHttp).</summary>
+        private static void AssertLoggingAndRequestsOn()
+        {
+            bool logging = !Program.PreventLog, requests = !Penguin.Core.HTTP.PIXAPI.Stop_AllCommonHttp;
+            Program.PreventLog = false;
+            Penguin.Core.HTTP.PIXAPI.Stop_AllCommonHttp = false;
+            Assert.True(logging && requests, "logging " + logging + ", requests " + requests);
+        }
+
+        [Fact]
+        public void ACancelledImportLeavesLoggingAndTheRequestsOn()
+        {
+            Import(null);
+            AssertLoggingAndRequestsOn();
+        }
+
+        [Fact]
+        public void AnImportOfACorruptArchiveLeavesTheSettingsFolderAsItWas()
+        {
+            string folder = CommonUtility.GetAppDataPath();
+            string kept = Path.Combine(Path.GetTempPath(), "kept-" + Guid.NewGuid().ToString("N"));
+            string archive = kept + ".zip";
+            string file = Path.Combine(folder, "import-test.txt");
+            File.WriteAllText(archive, "not a zip archive");
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(file, "before the import");
+            CommonUtility.CopyDirectory(folder, kept, true);
+            try
+            {
+                Import(archive);
+                AssertLoggingAndRequestsOn();
+                Assert.Equal("before the import", File.ReadAllText(file));
+            }
+            finally
+            {
+                CommonUtility.CopyDirectory(kept, folder, true);
+                File.Delete(file);
+                CommonUtility.DeleteDirectory(kept);
+                File.Delete(archive);
             }
         }
         #endregion

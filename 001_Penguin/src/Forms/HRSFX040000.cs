@@ -85,8 +85,8 @@ namespace Penguin.Forms
 
         /// <summary>
         /// Only one dialog at a time. While formInstance is set, later calls do nothing and the
-        /// passed form is never shown. OnClosing clears formInstance so the next call can open one
-        /// again.
+        /// passed form is never shown. OnClosing, or a failed load of a form never shown, clears
+        /// formInstance so the next call can open one again.
         /// </summary>
         public static void ShowInstance(HRSFX040000 form)
         {
@@ -118,8 +118,7 @@ namespace Penguin.Forms
         /// <summary>
         /// RunWorkerCompleted runs on the UI thread because the worker is started from it, so
         /// controls can be updated here. The dialog is shown only on the success code. On "Error"
-        /// or any other non-empty code it closes. An empty code leaves the form hidden and never
-        /// shown.
+        /// or any other code, an empty one too, it closes.
         /// </summary>
         void bgwGetBondTransfer_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
@@ -165,14 +164,17 @@ namespace Penguin.Forms
                 {
                     this.m_GetBondTransfer = null;
                     CommonUtility.ShowErrorDialog(this._culInfo, CommonUtility.FormatErrorMessage(result), this);
+                    // Never shown, so no closing clears the single instance.
+                    formInstance = null;
                     this.Close();
                 }
-                else if (!result.sCode.Equals(string.Empty))
+                else
                 {
                     this.m_GetBondTransfer = null;
                     CommonUtility.ShowMessage(this.m_ResourceManager.GetString("HRSFX040000.MESSAGEBOX.CAPTION", this._culInfo),
                         this.m_ResourceManager.GetString("HRSFX040000.MESSAGEBOX.TITLE", this._culInfo),
                         result.sMessage, this);
+                    formInstance = null;
                     this.Close();
                 }
             }
@@ -551,7 +553,7 @@ namespace Penguin.Forms
                 CommonUtility.ShowErrorDialog(this._culInfo, CommonUtility.FormatErrorMessage(result), this);
                 this.ShowDialog(CommonUtility.GetTopMostForm(this));
             }
-            else if (!result.sCode.Equals(string.Empty))
+            else
             {
                 if (result.sCode == js.bta(41129))
                 {
@@ -585,7 +587,7 @@ namespace Penguin.Forms
                 {
                     this.ShowDialog(CommonUtility.GetTopMostForm(this));
                 }
-                // Cleared after every non-empty error code that does not close the form.
+                // Cleared after every error code, an empty one too, that does not close the form.
                 this.m_ConfirmBondTransfer = new ConfirmBondTransfer();
             }
         }
@@ -593,7 +595,7 @@ namespace Penguin.Forms
         /// <summary>
         /// Shared by all MFA paths. On success the notice that is shown depends on ProgramVariant.Current, then
         /// HRSFX040001 opens with password and MFA both set to true. Cancel returns here; any other
-        /// result disposes this form.
+        /// result disposes this form. A refused request shows its message, then this form again.
         /// </summary>
         private void BgwMFAPinCodeMailRequest_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
@@ -634,9 +636,11 @@ namespace Penguin.Forms
             if (result.sCode == js.bta(55815))
             {
                 CommonUtility.ShowResponseError(this._culInfo, result, this);
+                this.ShowDialog(CommonUtility.GetTopMostForm(this));
                 return;
             }
             CommonUtility.ShowMessage(this.m_ResourceManager.GetString(js.bta(55909), this._culInfo), null, result.sMessage, this);
+            this.ShowDialog(CommonUtility.GetTopMostForm(this));
         }
 
         /// <summary>

@@ -880,8 +880,9 @@ namespace Penguin.Forms
                 int num = 0;
                 for (int j = 0; j < param.Count; j++)
                 {
-                    // Entry format: workspace index, visible count, then "name:width" pairs. Only
-                    // entries whose first field equals this workspace's index are considered.
+                    // Entry format: workspace index, visible count, "name:width" pairs, then a
+                    // closing text. Only entries whose first field equals this workspace's index
+                    // are considered.
                     if (int.Parse(param[j].Split(',')[0]) ==
                         Workspace.Workspaces.IndexOf(Workspace))
                     {
@@ -911,7 +912,7 @@ namespace Penguin.Forms
                     }
 
                     int visibleColumCnt = 0;
-                    for (int i = 2; i < 18 + 5; i++)
+                    for (int i = 2; i < Temp.Length - 1; i++)
                     {
                         string colName = Temp[i].Split(':')[0];
                         int colWidth = int.Parse(Temp[i].Split(':')[1]);
@@ -1635,21 +1636,25 @@ namespace Penguin.Forms
             // Save the template
             Penguin.AppCode.Data.Setting.AutoDealingHistoryUserTemplateSetting.Instance()
                 .ColumnList.Clear();
-            // Every name in _totalColList must exist in the grid, because widths are read without
-            // a null check.
+            // A name in _totalColList that the grid lacks (from a loaded layout) is left out, as
+            // SaveXmlSetting does.
             if (_totalColList != null && _totalColList.Count > 0)
             {
                 Penguin.AppCode.Data.Setting.AutoDealingHistoryUserTemplateSetting.Instance()
                     .TotalColumn = _totalColumnCnt;
                 foreach (string name in _totalColList)
                 {
-                    Penguin.AppCode.Data.Setting.AutoDealingHistoryUserTemplateSetting.Instance()
-                        .ColumnList.Add(
-                            new GridViewColumnSetting(
-                                name,
-                                _dgv.Columns[name].Width
-                            )
-                        );
+                    DataGridViewColumn column = _dgv.Columns[name];
+                    if (column != null)
+                    {
+                        Penguin.AppCode.Data.Setting.AutoDealingHistoryUserTemplateSetting.Instance()
+                            .ColumnList.Add(
+                                new GridViewColumnSetting(
+                                    name,
+                                    column.Width
+                                )
+                            );
+                    }
                 }
             }
             else
@@ -2100,18 +2105,18 @@ namespace Penguin.Forms
             int year = serverTime.Year;
             int month = serverTime.Month;
             int day = DateTime.DaysInMonth(year, month);
-            string start = "22:00";
+            string start = "21:00";
             bool moreInfoWhenNotTradingTime = false;
             DateTime dtNow = DateTime.Now;
             if (radTimeSummer.Checked)
             {
                 if (PenguinAppConfig.Instance().IsUsedInJapan)
                 {
-                    start = "21:00";
+                    start = "22:00";
                 }
                 else
                 {
-                    start = "22:00";
+                    start = "21:00";
                 }
             }
 

@@ -552,10 +552,15 @@ namespace Penguin.Forms
 
         /// <summary>
         /// Closing the form here runs FormClosing and FormClosed, which save the settings and stop
-        /// the feed and the timer.
+        /// the feed and the timer. An error that ended the worker is shown first, over the main
+        /// window, as this one is hidden while the orders are sent.
         /// </summary>
         private void bgwOrder_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                CommonUtility.ShowErrorDialog(_culInfo, e.Error.Message, Penguin.AppCode.Data.Workspace.Parent);
+            }
             Close();
         }
 
@@ -1050,12 +1055,19 @@ namespace Penguin.Forms
             {
                 movedRow[i] = _table.Rows[rowIndexFromMouseDown][i];
             }
+            // The recorded straddle is kept before ClearRow resets it, so it moves with the row.
+            object preCrossOrder = m_PreCrossOrder[rowIndexFromMouseDown];
             // Clearing before removal resets the row's cells and counters while the index still
             // refers to the dragged row.
             ClearRow(rowIndexFromMouseDown);
             _table.Rows.RemoveAt(rowIndexFromMouseDown);
-            arrowBid[rowIndexOfItemUnderMouseToDrop] = 0;
-            arrowBid[rowIndexFromMouseDown] = 0;
+            // The parallel lists are moved as the table row is, so every index stays aligned.
+            arrowAsk.RemoveAt(rowIndexFromMouseDown);
+            arrowBid.RemoveAt(rowIndexFromMouseDown);
+            m_PreCrossOrder.RemoveAt(rowIndexFromMouseDown);
+            arrowAsk.Insert(rowIndexOfItemUnderMouseToDrop, 0);
+            arrowBid.Insert(rowIndexOfItemUnderMouseToDrop, 0);
+            m_PreCrossOrder.Insert(rowIndexOfItemUnderMouseToDrop, preCrossOrder);
             // -2 tells MouseDown to ignore clicks until RowsAdded, raised by InsertAt below,
             // resets the value to -1.
             rowIndexFromMouseDown = -2;
@@ -1911,7 +1923,6 @@ namespace Penguin.Forms
         /// </summary>
         private void RestoreRow()
         {
-            int i = 0;
             foreach (GridViewRowSetting rowData in _loadSetting.RowList)
             {
                 DataGridViewRow row = grdOrderList.dataGridview.Rows[rowData.Index];
@@ -1922,11 +1933,8 @@ namespace Penguin.Forms
                 EnableRow(rowData.Index, rowData.IsCheck);
                 row.Cells["colLot"].Value = rowData.Lot;
                 row.Cells["ListOrder_colStraddle"].Value = rowData.Straddle;
-                // This uses a running counter, not rowData.Index, so it matches the row only when
-                // the saved rows are contiguous from 0.
-                m_PreCrossOrder[i] = rowData.Straddle;
+                m_PreCrossOrder[rowData.Index] = rowData.Straddle;
                 row.Cells["ListOrder_colSellBuy"].Value = rowData.SellBuy;
-                i++;
             }
         }
 

@@ -148,6 +148,7 @@ namespace Penguin.Core.HTTP {
         public void WebSocket_Destroy() {
             StopWebSocketHeartbeatTimer();
             if (webSocket != null) {
+                webSocket.Closed -= WebSocket_Closed;
                 webSocket.Close();
                 webSocket = null;
             }
@@ -390,8 +391,8 @@ namespace Penguin.Core.HTTP {
             Console.WriteLine("WebSocket_Close occured.");
             API_DebugLog("WebSocket_Close occured.", true);
             // The handler is detached before closing so the close in WebSocket_CloseAndNotify
-            // can't raise this handler again.
-            stopWatch.Stop();
+            // can't raise this handler again. A connection that never opened has no stopwatch.
+            stopWatch?.Stop();
             if (webSocket != null) {
                 webSocket.Closed -= WebSocket_Closed;
             }
