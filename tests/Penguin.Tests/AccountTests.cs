@@ -111,19 +111,26 @@ namespace Penguin.Tests
             Assert.Equal("kept", qty);
         }
 
+        /// <summary>A listener of the test on a free port of this machine, at url.</summary>
+        private static System.Net.HttpListener Listener(out string url)
+        {
+            System.Net.Sockets.TcpListener free = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            free.Start();
+            url = "http://127.0.0.1:" + ((System.Net.IPEndPoint)free.LocalEndpoint).Port + "/";
+            free.Stop();
+            System.Net.HttpListener server = new System.Net.HttpListener();
+            server.Prefixes.Add(url);
+            server.Start();
+            return server;
+        }
+
         [Fact]
         public void MarginWorkerTakesAnAccountWhoseProfitLossIsEmpty()
         {
             AccountInfoWorker worker = AccountInfoWorker.Instance();
             // A listener of this test answers the worker's account fetch with an empty position
             // profit and loss (the stand-in always sends a number) and refuses any other request.
-            System.Net.Sockets.TcpListener free = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-            free.Start();
-            string url = "http://127.0.0.1:" + ((System.Net.IPEndPoint)free.LocalEndpoint).Port + "/";
-            free.Stop();
-            System.Net.HttpListener server = new System.Net.HttpListener();
-            server.Prefixes.Add(url);
-            server.Start();
+            System.Net.HttpListener server = Listener(out string url);
             System.Threading.Tasks.Task.Run(() =>
             {
                 while (server.IsListening)
@@ -622,13 +629,7 @@ namespace Penguin.Tests
             // A listener of this test takes the window's requests in place of the trading server
             // and keeps the summary's start; it answers each with an empty result, for which the
             // window opens no message (a modal message would keep the window from closing).
-            System.Net.Sockets.TcpListener free = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-            free.Start();
-            string url = "http://127.0.0.1:" + ((System.Net.IPEndPoint)free.LocalEndpoint).Port + "/";
-            free.Stop();
-            System.Net.HttpListener server = new System.Net.HttpListener();
-            server.Prefixes.Add(url);
-            server.Start();
+            System.Net.HttpListener server = Listener(out string url);
             System.Collections.Concurrent.BlockingCollection<string> starts = new System.Collections.Concurrent.BlockingCollection<string>();
             System.Threading.Tasks.Task.Run(() =>
             {

@@ -586,6 +586,22 @@ namespace Penguin.Tests
             Assert.True(attachedAfter("SYLENEX00207"));
         }
 
+        /// <summary>
+        /// The window command Close, clicked under an entry named as the window's own, with the
+        /// mark that ProcessSubmenuForm routes on (the entry's own name is a hidden one).
+        /// </summary>
+        private void CloseUnderEntry(ToolStripMenuItem item, string mark)
+        {
+            Ui(() =>
+            {
+                item.Name = mark + item.Name;
+                ToolStripMenuItem entry = new ToolStripMenuItem { Name = item.Name };
+                ToolStripMenuItem close = new ToolStripMenuItem { Name = "SYLENEX00337" };
+                entry.DropDownItems.Add(close);
+                Call(main, "mnuItem_Click", close, EventArgs.Empty);
+            });
+        }
+
         [Fact]
         public void AWindowCommandUnderAQuickOrdersEntryReachesThatQuickOrder()
         {
@@ -596,16 +612,8 @@ namespace Penguin.Tests
             });
             try
             {
-                Ui(() =>
-                {
-                    // The quick order's entry, named with the SYLENEX060 mark that ProcessSubmenuForm
-                    // routes to the quick orders (the entry's own name is a hidden one).
-                    quick.MenuItem.Name = "SYLENEX060" + quick.MenuItem.Name;
-                    ToolStripMenuItem entry = new ToolStripMenuItem { Name = quick.MenuItem.Name };
-                    ToolStripMenuItem close = new ToolStripMenuItem { Name = "SYLENEX00337" };
-                    entry.DropDownItems.Add(close);
-                    Call(main, "mnuItem_Click", close, EventArgs.Empty);
-                });
+                // The SYLENEX060 mark routes the entry to the quick orders.
+                CloseUnderEntry(quick.MenuItem, "SYLENEX060");
                 Assert.True(Ui(() => quick.IsDisposed));
             }
             finally
@@ -628,16 +636,8 @@ namespace Penguin.Tests
             HRSFX060000 order = OrdersTests.OpenNewOrderWindow();
             try
             {
-                Ui(() =>
-                {
-                    // The window's entry, named with the SYLENEX069 mark that ProcessSubmenuForm
-                    // routes to the new order windows (the entry's own name is a hidden one).
-                    order.MenuItemWindowManagement.Name = "SYLENEX069" + order.MenuItemWindowManagement.Name;
-                    ToolStripMenuItem entry = new ToolStripMenuItem { Name = order.MenuItemWindowManagement.Name };
-                    ToolStripMenuItem close = new ToolStripMenuItem { Name = "SYLENEX00337" };
-                    entry.DropDownItems.Add(close);
-                    Call(main, "mnuItem_Click", close, EventArgs.Empty);
-                });
+                // The SYLENEX069 mark routes the entry to the new order windows.
+                CloseUnderEntry(order.MenuItemWindowManagement, "SYLENEX069");
                 Assert.True(Ui(() => order.IsDisposed));
             }
             finally
