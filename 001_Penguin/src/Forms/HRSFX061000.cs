@@ -1986,7 +1986,7 @@ namespace Penguin.Forms
                             // The expiry date is the yyyy/MM/dd before any space (a time may
                             // follow it). A mismatch is logged and reported, and the expiry date
                             // is left unset.
-                            expDate = DateTime.ParseExact(orderData.expirationText.Split(' ')[0], "yyyy/MM/dd", CultureInfo.InvariantCulture,
+                            expDate = DateTime.ParseExact(orderData.expirationText.Split(' ')[0], Common.DateFormat, CultureInfo.InvariantCulture,
                                                       DateTimeStyles.NoCurrentDateDefault);
                         }
                         catch (Exception ex)
@@ -2012,7 +2012,7 @@ namespace Penguin.Forms
                         DateTime? expDate = null;
                         try
                         {
-                            expDate = DateTime.ParseExact(stringonlyDate, "yyyy/MM/dd",
+                            expDate = DateTime.ParseExact(stringonlyDate, Common.DateFormat,
                                                       CultureInfo.InvariantCulture,
                                                       DateTimeStyles.NoCurrentDateDefault);
                         }
